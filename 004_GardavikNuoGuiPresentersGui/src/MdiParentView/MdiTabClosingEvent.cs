@@ -1,0 +1,10 @@
+using Gardavik.Elements.Common;
+using Gardavik.NuoGui.Presenters.Library;
+
+namespace Gardavik.NuoGui.Presenters.Gui.MdiParentView;
+
+/// <summary>
+/// Published with the tab's control information while an MDI tab is closing.
+/// </summary>
+public class MdiTabClosingEvent : CompositeEvent<UserControlInformation> {
+}

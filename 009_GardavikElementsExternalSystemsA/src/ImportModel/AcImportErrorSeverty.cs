@@ -1,0 +1,12 @@
+namespace Gardavik.Elements.ExternalSystems.AutoCad.ImportModel
+{
+    /// <summary>
+    /// Levels in increasing severity order.
+    /// </summary>
+    public enum AcImportErrorSeverty
+    {
+        Ignore,
+        Warning,
+        Error
+    }
+}

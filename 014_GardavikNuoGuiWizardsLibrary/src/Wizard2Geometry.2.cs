@@ -1,0 +1,192 @@
+using System;
+using System.Linq;
+using Gardavik.NuoGui.DomainModel.ComponentModel;
+using Gardavik.NuoGui.DomainModel.Components;
+using Gardavik.NuoGui.DomainModel.ConfigurationModel;
+using Gardavik.NuoGui.DomainModel.GeometryModel;
+using Gardavik.NuoGui.DomainModel.Helpers;
+using Gardavik.NuoGui.DomainModel.ProjectModel;
+using Gardavik.NuoGui.DomainModel.QuantityTypeModel;
+using Gardavik.NuoGui.DomainModel.RegulationModel;
+using Gardavik.NuoGui.DomainModel.SpecificationModel;
+using Gardavik.NuoGui.DomainModel.StreamElementModel;
+using Gardavik.NuoGui.DomainModel.VariantModel;
+using Gardavik.NuoGui.ExternalSystems.AutoCad;
+using Gardavik.NuoGui.Views.Library.Configuration.GeometryWizard;
+using Gardavik.NuoGui.Wizards.Interface;
+using Gardavik.NuoGui.Wizards.Library.Properties;
+
+namespace Gardavik.NuoGui.Wizards.Library
+{
+    public partial class Wizard2Geometry
+    {
+        private void ConvertDoubleSlantingRoofHouse()
+        {
+            // Index into the distinct height list where the attic floor sits. Every storey below
+            // it becomes a plain rectangular room.
+            var startIuck = 0;
+            double[] heightsStoreys = null;
+            // Heights are absolute, with the eaves at Height - RidgeHeight. For example, Height
+            // 8.5 and RidgeHeight 3.25 put the eaves at 5.25. The eaves level is rounded to 2
+            // decimals so that it can equal HeightFirstStorey exactly when the user means the same
+            // level.
+            switch (HouseData.Storeys)
+            {
+                case 1:
+                    heightsStoreys = new[]
+                    {
+                        0,
+                        Math.Round(HouseData.Height - HouseData.RidgeHeight, 2),
+                        HouseData.Height
+                    };
+                    break;
+                case 2:
+                    startIuck = 1;
+                    heightsStoreys = new[]
+                    {
+                        0,
+                        HouseData.HeightFirstStorey,
+                        Math.Round(HouseData.Height - HouseData.RidgeHeight, 2),
+                        HouseData.Height
+                    };
+                    break;
+                case 3:
+                    startIuck = 2;
+                    heightsStoreys = new[]
+                    {
+                        0,
+                        HouseData.HeightFirstStorey,
+                        Math.Round(HouseData.Height - HouseData.RidgeHeight, 2),
+                        HouseData.Height
+                    };
+                    break;
+            }
+
+            // Distinct drops a repeated height, such as eaves equal to the first storey or a ridge
+            // height of 0. This prevents a zero-height room. It also shifts the later levels down,
+            // so startIuck + 1 and startIuck + 2 point at the eaves and ridge that really exist.
+            // For example, with 2 storeys, HeightFirstStorey 3 and eaves 3, the list becomes {0,
+            // 3, 8.5}, and the ridge is at startIuck + 1.
+            var paramHeightsStoreys = heightsStoreys.Distinct().ToArray();
+            // With 3 storeys this creates 0..HeightFirstStorey and HeightFirstStorey..eaves, so
+            // the attic floor lands on the eaves.
+            for (var i = 0; i < HouseData.Storeys - 1; i++)
+                CreateRectangleCell(Resources.Room + (_cells.Count + 1), 0, HouseData.Width, 0, HouseData.Depth,
+                    paramHeightsStoreys[i], paramHeightsStoreys[i + 1]);
+
+            var cell = new Cell(Geometry);
+
+            // The attic floor rectangle is built unrotated at the origin and then rotated. Every
+            // later vertex must go through RotateVertices with the same angle, or the roof will
+            // not meet the floor.
+            var firstVertex = new Vertex(Geometry, 0, 0, paramHeightsStoreys[startIuck]);
+            var secondVertex = new Vertex(Geometry, 0, HouseData.Depth, paramHeightsStoreys[startIuck]);
+            var thirdVertex = new Vertex(Geometry, HouseData.Width, HouseData.Depth, paramHeightsStoreys[startIuck]);
+            var fourthVertex = new Vertex(Geometry, HouseData.Width, 0, paramHeightsStoreys[startIuck]);
+            RotateVertices(HouseData.OrientationAngle, firstVertex, secondVertex, thirdVertex, fourthVertex);
+            CreateMainFace(cell, firstVertex, secondVertex, thirdVertex, fourthVertex);
+
+            // A tolerance is used because the stored level was rounded and the compared value was
+            // not. When the attic floor is at the eaves there are no knee walls. The attic is then
+            // two triangular gables and two roof planes rising straight from the floor edges.
+            if (Math.Abs(paramHeightsStoreys[startIuck] - (HouseData.Height - HouseData.RidgeHeight)) < 0.0001)
+            {
+                // The ridge runs along the depth at half the width, so the gable triangles are the
+                // faces at y = 0 and y = Depth.
+                if (HouseData.RidgeInLengthDirection)
+                {
+                    var halfWidth = HouseData.Width / 2;
+                    var firstRidge = new Vertex(Geometry, halfWidth, 0, paramHeightsStoreys[startIuck + 1]);
+                    var secondRidge = new Vertex(Geometry, halfWidth, HouseData.Depth,
+                        paramHeightsStoreys[startIuck + 1]);
+                    RotateVertices(HouseData.OrientationAngle, firstRidge, secondRidge);
+
+                    CreateMainFace(cell, secondVertex, secondRidge, thirdVertex);
+
+                    CreateMainFace(cell, fourthVertex, firstRidge, firstVertex);
+
+                    CreateMainFace(cell, firstVertex, firstRidge, secondRidge, secondVertex);
+                    // The roof vertices start at the eave edge and go along the ridge.
+                    // RoofSupplements gets the same order and the side that plane faces.
+                    RoofSupplements(cell, Side.Left, firstVertex, firstRidge, secondRidge, secondVertex);
+
+                    CreateMainFace(cell, thirdVertex, secondRidge, firstRidge, fourthVertex);
+                    RoofSupplements(cell, Side.Right, thirdVertex, secondRidge, firstRidge, fourthVertex);
+                }
+                else
+                {
+                    // The ridge runs along the width at half the depth, so the gables are the
+                    // faces at x = 0 and x = Width.
+                    var halfDepth = HouseData.Depth / 2;
+                    var firstRidge = new Vertex(Geometry, 0, halfDepth, paramHeightsStoreys[startIuck + 1]);
+                    var secondRidge = new Vertex(Geometry, HouseData.Width, halfDepth,
+                        paramHeightsStoreys[startIuck + 1]);
+                    RotateVertices(HouseData.OrientationAngle, firstRidge, secondRidge);
+
+                    CreateMainFace(cell, firstVertex, firstRidge, secondVertex);
+
+                    CreateMainFace(cell, thirdVertex, secondRidge, fourthVertex);
+
+                    CreateMainFace(cell, secondVertex, firstRidge, secondRidge, thirdVertex);
+                    RoofSupplements(cell, Side.Rear, secondVertex, firstRidge, secondRidge, thirdVertex);
+
+                    CreateMainFace(cell, fourthVertex, secondRidge, firstRidge, firstVertex);
+                    RoofSupplements(cell, Side.Front, fourthVertex, secondRidge, firstRidge, firstVertex);
+                }
+            }
+            else
+            {
+                // Knee walls rise from the attic floor to the eaves. The top corners reuse the
+                // floor corners' x/y, so each wall is a vertical quad.
+                var backVertex = new Vertex(Geometry, 0, 0, paramHeightsStoreys[startIuck + 1]);
+                var frontVertex = new Vertex(Geometry, 0, HouseData.Depth, paramHeightsStoreys[startIuck + 1]);
+                var leftVertex = new Vertex(Geometry, HouseData.Width, HouseData.Depth,
+                    paramHeightsStoreys[startIuck + 1]);
+                var rightVertex = new Vertex(Geometry, HouseData.Width, 0, paramHeightsStoreys[startIuck + 1]);
+                RotateVertices(HouseData.OrientationAngle, backVertex, frontVertex, leftVertex, rightVertex);
+
+                if (HouseData.RidgeInLengthDirection)
+                {
+                    var halfWidth = HouseData.Width / 2;
+                    var firstRidge = new Vertex(Geometry, halfWidth, 0, paramHeightsStoreys[startIuck + 2]);
+                    var secondRidge = new Vertex(Geometry, halfWidth, HouseData.Depth,
+                        paramHeightsStoreys[startIuck + 2]);
+                    RotateVertices(HouseData.OrientationAngle, firstRidge, secondRidge);
+
+                    CreateMainFace(cell, firstVertex, backVertex, frontVertex, secondVertex);
+                    // On gable ends the wall face is a pentagon: the knee wall plus the gable
+                    // triangle up to the ridge vertex.
+                    CreateMainFace(cell, secondVertex, frontVertex, secondRidge, leftVertex, thirdVertex);
+                    CreateMainFace(cell, thirdVertex, leftVertex, rightVertex, fourthVertex);
+                    CreateMainFace(cell, fourthVertex, rightVertex, firstRidge, backVertex, firstVertex);
+                    CreateMainFace(cell, backVertex, firstRidge, secondRidge, frontVertex);
+                    RoofSupplements(cell, Side.Left, backVertex, firstRidge, secondRidge, frontVertex);
+                    CreateMainFace(cell, leftVertex, secondRidge, firstRidge, rightVertex);
+                    RoofSupplements(cell, Side.Right, leftVertex, secondRidge, firstRidge, rightVertex);
+                }
+                else
+                {
+                    var halfDepth = HouseData.Depth / 2;
+                    var firstRidge = new Vertex(Geometry, 0, halfDepth, paramHeightsStoreys[startIuck + 2]);
+                    var secondRidge = new Vertex(Geometry, HouseData.Width, halfDepth,
+                        paramHeightsStoreys[startIuck + 2]);
+                    RotateVertices(HouseData.OrientationAngle, firstRidge, secondRidge);
+
+                    CreateMainFace(cell, firstVertex, backVertex, firstRidge, frontVertex, secondVertex);
+                    CreateMainFace(cell, secondVertex, frontVertex, leftVertex, thirdVertex);
+                    CreateMainFace(cell, thirdVertex, leftVertex, secondRidge, rightVertex, fourthVertex);
+                    CreateMainFace(cell, fourthVertex, rightVertex, backVertex, firstVertex);
+                    CreateMainFace(cell, frontVertex, firstRidge, secondRidge, leftVertex);
+                    RoofSupplements(cell, Side.Rear, frontVertex, firstRidge, secondRidge, leftVertex);
+                    CreateMainFace(cell, rightVertex, secondRidge, firstRidge, backVertex);
+                    RoofSupplements(cell, Side.Front, rightVertex, secondRidge, firstRidge, backVertex);
+                }
+            }
+
+            Geometry.AddCell(cell);
+            _cells.Add(cell);
+            // The name is set after the add, so the count already includes this attic cell.
+            cell.Room.Name = Resources.Room + _cells.Count;
+        }
+    }
+}

@@ -1,0 +1,9 @@
+using System.Threading.Tasks;
+
+namespace Gardavik.ComponentModel
+{
+    public interface IInitializable
+    {
+        Task Initialize();
+    }
+}

@@ -1,0 +1,89 @@
+using System;
+using log4net;
+using Gardavik.NuoGui.DomainModel.Library.Attributes;
+using Gardavik.NuoGui.DomainModel.ProjectModel.EnvironmentModel;
+using HostPluginModule = Gardavik.Elements.PluginHost.HostPluginModule;
+using Environment = Gardavik.NuoGui.DomainModel.ProjectModel.EnvironmentModel.Environment;
+
+namespace Gardavik.Elements.ExternalSystems.CalculationEngines.ShadingCalculation
+{
+  public class ProjectSettingsExport
+  {
+    private static readonly ILog Logger = LogManager.GetLogger(typeof(ProjectSettingsExport));
+
+    private readonly CalculationModuleType _callingCalculationType;
+    private readonly HostPluginModule.NativeProjectData _projectData;
+
+    public ProjectSettingsExport(CalculationModuleType callingCalculationType, HostPluginModule.NativeProjectData projectData)
+    {
+      _callingCalculationType = callingCalculationType;
+      _projectData = projectData;
+    }
+
+    /// <summary>
+    /// Returns 0 when the building simulation climate has no summary.
+    /// </summary>
+    private double LatitudeForBuildingSimulation
+    {
+      get
+      {
+        var latitude = 0.0;
+        var summary = _projectData.Environment.Climate.ClimateBuildingSimulation.Summary;
+        if ((object)summary != null)
+        {
+          latitude = summary.Latitude;
+        }
+
+        return latitude;
+      }
+    }
+
+    /// <summary>
+    /// Falls back to the default ground reflection when no environment is set, and logs a warning.
+    /// </summary>
+    public double GetGroundReflection()
+    {
+      var groundReflection = (double)Environment.DefaultGroundReflection;
+      if (_projectData.Environment != null)
+      {
+        groundReflection = (double)_projectData.Environment.GroundReflection;
+      }
+      else
+      {
+        Logger.Warn("Environment is not defined");
+      }
+
+      return groundReflection;
+    }
+
+    /// <summary>
+    /// Only building simulation is supported. Every other calculation type throws
+    /// ArgumentOutOfRangeException.
+    /// </summary>
+    public double GetLatitude()
+    {
+      double latitude;
+      switch (_callingCalculationType)
+      {
+        case CalculationModuleType.BuildingSimulation:
+          latitude = LatitudeForBuildingSimulation;
+          break;
+
+        case CalculationModuleType.Unspecified:
+        case CalculationModuleType.BuildingCooling:
+        case CalculationModuleType.BuildingDevelopment:
+        case CalculationModuleType.BuildingEnvelope:
+        case CalculationModuleType.BuildingVentilation:
+        case CalculationModuleType.BuildingHeating:
+        case CalculationModuleType.BuildingPhotovoltaic:
+        case CalculationModuleType.BuildingRosEx:
+        case CalculationModuleType.BuildingJaloe:
+        case CalculationModuleType.BuildingCluster:
+        default:
+          throw new ArgumentOutOfRangeException();
+      }
+
+      return latitude;
+    }
+  }
+}

@@ -1,0 +1,24 @@
+namespace Gardavik.NuoGui.Views.Library.DashboardPanel
+{
+    partial class DashboardControlPanel
+    {
+        #region Component Designer generated code
+
+        /// <summary>
+        /// Required method for Designer support - do not modify
+        /// the contents of this method with the code editor.
+        /// </summary>
+        private void InitializeComponent()
+        {
+            this.SuspendLayout();
+            // 
+            // DashboardControlPanel
+            // 
+            this.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+            this.Margin = new System.Windows.Forms.Padding(0);
+            this.ResumeLayout(false);
+        }
+
+        #endregion
+    }
+}

@@ -1,0 +1,385 @@
+namespace Gardavik.NuoGui.Views.GuiComponents.VentilationView
+{
+    using System;
+    using System.Collections.Generic;
+
+    using Infragistics.Win.UltraWinEditors;
+
+    using Gardavik.Elements.Common;
+    using Gardavik.Elements.Operations;
+    using Gardavik.NuoGui.DomainModel.Interfaces;
+    using Gardavik.NuoGui.DomainModel.ProjectModel.BuildingRequirementsModel;
+    using Gardavik.NuoGui.DomainModel.ProjectModel.VentilationModel;
+    using Gardavik.NuoGui.Presenters.GuiComponents.VentilationView;
+    using Gardavik.NuoGui.Presenters.Library;
+    using Gardavik.NuoGui.Views.GuiComponents.Forms;
+    using Gardavik.NuoGui.Views.Library;
+
+    public partial class VentilationUserControl : BindingUserControl, IVentilationView
+    {
+        private const string MaskInput6P2D = "nnnnnn.nn";
+        private const string MaskInput5P3D = "nnnnn.nnn";
+        private const string MaskInput3P2D = "nnn.nn";
+        private const string MaskInput4P1D = "nnnn.n";
+        private const string MaskInput2P6D = "nn.nnnnnn";
+        private const string MaskInput1P3D = "n.nnn";
+        private const string MaskInput1P2D = "n.nn";
+
+        private readonly System.Windows.Forms.BindingSource _bsVentilation;
+        private System.Windows.Forms.BindingSource _bsVentilationData;
+        private System.Windows.Forms.BindingSource _bsInfiltration;
+        private System.Windows.Forms.BindingSource _bsInfiltrationHeatLoss;
+        private System.Windows.Forms.BindingSource _bsInfiltrationHeatLossFlowRate;
+        private System.Windows.Forms.BindingSource _bsInfiltrationCoolingNeed;
+        private System.Windows.Forms.BindingSource _bsInfiltrationCoolingNeedFlowRate;
+        private System.Windows.Forms.BindingSource _bsInfiltrationBuildingSimulation;
+        private System.Windows.Forms.BindingSource _bsInfiltrationBuildingSimulationFlowRate;
+        private System.Windows.Forms.BindingSource _bsInfiltrationEpg;
+        private System.Windows.Forms.BindingSource _bsVentilationProperties;
+        private System.Windows.Forms.BindingSource _bsVentilationHeatLoss;
+        private System.Windows.Forms.BindingSource _bsVentilationHeatLossFlowRate;
+        private System.Windows.Forms.BindingSource _bsVentilationBuildingSimulation;
+        private System.Windows.Forms.BindingSource _bsVentilationBuildingSimulationFlowRates;
+        private System.Windows.Forms.BindingSource _bsVentilationBuildingSimulationFlowRateOpenWindows;
+        private System.Windows.Forms.BindingSource _bsVentilationEpg;
+        private System.Windows.Forms.BindingSource _bsVentilationEpgFlowRate;
+        private System.Windows.Forms.BindingSource _bsPersonDensity;
+        private System.Windows.Forms.BindingSource _bsVentilationOpenCombustionUnit;
+        private System.Windows.Forms.BindingSource _bsVentilationLocalHeatRecoverySystemX;
+        private UltraComboEditor cmbType;
+        private UltraComboEditor cmbCirculationRate;
+        private UltraComboEditor cmbCirculationRateMethod2017;
+        private UltraComboEditor cmbVentilationUnitHeatLoss;
+        private UltraComboEditor cmbVentilationTypeHeatLoss;
+        private UltraComboEditor cmbPurgeVentilationProvision;
+        private UltraComboEditor cmbSupplySource;
+        private UltraComboEditor cmbVentilationTypeBuildingSimulation;
+        private UltraComboEditor cmbWindSpeedUnitOpenWindows;
+        private UltraComboEditor cmbVentilationUnitBuildingSimulation;
+        private UltraComboEditor cmbLocalHeatRecoverySystemXUnit;
+        private UltraComboEditor cmbFlowRateUnit;
+        private UltraComboEditor cmbUnit;
+        private UltraComboEditor cmbInfiltrationTypeHeatLoss;
+        private UltraComboEditor cmbInfiltrationFlowRateUnitHeatLoss;
+        private UltraComboEditor cmbInfiltrationTypeCoolingNeed;
+        private UltraComboEditor cmbInfiltrationFlowRateUnitCoolingNeed;
+        private UltraComboEditor cmbInfiltrationTypeBuildingSimulation;
+        private UltraComboEditor cmbWindSpeedUnitInfiltration;
+        private UltraComboEditor cmbInfiltrationTypeEpg;
+        private Infragistics.Win.Misc.UltraPanel pnlAirExchangeBuildingPartsBuildingSimulation;
+        private Infragistics.Win.Misc.UltraPanel pnlAirExchangeBuildingPartsHeatLoss;
+        private Infragistics.Win.Misc.UltraPanel pnlVentilationBalanceHeatLoss;
+        private Infragistics.Win.Misc.UltraPanel pnlVentilationBalanceBuildingSimulation;
+        private UltraComboEditor cmbFacadeDistributionType;
+
+        private AirExchangeBuildingPartsGridListUserControl _grdAirExchangeBuildingPartsBuildingSimulation;
+        private AirExchangeBuildingPartsGridListUserControl _grdAirExchangeBuildingPartsHeatLoss;
+        private VentilationBalanceBuildingSimulationUserControl _ventilationBalanceBuildingSimulation;
+        private VentilationBalanceHeatLossUserControl _ventilationBalanceHeatLoss;
+        private readonly EventAggregator _eventAggregator;
+        private readonly List<IDisposable> _disposableControls;
+
+        public ComponentInputModeType ComponentInputModeType { get; }
+
+        /// <summary>
+        /// Each combo box gets the localized values of one enum; all unit pickers share
+        /// FlowRateUnit, so they offer the same unit list.
+        /// </summary>
+        private void FillComboBoxes()
+        {
+            // Infiltration
+            cmbInfiltrationTypeHeatLoss.BindLocalizedEnum(typeof(InfiltrationTypeHeatLoss));
+            cmbFacadeDistributionType.BindLocalizedEnum(typeof(RoomFacadeDistributionType));
+            cmbInfiltrationTypeCoolingNeed.BindLocalizedEnum(typeof(InfiltrationTypeCoolingNeed));
+            cmbInfiltrationTypeBuildingSimulation.BindLocalizedEnum(typeof(InfiltrationTypeBuildingSimulation));
+            cmbInfiltrationTypeEpg.BindLocalizedEnum(typeof(InfiltrationTypeEpg));
+            cmbSupplySource.BindLocalizedEnum(typeof(VentilationSupplySource));
+
+            cmbInfiltrationFlowRateUnitCoolingNeed.BindLocalizedEnum(typeof(FlowRateUnit));
+            cmbInfiltrationFlowRateUnitHeatLoss.BindLocalizedEnum(typeof(FlowRateUnit));
+            cmbWindSpeedUnitInfiltration.BindLocalizedEnum(typeof(FlowRateUnit));
+
+            // Ventilation
+            cmbVentilationTypeBuildingSimulation.BindLocalizedEnum(typeof(VentilationAmountTypeBuildingSimulation));
+            cmbVentilationUnitBuildingSimulation.BindLocalizedEnum(typeof(FlowRateUnit));
+            cmbWindSpeedUnitOpenWindows.BindLocalizedEnum(typeof(FlowRateUnit));
+
+            cmbVentilationTypeHeatLoss.BindLocalizedEnum(typeof(VentilationAmountTypeHeatLoss));
+            cmbVentilationUnitHeatLoss.BindLocalizedEnum(typeof(FlowRateUnit));
+
+            cmbCirculationRate.BindLocalizedEnum(typeof(CirculationRate));
+            cmbCirculationRateMethod2017.BindLocalizedEnum(typeof(CirculationRateMethod2017));
+            cmbPurgeVentilationProvision.BindLocalizedEnum(typeof(PurgeVentilationProvision));
+
+            cmbUnit.BindLocalizedEnum(typeof(PersonDensityUnit));
+
+            cmbType.BindLocalizedEnum(typeof(CombustionUnitType));
+
+            cmbLocalHeatRecoverySystemXUnit.BindLocalizedEnum(typeof(LocalHeatRecoverySystemXUnit));
+
+            cmbFlowRateUnit.BindLocalizedEnum(typeof(FlowRateUnit));
+        }
+
+        /// <summary>
+        /// The grids exist only in BuildingSimulation mode; in other modes both fields stay null,
+        /// so any code that uses them must check the mode or check for null.
+        /// </summary>
+        private void CreateAirExchangeBuildingPartsGridLists()
+        {
+            if (ComponentInputModeType == ComponentInputModeType.BuildingSimulation)
+            {
+                _grdAirExchangeBuildingPartsBuildingSimulation = new AirExchangeBuildingPartsGridListUserControl(true);
+                _disposableControls.Add(_grdAirExchangeBuildingPartsBuildingSimulation);
+                // The grid is added to the panel's ClientArea and then docked to fill it, so it
+                // resizes with the panel.
+                pnlAirExchangeBuildingPartsBuildingSimulation.ClientArea.Controls.Add(_grdAirExchangeBuildingPartsBuildingSimulation);
+                _grdAirExchangeBuildingPartsBuildingSimulation.Dock = System.Windows.Forms.DockStyle.Fill;
+
+                _grdAirExchangeBuildingPartsHeatLoss = new AirExchangeBuildingPartsGridListUserControl(false);
+                _disposableControls.Add(_grdAirExchangeBuildingPartsHeatLoss);
+                pnlAirExchangeBuildingPartsHeatLoss.ClientArea.Controls.Add(_grdAirExchangeBuildingPartsHeatLoss);
+                _grdAirExchangeBuildingPartsHeatLoss.Dock = System.Windows.Forms.DockStyle.Fill;
+            }
+        }
+
+        /// <summary>
+        /// As with the grids, the balance controls are created only in BuildingSimulation mode and
+        /// stay null otherwise.
+        /// </summary>
+        private void CreateVentilationBalanceUserControls()
+        {
+            if (ComponentInputModeType == ComponentInputModeType.BuildingSimulation)
+            {
+                _ventilationBalanceBuildingSimulation = new VentilationBalanceBuildingSimulationUserControl();
+                _disposableControls.Add(_ventilationBalanceBuildingSimulation);
+                pnlVentilationBalanceBuildingSimulation.ClientArea.Controls.Add(_ventilationBalanceBuildingSimulation);
+                _ventilationBalanceBuildingSimulation.Dock = System.Windows.Forms.DockStyle.Fill;
+
+                _ventilationBalanceHeatLoss = new VentilationBalanceHeatLossUserControl();
+                _disposableControls.Add(_ventilationBalanceHeatLoss);
+                pnlVentilationBalanceHeatLoss.ClientArea.Controls.Add(_ventilationBalanceHeatLoss);
+                _ventilationBalanceHeatLoss.Dock = System.Windows.Forms.DockStyle.Fill;
+            }
+        }
+
+        /// <summary>
+        /// Each BindingSource takes its parent and a member name, so parents must be built before
+        /// their children. The chain is Data or ActualData, then Infiltration or Ventilation, then
+        /// the per-calculation FlowRate members. Reordering these steps would pass a null parent.
+        /// </summary>
+        private void CreateBindingSources()
+        {
+            // In BuildingSimulation mode the panel binds to ActualData; in every other mode it
+            // binds to Data. All child sources follow this choice.
+            _bsVentilationData = new System.Windows.Forms.BindingSource(_bsVentilation, ComponentInputModeType == ComponentInputModeType.BuildingSimulation ? "ActualData" : "Data");
+            // Each source is added to _disposableControls so that all of them are released
+            // together with the control.
+            _disposableControls.Add(_bsVentilationData);
+
+            _bsInfiltration = new System.Windows.Forms.BindingSource(_bsVentilationData, "Infiltration");
+            _disposableControls.Add(_bsInfiltration);
+
+            _bsInfiltrationHeatLoss = new System.Windows.Forms.BindingSource(_bsInfiltration, "FlowRateHeatLoss");
+            _disposableControls.Add(_bsInfiltrationHeatLoss);
+
+            _bsInfiltrationHeatLossFlowRate = new System.Windows.Forms.BindingSource(_bsInfiltrationHeatLoss, "FlowRate");
+            _disposableControls.Add(_bsInfiltrationHeatLossFlowRate);
+
+            _bsInfiltrationCoolingNeed = new System.Windows.Forms.BindingSource(_bsInfiltration, "FlowRateCoolingNeed");
+            _disposableControls.Add(_bsInfiltrationCoolingNeed);
+
+            _bsInfiltrationCoolingNeedFlowRate = new System.Windows.Forms.BindingSource(_bsInfiltrationCoolingNeed, "FlowRate");
+            _disposableControls.Add(_bsInfiltrationCoolingNeedFlowRate);
+
+            _bsInfiltrationBuildingSimulation = new System.Windows.Forms.BindingSource(_bsInfiltration, "FlowRateBuildingSimulation");
+            _disposableControls.Add(_bsInfiltrationBuildingSimulation);
+
+            _bsInfiltrationBuildingSimulationFlowRate = new System.Windows.Forms.BindingSource(_bsInfiltrationBuildingSimulation, "FlowRate");
+            _disposableControls.Add(_bsInfiltrationBuildingSimulationFlowRate);
+
+            _bsInfiltrationEpg = new System.Windows.Forms.BindingSource(_bsInfiltration, "FlowRateEpg");
+            _disposableControls.Add(_bsInfiltrationEpg);
+
+            _bsVentilationProperties = new System.Windows.Forms.BindingSource(_bsVentilationData, "Ventilation");
+            _disposableControls.Add(_bsVentilationProperties);
+
+            _bsVentilationHeatLoss = new System.Windows.Forms.BindingSource(_bsVentilationProperties, "FlowRatesHeatLoss");
+            _disposableControls.Add(_bsVentilationHeatLoss);
+
+            _bsVentilationHeatLossFlowRate = new System.Windows.Forms.BindingSource(_bsVentilationHeatLoss, "FlowRate");
+            _disposableControls.Add(_bsVentilationHeatLossFlowRate);
+
+            _bsVentilationBuildingSimulation = new System.Windows.Forms.BindingSource(_bsVentilationProperties, "FlowRatesBuildingSimulation");
+            _disposableControls.Add(_bsVentilationBuildingSimulation);
+
+            _bsVentilationBuildingSimulationFlowRates = new System.Windows.Forms.BindingSource(_bsVentilationBuildingSimulation, "FlowRates");
+            _disposableControls.Add(_bsVentilationBuildingSimulationFlowRates);
+
+            _bsVentilationBuildingSimulationFlowRateOpenWindows = new System.Windows.Forms.BindingSource(_bsVentilationBuildingSimulation, "FlowRateOpenWindows");
+            _disposableControls.Add(_bsVentilationBuildingSimulationFlowRateOpenWindows);
+
+            _bsVentilationEpg = new System.Windows.Forms.BindingSource(_bsVentilationProperties, "FlowRatesEpg");
+            _disposableControls.Add(_bsVentilationEpg);
+
+            _bsVentilationEpgFlowRate = new System.Windows.Forms.BindingSource(_bsVentilationEpg, "FlowRate");
+            _disposableControls.Add(_bsVentilationEpgFlowRate);
+
+            _bsPersonDensity = new System.Windows.Forms.BindingSource(_bsVentilationData, "PersonDensity");
+            _disposableControls.Add(_bsPersonDensity);
+
+            _bsVentilationOpenCombustionUnit = new System.Windows.Forms.BindingSource(_bsVentilationProperties, "OpenCombustionUnit");
+            _disposableControls.Add(_bsVentilationOpenCombustionUnit);
+
+            _bsVentilationLocalHeatRecoverySystemX = new System.Windows.Forms.BindingSource(_bsVentilationProperties, "LocalHeatRecoverySystemX");
+            _disposableControls.Add(_bsVentilationLocalHeatRecoverySystemX);
+        }
+
+        /// <summary>
+        /// A change of design variant swaps the underlying data, so every field is refreshed.
+        /// </summary>
+        private void CurrentVariantChangedEventHandler(VariantChange obj)
+        {
+            UpdateAll();
+        }
+
+        /// <summary>
+        /// The mask and the limits are set together so that typing and range checks agree; each
+        /// mask "n" is one digit, so MaskInput4P1D allows at most 9999.9, the same as MaxValue, and
+        /// MaskInput1P3D allows at most 9.999.
+        /// </summary>
+        private static IDisposable SetDecimals(UltraNumericEditor une, PersonDensityUnit unit)
+        {
+            // Decimal representation on display and legal values for input.
+            switch (unit)
+            {
+                // Area per person needs a wide integer part and one decimal, e.g. 12.5 m2 per
+                // person.
+                case PersonDensityUnit.m2_Person:
+                case PersonDensityUnit.fttsq_Person:
+                    une.MaskInput = MaskInput4P1D;
+                    une.MaxValue = 9999.9;
+                    une.MinValue = 0.0;
+                    break;
+                // Persons per area is a small number, so three decimals are kept, e.g. 0.125
+                // persons per m2.
+                case PersonDensityUnit.Person_m2:
+                    une.MaskInput = MaskInput1P3D;
+                    une.MaxValue = 9.999;
+                    une.MinValue = 0.0;
+                    break;
+                default:
+                    throw new ArgumentOutOfRangeException(nameof(unit));
+            }
+
+            // The lambda passed to the returned object writes the displayed text back into Value,
+            // so the stored number is read again under the new mask and limits; callers should
+            // dispose the result once the unit switch is done.
+            return new Finalizer(() => une.Value = une.Text);
+        }
+
+        /// <summary>
+        /// Every FlowRateUnit must have a case here, because any value not listed throws
+        /// ArgumentOutOfRangeException; a new enum member needs a case added.
+        /// </summary>
+        private static IDisposable SetDecimals(UltraNumericEditor une, FlowRateUnit unit)
+        {
+            // Decimal representation on display and legal values for input.
+            switch (unit)
+            {
+                // Two integer digits and two decimals, so 999.99 is the largest value the mask can
+                // hold.
+                case FlowRateUnit.MassFlowRatePerCubicFootMinute:
+                    une.MaskInput = MaskInput3P2D;
+                    une.MaxValue = 999.99;
+                    break;
+                // Absolute flows and exchange rates get five integer digits and three decimals, up
+                // to 99999.999.
+                case FlowRateUnit.VolumeFlowRateCubicMetersPerHour:
+                case FlowRateUnit.VolumeFlowRateCubicMetersPerMinute:
+                case FlowRateUnit.VolumeFlowRateLiterPerSecond:
+                case FlowRateUnit.AirExchangeRatePerHour:
+                case FlowRateUnit.VolumeFlowRatePerQ50:
+                case FlowRateUnit.HeatRatePerCubicMeterLiterPerSecond:
+                    une.MaskInput = MaskInput5P3D;
+                    une.MaxValue = 99999.999;
+                    break;
+
+                // Flows per area or per volume are small values that need six decimals, e.g.
+                // 0.000125, with at most two integer digits.
+                case FlowRateUnit.VolumeFlowRatePerNetFloorArea:
+                case FlowRateUnit.VolumeFlowRatePerBuildingEnvelopeArea:
+                case FlowRateUnit.HeatRatePerRoomVolume:
+                case FlowRateUnit.VolumeFlowRatePerThermalBuildingEnvelopingAreaLiterPerSecond:
+                    une.MaskInput = MaskInput2P6D;
+                    une.MaxValue = 99.999999;
+                    break;
+                case FlowRateUnit.VolumeFlowRatePerTotalCollectorArea:
+                    une.MaskInput = MaskInput2P6D;
+                    une.MaxValue = 99.999999;
+                    break;
+
+                default:
+                    throw new ArgumentOutOfRangeException(nameof(unit));
+            }
+
+            return new Finalizer(() => une.Value = une.Text);
+        }
+
+        /// <summary>
+        /// Both LocalHeatRecoverySystemXUnit values must be handled here; any other value throws
+        /// ArgumentOutOfRangeException.
+        /// </summary>
+        private static IDisposable SetDecimals(UltraNumericEditor une, LocalHeatRecoverySystemXUnit unit)
+        {
+            // Decimal representation on display and legal values for input.
+            switch (unit)
+            {
+                // A factor lies between 0.00 and 1.00, so 0.85 is valid and 1.2 is rejected.
+                case LocalHeatRecoverySystemXUnit.Factor:
+                    une.MaskInput = MaskInput1P2D;
+                    une.MaxValue = 1.00;
+                    une.MinValue = 0.0;
+                    break;
+                // Percent allows six integer digits and two decimals, up to 999999.99.
+                case LocalHeatRecoverySystemXUnit.Percent:
+                    une.MaskInput = MaskInput6P2D;
+                    une.MaxValue = 999999.99;
+                    une.MinValue = 0.0;
+                    break;
+
+                default:
+                    throw new ArgumentOutOfRangeException(nameof(unit));
+            }
+
+            return new Finalizer(() => une.Value = une.Text);
+        }
+
+        /// <summary>
+        /// The same method groups are passed to Unsubscribe, so both methods must keep using
+        /// identical handlers for the unsubscribe to match.
+        /// </summary>
+        private void SubscribeToExternalEvents()
+        {
+            _eventAggregator.GetEvent<CurrentVariantChangedEvent>().Subscribe(CurrentVariantChangedEventHandler);
+            _eventAggregator.GetEvent<CalculationModuleInfoChangedEvent>().Subscribe(CalculationModuleInfoChangedEventHandler);
+        }
+
+        /// <summary>
+        /// This must run before the control goes away, or the aggregator keeps delivering events to
+        /// a disposed control.
+        /// </summary>
+        private void UnsubscribeFromExternalEvents()
+        {
+            _eventAggregator.GetEvent<CurrentVariantChangedEvent>().Unsubscribe(CurrentVariantChangedEventHandler);
+            _eventAggregator.GetEvent<CalculationModuleInfoChangedEvent>().Unsubscribe(CalculationModuleInfoChangedEventHandler);
+        }
+
+        /// <summary>
+        /// With no subscriber, the null-conditional call does nothing.
+        /// </summary>
+        private void UltraButtonSetToDefaultFlowRateUnitOnClick(object sender, EventArgs e)
+        {
+            DefaultUnitRequested?.Invoke(sender, e);
+        }
+    }
+}

@@ -1,0 +1,14 @@
+namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.BuildingSimulation
+{
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.6.1055.0")]
+    [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType = true)]
+    public enum MessagesBuildingSimulationMessageParameterType
+    {
+        @string,
+
+        real,
+
+        @int,
+    }
+}

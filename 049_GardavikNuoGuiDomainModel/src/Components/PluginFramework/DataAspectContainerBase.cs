@@ -1,0 +1,17 @@
+using Gardavik.NuoGui.DomainModel.Library.Collections;
+using Gardavik.NuoGui.DomainModel.Library.DomainObject;
+using Gardavik.NuoGui.DomainModel.Library.DomainProperty;
+using Gardavik.NuoGui.DomainModel.ProjectManagementModel;
+
+namespace Gardavik.NuoGui.DomainModel.Components.PluginFramework
+{
+    /// <summary>
+    /// Base for plugin data aspect containers; used as the resource bound in VariantAspect.IsUsed.
+    /// </summary>
+    public abstract class DataAspectContainerBase : DomainObject, IAspectContainer
+    {
+        public class PropertyNames : DomainObject.PropertyNames
+        {
+        }
+    }
+}

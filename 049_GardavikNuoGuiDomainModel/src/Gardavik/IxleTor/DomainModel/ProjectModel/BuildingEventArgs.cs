@@ -1,0 +1,20 @@
+using System;
+
+namespace Gardavik.IxleTor.DomainModel.ProjectModel
+{
+    /// <summary>
+    ///  Holds the arguments from the building view model
+    /// </summary>
+    public class BuildingEventArgs : EventArgs
+    {
+        /// <summary>
+        /// The building is stored as given; a null building is not rejected here.
+        /// </summary>
+        public BuildingEventArgs(Building building)
+        {
+            Building = building;
+        }
+
+        public Building Building { get; set; }
+    }
+}

@@ -1,0 +1,23 @@
+using System;
+using Gardavik.ComponentModel.DataAnnotations;
+using Gardavik.IxleTor.DomainModel.Aspects;
+using Gardavik.IxleTor.DomainModel.Properties;
+
+namespace Gardavik.IxleTor.DomainModel.ProjectModel.VentilationModel
+{
+    /// <summary>
+    /// Template holding <see cref="VentilationData"/>.
+    /// </summary>
+    [Serializable]
+    [TypeName(Name = "Ventilation", ResourceType = typeof(PublicResources))]
+    public class VentilationTemplate : TemplateItem<VentilationData>
+    {
+        /// <summary>
+        /// Parameterless constructor needed to create and deserialize the template; all data lives
+        /// in the base TemplateItem.
+        /// </summary>
+        public VentilationTemplate()
+        {
+        }
+    }
+}

@@ -1,0 +1,14 @@
+using System;
+using System.Xml.Serialization;
+using Gardavik.NuoGui.DomainModel.UnitModel;
+
+namespace Gardavik.NuoGui.DomainModel.ProjectManagementModel
+{
+    /// <summary>
+    /// Same data and XML layout as Company; only the type differs.
+    /// </summary>
+    [Serializable]
+    public class Consultant : Company
+    {
+    }
+}

@@ -1,0 +1,64 @@
+using System;
+using Gardavik.NuoGui.DomainModel.Library.Attributes;
+using Gardavik.NuoGui.DomainModel.Library.DomainObject;
+using Gardavik.NuoGui.DomainModel.Library.DomainProperty;
+
+namespace Gardavik.NuoGui.DomainModel.ProjectModel.CostModel
+{   
+    /// <summary>
+    /// Holds a plain numeric Cost together with the unit it is expressed in. Cost means nothing
+    /// without Unit.
+    /// </summary>
+    [CalculationModuleUsage(CalculationModuleType.Ghg)]
+    public class AhuInvestmentCost : DomainObject
+    {
+        #region Constructors
+        
+        public AhuInvestmentCost() {}
+
+        #endregion
+
+        #region Overridden functions
+
+        public override string ToString()
+        {
+            return String.Format("[Id={0}]", ID);
+        }
+
+        #endregion
+        
+        #region Properties
+
+        public class PropertyNames : DomainObject.PropertyNames
+        {
+            public const string Cost = "Cost";
+            public const string Unit = "Unit";
+        }
+        
+        /// <summary>
+        /// The value is a raw double with no range check here. Zero and negative values are stored
+        /// as given.
+        /// </summary>
+        protected readonly DomainProperty<double> _Cost = new DomainProperty<double>(PropertyNames.Cost, false);
+
+        public virtual double Cost
+        {
+            get { return _Cost.Value; }
+            set { _Cost.Value = value; }
+        }
+        
+        /// <summary>
+        /// Interpret Cost only together with this unit. Reading Cost alone drops what it is
+        /// measured per.
+        /// </summary>
+        protected readonly DomainProperty<AhuInvestmentCostUnit> _Unit = new DomainProperty<AhuInvestmentCostUnit>(PropertyNames.Unit, false);
+
+        public virtual AhuInvestmentCostUnit Unit
+        {
+            get { return _Unit.Value; }
+            set { _Unit.Value = value; }
+        }
+        
+        #endregion
+    }
+}

@@ -1,0 +1,14 @@
+namespace Gardavik.NuoGui.DomainModel.ProjectModel.CostModel
+{
+    /// <summary>
+    /// Kinds of cost value kept per component.
+    /// </summary>
+    public enum CostType
+    {
+        Investment,
+
+        Maintenance,
+
+        LifeSpan
+    }
+}

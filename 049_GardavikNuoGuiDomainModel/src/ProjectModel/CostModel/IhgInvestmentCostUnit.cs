@@ -1,0 +1,16 @@
+using System.ComponentModel;
+using Gardavik.NuoGui.DomainModel.Library.Helpers.Persistence;
+using Gardavik.NuoGui.DomainModel.Resources;
+
+namespace Gardavik.NuoGui.DomainModel.ProjectModel.CostModel
+{
+    /// <summary>
+    /// Units for investment cost, as a total or per square metre.
+    /// </summary>
+    [TypeConverter(typeof(LocalizedEnumConverter))]
+    public enum IhgInvestmentCostUnit
+    {
+        EuroPerMeter2,
+        Euro
+    }
+}

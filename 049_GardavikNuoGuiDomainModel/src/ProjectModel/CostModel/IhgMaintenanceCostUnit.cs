@@ -1,0 +1,16 @@
+using System.ComponentModel;
+using Gardavik.NuoGui.DomainModel.Library.Helpers.Persistence;
+using Gardavik.NuoGui.DomainModel.Resources;
+
+namespace Gardavik.NuoGui.DomainModel.ProjectModel.CostModel
+{
+    /// <summary>
+    /// Yearly units for maintenance cost.
+    /// </summary>
+    [TypeConverter(typeof(LocalizedEnumConverter))]
+    public enum IhgMaintenanceCostUnit
+    {
+        EuroPerMeter2Year,
+        EuroPerYear
+    }
+}

@@ -1,0 +1,24 @@
+namespace Gardavik.NuoGui.DomainModel.ProjectModel.EmissionModel
+{
+	using System;
+	using Aspects;
+	using ComponentModel.DataAnnotations;
+	using Library;
+	using Library.Attributes;
+	using Library.DomainObject;
+	using Library.DomainProperty;
+	using Library.EnumExtension;
+	using Library.LibraryDao;
+	using Properties;
+	using QuantityTypeModel;
+
+	/// <summary>
+	/// Grid aspect type implementation.
+	/// </summary>
+	/// <seealso cref="Gardavik.NuoGui.DomainModel.Aspects.LibraryItem{Gardavik.NuoGui.DomainModel.ProjectModel.EmissionModel.DistributionNetData}" />
+	[Serializable]
+	[TypeName(Name = "DistributionNet", ResourceType = typeof(PublicResources))]
+	public class DistributionNet : LibraryItem<DistributionNetData>
+	{
+	}
+}

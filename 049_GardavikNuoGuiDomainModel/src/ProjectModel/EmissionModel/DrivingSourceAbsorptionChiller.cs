@@ -1,0 +1,15 @@
+using System.ComponentModel;
+
+namespace Gardavik.NuoGui.DomainModel.ProjectModel.EmissionModel
+{
+    /// <summary>
+    /// Value 0, Gas, is what an unset field holds.
+    /// </summary>
+    [TypeConverter(typeof(Resources.LocalizedEnumConverter))]
+    public enum DrivingSourceAbsorptionChiller : int
+    {
+        Gas = 0,
+        ExternalHeat = 1,
+        CombinedHeatPower = 2,
+    }
+}

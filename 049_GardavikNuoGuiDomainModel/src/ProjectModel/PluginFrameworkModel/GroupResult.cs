@@ -1,0 +1,33 @@
+using System;
+using Gardavik.NuoGui.DomainModel.Components.PluginFramework;
+using Gardavik.NuoGui.DomainModel.Library.DomainProperty;
+
+namespace Gardavik.NuoGui.DomainModel.ProjectModel.PluginFrameworkModel
+{
+    /// <summary>
+    /// Result for Plugin Framework data.
+    /// </summary>
+    /// <remarks>
+    /// Encapsulates result from an extensible plugin for a given project definition.
+    /// Typically associated with project element types (<see cref="Project"/>, <see cref="Group"/>, <see cref="Room"/>, etc ...).
+    /// </remarks>
+    [Serializable]
+    public class GroupResult : ResultBase
+    {
+        /// <summary>
+        /// Parameterless constructor for serialization and object creation; it leaves the
+        /// definition id to the base default.
+        /// </summary>
+        public GroupResult()
+        {
+        }
+
+        /// <summary>
+        /// Ties this group-level result to the plugin definition identified by definitionId.
+        /// </summary>
+        public GroupResult(Guid definitionId) 
+            : base(definitionId)
+        {
+        }
+    }
+}

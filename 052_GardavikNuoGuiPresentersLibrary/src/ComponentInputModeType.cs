@@ -1,0 +1,15 @@
+namespace Gardavik.NuoGui.Presenters.Library
+{
+    /// <summary>
+    /// PresenterBase treats CentralLibraryEdit specially. All modules and exposed types count as
+    /// used, and none is highlighted.
+    /// </summary>
+    public enum ComponentInputModeType
+    {
+        TemplateLibraryEdit,  // Edit template in a library; the template is not used in a model yet, all values can be edited
+        ComponentEdit,        // Component used in a model, all model values can be edited, size in bacnet cannot be edited, size comes from template
+        RoomEdit,             // the RoomReference is not used in a model, so none of the concentration values can be edited
+        PopupTemplateLibraryEdit,  // Edit template in a library for Popup components; the template is not used in a model yet, all values can be edited
+        CentralLibraryEdit //edit template in the central library
+    }
+}

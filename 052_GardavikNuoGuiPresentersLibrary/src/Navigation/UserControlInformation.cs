@@ -1,0 +1,58 @@
+using System;
+using System.Drawing;
+
+namespace Gardavik.NuoGui.Presenters.Library.Navigation {
+	/// <summary>
+	/// Describes one navigation screen; every value is fixed at construction.
+	/// </summary>
+	public class UserControlInformation {
+		#region Public Properties
+
+		public string Id { get; private set; }
+
+		public string Text { get; private set; }
+
+		public ControlType ControlType { get; private set; }
+
+		public Type ModelObjectType { get; private set; }
+
+		public Bitmap LargeImage { get; private set; }
+
+		public Bitmap SmallImage { get; private set; }
+
+		#endregion
+
+		#region Constructors
+
+		/// <summary>
+		/// Overloads that leave a value out get ControlType.Other, String.Empty for text and null
+		/// for the type and both images.
+		/// </summary>
+		public UserControlInformation( string id, string text ) : this( id, text, ControlType.Other, null, null, null ) {}
+
+		public UserControlInformation( string id ) : this( id, String.Empty, ControlType.Other, null, null, null ) {}
+
+		public UserControlInformation( string id, string text, Bitmap largeImage, Bitmap smallImage )
+			: this( id, text, ControlType.Other, null, largeImage, smallImage ) {}
+
+		public UserControlInformation( string id, Type modelObjectType )
+			: this( id, String.Empty, ControlType.Other, modelObjectType, null, null ) {}
+
+		public UserControlInformation( string id, ControlType controlType, Type modelObjectType )
+			: this( id, String.Empty, controlType, modelObjectType, null, null ) {}
+
+		public UserControlInformation( string id, string text, Type modelObjectType, Bitmap largeImage, Bitmap smallImage )
+			: this( id, text, ControlType.Other, modelObjectType, largeImage, smallImage ) {}
+
+		public UserControlInformation( string id, string text, ControlType controlType, Type modelObjectType, Bitmap largeImage, Bitmap smallImage ) {
+			Id = id;
+			Text = text;
+			ControlType = controlType;
+			ModelObjectType = modelObjectType;
+			LargeImage = largeImage;
+			SmallImage = smallImage;
+		}
+
+		#endregion
+	}
+}

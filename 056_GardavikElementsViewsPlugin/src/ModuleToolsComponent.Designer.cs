@@ -1,0 +1,14 @@
+using System.ComponentModel;
+
+namespace Gardavik.Elements.Views.Plugin
+{
+    partial class ModuleToolsComponent
+    {
+        private IContainer components;
+
+        private void InitializeComponent()
+        {
+            components = new Container();
+        }
+    }
+}

@@ -1,0 +1,63 @@
+using System;
+
+namespace Gardavik.ComponentModel.DataAnnotations
+{
+    /// <summary>
+    /// Specifies whether the attributable member is visible
+    /// </summary>
+    [AttributeUsage( AttributeTargets.Method | AttributeTargets.Property | AttributeTargets.Class )]
+    public sealed class VisibleAttribute : Attribute
+    {
+        /// <summary>
+        /// Uses the same flag for both screen and output visibility.
+        /// </summary>
+        public VisibleAttribute( bool visible )
+            : this( visible, visible ) { }
+
+        public VisibleAttribute( bool visible, bool visibleInOutput )
+        {
+            Visible = visible;
+            VisibleInOutput = visibleInOutput;
+        }
+
+        /// <summary>
+        /// Output visibility defaults to false here, unlike the method-name constructors that take
+        /// an output method.
+        /// </summary>
+        public VisibleAttribute( string visibleMethodName )
+            : this( visibleMethodName, false ) { }
+
+        public VisibleAttribute( string visibleMethodName, bool visibleInOutput )
+        {
+            // Visible is forced to true when a method decides visibility, so that method's result
+            // is what counts.
+            Visible = true;
+            VisibleInOutput = visibleInOutput;
+            VisibleMethodName = visibleMethodName;
+        }
+
+        public VisibleAttribute( bool visible, string visibleInOutputMethodName )
+        {
+            Visible = visible;
+            // VisibleInOutput is forced to true when an output method decides visibility.
+            VisibleInOutput = true;
+            VisibleInOutputMethodName = visibleInOutputMethodName;
+        }
+
+        public VisibleAttribute( string visibleMethodName, string visibleInOutputMethodName )
+        {
+            Visible = true;
+            VisibleInOutput = true;
+            VisibleMethodName = visibleMethodName;
+            VisibleInOutputMethodName = visibleInOutputMethodName;
+        }
+
+        public string VisibleMethodName { get; }
+
+        public string VisibleInOutputMethodName { get; }
+
+        public bool Visible { get; }
+
+        public bool VisibleInOutput { get; }
+    }
+}

@@ -1,0 +1,684 @@
+using System;
+using System.Xml.Linq;
+
+using log4net;
+
+using Gardavik.Elements.ExternalSystems.CalculationEngines.EpgCalculation.EpgModel;
+using Gardavik.NuoGui.DomainModel;
+using Gardavik.NuoGui.DomainModel.Aspects;
+using Gardavik.NuoGui.DomainModel.ProjectModel;
+using Gardavik.NuoGui.DomainModel.ProjectModel.EmissionModel;
+using Gardavik.NuoGui.DomainModel.ProjectModel.VentilationModel;
+
+namespace Gardavik.Elements.ExternalSystems.CalculationEngines.EpgCalculation {
+  /// <summary>
+  /// The ventilation system export.
+  /// </summary>
+  internal class VentilationSystemExport {    
+      /// <summary>
+    /// Initializes a new instance of the <see cref="VentilationSystemExport" /> class. 
+    /// </summary>
+    /// <param name="parentExport">The parent building export.</param>
+    /// <param name="ventilationSystem">The epg ventilation system calculation support.</param>
+    public VentilationSystemExport(BuildingExport parentExport, EpgVentilationSystem ventilationSystem) {      
+      ParentExport = parentExport;
+      // The calculation is three parent levels up, so this export needs the full parent chain to
+      // be set before it is built.
+      Calculation = ParentExport.ParentExport.ParentExport.Calculation;  
+        
+      VentilationSystem = ventilationSystem;
+
+      VentilationSystemNumber = Calculation.Support.GetUniqueEpgVentilationSystemNumber(VentilationSystem);
+
+      Building = Calculation.Support.CalculatedBuilding;
+      IsResidential = Building.IsResidential;
+      IsNonResidential = Building.IsNonResidential;
+      IsExistingBuilding = Building.IsExisting;
+    }
+
+    /// <summary>
+    /// Gets or sets the parent building export.
+    /// </summary>
+    public BuildingExport ParentExport { get; private set; }
+
+    /// <summary>
+    /// Gets or sets the EPG calculation that is currently being exported.
+    /// </summary>
+    public EpgCalculation Calculation { get; private set; }
+
+    /// <summary>
+    /// Gets the ventilation system calculation support.
+    /// </summary>
+    public EpgVentilationSystem VentilationSystem { get; private set; }
+
+    /// <summary>
+    /// Gets the unique ventilation system number.
+    /// </summary>
+    public int VentilationSystemNumber { get; private set; }
+
+    private static readonly ILog Logger = LogManager.GetLogger(typeof(VentilationSystemExport));
+
+    public Building Building { get; private set; }
+    public bool IsResidential { get; private set; }
+    public bool IsNonResidential { get; private set; }
+    public bool IsExistingBuilding { get; private set; }
+    /// <summary>
+    /// The ventilation system section method.
+    /// </summary>
+    /// <returns>The xml element for the ventilation system section.</returns>
+    public XElement GetVentilationSystemSection() {
+      var ventilationSystemSection = new XElement("VentilationSystem");
+
+      // Add xml element VentilationSystem.Number
+      ventilationSystemSection.Add(new XElement(
+        "Number",
+        VentilationSystemNumber
+        ));
+
+      var ahu = VentilationSystem.Ahu;
+      var ahuData = ahu.Data;
+      
+      var ventilationData = VentilationSystem.VentilationData;
+
+      var ventilationSystemType = ahuData.VentilationSystemType;
+      // Only types D and X get heat recovery elements further down, and only D gets recirculation.
+      var aspectD = ventilationSystemType == VentilationSystemType.D;
+      var aspectX = ventilationSystemType == VentilationSystemType.X;
+
+      // Add xml element VentilationSystem.VentilationSystemType
+      var epgVentilationSystemType = GetVentilationSystemType(ventilationSystemType);
+
+      ventilationSystemSection.Add(new XElement(
+        "VentilationSystemType",
+        epgVentilationSystemType
+        ));
+
+      // Add xml element VentilationSystem.IndividueelVentilatieSysteem
+      var isIndividualSystem = VentilationSystem.IsIndividualSystem;
+      ventilationSystemSection.Add(new XElement(
+        "IndividueelVentilatieSysteem",
+        isIndividualSystem ? 1 : 0
+        ));
+
+      // Add xml element VentilationSystem.VentilationControlSystem.
+      var epgVentilationControlType = GetVentilationControlType(ahu);
+
+      ventilationSystemSection.Add(new XElement(
+        "VentilationControlSystem",
+        epgVentilationControlType
+        ));
+
+      // Add xml element VentilationSystem.BenuttingVentilatie.
+      var usesMaximumPurgeCapacityForCoolingNeed = ventilationData.UsesMaximumPurgeCapacityForCoolingNeed;
+
+      ventilationSystemSection.Add(new XElement(
+        "BenuttingVentilatie",
+        usesMaximumPurgeCapacityForCoolingNeed ? 1 : 0
+        ));
+
+      // Add xml element VentilationSystem.SpuiVoorziening.
+      var purgeVentilationProvision = ventilationData.PurgeVentilationProvision;
+
+      // SpuiVoorziening is written only for non-residential buildings, and a residential building
+      // never gets it.
+      if (IsNonResidential) {
+        var epgPurgeVentilationProvision = GetPurgeVentilationProvision(purgeVentilationProvision);
+
+        ventilationSystemSection.Add(new XElement(
+          "SpuiVoorziening",
+          epgPurgeVentilationProvision
+          ));
+      }
+
+      // Add xml element VentilationSystem.BenuttingSpuiVentilatie.
+      if(IsResidential || (IsNonResidential && purgeVentilationProvision != PurgeVentilationProvision.None)) {
+        // This reads the same cooling-need flag as BenuttingVentilatie, so both elements always
+        // hold the same value.
+        var usesMaximumPurgeCapacityForNeedingToBePurged = ventilationData.UsesMaximumPurgeCapacityForCoolingNeed;
+        ventilationSystemSection.Add(new XElement(
+          "BenuttingSpuiVentilatie",
+          usesMaximumPurgeCapacityForNeedingToBePurged ? 1 : 0
+          ));
+      }
+
+
+      // Some elements in TractieSysteem are only defined if a mechanical source of power is present (in EPG speak: MechanicalAirDistribution).
+
+      if (ahuData.HasMechanicalAirDistribution) {
+        // Add xml element VentilationSystem.TractieSysteem.HogereVentilatieCapaciteit.
+        var hasHigherInstalledVentilationCapacityThanPositivelistSaysCorrect = 
+          ventilationData.InstalledVentilationCapacityHigherThanBuildingDecree;
+
+        ventilationSystemSection.Add(new XElement(
+          "HogereVentilatieCapaciteit",
+          hasHigherInstalledVentilationCapacityThanPositivelistSaysCorrect ? 1 : 0
+          ));
+
+        if (IsResidential) {
+          // Add xml element VentilationSystem.TractieSysteem.AantalRegelstanden
+          var numberOfControlStates = ahuData.FansSystem.NumSettingModes;
+          ventilationSystemSection.Add(new XElement(
+            "AantalRegelstanden",
+            numberOfControlStates));
+
+          // Add xml element VentilationSystem.TractieSysteem.TypeMotorVentilatorWoning
+          var motorType = GetMotorType(ahuData.FansSystem.MotorType);
+          ventilationSystemSection.Add(new XElement(
+            "TypeMotorVentilatorWoning",
+            motorType));
+        }
+
+        var epgFanControlType = GetFanControlType(ahuData.FansSystem.ControlType);
+
+        // Add xml element VentilationSystem.TractieSysteem.VentilatorRegeling.
+        ventilationSystemSection.Add(new XElement(
+          "VentilatorRegeling",
+          epgFanControlType
+          ));
+
+        // Add xml element VentilationSystem.TractieSysteem.AandeelDebietRegeling 
+        // (only for VAV-systems).
+        if (ahuData.IsVavSystem) {
+          // The percentage becomes a fraction, e.g. 30 becomes 0.3. Without flow reduction control
+          // the fraction is 1.0.
+          var flowReductionFraction = ahuData.FansSystem.HasFlowReductionControl
+            ? (double)ahuData.FansSystem.AirFlowReductionPercentage/100.0
+            : 1.0;
+
+          ventilationSystemSection.Add(new XElement(
+            "AandeelDebietRegeling",
+            flowReductionFraction
+            ));
+        }
+
+        // Add xml element VentilationSystem.TractieSysteem.MetLuchtkanalen.
+        var hasAirDucts = ahuData.AirDistribution.HasAirDucts;
+
+        ventilationSystemSection.Add(new XElement(
+          "MetLuchtkanalen",
+          hasAirDucts ? 1 : 0
+          ));
+
+        // Air tightness, coil and insulation elements are written only when there are air ducts,
+        // so the engine gets no duct properties for a duct-free system.
+        if (hasAirDucts) {
+          // Add xml element VentilationSystem.TractieSysteem.AirTightness.
+          var airTightnessClass = ahuData.AirDistribution.AirTightnessClass;
+
+          var epgAirTightnessClass = GetAirTightnessClass(airTightnessClass);
+
+          ventilationSystemSection.Add(new XElement(
+            "AirTightness",
+            epgAirTightnessClass
+            ));
+
+          if (ahuData.HasMechanicalAirSupply) {
+            // Add xml element VentilationSystem.TractieSysteem.PreHeatedAir.
+
+            var hasHeatingCoil = ahuData.HasHeatingCoil;
+
+            ventilationSystemSection.Add(new XElement(
+              "PreHeatedAir",
+              hasHeatingCoil ? 1 : 0
+              ));
+
+            // Add xml element VentilationSystem.TractieSysteem.PreCooledAir.
+            var hasCoolingCoil = ahuData.HasCoolingCoil;
+            ventilationSystemSection.Add(new XElement(
+              "PreCooledAir",
+              hasCoolingCoil ? 1 : 0
+              ));
+
+            // KanalenGeisoleerd is written only for non-residential buildings with a heating coil
+            // on mechanical supply.
+            if (hasHeatingCoil && IsNonResidential) {
+              // Add xml element VentilationSystem.TractieSysteem.KanalenGeisoleerd.
+              var areAirDuctsInsulated = ahuData.AirDistribution.IsInsulated;
+
+              ventilationSystemSection.Add(new XElement(
+                "KanalenGeisoleerd",
+                areAirDuctsInsulated ? 1 : 0
+                ));
+            }
+          }
+        }
+
+        if (aspectD || aspectX) {
+          // Add xml element VentilationSystem.TractieSysteem.WTW.
+          var heatRecovery = ahuData.HeatRecovery;
+          var hasHeatRecovery = ahuData.HasHeatRecovery;
+          ventilationSystemSection.Add(new XElement(
+            "WTW",
+            hasHeatRecovery ? 1 : 0
+            ));
+
+          if (hasHeatRecovery) {
+            var heatRecoveryType = heatRecovery.Type;
+            var epgHeatRecoveryType = GetHeatRecoveryType(heatRecoveryType);
+            // Code 0 is UserDefined, and then an explicit Rendement is written in place of
+            // WTWSysteem. The two elements never appear together.
+            var differentEfficiency = epgHeatRecoveryType == 0; // Geen WTW-systeem in keuzelijst
+            ventilationSystemSection.Add(new XElement(
+              "AfwijkendRendement",
+              differentEfficiency ? 1 : 0
+              ));
+
+            if (differentEfficiency) {
+              var efficiency = (double)heatRecovery.Efficiency;
+              ventilationSystemSection.Add(new XElement(
+                "Rendement",
+                efficiency
+                ));
+            }
+            else
+              ventilationSystemSection.Add(new XElement(
+                "WTWSysteem",
+                epgHeatRecoveryType
+                ));
+            var differentEfficiencyCorrection = heatRecovery.HasUserDefinedEfficiencyCorrection;
+            ventilationSystemSection.Add(new XElement(
+              "AfwijkendeCorrectieFactor",
+              differentEfficiencyCorrection ? 1 : 0
+              ));
+
+            if (differentEfficiencyCorrection) {
+              var efficiencyCorrection = (double)heatRecovery.EfficiencyCorrection;
+              ventilationSystemSection.Add(new XElement(
+                "CorrectieFactor",
+                efficiencyCorrection
+                ));
+            }
+
+            var efficiencyContainsFanDissipation = heatRecovery.EfficiencyContainsFanDissipation;
+            ventilationSystemSection.Add(new XElement(
+              "DissipatieInRendement",
+              efficiencyContainsFanDissipation ? 1 : 0
+              ));
+
+            var bypassType = heatRecovery.BypassType;
+            var epgHeatRecoveryBypassType = GetBypassType(bypassType);
+            ventilationSystemSection.Add(new XElement(
+              "Bypass",
+              epgHeatRecoveryBypassType
+              ));
+
+            // BypassFactorKoeling is written only for a cooling bypass, and the other bypass types
+            // carry no factor.
+            if (bypassType == HeatRecoveryBypassType.Cool) {
+              var bypassFactorCooling = (double)heatRecovery.BypassFactorCooling;
+              ventilationSystemSection.Add(new XElement(
+                "BypassFactorKoeling",
+                bypassFactorCooling
+                ));
+            }
+          }
+        }
+
+        if (aspectD) {
+          var hasRecirculation = ahuData.HasRecirculation;
+          ventilationSystemSection.Add(new XElement(
+            "Recirculatie",
+            hasRecirculation ? 1 : 0
+            ));
+
+          if(hasRecirculation) {
+            double percentage = ahuData.Recirculation.RecirculatedAirPercentage;
+            // The percentage becomes a fraction, e.g. 40 becomes 0.4.
+            double fraction = percentage / 100;
+
+            ventilationSystemSection.Add(new XElement(
+              "AandeelRetourlucht",
+              fraction
+              ));
+          }
+        }
+
+        // Add the fan section, but only if EPG has to calculate the needed performance for the fans.
+        // If the user supplied this information, there is no need to calculate it.
+
+        if (!ParentExport.VentilationFanPowerBasedOnFlateRate) {
+          ventilationSystemSection.Add(GetFansSection(ahuData));
+        }
+
+        if (IsNonResidential) {
+          // For non-residential buildings Bevochtiging is always written, even with no
+          // humidification, in which case it only has BevochtigingAanwezig 0.
+          ventilationSystemSection.Add(GetHumidificationSection(ahuData));
+        }
+      }
+      // Without mechanical air distribution the section has no fan, duct, heat recovery or
+      // humidification elements at all.
+      return ventilationSystemSection;
+    }
+
+    private static int GetFanControlType(FanControlType fanControlType) {
+      switch (fanControlType) {
+        case FanControlType.OnOff:
+          return 0;
+        case FanControlType.TwoState:
+          return 1;
+        case FanControlType.Cascade:
+          return 2;
+        case FanControlType.Step:
+          return 3;
+        case FanControlType.Variable:
+        // Variable and Adjustable both map to engine code 4.
+        case FanControlType.Adjustable:
+          return 4;
+        default:
+          throw new ArgumentOutOfRangeException("fanControlType");
+      }
+    }
+
+    private static XElement GetHumidificationSection(AhuData ahuData) {
+      var humidificationSection = new XElement("Bevochtiging");
+      // Humidification counts only with mechanical air supply, so a humidifier flag without supply
+      // gives BevochtigingAanwezig 0.
+      var hasHumidification = ahuData.HasMechanicalAirSupply && ahuData.HasHumidification;
+
+      // Add xml element VentilationSystem.TractieSysteem.Bevochtiging.BevochtigingAanwezig.
+      humidificationSection.Add(new XElement(
+        "BevochtigingAanwezig",
+        hasHumidification ? 1 : 0
+        ));
+
+      if (hasHumidification) {
+        // Add xml element VentilationSystem.TractieSysteem.Bevochtiging.Type.
+        humidificationSection.Add(new XElement(
+          "Type",
+          GetHumidificationType(ahuData.Humidification.Type)
+          ));
+
+        // Add xml element VentilationSystem.TractieSysteem.Bevochtiging.VochtTerugwinning.
+        var hasHumidityRecovery = ahuData.Humidification.HasHumidityRecovery;
+
+        humidificationSection.Add(new XElement(
+          "VochtTerugwinning",
+          hasHumidityRecovery ? 1 : 0
+          ));
+      }
+      return humidificationSection;
+    }
+
+    private XElement GetFansSection(AhuData ahuData) {
+      var fansSection = new XElement("Fans");
+
+      // At most one Fan element is written for supply and one for exhaust. Without either, the
+      // Fans element is empty.
+      if (ahuData.HasMechanicalAirSupply) {
+        // Add xml element VentilationSystem.Fans.Fan.
+        fansSection.Add(GetFanSection(ahuData.FansSystem.SupplyFans));
+      }
+
+      if (ahuData.HasMechanicalAirExhaust) {
+        // Add xml element VentilationSystem.Fans.Fan.
+        fansSection.Add(GetFanSection(ahuData.FansSystem.ReturnFans));
+      }
+
+      return fansSection;
+    }
+
+    private XElement GetFanSection(Gardavik.NuoGui.DomainModel.ProjectModel.EmissionModel.Fans fans) {
+      var fan = new XElement("Fan");
+
+      // Power is the fan count times the unit power, times 1000 to turn kW into W, e.g. 2 fans of
+      // 0.05 give 100 W. A value below the minimum is raised to it and a warning is logged.
+      var power = fans.NumberOfFans * (double)fans.Power * 1000; // W
+      if (power < (double)Gardavik.NuoGui.DomainModel.ProjectModel.EmissionModel.Fans.MinimumPower) {
+        power = (double)Gardavik.NuoGui.DomainModel.ProjectModel.EmissionModel.Fans.MinimumPower;
+        Logger.Warn(string.Format("{0} heeft ventilatoren met een te laag ventilatorvermogen; de berekening gaat uit van een minimum vermogen van {1} Watt", 
+          VentilationSystem, power));
+      }
+
+      // Add xml element VentilationSystem.Fans.Fan.NominaalVermogen.
+      fan.Add(new XElement(
+        "NominaalVermogen",
+        power
+        ));
+
+      return fan;
+    }
+
+    private static int GetBypassType(HeatRecoveryBypassType heatRecoveryBypassType) {
+      switch (heatRecoveryBypassType) {
+        // A None bypass still maps to code 1, the maintenance bypass, because the engine has no
+        // code for no bypass.
+        case HeatRecoveryBypassType.None:      // Bypass bij onderhoud
+          return 1;
+        
+        case HeatRecoveryBypassType.Cool:      // Bypass bij koelvraag
+          return 2;
+        
+        case HeatRecoveryBypassType.AntiFreeze:// Bypass bij vorstgevaar
+          return 3;
+        
+        default:
+          throw new ArgumentOutOfRangeException("heatRecoveryBypassType");      
+      }
+    }
+
+    private static int GetHeatRecoveryType(HeatRecoveryType heatRecoveryType) {
+      switch (heatRecoveryType) {
+        case HeatRecoveryType.UserDefined:
+          return 0; // Geen WTW-systeem in keuzelijst
+
+        case HeatRecoveryType.EnthalpyWheel:
+          return 1;
+
+        case HeatRecoveryType.UnbalancedCoilLoop:
+        // Both unbalanced coil loop variants share engine code 2.
+        case HeatRecoveryType.MotorizedUnbalancedCoilLoop:
+          return 2;
+
+        case HeatRecoveryType.Regenerative:
+          return 3;
+
+        case HeatRecoveryType.PlateHeatExchanger:
+          return 4;
+
+        case HeatRecoveryType.CounterFlowPlateHeatExchanger:
+          return 5;
+
+        case HeatRecoveryType.Desiccant:
+          return 6;
+
+        case HeatRecoveryType.SprayHumidifier:
+          return 7;
+
+        case HeatRecoveryType.HeatPipe:
+          return 8;
+
+        case HeatRecoveryType.LowLeakPlateHeatExchanger:
+          return 9;
+
+        default:
+          throw new ArgumentOutOfRangeException("heatRecoveryType");
+      }
+    }
+
+    private static int GetAirTightnessClass(DuctAirTightnessClass ductAirTightnessClass) {
+      switch (ductAirTightnessClass) {
+        case DuctAirTightnessClass.Class1a:
+          return 0;
+        case DuctAirTightnessClass.Class1b:
+          return 1;
+        case DuctAirTightnessClass.Class2:
+          return 2;
+        case DuctAirTightnessClass.Class3:
+          return 3;
+        case DuctAirTightnessClass.Class4:
+          return 4;
+        default:
+          throw new ArgumentOutOfRangeException("ductAirTightnessClass");
+      }
+    }
+
+    private static int GetPurgeVentilationProvision(PurgeVentilationProvision purgeVentilationProvision) {
+      switch (purgeVentilationProvision) {
+        case PurgeVentilationProvision.None:
+          return 1;
+
+        case PurgeVentilationProvision.OperableWindowsInFacades:
+          return 2;
+
+        case PurgeVentilationProvision.OperableWindowsInDifferentDirections:
+          return 3;
+
+        default:
+          throw new ArgumentOutOfRangeException("purgeVentilationProvision");
+      }
+    }
+
+    /// <summary>
+    /// Gets the ventilation control type epg value.
+    /// </summary>
+    /// <param name="ahu">The ahu.</param>
+    /// <returns>The epg value of the ventilation control type.</returns>
+    private static int GetVentilationControlType(LibraryItem<AhuData> ahu) {
+      var ahuData = ahu.Data;
+      // The codes run on across system types, A 1-4, B 5-7, C 8-17, D 18-26 and X 27, so each
+      // control code is unique whatever the system type.
+      switch (ahuData.VentilationSystemType) {
+        case VentilationSystemType.A:
+          switch (ahuData.VentilationControlTypeSystemA) {
+            case VentilationControlTypeSystemA.None:
+              // For every system type, the None control type is not in NEN 8088, so it raises a
+              // calculation exception rather than falling through to a code.
+              throw new EpgCalculationException(string.Format("Ventilatieregelingstype van '{0}' komt niet voor in NEN 8088", ahu));
+            case VentilationControlTypeSystemA.Manual:
+              return 1;
+            case VentilationControlTypeSystemA.O2ControlSrc:
+              return 2;
+            case VentilationControlTypeSystemA.RhControlSrc:
+              return 3;
+            case VentilationControlTypeSystemA.O2RhControlSrc:
+              return 4;
+            default:
+              throw new ArgumentOutOfRangeException();
+          }
+
+        case VentilationSystemType.B:
+          switch (ahuData.VentilationControlTypeSystemB) {
+            case VentilationControlTypeSystemB.None:
+              throw new EpgCalculationException(string.Format("Ventilatieregelingstype van '{0}' komt niet voor in NEN 8088", ahu));
+            case VentilationControlTypeSystemB.Manual:
+              return 5;
+            case VentilationControlTypeSystemB.Preset:
+              return 6;
+            case VentilationControlTypeSystemB.ControlledSrc:
+              return 7;
+            default:
+              throw new ArgumentOutOfRangeException();
+          }
+
+        case VentilationSystemType.C:
+          switch (ahuData.VentilationControlTypeSystemC) {
+            case VentilationControlTypeSystemC.None:
+              throw new EpgCalculationException(string.Format("Ventilatieregelingstype van '{0}' komt niet voor in NEN 8088", ahu));
+            case VentilationControlTypeSystemC.Manual:
+              return 8;
+            case VentilationControlTypeSystemC.CO2Control:
+              return 9;
+            case VentilationControlTypeSystemC.O2Control:
+              return 10;
+            case VentilationControlTypeSystemC.RhControl:
+              return 11;
+            case VentilationControlTypeSystemC.O2CO2Control:
+              return 12;
+            case VentilationControlTypeSystemC.O2RhControl:
+              return 13;
+            case VentilationControlTypeSystemC.CO2RhControl:
+              return 14;
+            case VentilationControlTypeSystemC.O2CO2RhControl:
+              return 15;
+            case VentilationControlTypeSystemC.Constant:
+              return 16;
+            case VentilationControlTypeSystemC.ZeroDemand:
+              return 17;
+            default:
+              throw new ArgumentOutOfRangeException();
+          }
+        case VentilationSystemType.D:
+          switch (ahuData.VentilationControlTypeSystemD) {
+            case VentilationControlTypeSystemD.None:
+              throw new EpgCalculationException(string.Format("Ventilatieregelingstype van '{0}' komt niet voor in NEN 8088", ahu));
+            case VentilationControlTypeSystemD.Manual:
+              return 18;
+            case VentilationControlTypeSystemD.CO2Control:
+              return 19;
+            case VentilationControlTypeSystemD.O2Control:
+              return 20;
+            case VentilationControlTypeSystemD.RhControl:
+              return 21;
+            case VentilationControlTypeSystemD.O2CO2Control:
+              return 22;
+            case VentilationControlTypeSystemD.O2RhControl:
+              return 23;
+            case VentilationControlTypeSystemD.CO2RhControl:
+              return 24;
+            case VentilationControlTypeSystemD.O2CO2RhControl:
+              return 25;
+            case VentilationControlTypeSystemD.Variable:
+              return 26;
+
+            default:
+              throw new ArgumentOutOfRangeException();
+          }
+        case VentilationSystemType.X:
+          switch (ahuData.VentilationControlTypeSystemX) {
+            case VentilationControlTypeSystemX.None:
+              throw new EpgCalculationException(string.Format("Ventilatieregelingstype van '{0}' komt niet voor in NEN 8088", ahu));
+            case VentilationControlTypeSystemX.Manual:
+              return 27;
+            default:
+              throw new ArgumentOutOfRangeException();
+          }
+        default:
+          throw new ArgumentOutOfRangeException();
+      }
+    }
+
+    private static int GetVentilationSystemType(VentilationSystemType ventilationSystemType) {
+      switch (ventilationSystemType) {
+        case VentilationSystemType.A:
+          return 1;
+        case VentilationSystemType.B:
+          return 2;
+        case VentilationSystemType.C:
+          return 3;
+        case VentilationSystemType.D:
+          return 4;
+        case VentilationSystemType.X:
+          return 5;
+        default:
+          throw new ArgumentOutOfRangeException("ventilationSystemType");
+      }
+    }
+
+    private static int GetMotorType(FanMotorType fanMotorType) {
+      switch (fanMotorType) {
+        case FanMotorType.AcMotor:
+          return 1; // A=wisselstroom
+        case FanMotorType.EconomicAcMotor:
+          return 2; // C=wisselstroom met hoge efficiëntie     
+        default:
+          throw new ArgumentOutOfRangeException("fanMotorType");
+      }
+    }
+
+    private static int GetHumidificationType(HumidificationType humidificationType) {
+      switch (humidificationType) {
+        case HumidificationType.SteamHumidifier:
+          return 1;
+        case HumidificationType.WaterHumidifier:
+          return 2;
+        case HumidificationType.SprayHumidifier:
+          return 3;
+        case HumidificationType.Other:
+          return 4;
+        default:
+          throw new ArgumentOutOfRangeException("humidificationType");
+      }
+    }
+  }
+}

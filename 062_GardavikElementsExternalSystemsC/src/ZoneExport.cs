@@ -1,0 +1,555 @@
+using System;
+using System.Linq;
+using System.Xml.Linq;
+using Gardavik.Elements.ExternalSystems.CalculationEngines.EpgCalculation.EpgModel;
+using Gardavik.Elements.ExternalSystems.CalculationEngines.EpgCalculation.NewCalculation;
+using Gardavik.NuoGui.DomainModel.ProjectModel;
+using Gardavik.NuoGui.DomainModel.ProjectModel.BuildingRequirementsModel;
+using Gardavik.NuoGui.DomainModel.ProjectModel.OrganisationModel;
+using Gardavik.NuoGui.DomainModel.ProjectModel.VentilationModel;
+using Gardavik.NuoGui.ExternalSystems.CalculationEngines.Shared;
+
+namespace Gardavik.Elements.ExternalSystems.CalculationEngines.EpgCalculation
+{
+    /// <summary>
+    /// Writes one calculation zone of the energy performance input; the element order in
+    /// GetZoneSection is the order the calculation input receives.
+    /// </summary>
+    internal class ZoneExport : SpaceExport
+    {
+        #region Constructors
+
+        public ZoneExport(BuildingExport parentExport, EpgZone zone)
+            : base(parentExport, zone)
+        {
+            Zone = zone;
+            ZoneNumber = Calculation.Support.GetUniqueEpgSpaceNumber(Zone);
+        }
+
+        #endregion
+
+        #region Properties
+
+        public EpgZone Zone { get; private set; }
+        public int ZoneNumber { get; private set; }
+
+        #endregion
+
+        #region Public Members
+
+        /// <summary>
+        /// Heating, cooling and ventilation sections are omitted when the zone has no linked
+        /// system, but TapwaterSystemen is always written, empty when there is no hot water system.
+        /// </summary>
+        public XElement GetZoneSection()
+        {
+            var element = new XElement("CalculationZone");
+
+            element.Add(new XElement("Number", ZoneNumber));
+            element.Add(new XElement("SNumber", FormattedWriter.CleanText(Zone.ProjectSpace.SpaceNumber, false)));
+            element.Add(new XElement("Name", FormattedWriter.CleanText(Zone.ProjectSpace.Name, false)));
+            element.Add(new XElement("Description", FormattedWriter.CleanText(Zone.ProjectSpace.Description, false)));
+
+            var heatingSystemSection = GetHeatingSystemSection();
+            if (heatingSystemSection != null)
+            {
+                element.Add(heatingSystemSection);
+            }
+
+            var coolingSystemSection = GetCoolingSystemSection();
+            if (coolingSystemSection != null)
+            {
+                element.Add(coolingSystemSection);
+            }
+
+            // The container is added before its child is known, so it appears even when no hot
+            // water system is linked.
+            var dhwSystems = new XElement("TapwaterSystemen");
+            element.Add(dhwSystems);
+            var dhwSystemSection = GetDhwSystemSection();
+            if (dhwSystemSection != null)
+            {
+                dhwSystems.Add(dhwSystemSection);
+            }
+
+            var ventilationSystemSection = GetVentilationSystemSection();
+            if (ventilationSystemSection != null)
+            {
+                element.Add(ventilationSystemSection);
+            }
+
+            // The multi-storey zone type is only written for multi-storey buildings; any other
+            // shape leaves the element out.
+            if (ParentExport.Building.ActualBuildingRequirements.Conditions.BuildingShapeType ==
+                BuildingShapeType.MultiStorey)
+            {
+                var multiStoreyZoneType = GetMultiStoreyZoneType(Zone.MultiStoreyZoneType);
+
+                element.Add(new XElement("TypeGebouwMeerlaags", multiStoreyZoneType));
+            }
+
+            // EigenPerimeter is always written as 1 or 0; the Perimeter value follows only when it
+            // is 1, so OutsidePerimeter must have a value whenever HasOutsidePerimeter is true.
+            var hasOutSidePerimeter = Zone.HasOutsidePerimeter;
+            element.Add(new XElement("EigenPerimeter", hasOutSidePerimeter ? 1 : 0));
+            if (hasOutSidePerimeter)
+            {
+                element.Add(new XElement("Perimeter", Zone.OutsidePerimeter.Value));
+            }
+            var zoneHeight = Zone.GetMaxHeight();
+            element.Add(new XElement("MaxRuimteHoogte", zoneHeight.Value));
+
+            // Qv10 is only written when Qv10Beschikbaar is 1; the zero default never reaches the
+            // output.
+            bool hasQv10;
+            double qv10;
+            GetInfiltrationData(out hasQv10, out qv10);
+            element.Add(new XElement("Qv10Beschikbaar", hasQv10 ? 1 : 0));
+            if (hasQv10)
+            {
+                element.Add(new XElement("Qv10", qv10));
+            }
+
+            // Qvinst is left out entirely when the installed capacity is not higher than the
+            // building decree value.
+            double installedVentilationCapacity;
+            var hasVentilationCapacity = TryGetInstalledVentilationCapacity(out installedVentilationCapacity);
+            if (hasVentilationCapacity)
+            {
+                element.Add(new XElement("Qvinst", installedVentilationCapacity));
+            }
+
+            // These three sections are always added; GetOpenCombustionUnits returns null without
+            // an open combustion unit, and XElement.Add ignores null, so nothing is written then.
+            var usageFunctionsSection = GetUsageFunctionsSection();
+            element.Add(usageFunctionsSection);
+            var openCombustionUnits = GetOpenCombustionUnits();
+            element.Add(openCombustionUnits);
+            var buildingPartsSection = GetBuildingPartsSection();
+            element.Add(buildingPartsSection);
+            // Not in use because the heat bridges are now defined by the buildingcomponents.
+            element.Add(new XElement("HeatBridges"));
+            
+            // The extra circulation element is only written for non-residential buildings whose
+            // fan power uses the flat rate.
+            if (ParentExport.IsNonResidential && ParentExport.VentilationFanPowerBasedOnFlateRate)
+            {
+                // Extra circulation is always zero if the ventilation fan power is based on flate rate.
+                element.Add(new XElement("ExtraCirculatie", 0));
+            }
+
+            // Local heat recovery data is only written for residential buildings.
+            if (ParentExport.IsResidential)
+            {
+                LocalHeatRecoverySystemX(element);
+            }
+
+            // Basement data and organisation sections come last and are always added.
+            AddBasementElements(element);
+
+            var organisationExport = new OrganisationExport(this);
+            organisationExport.AddOrganisationSections(element);
+
+            return element;
+        }
+
+        /// <summary>
+        /// Maps zone types A to H onto 1 to 8; any other value throws.
+        /// </summary>
+        private static int GetMultiStoreyZoneType(MultiStoreyZoneType multiStoreyZoneType)
+        {
+            switch (multiStoreyZoneType)
+            {
+                case MultiStoreyZoneType.A:
+                    return 1;
+                case MultiStoreyZoneType.B:
+                    return 2;
+                case MultiStoreyZoneType.C:
+                    return 3;
+                case MultiStoreyZoneType.D:
+                    return 4;
+                case MultiStoreyZoneType.E:
+                    return 5;
+                case MultiStoreyZoneType.F:
+                    return 6;
+                case MultiStoreyZoneType.G:
+                    return 7;
+                case MultiStoreyZoneType.H:
+                    return 8;
+                default:
+                    throw new ArgumentOutOfRangeException("multiStoreyZoneType");
+            }
+        }
+
+        /// <summary>
+        /// Returns null when the zone has no ventilation system, so the caller writes no element.
+        /// </summary>
+        private XElement GetVentilationSystemSection()
+        {
+            XElement element = null;
+
+            var ventilationSystem = Calculation.Support.GetEpgVentilationSystem(Zone);
+            if (ventilationSystem != null)
+            {
+                var number = Calculation.Support.GetUniqueEpgVentilationSystemNumber(ventilationSystem);
+                element = new XElement("VentilationSystemNumber", number);
+            }
+
+            return element;
+        }
+
+        /// <summary>
+        /// Writes at most one open combustion unit per zone, wrapped in its list element; returns
+        /// null when the zone has none.
+        /// </summary>
+        public virtual XElement GetOpenCombustionUnits()
+        {
+            var ventilationData = Zone.GetVentilation();
+            if (ventilationData.ZoneHasOpenCombustionUnit)
+            {
+                var element = new XElement("OpenVerbrandingsToestellen");
+                var openCombustionUnitElement = new XElement("OpenVerbrandingsToestel");
+
+                int openCombustionUnitType;
+                int? combustibleType;
+                // Brandstof is only set for type 10, so it is written only for fuel-burning units.
+                GetOpenCombustionUnitType(ventilationData.OpenCombustionUnitType, out openCombustionUnitType, out combustibleType);
+                openCombustionUnitElement.Add(new XElement("Type", openCombustionUnitType));
+                openCombustionUnitElement.Add(new XElement("NominaleBelasting", ventilationData.OpenCombustionUnitPower.Value));
+
+                if (combustibleType != null)
+                {
+                    openCombustionUnitElement.Add(new XElement("Brandstof", combustibleType.Value));
+                }
+
+                element.Add(openCombustionUnitElement);
+
+                return element;
+            }
+
+            return null;
+        }
+
+        /// <summary>
+        /// Types 1 to 9 carry no fuel; the four fuel-burning cases share type 10 and differ only in
+        /// the fuel code 1 to 4. Unknown values throw, so the zero default is never returned.
+        /// </summary>
+        private void GetOpenCombustionUnitType(CombustionUnitType combustionUnitType, out int openCombustionUnit, out int? combustible)
+        {
+            openCombustionUnit = 0;
+            combustible = null;
+            
+            switch (combustionUnitType)
+            {
+                case CombustionUnitType.Geiser:
+                    openCombustionUnit = 1;
+                    break;
+                case CombustionUnitType.GeiserAgaNaProRegioConstant:
+                    openCombustionUnit = 2;
+                    break;
+                case CombustionUnitType.GeiserNaturalafirestarProRegioConstant:
+                    openCombustionUnit = 3;
+                    break;
+                case CombustionUnitType.GeiserNaturalafirestarNaProRegioConstant:
+                    openCombustionUnit = 4;
+                    break;
+                case CombustionUnitType.GeiserBurleyNaProRegioConstant:
+                    openCombustionUnit = 5;
+                    break;
+                case CombustionUnitType.Haard:
+                    openCombustionUnit = 6;
+                    break;
+                case CombustionUnitType.IntekkenNaGasfornuis:
+                    openCombustionUnit = 7;
+                    break;
+                case CombustionUnitType.IntekkenNaTerugslagklep:
+                    openCombustionUnit = 8;
+                    break;
+                case CombustionUnitType.IntekkenNaRooster:
+                    openCombustionUnit = 9;
+                    break;
+                case CombustionUnitType.GasOlieHoutkolen:
+                    openCombustionUnit = 10;
+                    combustible = 1;
+                    break;
+                case CombustionUnitType.OliestookinrichtingProRegioConstant:
+                    openCombustionUnit = 10;
+                    combustible = 4;
+                    break;
+                case CombustionUnitType.GasolieWVDS:
+                    openCombustionUnit = 10;
+                    combustible = 3;
+                    break;
+                case CombustionUnitType.BrandstoomOlie:
+                    openCombustionUnit = 10;
+                    combustible = 2;
+                    break;
+                default:
+                    throw new ArgumentOutOfRangeException("combustionUnitType");
+            }
+        }
+
+        /// <summary>
+        /// OpgaveAandeelWTW tells which unit the following value is in.
+        /// </summary>
+        private void LocalHeatRecoverySystemX(XElement element)
+        {
+            var ventilationData = Zone.GetVentilation();
+
+            element.Add(new XElement("OpgaveAandeelWTW", GetLocalHeatRecoverySystemXUnitType(ventilationData.LocalHeatRecoverySystemXUnit)));
+
+            // The element name is chosen from the unit: Fraction gives OppervlakteWTW and any
+            // other unit gives FractieWTW. The value always comes from
+            // LocalHeatRecoverySystemXValueBasedOnUnit.
+            element.Add(new XElement((ventilationData.LocalHeatRecoverySystemXUnit ==
+            LocalHeatRecoverySystemXUnit.Fraction ? "OppervlakteWTW" : "FractieWTW"), ventilationData.LocalHeatRecoverySystemXValueBasedOnUnit));
+
+        }
+
+        /// <summary>
+        /// Fraction maps to 1 and AreaNotationM1 to 2; any other unit throws.
+        /// </summary>
+        private int GetLocalHeatRecoverySystemXUnitType(LocalHeatRecoverySystemXUnit localHeatRecoverySystemXUnit)
+        {
+            switch (localHeatRecoverySystemXUnit)
+            {
+                case LocalHeatRecoverySystemXUnit.Fraction:
+                    return 1;
+                case LocalHeatRecoverySystemXUnit.AreaNotationM1:
+                    return 2;
+                default:
+                    throw new ArgumentOutOfRangeException("localHeatRecoverySystemXUnit");
+            }
+        }
+
+        /// <summary>
+        /// Kelder is always written as 1 or 0; the two wall heights follow only for a basement.
+        /// </summary>
+        private void AddBasementElements(XElement element)
+        {
+            var isBasement = Zone.IsBasement;
+            element.Add(new XElement("Kelder", isBasement ? 1 : 0));
+
+            if (isBasement)
+            {
+                double basementWallHeightAboveItsFoundryLevel = (double) Zone.CalculateCeilingHeight();
+                element.Add(new XElement("HoogteBuitenwand", basementWallHeightAboveItsFoundryLevel));
+
+                // The floor height is negated, so a floor below the reference level gives a
+                // positive wall depth: a floor height of -2.5 is written as 2.5.
+                double basementWallHeightBelowItsFoundryLevel = -(double)Zone.CalculateFloorHeight();
+                element.Add(new XElement("HoogteKelderwand", basementWallHeightBelowItsFoundryLevel));
+            }
+        }
+
+        private XElement GetDhwSystemSection()
+        {
+            XElement element = null;
+
+            var dhwSystem = Calculation.Support.GetEpgDhwSystem(Zone);
+            if (dhwSystem != null)
+            {
+                element = new XElement("TapwaterSysteem");
+                var number = Calculation.Support.GetUniqueEpgDhwSystemNumber(dhwSystem);
+                element.Add(new XElement("Number", number));
+            }
+
+            return element;
+        }
+
+        /// <summary>
+        /// Besides the cooling system number, lists the number of every supply system linked to
+        /// this zone.
+        /// </summary>
+        private XElement GetCoolingSystemSection()
+        {
+            XElement element = null;
+
+            var coolingSystem = Calculation.Support.GetEpgCoolingSystem(Zone);
+            if (coolingSystem != null)
+            {
+                element = new XElement("CoolingSystem");
+
+                var coolingNumber = Calculation.Support.GetUniqueEpgCoolingSystemNumber(coolingSystem);
+                element.Add(new XElement("Number", coolingNumber));
+
+                var coolingSupplySystemsElement = new XElement("CoolingSupplySystems");
+                element.Add(coolingSupplySystemsElement);
+
+                // Indexing the dictionary throws when the zone has no entry, so every zone with a
+                // cooling system must have one; an empty list writes an empty
+                // CoolingSupplySystems.
+                foreach (var supplySystem in coolingSystem.Supply.ZoneToSupplySystemDictionary[Zone])
+                {
+                    var supplySystemElement = new XElement("CoolingSupplySystem");
+                    coolingSupplySystemsElement.Add(supplySystemElement);
+
+                    var supplyNumber = coolingSystem.Supply.GetUniqueEpgCoolingSupplySystemNumber(supplySystem);
+                    supplySystemElement.Add(new XElement("Number", supplyNumber));
+                }
+            }
+
+            return element;
+        }
+
+        private XElement GetHeatingSystemSection()
+        {
+            XElement element = null;
+
+            var heatingSystem = Calculation.Support.GetEpgHeatingSystem(Zone);
+
+            if (heatingSystem != null)
+            {
+                element = new XElement("HeatingSystem");
+
+                var heatingNumber = Calculation.Support.GetUniqueEpgHeatingSystemNumber(heatingSystem);
+                element.Add(new XElement("Number", heatingNumber));
+                var heatSupplySystemsElement = new XElement("HeatSupplySystems");
+                element.Add(heatSupplySystemsElement);
+
+                // As for cooling, the zone must be a key of the supply dictionary or the indexer
+                // throws.
+                foreach (var supplySystem in heatingSystem.Supply.ZoneToSupplySystemDictionary[Zone])
+                {
+                    var supplySystemElement = new XElement("HeatSupplySystem");
+                    heatSupplySystemsElement.Add(supplySystemElement);
+
+                    var supplyNumber = heatingSystem.Supply.GetUniqueEpgHeatingSupplySystemNumber(supplySystem);
+                    supplySystemElement.Add(new XElement("Number", supplyNumber));
+                }
+            }
+
+            return element;
+        }
+
+        /// <summary>
+        /// Rooms are grouped by the numeric function code, so two usage functions that map to the
+        /// same code, such as offices and meetings, are summed into one BuildingFunction.
+        /// </summary>
+        private XElement GetUsageFunctionsSection()
+        {
+            var element = new XElement("BuildingFunctions");
+
+            var correctionFactor = Zone.ProjectSpace.ZoneData.UsageAreaCorrectionFactor;
+            var calculatedRooms = Zone.CalculatedRooms;
+            // The correction factor scales each summed group: rooms of 40 and 60 with a factor of
+            // 0.9 give an area of 90. A zone without rooms writes an empty BuildingFunctions.
+            var groupedUsageAreas = calculatedRooms.GroupBy(
+                room => GetUsageFunction(room.ActualOrganisation),
+                room => room.GetUsageArea(),
+                (usageFunction, areas) => new
+                {
+                    UsageFunction = usageFunction,
+                    UsageArea = areas.Sum(area => (double)area) * (double)correctionFactor
+                });
+
+            foreach (var usageArea in groupedUsageAreas)
+            {
+                var usageFunctionElement = GetUsageFunctionSection(usageArea.UsageFunction, usageArea.UsageArea);
+                element.Add(usageFunctionElement);
+            }
+
+            return element;
+        }
+
+        private static XElement GetUsageFunctionSection(int usageFunction, double usageArea)
+        {
+            var element = new XElement("BuildingFunction");
+
+            element.Add(new XElement("Type", usageFunction));
+            element.Add(new XElement("Area", usageArea));
+
+            return element;
+        }
+
+        /// <summary>
+        /// Converts a room's usage function to its numeric code; combinations without a code throw.
+        /// </summary>
+        private static int GetUsageFunction(OrganisationData organisationData)
+        {
+            switch (organisationData.UsageFunction)
+            {
+                case UsageFunction.Offices:
+                case UsageFunction.MeetingsTourOperatorsOffices:
+                    return 1;
+                case UsageFunction.SchoolsEnZorgOnderwijs:
+                    return 2;
+                case UsageFunction.Retail:
+                    return 7;
+                case UsageFunction.Healthcare:
+                    // Healthcare gives 6 only for a prison and 5 for every other detailed
+                    // function.
+                    return organisationData.DetailedHealthCareFunction == DetailedHealthCareFunction.Prison ? 6 : 5;
+                case UsageFunction.CoursesSeminarsConferences:
+                    return 15;
+                case UsageFunction.GatheringsSocialCultural:
+                    return 8;
+                case UsageFunction.AccomodationsMobilityFacilitiesProtectionWard:
+                    // Only the listed detailed functions have a code; any other falls through to
+                    // the exception.
+                    switch (organisationData.DetailedAssemblyFunction)
+                    {
+                        case DetailedAssemblyFunction.MuseumExposition:
+                        case DetailedAssemblyFunction.MultifunctionalBuilding:
+                        case DetailedAssemblyFunction.DaytimeFunction:
+                        case DetailedAssemblyFunction.Other:
+                            return 3;
+                        case DetailedAssemblyFunction.Library:
+                            return 4;
+                    }
+                    throw new ArgumentOutOfRangeException();
+                case UsageFunction.Sports:
+                    return organisationData.DetailedSportsFunction == DetailedSportsFunction.CommunityCentre ? 12 : 11;
+                case UsageFunction.HotelFunctionFitnessCenter:
+                    // Only campus rooms and hotels have a code; any other detailed function
+                    // throws.
+                    switch (organisationData.DetailedTemporaryAccommodationFunction)
+                    {
+                        case DetailedTemporaryAccommodationFunction.CampusChambers:
+                            return 9;
+                        case DetailedTemporaryAccommodationFunction.Hotel:
+                            return 10;
+                    }
+                    throw new ArgumentOutOfRangeException();
+                case UsageFunction.IndoorPool:
+                    return 13;
+                case UsageFunction.Bathfunction:
+                    return 14;
+            }
+            throw new ArgumentOutOfRangeException();
+        }
+
+        /// <summary>
+        /// Qv10.Value is only read when the infiltration type is Qv10, so it must have a value in
+        /// that case.
+        /// </summary>
+        private void GetInfiltrationData(out bool hasQv10, out double qv10)
+        {
+            var ventilationData = Zone.GetVentilation();
+
+            hasQv10 = false;
+            qv10 = 0;
+
+            if (ventilationData.TypeForEpg == InfiltrationTypeEpg.Qv10)
+            {
+                hasQv10 = true;
+                qv10 = ventilationData.Qv10.Value;
+            }
+        }
+
+        /// <summary>
+        /// Returns 0 together with false when the capacity is not above the building decree value.
+        /// </summary>
+        private bool TryGetInstalledVentilationCapacity(out double installedVentilationCapacity)
+        {
+            var calculationData = Zone.GetVentilation();
+
+            var hasVentilationCapacity = calculationData.InstalledVentilationCapacityHigherThanBuildingDecree;
+
+            installedVentilationCapacity = hasVentilationCapacity ? calculationData.InstalledVentilationCapacity : 0;
+            return hasVentilationCapacity;
+        }
+
+        #endregion
+    }
+}

@@ -1,0 +1,1047 @@
+namespace Gardavik.Elements.ExternalSystems.gbXML.ImportModel {
+    using System;
+    using System.Data;
+    using System.Xml.Serialization;
+    
+    
+    /// <summary>
+    ///Represents a strongly typed in-memory cache of data.
+    ///</summary>
+    public partial class GbXmlDataSet : DataSet {
+        #region Nested type: BuildingStoreyRow
+
+        /// <summary>
+        ///Represents strongly named DataRow class.
+        ///</summary>
+        public partial class BuildingStoreyRow : DataRow {
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            public BuildingRow BuildingRow {
+                get {
+                    // Looks up the relation by name on every call. GetParentRow returns null when
+                    // Building_Id matches no building row, so callers walking up from a storey
+                    // must check for null.
+                    return ((BuildingRow)(this.GetParentRow(this.Table.ParentRelations["Building_BuildingStorey"])));
+                }
+                set {
+                    // SetParentRow copies the building's key into this row's Building_Id.
+                    // Assigning null clears the link instead of throwing.
+                    this.SetParentRow(value, this.Table.ParentRelations["Building_BuildingStorey"]);
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            public bool IsNameNull() {
+                // True when the column holds DBNull. Call this first, because reading a null
+                // column through a typed property throws.
+                return this.IsNull(this.tableBuildingStorey.NameColumn);
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            public void SetNameNull() {
+                // Writes DBNull rather than a null reference, which is how DataRow marks a missing
+                // value.
+                this[this.tableBuildingStorey.NameColumn] = System.Convert.DBNull;
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            public bool IsLevelNull() {
+                // Level is kept as its own nullable column, so a storey read without a level stays
+                // distinguishable from one at any real level.
+                return this.IsNull(this.tableBuildingStorey.LevelColumn);
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            public void SetLevelNull() {
+                this[this.tableBuildingStorey.LevelColumn] = System.Convert.DBNull;
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            public bool IsidNull() {
+                return this.IsNull(this.tableBuildingStorey.idColumn);
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            public void SetidNull() {
+                this[this.tableBuildingStorey.idColumn] = System.Convert.DBNull;
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            public bool IsBuilding_IdNull() {
+                // A null Building_Id means the storey has no parent, and BuildingRow then returns
+                // null.
+                return this.IsNull(this.tableBuildingStorey.Building_IdColumn);
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            public void SetBuilding_IdNull() {
+                this[this.tableBuildingStorey.Building_IdColumn] = System.Convert.DBNull;
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            public PlanarGeometryRow[] GetPlanarGeometryRows() {
+                // If the relation is absent from the schema, this returns an empty array rather
+                // than throwing, so callers can loop over the result without a null check.
+                if ((this.Table.ChildRelations["BuildingStorey_PlanarGeometry"] == null)) {
+                    return new PlanarGeometryRow[0];
+                }
+                else {
+                    // The cast works only if the child table creates arrays of PlanarGeometryRow.
+                    // If it hands back a plain DataRow[], this line throws InvalidCastException.
+                    return ((PlanarGeometryRow[])(this.GetChildRows(this.Table.ChildRelations["BuildingStorey_PlanarGeometry"])));
+                }
+            }
+        }
+        #endregion
+        
+        #region Nested type: SpaceRow
+
+        /// <summary>
+        ///Represents strongly named DataRow class.
+        ///</summary>
+        [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "2.0.0.0")]
+        public class SpaceRow : DataRow {
+            
+            /// <summary>
+            /// A typed reference to the owning table, set once in the constructor, so each accessor
+            /// can reach its column objects without re-casting Table.
+            /// </summary>
+            private SpaceDataTable tableSpace;
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            internal SpaceRow(DataRowBuilder rb) : 
+                    base(rb) {
+                // Rows are only built through the table's DataRowBuilder, so Table is always a
+                // SpaceDataTable here. Any other table type fails this cast at construction.
+                this.tableSpace = ((SpaceDataTable)(this.Table));
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            public string Name {
+                get {
+                    try {
+                        // Casting DBNull to string throws InvalidCastException. The catch turns
+                        // that into a StrongTypingException that names the column, so check
+                        // IsNameNull before reading.
+                        return ((string)(this[this.tableSpace.NameColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'Name\' in table \'Space\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableSpace.NameColumn] = value;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            public string id {
+                get {
+                    try {
+                        return ((string)(this[this.tableSpace.idColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'id\' in table \'Space\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableSpace.idColumn] = value;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            public decimal Area {
+                get {
+                    try {
+                        // This is an unboxing cast, so the stored value must be exactly a decimal.
+                        // A boxed double or int also throws InvalidCastException and is reported
+                        // as "is DBNull" even though it is not.
+                        return ((decimal)(this[this.tableSpace.AreaColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'Area\' in table \'Space\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableSpace.AreaColumn] = value;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            public decimal Volume {
+                get {
+                    try {
+                        // The same exact-decimal unboxing rule as Area applies. A null Volume
+                        // shows up only as the exception, so test IsVolumeNull before reading.
+                        return ((decimal)(this[this.tableSpace.VolumeColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'Volume\' in table \'Space\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableSpace.VolumeColumn] = value;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            public string CADObjectId {
+                get {
+                    try {
+                        // CADObjectId is a separate nullable string, apart from id. Either one can
+                        // be missing on its own.
+                        return ((string)(this[this.tableSpace.CADObjectIdColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'CADObjectId\' in table \'Space\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableSpace.CADObjectIdColumn] = value;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            public string spaceType {
+                get {
+                    try {
+                        // spaceType is kept as raw text from the file, with no check against a
+                        // fixed list. Callers must handle unexpected values.
+                        return ((string)(this[this.tableSpace.spaceTypeColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'spaceType\' in table \'Space\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableSpace.spaceTypeColumn] = value;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            public string zoneIdRef {
+                get {
+                    try {
+                        // This is only a reference string. Nothing here resolves it to a zone row,
+                        // so a dangling reference goes unnoticed at this level.
+                        return ((string)(this[this.tableSpace.zoneIdRefColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'zoneIdRef\' in table \'Space\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableSpace.zoneIdRefColumn] = value;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            public string lightScheduleIdRef {
+                get {
+                    try {
+                        // Schedule references are stored as plain strings with no relation.
+                        // Matching them to schedule records is left to the caller.
+                        return ((string)(this[this.tableSpace.lightScheduleIdRefColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'lightScheduleIdRef\' in table \'Space\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableSpace.lightScheduleIdRefColumn] = value;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            public string equipmentScheduleIdRef {
+                get {
+                    try {
+                        return ((string)(this[this.tableSpace.equipmentScheduleIdRefColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'equipmentScheduleIdRef\' in table \'Space\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableSpace.equipmentScheduleIdRefColumn] = value;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            public string peopleScheduleIdRef {
+                get {
+                    try {
+                        return ((string)(this[this.tableSpace.peopleScheduleIdRefColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'peopleScheduleIdRef\' in table \'Space\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableSpace.peopleScheduleIdRefColumn] = value;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            public string conditionType {
+                get {
+                    try {
+                        // conditionType is free text, just like spaceType.
+                        return ((string)(this[this.tableSpace.conditionTypeColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'conditionType\' in table \'Space\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableSpace.conditionTypeColumn] = value;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            public string buildingStoreyIdRef {
+                get {
+                    try {
+                        // The storey link is a string reference, not a DataRelation. It is not the
+                        // BuildingStorey_PlanarGeometry relation and cannot be followed with
+                        // GetParentRow.
+                        return ((string)(this[this.tableSpace.buildingStoreyIdRefColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'buildingStoreyIdRef\' in table \'Space\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableSpace.buildingStoreyIdRefColumn] = value;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            public int Space_Id {
+                get {
+                    // There is no try/catch, unlike the other getters. If the column held DBNull,
+                    // the raw InvalidCastException would escape without the column name. This key
+                    // is expected always to hold a value.
+                    return ((int)(this[this.tableSpace.Space_IdColumn]));
+                }
+                set {
+                    // This is the key that the Space_* child relations match on. Changing it on a
+                    // row that already has children changes which children GetChildRows finds.
+                    this[this.tableSpace.Space_IdColumn] = value;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            public int Building_Id {
+                get {
+                    try {
+                        // Building_Id is the foreign key behind BuildingRow. A null here means the
+                        // space has no parent building.
+                        return ((int)(this[this.tableSpace.Building_IdColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'Building_Id\' in table \'Space\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableSpace.Building_IdColumn] = value;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            public BuildingRow BuildingRow {
+                get {
+                    // This returns null when no building row has a matching key.
+                    return ((BuildingRow)(this.GetParentRow(this.Table.ParentRelations["Building_Space"])));
+                }
+                set {
+                    // This sets Building_Id from the given row, so the two stay consistent. Avoid
+                    // setting Building_Id by hand to a value with no matching building.
+                    this.SetParentRow(value, this.Table.ParentRelations["Building_Space"]);
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            public bool IsNameNull() {
+                return this.IsNull(this.tableSpace.NameColumn);
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            public void SetNameNull() {
+                this[this.tableSpace.NameColumn] = System.Convert.DBNull;
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            public bool IsidNull() {
+                return this.IsNull(this.tableSpace.idColumn);
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            public void SetidNull() {
+                this[this.tableSpace.idColumn] = System.Convert.DBNull;
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            public bool IsAreaNull() {
+                // Area and Volume are nullable decimals. A file that omits them leaves DBNull, not
+                // zero, so test for null before using them in arithmetic.
+                return this.IsNull(this.tableSpace.AreaColumn);
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            public void SetAreaNull() {
+                this[this.tableSpace.AreaColumn] = System.Convert.DBNull;
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            public bool IsVolumeNull() {
+                return this.IsNull(this.tableSpace.VolumeColumn);
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            public void SetVolumeNull() {
+                this[this.tableSpace.VolumeColumn] = System.Convert.DBNull;
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            public bool IsCADObjectIdNull() {
+                return this.IsNull(this.tableSpace.CADObjectIdColumn);
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            public void SetCADObjectIdNull() {
+                this[this.tableSpace.CADObjectIdColumn] = System.Convert.DBNull;
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            public bool IsspaceTypeNull() {
+                return this.IsNull(this.tableSpace.spaceTypeColumn);
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            public void SetspaceTypeNull() {
+                this[this.tableSpace.spaceTypeColumn] = System.Convert.DBNull;
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            public bool IszoneIdRefNull() {
+                return this.IsNull(this.tableSpace.zoneIdRefColumn);
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            public void SetzoneIdRefNull() {
+                this[this.tableSpace.zoneIdRefColumn] = System.Convert.DBNull;
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            public bool IslightScheduleIdRefNull() {
+                return this.IsNull(this.tableSpace.lightScheduleIdRefColumn);
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            public void SetlightScheduleIdRefNull() {
+                this[this.tableSpace.lightScheduleIdRefColumn] = System.Convert.DBNull;
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            public bool IsequipmentScheduleIdRefNull() {
+                return this.IsNull(this.tableSpace.equipmentScheduleIdRefColumn);
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            public void SetequipmentScheduleIdRefNull() {
+                this[this.tableSpace.equipmentScheduleIdRefColumn] = System.Convert.DBNull;
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            public bool IspeopleScheduleIdRefNull() {
+                return this.IsNull(this.tableSpace.peopleScheduleIdRefColumn);
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            public void SetpeopleScheduleIdRefNull() {
+                this[this.tableSpace.peopleScheduleIdRefColumn] = System.Convert.DBNull;
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            public bool IsconditionTypeNull() {
+                return this.IsNull(this.tableSpace.conditionTypeColumn);
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            public void SetconditionTypeNull() {
+                this[this.tableSpace.conditionTypeColumn] = System.Convert.DBNull;
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            public bool IsbuildingStoreyIdRefNull() {
+                return this.IsNull(this.tableSpace.buildingStoreyIdRefColumn);
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            public void SetbuildingStoreyIdRefNull() {
+                this[this.tableSpace.buildingStoreyIdRefColumn] = System.Convert.DBNull;
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            public bool IsBuilding_IdNull() {
+                return this.IsNull(this.tableSpace.Building_IdColumn);
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            public void SetBuilding_IdNull() {
+                this[this.tableSpace.Building_IdColumn] = System.Convert.DBNull;
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            public LightingRow[] GetLightingRows() {
+                // A missing relation yields an empty array, the same as a space that has no
+                // lighting records.
+                if ((this.Table.ChildRelations["Space_Lighting"] == null)) {
+                    return new LightingRow[0];
+                }
+                else {
+                    // The cast depends on the Lighting table returning LightingRow[]. With no
+                    // matching children, this returns an empty array, never null.
+                    return ((LightingRow[])(this.GetChildRows(this.Table.ChildRelations["Space_Lighting"])));
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            public PeopleNumberRow[] GetPeopleNumberRows() {
+                if ((this.Table.ChildRelations["Space_PeopleNumber"] == null)) {
+                    return new PeopleNumberRow[0];
+                }
+                else {
+                    // People counts are separate child rows, so one space may carry zero, one or
+                    // several counts, each with its own unit.
+                    return ((PeopleNumberRow[])(this.GetChildRows(this.Table.ChildRelations["Space_PeopleNumber"])));
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            public PeopleHeatGainRow[] GetPeopleHeatGainRows() {
+                if ((this.Table.ChildRelations["Space_PeopleHeatGain"] == null)) {
+                    return new PeopleHeatGainRow[0];
+                }
+                else {
+                    // This can return several heat-gain rows per space, told apart by
+                    // heatGainType.
+                    return ((PeopleHeatGainRow[])(this.GetChildRows(this.Table.ChildRelations["Space_PeopleHeatGain"])));
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            public LightPowerPerAreaRow[] GetLightPowerPerAreaRows() {
+                if ((this.Table.ChildRelations["Space_LightPowerPerArea"] == null)) {
+                    return new LightPowerPerAreaRow[0];
+                }
+                else {
+                    // Power-per-area values are children of the space, not columns on it. A space
+                    // without one gives an empty array.
+                    return ((LightPowerPerAreaRow[])(this.GetChildRows(this.Table.ChildRelations["Space_LightPowerPerArea"])));
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            public EquipPowerPerAreaRow[] GetEquipPowerPerAreaRows() {
+                if ((this.Table.ChildRelations["Space_EquipPowerPerArea"] == null)) {
+                    return new EquipPowerPerAreaRow[0];
+                }
+                else {
+                    return ((EquipPowerPerAreaRow[])(this.GetChildRows(this.Table.ChildRelations["Space_EquipPowerPerArea"])));
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            public PlanarGeometryRow[] GetPlanarGeometryRows() {
+                if ((this.Table.ChildRelations["Space_PlanarGeometry"] == null)) {
+                    return new PlanarGeometryRow[0];
+                }
+                else {
+                    // This uses the Space_PlanarGeometry relation. PlanarGeometryRow is also a
+                    // child of BuildingStorey under a different relation, so a geometry row may
+                    // belong to either parent.
+                    return ((PlanarGeometryRow[])(this.GetChildRows(this.Table.ChildRelations["Space_PlanarGeometry"])));
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            public ShellGeometryRow[] GetShellGeometryRows() {
+                if ((this.Table.ChildRelations["Space_ShellGeometry"] == null)) {
+                    return new ShellGeometryRow[0];
+                }
+                else {
+                    return ((ShellGeometryRow[])(this.GetChildRows(this.Table.ChildRelations["Space_ShellGeometry"])));
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            public SpaceBoundaryRow[] GetSpaceBoundaryRows() {
+                if ((this.Table.ChildRelations["Space_SpaceBoundary"] == null)) {
+                    return new SpaceBoundaryRow[0];
+                }
+                else {
+                    return ((SpaceBoundaryRow[])(this.GetChildRows(this.Table.ChildRelations["Space_SpaceBoundary"])));
+                }
+            }
+        }
+        #endregion
+        
+        #region Nested type: LightingRow
+        /// <summary>
+        ///Represents strongly named DataRow class.
+        ///</summary>
+        [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "2.0.0.0")]
+        public class LightingRow : DataRow {
+            
+            /// <summary>
+            /// This is cached in the constructor, following the same pattern as SpaceRow.
+            /// </summary>
+            private LightingDataTable tableLighting;
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            internal LightingRow(DataRowBuilder rb) : 
+                    base(rb) {
+                // Only the Lighting table builds these rows, so this cast holds for every
+                // instance.
+                this.tableLighting = ((LightingDataTable)(this.Table));
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            public string CoefficientOfUtilization {
+                get {
+                    try {
+                        // The coefficient is stored as a string, not a number. Callers must parse
+                        // it themselves and handle text that is not numeric.
+                        return ((string)(this[this.tableLighting.CoefficientOfUtilizationColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        // The message is split across two literals only for line length, and it
+                        // reads as one sentence.
+                        throw new global::System.Data.StrongTypingException("The value for column \'CoefficientOfUtilization\' in table \'Lighting\' is " +
+                                "DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableLighting.CoefficientOfUtilizationColumn] = value;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            public string id {
+                get {
+                    try {
+                        return ((string)(this[this.tableLighting.idColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'id\' in table \'Lighting\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableLighting.idColumn] = value;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            public string lightingSystemIdRef {
+                get {
+                    try {
+                        // This is a string reference to a lighting system, with no relation behind
+                        // it. It is not checked here.
+                        return ((string)(this[this.tableLighting.lightingSystemIdRefColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'lightingSystemIdRef\' in table \'Lighting\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableLighting.lightingSystemIdRefColumn] = value;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            public int Lighting_Id {
+                get {
+                    // This is the key used by Lighting_PhotometryOrientation. Like Space_Id on
+                    // SpaceRow, it has no null guard.
+                    return ((int)(this[this.tableLighting.Lighting_IdColumn]));
+                }
+                set {
+                    this[this.tableLighting.Lighting_IdColumn] = value;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            public int Space_Id {
+                get {
+                    try {
+                        // Space_Id ties this lighting record to its space through Space_Lighting.
+                        // A null value leaves the record with no parent.
+                        return ((int)(this[this.tableLighting.Space_IdColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'Space_Id\' in table \'Lighting\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableLighting.Space_IdColumn] = value;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            public SpaceRow SpaceRow {
+                get {
+                    // This returns null when Space_Id matches no space, for example a lighting row
+                    // read without its enclosing space.
+                    return ((SpaceRow)(this.GetParentRow(this.Table.ParentRelations["Space_Lighting"])));
+                }
+                set {
+                    // This copies the space's Space_Id into this row. Assigning null unlinks the
+                    // row.
+                    this.SetParentRow(value, this.Table.ParentRelations["Space_Lighting"]);
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            public bool IsCoefficientOfUtilizationNull() {
+                return this.IsNull(this.tableLighting.CoefficientOfUtilizationColumn);
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            public void SetCoefficientOfUtilizationNull() {
+                this[this.tableLighting.CoefficientOfUtilizationColumn] = System.Convert.DBNull;
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            public bool IsidNull() {
+                return this.IsNull(this.tableLighting.idColumn);
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            public void SetidNull() {
+                this[this.tableLighting.idColumn] = System.Convert.DBNull;
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            public bool IslightingSystemIdRefNull() {
+                return this.IsNull(this.tableLighting.lightingSystemIdRefColumn);
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            public void SetlightingSystemIdRefNull() {
+                this[this.tableLighting.lightingSystemIdRefColumn] = System.Convert.DBNull;
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            public bool IsSpace_IdNull() {
+                return this.IsNull(this.tableLighting.Space_IdColumn);
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            public void SetSpace_IdNull() {
+                this[this.tableLighting.Space_IdColumn] = System.Convert.DBNull;
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            public PhotometryOrientationRow[] GetPhotometryOrientationRows() {
+                if ((this.Table.ChildRelations["Lighting_PhotometryOrientation"] == null)) {
+                    return new PhotometryOrientationRow[0];
+                }
+                else {
+                    // Orientation rows hang off the lighting row rather than the space, so the
+                    // hierarchy runs space → lighting → orientation → point.
+                    return ((PhotometryOrientationRow[])(this.GetChildRows(this.Table.ChildRelations["Lighting_PhotometryOrientation"])));
+                }
+            }
+        }
+        #endregion
+        
+        #region Nested type: PhotometryOrientationRow
+
+        /// <summary>
+        ///Represents strongly named DataRow class.
+        ///</summary>
+        [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "2.0.0.0")]
+        public class PhotometryOrientationRow : DataRow {
+            
+            private PhotometryOrientationDataTable tablePhotometryOrientation;
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            internal PhotometryOrientationRow(DataRowBuilder rb) : 
+                    base(rb) {
+                // The PhotometryOrientation table is the only one that builds these rows, so this
+                // cast holds.
+                this.tablePhotometryOrientation = ((PhotometryOrientationDataTable)(this.Table));
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            public int PhotometryOrientation_Id {
+                get {
+                    // This is the key for PhotometryOrientation_CartesianPoint. Reading it has no
+                    // null guard.
+                    return ((int)(this[this.tablePhotometryOrientation.PhotometryOrientation_IdColumn]));
+                }
+                set {
+                    this[this.tablePhotometryOrientation.PhotometryOrientation_IdColumn] = value;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            public int Lighting_Id {
+                get {
+                    try {
+                        // This is the foreign key to the parent lighting row. When it is null,
+                        // LightingRow returns null.
+                        return ((int)(this[this.tablePhotometryOrientation.Lighting_IdColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'Lighting_Id\' in table \'PhotometryOrientation\' is DBN" +
+                                "ull.", e);
+                    }
+                }
+                set {
+                    this[this.tablePhotometryOrientation.Lighting_IdColumn] = value;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            public LightingRow LightingRow {
+                get {
+                    // This returns null when no lighting row has a matching Lighting_Id.
+                    return ((LightingRow)(this.GetParentRow(this.Table.ParentRelations["Lighting_PhotometryOrientation"])));
+                }
+                set {
+                    this.SetParentRow(value, this.Table.ParentRelations["Lighting_PhotometryOrientation"]);
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            public bool IsLighting_IdNull() {
+                return this.IsNull(this.tablePhotometryOrientation.Lighting_IdColumn);
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            public void SetLighting_IdNull() {
+                this[this.tablePhotometryOrientation.Lighting_IdColumn] = System.Convert.DBNull;
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            public CartesianPointRow[] GetCartesianPointRows() {
+                if ((this.Table.ChildRelations["PhotometryOrientation_CartesianPoint"] == null)) {
+                    return new CartesianPointRow[0];
+                }
+                else {
+                    // This returns the points under this orientation, or an empty array if there
+                    // are none or the relation is absent. Their order is the order rows sit in the
+                    // point table.
+                    return ((CartesianPointRow[])(this.GetChildRows(this.Table.ChildRelations["PhotometryOrientation_CartesianPoint"])));
+                }
+            }
+        }
+        #endregion
+
+        #region Nested type: PeopleNumberRow
+
+        /// <summary>
+        ///Represents strongly named DataRow class.
+        ///</summary>
+        [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "2.0.0.0")]
+        public class PeopleNumberRow : DataRow {
+            
+            private PeopleNumberDataTable tablePeopleNumber;
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            internal PeopleNumberRow(DataRowBuilder rb) : 
+                    base(rb) {
+                // The PeopleNumber table is the only one that builds these rows, so this cast
+                // holds.
+                this.tablePeopleNumber = ((PeopleNumberDataTable)(this.Table));
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            public string unit {
+                get {
+                    try {
+                        // The unit is held apart from the value, so the same number can mean
+                        // different things depending on this column.
+                        return ((string)(this[this.tablePeopleNumber.unitColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'unit\' in table \'PeopleNumber\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tablePeopleNumber.unitColumn] = value;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            public string PeopleNumber_Text {
+                get {
+                    try {
+                        // This holds the value as text, not a number. Parse it together with unit,
+                        // and expect DBNull when the value is empty or missing.
+                        return ((string)(this[this.tablePeopleNumber.PeopleNumber_TextColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        // This is one message split over two literals.
+                        throw new global::System.Data.StrongTypingException("The value for column \'PeopleNumber_Text\' in table \'PeopleNumber\' is DBNul" +
+                                "l.", e);
+                    }
+                }
+                set {
+                    this[this.tablePeopleNumber.PeopleNumber_TextColumn] = value;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            public int Space_Id {
+                get {
+                    try {
+                        // This is the key to the owning space through Space_PeopleNumber. When it
+                        // is null, SpaceRow returns null.
+                        return ((int)(this[this.tablePeopleNumber.Space_IdColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'Space_Id\' in table \'PeopleNumber\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tablePeopleNumber.Space_IdColumn] = value;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            public SpaceRow SpaceRow {
+                get {
+                    // This returns null when the count has no matching space.
+                    return ((SpaceRow)(this.GetParentRow(this.Table.ParentRelations["Space_PeopleNumber"])));
+                }
+                set {
+                    this.SetParentRow(value, this.Table.ParentRelations["Space_PeopleNumber"]);
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            public bool IsunitNull() {
+                return this.IsNull(this.tablePeopleNumber.unitColumn);
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            public void SetunitNull() {
+                this[this.tablePeopleNumber.unitColumn] = System.Convert.DBNull;
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            public bool IsPeopleNumber_TextNull() {
+                return this.IsNull(this.tablePeopleNumber.PeopleNumber_TextColumn);
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            public void SetPeopleNumber_TextNull() {
+                this[this.tablePeopleNumber.PeopleNumber_TextColumn] = System.Convert.DBNull;
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            public bool IsSpace_IdNull() {
+                return this.IsNull(this.tablePeopleNumber.Space_IdColumn);
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            public void SetSpace_IdNull() {
+                this[this.tablePeopleNumber.Space_IdColumn] = System.Convert.DBNull;
+            }
+        }
+        #endregion
+        
+        #region Nested type: PeopleHeatGainRow
+
+        /// <summary>
+        ///Represents strongly named DataRow class.
+        ///</summary>
+        [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "2.0.0.0")]
+        public partial class PeopleHeatGainRow : DataRow {
+            
+            private PeopleHeatGainDataTable tablePeopleHeatGain;
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            internal PeopleHeatGainRow(DataRowBuilder rb) : 
+                    base(rb) {
+                // The PeopleHeatGain table is the only one that builds these rows, so this cast
+                // holds.
+                this.tablePeopleHeatGain = ((PeopleHeatGainDataTable)(this.Table));
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            public string unit {
+                get {
+                    try {
+                        // As with PeopleNumber, the unit is stored next to the value and needed to
+                        // read it.
+                        return ((string)(this[this.tablePeopleHeatGain.unitColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'unit\' in table \'PeopleHeatGain\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tablePeopleHeatGain.unitColumn] = value;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            public string heatGainType {
+                get {
+                    try {
+                        // heatGainType separates several gains recorded for the same space. Two
+                        // rows may share a Space_Id and differ only here.
+                        return ((string)(this[this.tablePeopleHeatGain.heatGainTypeColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'heatGainType\' in table \'PeopleHeatGain\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tablePeopleHeatGain.heatGainTypeColumn] = value;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            public string PeopleHeatGain_Text {
+                get {
+                    try {
+                        // The gain value is kept as text. Parse it with unit, and check IsNull
+                        // before reading, since this getter throws on DBNull.
+                        return ((string)(this[this.tablePeopleHeatGain.PeopleHeatGain_TextColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'PeopleHeatGain_Text\' in table \'PeopleHeatGain\' is DBN" +
+                                "ull.", e);
+                    }
+                }
+                set {
+                    this[this.tablePeopleHeatGain.PeopleHeatGain_TextColumn] = value;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            public int Space_Id {
+                get {
+                    try {
+                        // This is the link to the owning space through Space_PeopleHeatGain.
+                        return ((int)(this[this.tablePeopleHeatGain.Space_IdColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'Space_Id\' in table \'PeopleHeatGain\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tablePeopleHeatGain.Space_IdColumn] = value;
+                }
+            }
+        }
+        #endregion
+    }
+}
+#pragma warning restore 1591
