@@ -58,11 +58,29 @@ namespace WordAPI_Sharp
 			InitializeComponent();
 		}
 		
-		/// <summary>
-		/// Empty handler; the button currently does nothing.
-		/// </summary>
 		private void btnStart_Click(object sender, System.EventArgs e)
 		{
+			win_word clsWordApp = new win_word();
+
+			if ( clsWordApp.OpenNew() == false )
+				return;
+
+			if ( clsWordApp.AddText("Testing Word Interface") == false )
+				return;
+
+			if ( clsWordApp.SaveFile("word_file.doc") == false )
+				return;
+
+			if ( clsWordApp.CloseFile() == false )
+				return;
+
+			clsWordApp.OpenDocument("my_document.doc");
+
+			clsWordApp.ReplaceAll("[REPLACE_THIS]", "THIS IS THE NEW TEXT");
+
+			clsWordApp.SaveFile("my_new_document.doc");
+
+			clsWordApp.CloseFile();
 		}
 	}
 }
