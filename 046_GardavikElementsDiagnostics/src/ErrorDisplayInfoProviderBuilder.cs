@@ -819,7 +819,7 @@ namespace Gardavik.Elements.Diagnostics
             // None is not a valid severity for a registered code, and there is no default to fall
             // back on, so it fails outright. The attention level below is different: it can be
             // derived from the severity when it is left unset.
-            if (problemLevel == ProblemLevel.None)
+            if (problemLevel == ProblemLevel.Unknown)
             {
                 throw new ArgumentOutOfRangeException(nameof(problemLevel), problemLevel, Properties.Resources.Exception_ValueNotHandled);
             }
@@ -828,7 +828,7 @@ namespace Gardavik.Elements.Diagnostics
             // call in AddAllItems passes an explicit level, so this path only runs for entries
             // added with None. This step must come after the None check on severity, because
             // GetDefaultAttentionLevel throws for None.
-            if (attentionLevel == AttentionLevel.None)
+            if (attentionLevel == AttentionLevel.Unknown)
             {
                 // For example, Info becomes Log, while Warning and Error both become Notify.
                 attentionLevel = GetDefaultAttentionLevel(problemLevel);

@@ -1,0 +1,24 @@
+using System;
+using System.ComponentModel.DataAnnotations;
+using System.Reflection;
+
+namespace Gardavik.Elements.Common
+{
+    public static class EnumExtensions
+    {
+        /// <summary>
+        /// The name of the value's DisplayAttribute (resolved through its resource type), or the value's own name.
+        /// </summary>
+        public static string GetDisplayName(this Enum value)
+        {
+            if (value == null)
+            {
+                throw new ArgumentNullException(nameof(value));
+            }
+
+            FieldInfo field = value.GetType().GetField(value.ToString());
+            DisplayAttribute displayAttribute = field?.GetCustomAttribute<DisplayAttribute>();
+            return displayAttribute?.GetName() ?? value.ToString();
+        }
+    }
+}
