@@ -35,6 +35,6 @@ namespace Gardavik.Plugin.HostModules.HostRoomModule
 		/// </summary>
 		public override Guid TypeId { get; } = new Guid("28A09684-D66C-49FE-92A0-7950687A9C10");
 
-		public override CouplingSpecification CouplingSpecification { get; } = CouplingSpecificationFactory.CreateCouplingSpecification(CouplingLevel.SmallMedium);
+		public override CouplingSpecification CouplingSpecification { get; } = CouplingSpecificationFactory.CreateCouplingSpecification(CouplingLevel.Room);
 	}
 }

@@ -37,6 +37,6 @@ namespace Gardavik.Plugin.HostModules.HostVentilationModule
 		/// </summary>
 		public override Guid TypeId { get; } = new Guid("AB3ED169-9E78-42F3-BCCA-F6AC3E9A3721");
 
-		public override CouplingSpecification CouplingSpecification { get; } = CouplingSpecificationFactory.CreateCouplingSpecification(CouplingLevel.Medium);
+		public override CouplingSpecification CouplingSpecification { get; } = CouplingSpecificationFactory.CreateCouplingSpecification(CouplingLevel.BuildingPart);
 	}
 }

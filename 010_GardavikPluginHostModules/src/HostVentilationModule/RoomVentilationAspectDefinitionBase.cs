@@ -37,6 +37,6 @@ namespace Gardavik.Plugin.HostModules.HostVentilationModule
 		/// </summary>
 		public override Guid TypeId { get; } = new Guid("FD1F21C0-53E7-4069-8AB4-C9FAD6DAE4A1");
 
-		public override CouplingSpecification CouplingSpecification { get; } = CouplingSpecificationFactory.CreateCouplingSpecification(CouplingLevel.SmallMedium);
+		public override CouplingSpecification CouplingSpecification { get; } = CouplingSpecificationFactory.CreateCouplingSpecification(CouplingLevel.Room);
 	}
 }

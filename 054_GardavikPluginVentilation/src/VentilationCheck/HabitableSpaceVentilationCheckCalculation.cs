@@ -154,8 +154,8 @@ namespace Gardavik.Plugin.Ventilation.VentilationCheck
 
         private static bool IsHabitableRoom(RoomOrganizationDataBase organizationData)
         {
-            return organizationData.RoomType == RoomType.Habitable ||
-                   organizationData.RoomType == RoomType.MechanicalHabitable;
+            return organizationData.RoomType == RoomType.HabitableRoom ||
+                   organizationData.RoomType == RoomType.HabitableRoomWithCookingFacility;
         }
 
         private static bool CheckUsageFunctions(GroupBase habitableSpace, CalculationProcessBase calculationProcess)

@@ -10,7 +10,7 @@ namespace Gardavik.Plugin.Ventilation.VentilationCheck
     /// <summary>
     /// Definition for a table displaying ventilation checks on habitable space level.
     /// </summary>
-    [Icon(IconType = IconType.WikiIcon)]
+    [Icon(IconType = IconType.Table)]
     [Visible(false)]
     public class HabitableSpaceVentilationCheckTableDefinition : TableDefinitionBase
     {

@@ -34,8 +34,8 @@ namespace Gardavik.Plugin.Ventilation.VentilationCheck
 
         public double GetRequirement(RoomType roomType, UsageFunction usageFunction)
         {
-            // The +1 skips the header row and column. For example, DwellingRoom (3) with
-            // EducationSchool (4) reads _matrix[4][5].
+            // The +1 skips the header row and column. For example, HabitableRoomWithCookingFacility (3) with
+            // DetentionFullOrPartTimeDayNightAccommodation (4) reads _matrix[4][5].
             var row = GetRoomTypeIndex(roomType) + 1;
             var col = GetUsageFunctionIndex(usageFunction) + 1;
             // A row or cell missing from the CSV throws IndexOutOfRangeException. A cell that is
@@ -52,65 +52,65 @@ namespace Gardavik.Plugin.Ventilation.VentilationCheck
             int result;
             switch (roomType)
             {
-                case RoomType.BathRoom:
+                case RoomType.HabitableSpace:
                     result = 0;
                     break;
-                case RoomType.DormitoryRoomForSleepingDuringTheDay:
+                case RoomType.HabitableSpaceWithCookingFacility:
                     result = 1;
                     break;
-                case RoomType.DormitoryRoomForSleepingTheDayAndNight:
+                case RoomType.HabitableRoom:
                     result = 2;
                     break;
-                case RoomType.DwellingRoom:
+                case RoomType.HabitableRoomWithCookingFacility:
                     result = 3;
                     break;
-                case RoomType.EveningStudyRoom:
+                case RoomType.CirculationRoom:
                     result = 4;
                     break;
-                case RoomType.DayCareStudyRoom:
+                case RoomType.CirculationRoomInApartmentBuilding:
                     result = 5;
                     break;
-                case RoomType.EventSpace:
+                case RoomType.BuildingServicesRoom:
                     result = 6;
                     break;
-                case RoomType.StudyRoomFor12YearOldsInTheDayOrEveningCourse:
+                case RoomType.ToiletCompartment:
                     result = 7;
                     break;
-                case RoomType.StudyRoomForAudiovisualInstruction:
+                case RoomType.Bathroom:
                     result = 8;
                     break;
-                case RoomType.StudyRoomForInformaticsInstruction:
+                case RoomType.MeteringRoom:
                     result = 9;
                     break;
-                case RoomType.StudyRoomForSmallGroups:
+                case RoomType.Elevator:
                     result = 10;
                     break;
-                case RoomType.StudyRoomForTheFreeSchoolBetter:
+                case RoomType.Sunspace:
                     result = 11;
                     break;
-                case RoomType.StudyRoomWithPlasticFlooring:
+                case RoomType.StronglyVentilatedSpace:
                     result = 12;
                     break;
-                case RoomType.TreatmentRoomForPatientUseBeds:
+                case RoomType.ParkingOfMotorVehicles:
                     result = 13;
                     break;
-                case RoomType.TreatmentRoomForPatientUseLaboratoryWork:
+                case RoomType.WasteStorage:
                     result = 14;
                     break;
-                case RoomType.TreatmentRoomForPatientUseOperations:
+                case RoomType.Bedroom:
                     result = 15;
                     break;
-                case RoomType.TreatmentRoomForPatientUseSomeoneToWait:
+                case RoomType.BedSpace:
                     result = 16;
                     break;
-                case RoomType.WorkRoom:
+                case RoomType.Storage:
                     result = 17;
                     break;
-                case RoomType.Workshop:
+                case RoomType.LaundryRoom:
                     result = 18;
                     break;
-                // Undefined is the last row (19), so the CSV needs 21 rows, including the header.
-                case RoomType.Undefined:
+                // Other is the last row (19), so the CSV needs 21 rows, including the header.
+                case RoomType.Other:
                     result = 19;
                     break;
                 // Any room type not listed here throws, even if the CSV has a row for it.
@@ -122,62 +122,62 @@ namespace Gardavik.Plugin.Ventilation.VentilationCheck
         }
 
         /// <summary>
-        /// These indexes must match the order of the CSV columns. Here Undefined comes first (0),
-        /// unlike in the room type mapping.
+        /// These indexes must match the order of the CSV columns. Residential comes first (0),
+        /// in the order of the enumeration.
         /// </summary>
         private static int GetUsageFunctionIndex(UsageFunction usageFunction)
         {
             int result;
             switch (usageFunction)
             {
-                case UsageFunction.Undefined:
+                case UsageFunction.Residential:
                     result = 0;
                     break;
-                case UsageFunction.MeetingRoom:
+                case UsageFunction.AssemblyChildcare:
                     result = 1;
                     break;
-                case UsageFunction.EducationShopHotel:
+                case UsageFunction.AssemblyWatchingSports:
                     result = 2;
                     break;
-                case UsageFunction.EducationShopOfficeDepartmentStore:
+                case UsageFunction.AssemblyOther:
                     result = 3;
                     break;
-                case UsageFunction.EducationSchool:
+                case UsageFunction.DetentionFullOrPartTimeDayNightAccommodation:
                     result = 4;
                     break;
-                case UsageFunction.EducationDaycareCenter:
+                case UsageFunction.DetentionVisitors:
                     result = 5;
                     break;
-                case UsageFunction.EducationOtherEducationalPremises:
+                case UsageFunction.DetentionOther:
                     result = 6;
                     break;
-                case UsageFunction.EducationIndustrialBuilding:
+                case UsageFunction.HealthcareBedriddenPatients:
                     result = 7;
                     break;
-                case UsageFunction.EducationHospital:
+                case UsageFunction.HealthcareOther:
                     result = 8;
                     break;
-                case UsageFunction.EducationOfficeBuilding:
+                case UsageFunction.Industrial:
                     result = 9;
                     break;
-                case UsageFunction.EducationSwimmingHall:
+                case UsageFunction.Office:
                     result = 10;
                     break;
-                case UsageFunction.EducationRecreationBuilding:
+                case UsageFunction.TemporaryAccommodation:
                     result = 11;
                     break;
-                case UsageFunction.EducationResidence:
+                case UsageFunction.Education:
                     result = 12;
                     break;
-                case UsageFunction.EducationSundayPillowSixteen:
+                case UsageFunction.Sports:
                     result = 13;
                     break;
-                case UsageFunction.EducationTeachingSixteen:
+                case UsageFunction.Retail:
                     result = 14;
                     break;
                 // Highest index is 15, so every row needs at least 17 cells, counting the header
                 // cell.
-                case UsageFunction.ClinicOrTreatmentRoom:
+                case UsageFunction.Other:
                     result = 15;
                     break;
                 default:

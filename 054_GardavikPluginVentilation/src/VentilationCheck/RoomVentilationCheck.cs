@@ -34,7 +34,7 @@ namespace Gardavik.Plugin.Ventilation.VentilationCheck
         /// </summary>
         [Display(Name = nameof(PublicResources.UsageFunctionCaption), ResourceType = typeof(PublicResources))]
         [DisplayFormat(NullDisplayText = "---")]
-        [ColorScheme(0, 15, ColorScheme = ColorScheme.Categorical)]
+        [ColorScheme(0, 15, ColorScheme = ColorScheme.RedGreen)]
         public HostModules.HostOrganizationModule.UsageFunction UsageFunction
         {
             get => _usageFunction;
@@ -46,7 +46,7 @@ namespace Gardavik.Plugin.Ventilation.VentilationCheck
         /// </summary>
         [Display(Name = nameof(PublicResources.RoomTypeCaption), ResourceType = typeof(PublicResources))]
         [DisplayFormat(NullDisplayText = "---")]
-        [ColorScheme(0, 19, ColorScheme = ColorScheme.Categorical)]
+        [ColorScheme(0, 19, ColorScheme = ColorScheme.RedGreen)]
         public HostModules.HostOrganizationModule.RoomType RoomType
         {
             get => _roomType;

@@ -189,7 +189,7 @@ namespace Gardavik.Plugin.Ventilation.VentilationCheck
 
         private static bool IsHabitableRoom(RoomType roomType)
         {
-            return roomType == RoomType.Badkamer || roomType == RoomType.Verblijfsruimte;
+            return roomType == RoomType.HabitableRoom || roomType == RoomType.HabitableRoomWithCookingFacility;
         }
 
         /// <summary>

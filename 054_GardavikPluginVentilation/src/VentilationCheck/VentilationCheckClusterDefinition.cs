@@ -15,8 +15,8 @@ namespace Gardavik.Plugin.Ventilation.VentilationCheck
     {
         public VentilationCheckClusterDefinition(HabitableSpaceVentilationCheckTableDefinition habitableSpaceVentilationCheckTableDefinition, RoomVentilationCheckTableDefinition roomVentilationCheckTableDefinition)
         {
-            // AsIs keeps the items in insertion order, so the habitable-space table comes first.
-            var layer = new ClusterLayer(ClusterLayerOrdering.AsIs);
+            // Rows keep the items in insertion order, so the habitable-space table comes first.
+            var layer = new ClusterLayer(ClusterLayerOrdering.Row);
             // The weights 0.3 and 0.7 split the layout space between the two tables.
             layer.Items.Add(new ClusterContent(0.3, habitableSpaceVentilationCheckTableDefinition));
             layer.Items.Add(new ClusterContent(0.7, roomVentilationCheckTableDefinition));

@@ -9,7 +9,7 @@ namespace Gardavik.Plugin.Ventilation.VentilationFlows
     /// Combined screen for conditional operation in building simulation: the conditional flow table
     /// above the conditional flow diagram.
     /// </summary>
-    [Icon(IconType = IconType.Needed)]
+    [Icon(IconType = IconType.Table)]
     public class VentilationFlowClusterDefinitionBuildingSimulationConditional : ClusterDefinitionBase
     {
         /// <summary>
@@ -17,7 +17,7 @@ namespace Gardavik.Plugin.Ventilation.VentilationFlows
         /// </summary>
         public VentilationFlowClusterDefinitionBuildingSimulationConditional(VentilationFlowRatesTableDefinitionBuildingSimulationConditional flowRatesTableDefinition, VentilationFlowVisualizationDefinitionBuildingSimulationConditional flowVisualizationDefinition)
         {
-            ClusterLayer layer1 = new(ClusterLayerOrdering.HoriztonalTopToBottom);
+            ClusterLayer layer1 = new(ClusterLayerOrdering.Row);
 
             // The order of adding sets the order on screen: the table first, then the diagram.
             layer1.Items.Add(new ClusterContent(flowRatesTableDefinition));

@@ -9,7 +9,7 @@ namespace Gardavik.Plugin.Ventilation.VentilationFlows
     /// Combined screen for day operation in building simulation: the day flow table above the day
     /// flow diagram.
     /// </summary>
-    [Icon(IconType = IconType.Needed)]
+    [Icon(IconType = IconType.Table)]
     public class VentilationFlowClusterDefinitionBuildingSimulationDay : ClusterDefinitionBase
     {
         /// <summary>
@@ -17,7 +17,7 @@ namespace Gardavik.Plugin.Ventilation.VentilationFlows
         /// </summary>
         public VentilationFlowClusterDefinitionBuildingSimulationDay(VentilationFlowRatesTableDefinitionBuildingSimulationDay flowRatesTableDefinition, VentilationFlowVisualizationDefinitionBuildingSimulationDay flowVisualizationDefinition)
         {
-            ClusterLayer layer1 = new(ClusterLayerOrdering.HoriztonalTopToBottom);
+            ClusterLayer layer1 = new(ClusterLayerOrdering.Row);
 
             // The order of adding sets the order on screen: the table, then the diagram.
             layer1.Items.Add(new ClusterContent(flowRatesTableDefinition));

@@ -9,7 +9,7 @@ namespace Gardavik.Plugin.Ventilation.VentilationFlows
     /// Combined screen for night operation in building simulation: the night flow table above the
     /// night flow diagram.
     /// </summary>
-    [Icon(IconType = IconType.Needed)]
+    [Icon(IconType = IconType.Table)]
     public class VentilationFlowClusterDefinitionBuildingSimulationNight : ClusterDefinitionBase
     {
         /// <summary>
@@ -19,7 +19,7 @@ namespace Gardavik.Plugin.Ventilation.VentilationFlows
         public VentilationFlowClusterDefinitionBuildingSimulationNight(VentilationFlowRatesTableDefinitionBuildingSimulationNight flowRatesTableDefinition, VentilationFlowVisualizationDefinitionBuildingSimulationNight flowVisualizationDefinition)
         {
             // Items in this layer are stacked top to bottom in the order they are added.
-            ClusterLayer layer1 = new(ClusterLayerOrdering.HoriztonalTopToBottom);
+            ClusterLayer layer1 = new(ClusterLayerOrdering.Row);
 
             // Added first, so the table sits above the diagram.
             layer1.Items.Add(new ClusterContent(flowRatesTableDefinition));

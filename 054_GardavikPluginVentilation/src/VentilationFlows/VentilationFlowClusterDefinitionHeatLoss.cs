@@ -8,7 +8,7 @@ namespace Gardavik.Plugin.Ventilation.VentilationFlows
     /// <summary>
     /// The only combined screen for heat loss: the heat-loss flow table above its flow diagram.
     /// </summary>
-    [Icon(IconType = IconType.Needed)]
+    [Icon(IconType = IconType.Table)]
     public class VentilationFlowClusterDefinitionHeatLoss : ClusterDefinitionBase
     {
         /// <summary>
@@ -17,7 +17,7 @@ namespace Gardavik.Plugin.Ventilation.VentilationFlows
         /// </summary>
         public VentilationFlowClusterDefinitionHeatLoss(VentilationFlowRatesTableDefinitionHeatLoss flowRatesTableDefinitionHeatLoss, VentilationFlowVisualizationDefinitionHeatLoss flowVisualizationDefinitionHeatLoss)
         {
-            ClusterLayer layer1 = new(ClusterLayerOrdering.HoriztonalTopToBottom);
+            ClusterLayer layer1 = new(ClusterLayerOrdering.Row);
 
             // Added first, so the table is shown above the diagram.
             layer1.Items.Add(new ClusterContent(flowRatesTableDefinitionHeatLoss));

@@ -47,6 +47,24 @@ namespace Gardavik.Plugin.Ventilation.VentilationCheck.Properties {
             }
         }
         
+        internal static string CalculateHabitableSpaceFormat {
+            get {
+                return ResourceManager.GetString("CalculateHabitableSpaceFormat", resourceCulture);
+            }
+        }
+        
+        internal static string CalculateRoomFormat {
+            get {
+                return ResourceManager.GetString("CalculateRoomFormat", resourceCulture);
+            }
+        }
+        
+        internal static string CalculationFinished {
+            get {
+                return ResourceManager.GetString("CalculationFinished", resourceCulture);
+            }
+        }
+        
         internal static string Complies {
             get {
                 return ResourceManager.GetString("Complies", resourceCulture);
