@@ -521,7 +521,7 @@ namespace Gardavik.Elements.Config
         [UserScopedSettingAttribute()]
         [DebuggerNonUserCodeAttribute()]
         [SettingsDescriptionAttribute("The type of the CSV export and import.")]
-        [DefaultSettingValueAttribute("Portable")]
+        [DefaultSettingValueAttribute("Default")]
         public global::Gardavik.Elements.Common.CsvType CsvType
         {
             get => ((global::Gardavik.Elements.Common.CsvType)(this[nameof(CsvType)]));

@@ -4,7 +4,6 @@ using System.Linq;
 
 namespace Gardavik.Elements.ExternalSystems.Shared3D
 {
-  using PointsList = System.Collections.Generic.List<Point3D>;
 
   public class Polygon3D
   {
