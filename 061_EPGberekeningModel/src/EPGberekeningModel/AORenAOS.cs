@@ -29,7 +29,7 @@ namespace EPGberekeningModel
             inProject = false;
             Type = AOtype;
             PhisolwH = new double[13];
-            for (int i = (int)Rekenzone.RekenzoneMaand.januari; i <= (int)Rekenzone.RekenzoneMaand.jaar; i++)
+            for (int i = (int)Rekenzone.RekenzoneMaand.januari; i <= ((int)Rekenzone.RekenzoneMaand.december + 1); i++)
             {
                 PhisolwH[i] = 0;
             }
@@ -241,7 +241,7 @@ namespace EPGberekeningModel
             if (Type == GebouwdeelType.AOS)
             {
                 int i = (int)rmaand;
-                if ((i >= (int)Rekenzone.RekenzoneMaand.januari) && (i < (int)Rekenzone.RekenzoneMaand.jaar))
+                if ((i >= (int)Rekenzone.RekenzoneMaand.januari) && (i < ((int)Rekenzone.RekenzoneMaand.december + 1)))
                 {
                     PhisolwH[i] += Phisolw;
                 }
@@ -497,7 +497,7 @@ namespace EPGberekeningModel
         {
             double PhisolwRekenzone = 0.0;
             int i = (int)rmaand;
-            if ((i >= (int)Rekenzone.RekenzoneMaand.januari) && (i < (int)Rekenzone.RekenzoneMaand.jaar))
+            if ((i >= (int)Rekenzone.RekenzoneMaand.januari) && (i < ((int)Rekenzone.RekenzoneMaand.december + 1)))
             {
                 PhisolwRekenzone = PhisolwH[i];
             }

@@ -1118,7 +1118,7 @@ namespace EPGberekeningModel
         /// <summary>
         /// Writes the primary energy table per energy carrier, using the same gas-first,
         /// electricity-last order as the XML results. It walks every Deelpost from deelpost to
-        /// elektriciteitsproductieEF, so that order in the enum decides the rows. The separator
+        /// geproduceerdeelektriciteitEF, so that order in the enum decides the rows. The separator
         /// rows use dashes instead of spaces between the columns.
         /// </summary>
         private void EnergiegebruikGesorteerEnergiedragers(System.IO.StreamWriter writer, System.Globalization.CultureInfo culture)
@@ -1154,7 +1154,7 @@ namespace EPGberekeningModel
                 lijstEDR.Add(elektriciteit);
             }
 
-            for (EnergieDrager.Deelpost dpost = EnergieDrager.Deelpost.deelpost; dpost <= EnergieDrager.Deelpost.elektriciteitsproductieEF; dpost++)
+            for (EnergieDrager.Deelpost dpost = EnergieDrager.Deelpost.deelpost; dpost <= EnergieDrager.Deelpost.geproduceerdeelektriciteitEF; dpost++)
             {
                 // scheiding tbv uitlijning regel
                 string spatie = "  ";

@@ -4,7 +4,7 @@ using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using XmlParser = IxvoNex.XmlParser;
-using EPGberekeningModel.Fouten ;
+using Fouten;
 
 namespace EPGberekeningModel
 {
@@ -138,7 +138,9 @@ namespace EPGberekeningModel
             /// bouwtype gemengd licht
             gemengdlicht = 2,
             /// bouwtype houtskeletbouw
-            houtskelet = 3
+            houtskelet = 3,
+            /// bouwtype staalskelet
+            staalskelet = 4
         }
 
         /// type gebouw volgens tabel 9 uit NEN08088

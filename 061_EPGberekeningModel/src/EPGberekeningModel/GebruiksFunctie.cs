@@ -5,7 +5,7 @@ namespace EPGberekeningModel
 	using System.Globalization;
 	using Fouten;
 	using IxvoNex;
-	using Rekenzone;
+	using static Rekenzone;
 
 	/// <summary>
 	/// class voor gebruiksfunctie

@@ -1,4 +1,4 @@
-using IxvoNex.XmlParser;
+using static IxvoNex.XmlParser;
 using Fouten;
 namespace EPGberekeningModel
 {

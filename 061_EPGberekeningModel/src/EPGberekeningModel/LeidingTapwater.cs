@@ -4,7 +4,7 @@ using System.IO;
 using IxvoNex;
 
 using Fouten;
-using TapwaterSysteem;
+using static EPGberekeningModel.TapwaterSysteem;
 using System.Globalization;
 namespace EPGberekeningModel
 {

@@ -1,6 +1,6 @@
 using System;
 using Fouten;
-using IxvoNex.XmlParser;
+using IxvoNex;
 
 namespace EPGberekeningModel
 {

@@ -2,7 +2,7 @@ using System;
 using System.IO;
 using System.Globalization;
 using Fouten;
-using IxvoNex.XmlParser;
+using IxvoNex;
 
 namespace EPGberekeningModel
 {

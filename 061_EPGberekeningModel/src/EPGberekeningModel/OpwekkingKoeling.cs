@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using Fouten;
-using IxvoNex.XmlParser;
+using IxvoNex;
 
 namespace EPGberekeningModel
 {

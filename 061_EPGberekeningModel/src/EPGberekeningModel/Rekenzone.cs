@@ -3,9 +3,9 @@ using System.Collections.Generic;
 using System.Globalization;
 using System.IO;
 using System.Linq;
-using EPGberekeningModel.Fouten;
-using EPGberekeningModel.Formules;
-using EPGberekeningModel.Tabellen;
+using Fouten;
+using Formules;
+using Tabellen;
 using XmlParser = IxvoNex.XmlParser;
 
 namespace EPGberekeningModel

@@ -1609,7 +1609,7 @@ namespace Tabellen
             if (tapleiding.MiddellijnUitwendig == EPGberekeningModel.LeidingTapwater.LeidingMiddellijnUitwendig.mm67) rij = 8;
             if (tapleiding.MiddellijnUitwendig == EPGberekeningModel.LeidingTapwater.LeidingMiddellijnUitwendig.mm80) rij = 9;
             int kolom = -1;
-            if (tapleiding.IsolatieDikteBekend == EPGberekeningModel.LeidingTapwater.DistributieTapwaterLeidingenIsolatieBekend.geenisolatie) kolom = 0;
+            if (tapleiding.IsolatieDikteBekend == EPGberekeningModel.LeidingTapwater.DistributieTapwaterLeidingenIsolatieBekend.ongeisoleerd) kolom = 0;
             if (tapleiding.IsolatieDikteBekend == EPGberekeningModel.LeidingTapwater.DistributieTapwaterLeidingenIsolatieBekend.isolatie10mm) kolom = 1;
             if (tapleiding.IsolatieDikteBekend == EPGberekeningModel.LeidingTapwater.DistributieTapwaterLeidingenIsolatieBekend.isolatie15mm) kolom = 2;
             if (tapleiding.IsolatieDikteBekend == EPGberekeningModel.LeidingTapwater.DistributieTapwaterLeidingenIsolatieBekend.isolatie20mm) kolom = 3;

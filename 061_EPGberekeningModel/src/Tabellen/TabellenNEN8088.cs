@@ -527,7 +527,7 @@ namespace Tabellen
             double wert = 1;
             if (MetLuchtkanalen)
             {
-                if (klasse == EPGberekeningModel.VentilatieSysteem.LuchtbehandelingKlasse.geen)
+                if (klasse == EPGberekeningModel.VentilatieSysteem.LuchtbehandelingKlasse.onbekend)
                 {
                     wert = 1.1;
                 }

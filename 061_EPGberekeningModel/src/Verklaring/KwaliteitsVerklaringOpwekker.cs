@@ -2,7 +2,7 @@ using System.IO;
 using System.Globalization;
 using Fouten;
 using IxvoNex;
-using Model;
+using EPGberekeningModel;
 
 namespace Verklaring
 {
