@@ -138,7 +138,7 @@ namespace Gardavik.NuoGui.DataAccess.Helpers
             var backup = new FbBackup()
             {
                 // Assign Service Info
-                ConnectionString = DatabaseHelper.BuildConnectionString(DatabaseFileName),
+                ConnectionString = FbFactory.CreateConnectionString(DatabaseFileName),
                 // Assign Backup Options
                 Verbose = true,
                 Options = FbBackupFlags.NoGarbageCollect
@@ -147,7 +147,7 @@ namespace Gardavik.NuoGui.DataAccess.Helpers
             // The backup file is limited to 2048 as set on FbBackupFile.
             FbBackupFile backupFile = new FbBackupFile(BackupFilename, 2048);
             backup.BackupFiles.Add(backupFile);
-            backup.ServiceOutput += new ServiceOutputEventHandler(FbBackupServiceOutput);
+            backup.ServiceOutput += new EventHandler<ServiceOutputEventArgs>(FbBackupServiceOutput);
 
             return backup;
         }
@@ -163,13 +163,13 @@ namespace Gardavik.NuoGui.DataAccess.Helpers
 
                     FbRestore restore = new FbRestore
                     {
-                        ConnectionString = DatabaseHelper.BuildConnectionString(ShrinkedFilename),
+                        ConnectionString = FbFactory.CreateConnectionString(ShrinkedFilename),
                         Verbose = true,
                         Options = FbRestoreFlags.Replace
                     };
 
                     restore.BackupFiles.Add(backupFile);
-                    restore.ServiceOutput += new ServiceOutputEventHandler(FbRestoreServiceOutput);
+                    restore.ServiceOutput += new EventHandler<ServiceOutputEventArgs>(FbRestoreServiceOutput);
 
                     restore.Execute();
                 }

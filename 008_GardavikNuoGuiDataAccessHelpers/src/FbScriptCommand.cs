@@ -52,7 +52,7 @@ namespace Gardavik.NuoGui.DataAccess.Helpers
 				{
 					FbScript script = new FbScript(Script);
 					script.Parse();
-					_statements.AddRange(script.Results);
+					_statements.AddRange(script.Results.Select(x => x.Text));
 				}
 				return _statements;
 			}

@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using Gardavik.Elements.Common;
 
 namespace Gardavik.NuoGui.DomainModel.Library
@@ -119,4 +120,92 @@ namespace Gardavik.NuoGui.DomainModel.Library
 			}
 		}
 	}
+
+    /// <summary>
+    /// Base class to automate checks on an event being subscribed, and notify registered delegates,
+    /// so that the class that uses this base class doesn't need to take care about that.
+    /// </summary>
+    public abstract class EventProvider<TEventArgs>
+        where TEventArgs : EventArgs
+    {
+        /// <summary>
+        /// Event being implemented
+        /// </summary>
+        private event EventHandler<TEventArgs> _event;
+
+        /// <summary>
+        /// Serializes add and remove so the first-handler and last-handler hooks fire exactly once
+        /// per transition between empty and non-empty.
+        /// </summary>
+        private readonly object _eventSubscriptionLock = new object();
+
+        /// <summary>
+        /// Invoked on the first subscription of an handler to the exposed event
+        /// </summary>
+        protected internal abstract void OnFirstHandlerAdded ();
+
+        /// <summary>
+        /// Invoked when the last subscription of an handler from the exposed event is removed
+        /// </summary>
+        protected internal abstract void OnLastHandlerRemoved ();
+
+        /// <summary>
+        /// Walks through all delegates registered to the exposed event and invokes them.
+        /// </summary>
+        public virtual void RaiseEvent (object sender, TEventArgs e)
+        {
+            // Copying to a local keeps the delegate from becoming null between the check and the
+            // call when another thread removes the last handler.
+            var evt = _event;
+            if (evt != null)
+                evt(sender, e);
+        }
+
+        /// <summary>
+        /// Event to subscribe to or to unsubscribe from.
+        /// </summary>
+        public event EventHandler<TEventArgs> Event
+        {
+            add
+            {
+                if (value != null)
+                {
+                    lock (_eventSubscriptionLock)
+                    {
+                        // The hook runs before the handler is attached, so it may start monitoring
+                        // before any notification can reach the new handler.
+                        if (!IsEventSubscribed)
+                            OnFirstHandlerAdded();
+                        _event += value;
+                    }
+                }
+            }
+            remove
+            {
+                if (value != null)
+                {
+                    lock (_eventSubscriptionLock)
+                    {
+                        _event -= value;
+                        // Removing a handler that was never added still triggers this hook when no
+                        // handlers remain.
+                        if (!IsEventSubscribed)
+                            OnLastHandlerRemoved();
+                    }
+                }
+            }
+        }
+
+        /// <summary>
+        /// Indicates if there are handlers subscribed to the exposed event.
+        /// </summary>
+        internal bool IsEventSubscribed
+        {
+            get
+            {
+                var handler = _event;
+                return handler != null && handler.GetInvocationList().Any();
+            }
+        }
+    }
 }

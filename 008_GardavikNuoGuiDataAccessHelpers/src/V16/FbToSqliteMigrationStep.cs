@@ -76,7 +76,7 @@ namespace Gardavik.NuoGui.DataAccess.Helpers.V16
 			this.SQLiteConnection = null;
 			var firebirdProjectPath = ReadFbDatabaseFilePath();
 			var newSqlitePath = CreateNewSqliteDbFile(firebirdProjectPath);
-			this.SQLiteConnection = SQLiteFactory.CreateConnection(newSqlitePath);
+			this.SQLiteConnection = Helpers.SQLiteFactory.CreateConnection(newSqlitePath);
 			this.SQLiteConnection.Open();
 			CreateEmptyTablesOnSQLite();
 			CopyDataOfAllTables();

@@ -646,6 +646,9 @@ namespace Gardavik.NuoGui.DomainModel.Library.Collections
 
         public event NotifyCollectionChangedEventHandler CollectionChanged;
 
+        [field: NonSerialized]
+        public event PropertyChangedEventHandler PropertyChanged;
+
         private void OnCollectionChanged(NotifyCollectionChangedEventArgs eventArgs)
         {
             CollectionChanged?.Invoke(this, eventArgs);

@@ -1173,6 +1173,13 @@ namespace Gardavik.NuoGui.DomainModel.Library.DomainObject
 
 		#endregion
 
+		/// <summary>
+		/// Names of the properties, for bindings and change events; derived types add theirs.
+		/// </summary>
+		public class PropertyNames
+		{
+		}
+
 		public virtual Type ProxyAwareType
 		{
 			get

@@ -5,7 +5,6 @@ using Gardavik.NuoGui.DomainModel.Library.Properties;
 using log4net;
 using Gardavik.Elements.Common;
 using Gardavik.Elements.Diagnostics;
-using Delegates = Gardavik.Elements.Common.Delegates;
 
 namespace Gardavik.NuoGui.DomainModel.Library.DomainProperty
 {

@@ -4,7 +4,6 @@ using System.ComponentModel;
 using System.Linq;
 using Gardavik.NuoGui.DomainModel.Library.Validation;
 using Gardavik.Elements.Common;
-using Delegates = Gardavik.Elements.Common.Delegates;
 
 namespace Gardavik.NuoGui.DomainModel.Library.DomainValueType
 {

@@ -142,5 +142,29 @@ namespace Gardavik.NuoGui.DomainModel.Library.Properties {
                 return ResourceManager.GetString("ValueIsEmpty_ArgumentException", resourceCulture);
             }
         }
+        
+        internal static string CanNotConnectToServerFormat {
+            get {
+                return ResourceManager.GetString("CanNotConnectToServerFormat", resourceCulture);
+            }
+        }
+        
+        internal static string DoYouHaveInternet {
+            get {
+                return ResourceManager.GetString("DoYouHaveInternet", resourceCulture);
+            }
+        }
+        
+        internal static string ProxyAuthenticationRequired {
+            get {
+                return ResourceManager.GetString("ProxyAuthenticationRequired", resourceCulture);
+            }
+        }
+        
+        internal static string ProxyServerProblemFormat {
+            get {
+                return ResourceManager.GetString("ProxyServerProblemFormat", resourceCulture);
+            }
+        }
     }
 }

@@ -1,4 +1,3 @@
-using Gardavik.Elements.Common.EventAggregation;
 
 namespace Gardavik.NuoGui.DomainModel.Library.UndoRedo
 {

@@ -1,6 +1,5 @@
 using System;
 using Gardavik.Elements.Common;
-using Gardavik.Elements.Common.EventAggregation;
 using System.Globalization;
 
 namespace Gardavik.NuoGui.DomainModel.Library.UndoRedo

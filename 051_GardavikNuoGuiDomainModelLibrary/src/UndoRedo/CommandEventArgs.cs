@@ -1,5 +1,4 @@
 using System;
-using Gardavik.Elements.Common.EventAggregation;
 
 namespace Gardavik.NuoGui.DomainModel.Library.UndoRedo
 {

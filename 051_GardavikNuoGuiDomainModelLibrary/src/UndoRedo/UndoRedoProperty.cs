@@ -3,7 +3,6 @@ using System.Diagnostics;
 using Gardavik.NuoGui.DomainModel.Library.Validation;
 
 using Gardavik.Elements.Common;
-using Delegates = Gardavik.Elements.Common.Delegates;
 
 namespace Gardavik.NuoGui.DomainModel.Library.UndoRedo
 {

@@ -1,7 +1,5 @@
 using System;
 using Gardavik.Elements.Common;
-using Gardavik.Elements.Common.EventAggregation;
-using Gardavik.Elements.Common.UndoRedo;
 using Gardavik.NuoGui.DomainModel.Library.ActiveComponent;
 
 namespace Gardavik.NuoGui.DomainModel.Library.UndoRedo

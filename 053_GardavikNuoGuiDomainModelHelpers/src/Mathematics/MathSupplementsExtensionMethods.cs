@@ -1,7 +1,7 @@
 using System.Collections.Generic;
 using WW.Math;
 using WW.Math.Geometry;
-using WW.Math.Geometry.Triangulator2D;
+using static WW.Math.Geometry.Triangulator2D;
 
 namespace Gardavik.NuoGui.DomainModel.Helpers.Mathematics
 {

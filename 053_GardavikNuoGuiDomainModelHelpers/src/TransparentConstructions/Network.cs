@@ -1,6 +1,7 @@
 using System;
 using System.Linq;
 using MathNet.Numerics.LinearAlgebra;
+using Matrix = MathNet.Numerics.LinearAlgebra.Matrix<double>;
 using Gardavik.NuoGui.DomainModel.Library.Exceptions;
 
 namespace Gardavik.NuoGui.DomainModel.Helpers.TransparentConstructions
@@ -345,16 +346,16 @@ namespace Gardavik.NuoGui.DomainModel.Helpers.TransparentConstructions
                 }
             }
 
-            var matrix = Matrix.Create(CoeffMatrix);
-            Lhs = matrix.GetMatrix(1, NumNodes, 1, NumNodes);
+            var matrix = Matrix.Build.DenseOfArray(CoeffMatrix);
+            Lhs = matrix.SubMatrix(1, NumNodes, 1, NumNodes);
             // The known boundary temperatures are moved to the right-hand side. The U-value case
             // has no solar load.
-            RhsUValue = matrix.GetMatrix(1, NumNodes, 0, 0) * -Toutside
-                    + matrix.GetMatrix(1, NumNodes, NumNodes + 1, NumNodes + 1) * -Tinside;
+            RhsUValue = matrix.SubMatrix(1, NumNodes, 0, 1) * -Toutside
+                    + matrix.SubMatrix(1, NumNodes, NumNodes + 1, 1) * -Tinside;
             // The g case is the same system with absorbed solar added, 500 times the absorption of
             // each node.
             RhsGFactor = RhsUValue
-                    + matrix.GetMatrix(1, NumNodes, NumNodes + 2, NumNodes + 2) * Qsolar;
+                    + matrix.SubMatrix(1, NumNodes, NumNodes + 2, 1) * Qsolar;
         }
 
         private void SolveNetworkMatrix()

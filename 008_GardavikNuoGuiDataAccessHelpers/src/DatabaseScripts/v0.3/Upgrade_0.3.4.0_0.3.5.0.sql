@@ -1,0 +1,2 @@
+-- No schema change from 0.3.4.0 to 0.3.5.0.
+SELECT COUNT(*) FROM Version;

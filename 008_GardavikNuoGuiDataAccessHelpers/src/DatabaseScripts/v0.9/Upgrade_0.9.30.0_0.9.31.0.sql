@@ -1,0 +1,2 @@
+-- No schema change from 0.9.30.0 to 0.9.31.0.
+SELECT COUNT(*) FROM Version;

@@ -1,0 +1,1 @@
+-- No schema change from 1.6.0.100 to 1.6.0.101.

@@ -1,0 +1,1 @@
+-- The tables of version 1.6.0.100 besides Version; the migration copies the rows of each table created here.

@@ -1,0 +1,1 @@
+-- No schema change from 1.6.0.103 to 2.1.0.1.

@@ -1,0 +1,1 @@
+-- No schema change from 2.1.0.1 to 2.1.0.2.

@@ -1,0 +1,1 @@
+-- No schema change from 2.3.0.3 to 2.3.0.4.

@@ -1,0 +1,1 @@
+-- No schema change from 2.3.0.5 to 3.0.0.1.

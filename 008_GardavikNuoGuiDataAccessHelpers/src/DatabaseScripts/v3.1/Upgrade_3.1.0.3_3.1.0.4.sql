@@ -1,0 +1,1 @@
+-- No schema change from 3.1.0.3 to 3.1.0.4.

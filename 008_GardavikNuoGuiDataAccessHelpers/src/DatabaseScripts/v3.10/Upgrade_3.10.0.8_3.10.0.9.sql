@@ -1,0 +1,1 @@
+-- No schema change from 3.10.0.8 to 3.10.0.9.

@@ -1,0 +1,1 @@
+-- No schema change from 3.9.0.4 to 3.10.0.0.

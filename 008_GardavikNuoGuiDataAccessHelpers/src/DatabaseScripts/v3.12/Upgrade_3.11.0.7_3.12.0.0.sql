@@ -1,0 +1,1 @@
+-- No schema change from 3.11.0.7 to 3.12.0.0.

@@ -1,0 +1,1 @@
+-- No schema change from 3.12.0.4 to 3.12.0.5.

@@ -1,0 +1,1 @@
+-- No schema change from 3.12.0.8 to 3.12.0.9.

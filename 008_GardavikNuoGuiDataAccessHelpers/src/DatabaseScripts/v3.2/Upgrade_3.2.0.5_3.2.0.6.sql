@@ -1,0 +1,1 @@
+-- No schema change from 3.2.0.5 to 3.2.0.6.

@@ -1,0 +1,1 @@
+-- No schema change from 3.2.0.13 to 3.3.0.1.

@@ -1,0 +1,1 @@
+-- No schema change from 3.3.0.2 to 3.3.0.3.

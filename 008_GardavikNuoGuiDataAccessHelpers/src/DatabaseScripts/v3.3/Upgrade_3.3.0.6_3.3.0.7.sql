@@ -1,0 +1,1 @@
+-- No schema change from 3.3.0.6 to 3.3.0.7.

@@ -1,0 +1,1 @@
+-- No schema change from 3.4.0.13 to 3.4.0.14.

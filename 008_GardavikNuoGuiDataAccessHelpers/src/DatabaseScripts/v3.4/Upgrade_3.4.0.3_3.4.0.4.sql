@@ -1,0 +1,1 @@
+-- No schema change from 3.4.0.3 to 3.4.0.4.

@@ -1,0 +1,1 @@
+-- No schema change from 3.4.0.6 to 3.4.0.7.

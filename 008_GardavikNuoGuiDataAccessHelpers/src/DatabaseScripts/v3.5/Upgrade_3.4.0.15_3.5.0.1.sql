@@ -1,0 +1,1 @@
+-- No schema change from 3.4.0.15 to 3.5.0.1.

@@ -1,0 +1,1 @@
+-- No schema change from 3.6.0.2 to 3.6.0.3.

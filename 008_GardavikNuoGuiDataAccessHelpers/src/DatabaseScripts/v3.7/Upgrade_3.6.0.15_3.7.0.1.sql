@@ -1,0 +1,1 @@
+-- No schema change from 3.6.0.15 to 3.7.0.1.

@@ -1,0 +1,1 @@
+-- No schema change from 3.7.0.3 to 3.7.0.4.

@@ -1,0 +1,1 @@
+-- No schema change from 3.7.0.4 to 3.8.0.1.

@@ -1,0 +1,1 @@
+-- No schema change from 3.9.0.3 to 3.9.0.4.

@@ -1,0 +1,52 @@
+// Stand-in for WW.Math.Vector2D of the WW.Cad library, which can't be had.
+using System;
+
+namespace WW.Math
+{
+    public struct Vector2D
+    {
+        public double X;
+        public double Y;
+
+        public Vector2D(double x, double y)
+        {
+            X = x;
+            Y = y;
+        }
+
+        public double GetLength()
+        {
+            return System.Math.Sqrt(X * X + Y * Y);
+        }
+
+        public static double DotProduct(Vector2D a, Vector2D b)
+        {
+            return a.X * b.X + a.Y * b.Y;
+        }
+
+        public static Vector2D operator +(Vector2D a, Vector2D b)
+        {
+            return new Vector2D(a.X + b.X, a.Y + b.Y);
+        }
+
+        public static Vector2D operator -(Vector2D a, Vector2D b)
+        {
+            return new Vector2D(a.X - b.X, a.Y - b.Y);
+        }
+
+        public static Vector2D operator -(Vector2D a)
+        {
+            return new Vector2D(-a.X, -a.Y);
+        }
+
+        public static Vector2D operator *(Vector2D a, double f)
+        {
+            return new Vector2D(a.X * f, a.Y * f);
+        }
+
+        public override string ToString()
+        {
+            return FormattableString.Invariant($"({X}, {Y})");
+        }
+    }
+}
