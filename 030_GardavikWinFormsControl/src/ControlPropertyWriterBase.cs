@@ -106,7 +106,7 @@ namespace Gardavik.WinForms.Control {
     private void AddRowStyleToTableLayoutPanel() {
       // Each property gets exactly one new row style; the emitted RowStyles.Add returns an int
       // index that is discarded.
-      Control.InitializeComponent.Add(ParentControl.ToProperty(x => x.RowStyles).ToInvoke<int>(x => x.Add(new RowStyle())));
+      Control.InitializeComponent.Add(ParentControl.ToProperty(x => x.RowStyles).ToInvoke(x => x.Add(new RowStyle())));
     }
 
     /// <summary>

@@ -622,7 +622,7 @@ namespace Gardavik.WinForms.Control
             UltraGridColumn ultraGridColumn = grdList.DisplayLayout.Bands[0].Columns.Cast<UltraGridColumn>().First(col => col.Key == columnKey);
             if (ultraGridColumn != null)
             {
-                ultraGridColumn.Style = ColumnStyle.Integer;
+                ultraGridColumn.Style = Infragistics.Win.UltraWinGrid.ColumnStyle.Integer;
                 DefaultEditorOwner defaultEditorOwner = new DefaultEditorOwner(new DefaultEditorOwnerSettings(){MaskInput = maskInput});
                 ultraGridColumn.Editor = new EditorWithMask(defaultEditorOwner);
                 ultraGridColumn.PromptChar = ' ';

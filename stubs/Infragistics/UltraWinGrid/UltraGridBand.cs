@@ -1,0 +1,176 @@
+// Stand-in for the Infragistics grid band and columns: one band over the DataGridView's columns.
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Linq;
+using System.Windows.Forms;
+
+namespace Infragistics.Win.UltraWinGrid
+{
+    public class BandsCollection
+    {
+        private readonly UltraGridBand _band;
+
+        internal BandsCollection(UltraGrid grid)
+        {
+            _band = new UltraGridBand(grid);
+        }
+
+        /// <summary>Only the top band: child bands are not shown by this stand-in.</summary>
+        public UltraGridBand this[int index] => index == 0 ? _band : throw new ArgumentOutOfRangeException(nameof(index));
+    }
+
+    public class UltraGridBand
+    {
+        private readonly UltraGrid _grid;
+
+        internal UltraGridBand(UltraGrid grid)
+        {
+            _grid = grid;
+            Columns = new ColumnsCollection(grid);
+        }
+
+        public ColumnsCollection Columns { get; }
+
+        public bool ColHeadersVisible
+        {
+            get => _grid.ColumnHeadersVisible;
+            set => _grid.ColumnHeadersVisible = value;
+        }
+    }
+
+    public class ColumnsCollection : IEnumerable<UltraGridColumn>
+    {
+        private readonly UltraGrid _grid;
+
+        internal ColumnsCollection(UltraGrid grid)
+        {
+            _grid = grid;
+        }
+
+        public UltraGridColumn this[string key] => this.FirstOrDefault(x => x.Key == key) ?? throw new ArgumentException(key, nameof(key));
+
+        public bool Exists(string key) => this.Any(x => x.Key == key);
+
+        /// <summary>Adds an unbound column.</summary>
+        public UltraGridColumn Add(string key)
+        {
+            var column = new DataGridViewTextBoxColumn { Name = key, HeaderText = key };
+            _grid.Columns.Add(column);
+            return _grid.Wrap(column);
+        }
+
+        public IEnumerator<UltraGridColumn> GetEnumerator() => _grid.Columns.Cast<DataGridViewColumn>().Select(_grid.Wrap).GetEnumerator();
+
+        IEnumerator IEnumerable.GetEnumerator() => GetEnumerator();
+    }
+
+    public class UltraGridColumn
+    {
+        internal UltraGridColumn(UltraGrid grid, DataGridViewColumn column)
+        {
+            GridColumn = column;
+            Header = new ColumnHeader(column);
+        }
+
+        internal DataGridViewColumn GridColumn { get; }
+
+        public string Key => string.IsNullOrEmpty(GridColumn.DataPropertyName) ? GridColumn.Name : GridColumn.DataPropertyName;
+
+        public bool IsBound => GridColumn.IsDataBound;
+
+        public ColumnHeader Header { get; }
+
+        public bool Hidden
+        {
+            get => !GridColumn.Visible;
+            set => GridColumn.Visible = !value;
+        }
+
+        public int Width
+        {
+            get => GridColumn.Width;
+            set => GridColumn.Width = value;
+        }
+
+        public Type DataType
+        {
+            get => GridColumn.ValueType;
+            set => GridColumn.ValueType = value;
+        }
+
+        public Activation CellActivation
+        {
+            get => GridColumn.ReadOnly ? Activation.NoEdit : Activation.AllowEdit;
+            set => GridColumn.ReadOnly = value != Activation.AllowEdit;
+        }
+
+        public SortIndicator SortIndicator
+        {
+            get => GridColumn.HeaderCell.SortGlyphDirection == SortOrder.Ascending ? SortIndicator.Ascending : GridColumn.HeaderCell.SortGlyphDirection == SortOrder.Descending ? SortIndicator.Descending : SortIndicator.None;
+            set => GridColumn.HeaderCell.SortGlyphDirection = value == SortIndicator.Ascending ? SortOrder.Ascending : value == SortIndicator.Descending ? SortOrder.Descending : SortOrder.None;
+        }
+
+        public ColumnStyle Style { get; set; }
+
+        public EmbeddableEditorBase Editor { get; set; }
+
+        public Component EditorComponent { get; set; }
+
+        public char PromptChar { get; set; }
+
+        public object MinValue { get; set; }
+
+        public object MaxValue { get; set; }
+
+        /// <summary>True when the edited text lies within MinValue..MaxValue, both compared in the column's type.</summary>
+        internal bool Accepts(object formattedValue)
+        {
+            Type type = Nullable.GetUnderlyingType(GridColumn.ValueType ?? typeof(string)) ?? GridColumn.ValueType ?? typeof(string);
+            string text = Convert.ToString(formattedValue);
+            if (string.IsNullOrEmpty(text) || !typeof(IComparable).IsAssignableFrom(type))
+            {
+                return true;
+            }
+            try
+            {
+                var value = (IComparable)Convert.ChangeType(text, type);
+                return (MinValue == null || value.CompareTo(Convert.ChangeType(MinValue, type)) >= 0)
+                    && (MaxValue == null || value.CompareTo(Convert.ChangeType(MaxValue, type)) <= 0);
+            }
+            catch (FormatException)
+            {
+                return false;
+            }
+        }
+    }
+
+    public class ColumnHeader
+    {
+        private readonly DataGridViewColumn _column;
+
+        internal ColumnHeader(DataGridViewColumn column)
+        {
+            _column = column;
+        }
+
+        public string Caption
+        {
+            get => _column.HeaderText;
+            set => _column.HeaderText = value;
+        }
+
+        public string ToolTipText
+        {
+            get => _column.ToolTipText;
+            set => _column.ToolTipText = value;
+        }
+
+        public int VisiblePosition
+        {
+            get => _column.DisplayIndex;
+            set => _column.DisplayIndex = Math.Min(value, _column.DataGridView.Columns.Count - 1);
+        }
+    }
+}

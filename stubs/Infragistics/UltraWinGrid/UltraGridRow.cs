@@ -1,0 +1,173 @@
+// Stand-in for the Infragistics grid rows, cells and selection over the DataGridView's rows.
+using System.Collections;
+using System.Collections.Generic;
+using System.Drawing;
+using System.Linq;
+using System.Windows.Forms;
+
+namespace Infragistics.Win.UltraWinGrid
+{
+    public class RowsCollection : IEnumerable<UltraGridRow>
+    {
+        private readonly UltraGrid _grid;
+
+        internal RowsCollection(UltraGrid grid)
+        {
+            _grid = grid;
+        }
+
+        public ColumnFiltersCollection ColumnFilters { get; } = new ColumnFiltersCollection();
+
+        public UltraGridRow[] All => this.ToArray();
+
+        public void Refresh(RefreshRow action)
+        {
+            if (action == RefreshRow.ReloadData && _grid.DataSource is BindingSource bindingSource)
+            {
+                bindingSource.ResetBindings(false);
+            }
+            _grid.Invalidate();
+        }
+
+        public IEnumerator<UltraGridRow> GetEnumerator() => _grid.GridRows.Cast<DataGridViewRow>().Where(x => !x.IsNewRow).Select(x => new UltraGridRow(_grid, x)).GetEnumerator();
+
+        IEnumerator IEnumerable.GetEnumerator() => GetEnumerator();
+    }
+
+    /// <summary>Filters set in the filter row; this stand-in shows no filter row, so there are none to clear.</summary>
+    public class ColumnFiltersCollection
+    {
+        public void ClearAllFilters()
+        {
+        }
+    }
+
+    public class UltraGridRow
+    {
+        private readonly UltraGrid _grid;
+
+        internal UltraGridRow(UltraGrid grid, DataGridViewRow row)
+        {
+            _grid = grid;
+            GridRow = row;
+        }
+
+        internal DataGridViewRow GridRow { get; }
+
+        public object ListObject => GridRow.DataBoundItem;
+
+        public bool Selected
+        {
+            get => GridRow.Selected;
+            set => GridRow.Selected = value;
+        }
+
+        public CellsCollection Cells => new CellsCollection(this, _grid);
+
+        public void Activate()
+        {
+            DataGridViewCell cell = GridRow.Cells.Cast<DataGridViewCell>().FirstOrDefault(x => x.Visible);
+            if (cell != null)
+            {
+                _grid.CurrentCell = cell;
+            }
+        }
+    }
+
+    public class CellsCollection
+    {
+        private readonly UltraGridRow _row;
+        private readonly UltraGrid _grid;
+
+        internal CellsCollection(UltraGridRow row, UltraGrid grid)
+        {
+            _row = row;
+            _grid = grid;
+        }
+
+        public UltraGridCell this[string key] => new UltraGridCell(_row, _grid.DisplayLayout.Bands[0].Columns[key]);
+    }
+
+    public class UltraGridCell
+    {
+        internal UltraGridCell(UltraGridRow row, UltraGridColumn column)
+        {
+            Row = row;
+            Column = column;
+            GridCell = row.GridRow.Cells[column.GridColumn.Index];
+            Appearance = new Appearance { ForeColor = GridCell.Style.ForeColor, BackColor = GridCell.Style.BackColor };
+            Appearance.Changed += (sender, e) =>
+            {
+                GridCell.Style.ForeColor = Appearance.ForeColor;
+                GridCell.Style.BackColor = Appearance.BackColor;
+            };
+        }
+
+        internal DataGridViewCell GridCell { get; }
+
+        public UltraGridRow Row { get; }
+
+        public UltraGridColumn Column { get; }
+
+        public Appearance Appearance { get; }
+
+        public object Value
+        {
+            get => GridCell.Value;
+            set => GridCell.Value = value;
+        }
+
+        public Activation Activation
+        {
+            get => GridCell.ReadOnly ? Activation.NoEdit : Activation.AllowEdit;
+            set => GridCell.ReadOnly = value != Activation.AllowEdit;
+        }
+    }
+
+    public class Selected
+    {
+        internal Selected(UltraGrid grid)
+        {
+            Rows = new SelectedRowsCollection(grid);
+        }
+
+        public SelectedRowsCollection Rows { get; }
+    }
+
+    /// <summary>The selected rows in grid order.</summary>
+    public class SelectedRowsCollection : IEnumerable<UltraGridRow>
+    {
+        private readonly UltraGrid _grid;
+
+        internal SelectedRowsCollection(UltraGrid grid)
+        {
+            _grid = grid;
+        }
+
+        public int Count => Enumerable.Count(this);
+
+        public UltraGridRow this[int index] => this.ElementAt(index);
+
+        public void Add(UltraGridRow row)
+        {
+            row.Selected = true;
+        }
+
+        public void AddRange(UltraGridRow[] rows)
+        {
+            foreach (UltraGridRow row in rows)
+            {
+                row.Selected = true;
+            }
+        }
+
+        public void Clear()
+        {
+            _grid.ClearSelection();
+        }
+
+        public IEnumerator<UltraGridRow> GetEnumerator() => _grid.GridRows.Cast<DataGridViewRow>().Where(x => x.Selected && !x.IsNewRow).Select(x => new UltraGridRow(_grid, x)).GetEnumerator();
+
+        IEnumerator IEnumerable.GetEnumerator() => GetEnumerator();
+    }
+}
