@@ -54,7 +54,7 @@ namespace Gardavik.Plugin.BuildingSimulation
 
             // Only rooms resolved as calculated count toward the usage area, and every
             // per-square-metre value below is divided by this sum.
-            var usageArea = _module.Host.Rooms.Where(x => x.CalculatedResolved(_module)).Sum(roomBase => roomBase.GetFloorArea(AreaType.Usage, calculationProcess).Value);
+            var usageArea = _module.Host.Rooms.Where(x => x.CalculatedResolved(_module)).Sum(roomBase => roomBase.GetFloorArea(AreaType.InternalDimensionsBelowPlenum, calculationProcess).Value);
 
             var buildingCalculation = new BuildingRelatedResults(buildingInformation, project, usageArea);
             buildingCalculation.Calculate(calculationProcess);

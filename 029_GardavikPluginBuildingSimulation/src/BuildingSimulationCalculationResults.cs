@@ -5,6 +5,7 @@ using Gardavik.ComponentModel.DataAnnotations;
 using Gardavik.Plugin.BuildingSimulation.Properties;
 using Gardavik.Plugin.Framework;
 using Gardavik.Plugin.HostModules;
+using HostBuildingModule = Gardavik.Plugin.HostModules.HostBuildingModule;
 
 namespace Gardavik.Plugin.BuildingSimulation
 {

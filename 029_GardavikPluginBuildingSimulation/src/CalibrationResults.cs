@@ -278,7 +278,7 @@ namespace Gardavik.Plugin.BuildingSimulation
 
         private double MeasuredGas(int monthIndex)
         {
-            return _setup.ConvertGasFromM3ToKwh(_variationEquation.MonthlyReadings[(int)MeasurementType.Gas].GetReadingOfMonthIndex(monthIndex));
+            return _setup.ConvertGasFromM3ToKwh(_variationEquation.MonthlyReadings[VariationEquation.IndexOfGasConsumption].GetReadingOfMonthIndex(monthIndex));
         }
 
         /// <summary>
@@ -287,27 +287,27 @@ namespace Gardavik.Plugin.BuildingSimulation
         /// </summary>
         private double MeasuredElectricity(int monthIndex)
         {
-            return _variationEquation.MonthlyReadings[(int)MeasurementType.ElectricityKwh].GetReadingOfMonthIndex(monthIndex) - _variationEquation.MonthlyReadings[(int)MeasurementType.ProductionElectricityKwh].GetReadingOfMonthIndex(monthIndex);
+            return _variationEquation.MonthlyReadings[VariationEquation.IndexOfElectricityPurchase].GetReadingOfMonthIndex(monthIndex) - _variationEquation.MonthlyReadings[VariationEquation.IndexOfElectricityRefund].GetReadingOfMonthIndex(monthIndex);
         }
 
         private double MeasuredExternalHeat(int monthIndex)
         {
-            return _setup.ConvertFromGigaJouleToKwh(_variationEquation.MonthlyReadings[(int)MeasurementType.ExternalHeatGJ].GetReadingOfMonthIndex(monthIndex));
+            return _setup.ConvertFromGigaJouleToKwh(_variationEquation.MonthlyReadings[VariationEquation.IndexOfHeatConsumption].GetReadingOfMonthIndex(monthIndex));
         }
 
         private double MeasuredExternalCold(int monthIndex)
         {
-            return _setup.ConvertFromGigaJouleToKwh(_variationEquation.MonthlyReadings[(int)MeasurementType.ExternalColdGJ].GetReadingOfMonthIndex(monthIndex));
+            return _setup.ConvertFromGigaJouleToKwh(_variationEquation.MonthlyReadings[VariationEquation.IndexOfColdConsumption].GetReadingOfMonthIndex(monthIndex));
         }
 
         private double MeasuredBiomass(int monthIndex)
         {
-            return _setup.ConvertBiomassFromKgToKwh(_variationEquation.MonthlyReadings[(int)MeasurementType.BiomassKg].GetReadingOfMonthIndex(monthIndex));
+            return _setup.ConvertBiomassFromKgToKwh(_variationEquation.MonthlyReadings[VariationEquation.IndexOfBiomassConsumption].GetReadingOfMonthIndex(monthIndex));
         }
 
         private double MeasuredOil(int monthIndex)
         {
-            return _setup.ConvertFuelOilFromLiterToKwh(_variationEquation.MonthlyReadings[(int)MeasurementType.FuelOilLiter].GetReadingOfMonthIndex(monthIndex));
+            return _setup.ConvertFuelOilFromLiterToKwh(_variationEquation.MonthlyReadings[VariationEquation.IndexOfOilConsumption].GetReadingOfMonthIndex(monthIndex));
         }
     }
 }

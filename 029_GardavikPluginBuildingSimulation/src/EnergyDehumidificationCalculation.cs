@@ -1,4 +1,3 @@
-using Gardavik.Plugin.BuildingSimulation.Enum;
 using Gardavik.Plugin.BuildingSimulation.Model;
 using FuelType = Gardavik.Plugin.BuildingSimulation.Model.FuelType;
 

@@ -1,5 +1,4 @@
 using System;
-using Gardavik.Plugin.BuildingSimulation.Enum;
 using Gardavik.Plugin.BuildingSimulation.Model;
 using FuelType = Gardavik.Plugin.BuildingSimulation.Model.FuelType;
 

@@ -1,6 +1,5 @@
 using System;
 using System.ComponentModel.DataAnnotations;
-using Gardavik.Common;
 using Gardavik.Plugin.Framework;
 
 namespace Gardavik.Plugin.BuildingSimulation

@@ -1,6 +1,7 @@
 namespace Gardavik.Plugin.BuildingSimulation
 {
     using System;
+    using Gardavik.Plugin.BuildingSimulation.Aspects.Model;
     using Gardavik.Plugin.BuildingSimulation.Model;
     using Gardavik.Plugin.Framework;
 

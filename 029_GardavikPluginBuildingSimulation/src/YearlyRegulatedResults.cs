@@ -33,9 +33,8 @@ namespace Gardavik.Plugin.BuildingSimulation
             // not fail.
             if (_version.Value < 2) // moved humidification & dehumidification to separate categories
             {
-                // Both placeholder lists use the humidification caption.
                 Humidification = new List<YearlyResults> { new YearlyResults(Resources.HumidificationCaption, 0, 0, 0, 0, 0, 0, 0, 0) };
-                Dehumidification = new List<YearlyResults> { new YearlyResults(Resources.HumidificationCaption, 0, 0, 0, 0, 0, 0, 0, 0) };
+                Dehumidification = new List<YearlyResults> { new YearlyResults(Resources.DehumidificationCaption, 0, 0, 0, 0, 0, 0, 0, 0) };
 
                 // When a later version is added, a further step must follow here that upgrades
                 // from 2, and LatestVersion must be raised to match.

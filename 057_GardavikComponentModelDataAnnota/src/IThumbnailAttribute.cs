@@ -26,7 +26,10 @@ namespace Gardavik.ComponentModel.DataAnnotations
         Visualization3D,
 
         /// <summary>Calculation icon</summary>
-        Calculation
+        Calculation,
+
+        /// <summary>No icon</summary>
+        None
     }
 
     /// <summary>

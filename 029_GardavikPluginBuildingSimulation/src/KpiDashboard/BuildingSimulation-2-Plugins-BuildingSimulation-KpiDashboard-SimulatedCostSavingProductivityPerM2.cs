@@ -104,6 +104,6 @@ namespace Gardavik.Plugin.BuildingSimulation.KpiDashboard
     }
 
     public override CouplingSpecification CouplingSpecification { get; } = CouplingSpecificationFactory.CreateCouplingSpecification(
-      CouplingLevel.TrackingType);
+      CouplingLevel.Project);
   }
 }

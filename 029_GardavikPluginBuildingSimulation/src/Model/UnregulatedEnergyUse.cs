@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.ComponentModel.DataAnnotations;
 using Gardavik.ComponentModel.DataAnnotations;
+using Gardavik.Plugin.BuildingSimulation.Aspects.Model;
 
 namespace Gardavik.Plugin.BuildingSimulation.Model
 {

@@ -182,7 +182,7 @@ namespace Gardavik.Plugin.BuildingSimulation.Model
             {
                 // With typed values the stored average is returned. Otherwise it is derived from
                 // the readings, and the setter's value is ignored.
-                if (ReadingsInput == ReadingsInputType.ValuesCmKWhNm3)
+                if (ReadingsInput == ReadingsInputType.MultipleYearlyAverage)
                     return _averageGasConsumption;
 
                 int currentYear = AnnualReadingsDataTransferor.CurrentYear;
@@ -215,7 +215,7 @@ namespace Gardavik.Plugin.BuildingSimulation.Model
         {
             get
             {
-                if (ReadingsInput == ReadingsInputType.ValuesCmKWhNm3)
+                if (ReadingsInput == ReadingsInputType.MultipleYearlyAverage)
                     return _averageElectricityPurchase;
 
                 int currentYear = AnnualReadingsDataTransferor.CurrentYear;
@@ -242,7 +242,7 @@ namespace Gardavik.Plugin.BuildingSimulation.Model
         {
             get
             {
-                if (ReadingsInput == ReadingsInputType.ValuesCmKWhNm3)
+                if (ReadingsInput == ReadingsInputType.MultipleYearlyAverage)
                     return _averageElectricityRefund;
 
                 int currentYear = AnnualReadingsDataTransferor.CurrentYear;
@@ -269,7 +269,7 @@ namespace Gardavik.Plugin.BuildingSimulation.Model
         {
             get
             {
-                if (ReadingsInput == ReadingsInputType.ValuesCmKWhNm3)
+                if (ReadingsInput == ReadingsInputType.MultipleYearlyAverage)
                     return _averageHeatConsumption;
 
                 int currentYear = AnnualReadingsDataTransferor.CurrentYear;
@@ -296,7 +296,7 @@ namespace Gardavik.Plugin.BuildingSimulation.Model
         {
             get
             {
-                if (ReadingsInput == ReadingsInputType.ValuesCmKWhNm3)
+                if (ReadingsInput == ReadingsInputType.MultipleYearlyAverage)
                     return _averageColdConsumption;
 
                 int currentYear = AnnualReadingsDataTransferor.CurrentYear;
@@ -323,7 +323,7 @@ namespace Gardavik.Plugin.BuildingSimulation.Model
         {
             get
             {
-                if (ReadingsInput == ReadingsInputType.ValuesCmKWhNm3)
+                if (ReadingsInput == ReadingsInputType.MultipleYearlyAverage)
                     return _averageBiomassConsumption;
 
                 int currentYear = AnnualReadingsDataTransferor.CurrentYear;
@@ -350,7 +350,7 @@ namespace Gardavik.Plugin.BuildingSimulation.Model
         {
             get
             {
-                if (ReadingsInput == ReadingsInputType.ValuesCmKWhNm3)
+                if (ReadingsInput == ReadingsInputType.MultipleYearlyAverage)
                     return _averageOilConsumption;
 
                 int currentYear = AnnualReadingsDataTransferor.CurrentYear;

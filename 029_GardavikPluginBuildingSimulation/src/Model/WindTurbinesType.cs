@@ -1,6 +1,6 @@
 using System;
 using System.ComponentModel.DataAnnotations;
-using Gardavik.Plugin.BuildingSimulation.Model.Resources;
+using Gardavik.Plugin.BuildingSimulation.Aspects.Model;
 
 namespace Gardavik.Plugin.BuildingSimulation.Model
 {

@@ -56,7 +56,7 @@ namespace Gardavik.Plugin.BuildingSimulation.Reports
 
         public override string Caption
         {
-            get { return Resources.ConversionFactorsTableCaption; }
+            get { return Properties.Resources.ConversionFactorsTableCaption; }
         }
         public override CouplingSpecification CouplingSpecification { get; }
     }

@@ -16,7 +16,7 @@ namespace Gardavik.Plugin.BuildingSimulation.Reports
         {
             // Each table gets a weight of 0.33, so the shares sum to 0.99 rather than 1. The order
             // in which items are added decides their order in the layer.
-            var layer = new ClusterLayer(ClusterLayerOrdering.ZeroAbove);
+            var layer = new ClusterLayer(ClusterLayerOrdering.Row);
             layer.Items.Add(new ClusterContent(0.33, energyRatesTableDefinition));
             layer.Items.Add(new ClusterContent(0.33, conversionFactorsTableDefinition));
             layer.Items.Add(new ClusterContent(0.33, otherEnergyItemsTableDefinition));
@@ -36,7 +36,7 @@ namespace Gardavik.Plugin.BuildingSimulation.Reports
 
         public override string Caption
         {
-            get { return Resources.InputSummaryClusterCaption; }
+            get { return Properties.Resources.InputSummaryClusterCaption; }
         }
     }
 }

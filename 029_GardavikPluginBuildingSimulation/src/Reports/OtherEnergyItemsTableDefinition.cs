@@ -57,7 +57,7 @@ namespace Gardavik.Plugin.BuildingSimulation.Reports
 
         public override string Caption
         {
-            get { return Resources.OtherEnergyItemsTableCaption; }
+            get { return Properties.Resources.OtherEnergyItemsTableCaption; }
         }
         public override CouplingSpecification CouplingSpecification { get; }
     }

@@ -16,7 +16,7 @@ namespace Gardavik.Plugin.BuildingSimulation.Reports
             BuildingResultsTableDefinition buildingResultsTableDefinition)
         {
             // Items keep the order in which they are added, so the yearly results come first.
-            var layer = new ClusterLayer(ClusterLayerOrdering.ZeroAbove);
+            var layer = new ClusterLayer(ClusterLayerOrdering.Row);
             layer.Items.Add(new ClusterContent(0.5, yearlyResultsTableDefinition));
             layer.Items.Add(new ClusterContent(0.5, buildingResultsTableDefinition));
 
@@ -31,7 +31,7 @@ namespace Gardavik.Plugin.BuildingSimulation.Reports
 
         public override string Caption
         {
-            get { return Resources.StatisticsClusterCaption; }
+            get { return Properties.Resources.StatisticsClusterCaption; }
         }
     }
 }

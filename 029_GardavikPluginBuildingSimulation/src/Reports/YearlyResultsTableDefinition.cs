@@ -49,7 +49,7 @@ namespace Gardavik.Plugin.BuildingSimulation.Reports
 
         public override string Caption
         {
-            get { return Resources.YearlyResultsTableCaption; }
+            get { return Properties.Resources.YearlyResultsTableCaption; }
         }
 
         public override CouplingSpecification CouplingSpecification

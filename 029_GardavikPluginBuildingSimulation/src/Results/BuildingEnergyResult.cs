@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using Gardavik.ComponentModel.DataAnnotations;
 using Gardavik.Plugin.BuildingSimulation.Properties;
 using Gardavik.Plugin.Framework;
-using MonthlyBuildingResults = Gardavik.Plugin.BuildingSimulation.Ifc2BemIntegration.Results.MonthlyBuildingResults;
+using MonthlyBuildingResults = Gardavik.Plugin.BuildingSimulation.MonthlyBuildingResults;
 
 namespace Gardavik.Plugin.BuildingSimulation.Results
 {
@@ -47,6 +47,6 @@ namespace Gardavik.Plugin.BuildingSimulation.Results
 			get { return Resources.BuildingEnergy; }
 		}
 
-		public override CouplingSpecification CouplingSpecification { get; } = CouplingSpecificationFactory.CreateCouplingSpecification(CouplingLevel.Ifc2Bem);
+		public override CouplingSpecification CouplingSpecification { get; } = CouplingSpecificationFactory.CreateCouplingSpecification(CouplingLevel.Project);
 	}
 }

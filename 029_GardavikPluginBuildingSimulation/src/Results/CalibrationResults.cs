@@ -196,7 +196,7 @@ namespace Gardavik.Plugin.BuildingSimulation.Results
 	}
 
 	/// <summary>
-	/// Registers CalibrationData as a result type at the Ifc2Bem coupling level.
+	/// Registers CalibrationData as a result type at the project coupling level.
 	/// </summary>
 	public class CalibrationDefinition : ResultDefinition<CalibrationData>
 	{
@@ -207,6 +207,6 @@ namespace Gardavik.Plugin.BuildingSimulation.Results
 
 		public override string Caption => Resources.Calibration;
 
-		public override CouplingSpecification CouplingSpecification { get; } = CouplingSpecificationFactory.CreateCouplingSpecification(CouplingLevel.Ifc2Bem);
+		public override CouplingSpecification CouplingSpecification { get; } = CouplingSpecificationFactory.CreateCouplingSpecification(CouplingLevel.Project);
 	}
 }

@@ -57,7 +57,7 @@ namespace Gardavik.Plugin.BuildingSimulation.Results
 	}
 
 	/// <summary>
-	/// Registers PaybackTimeData as a result type at the Ifc2Bem coupling level.
+	/// Registers PaybackTimeData as a result type at the project coupling level.
 	/// </summary>
 	public class PaybackTimeDefinition : ResultDefinition<PaybackTimeData>
 	{
@@ -68,6 +68,6 @@ namespace Gardavik.Plugin.BuildingSimulation.Results
 
 		public override string Caption => Resources.PaybackTime;
 
-		public override CouplingSpecification CouplingSpecification { get; } = CouplingSpecificationFactory.CreateCouplingSpecification(CouplingLevel.Ifc2Bem);
+		public override CouplingSpecification CouplingSpecification { get; } = CouplingSpecificationFactory.CreateCouplingSpecification(CouplingLevel.Project);
 	}
 }

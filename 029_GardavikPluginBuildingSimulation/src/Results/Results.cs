@@ -4,6 +4,7 @@ using System.ComponentModel.DataAnnotations;
 using Gardavik.ComponentModel.DataAnnotations;
 using Gardavik.Plugin.Framework;
 using Gardavik.Plugin.HostModules;
+using HostBuildingModule = Gardavik.Plugin.HostModules.HostBuildingModule;
 using Gardavik.Plugin.BuildingSimulation.Properties;
 
 namespace Gardavik.Plugin.BuildingSimulation.Results

@@ -1,0 +1,61 @@
+namespace Gardavik.Plugin.BuildingSimulation.Model.Resources
+{
+	[System.CodeDom.Compiler.GeneratedCodeAttribute("System.Resources.Tools.StronglyTypedResourceBuilder", "15.0.0.0")]
+	[global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+	public class EquationSetupTypeResource {
+		
+		private static global::System.Resources.ResourceManager resourceMan;
+		
+		private static global::System.Globalization.CultureInfo resourceCulture;
+		
+		[global::System.Diagnostics.CodeAnalysis.SuppressMessageAttribute("Microsoft.Performance", "CA1811:AvoidUncalledPrivateCode")]
+		internal EquationSetupTypeResource() {
+		}
+		
+		/// <summary>
+		///   Returns the cached ResourceManager instance used by this class.
+		/// </summary>
+		[global::System.ComponentModel.EditorBrowsableAttribute(global::System.ComponentModel.EditorBrowsableState.Advanced)]
+		public static global::System.Resources.ResourceManager ResourceManager {
+			get {
+				if (object.ReferenceEquals(resourceMan, null)) {
+					global::System.Resources.ResourceManager temp = new global::System.Resources.ResourceManager("Gardavik.Plugin.BuildingSimulation.Model.Resources.EquationSetupTypeResource", typeof(EquationSetupTypeResource).Assembly);
+					resourceMan = temp;
+				}
+				return resourceMan;
+			}
+		}
+		
+		/// <summary>
+		///   Overrides the current thread's CurrentUICulture property for all
+		///   resource lookups using this strongly typed resource class.
+		/// </summary>
+		[global::System.ComponentModel.EditorBrowsableAttribute(global::System.ComponentModel.EditorBrowsableState.Advanced)]
+		public static global::System.Globalization.CultureInfo Culture {
+			get {
+				return resourceCulture;
+			}
+			set {
+				resourceCulture = value;
+			}
+		}
+		
+		public static string Calibration {
+			get {
+				return ResourceManager.GetString("Calibration", resourceCulture);
+			}
+		}
+		
+		public static string None {
+			get {
+				return ResourceManager.GetString("None", resourceCulture);
+			}
+		}
+		
+		public static string PaybackTimeCalculation {
+			get {
+				return ResourceManager.GetString("PaybackTimeCalculation", resourceCulture);
+			}
+		}
+	}
+}
