@@ -4,7 +4,7 @@ using Gardavik.Plugin.Framework;
 namespace Gardavik.Plugin.ReverberationTime
 {
 	/// <summary>
-	/// Result overview listing per-band absorption and its requirement, coupled at building-part
+	/// Result overview listing per-band absorption and its requirement, coupled at room
 	/// level.
 	/// </summary>
 	public class AbsorptionResultDefinition : ResultDefinition<AbsorptionResultData>
@@ -13,6 +13,6 @@ namespace Gardavik.Plugin.ReverberationTime
 
 		public override string Caption => "Overview rooms (Absorption)";
 
-		public override CouplingSpecification CouplingSpecification { get; } = CouplingSpecificationFactory.CreateCouplingSpecification(CouplingLevel.BuildingPart);
+		public override CouplingSpecification CouplingSpecification { get; } = CouplingSpecificationFactory.CreateCouplingSpecification(CouplingLevel.Room);
 	}
 }

@@ -5,7 +5,7 @@ using System.Linq;
 using System.Runtime.InteropServices;
 using Gardavik.ComponentModel.DataAnnotations;
 using Gardavik.Plugin.Framework;
-using Gardavik.Plugin.HostModules;
+using HostBuildingModule = Gardavik.Plugin.HostModules.HostBuildingModule;
 using Gardavik.Plugin.ReverberationTime.Properties;
 using Gardavik.Plugin.ReverberationTime.Reports;
 

@@ -30,7 +30,7 @@ namespace Gardavik.Plugin.ReverberationTime
 		/// Gets the coupling specification.
 		/// </summary>
 		/// <value>The coupling specification.</value>
-		public override CouplingSpecification CouplingSpecification { get; } = CouplingSpecificationFactory.CreateCouplingSpecification(CouplingLevel.BuildingPart);
+		public override CouplingSpecification CouplingSpecification { get; } = CouplingSpecificationFactory.CreateCouplingSpecification(CouplingLevel.Room);
 
 		/// <summary>
 		/// Creates the calculation view.

@@ -20,7 +20,7 @@ namespace Gardavik.Plugin.ReverberationTime
 
 			// Net volume must be positive, or SoundCalculations throws
 			// ArgumentOutOfRangeException.
-			double roomVolume = (double)room.GetVolume(VolumeType.Net, calculationProcess);
+			double roomVolume = (double)room.GetVolume(VolumeType.InternalDimensionsBelowPlenum, calculationProcess);
 			TemperatureAndHumidityType temperatureAndHumidity = reverberationTemplate.TemperatureAndHumidity;
 			BuildingPartBase[] buildingParts = room.GetBuildingParts().ToArray();
 			// Always a single entry, zero when there are no hard objects. A zero entry adds 0
@@ -36,7 +36,7 @@ namespace Gardavik.Plugin.ReverberationTime
 
 				// Absorptions are kept only when a requirement applies. Reverberation times are
 				// stored for every band regardless.
-				if (reverberationTemplate.AbsorptionRequirement != AbsorptionRequirementType.NotApplicable)
+				if (reverberationTemplate.AbsorptionRequirement != AbsorptionRequirementType.NoRequirement)
 				{
 					absorptionResult.Absorptions.Add(frequency, absorption);
 				}
@@ -44,7 +44,7 @@ namespace Gardavik.Plugin.ReverberationTime
 			}
 
 			// Under the building-code option the requirement is volume / 8. For example, 200 m³
-			// gives 25 m²o.r. Otherwise the user value is taken, including for NotApplicable.
+			// gives 25 m²o.r. Otherwise the user value is taken, including for NoRequirement.
 			absorptionResult.Requirement = reverberationTemplate.AbsorptionRequirement == AbsorptionRequirementType.AccordingToBuildingCodes2012 ? roomVolume / 8.0 : reverberationTemplate.AbsorptionRequirementValue;
 			// Null unless user-defined, which the result shows as "---".
 			reverberationTimeResult.Requirement = reverberationTemplate.ReverberationTimeRequirement == ReverberationTimeRequirementType.UserDefined ? reverberationTemplate.ReverberationTimeRequirementValue : (double?)null;
@@ -55,7 +55,7 @@ namespace Gardavik.Plugin.ReverberationTime
 		internal static Tuple<double, double>[] GetInteriorFinishData(RoomBase room, ReverberationTemplate reverberationTemplate, System.Collections.Generic.IEnumerable<BuildingPartBase> buildingParts, FrequencyType frequency, CalculationProcessBase calculationProcess)
 		{
 			// Any value other than BuildingParts falls back to the template's finish materials.
-			if (reverberationTemplate.InteriorFinish == InteriorFinishType.BuildingParts)
+			if (reverberationTemplate.InteriorFinish == InteriorFinishType.DetailedAccordingFinishBuildingPart)
 			{
 				return GetInteriorFinishDataUsingBuildingParts(room, buildingParts, frequency, calculationProcess);
 			}
@@ -73,7 +73,7 @@ namespace Gardavik.Plugin.ReverberationTime
 		internal static Tuple<double, double> GetInteriorFinishDataUsingTemplate(RoomBase room, BuildingPartBase buildingPart, ReverberationTemplate reverberationTemplate, FrequencyType frequency, CalculationProcessBase calculationProcess)
 		{
 			Material material = reverberationTemplate.GetInteriorFinishMaterial(room, buildingPart);
-			return Tuple.Create(material.GetAbsorptionCoefficient(frequency), (double)buildingPart.GetArea(AreaType.Inside, calculationProcess, true).Value);
+			return Tuple.Create(material.GetAbsorptionCoefficient(frequency), (double)buildingPart.GetArea(AreaType.InternalDimensionsBelowPlenum, calculationProcess, true).Value);
 		}
 
 		internal static Tuple<double, double>[] GetInteriorFinishDataUsingBuildingParts(RoomBase room, System.Collections.Generic.IEnumerable<BuildingPartBase> buildingParts, FrequencyType frequency, CalculationProcessBase calculationProcess)
@@ -87,7 +87,7 @@ namespace Gardavik.Plugin.ReverberationTime
 			// The finish on the side facing this room is chosen: inside/below when the
 			// construction starts from the room, otherwise outside/up.
 			var material = buildingPart.ConstructionStartsFrom(room) ? constructionsTool.FinishInsideBelowMaterial : constructionsTool.FinishOutsideUpMaterial;
-			return Tuple.Create(material.GetAbsorptionCoefficient(frequency), (double)buildingPart.GetArea(AreaType.Inside, calculationProcess, true).Value);
+			return Tuple.Create(material.GetAbsorptionCoefficient(frequency), (double)buildingPart.GetArea(AreaType.InternalDimensionsBelowPlenum, calculationProcess, true).Value);
 		}
 
 		internal static Tuple<double, double>[] GetExtraAbsorptionData(ReverberationTemplate reverberationTemplate, FrequencyType frequency)

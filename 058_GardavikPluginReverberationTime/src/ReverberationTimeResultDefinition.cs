@@ -12,6 +12,6 @@ namespace Gardavik.Plugin.ReverberationTime
 
 		public override string Caption => "Overview rooms (Reverberation time)";
 
-		public override CouplingSpecification CouplingSpecification { get; } = CouplingSpecificationFactory.CreateCouplingSpecification(CouplingLevel.BuildingPart);
+		public override CouplingSpecification CouplingSpecification { get; } = CouplingSpecificationFactory.CreateCouplingSpecification(CouplingLevel.Room);
 	}
 }

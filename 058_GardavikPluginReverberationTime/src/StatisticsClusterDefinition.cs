@@ -15,7 +15,7 @@ namespace Gardavik.Plugin.ReverberationTime
         {
             // Horizontal ordering with two 0.5 shares gives each table half the width, absorption
             // on the left.
-            var clusterLayer = new ClusterLayer(ClusterLayerOrdering.Horizontal);
+            var clusterLayer = new ClusterLayer(ClusterLayerOrdering.Column);
             clusterLayer.Items.Add(new ClusterContent(0.5, absorptionTableDefinition));
             clusterLayer.Items.Add(new ClusterContent(0.5, reverberationTimeTableDefinition));
 

@@ -7,7 +7,7 @@ namespace Gardavik.Plugin.PluginMock1
     /// <summary>
     /// Edits NumberOfOutlets through a BindingSource, writing back on every text change.
     /// </summary>
-    public class BuildingPartAspectAControl : UserControl, IAspectView
+    public class BuildingPartAspectAControl : UserControl, IDataView
     {
         private BuildingPartAspectAData _dataItem;
 

@@ -7,7 +7,7 @@ namespace Gardavik.Plugin.PluginMock1
     /// <summary>
     /// Edits NumberOfOutlets through a BindingSource, writing back on every text change.
     /// </summary>
-    public class BuildingPartAspectBControl : UserControl, IAspectView
+    public class BuildingPartAspectBControl : UserControl, IDataView
     {
         private BuildingPartAspectBData _dataItem;
 

@@ -18,9 +18,9 @@ namespace Gardavik.Plugin.PluginMock1
 
         public override bool IsTemplate => true;
 
-        public override CouplingLevel CouplingLevel => CouplingLevel.BuildingPart;
+        public override CouplingSpecification CouplingSpecification { get; } = CouplingSpecificationFactory.CreateCouplingSpecification(CouplingLevel.BuildingPart);
 
-        public override IAspectView CreateControl()
+        public override IDataView CreateControl()
         {
             return new BuildingPartAspectBControl();
         }

@@ -64,11 +64,11 @@ namespace Gardavik.Plugin.PluginMock1
 
                     progress += step;
 
-                    CalculateResultsForReportOnRoomLevel(room, resultsForReport);
+                    CalculateResultsForReportOnRoomLevel(room, resultsForReport, calculationProcess);
 
                     // KPI data is written to each room as it is reached, so after a cancel the
                     // rooms already processed keep their new result data.
-                    CalculateResultsForKpiOnRoomLevel(room);
+                    CalculateResultsForKpiOnRoomLevel(room, calculationProcess);
 
                     Thread.Sleep(500);
                 }
@@ -79,7 +79,7 @@ namespace Gardavik.Plugin.PluginMock1
                 if (calculationProcess.CancellationPending && calculationProcess.IsCanceled())
                     return;
 
-                CalculateResultsForReportOnBuildingPartLevel(host.BuildingParts, resultsForReport);
+                CalculateResultsForReportOnBuildingPartLevel(host.BuildingParts, resultsForReport, calculationProcess);
 
                 _module.CalculationResults = resultsForReport;
 
@@ -115,17 +115,17 @@ namespace Gardavik.Plugin.PluginMock1
         /// Appends one entry per call, so calling it twice for a room lists that room twice and
         /// counts its windows twice.
         /// </summary>
-        private static void CalculateResultsForReportOnRoomLevel(RoomBase room, CalculationOneResults resultsForReport)
+        private static void CalculateResultsForReportOnRoomLevel(RoomBase room, CalculationOneResults resultsForReport, CalculationProcessBase calculationProcess)
         {
             var resultForReport = new CalculationOneRoomResults
                 {
                     RoomName = room.Name,
-                    NumberOfWindows = room.GetAspectData<RoomAspectAData>().NumberOfWindows,
+                    NumberOfWindows = room.GetAspectData<RoomAspectAData>(calculationProcess).NumberOfWindows,
                     NumberOfOutlets =
-                        room.BuildingParts.Sum(bp => bp.GetAspectData<BuildingPartAspectAData>().NumberOfOutlets),
-                    Volume = room.GetVolume(VolumeType.Measured),
-                    FloorArea = room.GetFloorArea(AreaType.Measured),
-                    UsageArea = room.GetUsageArea()
+                        room.GetBuildingParts().Sum(bp => bp.GetAspectData<BuildingPartAspectAData>(calculationProcess).NumberOfOutlets),
+                    Volume = room.GetVolume(VolumeType.InternalDimensionsIncludingPlenum, calculationProcess),
+                    FloorArea = room.GetFloorArea(AreaType.InternalDimensionsIncludingPlenum, calculationProcess),
+                    UsageArea = room.GetUsageArea(calculationProcess)
                 };
 
             resultsForReport.RoomResultsList.Add(resultForReport);
@@ -135,7 +135,8 @@ namespace Gardavik.Plugin.PluginMock1
 
         private static void CalculateResultsForReportOnBuildingPartLevel(
             IEnumerable<BuildingPartBase> buildingParts,
-            CalculationOneResults resultsForReport
+            CalculationOneResults resultsForReport,
+            CalculationProcessBase calculationProcess
             )
         {
             // Counts every part, including those with no construction. Cost is the construction's
@@ -148,26 +149,26 @@ namespace Gardavik.Plugin.PluginMock1
 
             resultsForReport.TotalInvestmentCost =
                 buildingParts
-                    .Where(bp => bp.Construction != null)
-                    .Sum(bp => bp.Construction.GetAspectData<ConstructionAspectAData>().InvestmentCost * bp.GetArea(AreaType.Measured));
+                    .Where(bp => bp.GetConstruction(calculationProcess) != null)
+                    .Sum(bp => bp.GetConstruction(calculationProcess).GetAspectData<ConstructionAspectAData>(calculationProcess).InvestmentCost * bp.GetArea(AreaType.InternalDimensionsIncludingPlenum, calculationProcess, true));
         }
 
         /// <summary>
         /// Repeats the window and outlet sums of the report so RoomResultADefinition can score the
         /// room.
         /// </summary>
-        private static void CalculateResultsForKpiOnRoomLevel(RoomBase room)
+        private static void CalculateResultsForKpiOnRoomLevel(RoomBase room, CalculationProcessBase calculationProcess)
         {
             // Per room
             // --------
 
             var resultForKpi = new RoomResultAData
                 {
-                    NumberOfWindows = room.GetAspectData<RoomAspectAData>().NumberOfWindows,
+                    NumberOfWindows = room.GetAspectData<RoomAspectAData>(calculationProcess).NumberOfWindows,
                     NumberOfOutlets =
-                        room.BuildingParts.Sum(bp => bp.GetAspectData<BuildingPartAspectAData>().NumberOfOutlets)
+                        room.GetBuildingParts().Sum(bp => bp.GetAspectData<BuildingPartAspectAData>(calculationProcess).NumberOfOutlets)
                 };
-            room.SetResultData(resultForKpi);
+            room.SetResultData(resultForKpi, calculationProcess);
         }
 
         public override ModuleBase ContainingModule => _module;

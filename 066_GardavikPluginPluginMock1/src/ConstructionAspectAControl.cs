@@ -7,7 +7,7 @@ namespace Gardavik.Plugin.PluginMock1
     /// <summary>
     /// Edits InvestmentCost as a rate per m2, shown with format N2, so 130.5 displays as 130.50.
     /// </summary>
-    public class ConstructionAspectAControl : UserControl, IAspectView
+    public class ConstructionAspectAControl : UserControl, IDataView
     {
         private ConstructionAspectAData _dataItem;
 

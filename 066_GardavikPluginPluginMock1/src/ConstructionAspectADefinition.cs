@@ -19,9 +19,9 @@ namespace Gardavik.Plugin.PluginMock1
         /// Construction-level coupling is why the calculation reads the cost through each part's
         /// Construction.
         /// </summary>
-        public override CouplingLevel CouplingLevel => CouplingLevel.Construction;
+        public override CouplingSpecification CouplingSpecification { get; } = CouplingSpecificationFactory.CreateCouplingSpecification(CouplingLevel.Construction);
 
-        public override IAspectView CreateControl()
+        public override IDataView CreateControl()
         {
             return new ConstructionAspectAControl();
         }

@@ -1,4 +1,6 @@
 using System;
+using System.Collections.Generic;
+using System.Linq;
 using System.ComponentModel;
 using System.Drawing;
 using System.Runtime.InteropServices;
@@ -63,8 +65,8 @@ namespace Gardavik.Plugin.PluginMock1
                 IsEnabled = true,
                 IsVisible = true,
                 OwnerKey = null,
-                Placements = ToolPlacements.RightPanelEarly | ToolPlacements.LeftPanelFinal,
-                ToolType = ToolType.Panel,
+                Placements = ToolPlacements.MenuBar,
+                ToolType = ToolType.PopupMenu,
                 ToolClickEventHandler = null
             };
             ToolDefinitions.Add(toolDefinitionOwner);
@@ -77,7 +79,7 @@ namespace Gardavik.Plugin.PluginMock1
                 IsEnabled = true,
                 IsVisible = true,
                 OwnerKey = toolDefinitionOwner.Key,
-                Placements = ToolPlacements.RightPanelEarly | ToolPlacements.RightPanelFinal | ToolPlacements.LeftPanelFinal,
+                Placements = ToolPlacements.PopupMenu,
                 ToolType = ToolType.Button,
                 ToolClickEventHandler = OnToolClickEventHandler
             };
@@ -91,7 +93,7 @@ namespace Gardavik.Plugin.PluginMock1
                 IsEnabled = true,
                 IsVisible = true,
                 OwnerKey = toolDefinitionOwner.Key,
-                Placements = ToolPlacements.RightPanelEarly | ToolPlacements.RightPanelFinal | ToolPlacements.LeftPanelFinal | ToolPlacements.Strip,
+                Placements = ToolPlacements.PopupMenu | ToolPlacements.ToolBar,
                 ToolType = ToolType.Button,
                 ToolClickEventHandler = (sender, args) => MessageBox.Show(Properties.Resources.ModuleOne_InitToolDefinitions_MessageHelpText, Properties.Resources.ModuleOne_InitToolDefinitions_MessageHelpCaption)
             };
@@ -117,6 +119,10 @@ namespace Gardavik.Plugin.PluginMock1
                 }
             }
         }
+
+        public override IEnumerable<DefinitionBase> GetExposedDefinitions() => Enumerable.Empty<DefinitionBase>();
+
+        public override IEnumerable<Type> RequiredExternalDefinitionTypes => Enumerable.Empty<Type>();
 
         public override CalculationDefinitionBase CalculationDefinition => _calculationDefinition;
 

@@ -3,7 +3,7 @@ using Gardavik.Plugin.Framework;
 
 namespace Gardavik.Plugin.PluginMock1
 {
-    public class ProjectDataAControl : UserControl, IAspectView
+    public class ProjectDataAControl : UserControl, IDataView
     {
         private ProjectDataA _dataItem;
         private System.Windows.Forms.Label labelText;

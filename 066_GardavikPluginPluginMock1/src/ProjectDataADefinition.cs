@@ -11,7 +11,7 @@ namespace Gardavik.Plugin.PluginMock1
 
         public override bool IsTemplate => false;
         
-        public override CouplingLevel CouplingLevel => CouplingLevel.Moderate;
+        public override CouplingSpecification CouplingSpecification { get; } = CouplingSpecificationFactory.CreateCouplingSpecification(CouplingLevel.Project);
 
         /// <summary>
         /// Returns a new instance per call, with Number 0 and Text null, so no two aspects share
@@ -22,7 +22,7 @@ namespace Gardavik.Plugin.PluginMock1
             return new ProjectDataA();
         }
 
-        public override IAspectView CreateControl()
+        public override IDataView CreateControl()
         {
             return new ProjectDataAControl();
         }

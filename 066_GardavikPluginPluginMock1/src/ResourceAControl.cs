@@ -3,7 +3,7 @@ using Gardavik.Plugin.Framework;
 
 namespace Gardavik.Plugin.PluginMock1
 {
-    public class ResourceAControl : UserControl, IAspectView
+    public class ResourceAControl : UserControl, IDataView
     {
         private ResourceA _dataItem;
         private System.Windows.Forms.Label labelText;

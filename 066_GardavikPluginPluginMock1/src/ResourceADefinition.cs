@@ -11,7 +11,7 @@ namespace Gardavik.Plugin.PluginMock1
 
         public override bool IsTemplate => true;
 
-        public override CouplingLevel CouplingLevel => CouplingLevel.Maximum;
+        public override CouplingSpecification CouplingSpecification { get; } = CouplingSpecificationFactory.CreateCouplingSpecification(CouplingLevel.Project);
 
         /// <summary>
         /// Each call yields a fresh instance with Text null, so new aspects never share one object.
@@ -21,7 +21,7 @@ namespace Gardavik.Plugin.PluginMock1
             return new ResourceA();
         }
 
-        public override IAspectView CreateControl()
+        public override IDataView CreateControl()
         {
             return new ResourceAControl();
         }

@@ -3,7 +3,7 @@ using System.Windows.Forms;
 
 namespace Gardavik.Plugin.PluginMock1
 {
-    public partial class RoomAspectAControl : UserControl, IAspectView
+    public partial class RoomAspectAControl : UserControl, IDataView
     {
         /// <summary>
         /// Shown through the binding source; null leaves the binding on the type with no item.

@@ -31,18 +31,12 @@ namespace Gardavik.Plugin.PluginMock1
             } 
         }
 
-        public override CouplingLevel CouplingLevel
-        {
-            get
-            {
-                return CouplingLevel.WorkOrder;
-            }
-        }
+        public override CouplingSpecification CouplingSpecification { get; } = CouplingSpecificationFactory.CreateCouplingSpecification(CouplingLevel.Room);
 
         /// <summary>
         /// Each call builds a new view; the data item is assigned to it afterwards.
         /// </summary>
-        public override IAspectView CreateControl()
+        public override IDataView CreateControl()
         {
             return new RoomAspectAControl();
         }

@@ -13,9 +13,9 @@ namespace Gardavik.Plugin.PluginMock1
 
         public override string Caption => "Room result A";
 
-        public override CouplingLevel CouplingLevel => CouplingLevel.Room;
+        public override CouplingSpecification CouplingSpecification { get; } = CouplingSpecificationFactory.CreateCouplingSpecification(CouplingLevel.Room);
 
-        public override IAspectView CreateControl()
+        public override IDataView CreateControl()
         {
             // This KPI has no edit control, so null is returned.
             return null;
@@ -38,7 +38,7 @@ namespace Gardavik.Plugin.PluginMock1
 
         public override string ValueUnit => "-";
 
-        public override KpiAggregationType AggregationType => KpiAggregationType.None;
+        public override KpiAggregationType AggregationType => KpiAggregationType.Sum;
 
         public override double DefaultValueForKpiMarkAcceptable => 5;
 

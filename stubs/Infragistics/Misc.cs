@@ -26,7 +26,11 @@ namespace Infragistics.Win.Misc
     {
         public GroupBoxHeaderClickAction HeaderClickAction { get; set; }
 
-        public Size ExpandedSize { get; set; }
+        public Size ExpandedSize
+        {
+            get => Size;
+            set => Size = value;
+        }
 
         public bool ShowFocus { get; set; }
 

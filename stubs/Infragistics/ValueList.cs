@@ -22,6 +22,8 @@ namespace Infragistics.Win
 
         public string DisplayText { get; set; }
 
+        public string ForceApplyResources { get; set; }
+
         public override string ToString() => DisplayText ?? DataValue?.ToString() ?? string.Empty;
     }
 

@@ -139,22 +139,22 @@ namespace Gardavik.Plugin.ReverberationTime.Model
         }
 
         /// <summary>
-        /// Maps a building part to the finish that faces the room. Central and corner parts share
-        /// the walls finish, and windows, skylights and doors share one finish.
+        /// Maps a building part to the finish that faces the room. Roofs take the ceiling finish,
+        /// walls and panels share the walls finish, and windows and doors share one finish.
         /// </summary>
         public virtual Material GetInteriorFinishMaterial(RoomBase room, BuildingPartBase buildingPart)
         {
             switch (buildingPart.BuildingPartType)
                 {
-                    case BuildingPartType.Ceiling:
+                    case BuildingPartType.FlatRoof:
+                    case BuildingPartType.SlopingRoof:
                         return InteriorFinishMaterials[CeilingIndex];
 
-                    case BuildingPartType.Central:
-                    case BuildingPartType.Corner:
+                    case BuildingPartType.Wall:
+                    case BuildingPartType.Panel:
                         return InteriorFinishMaterials[WallsIndex];
 
                     case BuildingPartType.Window:
-                    case BuildingPartType.SkyLight:
                     case BuildingPartType.Door:
                         return InteriorFinishMaterials[WindowsAndDoorsIndex];
 

@@ -1,9 +1,32 @@
 // Stand-in for the Infragistics text editor: a TextBox.
+using System;
+using System.ComponentModel;
 using System.Windows.Forms;
 
 namespace Infragistics.Win.UltraWinEditors
 {
-    public class UltraTextEditor : TextBox
+    public class UltraTextEditor : TextBox, ISupportInitialize
     {
+        public event EventHandler ValueChanged;
+
+        public object Value
+        {
+            get => Text;
+            set => Text = value?.ToString();
+        }
+
+        public void BeginInit()
+        {
+        }
+
+        public void EndInit()
+        {
+        }
+
+        protected override void OnTextChanged(EventArgs e)
+        {
+            base.OnTextChanged(e);
+            ValueChanged?.Invoke(this, EventArgs.Empty);
+        }
     }
 }

@@ -52,6 +52,22 @@ namespace Infragistics.Win.UltraWinGrid
             }
         }
 
+        public void DeleteSelectedRows(bool displayPrompt)
+        {
+            if (displayPrompt && MessageBox.Show(this, "Delete the selected rows?", string.Empty, MessageBoxButtons.YesNo) != DialogResult.Yes)
+            {
+                return;
+            }
+
+            foreach (DataGridViewRow row in SelectedRows)
+            {
+                if (!row.IsNewRow)
+                {
+                    base.Rows.Remove(row);
+                }
+            }
+        }
+
         internal DataGridViewRowCollection GridRows => base.Rows;
 
         internal UltraGridColumn Wrap(DataGridViewColumn column) => _columns.GetValue(column, x => new UltraGridColumn(this, x));
