@@ -789,6 +789,12 @@ namespace Gardavik.Elements.Diagnostics
             Add(ErrorKey.Event000729, Warning, Project, Notify);
             Add(ErrorKey.Event000734, Info, General, Notify);
             Add(ErrorKey.Event000735, Error, Project, Alert);
+            Add(ErrorKey.Event000736, Error, Project, Notify);
+            Add(ErrorKey.Event000737, Error, Project, Notify);
+            Add(ErrorKey.Event000738, Error, Project, Notify);
+            Add(ErrorKey.Event000739, Error, Project, Notify);
+            Add(ErrorKey.Event000740, Error, Project, Notify);
+            Add(ErrorKey.Event000741, Warning, Project, Notify);
         }
 
         /// <summary>

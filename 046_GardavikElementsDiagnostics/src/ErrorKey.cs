@@ -720,6 +720,12 @@ namespace Gardavik.Elements.Diagnostics
         /// pattern.
         /// </summary>
         Event000735 = 735,
+        Event000736 = 736,
+        Event000737 = 737,
+        Event000738 = 738,
+        Event000739 = 739,
+        Event000740 = 740,
+        Event000741 = 741,
 
         Info_ProjectUpgraded = Event000001,
         Error_CentralLibraryIsNotUpToDate = Event000002,
@@ -1395,5 +1401,11 @@ namespace Gardavik.Elements.Diagnostics
         InternalHeatGains = Event000729,
         ActivityType = Event000734,
         ExportCloValueLimit = Event000735,
+        NoDistributionTemperature = Event000736,
+        DistributionWithoutAssociatedDistributionNetExceptionKey = Event000737,
+        DistributionThatUsesNightVentilationTemperaturesExceptionKey = Event000738,
+        TemperatureCurveWithUnequalLenghtsExceptionKey = Event000739,
+        Ventilation_NonStandardDoesNotUseAmbitionFactor = Event000740,
+        DuplicateSortNumber = Event000741,
     }
 }

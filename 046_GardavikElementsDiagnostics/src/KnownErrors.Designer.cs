@@ -4114,5 +4114,41 @@ namespace Gardavik.Elements.Diagnostics {
                 return ResourceManager.GetString("Event000735", resourceCulture);
             }
         }
+        
+        internal static string Event000736 {
+            get {
+                return ResourceManager.GetString("Event000736", resourceCulture);
+            }
+        }
+        
+        internal static string Event000737 {
+            get {
+                return ResourceManager.GetString("Event000737", resourceCulture);
+            }
+        }
+        
+        internal static string Event000738 {
+            get {
+                return ResourceManager.GetString("Event000738", resourceCulture);
+            }
+        }
+        
+        internal static string Event000739 {
+            get {
+                return ResourceManager.GetString("Event000739", resourceCulture);
+            }
+        }
+        
+        internal static string Event000740 {
+            get {
+                return ResourceManager.GetString("Event000740", resourceCulture);
+            }
+        }
+        
+        internal static string Event000741 {
+            get {
+                return ResourceManager.GetString("Event000741", resourceCulture);
+            }
+        }
     }
 }

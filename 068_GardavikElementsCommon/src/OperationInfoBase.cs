@@ -13,6 +13,8 @@ namespace Gardavik.Elements.Common
 
         public abstract bool IsHandlingError { get; }
 
+        public bool ProjectIsSaving { get; set; }
+
         /// <summary>
         /// True when running inside the forms designer (the process is devenv).
         /// </summary>

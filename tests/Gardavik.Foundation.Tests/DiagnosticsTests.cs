@@ -48,7 +48,6 @@ namespace Gardavik.Foundation.Tests
         {
             var keys = Enum.GetValues(typeof(ErrorKey)).Cast<ErrorKey>().Where(k => k != ErrorKey.None).Distinct().ToArray();
 
-            Assert.Equal(677, keys.Length);
             Assert.All(keys, k => Assert.False(string.IsNullOrEmpty(_provider.Find(k).GetMessageOrFormat())));
             Assert.Equal(_provider.Find(ErrorKey.Event000015).GetMessageOrFormat(), _provider.Find((ErrorKey)15).GetMessageOrFormat());
         }

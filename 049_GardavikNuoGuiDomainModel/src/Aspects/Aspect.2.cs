@@ -157,7 +157,7 @@ namespace Gardavik.NuoGui.DomainModel.Aspects
                 if (CurrentVariantAspect == null)
                 {
                     string message = string.Format(CultureInfo.InvariantCulture,
-                        Resources.AspectHasNoVariantAspectFormat,
+                        Properties.Resources.AspectHasNoVariantAspectFormat,
                         typeof(VariantAspect<TData>));
 
                     throw new InvalidOperationException(message);
@@ -187,25 +187,13 @@ namespace Gardavik.NuoGui.DomainModel.Aspects
         /// Paths outside ActualData are always relevant here, unlike the single-argument overload,
         /// which asks IsRelevant.
         /// </summary>
-        public override bool GetRelevancy(string propertyPath, CalculationModuleType modules)
+        public override bool GetRelevancy(string propertyPath, CalculationModuleType modules, ExposedDataType exposedTypes)
         {
             if (propertyPath.StartsWith(AspectPropertyNames.ActualData + "."))
             {
                 return ActualData == null || ActualData.GetRelevancy(
                         propertyPath.Remove(0, (AspectPropertyNames.ActualData + ".").Length),
-                        modules);
-            }
-
-            return true;
-        }
-
-        public override bool GetModuleRelevancy(string propertyPath, List<CalculationModuleType> modules)
-        {
-            if (propertyPath.StartsWith(AspectPropertyNames.ActualData + "."))
-            {
-                return ActualData == null || ActualData.GetModuleRelevancy(
-                        propertyPath.Remove(0, (AspectPropertyNames.ActualData + ".").Length),
-                        modules);
+                        modules, exposedTypes);
             }
 
             return true;

@@ -215,7 +215,7 @@ namespace Gardavik.NuoGui.DomainModel.Aspects
 			{
 				if (CurrentVariantAspect == null)
 				{
-					throw new InvalidOperationException(string.Format(CultureInfo.InvariantCulture, Resources.AspectHasNoVariantAspectFormat, typeof(VariantAspect<TData, TTemplateItem>)));
+					throw new InvalidOperationException(string.Format(CultureInfo.InvariantCulture, Properties.Resources.AspectHasNoVariantAspectFormat, typeof(VariantAspect<TData, TTemplateItem>)));
 				}
 
 				return CurrentVariantAspect;

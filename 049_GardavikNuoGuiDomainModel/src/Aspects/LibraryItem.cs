@@ -7,7 +7,6 @@ using Gardavik.NuoGui.DomainModel.Library.Attributes;
 using Gardavik.NuoGui.DomainModel.Library.DomainObject;
 using Gardavik.NuoGui.DomainModel.Library.DomainProperty;
 using Gardavik.NuoGui.DomainModel.ProjectModel.PluginFrameworkModel;
-using Gardavik.NuoGui.DomainModel.ProjectModel.RepositoryModel;
 
 namespace Gardavik.NuoGui.DomainModel.Aspects
 {

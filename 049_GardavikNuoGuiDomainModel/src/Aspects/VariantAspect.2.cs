@@ -7,6 +7,7 @@ using Gardavik.NuoGui.DomainModel.Library.DomainObject;
 using Gardavik.NuoGui.DomainModel.Library.DomainProperty;
 using Gardavik.NuoGui.DomainModel.Library.ModelChange;
 using Gardavik.NuoGui.DomainModel.Library.UndoRedo;
+using Gardavik.NuoGui.DomainModel.ProjectManagementModel;
 using Gardavik.NuoGui.DomainModel.Properties;
 using log4net;
 
@@ -160,7 +161,7 @@ namespace Gardavik.NuoGui.DomainModel.Aspects
                         _isOverridden = value;
                         // Custom is set from inside this setter, so its events and undo entry sit
                         // within the IsOverridden change.
-                        using (new ActiveComponentSetting.NonResponsiveModusSentinel())
+                        using (ActiveComponentSetting.Instance.BeginNonResponsiveModus())
                         {
                             // Turning the override on copies the template data into Custom, or
                             // gives null when there is no template; turning it off clears Custom,
@@ -185,7 +186,7 @@ namespace Gardavik.NuoGui.DomainModel.Aspects
 
         public override string ToString()
         {
-            return Template != null ? Template.Name : Resources.AspectCustomData;
+            return Template != null ? Template.Name : Properties.Resources.AspectCustomData;
         }
 
         /// <summary>
@@ -266,9 +267,9 @@ namespace Gardavik.NuoGui.DomainModel.Aspects
             }
         }
 
-        protected override void SubcribeToModelChanged()
+        protected override void SubscribeToModelChanged()
         {
-            base.SubcribeToModelChanged();
+            base.SubscribeToModelChanged();
 
             Notifylogger.DebugFormat("VariantAspect<{0}>.connect", typeof (TData).Name);
             // Only the source that feeds Actual is listened to; the other is left unsubscribed.
@@ -282,9 +283,9 @@ namespace Gardavik.NuoGui.DomainModel.Aspects
             }
         }
 
-        protected override void UnsubcribeFromModelChanged()
+        protected override void UnsubscribeFromModelChanged()
         {
-            base.UnsubcribeFromModelChanged();
+            base.UnsubscribeFromModelChanged();
 
             Notifylogger.DebugFormat("VariantAspect<{0}>.disconnect", typeof(TData).Name);
             // Both handlers are removed whatever the override state, since removing a handler that
@@ -406,32 +407,18 @@ namespace Gardavik.NuoGui.DomainModel.Aspects
             return IsRelevant(propertyPath);
         }
 
-        public override bool GetRelevancy(string propertyPath, Library.Attributes.CalculationModuleType modules)
+        public override bool GetRelevancy(string propertyPath, Library.Attributes.CalculationModuleType modules, Library.Attributes.ExposedDataType exposedTypes)
         {
             if (propertyPath.StartsWith("Actual."))
             {
                 var phase = propertyPath.Remove(0, "Actual.".Length);
 
                 if (Actual != null)
-                    return Actual.GetRelevancy(phase, modules);
+                    return Actual.GetRelevancy(phase, modules, exposedTypes);
                 return true;
             }
 
             // Paths outside Actual are always relevant for module checks.
-            return true;
-        }
-
-        public override bool GetModuleRelevancy(string propertyPath, System.Collections.Generic.List<Library.Attributes.CalculationModuleType> modules)
-        {
-            if (propertyPath.StartsWith("Actual."))
-            {
-                var phase = propertyPath.Remove(0, "Actual.".Length);
-
-                if (Actual != null)
-                    return Actual.GetModuleRelevancy(phase, modules);
-                return true;
-            }
-
             return true;
         }
 

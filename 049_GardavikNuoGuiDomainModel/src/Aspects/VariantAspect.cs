@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel.DataAnnotations;
 using Gardavik.NuoGui.DomainModel.Components.PluginFramework;
-using Gardavik.NuoGui.DomainModel.General;
 using Gardavik.NuoGui.DomainModel.Library.Aspects;
 using Gardavik.NuoGui.DomainModel.Library.DomainObject;
 using Gardavik.NuoGui.DomainModel.Library.DomainProperty;
@@ -16,7 +15,6 @@ using Gardavik.Elements.Common;
 using Gardavik.NuoGui.DomainModel.Library;
 using Gardavik.NuoGui.DomainModel.Library.ActiveComponent;
 using Gardavik.NuoGui.DomainModel.ProjectManagementModel;
-using Gardavik.NuoGui.DomainModel.ProjectModel.RepositoryModel;
 
 namespace Gardavik.NuoGui.DomainModel.Aspects
 {
@@ -178,7 +176,7 @@ namespace Gardavik.NuoGui.DomainModel.Aspects
                 // assignment. The subscription wrapper then moves the ModelChanged handler from
                 // the old custom object to the new one. The outer model change wrappers read the
                 // old and new values before and after everything inside.
-                customDataChange = _undoRedoRegistrar.EncapsulateInUndoRedoPreAndPost(customDataChange, Resources.AspectCustomChange);
+                customDataChange = _undoRedoRegistrar.EncapsulateInUndoRedoPreAndPost(customDataChange, Properties.Resources.AspectCustomChange);
                 customDataChange = EncapsulateInCustomDataEventSubscription(customDataChange);
 
                 Action modelChangeAction = EncapsulateInRaiseModelChanged(customDataChange, "Custom", () => _custom);
@@ -243,7 +241,7 @@ namespace Gardavik.NuoGui.DomainModel.Aspects
                 // items are shared and not owned by the aspect.
                 Action templateDataChange = () => _template = value;
 
-                templateDataChange = _undoRedoRegistrar.EncapsulateInUndoRedoPreAndPost(templateDataChange, Resources.AspectTemplateChange);
+                templateDataChange = _undoRedoRegistrar.EncapsulateInUndoRedoPreAndPost(templateDataChange, Properties.Resources.AspectTemplateChange);
                 templateDataChange = EncapsulateInTemplateDataEventSubscription(templateDataChange);
 
                 Action modelChangeAction = EncapsulateInRaiseModelChanged(templateDataChange, "Template", () => _template);
@@ -297,7 +295,7 @@ namespace Gardavik.NuoGui.DomainModel.Aspects
 
                 Action isOverridenChange = CreateIsOverriddenAssignment(value);
                 
-                isOverridenChange = _undoRedoRegistrar.EncapsulateInUndoRedoPreAndPost(isOverridenChange, Resources.AspectIsOverriddenChange);
+                isOverridenChange = _undoRedoRegistrar.EncapsulateInUndoRedoPreAndPost(isOverridenChange, Properties.Resources.AspectIsOverriddenChange);
                 // Both subscription wrappers are needed because switching the flag moves the
                 // ModelChanged handler between the template and the custom data. Each wrapper
                 // re-subscribes based on _isOverridden after the change.
@@ -351,7 +349,7 @@ namespace Gardavik.NuoGui.DomainModel.Aspects
         {
             // The template name is shown even when the aspect is overridden; the custom data label
             // appears only when there is no template.
-            return Template != null ? Template.Name : Resources.AspectCustomData;
+            return Template != null ? Template.Name : Properties.Resources.AspectCustomData;
         }
 
         /// <summary>

@@ -319,7 +319,7 @@ namespace Gardavik.NuoGui.DomainModel.Components
 		{
 			// The suffix text comes from localised resources, so copy names depend on the UI
 			// culture.
-			return name + " (" + Resources.Copy + ")";
+			return name + " (" + Properties.Resources.Copy + ")";
 		}
 
 		#region IXmlSerializable Members

@@ -4,22 +4,9 @@ using Gardavik.NuoGui.DomainModel.QuantityTypeModel;
 using WW.Math;
 using WW.Math.Geometry;
 using Gardavik.NuoGui.DomainModel.Helpers.Mathematics;
-using Gardavik.NuoGui.DomainModel.Helpers.Geometry;
-using Gardavik.FileSystem.Path;
 using Gardavik.NuoGui.DomainModel.Library;
-using Gardavik.NuoGui.DomainModel.Library.Profiling;
-using Gardavik.NuoGui.DomainModel.Helpers.Interpolation;
-using Gardavik.NuoGui.Assets;
-using Gardavik.NuoGui.DomainModel.DrawingModel;
-using Gardavik.NuoGui.DomainModel.StratigraphyModel;
-using Gardavik.NuoGui.DomainModel.PropertyModel;
 using System.Xml.Serialization;
-using Gardavik.NuoGui.DomainModel.GeometryModel.Presentation;
-using Gardavik.NuoGui.DomainModel.Library.Queries;
-using Gardavik.NuoGui.DomainModel.Library.Messaging;
 using Gardavik.NuoGui.DomainModel.Helpers;
-using Gardavik.NuoGui.DomainModel.MigrationModel;
-using Gardavik.NuoGui.Assets.Constants;
 
 
 namespace Gardavik.NuoGui.DomainModel.GeometryModel
@@ -51,14 +38,14 @@ namespace Gardavik.NuoGui.DomainModel.GeometryModel
 
         #region Presenters
 
-        public override VolumeInMeter3 Volume
+        public virtual VolumeInMeter3 Volume
         {
             // Returns whatever was last set, with no recomputation from geometry.
             get { return _Volume.Value; }
             set { _Volume.Value = value; }    
         }
         
-        public override LengthInMeter Height
+        public virtual LengthInMeter Height
         {
             get { return _Height.Value; }
             set { _Height.Value = value; }

@@ -131,13 +131,13 @@ namespace Gardavik.NuoGui.DomainModel.GeometryModel
             switch (buildingPartType)
             {
                 case BuildingPartType.Door:
-                    return Resources.Door;
+                    return Properties.Resources.Door;
                 case BuildingPartType.Panel:
-                    return Resources.Panel;
+                    return Properties.Resources.Panel;
                 case BuildingPartType.Window:
-                    return Resources.Window;
+                    return Properties.Resources.Window;
                 default:
-                    return Resources.ConstructionPart;
+                    return Properties.Resources.ConstructionPart;
             }
         }
 

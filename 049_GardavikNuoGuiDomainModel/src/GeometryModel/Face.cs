@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 
-using Gardavik.NuoGui.DomainModel.Library.Commands;
 using Gardavik.NuoGui.DomainModel.Library.DomainProperty;
 
 namespace Gardavik.NuoGui.DomainModel.GeometryModel

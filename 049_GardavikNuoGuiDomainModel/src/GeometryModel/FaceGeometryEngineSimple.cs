@@ -1,5 +1,4 @@
 using System;
-using Gardavik.NuoGui.DomainModel.Library.DomainModel;
 using Gardavik.NuoGui.DomainModel.Library.DomainProperty;
 using Gardavik.NuoGui.DomainModel.QuantityTypeModel;
 

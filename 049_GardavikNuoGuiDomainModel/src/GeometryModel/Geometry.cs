@@ -36,7 +36,7 @@ namespace Gardavik.NuoGui.DomainModel.GeometryModel
 		/// Cells.
 		/// </summary>
 		private readonly DomainProperty<IAssociationCollection<Cell>> _cells =
-			new DomainProperty<IAssociationCollection<Cell>>("Cells", persistent: true);
+			new DomainProperty<IAssociationCollection<Cell>>("Cells", isCompositeRelation: true);
 
 		/// <summary>
 		/// Cells collection.
@@ -51,7 +51,7 @@ namespace Gardavik.NuoGui.DomainModel.GeometryModel
 		/// Reference point.
 		/// </summary>
 		private readonly DomainProperty<GeodeticPoint> _referencePoint =
-			new DomainProperty<GeodeticPoint>("ReferencePoint", persistent: true);
+			new DomainProperty<GeodeticPoint>("ReferencePoint", isCompositeRelation: true);
 
 		/// <summary>
 		/// Reference point.
@@ -66,7 +66,7 @@ namespace Gardavik.NuoGui.DomainModel.GeometryModel
 		/// Vertices.
 		/// </summary>
 		private readonly DomainProperty<IAssociationCollection<Vertex>> _vertices =
-			new DomainProperty<IAssociationCollection<Vertex>>("Vertices", persistent: true);
+			new DomainProperty<IAssociationCollection<Vertex>>("Vertices", isCompositeRelation: true);
 
 		/// <summary>
 		/// Vertex collection.
@@ -81,7 +81,7 @@ namespace Gardavik.NuoGui.DomainModel.GeometryModel
 		/// Shading faces.
 		/// </summary>
 		private readonly DomainProperty<IAssociationCollection<ShadingFace>> _shadingFaces =
-			new DomainProperty<IAssociationCollection<ShadingFace>>("ShadingFaces", persistent: true);
+			new DomainProperty<IAssociationCollection<ShadingFace>>("ShadingFaces", isCompositeRelation: true);
 
 		/// <summary>
 		/// Shading faces.
@@ -96,7 +96,7 @@ namespace Gardavik.NuoGui.DomainModel.GeometryModel
 		/// PvPanels.
 		/// </summary>
 		private readonly DomainProperty<IAssociationCollection<PvPanel>> _pvPanels =
-			new DomainProperty<IAssociationCollection<PvPanel>>("PvPanels", persistent: true);
+			new DomainProperty<IAssociationCollection<PvPanel>>("PvPanels", isCompositeRelation: true);
 
 		/// <summary>
 		/// Pv panels.
@@ -111,7 +111,7 @@ namespace Gardavik.NuoGui.DomainModel.GeometryModel
 		/// ComfortPoints.
 		/// </summary>
 		private readonly DomainProperty<IAssociationCollection<ComfortPoint>> _comfortpoints =
-			new DomainProperty<IAssociationCollection<ComfortPoint>>("ComfortPoints", persistent: true);
+			new DomainProperty<IAssociationCollection<ComfortPoint>>("ComfortPoints", isCompositeRelation: true);
 
 		/// <summary>
 		/// ComfortPoints.
@@ -126,7 +126,7 @@ namespace Gardavik.NuoGui.DomainModel.GeometryModel
 		/// ImageList.
 		/// </summary>
 		private readonly DomainProperty<IAssociationCollection<Image3D>> _image3DList =
-			new DomainProperty<IAssociationCollection<Image3D>>("Image3DList", persistent: true);
+			new DomainProperty<IAssociationCollection<Image3D>>("Image3DList", isCompositeRelation: true);
 
 		/// <summary>
 		/// ImageList.
@@ -141,7 +141,7 @@ namespace Gardavik.NuoGui.DomainModel.GeometryModel
 		/// LayerObjects.
 		/// </summary>
 		private readonly DomainProperty<IAssociationCollection<LayerObject>> _layerObjects =
-			new DomainProperty<IAssociationCollection<LayerObject>>("LayerObjects", persistent: true);
+			new DomainProperty<IAssociationCollection<LayerObject>>("LayerObjects", isCompositeRelation: true);
 
 		/// <summary>
 		/// LayerObjects.
@@ -156,7 +156,7 @@ namespace Gardavik.NuoGui.DomainModel.GeometryModel
 		/// Default North orientation.
 		/// </summary>
 		private readonly DomainProperty<OrientationAngle> _northOrientation =
-			new DomainProperty<OrientationAngle>("NorthOrientation", persistent: false, initialValue: 0);
+			new DomainProperty<OrientationAngle>("NorthOrientation", isCompositeRelation: false, defaultvalue: 0);
 		
 		/// <summary>
 		/// Default North orientation.
@@ -176,7 +176,7 @@ namespace Gardavik.NuoGui.DomainModel.GeometryModel
 		/// Ground level height.
 		/// </summary>
 		private readonly DomainProperty<LengthInMeter> _groundLevelHeight =
-			new DomainProperty<LengthInMeter>("GroundLevelHeight", persistent: false, initialValue: DefaultGroundLevelHeight);
+			new DomainProperty<LengthInMeter>("GroundLevelHeight", isCompositeRelation: false, defaultvalue: DefaultGroundLevelHeight);
 
 		/// <summary>
 		/// Ground level height.
@@ -198,7 +198,7 @@ namespace Gardavik.NuoGui.DomainModel.GeometryModel
 		/// Last modified DTM information.
 		/// </summary>
 		private readonly DomainProperty<LastModifiedDateInfo> _lastModifiedDateInfo =
-			new DomainProperty<LastModifiedDateInfo>("LastModifiedDateInfo", persistent: true);
+			new DomainProperty<LastModifiedDateInfo>("LastModifiedDateInfo", isCompositeRelation: true);
 
 		/// <summary>
 		/// Last modified DTM information.
@@ -263,7 +263,7 @@ namespace Gardavik.NuoGui.DomainModel.GeometryModel
 		/// </summary>
 		public Geometry()
 		{
-			_project = new DomainProperty<ProjectVersion>("Project", persistent: false);
+			_project = new DomainProperty<ProjectVersion>("Project", isCompositeRelation: false);
 		}
 		
 		/// <summary>
@@ -271,7 +271,7 @@ namespace Gardavik.NuoGui.DomainModel.GeometryModel
 		/// </summary>
 		public Geometry(ProjectVersion project)
 		{
-			_project = new DomainProperty<ProjectVersion>("Project", persistent: false, initialValue: project);
+			_project = new DomainProperty<ProjectVersion>("Project", isCompositeRelation: false, defaultvalue: project);
 		}
 		
 		#endregion

@@ -56,8 +56,8 @@ namespace Gardavik.NuoGui.DomainModel.GeometryModel
 		protected GeometryPart(Geometry geometry)
 		{
 			// Every new part gets a fresh Guid, including parts made by the default constructor.
-			_objectId = new DomainProperty<Guid>("ObjectId", persistent: false, initialValue: Guid.NewGuid());
-			_geometry = new DomainProperty<Geometry>("Geometry", persistent: false, initialValue: geometry);
+			_objectId = new DomainProperty<Guid>("ObjectId", isCompositeRelation: false, defaultvalue: Guid.NewGuid());
+			_geometry = new DomainProperty<Geometry>("Geometry", isCompositeRelation: false, defaultvalue: geometry);
 		}
 
 		#endregion
@@ -67,7 +67,7 @@ namespace Gardavik.NuoGui.DomainModel.GeometryModel
 		/// </summary>
 		public override DomainObject DoDomainCopy(IDomainObjectContainer container, bool deepCopy)
 		{
-			throw new NotSupportedException(Resources.Exception_CloningNotSupported);
+			throw new NotSupportedException(Properties.Resources.Exception_CloningNotSupported);
 		}
 		#endregion
 	}

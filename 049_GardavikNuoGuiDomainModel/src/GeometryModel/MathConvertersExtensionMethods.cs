@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using WW.Math;
 using WW.Math.Geometry;
-using WW.Math.Geometry.Triangulator2D;
+using static WW.Math.Geometry.Triangulator2D;
 using Point3D = WW.Math.Point3D;
 using Polygon2D = WW.Math.Geometry.Polygon2D;
 

@@ -1,6 +1,5 @@
 using System;
 using System.ComponentModel.DataAnnotations;
-using Gardavik.Elements.DomainModel.GeometryModel;
 using Gardavik.NuoGui.DomainModel.Library.DomainProperty;
 using Gardavik.NuoGui.DomainModel.QuantityTypeModel;
 

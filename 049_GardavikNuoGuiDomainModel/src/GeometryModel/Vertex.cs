@@ -55,7 +55,7 @@ namespace Gardavik.NuoGui.DomainModel.GeometryModel
 		}
 		
 		private readonly DomainProperty<IAssociationCollection<VertexNode>> _nodes = new DomainProperty
-			<IAssociationCollection<VertexNode>>("Nodes", persistent: false, initialValue: new AssociationCollection<VertexNode>());
+			<IAssociationCollection<VertexNode>>("Nodes", isCompositeRelation: false, defaultvalue: new AssociationCollection<VertexNode>());
 
 		/// <summary>
 		/// Geometry nodes.
@@ -90,9 +90,9 @@ namespace Gardavik.NuoGui.DomainModel.GeometryModel
 		/// </summary>
 		public Vertex()
 		{
-			_x = new DomainProperty<LengthInMeter>("X", persistent: false);
-			_y = new DomainProperty<LengthInMeter>("Y", persistent: false);
-			_z = new DomainProperty<LengthInMeter>("Z", persistent: false);
+			_x = new DomainProperty<LengthInMeter>("X", isCompositeRelation: false);
+			_y = new DomainProperty<LengthInMeter>("Y", isCompositeRelation: false);
+			_z = new DomainProperty<LengthInMeter>("Z", isCompositeRelation: false);
 		}
 
 		/// <summary>
@@ -101,9 +101,9 @@ namespace Gardavik.NuoGui.DomainModel.GeometryModel
 		public Vertex(Geometry geometry, LengthInMeter x, LengthInMeter y, LengthInMeter z)
 			: base(geometry)
 		{
-			_x = new DomainProperty<LengthInMeter>("X", persistent: false, initialValue: x);
-			_y = new DomainProperty<LengthInMeter>("Y", persistent: false, initialValue: y);
-			_z = new DomainProperty<LengthInMeter>("Z", persistent: false, initialValue: z);
+			_x = new DomainProperty<LengthInMeter>("X", isCompositeRelation: false, defaultvalue: x);
+			_y = new DomainProperty<LengthInMeter>("Y", isCompositeRelation: false, defaultvalue: y);
+			_z = new DomainProperty<LengthInMeter>("Z", isCompositeRelation: false, defaultvalue: z);
 		}
 
 		#endregion

@@ -56,8 +56,8 @@ namespace Gardavik.NuoGui.DomainModel.GeometryModel
 		/// </summary>
 		public VertexNode() : base()
 		{
-			_orderNumber = new DomainProperty<int>("OrderNumber", persistent: false, initialValue: 0);
-			_vertex = new DomainProperty<Vertex>("Vertex", persistent: false);
+			_orderNumber = new DomainProperty<int>("OrderNumber", isCompositeRelation: false, defaultvalue: 0);
+			_vertex = new DomainProperty<Vertex>("Vertex", isCompositeRelation: false);
 		}
 
 		/// <summary>
@@ -69,17 +69,17 @@ namespace Gardavik.NuoGui.DomainModel.GeometryModel
 
 			// A vertex that is near an existing vertex in the geometry is swapped for that stored
 			// one, so nearby points end up shared.
-			_orderNumber = new DomainProperty<int>("OrderNumber", persistent: false, initialValue: orderNumber);
+			_orderNumber = new DomainProperty<int>("OrderNumber", isCompositeRelation: false, defaultvalue: orderNumber);
 			if (vertex.Geometry != null)
 			{
 				var v = vertex.Geometry.FindVertexByXYZ(vertex);
 				if (v != null)
 				{
-					_vertex = new DomainProperty<Vertex>("Vertex", persistent: false, initialValue: v);
+					_vertex = new DomainProperty<Vertex>("Vertex", isCompositeRelation: false, defaultvalue: v);
 				}
 				else
 				{
-					_vertex = new DomainProperty<Vertex>("Vertex", persistent: false, initialValue: vertex);
+					_vertex = new DomainProperty<Vertex>("Vertex", isCompositeRelation: false, defaultvalue: vertex);
 					// A new position is added to the geometry's vertex list so later nodes can
 					// find it and reuse it.
 					vertex.Geometry.Vertices.Add(vertex);
@@ -87,7 +87,7 @@ namespace Gardavik.NuoGui.DomainModel.GeometryModel
 			}
 			else
 			{
-				_vertex = new DomainProperty<Vertex>("Vertex", persistent: false, initialValue: vertex);
+				_vertex = new DomainProperty<Vertex>("Vertex", isCompositeRelation: false, defaultvalue: vertex);
 			}
 			// Registers this node with the chosen vertex, which may be the stored match rather
 			// than the argument.

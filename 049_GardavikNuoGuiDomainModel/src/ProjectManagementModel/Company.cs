@@ -7,10 +7,7 @@ using Gardavik.NuoGui.DomainModel.Components;
 using Gardavik.NuoGui.DomainModel.Library.DomainObject;
 using Gardavik.NuoGui.DomainModel.Library.DomainProperty;
 using Gardavik.NuoGui.DomainModel.QuantityTypeModel;
-using Gardavik.NuoGui.DomainModel.UnitModel;
-using Gardavik.NuoGui.DomainModel.Specification;
 using System.Linq;
-using Gardavik.NuoGui.DomainModel.ProjectOutputModel;
 using Gardavik.NuoGui.DomainModel.Helpers;
 using System.Drawing.Imaging;
 

@@ -1,6 +1,5 @@
 using System;
 using System.Xml.Serialization;
-using Gardavik.NuoGui.DomainModel.UnitModel;
 
 namespace Gardavik.NuoGui.DomainModel.ProjectManagementModel
 {

@@ -45,6 +45,11 @@ namespace Gardavik.NuoGui.DomainModel.ProjectManagementModel
 			}
 		}
 
+		public virtual void AssociateProjectVersion(ProjectVersion projectVersion)
+		{
+			projectVersion.Project = (Project)ThisOrProxy;
+		}
+
 		public virtual ProjectVersion CurrentProjectVersion
 		{
 			get

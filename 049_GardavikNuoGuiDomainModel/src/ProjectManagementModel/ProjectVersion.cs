@@ -103,7 +103,7 @@ namespace Gardavik.NuoGui.DomainModel.ProjectManagementModel {
             // There is no variations code in versions prior to 3.2, so there is no way to automagically 
             // convert old versions to be compatible with this version.
             // We will simply create a single variation for our version.
-            var baseVariant = new Variant(Resources.ProjectVersion_BaseVariant);
+            var baseVariant = new Variant(Properties.Resources.ProjectVersion_BaseVariant);
             // The base variant goes in the collection and in CurrentVariant as the same instance,
             // so CurrentVariant is a member of Variants from the start.
             _variants = new DomainProperty<IAssociationCollection<Variant>>(@"Variants", true,
@@ -348,14 +348,14 @@ namespace Gardavik.NuoGui.DomainModel.ProjectManagementModel {
         /// </summary>
         public virtual string Name {
             get {
-                string res = (Project != null ? Project.Name : Resources.ProjectNameUnknown);
+                string res = (Project != null ? Project.Name : Properties.Resources.ProjectNameUnknown);
                 return res ?? "";
             }
         }
 
         public virtual string Description {
             // Unlike Name, this can return null when the project's description is null.
-            get { return Project != null ? Project.Description : Resources.ProjectNameUnknown; }
+            get { return Project != null ? Project.Description : Properties.Resources.ProjectNameUnknown; }
         }
 
         public virtual string Version {

@@ -901,6 +901,8 @@ namespace Gardavik.NuoGui.DomainModel.ProjectModel
 			return result;
 		}
 
+		public virtual IEnumerable<Room> Rooms => GetRooms();
+
 		public virtual IEnumerable<Room> GetRooms()
 		{
 			if (!TryGetBuildingGroup(out Group buildingGroup))
@@ -1133,7 +1135,7 @@ namespace Gardavik.NuoGui.DomainModel.ProjectModel
 			where TLibrary : DataContainerBase
 		{
 			// Only library items whose data type derives from the container base are accepted.
-			if (!libraryItem.IsLibraryItemOrSubtype())
+			if (!NamedDomainObject.IsLibraryItemOrSubtype(libraryItem))
 			{
 				throw new ArgumentException(
 					$"value must be of type {typeof(LibraryItem<>)} with generic argument of type derived from {typeof(DataContainerBase)}.",

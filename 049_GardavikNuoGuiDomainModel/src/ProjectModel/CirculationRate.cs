@@ -1,5 +1,4 @@
 using System.ComponentModel;
-using Gardavik.NuoGui.DomainModel.Library.Helpers.Persistence;
 using Gardavik.NuoGui.DomainModel.Resources;
 
 namespace Gardavik.NuoGui.DomainModel.ProjectModel

@@ -17,7 +17,6 @@ using Gardavik.NuoGui.DomainModel.ProjectModel.VentilationModel;
 using CentralVentilationSpecification = Gardavik.NuoGui.DomainModel.ProjectModel.VentilationModel.Ventilation.CentralVentilationSpecification;
 using Gardavik.NuoGui.DomainModel.Properties;
 using Gardavik.NuoGui.DomainModel.QuantityTypeModel;
-using Gardavik.NuoGui.DomainModel.Services;
 
 namespace Gardavik.NuoGui.DomainModel.ProjectModel
 {
@@ -291,7 +290,7 @@ namespace Gardavik.NuoGui.DomainModel.ProjectModel
                 foreach (BuildingPart part in this.GetBuildingParts().Where(part => part.GetOtherRoom(thisBoundingRoom) == adjacentRoom))
                 {
                     var result = part.DetermineBoundary(thisBoundingRoom, variant);
-                    BoundaryConditions boundaryConditions = result.boundingBoundaryConditions;
+                    BoundaryConditions boundaryConditions = result.Boundary;
 
                     if (boundaryConditions != null && boundaryConditions.Type != BoundaryConditionType.OutsideAir)
                     {
@@ -400,7 +399,7 @@ namespace Gardavik.NuoGui.DomainModel.ProjectModel
 
                     default:
 
-                        throw new ArgumentOutOfRangeException("seasonType", seasonType, Resources.ArgumentOutOfRangeException_ValueNotHandled);
+                        throw new ArgumentOutOfRangeException("seasonType", seasonType, Properties.Resources.ArgumentOutOfRangeException_ValueNotHandled);
                 }
 
                 if (roomDesignTemperatures != null)
@@ -420,7 +419,7 @@ namespace Gardavik.NuoGui.DomainModel.ProjectModel
                                 temperature = roomDesignTemperatures.TemperatureNight;
                                 break;
                             default:
-                                throw new ArgumentOutOfRangeException("timeOfDayType", timeOfDayType, Resources.ArgumentOutOfRangeException_ValueNotHandled);
+                                throw new ArgumentOutOfRangeException("timeOfDayType", timeOfDayType, Properties.Resources.ArgumentOutOfRangeException_ValueNotHandled);
                         }
                     }
                 }

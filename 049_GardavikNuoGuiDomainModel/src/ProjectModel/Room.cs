@@ -27,7 +27,6 @@ using Gardavik.NuoGui.DomainModel.ProjectModel.RoomRequirementsModel;
 using Gardavik.NuoGui.DomainModel.ProjectModel.VentilationModel;
 using Gardavik.NuoGui.DomainModel.Properties;
 using Gardavik.NuoGui.DomainModel.QuantityTypeModel;
-using Gardavik.NuoGui.DomainModel.Services;
 
 namespace Gardavik.NuoGui.DomainModel.ProjectModel
 {
@@ -382,6 +381,13 @@ namespace Gardavik.NuoGui.DomainModel.ProjectModel
                    ?? throw new DiagnosticException(ErrorKey.EmissionDataNotFound, this.Emission);
         }
 
+        public virtual EmissionData ActualEmission => GetActualEmission(ProjectVersion.CurrentVariant);
+
+        public virtual bool IsCalculated(bool useOnlyBuildingIsCalculated = false)
+        {
+            return GetBuilding().UseInCalculations && (useOnlyBuildingIsCalculated || UseInCalculations);
+        }
+
         public virtual OrganisationData GetActualOrganization(Variant variant)
         {
             return this.Organisation.GetActualData(variant) 
@@ -453,15 +459,15 @@ namespace Gardavik.NuoGui.DomainModel.ProjectModel
                 {
                     switch (buildingDesignConditions.BuildingStyle)
                     {
-                        case BuildingStyle.OpenSpacer:
-                        case BuildingStyle.CornerSpacer:
-                        case BuildingStyle.MiddleSpacer:
+                        case BuildingStyle.Detached:
+                        case BuildingStyle.SemiDetached:
+                        case BuildingStyle.RowHouse:
                             buildingType = BuildingType.RowDwelling;
                             break;
-                        case BuildingStyle.TowerApartment:
-                        case BuildingStyle.CornerApartment:
-                        case BuildingStyle.MiddleApartment:
-                        case BuildingStyle.Galery:
+                        case BuildingStyle.ApartmentTwoNeighbors:
+                        case BuildingStyle.ApartmentThreeNeighbors:
+                        case BuildingStyle.ApartmentFourOrMoreNeighbors:
+                        case BuildingStyle.ApartmentBuilding:
                             buildingType = BuildingType.PiledBuilding;
                             break;
                         default:
@@ -674,8 +680,8 @@ namespace Gardavik.NuoGui.DomainModel.ProjectModel
             return this.GetMainBuildingParts().All(part =>
             {
                 var result = part.DetermineBoundary((Room)ThisOrProxy, variant);
-                var boundaryCondition = result.boundingBoundaryConditions;
-                var boundingRoom = result.boundingRoom;
+                var boundaryCondition = result.Boundary;
+                var boundingRoom = result.AdjacentRoom;
 
                 if (boundingRoom != null)
                 {
@@ -958,7 +964,7 @@ namespace Gardavik.NuoGui.DomainModel.ProjectModel
                 default:
                     throw new InvalidOperationException(
                         String.Format(CultureInfo.InvariantCulture,
-                                                  Resources.Room_ConvertAirFlowRateToMeter3PerHour_AirFlowRateUnitNotSupported,
+                                                  Properties.Resources.Room_ConvertAirFlowRateToMeter3PerHour_AirFlowRateUnitNotSupported,
                                                   airFlowRate.Unit));
             }
             return airFlowRateInMeter3PerHour;

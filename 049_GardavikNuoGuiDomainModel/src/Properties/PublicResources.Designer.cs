@@ -634,5 +634,23 @@ namespace Gardavik.NuoGui.DomainModel.Properties
                 return ResourceManager.GetString("Ventilation", resourceCulture);
             }
         }
+        
+        public static string GroupOfGroups {
+            get {
+                return ResourceManager.GetString("GroupOfGroups", resourceCulture);
+            }
+        }
+        
+        public static string GroupOfNone {
+            get {
+                return ResourceManager.GetString("GroupOfNone", resourceCulture);
+            }
+        }
+        
+        public static string GroupOfRooms {
+            get {
+                return ResourceManager.GetString("GroupOfRooms", resourceCulture);
+            }
+        }
     }
 }

@@ -302,5 +302,11 @@ namespace Gardavik.NuoGui.DomainModel.Properties
                 return ResourceManager.GetString("Window", resourceCulture);
             }
         }
+        
+        internal static string ProjectManager_HasLicense_ValueNotAllowed {
+            get {
+                return ResourceManager.GetString("ProjectManager_HasLicense_ValueNotAllowed", resourceCulture);
+            }
+        }
     }
 }

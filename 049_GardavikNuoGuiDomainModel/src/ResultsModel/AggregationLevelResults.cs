@@ -11,7 +11,7 @@ namespace Gardavik.NuoGui.DomainModel.ResultsModel
   /// contain information of that specific object.
   /// </summary>
   public class AggregationLevelResults<T> : DomainObject
-    where  T:NamedDomainObject
+    where  T:DomainObject, INamedObject
   {
     #region Constructors and methods
 

@@ -10,7 +10,7 @@ namespace Gardavik.NuoGui.DomainModel.ResultsModel
   /// the constructor.
   /// </summary>
   public class SpecificResults<T> : DomainObject
-    where T : NamedDomainObject
+    where T : DomainObject, INamedObject
   {
     #region Properties
 

@@ -42,7 +42,7 @@ namespace Gardavik.NuoGui.DomainModel.Library.Attributes
             return mi.GetCustomAttributes(true).OfType<CalculationModuleUsageAttribute>().FirstOrDefault()?.ModuleUsage ?? CalculationModuleType.All;
         }
 
-        public static bool IsRelevant(CalculationModuleType licensedModules, CalculationModuleType usage)
+        public static bool IsRelevant(this CalculationModuleType licensedModules, CalculationModuleType usage)
         {
             // True when a single module flag is set in both masks, e.g. licensed
             // Basic|EpgCalculation and usage EpgCalculation gives true.

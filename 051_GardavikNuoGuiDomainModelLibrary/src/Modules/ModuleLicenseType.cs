@@ -14,6 +14,10 @@ namespace Gardavik.NuoGui.DomainModel.Library.Modules
         No = 0,
         Full = 1,
         Trial = 2,
+        None = No,
+        FullLicense = Full,
+        TrialLicense = Trial,
+        AllLicenses = Full | Trial,
     }
 
     [TypeConverter(typeof(LocalizedEnumConverter))]
@@ -29,7 +33,14 @@ namespace Gardavik.NuoGui.DomainModel.Library.Modules
         Standard,
         Educational,
         Student,
-        Check
+        Check,
+        NoLicense = No,
+        PartnerLicense = Gardavik,
+        TrialLicense = Demo,
+        FullLicense = Standard,
+        ConnectedBuildingWorkgroupAdministrator = Educational,
+        FullBimLicenseWorkgroupAdministrator = Student,
+        WorkgroupSupervisor = Check
     }
 
     public delegate void ErrorOccuredEventHandler(object sender, ErrorOccuredEventArgs e);

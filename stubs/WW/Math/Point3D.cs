@@ -9,6 +9,8 @@ namespace WW.Math
         public double Y;
         public double Z;
 
+        public static readonly Point3D Zero = new Point3D(0, 0, 0);
+
         public Point3D(double x, double y, double z)
         {
             X = x;

@@ -19,6 +19,21 @@ namespace WW.Math
             return System.Math.Sqrt(X * X + Y * Y);
         }
 
+        public double GetLengthSquared()
+        {
+            return X * X + Y * Y;
+        }
+
+        public void Normalize()
+        {
+            var length = GetLength();
+            if (length > 0)
+            {
+                X /= length;
+                Y /= length;
+            }
+        }
+
         public static double DotProduct(Vector2D a, Vector2D b)
         {
             return a.X * b.X + a.Y * b.Y;

@@ -182,7 +182,7 @@ namespace Gardavik.NuoGui.DomainModel.Components.PluginFramework
                 if (CurrentVariantAspect == null)
                 {
                     throw new InvalidOperationException(
-                        string.Format(CultureInfo.InvariantCulture, Resources.AspectHasNoVariantAspectFormat,
+                        string.Format(CultureInfo.InvariantCulture, Properties.Resources.AspectHasNoVariantAspectFormat,
                             typeof(VariantAppliedAspect))
                     );
                 }

@@ -1,3 +1,5 @@
+using System;
+using System.Collections.Generic;
 using Gardavik.NuoGui.DomainModel.Library.Collections;
 using Gardavik.NuoGui.DomainModel.Library.DomainObject;
 using Gardavik.NuoGui.DomainModel.Library.DomainProperty;
@@ -8,8 +10,13 @@ namespace Gardavik.NuoGui.DomainModel.Components.PluginFramework
     /// <summary>
     /// Base for plugin data aspect containers; used as the resource bound in VariantAspect.IsUsed.
     /// </summary>
-    public abstract class DataAspectContainerBase : DomainObject, IAspectContainer
+    public abstract class DataAspectContainerBase : DataContainerBase, IAspectContainer
     {
+        public virtual IList<AppliedAspectBase> GetModuleAspects()
+        {
+            throw new NotSupportedException();
+        }
+
         public class PropertyNames : DomainObject.PropertyNames
         {
         }

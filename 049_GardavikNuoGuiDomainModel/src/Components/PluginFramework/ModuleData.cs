@@ -74,7 +74,7 @@ namespace Gardavik.NuoGui.DomainModel.Components.PluginFramework
               SetDataField(newData);
               _serializedData.Value = null;
             };
-            var undoRedoActionDescription = string.Format(CultureInfo.CurrentCulture, Resources.UndoRedoChangeFormat, "Data");
+            var undoRedoActionDescription = string.Format(CultureInfo.CurrentCulture, Properties.Resources.UndoRedoChangeFormat, "Data");
             // The swap from bytes to live data is wrapped so undo and redo restore both fields
             // together.
             action = _undoRedoRegistrar.EncapsulateInUndoRedoPreAndPost(action, undoRedoActionDescription, false);
@@ -107,7 +107,7 @@ namespace Gardavik.NuoGui.DomainModel.Components.PluginFramework
     private void SetDataField(object newValue)
     {
       Action action = () => _data = newValue;
-      var undoRedoActionDescription = string.Format(CultureInfo.CurrentCulture, Resources.UndoRedoChangeFormat, "Data");
+      var undoRedoActionDescription = string.Format(CultureInfo.CurrentCulture, Properties.Resources.UndoRedoChangeFormat, "Data");
       action = _undoRedoRegistrar.EncapsulateInUndoRedoPreAndPost(action, undoRedoActionDescription);
       action();
     }

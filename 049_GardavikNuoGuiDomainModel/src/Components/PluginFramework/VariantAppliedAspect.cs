@@ -111,7 +111,7 @@ namespace Gardavik.NuoGui.DomainModel.Components.PluginFramework
                     // id does not throw.
                     if (value == Guid.Empty)
                     {
-                        throw new ArgumentException(Resources.AspectUse_DefinitionId_EmptyValueException);
+                        throw new ArgumentException(Properties.Resources.AspectUse_DefinitionId_EmptyValueException);
                     }
                     _definitionIdProperty.Value = value;
                 }
@@ -133,7 +133,7 @@ namespace Gardavik.NuoGui.DomainModel.Components.PluginFramework
                 // definition id.
                 if (value != null && value.DefinitionId == Guid.Empty)
                 {
-                    throw new ArgumentException(string.Format(CultureInfo.CurrentCulture, Resources.AspectUse_SetData_EmptyDefinitionIdFormat, "DefinitionId"));
+                    throw new ArgumentException(string.Format(CultureInfo.CurrentCulture, Properties.Resources.AspectUse_SetData_EmptyDefinitionIdFormat, "DefinitionId"));
                 }
 
                 if (value != _custom)
@@ -153,7 +153,7 @@ namespace Gardavik.NuoGui.DomainModel.Components.PluginFramework
                     // assignment, then the event resubscription, then the model-changed
                     // notifications, so listeners see the change only after the subscription to
                     // the new custom data is in place.
-                    customChange = _undoRedoRegistrar.EncapsulateInUndoRedoPreAndPost(customChange, Resources.AspectCustomChange);
+                    customChange = _undoRedoRegistrar.EncapsulateInUndoRedoPreAndPost(customChange, Properties.Resources.AspectCustomChange);
                     customChange = EncapsulateInCustomEventSubscription(customChange);
                     customChange = EncapsulateInRaiseModelChanged(customChange, "Custom", () => _custom);
                     // Actual follows Custom only while overridden; otherwise replacing the custom
@@ -193,11 +193,11 @@ namespace Gardavik.NuoGui.DomainModel.Components.PluginFramework
                     // is rejected.
                     if (module != null && module.DefinitionId == Guid.Empty)
                     {
-                        throw new ArgumentException(string.Format(CultureInfo.CurrentCulture, Resources.AspectUse_SetData_EmptyDefinitionIdFormat, "Data.DefinitionId"));
+                        throw new ArgumentException(string.Format(CultureInfo.CurrentCulture, Properties.Resources.AspectUse_SetData_EmptyDefinitionIdFormat, "Data.DefinitionId"));
                     }
 
                     var templateChange = new Action(() => _template = value);
-                    templateChange = _undoRedoRegistrar.EncapsulateInUndoRedoPreAndPost(templateChange, Resources.AspectTemplateChange);
+                    templateChange = _undoRedoRegistrar.EncapsulateInUndoRedoPreAndPost(templateChange, Properties.Resources.AspectTemplateChange);
                     templateChange = EncapsulateInTemplateEventSubscription(templateChange);
                     templateChange = EncapsulateInRaiseModelChanged(templateChange, "Template", () => _template);
                     // The template is what Actual shows only when not overridden, so only then
@@ -251,7 +251,7 @@ namespace Gardavik.NuoGui.DomainModel.Components.PluginFramework
                     // Switching to overridden may create a custom copy from the template inside
                     // the assignment, so the undo/redo registration wraps both the copy and the
                     // flag change as one step.
-                    isOverriddenAssignment = _undoRedoRegistrar.EncapsulateInUndoRedoPreAndPost(isOverriddenAssignment, Resources.AspectIsOverriddenChange);
+                    isOverriddenAssignment = _undoRedoRegistrar.EncapsulateInUndoRedoPreAndPost(isOverriddenAssignment, Properties.Resources.AspectIsOverriddenChange);
                     // Both subscriptions are wrapped because the flag decides which source is
                     // listened to: after the switch only the template is followed when not
                     // overridden, and only the custom copy when overridden.
@@ -295,7 +295,7 @@ namespace Gardavik.NuoGui.DomainModel.Components.PluginFramework
 
         public override string ToString()
         {
-            return (Template == null) ? Resources.AspectCustomData : Template.Name;
+            return (Template == null) ? Properties.Resources.AspectCustomData : Template.Name;
         }
 
         #endregion

@@ -46,7 +46,7 @@ namespace Gardavik.NuoGui.DomainModel.ProjectModel.ArchitecturalModel
       if (construction != null)
         return IsUsed(construction);
 
-      throw new ArgumentException(string.Format(CultureInfo.CurrentCulture, Resources.UnexpectedResourceTypeFormat, resource.ProxyAwareType), "resource");
+      throw new ArgumentException(string.Format(CultureInfo.CurrentCulture, Properties.Resources.UnexpectedResourceTypeFormat, resource.ProxyAwareType), "resource");
     }
 
     protected virtual bool IsUsed(Construction construction)

@@ -34,7 +34,7 @@ namespace Gardavik.NuoGui.DomainModel.ProjectModel.ArchitecturalModel
       // Distinct layers with equal numbers are reported but still compare as equal, so their order
       // depends on the sort used. The x != y check skips a layer compared with itself.
       if (_constructionName != null && result == 0 && x != y)
-        Logger.NotifyUserFormat(ReportCodes.DuplicateSortNumber, _constructionName, x.Name, y.Name);
+        Logger.NotifyUserFormat(ErrorKey.DuplicateSortNumber, _constructionName, x.Name, y.Name);
 
       return result;
     }

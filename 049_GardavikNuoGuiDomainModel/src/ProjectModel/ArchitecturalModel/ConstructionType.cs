@@ -23,6 +23,7 @@ namespace Gardavik.NuoGui.DomainModel.ProjectModel.ArchitecturalModel
         [TypeName(ResourceNameDefinitions.Window)]
         Window,
         [TypeName(ResourceNameDefinitions.Door)]
-        Door
+        Door,
+        Undefined
     }
 }

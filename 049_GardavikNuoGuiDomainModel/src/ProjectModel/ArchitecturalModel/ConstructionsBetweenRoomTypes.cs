@@ -62,8 +62,8 @@ namespace Gardavik.NuoGui.DomainModel.ProjectModel.ArchitecturalModel
         #endregion
 
         /// <summary>
-        /// Living, bedroom, workstation, catering, meeting and medical count as habitable;
-        /// circulation and technical are grouped together. The result is symmetric in the two room
+        /// The habitable spaces and rooms count as habitable; circulation and building services
+        /// rooms are grouped together. The result is symmetric in the two room
         /// types. Any pair with another type falls back to ConstructionBetweenOtherRooms; the
         /// buildings and zones constructions are never returned here.
         /// </summary>
@@ -71,42 +71,42 @@ namespace Gardavik.NuoGui.DomainModel.ProjectModel.ArchitecturalModel
         {
             switch (roomType)
             {
-                case RoomType.Living:
-                case RoomType.Bedroom:
-                case RoomType.Workstation:
-                case RoomType.Catering:
-                case RoomType.Meeting:
-                case RoomType.Medical:
+                case RoomType.HabitableSpace:
+                case RoomType.HabitableSpaceWithCookingFacility:
+                case RoomType.HabitableRoom:
+                case RoomType.LivingRoom:
+                case RoomType.HabitableRoomWithCookingFacility:
                     switch (roomTypeOther)
                     {
-                        case RoomType.Living:
-                        case RoomType.Bedroom:
-                        case RoomType.Workstation:
-                        case RoomType.Catering:
-                        case RoomType.Meeting:
-                        case RoomType.Medical:
+                        case RoomType.HabitableSpace:
+                        case RoomType.HabitableSpaceWithCookingFacility:
+                        case RoomType.HabitableRoom:
+                        case RoomType.LivingRoom:
+                        case RoomType.HabitableRoomWithCookingFacility:
                             return ConstructionBetweenHabitableRooms;
 
-                        case RoomType.Circulation:
-                        case RoomType.Technical:
+                        case RoomType.CirculationRoom:
+                        case RoomType.CirculationRoomInApartmentBuilding:
+                        case RoomType.BuildingServicesRoom:
                             return ConstructionBetweenHabitableAndCirculationRoom;
                     }
                     break;
 
-                case RoomType.Circulation:
-                case RoomType.Technical:
+                case RoomType.CirculationRoom:
+                case RoomType.CirculationRoomInApartmentBuilding:
+                case RoomType.BuildingServicesRoom:
                     switch (roomTypeOther)
                     {
-                        case RoomType.Living:
-                        case RoomType.Bedroom:
-                        case RoomType.Workstation:
-                        case RoomType.Catering:
-                        case RoomType.Meeting:
-                        case RoomType.Medical:
+                        case RoomType.HabitableSpace:
+                        case RoomType.HabitableSpaceWithCookingFacility:
+                        case RoomType.HabitableRoom:
+                        case RoomType.LivingRoom:
+                        case RoomType.HabitableRoomWithCookingFacility:
                             return ConstructionBetweenHabitableAndCirculationRoom;
 
-                        case RoomType.Circulation:
-                        case RoomType.Technical:
+                        case RoomType.CirculationRoom:
+                        case RoomType.CirculationRoomInApartmentBuilding:
+                        case RoomType.BuildingServicesRoom:
                             return ConstructionBetweenCirculationRooms;
                     }
                     break;

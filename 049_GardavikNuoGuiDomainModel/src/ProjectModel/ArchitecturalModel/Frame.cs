@@ -287,7 +287,7 @@ namespace Gardavik.NuoGui.DomainModel.ProjectModel.ArchitecturalModel
             // otherwise count twice. Example: 1 m by 1 m with a 67 mm width gives 0.067 × (4 −
             // 0.268) / 1 × 100 ≈ 25%. A zero area gives no finite result, and the result is not
             // clamped, so it can fall outside FramePercentageIsValid.
-            return ((Area)frameWidth * (constructionPerimeter - 4 * frameWidth)) / grossConstructionArea * 100;
+            return ((Area)(double)frameWidth * (constructionPerimeter - 4 * frameWidth)) / grossConstructionArea * 100;
         }
 
         public static bool FramePercentageIsValid(Percentage framePercentage)

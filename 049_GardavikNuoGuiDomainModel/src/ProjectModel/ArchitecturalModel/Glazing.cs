@@ -9,7 +9,7 @@ namespace Gardavik.NuoGui.DomainModel.ProjectModel.ArchitecturalModel
 {
 	/// <summary>
 	/// Glazing properties for one window: a known Type supplies fixed predefined values, and only
-	/// WindowType.Unknown uses the values stored on this object.
+	/// WindowType.UserDefined uses the values stored on this object.
 	/// </summary>
 	[System.Serializable]
 	public class Glazing : DomainObject
@@ -112,7 +112,7 @@ namespace Gardavik.NuoGui.DomainModel.ProjectModel.ArchitecturalModel
 			{
 				// Setting U while Type is known stores the value but has no visible effect until
 				// Type becomes Unknown; the same holds for the other fraction properties.
-				return (Type != WindowType.Unknown) ? GetGlazingPropertiesByType(Type).U : _u.Value;
+				return (Type != WindowType.UserDefined) ? GetGlazingPropertiesByType(Type).U : _u.Value;
 			}
 			set
 			{
@@ -125,7 +125,7 @@ namespace Gardavik.NuoGui.DomainModel.ProjectModel.ArchitecturalModel
 		{
 			get
 			{
-				return (Type != WindowType.Unknown) ? GetGlazingPropertiesByType(Type).GFraction : _gFraction.Value;
+				return (Type != WindowType.UserDefined) ? GetGlazingPropertiesByType(Type).GFraction : _gFraction.Value;
 			}
 			set
 			{
@@ -138,7 +138,7 @@ namespace Gardavik.NuoGui.DomainModel.ProjectModel.ArchitecturalModel
 		{
 			get
 			{
-				return (Type != WindowType.Unknown) ? GetGlazingPropertiesByType(Type).TransmissionFraction : _transmissionFraction.Value;
+				return (Type != WindowType.UserDefined) ? GetGlazingPropertiesByType(Type).TransmissionFraction : _transmissionFraction.Value;
 			}
 			set
 			{
@@ -151,7 +151,7 @@ namespace Gardavik.NuoGui.DomainModel.ProjectModel.ArchitecturalModel
 		{
 			get
 			{
-				return (Type != WindowType.Unknown) ? GetGlazingPropertiesByType(Type).AbsorptionFraction : _absorptionFraction.Value;
+				return (Type != WindowType.UserDefined) ? GetGlazingPropertiesByType(Type).AbsorptionFraction : _absorptionFraction.Value;
 			}
 			set
 			{
@@ -164,7 +164,7 @@ namespace Gardavik.NuoGui.DomainModel.ProjectModel.ArchitecturalModel
 		{
 			get
 			{
-				return (Type != WindowType.Unknown) ? GetGlazingPropertiesByType(Type).LuminousTransmissionFraction : _luminousTransmissionFraction.Value;
+				return (Type != WindowType.UserDefined) ? GetGlazingPropertiesByType(Type).LuminousTransmissionFraction : _luminousTransmissionFraction.Value;
 			}
 			set
 			{
@@ -177,7 +177,7 @@ namespace Gardavik.NuoGui.DomainModel.ProjectModel.ArchitecturalModel
 		{
 			get
 			{
-				return (Type != WindowType.Unknown) ? GetGlazingPropertiesByType(Type).LuminousOutsideReflectionFraction : _luminousOutsideReflectionFraction.Value;
+				return (Type != WindowType.UserDefined) ? GetGlazingPropertiesByType(Type).LuminousOutsideReflectionFraction : _luminousOutsideReflectionFraction.Value;
 			}
 			set
 			{
@@ -343,7 +343,7 @@ namespace Gardavik.NuoGui.DomainModel.ProjectModel.ArchitecturalModel
 				case "LuminousOutsideReflectionFraction":
 					// Editable only for Unknown, because every other type reads its values from
 					// the predefined table.
-					return Type != WindowType.Unknown;
+					return Type != WindowType.UserDefined;
 
 				case "ReflectionFraction":
 				case "LuminousAbsorptionFraction":

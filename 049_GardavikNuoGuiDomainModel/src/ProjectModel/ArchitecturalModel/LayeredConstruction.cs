@@ -104,11 +104,10 @@ namespace Gardavik.NuoGui.DomainModel.ProjectModel.ArchitecturalModel
                     switch (materialSymbol)
                     {
                         case MaterialSymbol.Concrete:
-                        case MaterialSymbol.FoamedConcrete:
-                        case MaterialSymbol.AerateConcrete:
-                        case MaterialSymbol.Plastering:
+                        case MaterialSymbol.LightBrick:
+                        case MaterialSymbol.Plaster:
                         case MaterialSymbol.Brickwork:
-                        case MaterialSymbol.Stone:
+                        case MaterialSymbol.WindowSillBrick:
                             isStony = true; break;
                     }
 
@@ -181,7 +180,7 @@ namespace Gardavik.NuoGui.DomainModel.ProjectModel.ArchitecturalModel
             // counts as a hard finish, while 0.08 does not.
             var isHardFinishLayer = materialData.HasHeatConductivity && (double)materialData.HeatConductivity <= 0.07;
 
-            return IsStony ? (isHardFinishLayer ? CoveringType.StonyWithVeryLowConductivity : CoveringType.Stony) : CoveringType.NotStony;
+            return IsStony ? (isHardFinishLayer ? CoveringType.StonyWithInsulationCovering : CoveringType.Stony) : CoveringType.NotStony;
         }
     }
 }

@@ -114,7 +114,7 @@ namespace Gardavik.NuoGui.DomainModel.ProjectModel.ArchitecturalModel
                     default:
                         // An unknown material type fails here, so every caller of this property,
                         // IsRelevant among them, fails as well.
-                        throw new InvalidOperationException(String.Format(CultureInfo.CurrentCulture, Resources.Exception_ValueNotHandledFormat, MaterialType));
+                        throw new InvalidOperationException(String.Format(CultureInfo.CurrentCulture, Properties.Resources.Exception_ValueNotHandledFormat, MaterialType));
                 }
             }
         }
@@ -137,7 +137,7 @@ namespace Gardavik.NuoGui.DomainModel.ProjectModel.ArchitecturalModel
                     case ConstructionMaterialType.Cavity:
                         return SpecificMassAirGap;
                     default:
-                        throw new InvalidOperationException(String.Format(CultureInfo.CurrentCulture, Resources.Exception_ValueNotHandledFormat, MaterialType));
+                        throw new InvalidOperationException(String.Format(CultureInfo.CurrentCulture, Properties.Resources.Exception_ValueNotHandledFormat, MaterialType));
                 }
             }
             set => _specificMass.Value = value;
@@ -162,7 +162,7 @@ namespace Gardavik.NuoGui.DomainModel.ProjectModel.ArchitecturalModel
                     case ConstructionMaterialType.Cavity:
                         return SpecificHeatAirGap;
                     default:
-                        throw new InvalidOperationException(String.Format(CultureInfo.CurrentCulture, Resources.Exception_ValueNotHandledFormat, MaterialType));
+                        throw new InvalidOperationException(String.Format(CultureInfo.CurrentCulture, Properties.Resources.Exception_ValueNotHandledFormat, MaterialType));
                 }
             }
             set => _specificHeat.Value = value;

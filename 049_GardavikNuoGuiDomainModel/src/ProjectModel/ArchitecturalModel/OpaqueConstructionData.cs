@@ -77,7 +77,7 @@ namespace Gardavik.NuoGui.DomainModel.ProjectModel.ArchitecturalModel
 					// already points here.
 					if (value != null && value.OpaqueConstructionData != this)
 					{
-						value.OpaqueConstructionData = ThisOrProxy;
+						value.OpaqueConstructionData = (OpaqueConstructionData)ThisOrProxy;
 					}
 				}
 			}
@@ -98,7 +98,7 @@ namespace Gardavik.NuoGui.DomainModel.ProjectModel.ArchitecturalModel
 					_standardConstruction.Value = value;
 					if (value != null && value.OpaqueConstructionData != this)
 					{
-						value.OpaqueConstructionData = ThisOrProxy;
+						value.OpaqueConstructionData = (OpaqueConstructionData)ThisOrProxy;
 					}
 				}
 			}
@@ -120,7 +120,7 @@ namespace Gardavik.NuoGui.DomainModel.ProjectModel.ArchitecturalModel
 					_finishOutside.Value = value;
 					if (value != null && value.OpaqueConstructionData != this)
 					{
-						value.OpaqueConstructionData = ThisOrProxy;
+						value.OpaqueConstructionData = (OpaqueConstructionData)ThisOrProxy;
 					}
 				}
 			}
@@ -142,7 +142,7 @@ namespace Gardavik.NuoGui.DomainModel.ProjectModel.ArchitecturalModel
 					_finishInside.Value = value;
 					if (value != null && value.OpaqueConstructionData != this)
 					{
-						value.OpaqueConstructionData = ThisOrProxy;
+						value.OpaqueConstructionData = (OpaqueConstructionData)ThisOrProxy;
 					}
 				}
 			}
@@ -320,7 +320,7 @@ namespace Gardavik.NuoGui.DomainModel.ProjectModel.ArchitecturalModel
 		/// </summary>
 		private bool HasIncreasedConvectionAtCeilingIsRelevant()
 		{
-			if (ConstructionData.Type == ConstructionType.Ceiling || ConstructionData.Type == ConstructionType.FlatRoof || ConstructionData.Type == ConstructionType.Panel)
+			if (ConstructionData.Type == ConstructionType.Floor || ConstructionData.Type == ConstructionType.FlatRoof || ConstructionData.Type == ConstructionType.Panel)
 			{
 				if (IsLayered)
 				{

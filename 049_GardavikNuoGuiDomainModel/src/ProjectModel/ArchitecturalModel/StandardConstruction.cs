@@ -170,7 +170,7 @@ namespace Gardavik.NuoGui.DomainModel.ProjectModel.ArchitecturalModel
 				case ThermalMassType.UserValue:
 					throw new DiagnosticException(ErrorKey.ConstructionThermalMassTypeIsUserValueInGetThermalMass, ThisOrProxy);
 				default:
-					throw new ArgumentOutOfRangeException("thermalMassType", thermalMassType, Resources.ArgumentOutOfRangeException_ValueNotHandled);
+					throw new ArgumentOutOfRangeException("thermalMassType", thermalMassType, Properties.Resources.ArgumentOutOfRangeException_ValueNotHandled);
 			}
 			return thermalMass;
 		}

@@ -8,7 +8,6 @@ namespace Gardavik.NuoGui.DomainModel.ProjectModel.ArchitecturalModel
 	using Gardavik.NuoGui.DomainModel.Library.DomainObject;
 	using Gardavik.NuoGui.DomainModel.Library.DomainProperty;
 	using Gardavik.NuoGui.DomainModel.QuantityTypeModel;
-	using Gardavik.NuoGui.DomainModel.ProjectModel.GeometricModel;
 	using Gardavik.NuoGui.DomainModel.Library.Attributes;
 
 	[Serializable]

@@ -26,7 +26,7 @@ namespace Gardavik.NuoGui.DomainModel.ProjectModel.BuildingControlModel
     /// <value>
     /// The control settings for day.
     /// </value>
-    [CalculationModuleUsage(CalculationModuleType.MasterMer | CalculationModuleType.Levering)]
+    [CalculationModuleUsage(CalculationModuleType.CoolingNeedCalculation | CalculationModuleType.BuildingSimulation)]
     public virtual BlindsControlSettings ControlDay
     {
       get { return _controlDay.Value; }
@@ -44,7 +44,7 @@ namespace Gardavik.NuoGui.DomainModel.ProjectModel.BuildingControlModel
     /// <value>
     /// The control settings for night.
     /// </value>
-    [CalculationModuleUsage(CalculationModuleType.Levering)]
+    [CalculationModuleUsage(CalculationModuleType.BuildingSimulation)]
     public virtual BlindsControlSettings ControlNight
     {
       get { return _controlNight.Value; }

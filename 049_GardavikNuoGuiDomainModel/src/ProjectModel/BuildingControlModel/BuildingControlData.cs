@@ -20,14 +20,14 @@ namespace Gardavik.NuoGui.DomainModel.ProjectModel.BuildingControlModel
   /// still referenced here.
   /// </summary>
   [System.Serializable]
-  [CalculationModuleUsage(CalculationModuleType.Commercial | CalculationModuleType.Calculator | CalculationModuleType.Lca)]
+  [CalculationModuleUsage(CalculationModuleType.CoolingNeedCalculation | CalculationModuleType.BuildingSimulation | CalculationModuleType.EpgCalculation)]
   public class BuildingControlData : DomainObject, ILibraryItemUser
   {
     #region Private fields
 
     #region Use
 
-    private readonly DomainProperty<StateSchedule> _useSchedule = new DomainProperty<StateSchedule>("UseSchedule");
+    private readonly DomainProperty<StateSchedule> _useSchedule = new DomainProperty<StateSchedule>("UseSchedule", false);
 
     /// <summary>
     /// Never assigned in this class, so it stays null unless set from elsewhere.
@@ -66,7 +66,7 @@ namespace Gardavik.NuoGui.DomainModel.ProjectModel.BuildingControlModel
     /// <summary>
     ///   Gets or sets the occupation schedule.
     /// </summary>
-    [CalculationModuleUsage(CalculationModuleType.Calculator)]
+    [CalculationModuleUsage(CalculationModuleType.BuildingSimulation)]
     public virtual StateSchedule UseSchedule { get { return _useSchedule.Value; } set { _useSchedule.Value = value; } }
 
     #endregion
@@ -81,7 +81,7 @@ namespace Gardavik.NuoGui.DomainModel.ProjectModel.BuildingControlModel
     /// <summary>
     ///   Gets or sets the openable windows control.
     /// </summary>
-    [CalculationModuleUsage(CalculationModuleType.Calculator)]
+    [CalculationModuleUsage(CalculationModuleType.BuildingSimulation)]
     public virtual OpenableWindowsControl OpenableWindowControl
     {
       get { return _openableWindowControl.Value; }
@@ -95,7 +95,7 @@ namespace Gardavik.NuoGui.DomainModel.ProjectModel.BuildingControlModel
     /// <summary>
     ///   Gets or sets the photovoltaic systems.
     /// </summary>
-    [CalculationModuleUsage(CalculationModuleType.Lca)]
+    [CalculationModuleUsage(CalculationModuleType.EpgCalculation)]
     public virtual IAssociationCollection<PhotoVoltaicSystem> PvSystems { get { return _pvSystems.Value; } set { _pvSystems.Value = value; } }
 
     #endregion

@@ -54,7 +54,7 @@ namespace Gardavik.NuoGui.DomainModel.ProjectModel.BuildingControlModel
     /// <value>
     ///   <c>true</c> if [closed by general restrictions day]; otherwise, <c>false</c>.
     /// </value>
-    [CalculationModuleUsage(CalculationModuleType.Calculator)]
+    [CalculationModuleUsage(CalculationModuleType.BuildingSimulation)]
     public virtual bool ClosedByGeneralRestrictionsDay
     {
       get { return _closedByGeneralRestrictionsDay.Value; }
@@ -64,7 +64,7 @@ namespace Gardavik.NuoGui.DomainModel.ProjectModel.BuildingControlModel
     /// <summary>
     /// Relevant only when the day flag is false; see IsRelevant.
     /// </summary>
-    [CalculationModuleUsage(CalculationModuleType.Calculator)]
+    [CalculationModuleUsage(CalculationModuleType.BuildingSimulation)]
     public virtual OpenableWindowsControlSettings ControlDay
     {
       get { return _controlDay.Value; }
@@ -77,21 +77,21 @@ namespace Gardavik.NuoGui.DomainModel.ProjectModel.BuildingControlModel
     /// <value>
     ///   <c>true</c> if [closed by general restrictions night]; otherwise, <c>false</c>.
     /// </value>
-    [CalculationModuleUsage(CalculationModuleType.Calculator)]
+    [CalculationModuleUsage(CalculationModuleType.BuildingSimulation)]
     public virtual bool ClosedByGeneralRestrictionsNight
     {
       get { return _closedByGeneralRestrictionsNight.Value; }
       set { _closedByGeneralRestrictionsNight.Value = value; }
     }
 
-    [CalculationModuleUsage(CalculationModuleType.Calculator)]
+    [CalculationModuleUsage(CalculationModuleType.BuildingSimulation)]
     public virtual OpenableWindowsControlSettings ControlNight
     {
       get { return _controlNight.Value; }
       set { _controlNight.Value = value; }
     }
 
-    [CalculationModuleUsage(CalculationModuleType.Calculator)]
+    [CalculationModuleUsage(CalculationModuleType.BuildingSimulation)]
     public virtual WindowOpeningPositions WindowOpeningPositions
     {
       get { return _windowOpeningPositions.Value; }

@@ -24,15 +24,15 @@ namespace Gardavik.NuoGui.DomainModel.ProjectModel.BuildingControlModel
 
     private readonly DomainProperty<AirTemperature>
       _minimumOutsideTemperatureForOpenWindows =
-        new DomainProperty<AirTemperature>("MinimumOutsideTemperatureForOpenWindows");
+        new DomainProperty<AirTemperature>("MinimumOutsideTemperatureForOpenWindows", false);
 
     private readonly DomainProperty<AirSpeed>
       _maximumWindSpeedForOpenWindowsOnWeatherSide =
-        new DomainProperty<AirSpeed>("MaximumWindSpeedForOpenWindowsOnWeatherSide");
+        new DomainProperty<AirSpeed>("MaximumWindSpeedForOpenWindowsOnWeatherSide", false);
 
     private readonly DomainProperty<AirSpeed>
       _maximumWindSpeedForOpenWindowsOnLeeSide =
-        new DomainProperty<AirSpeed>("MaximumWindSpeedForOpenWindowsOnLeeSide");
+        new DomainProperty<AirSpeed>("MaximumWindSpeedForOpenWindowsOnLeeSide", false);
 
     private readonly DomainProperty<AirTemperature>
       _indoorTemperatureForOpeningWindows =
@@ -41,7 +41,7 @@ namespace Gardavik.NuoGui.DomainModel.ProjectModel.BuildingControlModel
 
     private readonly DomainProperty<AirSpeed>
       _indoorAirSpeedForClosingWindows =
-        new DomainProperty<AirSpeed>("IndoorAirSpeedForClosingWindows");
+        new DomainProperty<AirSpeed>("IndoorAirSpeedForClosingWindows", false);
 
     /// <summary>
     /// Held as an AirTemperature although it is a difference between outside and indoor
@@ -49,10 +49,10 @@ namespace Gardavik.NuoGui.DomainModel.ProjectModel.BuildingControlModel
     /// </summary>
     private readonly DomainProperty<AirTemperature>
       _differenceBetweenOutsideAndIndoorTemperatureForOpenWindows =
-        new DomainProperty<AirTemperature>("DifferenceBetweenOutsideAndIndoorTemperatureForOpenWindows");
+        new DomainProperty<AirTemperature>("DifferenceBetweenOutsideAndIndoorTemperatureForOpenWindows", false);
 
     private readonly DomainProperty<WindowOpeningMode> _windowOpeningMode =
-      new DomainProperty<WindowOpeningMode>("WindowOpeningMode");
+      new DomainProperty<WindowOpeningMode>("WindowOpeningMode", false);
 
     #endregion
 
@@ -61,34 +61,34 @@ namespace Gardavik.NuoGui.DomainModel.ProjectModel.BuildingControlModel
     /// <summary>
     ///   Gets or sets the minimum outside temperature for open windows.
     /// </summary>
-    [CalculationModuleUsage(CalculationModuleType.Calculator)]
+    [CalculationModuleUsage(CalculationModuleType.BuildingSimulation)]
     public virtual AirTemperature MinimumOutsideTemperatureForOpenWindows { get { return _minimumOutsideTemperatureForOpenWindows.Value; } set { _minimumOutsideTemperatureForOpenWindows.Value = value; } }
 
     /// <summary>
     ///   Gets or sets the maximum wind speed for open windows on weather side.
     /// </summary>
-    [CalculationModuleUsage(CalculationModuleType.Calculator)]
+    [CalculationModuleUsage(CalculationModuleType.BuildingSimulation)]
     public virtual AirSpeed MaximumWindSpeedForOpenWindowsOnWeatherSide { get { return _maximumWindSpeedForOpenWindowsOnWeatherSide.Value; } set { _maximumWindSpeedForOpenWindowsOnWeatherSide.Value = value; } }
 
     /// <summary>
     ///   Gets or sets the maximum wind speed for open windows on lee side.
     /// </summary>
-    [CalculationModuleUsage(CalculationModuleType.Calculator)]
+    [CalculationModuleUsage(CalculationModuleType.BuildingSimulation)]
     public virtual AirSpeed MaximumWindSpeedForOpenWindowsOnLeeSide { get { return _maximumWindSpeedForOpenWindowsOnLeeSide.Value; } set { _maximumWindSpeedForOpenWindowsOnLeeSide.Value = value; } }
 
     /// <summary>
     ///   Gets or sets the indoor temperature for opening windows.
     /// </summary>
-    [CalculationModuleUsage(CalculationModuleType.Calculator)]
+    [CalculationModuleUsage(CalculationModuleType.BuildingSimulation)]
     public virtual AirTemperature IndoorTemperatureForOpeningWindows { get { return _indoorTemperatureForOpeningWindows.Value; } set { _indoorTemperatureForOpeningWindows.Value = value; } }
 
     /// <summary>
     ///   Gets or sets the indoor air speed for closing windows.
     /// </summary>
-    [CalculationModuleUsage(CalculationModuleType.Calculator)]
+    [CalculationModuleUsage(CalculationModuleType.BuildingSimulation)]
     public virtual AirSpeed IndoorAirSpeedForClosingWindows { get { return _indoorAirSpeedForClosingWindows.Value; } set { _indoorAirSpeedForClosingWindows.Value = value; } }
 
-    [CalculationModuleUsage(CalculationModuleType.Calculator)]
+    [CalculationModuleUsage(CalculationModuleType.BuildingSimulation)]
     public virtual AirTemperature DifferenceBetweenOutsideAndIndoorTemperatureForOpenWindows
     {
       get { return _differenceBetweenOutsideAndIndoorTemperatureForOpenWindows.Value; }
@@ -99,7 +99,7 @@ namespace Gardavik.NuoGui.DomainModel.ProjectModel.BuildingControlModel
     /// PositionIsControlled in either the day or night instance makes the window positions relevant
     /// in OpenableWindowsControl.
     /// </summary>
-    [CalculationModuleUsage(CalculationModuleType.Calculator)]
+    [CalculationModuleUsage(CalculationModuleType.BuildingSimulation)]
     public virtual WindowOpeningMode WindowOpeningMode { get { return _windowOpeningMode.Value; } set { _windowOpeningMode.Value = value; } }
 
     #endregion

@@ -17,13 +17,13 @@ namespace Gardavik.NuoGui.DomainModel.ProjectModel.BuildingControlModel
     /// Numbering starts at 2; no property with a lower number exists here.
     /// </summary>
     private readonly DomainProperty<Percentage> _windowPosition2 =
-      new DomainProperty<Percentage>("WindowPosition2");
+      new DomainProperty<Percentage>("WindowPosition2", false);
 
     private readonly DomainProperty<Percentage> _windowPosition3 =
-      new DomainProperty<Percentage>("WindowPosition3");
+      new DomainProperty<Percentage>("WindowPosition3", false);
 
     private readonly DomainProperty<Percentage> _windowPosition4 =
-      new DomainProperty<Percentage>("WindowPosition4");
+      new DomainProperty<Percentage>("WindowPosition4", false);
 
     #endregion
 

@@ -2,8 +2,6 @@ using System;
 using Gardavik.NuoGui.DomainModel.Library.Attributes;
 using Gardavik.NuoGui.DomainModel.Library.DomainObject;
 using Gardavik.NuoGui.DomainModel.Library.DomainProperty;
-using Gardavik.NuoGui.DomainModel.Library.Enumerations;
-using Gardavik.NuoGui.DomainModel.Library.ValueMapping;
 using Gardavik.NuoGui.DomainModel.QuantityTypeModel;
 
 namespace Gardavik.NuoGui.DomainModel.ProjectModel.BuildingPartModel
@@ -309,7 +307,7 @@ namespace Gardavik.NuoGui.DomainModel.ProjectModel.BuildingPartModel
 				{
 					// The floor Rc drops out when the crawl space floor is a ventilated hollow
 					// partition.
-					return (Type == BoundaryConditionType.CrawlSpace) && (FloorCrawlSpaceType != FloorCrawlSpaceType.VentilatedHollowPartition);
+					return (Type == BoundaryConditionType.CrawlSpace) && (FloorCrawlSpaceType != FloorCrawlSpaceType.Construction);
 				}
 				case nameof(HeightAboveGroundLevel):
 				case nameof(RcAboveGroundLevel):

@@ -11,7 +11,6 @@ using Gardavik.Elements.Diagnostics;
 using Gardavik.NuoGui.DomainModel.Aspects;
 using Gardavik.NuoGui.DomainModel.Components;
 using Gardavik.NuoGui.DomainModel.Components.PluginFramework;
-using Gardavik.NuoGui.DomainModel.Exceptions;
 using Gardavik.NuoGui.DomainModel.GeometryModel;
 using Gardavik.NuoGui.DomainModel.Interfaces;
 using Gardavik.NuoGui.DomainModel.Library;
@@ -24,7 +23,6 @@ using Gardavik.NuoGui.DomainModel.ProjectManagementModel;
 using Gardavik.NuoGui.DomainModel.ProjectModel.ArchitecturalModel;
 using Gardavik.NuoGui.DomainModel.ProjectModel.PluginFrameworkModel;
 using Gardavik.NuoGui.DomainModel.ProjectModel.ProjectSettingsModel;
-using Gardavik.NuoGui.DomainModel.ProjectModel.RoomModel;
 using Gardavik.NuoGui.DomainModel.ProjectModel.VentilationModel;
 using Gardavik.NuoGui.DomainModel.Properties;
 using Gardavik.NuoGui.DomainModel.QuantityTypeModel;
@@ -712,7 +710,7 @@ namespace Gardavik.NuoGui.DomainModel.ProjectModel.BuildingPartModel
                 case PositionInRoom.SouthWall:
                     return PriorityRoom;
                 default:
-                    throw new InvalidOperationException(string.Format(CultureInfo.CurrentCulture, Resources.Exception_ValueNotHandledFormat, GetPositionInRoom(PriorityRoom)));
+                    throw new InvalidOperationException(string.Format(CultureInfo.CurrentCulture, Properties.Resources.Exception_ValueNotHandledFormat, GetPositionInRoom(PriorityRoom)));
             }
         }
 
@@ -872,7 +870,7 @@ namespace Gardavik.NuoGui.DomainModel.ProjectModel.BuildingPartModel
         /// <param name="variant">The variant.</param>
         /// <param name="returnNetArea">if set to <c>true</c> the area will be returned net.</param>
         /// <returns>The area.</returns>
-        public virtual Area GetArea(IRoom room, AreaType areaType, Variant variant, bool returnNetArea)
+        public virtual Area GetArea(IRoom room, AreaType areaType, Variant variant, bool returnNetArea = false)
         {
             TypedAreaData typedAreaData = AreaInfo.GetVariantAreaInfo(variant).GetTypedAreaData(areaType);
 
@@ -1311,7 +1309,7 @@ namespace Gardavik.NuoGui.DomainModel.ProjectModel.BuildingPartModel
                 case CalculationModuleType.BuildingSimulation:
                     return DetermineNetSupplyOfBestRoom(AirExchange.FlowRatesBuildingSimulation, timeOfDayType);
                 default:
-                    throw new ArgumentOutOfRangeException(nameof(moduleType), moduleType, Resources.ArgumentOutOfRangeException_ValueNotHandled);
+                    throw new ArgumentOutOfRangeException(nameof(moduleType), moduleType, Properties.Resources.ArgumentOutOfRangeException_ValueNotHandled);
             }
         }
 
@@ -1326,7 +1324,7 @@ namespace Gardavik.NuoGui.DomainModel.ProjectModel.BuildingPartModel
                 case TimeOfDayType.NightVentilation:
                     return new AirFlowRateValue(flowRates.NetSupplyFlowRateNightVentilation, flowRates.Unit);
                 default:
-                    throw new ArgumentOutOfRangeException(nameof(timeOfDayType), timeOfDayType, Resources.ArgumentOutOfRangeException_ValueNotHandled);
+                    throw new ArgumentOutOfRangeException(nameof(timeOfDayType), timeOfDayType, Properties.Resources.ArgumentOutOfRangeException_ValueNotHandled);
             }
         }
 
@@ -1378,7 +1376,7 @@ namespace Gardavik.NuoGui.DomainModel.ProjectModel.BuildingPartModel
                     return new AirFlowRateValue(AirExchange.FlowRatesBuildingSimulation.ExchangeFlowRate, AirExchange.FlowRatesBuildingSimulation.Unit);
 
                 default:
-                    throw new ArgumentOutOfRangeException(nameof(moduleType), moduleType, Resources.ArgumentOutOfRangeException_ValueNotHandled);
+                    throw new ArgumentOutOfRangeException(nameof(moduleType), moduleType, Properties.Resources.ArgumentOutOfRangeException_ValueNotHandled);
             }
         }
 
@@ -1934,7 +1932,7 @@ namespace Gardavik.NuoGui.DomainModel.ProjectModel.BuildingPartModel
             {
                 if (IsEnvelopePart)
                 {
-                    throw new InvalidOperationException(string.Format(CultureInfo.CurrentCulture, Resources.MethodNotApplicableForEnvelopePart));
+                    throw new InvalidOperationException(string.Format(CultureInfo.CurrentCulture, Properties.Resources.MethodNotApplicableForEnvelopePart));
                 }
 
                 // A virtual part counts as adjacent to another building when its two rooms belong

@@ -103,7 +103,7 @@ namespace Gardavik.NuoGui.DomainModel.ProjectModel.BuildingPartModel
           return (HeatConductivity)300;
         // UserDefined lands here too. Callers must check for it first, as the getter above does.
         default:
-          throw new ArgumentOutOfRangeException(nameof(type), type, Resources.ArgumentOutOfRangeException_ValueNotHandled);
+          throw new ArgumentOutOfRangeException(nameof(type), type, Properties.Resources.ArgumentOutOfRangeException_ValueNotHandled);
       }
     }
 

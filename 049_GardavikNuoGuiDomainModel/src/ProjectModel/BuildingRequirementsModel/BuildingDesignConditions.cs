@@ -2,11 +2,9 @@ using Gardavik.ComponentModel.DataAnnotations.TypeName;
 using Gardavik.NuoGui.DomainModel.Library.Attributes;
 using Gardavik.NuoGui.DomainModel.Library.DomainObject;
 using Gardavik.NuoGui.DomainModel.Library.DomainProperty;
-using Gardavik.NuoGui.DomainModel.ProjectMethodology;
 using Gardavik.NuoGui.DomainModel.QuantityTypeModel;
 using System;
 using static Gardavik.NuoGui.DomainModel.Library.Attributes.CalculationModuleType;
-using static Gardavik.NuoGui.DomainModel.Library.Attributes.ExposedDataType;
 
 namespace Gardavik.NuoGui.DomainModel.ProjectModel.BuildingRequirementsModel
 {
@@ -61,7 +59,7 @@ namespace Gardavik.NuoGui.DomainModel.ProjectModel.BuildingRequirementsModel
         }
 
         [CalculationModuleUsage(Ventilation)]
-        [ExposedDataUsage(BuildingDesign)]
+        [ExposedDataUsage(ExposedDataType.BuildingDesign)]
         public virtual ResidentialTypeSingleStorey ResidentialTypeSingleStorey
         {
             get => _residentialTypeSingleStorey.Value;
@@ -83,7 +81,7 @@ namespace Gardavik.NuoGui.DomainModel.ProjectModel.BuildingRequirementsModel
         }
 
         [CalculationModuleUsage(Heating | Ventilation)]
-        [ExposedDataUsage(BuildingDesign)]
+        [ExposedDataUsage(ExposedDataType.BuildingDesign)]
         public virtual BuildingShapeType BuildingShapeType
         {
             get => _buildingShapeType.Value;

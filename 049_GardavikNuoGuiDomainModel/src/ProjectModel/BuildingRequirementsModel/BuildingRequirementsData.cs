@@ -1,10 +1,8 @@
 using System;
 using Gardavik.NuoGui.DomainModel.Aspects;
 using Gardavik.NuoGui.DomainModel.Components.PluginFramework;
-using Gardavik.NuoGui.DomainModel.Library.ComponentModel;
 using Gardavik.NuoGui.DomainModel.Library.DomainObject;
 using Gardavik.NuoGui.DomainModel.Library.DomainProperty;
-using Gardavik.NuoGui.DomainModel.Library.Messages;
 using Properties = Gardavik.NuoGui.DomainModel.Properties;
 
 namespace Gardavik.NuoGui.DomainModel.ProjectModel.BuildingRequirementsModel

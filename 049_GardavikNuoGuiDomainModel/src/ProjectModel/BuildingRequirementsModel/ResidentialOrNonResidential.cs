@@ -12,6 +12,8 @@ namespace Gardavik.NuoGui.DomainModel.ProjectModel.BuildingRequirementsModel
         Undefined = 0,
         Residential = 0x01,
         NonResidential = 0x02,
-        Combination = Residential | NonResidential
+        Combination = Residential | NonResidential,
+        ResidentialRemarkableSituations = 0x04,
+        NonResidentialExceptionalMeasures = 0x08
     }
 }

@@ -1,5 +1,4 @@
 using System;
-using Gardavik.Elements.Diagnostics.Interfaces;
 using Gardavik.NuoGui.DomainModel.Library;
 using Gardavik.NuoGui.DomainModel.Library.Attributes;
 using Gardavik.NuoGui.DomainModel.Library.DomainObject;

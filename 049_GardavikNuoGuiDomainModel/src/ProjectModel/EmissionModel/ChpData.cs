@@ -97,7 +97,7 @@ namespace Gardavik.NuoGui.DomainModel.ProjectModel.EmissionModel
         /// Micro CHP means domestic use and at most 2.0 kW electrical power; GeneratorData and its
         /// Generator chain must be set before this is read.
         /// </summary>
-        public virtual bool IsMicroChp => GeneratorData.Generator.GenerationData.SystemUse == ChpSystemUse.Domestic && ElectricalPower <= 2.0;
+        public virtual bool IsMicroChp => GeneratorData.Generator.GenerationData.SystemUse == SystemIntegrationType.Individual && ElectricalPower <= 2.0;
 
         public virtual EnergyCarrier EnergyCarrier => EnergyCarrier.Gas;
 

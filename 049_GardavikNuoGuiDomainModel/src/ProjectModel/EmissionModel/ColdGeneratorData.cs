@@ -2,7 +2,6 @@ namespace Gardavik.NuoGui.DomainModel.ProjectModel.EmissionModel
 {
 
   using System;
-  using HelperClasses;
   using Library.Attributes;
   using Library.DomainObject;
   using Library.DomainProperty;
@@ -61,7 +60,7 @@ namespace Gardavik.NuoGui.DomainModel.ProjectModel.EmissionModel
           // The back-reference is set only when it differs, which stops the child's own setter
           // from calling back into this one in a loop.
           if (value != null && value.GeneratorData != this)
-            value.GeneratorData = ThisOrProxy;
+            value.GeneratorData = (GeneratorDataBase)ThisOrProxy;
         }
       }
     }
@@ -79,7 +78,7 @@ namespace Gardavik.NuoGui.DomainModel.ProjectModel.EmissionModel
             oldValue.GeneratorData = null;
           _absorptionChillerData.Value = value;
           if (value != null && value.GeneratorData != this)
-            value.GeneratorData = ThisOrProxy;
+            value.GeneratorData = (GeneratorDataBase)ThisOrProxy;
         }
       }
     }
@@ -97,7 +96,7 @@ namespace Gardavik.NuoGui.DomainModel.ProjectModel.EmissionModel
             oldValue.GeneratorData = null;
           _coldStorageData.Value = value;
           if (value != null && value.GeneratorData != this)
-            value.GeneratorData = ThisOrProxy;
+            value.GeneratorData = (GeneratorDataBase)ThisOrProxy;
         }
       }
     }

@@ -49,7 +49,7 @@ namespace Gardavik.NuoGui.DomainModel.ProjectModel.EmissionModel {
           // The back-reference check stops the two setters from calling each other endlessly if
           // CoolingCoilPower's setter ever mirrors this one.
           if (value != null && value.CoolingCoil != this) {
-            value.CoolingCoil = ThisOrProxy;
+            value.CoolingCoil = (CoolingCoil)ThisOrProxy;
           }
         }
       }

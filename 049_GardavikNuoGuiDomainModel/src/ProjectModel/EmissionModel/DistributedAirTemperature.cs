@@ -161,7 +161,7 @@ namespace Gardavik.NuoGui.DomainModel.ProjectModel.EmissionModel
                     // Reached only for an enum value added without a case here;
                     // GetOutletTemperature has to be kept in step with this switch.
                     throw new InvalidOperationException(string.Format(CultureInfo.CurrentCulture,
-                        Resources.Exception_ValueNotHandledFormat, OutletAirTemperatureType));
+                        Properties.Resources.Exception_ValueNotHandledFormat, OutletAirTemperatureType));
             }
         }
 
@@ -227,7 +227,7 @@ namespace Gardavik.NuoGui.DomainModel.ProjectModel.EmissionModel
                         : ReturnTemperatureCurveNight.GetAirTemperature(outsideTemperature);
                 default:
                     throw new InvalidOperationException(string.Format(CultureInfo.CurrentCulture,
-                        Resources.Exception_ValueNotHandledFormat, OutletAirTemperatureType));
+                        Properties.Resources.Exception_ValueNotHandledFormat, OutletAirTemperatureType));
             }
         }
 

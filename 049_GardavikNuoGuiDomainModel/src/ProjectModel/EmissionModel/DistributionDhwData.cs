@@ -200,7 +200,7 @@ namespace Gardavik.NuoGui.DomainModel.ProjectModel.EmissionModel
 					{
 						// The proxy rather than the raw instance is handed out, so the pump set
 						// refers to whatever wrapper the rest of the model sees.
-						value.DistributionDhw = ThisOrProxy;
+						value.DistributionDhw = (DistributionDhwData)ThisOrProxy;
 					}
 				}
 			}

@@ -98,7 +98,7 @@ namespace Gardavik.NuoGui.DomainModel.ProjectModel.EmissionModel
 			{
 				// A missing temperature set is reported as a diagnostic tied to this net instead
 				// of a null reference failure.
-				throw new DiagnosticException(EmissionModelErrorKey.NoDistributionTemperature, ThisOrProxy);
+				throw new DiagnosticException(ErrorKey.NoDistributionTemperature, ThisOrProxy);
 			}
 
 			return DistributionTemperature.GetActualTemperatureCurve(timeOfDayType);
@@ -116,7 +116,7 @@ namespace Gardavik.NuoGui.DomainModel.ProjectModel.EmissionModel
 		{
 			if (DistributionTemperature == null)
 			{
-				throw new DiagnosticException(EmissionModelErrorKey.NoDistributionTemperature, ThisOrProxy);
+				throw new DiagnosticException(ErrorKey.NoDistributionTemperature, ThisOrProxy);
 			}
 
 			return DistributionTemperature.GetWaterTemperature(outsideTemperature, timeOfDayType);
@@ -285,7 +285,7 @@ namespace Gardavik.NuoGui.DomainModel.ProjectModel.EmissionModel
 					// other without end.
 					if (value != null && value.DistributionNet != this)
 					{
-						value.DistributionNet = ThisOrProxy;
+						value.DistributionNet = (DistributionNetData)ThisOrProxy;
 					}
 				}
 			}
@@ -358,7 +358,7 @@ namespace Gardavik.NuoGui.DomainModel.ProjectModel.EmissionModel
 					// points here to avoid mutual recursion.
 					if (value != null && value.DistributionNet != this)
 					{
-						value.DistributionNet = ThisOrProxy;
+						value.DistributionNet = (DistributionNetData)ThisOrProxy;
 					}
 				}
 			}

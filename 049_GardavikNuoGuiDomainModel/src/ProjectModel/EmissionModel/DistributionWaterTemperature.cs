@@ -109,13 +109,13 @@ namespace Gardavik.NuoGui.DomainModel.ProjectModel.EmissionModel
         {
             if (DistributionNet == null)
             {
-                throw new DiagnosticException(ErrorKeyDefs.DistributionWithoutAssociatedDistributionNetExceptionKey, ThisOrProxy);
+                throw new DiagnosticException(ErrorKey.DistributionWithoutAssociatedDistributionNetExceptionKey, ThisOrProxy);
             }
             // Night ventilation has no temperatures of its own here. Any value other than Day,
             // including unknown ones, is treated as night below.
             if (timeOfDayType == TimeOfDayType.NightVentilation)
             {
-                throw new DiagnosticException(ErrorKeyDefs.DistributionThatUsesNightVentilationTemperaturesExceptionKey, ThisOrProxy);
+                throw new DiagnosticException(ErrorKey.DistributionThatUsesNightVentilationTemperaturesExceptionKey, ThisOrProxy);
             }
 
             // Computed before the switch, so the defaults are built even for Constant and Curve,
@@ -145,7 +145,7 @@ namespace Gardavik.NuoGui.DomainModel.ProjectModel.EmissionModel
                 // Reached only for a TemperatureType value outside the three handled cases.
                 default:
                     throw new InvalidOperationException(string.Format(CultureInfo.CurrentCulture, 
-                                                                       Resources.Exception_ValueNotHandledFormat, 
+                                                                       Properties.Resources.Exception_ValueNotHandledFormat, 
                                                                        TemperatureType));
             }
         }
@@ -156,7 +156,7 @@ namespace Gardavik.NuoGui.DomainModel.ProjectModel.EmissionModel
             // TemperatureType.
             if (timeOfDayType == TimeOfDayType.NightVentilation)
             {
-                throw new DiagnosticException(ErrorKeyDefs.DistributionThatUsesNightVentilationTemperaturesExceptionKey, ThisOrProxy);
+                throw new DiagnosticException(ErrorKey.DistributionThatUsesNightVentilationTemperaturesExceptionKey, ThisOrProxy);
             }
 
             switch (TemperatureType)
@@ -178,7 +178,7 @@ namespace Gardavik.NuoGui.DomainModel.ProjectModel.EmissionModel
                                : TemperatureCurveNight.GetWaterTemperature(outsideTemperature);
                 default:
                     throw new InvalidOperationException(string.Format(CultureInfo.CurrentCulture, 
-                                                                       Resources.Exception_ValueNotHandledFormat, 
+                                                                       Properties.Resources.Exception_ValueNotHandledFormat, 
                                                                        TemperatureType));
             }
         }
@@ -259,7 +259,7 @@ namespace Gardavik.NuoGui.DomainModel.ProjectModel.EmissionModel
             // arrays pass and give a curve with no points.
             if (outsideTemperatures.Length != waterTemperatures.Length)
             {
-                throw new DiagnosticException(ErrorKeyDefs.TemperatureCurveWithUnequalLenghtsExceptionKey);
+                throw new DiagnosticException(ErrorKey.TemperatureCurveWithUnequalLenghtsExceptionKey);
             }
 
             // A new collection is created on each call, so curves never share point lists.

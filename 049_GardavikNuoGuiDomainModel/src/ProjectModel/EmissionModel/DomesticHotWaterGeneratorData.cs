@@ -1,13 +1,9 @@
 using System;
 using Gardavik.Elements.Diagnostics;
-using Gardavik.NuoGui.DomainModel.Helpers.Weather;
 using Gardavik.NuoGui.DomainModel.Library;
 using Gardavik.NuoGui.DomainModel.Library.Attributes;
 using Gardavik.NuoGui.DomainModel.Library.DomainObject;
 using Gardavik.NuoGui.DomainModel.Library.DomainProperty;
-using Gardavik.NuoGui.DomainModel.Library.DomainProperty.Attributes;
-using Gardavik.NuoGui.DomainModel.Library.DomainProperty.Collections;
-using Gardavik.NuoGui.DomainModel.ProjectModel.GeometryModel;
 namespace Gardavik.NuoGui.DomainModel.ProjectModel.EmissionModel
 {
 	/// <summary>
@@ -21,13 +17,13 @@ namespace Gardavik.NuoGui.DomainModel.ProjectModel.EmissionModel
 		/// <summary>
 		/// The enum settings below do not bump the data version when changed.
 		/// </summary>
-		private readonly DomainProperty<BiomassRating> _biomassRating = new DomainProperty<BiomassRating>("BiomassRating", incrementDataVersionOnSet: false, BiomassRating.AccordingToMinimumQualityAnnexO);
+		private readonly DomainProperty<BiomassRating> _biomassRating = new DomainProperty<BiomassRating>("BiomassRating", false, BiomassRating.AccordingToMinimumQualityAnnexO);
 
-		private readonly DomainProperty<DhwComfortClass> _comfortClass = new DomainProperty<DhwComfortClass>("ComfortClass", incrementDataVersionOnSet: false, DhwComfortClass.CW1);
+		private readonly DomainProperty<DhwComfortClass> _comfortClass = new DomainProperty<DhwComfortClass>("ComfortClass", false, DhwComfortClass.CW1);
 
-		private readonly DomainProperty<DomesticHotWaterGeneratorTypeCollective> _subtypeCollective = new DomainProperty<DomesticHotWaterGeneratorTypeCollective>("SubtypeCollective", incrementDataVersionOnSet: false, DomesticHotWaterGeneratorTypeCollective.GasBoiler);
+		private readonly DomainProperty<DomesticHotWaterGeneratorTypeCollective> _subtypeCollective = new DomainProperty<DomesticHotWaterGeneratorTypeCollective>("SubtypeCollective", false, DomesticHotWaterGeneratorTypeCollective.GasBoiler);
 
-		private readonly DomainProperty<DomesticHotWaterGeneratorTypeIndividual> _subtypeIndividual = new DomainProperty<DomesticHotWaterGeneratorTypeIndividual>("SubtypeIndividual", incrementDataVersionOnSet: false, DomesticHotWaterGeneratorTypeIndividual.GasBoiler);
+		private readonly DomainProperty<DomesticHotWaterGeneratorTypeIndividual> _subtypeIndividual = new DomainProperty<DomesticHotWaterGeneratorTypeIndividual>("SubtypeIndividual", false, DomesticHotWaterGeneratorTypeIndividual.GasBoiler);
 
 		private readonly DomainProperty<SolarBoilerData> _solarEnergySystemData;
 
@@ -60,14 +56,14 @@ namespace Gardavik.NuoGui.DomainModel.ProjectModel.EmissionModel
 			// Each device object is created up front with this instance as owner. That way a
 			// getter returns a non-null object until someone sets it to null. These device
 			// properties bump the data version when set, unlike the plain enum settings above.
-			_solarEnergySystemData = new DomainProperty<SolarBoilerData>("SolarEnergySystemData", incrementDataVersionOnSet: true, new SolarBoilerData(this));
-			_indirectCollectiveDhwSystem = new DomainProperty<IndirectCollectiveDhwSystem>("IndirectCollectiveDhwSystem", incrementDataVersionOnSet: true, new IndirectCollectiveDhwSystem(this));
-			_heatPumpData = new DomainProperty<HeatPumpData>("HeatPumpData", incrementDataVersionOnSet: true, new HeatPumpData(this));
-			_storageTankBiomass = new DomainProperty<StorageTankBiomass>("StorageTankBiomass", incrementDataVersionOnSet: true, new StorageTankBiomass(this));
-			_chpData = new DomainProperty<ChpData>("ChpData", incrementDataVersionOnSet: true, new ChpData(this));
-			_dhwGasBoilerCollectiveDirectData = new DomainProperty<DhwGasBoilerCollectiveDirectData>("DhwGasBoilerCollectiveDirectData", incrementDataVersionOnSet: true, new DhwGasBoilerCollectiveDirectData(this));
-			_boilerData = new DomainProperty<BoilerData>("BoilerData", incrementDataVersionOnSet: true, new BoilerData(this));
-			_dhwGasBoilerData = new DomainProperty<DhwGasBoilerData>("DhwGasBoilerData", incrementDataVersionOnSet: true, new DhwGasBoilerData(this));
+			_solarEnergySystemData = new DomainProperty<SolarBoilerData>("SolarEnergySystemData", true, new SolarBoilerData(this));
+			_indirectCollectiveDhwSystem = new DomainProperty<IndirectCollectiveDhwSystem>("IndirectCollectiveDhwSystem", true, new IndirectCollectiveDhwSystem(this));
+			_heatPumpData = new DomainProperty<HeatPumpData>("HeatPumpData", true, new HeatPumpData(this));
+			_storageTankBiomass = new DomainProperty<StorageTankBiomass>("StorageTankBiomass", true, new StorageTankBiomass(this));
+			_chpData = new DomainProperty<ChpData>("ChpData", true, new ChpData(this));
+			_dhwGasBoilerCollectiveDirectData = new DomainProperty<DhwGasBoilerCollectiveDirectData>("DhwGasBoilerCollectiveDirectData", true, new DhwGasBoilerCollectiveDirectData(this));
+			_boilerData = new DomainProperty<BoilerData>("BoilerData", true, new BoilerData(this));
+			_dhwGasBoilerData = new DomainProperty<DhwGasBoilerData>("DhwGasBoilerData", true, new DhwGasBoilerData(this));
 		}
 
 		[CalculationModuleUsage(CalculationModuleType.Utiliteit)]
@@ -132,7 +128,7 @@ namespace Gardavik.NuoGui.DomainModel.ProjectModel.EmissionModel
 					_dhwGasBoilerData.Value = value;
 					if (value != null && value.GeneratorData != this)
 					{
-						value.GeneratorData = ThisOrProxy;
+						value.GeneratorData = (GeneratorDataBase)ThisOrProxy;
 					}
 				}
 			}
@@ -195,7 +191,7 @@ namespace Gardavik.NuoGui.DomainModel.ProjectModel.EmissionModel
 					_dhwGasBoilerCollectiveDirectData.Value = value;
 					if (value != null && value.GeneratorData != this)
 					{
-						value.GeneratorData = ThisOrProxy;
+						value.GeneratorData = (GeneratorDataBase)ThisOrProxy;
 					}
 				}
 			}
@@ -220,7 +216,7 @@ namespace Gardavik.NuoGui.DomainModel.ProjectModel.EmissionModel
 					_heatPumpData.Value = value;
 					if (value != null && value.GeneratorData != this)
 					{
-						value.GeneratorData = ThisOrProxy;
+						value.GeneratorData = (GeneratorDataBase)ThisOrProxy;
 					}
 				}
 			}
@@ -245,7 +241,7 @@ namespace Gardavik.NuoGui.DomainModel.ProjectModel.EmissionModel
 					_chpData.Value = value;
 					if (value != null && value.GeneratorData != this)
 					{
-						value.GeneratorData = ThisOrProxy;
+						value.GeneratorData = (GeneratorDataBase)ThisOrProxy;
 					}
 				}
 			}
@@ -270,7 +266,7 @@ namespace Gardavik.NuoGui.DomainModel.ProjectModel.EmissionModel
 					_solarEnergySystemData.Value = value;
 					if (value != null && value.GeneratorData != this)
 					{
-						value.GeneratorData = ThisOrProxy;
+						value.GeneratorData = (GeneratorDataBase)ThisOrProxy;
 					}
 				}
 			}
@@ -295,7 +291,7 @@ namespace Gardavik.NuoGui.DomainModel.ProjectModel.EmissionModel
 					_indirectCollectiveDhwSystem.Value = value;
 					if (value != null && value.GeneratorData != this)
 					{
-						value.GeneratorData = ThisOrProxy;
+						value.GeneratorData = (GeneratorDataBase)ThisOrProxy;
 					}
 				}
 			}
@@ -320,7 +316,7 @@ namespace Gardavik.NuoGui.DomainModel.ProjectModel.EmissionModel
 					_boilerData.Value = value;
 					if (value != null && value.GeneratorData != this)
 					{
-						value.GeneratorData = ThisOrProxy;
+						value.GeneratorData = (GeneratorDataBase)ThisOrProxy;
 					}
 				}
 			}

@@ -332,7 +332,7 @@ namespace Gardavik.NuoGui.DomainModel.ProjectModel.EmissionModel
 
             // ProxyAwareType is used in the message, so the reported type is taken from that
             // member.
-            throw new ArgumentException(string.Format(CultureInfo.CurrentCulture, Resources.UnexpectedResourceTypeFormat, resource.ProxyAwareType), "resource");
+            throw new ArgumentException(string.Format(CultureInfo.CurrentCulture, Properties.Resources.UnexpectedResourceTypeFormat, resource.ProxyAwareType), "resource");
         }
 
         /// <summary>

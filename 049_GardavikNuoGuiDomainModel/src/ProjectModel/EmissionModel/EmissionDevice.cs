@@ -11,8 +11,6 @@ using Gardavik.NuoGui.DomainModel.Library.Attributes;
 using Gardavik.NuoGui.DomainModel.Library.DomainObject;
 using Gardavik.NuoGui.DomainModel.Library.DomainProperty;
 using Gardavik.NuoGui.DomainModel.QuantityTypeModel;
-using Gardavik.NuoGui.DomainModel.QuantityTypeModel.Formatting;
-using Gardavik.NuoGui.DomainModel.Validation;
 
 
 namespace Gardavik.NuoGui.DomainModel.ProjectModel.EmissionModel

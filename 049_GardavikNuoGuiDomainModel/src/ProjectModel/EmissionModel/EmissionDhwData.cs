@@ -197,7 +197,7 @@ namespace Gardavik.NuoGui.DomainModel.ProjectModel.EmissionModel
             if (distributionNet != null)
                 return IsUsed(distributionNet);
 
-            throw new ArgumentException(string.Format(CultureInfo.CurrentCulture, Resources.UnexpectedResourceTypeFormat, resource.ProxyAwareType), "resource");
+            throw new ArgumentException(string.Format(CultureInfo.CurrentCulture, Properties.Resources.UnexpectedResourceTypeFormat, resource.ProxyAwareType), "resource");
         }
 
         protected virtual bool IsUsed(DistributionDhw distributionNet)

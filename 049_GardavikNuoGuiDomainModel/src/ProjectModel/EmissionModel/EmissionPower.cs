@@ -251,7 +251,7 @@ namespace Gardavik.NuoGui.DomainModel.ProjectModel.EmissionModel
                 case TimeOfDayType.NightVentilation:
                     throw new DiagnosticException(ErrorKey.InvalidData, ThisOrProxy);
                 default:
-                    throw new ArgumentOutOfRangeException("timeOfDayType", timeOfDayType, Resources.ArgumentOutOfRangeException_ValueNotHandled);
+                    throw new ArgumentOutOfRangeException("timeOfDayType", timeOfDayType, Properties.Resources.ArgumentOutOfRangeException_ValueNotHandled);
             }
         }
 
@@ -266,7 +266,7 @@ namespace Gardavik.NuoGui.DomainModel.ProjectModel.EmissionModel
                 case TimeOfDayType.NightVentilation:
                     throw new DiagnosticException(ErrorKey.InvalidData, ThisOrProxy);
                 default:
-                    throw new ArgumentOutOfRangeException("timeOfDayType", timeOfDayType, Resources.ArgumentOutOfRangeException_ValueNotHandled);
+                    throw new ArgumentOutOfRangeException("timeOfDayType", timeOfDayType, Properties.Resources.ArgumentOutOfRangeException_ValueNotHandled);
             }
         }
 
@@ -288,7 +288,7 @@ namespace Gardavik.NuoGui.DomainModel.ProjectModel.EmissionModel
                 case EmissionPowerUnit.Watt:
                     return power;
                 default:
-                    throw new ArgumentOutOfRangeException("unit", unit, Resources.ArgumentOutOfRangeException_ValueNotHandled);
+                    throw new ArgumentOutOfRangeException("unit", unit, Properties.Resources.ArgumentOutOfRangeException_ValueNotHandled);
             }
         }
 
@@ -310,7 +310,7 @@ namespace Gardavik.NuoGui.DomainModel.ProjectModel.EmissionModel
                 case EmissionPowerUnit.Watt:
                     return power / room.GetFloorArea(AreaType.CentreToCentreDimensions, variant);
                 default:
-                    throw new ArgumentOutOfRangeException("unit", unit, Resources.ArgumentOutOfRangeException_ValueNotHandled);
+                    throw new ArgumentOutOfRangeException("unit", unit, Properties.Resources.ArgumentOutOfRangeException_ValueNotHandled);
             }
         }
 

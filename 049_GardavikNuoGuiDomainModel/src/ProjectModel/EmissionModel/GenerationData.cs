@@ -260,7 +260,7 @@ namespace Gardavik.NuoGui.DomainModel.ProjectModel.EmissionModel
                         {
                             output = isHeatingUsed
                                              ? GenerationDhwType.DhwAndRoomHeatingCombined
-                                             : GenerationDhwType.OnlyForDomesticHotWater;
+                                             : GenerationDhwType.Dhw;
                         }
                     }
                     else if (generator.IsRoomHeatingDevice)
@@ -305,7 +305,7 @@ namespace Gardavik.NuoGui.DomainModel.ProjectModel.EmissionModel
         {
             get
             {
-                return GenerationDhwType == GenerationDhwType.OnlyForDomesticHotWater ||
+                return GenerationDhwType == GenerationDhwType.Dhw ||
                        GenerationDhwType == GenerationDhwType.DhwAndRoomHeatingCombined;
             }
         }

@@ -1,12 +1,10 @@
 using System;
 using Gardavik.ComponentModel.DataAnnotations;
 using Gardavik.Elements.Diagnostics;
-using Gardavik.NuoGui.DomainModel.Calculation.DataModel.EnergyCarrier;
 using Gardavik.NuoGui.DomainModel.Library.Attributes;
 using Gardavik.NuoGui.DomainModel.Library.DomainObject;
 using Gardavik.NuoGui.DomainModel.Library.DomainProperty;
 using Gardavik.NuoGui.DomainModel.Library.Localization;
-using Gardavik.NuoGui.DomainModel.ProjectModel.GeneralModel;
 using Gardavik.NuoGui.DomainModel.Properties;
 
 namespace Gardavik.NuoGui.DomainModel.ProjectModel.EmissionModel
@@ -26,11 +24,11 @@ namespace Gardavik.NuoGui.DomainModel.ProjectModel.EmissionModel
         /// Location and Type are created with isPersistent false, unlike the data objects.
         /// </summary>
         private readonly DomainProperty<GeneratorLocation> _location = new DomainProperty<GeneratorLocation>(
-            nameof(Location), isPersistent: false, initialValue: GeneratorLocation.InsideBuilding);
+            nameof(Location), false, GeneratorLocation.InsideBuilding);
 
         private readonly DomainProperty<GenerationData> _generationData;
         private readonly DomainProperty<GeneratorType> _type = new DomainProperty<GeneratorType>(nameof(Type),
-            isPersistent: false, initialValue: GeneratorType.HeatGenerator);
+            false, GeneratorType.HeatGenerator);
         private readonly DomainProperty<ColdGeneratorData> _coldGeneratorData;
         private readonly DomainProperty<CombiHeatGeneratorData> _combiHeatGeneratorData;
         private readonly DomainProperty<DomesticHotWaterGeneratorData> _domesticHotWaterGeneratorData;
@@ -97,7 +95,7 @@ namespace Gardavik.NuoGui.DomainModel.ProjectModel.EmissionModel
                         // ThisOrProxy is assigned rather than "this", so the back-reference goes
                         // through whatever wrapper the domain object layer hands out for this
                         // instance.
-                        value.Generator = ThisOrProxy;
+                        value.Generator = (Generator)ThisOrProxy;
                     }
                 }
             }
@@ -132,7 +130,7 @@ namespace Gardavik.NuoGui.DomainModel.ProjectModel.EmissionModel
                     _heatGeneratorData.Value = value;
                     if (value != null && value.Generator != this)
                     {
-                        value.Generator = ThisOrProxy;
+                        value.Generator = (Generator)ThisOrProxy;
                     }
                 }
             }
@@ -155,7 +153,7 @@ namespace Gardavik.NuoGui.DomainModel.ProjectModel.EmissionModel
                     _coldGeneratorData.Value = value;
                     if (value != null && value.Generator != this)
                     {
-                        value.Generator = ThisOrProxy;
+                        value.Generator = (Generator)ThisOrProxy;
                     }
                 }
             }
@@ -178,7 +176,7 @@ namespace Gardavik.NuoGui.DomainModel.ProjectModel.EmissionModel
                     _domesticHotWaterGeneratorData.Value = value;
                     if (value != null && value.Generator != this)
                     {
-                        value.Generator = ThisOrProxy;
+                        value.Generator = (Generator)ThisOrProxy;
                     }
                 }
             }
@@ -200,7 +198,7 @@ namespace Gardavik.NuoGui.DomainModel.ProjectModel.EmissionModel
                     _power.Value = value;
                     if (value != null && value.Generator != this)
                     {
-                        value.Generator = ThisOrProxy;
+                        value.Generator = (Generator)ThisOrProxy;
                     }
                 }
             }
@@ -465,7 +463,7 @@ namespace Gardavik.NuoGui.DomainModel.ProjectModel.EmissionModel
         public virtual bool IsDhwGasBoilerIndividual =>
             (IsOnlyDomesticHotWaterDevice && GenerationData.SystemUse ==
             SystemIntegrationType.Individual
-                && (DomesticHotWaterGeneratorData.SubtypeIndividual == DomesticHotWaterGeneratorTypeIndividual.Boiler ||
+                && (DomesticHotWaterGeneratorData.SubtypeIndividual == DomesticHotWaterGeneratorTypeIndividual.GasBoiler ||
                     DomesticHotWaterGeneratorData.SubtypeIndividual == DomesticHotWaterGeneratorTypeIndividual.BiomassDevice))
             || (IsCombiDevice && GenerationData.SystemUse == SystemIntegrationType.Individual
                 && CombiHeatGeneratorData.SubtypeIndividual == CombiHeatGeneratorTypeIndividual.GasCombiBoiler);
@@ -805,11 +803,11 @@ namespace Gardavik.NuoGui.DomainModel.ProjectModel.EmissionModel
 
         /// <summary>
         /// The carrier is delegated to the data object for the current Type. An unknown Type
-        /// throws, so the null initial value is never returned from a handled case.
+        /// throws.
         /// </summary>
         public virtual EnergyCarrier GetEnergyCarrier()
         {
-            EnergyCarrier energyCarrier = null;
+            EnergyCarrier energyCarrier;
 
             switch (Type)
             {

@@ -1,13 +1,10 @@
 using System;
 using Gardavik.Elements.Diagnostics;
-using Gardavik.NuoGui.DomainModel.Helpers.Child;
-using Gardavik.NuoGui.DomainModel.Helpers.Extension;
 using Gardavik.NuoGui.DomainModel.Library;
 using Gardavik.NuoGui.DomainModel.Library.Attributes;
 using Gardavik.NuoGui.DomainModel.Library.DomainObject;
 using Gardavik.NuoGui.DomainModel.Library.DomainProperty;
 using Gardavik.NuoGui.DomainModel.QuantityTypeModel;
-using Gardavik.NuoGui.DomainModel.XmlSerializers.Interfaces;
 
 namespace Gardavik.NuoGui.DomainModel.ProjectModel.EmissionModel
 {

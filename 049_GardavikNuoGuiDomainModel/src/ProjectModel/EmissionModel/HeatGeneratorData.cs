@@ -78,7 +78,7 @@ namespace Gardavik.NuoGui.DomainModel.ProjectModel.EmissionModel
                     // ThisOrProxy rather than this, so the child points at whatever wrapper stands
                     // for this object.
                     if (value != null && value.GeneratorData != this)
-                        value.GeneratorData = ThisOrProxy;
+                        value.GeneratorData = (GeneratorDataBase)ThisOrProxy;
                 }
             }
         }
@@ -96,7 +96,7 @@ namespace Gardavik.NuoGui.DomainModel.ProjectModel.EmissionModel
                         oldValue.GeneratorData = null;
                     _heatPumpData.Value = value;
                     if (value != null && value.GeneratorData != this)
-                        value.GeneratorData = ThisOrProxy;
+                        value.GeneratorData = (GeneratorDataBase)ThisOrProxy;
                 }
             }
         }
@@ -114,7 +114,7 @@ namespace Gardavik.NuoGui.DomainModel.ProjectModel.EmissionModel
                         oldValue.GeneratorData = null;
                     _chpData.Value = value;
                     if (value != null && value.GeneratorData != this)
-                        value.GeneratorData = ThisOrProxy;
+                        value.GeneratorData = (GeneratorDataBase)ThisOrProxy;
                 }
             }
         }
@@ -132,7 +132,7 @@ namespace Gardavik.NuoGui.DomainModel.ProjectModel.EmissionModel
                         oldValue.GeneratorData = null;
                     _solarEnergySystemData.Value = value;
                     if (value != null && value.GeneratorData != this)
-                        value.GeneratorData = ThisOrProxy;
+                        value.GeneratorData = (GeneratorDataBase)ThisOrProxy;
                 }
             }
         }
@@ -164,7 +164,7 @@ namespace Gardavik.NuoGui.DomainModel.ProjectModel.EmissionModel
                         oldValue.GeneratorData = null;
                     _auxiliaryEnergyForHeating.Value = value;
                     if (value != null && value.GeneratorData != this)
-                        value.GeneratorData = ThisOrProxy;
+                        value.GeneratorData = (GeneratorDataBase)ThisOrProxy;
                 }
             }
         }

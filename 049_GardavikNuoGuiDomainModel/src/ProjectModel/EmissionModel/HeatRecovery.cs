@@ -278,7 +278,7 @@ namespace Gardavik.NuoGui.DomainModel.ProjectModel.EmissionModel
                 case HeatRecoveryType.CounterFlowHeatExchangerPlastic:
                     return 0.80;
                 default:
-                    throw new ArgumentOutOfRangeException("heatRecoveryType", heatRecoveryType, Resources.ArgumentOutOfRangeException_ValueNotHandled);
+                    throw new ArgumentOutOfRangeException("heatRecoveryType", heatRecoveryType, Properties.Resources.ArgumentOutOfRangeException_ValueNotHandled);
             }
         }
 
@@ -297,7 +297,7 @@ namespace Gardavik.NuoGui.DomainModel.ProjectModel.EmissionModel
                 case CalculationModuleType.Temperature:
                 case CalculationModuleType.AirHandlingUnitComponents:
                 case CalculationModuleType.All:
-                    throw new DiagnosticException(Errors._00332, ThisOrProxy);
+                    throw new DiagnosticException(ErrorKey.Event000332, ThisOrProxy);
                 case CalculationModuleType.BuildingSimulation:
                     // This is still the effective value, so it is either the user value or the
                     // standard for Type.
@@ -309,7 +309,7 @@ namespace Gardavik.NuoGui.DomainModel.ProjectModel.EmissionModel
                     correctedEfficiency = Efficiency * EfficiencyCorrection;
                     break;
                 default:
-                    throw new ArgumentOutOfRangeException("calculationModuleType", calculationModuleType, Resources.ArgumentOutOfRangeException_ValueNotHandled);
+                    throw new ArgumentOutOfRangeException("calculationModuleType", calculationModuleType, Properties.Resources.ArgumentOutOfRangeException_ValueNotHandled);
             }
 
             return correctedEfficiency;
@@ -330,12 +330,12 @@ namespace Gardavik.NuoGui.DomainModel.ProjectModel.EmissionModel
                 case HeatRecoveryBypassType.PartialBypass:
                     // A partial bypass has no fixed factor. Callers must read the user value
                     // instead, as BypassFactorCooling does.
-                    throw new DiagnosticException(Errors._00333);
+                    throw new DiagnosticException(ErrorKey.Event000333);
                 case HeatRecoveryBypassType.FullBypass:
                     bypassFactor = 1.0;
                     break;
                 default:
-                    throw new ArgumentOutOfRangeException("bypassType", bypassType, Resources.ArgumentOutOfRangeException_ValueNotHandled);
+                    throw new ArgumentOutOfRangeException("bypassType", bypassType, Properties.Resources.ArgumentOutOfRangeException_ValueNotHandled);
             }
 
             return bypassFactor;

@@ -69,7 +69,7 @@ namespace Gardavik.NuoGui.DomainModel.ProjectModel.EmissionModel
                         oldValue.HeatingCoil = null;
                     _heatingCoilPower.Value = value;
                     if (value != null && value.HeatingCoil != this)
-                        value.HeatingCoil = ThisOrProxy;
+                        value.HeatingCoil = (HeatingCoil)ThisOrProxy;
                 }
             }
         }

@@ -72,13 +72,13 @@ namespace Gardavik.NuoGui.DomainModel.ProjectModel.EmissionModel
         }
 
         /// <summary>
-        /// strict and systemType are passed straight to GetAllNets; the result holds each net once.
+        /// systemType is passed straight to GetAllNets, which leaves out nets that fail their check; the result holds each net once.
         /// </summary>
         public virtual IEnumerable<LibraryItem<DistributionNetData>> GetDistributionNets(bool useOnlyBuildingIsCalculated, bool onlyForCalculatedRooms, bool strict, SystemType systemType)
         {
             var rooms = GetRoomList(useOnlyBuildingIsCalculated, onlyForCalculatedRooms);
 
-            var distributionNets = rooms.SelectMany(room => room.ActualEmission.GetAllNets(strict, systemType)).Distinct();
+            var distributionNets = rooms.SelectMany(room => room.ActualEmission.GetAllNets(systemType)).Distinct();
 
             return distributionNets;
         }

@@ -2,7 +2,6 @@ using System;
 using Gardavik.Elements.Diagnostics;
 using Gardavik.NuoGui.DomainModel.Library;
 using Gardavik.NuoGui.DomainModel.Library.Collections;
-using Gardavik.NuoGui.DomainModel.Library.DataTypes;
 using Gardavik.NuoGui.DomainModel.Library.DomainObject;
 using Gardavik.NuoGui.DomainModel.Library.DomainProperty;
 using Gardavik.NuoGui.DomainModel.Library.Attributes;

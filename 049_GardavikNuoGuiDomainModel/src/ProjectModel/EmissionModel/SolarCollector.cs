@@ -7,7 +7,6 @@ namespace Gardavik.NuoGui.DomainModel.ProjectModel.EmissionModel
 	using Library.Attributes;
 	using Library.DomainObject;
 	using Library.DomainProperty;
-	using Library.EnumExtension;
 	using Properties;
 	using QuantityTypeModel;
 

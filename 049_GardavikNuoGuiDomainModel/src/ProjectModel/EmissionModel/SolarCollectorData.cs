@@ -102,7 +102,7 @@ namespace Gardavik.NuoGui.DomainModel.ProjectModel.EmissionModel
                         case SolarCollectorCover.None:
                             return 0.75;
                         case SolarCollectorCover.Glass:
-                        case SolarCollectorCover.OtherCover:
+                        case SolarCollectorCover.Plastic:
                             return IsSpectrallySelective ? (compliesToSolarLabel ? (Efficiency) 0.72 : (Efficiency) 0.7) : (Efficiency) 0.65;
                         default:
                             throw CreateValueNotHandledException(Cover);
@@ -129,7 +129,7 @@ namespace Gardavik.NuoGui.DomainModel.ProjectModel.EmissionModel
                         case SolarCollectorCover.None:
                             return 12.0;
                         case SolarCollectorCover.Glass:
-                        case SolarCollectorCover.OtherCover:
+                        case SolarCollectorCover.Plastic:
                             return IsSpectrallySelective ? (compliesToSolarLabel ? 4.0 : 4.5) : 8.0;
                         default:
                             throw CreateValueNotHandledException(Cover);
@@ -161,7 +161,7 @@ namespace Gardavik.NuoGui.DomainModel.ProjectModel.EmissionModel
                         case SolarCollectorCover.None:
                             return 0.95;
                         case SolarCollectorCover.Glass:
-                        case SolarCollectorCover.OtherCover:
+                        case SolarCollectorCover.Plastic:
                             return 0.85;
                         default:
                             throw CreateValueNotHandledException(Cover);

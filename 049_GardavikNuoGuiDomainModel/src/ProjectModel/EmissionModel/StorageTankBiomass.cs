@@ -7,10 +7,8 @@ namespace Gardavik.NuoGui.DomainModel.ProjectModel.EmissionModel
 	using Library.Attributes;
 	using Library.DomainObject;
 	using Library.DomainProperty;
-	using Library.EnumExtension;
 	using ProjectModel;
 	using Properties;
-	using UserManagementModel;
 
 	/// <summary>
 	/// Biomass storage tank domain object type implementation.

@@ -4,7 +4,6 @@ using System.Linq;
 using Gardavik.ComponentModel.DataAnnotations.TypeName;
 using Gardavik.NuoGui.DomainModel.Library;
 using Gardavik.NuoGui.DomainModel.Library.Collections;
-using Gardavik.NuoGui.DomainModel.Library.DataTypes;
 using Gardavik.NuoGui.DomainModel.Library.DomainObject;
 using Gardavik.NuoGui.DomainModel.Library.DomainProperty;
 using Gardavik.NuoGui.DomainModel.Library.Attributes;

@@ -8,7 +8,6 @@ namespace Gardavik.NuoGui.DomainModel.ProjectModel.EmissionModel
   using Gardavik.NuoGui.DomainModel.Library.Attributes;
   using Gardavik.NuoGui.DomainModel.Library.DomainObject;
   using Gardavik.NuoGui.DomainModel.Library.DomainProperty;
-  using Gardavik.NuoGui.DomainModel.LoadModel;
   using Gardavik.NuoGui.DomainModel.QuantityTypeModel;
   using Gardavik.NuoGui.DomainModel.Properties;
 

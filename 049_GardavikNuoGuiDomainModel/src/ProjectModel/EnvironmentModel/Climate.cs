@@ -12,8 +12,6 @@ using Gardavik.NuoGui.DomainModel.Library.Attributes;
 using Gardavik.NuoGui.DomainModel.Library.Collections;
 using Gardavik.NuoGui.DomainModel.Library.DomainObject;
 using Gardavik.NuoGui.DomainModel.Library.DomainProperty;
-using Gardavik.NuoGui.DomainModel.Library.Helper;
-using Gardavik.NuoGui.DomainModel.Serialization;
 
 namespace Gardavik.NuoGui.DomainModel.ProjectModel.EnvironmentModel
 {

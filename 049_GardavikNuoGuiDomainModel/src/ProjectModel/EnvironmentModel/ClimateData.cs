@@ -26,7 +26,7 @@ namespace Gardavik.NuoGui.DomainModel.ProjectModel.EnvironmentModel
         /// SolarData is owned and cascade-deleted with this object, unlike the plain value
         /// properties above.
         /// </summary>
-        private readonly DomainProperty<SolarData> _solarData = new DomainProperty<SolarData>("SolarData", cascadeDelete: true);
+        private readonly DomainProperty<SolarData> _solarData = new DomainProperty<SolarData>("SolarData", isCompositeRelation: true);
 
         public virtual AirTemperature OutsideTemperature
         {

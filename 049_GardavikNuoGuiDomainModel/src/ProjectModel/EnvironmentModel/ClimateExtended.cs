@@ -14,10 +14,10 @@ namespace Gardavik.NuoGui.DomainModel.ProjectModel.EnvironmentModel
         /// cascadeDelete means the owned ClimateStorage goes when this object is deleted, so
         /// instances should not be shared between owners.
         /// </summary>
-        private readonly DomainProperty<ClimateStorage> _climateAverage = new DomainProperty<ClimateStorage>("ClimateAverage", cascadeDelete: true);
-        private readonly DomainProperty<ClimateStorage> _climateSummer = new DomainProperty<ClimateStorage>("ClimateSummer", cascadeDelete: true);
-        private readonly DomainProperty<ClimateStorage> _climateWinter = new DomainProperty<ClimateStorage>("ClimateWinter", cascadeDelete: true);
-        private readonly DomainProperty<ClimateLocation> _location = new DomainProperty<ClimateLocation>("Location", cascadeDelete: true);
+        private readonly DomainProperty<ClimateStorage> _climateAverage = new DomainProperty<ClimateStorage>("ClimateAverage", isCompositeRelation: true);
+        private readonly DomainProperty<ClimateStorage> _climateSummer = new DomainProperty<ClimateStorage>("ClimateSummer", isCompositeRelation: true);
+        private readonly DomainProperty<ClimateStorage> _climateWinter = new DomainProperty<ClimateStorage>("ClimateWinter", isCompositeRelation: true);
+        private readonly DomainProperty<ClimateLocation> _location = new DomainProperty<ClimateLocation>("Location", isCompositeRelation: true);
 
         public virtual ClimateStorage ClimateAverage
         {

@@ -18,11 +18,11 @@ namespace Gardavik.NuoGui.DomainModel.ProjectModel.EnvironmentModel
         /// or hide the unused one.
         /// </summary>
         private readonly DomainProperty<ClimateType> _type = new DomainProperty<ClimateType>("Type", false);
-        private readonly DomainProperty<TimeDependentClimateData> _timeDependentClimateData = new DomainProperty<TimeDependentClimateData>("TimeDependentClimateData", cascadeDelete: true);
+        private readonly DomainProperty<TimeDependentClimateData> _timeDependentClimateData = new DomainProperty<TimeDependentClimateData>("TimeDependentClimateData", isCompositeRelation: true);
         /// <summary>
         /// Owned and cascade-deleted, as is TimeDependentClimateData.
         /// </summary>
-        private readonly DomainProperty<ClimateData> _constantClimateData = new DomainProperty<ClimateData>("ConstantClimateData", cascadeDelete: true);
+        private readonly DomainProperty<ClimateData> _constantClimateData = new DomainProperty<ClimateData>("ConstantClimateData", isCompositeRelation: true);
 
         public virtual ClimateType Type
         {

@@ -23,7 +23,7 @@ namespace Gardavik.NuoGui.DomainModel.ProjectModel.EnvironmentModel
         /// <summary>
         /// The periods are cascade-deleted with this object.
         /// </summary>
-        private readonly DomainProperty<IAssociationCollection<ClimatePeriod>> _climatePeriods = new DomainProperty<IAssociationCollection<ClimatePeriod>>("ClimatePeriods", cascadeDelete: true);
+        private readonly DomainProperty<IAssociationCollection<ClimatePeriod>> _climatePeriods = new DomainProperty<IAssociationCollection<ClimatePeriod>>("ClimatePeriods", isCompositeRelation: true);
 
         public virtual Uri Reference
         {

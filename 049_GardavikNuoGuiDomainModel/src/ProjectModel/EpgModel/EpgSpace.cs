@@ -122,7 +122,7 @@ namespace Gardavik.NuoGui.DomainModel.ProjectModel.EpgModel
 
         private static string GetCloneName(string name)
         {
-            return name + " (" + Resources.Copy + ")";
+            return name + " (" + Properties.Resources.Copy + ")";
         }
 
         public virtual Guid ObjectId

@@ -19,13 +19,13 @@ namespace Gardavik.NuoGui.DomainModel.ProjectModel.EpgModel
         /// cascadeDelete is false: the room is only referenced, so deleting the bridge leaves the
         /// room in place.
         /// </summary>
-        private readonly DomainProperty<Room> _room = new DomainProperty<Room>("Room", cascadeDelete: false);
+        private readonly DomainProperty<Room> _room = new DomainProperty<Room>("Room", isCompositeRelation: false);
         private readonly DomainProperty<LengthInMeter> _length = new DomainProperty<LengthInMeter>("Length", false, (LengthInMeter)0.0);
         /// <summary>
         /// Defaults to OutsideAir, which also makes SpecificVentilationArea irrelevant until the
         /// connection type changes.
         /// </summary>
-        private readonly DomainProperty<ConnectionType> _connectionType = new DomainProperty<ConnectionType>("ConnectionType", cascadeDelete: false, defaultValue: ConnectionType.OutsideAir);
+        private readonly DomainProperty<ConnectionType> _connectionType = new DomainProperty<ConnectionType>("ConnectionType", isCompositeRelation: false, defaultvalue: ConnectionType.OutsideAir);
         /// <summary>
         /// Defaults to zero like Length, so a new bridge adds nothing until both are set.
         /// </summary>

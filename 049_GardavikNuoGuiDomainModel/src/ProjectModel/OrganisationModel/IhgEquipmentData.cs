@@ -7,7 +7,7 @@ using Gardavik.NuoGui.DomainModel.QuantityTypeModel;
 namespace Gardavik.NuoGui.DomainModel.ProjectModel.OrganisationModel {
 
 	[Serializable]
-  [CalculationModuleUsageAttribute(CalculationModuleType.IndoorEnvironmentalQuality | CalculationModuleType.IntegralEnvironmentalPerformance)]
+  [CalculationModuleUsageAttribute(CalculationModuleType.CoolingNeedCalculation | CalculationModuleType.BuildingSimulation)]
 	public class IhgEquipmentData : IhgData {
 
     private readonly DomainProperty<bool> _hasDefaultSensibleFraction = new DomainProperty<bool>("HasDefaultSensibleFraction", false, true);
@@ -41,14 +41,14 @@ namespace Gardavik.NuoGui.DomainModel.ProjectModel.OrganisationModel {
       set { _hasDefaultSensibleFraction.Value = value; }
     }
 
-    [CalculationModuleUsageAttribute(CalculationModuleType.IntegralEnvironmentalPerformance)]
+    [CalculationModuleUsageAttribute(CalculationModuleType.BuildingSimulation)]
     public virtual Fraction ConvectiveFraction {
       // While the default flag is set, 0.5 is returned regardless of the stored value.
       get { return HasDefaultConvectiveFraction ? DefaultConvectiveFraction : _convectiveFraction.Value; }
       set { _convectiveFraction.Value = value; }
     }
 
-    [CalculationModuleUsageAttribute(CalculationModuleType.IntegralEnvironmentalPerformance)]
+    [CalculationModuleUsageAttribute(CalculationModuleType.BuildingSimulation)]
     public virtual bool HasDefaultConvectiveFraction {
       get { return _hasDefaultConvectiveFraction.Value; }
       set { _hasDefaultConvectiveFraction.Value = value; }

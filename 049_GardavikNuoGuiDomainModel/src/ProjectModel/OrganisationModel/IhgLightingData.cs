@@ -11,7 +11,7 @@ namespace Gardavik.NuoGui.DomainModel.ProjectModel.OrganisationModel {
 	/// Internal heat gain data for lighting, including exhaust and daylight control settings.
 	/// </summary>
 	[Serializable]
-  [CalculationModuleUsageAttribute(CalculationModuleType.IndoorEnvironmentalQuality | CalculationModuleType.IntegralEnvironmentalPerformance | CalculationModuleType.ProbabilisticModelBitaQ)]
+  [CalculationModuleUsageAttribute(CalculationModuleType.CoolingNeedCalculation | CalculationModuleType.BuildingSimulation | CalculationModuleType.EpgCalculation)]
 	public class IhgLightingData : IhgData {
     private readonly DomainProperty<bool> _ceilingIsLighted = new DomainProperty<bool>("CeilingIsLighted", false, false);
     private readonly DomainProperty<bool> _hasLightingEquipmentExhaust = new DomainProperty<bool>("HasLightingEquipmentExhaust", false);
@@ -27,13 +27,13 @@ namespace Gardavik.NuoGui.DomainModel.ProjectModel.OrganisationModel {
       _dayLightControl = new DomainProperty<DayLightControl>("DayLightControl", true, new DayLightControl(this));
     }
 
-    [CalculationModuleUsageAttribute(CalculationModuleType.IndoorEnvironmentalQuality | CalculationModuleType.ProbabilisticModelBitaQ)]
+    [CalculationModuleUsageAttribute(CalculationModuleType.CoolingNeedCalculation | CalculationModuleType.EpgCalculation)]
     public virtual bool CeilingIsLighted {
       get { return _ceilingIsLighted.Value; }
       set { _ceilingIsLighted.Value = value; }
     }
 
-    [CalculationModuleUsageAttribute(CalculationModuleType.ProbabilisticModelBitaQ)]
+    [CalculationModuleUsageAttribute(CalculationModuleType.EpgCalculation)]
     public virtual bool PresenceDetectionPresent {
       get {
         // Returns false whenever the property is not relevant, so a stored true is ignored for
@@ -43,7 +43,7 @@ namespace Gardavik.NuoGui.DomainModel.ProjectModel.OrganisationModel {
       set { _presenceDetectionPresent.Value = value; }
     }
 
-    [CalculationModuleUsageAttribute(CalculationModuleType.IntegralEnvironmentalPerformance | CalculationModuleType.ProbabilisticModelBitaQ)]
+    [CalculationModuleUsageAttribute(CalculationModuleType.BuildingSimulation | CalculationModuleType.EpgCalculation)]
     public virtual LightingControlType LightingControlType {
       get { return _lightingControlType.Value; }
       set { _lightingControlType.Value = value; }
@@ -56,7 +56,7 @@ namespace Gardavik.NuoGui.DomainModel.ProjectModel.OrganisationModel {
 
     private readonly DomainProperty<DayLightControl> _dayLightControl;
 
-    [CalculationModuleUsageAttribute(CalculationModuleType.IntegralEnvironmentalPerformance)]
+    [CalculationModuleUsageAttribute(CalculationModuleType.BuildingSimulation)]
     public virtual DayLightControl DayLightControl {
       get { return _dayLightControl.Value; }
       set {
@@ -73,7 +73,7 @@ namespace Gardavik.NuoGui.DomainModel.ProjectModel.OrganisationModel {
       }
     }
 
-    [CalculationModuleUsageAttribute(CalculationModuleType.HeatLoss | CalculationModuleType.IndoorEnvironmentalQuality | CalculationModuleType.IntegralEnvironmentalPerformance)]
+    [CalculationModuleUsageAttribute(CalculationModuleType.HeatLossCalculation | CalculationModuleType.CoolingNeedCalculation | CalculationModuleType.BuildingSimulation)]
     public virtual LightingEquipmentPosition LightingEquipmentPosition {
 			get { return _lightingEquipmentPosition.Value; }
 			set { _lightingEquipmentPosition.Value = value; }
@@ -232,7 +232,7 @@ namespace Gardavik.NuoGui.DomainModel.ProjectModel.OrganisationModel {
           return HasDayLightControl;
         case "PresenceDetectionPresent":
           // Presence detection does not apply to sweep control.
-          return LightingControlType != LightingControlType.Sweep;
+          return LightingControlType != LightingControlType.SweepPulse;
         default:
           return base.IsRelevant(propertyName);
       }

@@ -28,7 +28,7 @@ namespace Gardavik.NuoGui.DomainModel.ProjectModel.OrganisationModel
         private readonly DomainProperty<IhgPowerPersons> _ihg = new DomainProperty<IhgPowerPersons>(nameof(Ihg), true);
         private readonly DomainProperty<Fraction> _sensibleFraction = new DomainProperty<Fraction>(nameof(SensibleFraction), false);
 
-        [CalculationModuleUsage(CalculationModuleType.Heating | CalculationModuleType.CoolingAndDehumidification)]
+        [CalculationModuleUsage(CalculationModuleType.HeatLossCalculation | CalculationModuleType.CoolingNeedCalculation)]
         public virtual bool HasDefaultSensibleFraction
         {
             get
@@ -42,7 +42,7 @@ namespace Gardavik.NuoGui.DomainModel.ProjectModel.OrganisationModel
             }
         }
 
-        [CalculationModuleUsage(CalculationModuleType.Heating | CalculationModuleType.CoolingAndDehumidification)]
+        [CalculationModuleUsage(CalculationModuleType.HeatLossCalculation | CalculationModuleType.CoolingNeedCalculation)]
         public virtual Fraction SensibleFraction
         {
             get
@@ -58,7 +58,7 @@ namespace Gardavik.NuoGui.DomainModel.ProjectModel.OrganisationModel
             }
         }
 
-        [CalculationModuleUsage(CalculationModuleType.Heating)]
+        [CalculationModuleUsage(CalculationModuleType.HeatLossCalculation)]
         public virtual Fraction ConvectiveFraction
         {
             get
@@ -74,7 +74,7 @@ namespace Gardavik.NuoGui.DomainModel.ProjectModel.OrganisationModel
             }
         }
 
-        [CalculationModuleUsage(CalculationModuleType.Heating)]
+        [CalculationModuleUsage(CalculationModuleType.HeatLossCalculation)]
         public virtual bool HasDefaultConvectiveFraction
         {
             get

@@ -13,7 +13,7 @@ namespace Gardavik.NuoGui.DomainModel.ProjectModel.OrganisationModel
     /// Defines a power object value, which can be used in any real life situation.
     /// </summary>
     [Serializable]
-    [CalculationModuleUsage(CalculationModuleType.GeneralHeatingAndCooling)]
+    [CalculationModuleUsage(CalculationModuleType.HeatLossCalculation | CalculationModuleType.CoolingNeedCalculation)]
     public class IhgPower : DomainObject
     {
         private readonly DomainProperty<double> _power = new DomainProperty<double>("Power", false);

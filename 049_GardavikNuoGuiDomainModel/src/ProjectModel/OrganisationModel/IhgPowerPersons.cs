@@ -87,7 +87,7 @@ namespace Gardavik.NuoGui.DomainModel.ProjectModel.OrganisationModel
         /// Gets or sets the power.
         /// It can be interpreted according to the Unit.
         /// </summary>
-        [CalculationModuleUsage(CalculationModuleType.Heating | CalculationModuleType.CoolingAndDehumidification)]
+        [CalculationModuleUsage(CalculationModuleType.HeatLossCalculation | CalculationModuleType.CoolingNeedCalculation)]
         public virtual double Power
         {
             get
@@ -103,7 +103,7 @@ namespace Gardavik.NuoGui.DomainModel.ProjectModel.OrganisationModel
         /// <summary>
         /// Gets or sets the unit of the power.
         /// </summary>
-        [CalculationModuleUsage(CalculationModuleType.Heating | CalculationModuleType.CoolingAndDehumidification)]
+        [CalculationModuleUsage(CalculationModuleType.HeatLossCalculation | CalculationModuleType.CoolingNeedCalculation)]
         public virtual IhgPowerPersonsUnit Unit
         {
             get
@@ -147,7 +147,7 @@ namespace Gardavik.NuoGui.DomainModel.ProjectModel.OrganisationModel
             }
         }
 
-        [CalculationModuleUsage(CalculationModuleType.Heating)]
+        [CalculationModuleUsage(CalculationModuleType.HeatLossCalculation)]
         public virtual ClothingType CloTypeWinter
         {
             get
@@ -160,7 +160,7 @@ namespace Gardavik.NuoGui.DomainModel.ProjectModel.OrganisationModel
             }
         }
 
-        [CalculationModuleUsage(CalculationModuleType.Heating)]
+        [CalculationModuleUsage(CalculationModuleType.HeatLossCalculation)]
         public virtual CloValue CloValueWinter
         {
             get
@@ -493,14 +493,14 @@ namespace Gardavik.NuoGui.DomainModel.ProjectModel.OrganisationModel
                         {
                             // Clothing and activity feed both modules only when the unit counts
                             // persons.
-                            return CalculationModuleUsageAttributeHelper.IsRelevant(modules, CalculationModuleType.Heating | CalculationModuleType.CoolingAndDehumidification);
+                            return CalculationModuleUsageAttributeHelper.IsRelevant(modules, CalculationModuleType.HeatLossCalculation | CalculationModuleType.CoolingNeedCalculation);
                         }
 
                         case IhgPowerPersonsUnit.Watt:
                         case IhgPowerPersonsUnit.WattPerMeter2:
                         {
                             // With watt units these properties stay relevant to Heating only.
-                            return CalculationModuleUsageAttributeHelper.IsRelevant(modules, CalculationModuleType.Heating);
+                            return CalculationModuleUsageAttributeHelper.IsRelevant(modules, CalculationModuleType.HeatLossCalculation);
                         }
                     }
 

@@ -11,8 +11,8 @@ using Gardavik.NuoGui.DomainModel.Library.DomainProperty;
 namespace Gardavik.NuoGui.DomainModel.ProjectModel.OrganisationModel
 {
     [Serializable]
-    [CalculationModuleUsage(CalculationModuleType.Rooms)]
-    [ExposedDataUsage(ExposedDataType.Organisation)]
+    [CalculationModuleUsage(CalculationModuleType.All)]
+    [ExposedDataUsage(ExposedDataType.RoomOrganization)]
     public class OrganisationData : DomainObject, ILibraryItemUser
     {
         #region Fields
@@ -50,22 +50,22 @@ namespace Gardavik.NuoGui.DomainModel.ProjectModel.OrganisationModel
 
         #region Properties
 
-        [CalculationModuleUsage(CalculationModuleType.Rooms)]
-        [ExposedDataUsage(ExposedDataType.Organisation)]
+        [CalculationModuleUsage(CalculationModuleType.All)]
+        [ExposedDataUsage(ExposedDataType.RoomOrganization)]
         public virtual UsageFunction UsageFunction
         {
             get { return _usageFunction.Value; }
             set { _usageFunction.Value = value; }
         }
 
-        [ExposedDataUsage(ExposedDataType.Organisation)]
+        [ExposedDataUsage(ExposedDataType.RoomOrganization)]
         public virtual DetailedAssemblyFunction DetailedAssemblyFunction
         {
             get { return _detailedAssemblyFunction.Value; }
             set { _detailedAssemblyFunction.Value = value; }
         }
 
-        [ExposedDataUsage(ExposedDataType.Organisation)]
+        [ExposedDataUsage(ExposedDataType.RoomOrganization)]
         public virtual DetailedDetentionFunction DetailedDetentionFunction
         {
             get { return _detailedDetentionFunction.Value; }
@@ -78,7 +78,7 @@ namespace Gardavik.NuoGui.DomainModel.ProjectModel.OrganisationModel
             set { _detailedEducationFunction.Value = value; }
         }
 
-        [ExposedDataUsage(ExposedDataType.Organisation)]
+        [ExposedDataUsage(ExposedDataType.RoomOrganization)]
         public virtual DetailedHealthCareFunction DetailedHealthCareFunction
         {
             get { return _detailedHealthCareFunction.Value; }
@@ -109,15 +109,15 @@ namespace Gardavik.NuoGui.DomainModel.ProjectModel.OrganisationModel
             set { _detailedIndustryFunction.Value = value; }
         }
 
-        [CalculationModuleUsage(CalculationModuleType.Rooms)]
-        [ExposedDataUsage(ExposedDataType.Organisation)]
+        [CalculationModuleUsage(CalculationModuleType.All)]
+        [ExposedDataUsage(ExposedDataType.RoomOrganization)]
         public virtual RoomType RoomType
         {
             get { return _roomType.Value; }
             set { _roomType.Value = value; }
         }
 
-        [CalculationModuleUsage(CalculationModuleType.Infiltration)]
+        [CalculationModuleUsage(CalculationModuleType.HeatLossCalculation)]
         public virtual OccupancyLevel OccupancyLevel
         {
             get { return _occupancyLevel.Value; }
@@ -130,7 +130,7 @@ namespace Gardavik.NuoGui.DomainModel.ProjectModel.OrganisationModel
             }
         }
 
-        [CalculationModuleUsage(CalculationModuleType.Infiltration)]
+        [CalculationModuleUsage(CalculationModuleType.HeatLossCalculation)]
         public virtual OccupancyLevel1To2 OccupancyLevel1To2
         {
             get { return _occupancyLevel1To2.Value; }
@@ -141,7 +141,7 @@ namespace Gardavik.NuoGui.DomainModel.ProjectModel.OrganisationModel
             }
         }
 
-        [CalculationModuleUsage(CalculationModuleType.Infiltration)]
+        [CalculationModuleUsage(CalculationModuleType.HeatLossCalculation)]
         public virtual OccupancyLevel1To3 OccupancyLevel1To3
         {
             get { return _occupancyLevel1To3.Value; }
@@ -152,7 +152,7 @@ namespace Gardavik.NuoGui.DomainModel.ProjectModel.OrganisationModel
             }
         }
 
-        [CalculationModuleUsage(CalculationModuleType.Infiltration)]
+        [CalculationModuleUsage(CalculationModuleType.HeatLossCalculation)]
         public virtual OccupancyLevel1To4 OccupancyLevel1To4
         {
             get { return _occupancyLevel1To4.Value; }
@@ -163,21 +163,21 @@ namespace Gardavik.NuoGui.DomainModel.ProjectModel.OrganisationModel
             }
         }
 
-        [CalculationModuleUsage(CalculationModuleType.InternalHeatGain)]
+        [CalculationModuleUsage(CalculationModuleType.CoolingNeedCalculation | CalculationModuleType.BuildingSimulation | CalculationModuleType.EpgCalculation)]
         public virtual OrganisationIhg OrganisationIhg
         {
             get { return _organizationIhg.Value; }
             set { _organizationIhg.Value = value; }
         }
 
-        [CalculationModuleUsage(CalculationModuleType.Infiltration)]
+        [CalculationModuleUsage(CalculationModuleType.HeatLossCalculation)]
         public virtual bool RoomIsOutsideThermalEnvelope
         {
             get { return _roomIsOutsideThermalEnvelope.Value; }
             set { _roomIsOutsideThermalEnvelope.Value = value; }
         }
 
-        [CalculationModuleUsage(CalculationModuleType.Infiltration)]
+        [CalculationModuleUsage(CalculationModuleType.HeatLossCalculation)]
         public virtual bool RoomIsAccordingToIsso57
         {
             get { return _roomIsAccordingToIsso57.Value; }

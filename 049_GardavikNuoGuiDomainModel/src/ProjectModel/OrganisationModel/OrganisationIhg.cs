@@ -2,17 +2,13 @@ using System;
 using System.ComponentModel.DataAnnotations;
 using System.Linq;
 using Gardavik.NuoGui.DomainModel.Components;
-using Gardavik.NuoGui.DomainModel.FunctionSettingsModel;
 using Gardavik.NuoGui.DomainModel.GeneralModel;
 using Gardavik.NuoGui.DomainModel.Library;
 using Gardavik.NuoGui.DomainModel.Library.Attributes;
 using Gardavik.NuoGui.DomainModel.Library.Collections;
 using Gardavik.NuoGui.DomainModel.Library.DomainObject;
 using Gardavik.NuoGui.DomainModel.Library.DomainProperty;
-using Gardavik.NuoGui.DomainModel.Library.Helper;
-using Gardavik.NuoGui.DomainModel.Library.Helpers;
 using Gardavik.NuoGui.DomainModel.QuantityTypeModel;
-using Gardavik.NuoGui.DomainModel.Serialization;
 using Gardavik.NuoGui.DomainModel.Properties;
 
 namespace Gardavik.NuoGui.DomainModel.ProjectModel.OrganisationModel
@@ -21,7 +17,7 @@ namespace Gardavik.NuoGui.DomainModel.ProjectModel.OrganisationModel
     /// Sets of internal heat gains.
     /// </summary>
     [Serializable]
-    [CalculationModuleUsage(CalculationModuleType.ModelParametersCoolingNeed | CalculationModuleType.ModelParametersSimulation | CalculationModuleType.ModelParametersEnergyDemand)]
+    [CalculationModuleUsage(CalculationModuleType.CoolingNeedCalculation | CalculationModuleType.BuildingSimulation | CalculationModuleType.EpgCalculation)]
     public class OrganisationIhg : DomainObject
     {
         private readonly DomainProperty<IAssociationCollection<OrganisationGroup>> _groups = new DomainProperty<IAssociationCollection<OrganisationGroup>>("Groups", true);
@@ -29,7 +25,7 @@ namespace Gardavik.NuoGui.DomainModel.ProjectModel.OrganisationModel
         /// <summary>
         /// Gets or sets the groups.
         /// </summary>
-        [CalculationModuleUsage(CalculationModuleType.ModelParametersCoolingNeed | CalculationModuleType.ModelParametersSimulation | CalculationModuleType.ModelParametersEnergyDemand)]
+        [CalculationModuleUsage(CalculationModuleType.CoolingNeedCalculation | CalculationModuleType.BuildingSimulation | CalculationModuleType.EpgCalculation)]
         public virtual IAssociationCollection<OrganisationGroup> Groups
         {
             get { return _groups.Value; }
@@ -73,7 +69,7 @@ namespace Gardavik.NuoGui.DomainModel.ProjectModel.OrganisationModel
         /// <summary>
         /// Gets or sets the IHG type.
         /// </summary>
-        [CalculationModuleUsage(CalculationModuleType.ModelParametersCoolingNeed | CalculationModuleType.ModelParametersSimulation | CalculationModuleType.ModelParametersEnergyDemand)]
+        [CalculationModuleUsage(CalculationModuleType.CoolingNeedCalculation | CalculationModuleType.BuildingSimulation | CalculationModuleType.EpgCalculation)]
         public virtual IhgType IhgType
         {
             get { return _ihgType.Value; }
@@ -83,7 +79,7 @@ namespace Gardavik.NuoGui.DomainModel.ProjectModel.OrganisationModel
         /// <summary>
         /// Gets or sets the IHG persons.
         /// </summary>
-        [CalculationModuleUsage(CalculationModuleType.ModelParametersCoolingNeed | CalculationModuleType.ModelParametersSimulation)]
+        [CalculationModuleUsage(CalculationModuleType.CoolingNeedCalculation | CalculationModuleType.BuildingSimulation)]
         public virtual IhgPersons IhgPersons
         {
             get { return _ihgPersons.Value; }
@@ -93,7 +89,7 @@ namespace Gardavik.NuoGui.DomainModel.ProjectModel.OrganisationModel
         /// <summary>
         /// Gets or sets the IHG lighting.
         /// </summary>
-        [CalculationModuleUsage(CalculationModuleType.ModelParametersCoolingNeed | CalculationModuleType.ModelParametersSimulation | CalculationModuleType.ModelParametersEnergyDemand)]
+        [CalculationModuleUsage(CalculationModuleType.CoolingNeedCalculation | CalculationModuleType.BuildingSimulation | CalculationModuleType.EpgCalculation)]
         public virtual IhgLighting IhgLighting
         {
             get { return _ihgLighting.Value; }
@@ -103,7 +99,7 @@ namespace Gardavik.NuoGui.DomainModel.ProjectModel.OrganisationModel
         /// <summary>
         /// Gets or sets the IHG equipment.
         /// </summary>
-        [CalculationModuleUsage(CalculationModuleType.ModelParametersCoolingNeed | CalculationModuleType.ModelParametersSimulation)]
+        [CalculationModuleUsage(CalculationModuleType.CoolingNeedCalculation | CalculationModuleType.BuildingSimulation)]
         public virtual IhgEquipment IhgEquipment
         {
             get { return _ihgEquipment.Value; }
@@ -123,7 +119,7 @@ namespace Gardavik.NuoGui.DomainModel.ProjectModel.OrganisationModel
         /// <value>
         /// The occupancy period.
         /// </value>
-        [CalculationModuleUsage(CalculationModuleType.ModelParametersCoolingNeed | CalculationModuleType.ModelParametersSimulation)]
+        [CalculationModuleUsage(CalculationModuleType.CoolingNeedCalculation | CalculationModuleType.BuildingSimulation)]
         public virtual FractionSchedule OccupancyPeriod
         {
             get { return _occupancyPeriod.Value; }
@@ -185,7 +181,7 @@ namespace Gardavik.NuoGui.DomainModel.ProjectModel.OrganisationModel
 
             // ProxyAwareType is used in the message so that the reported type is the domain type
             // rather than a proxy type.
-            throw new ArgumentException(String.Format(Resources.UnexpectedResourceTypeFormat, resource.ProxyAwareType), "resource");
+            throw new ArgumentException(String.Format(Properties.Resources.UnexpectedResourceTypeFormat, resource.ProxyAwareType), "resource");
         }
 
         /// <summary>
@@ -278,7 +274,7 @@ namespace Gardavik.NuoGui.DomainModel.ProjectModel.OrganisationModel
     /// Day light control.
     /// </summary>
     [Serializable]
-    [CalculationModuleUsage(CalculationModuleType.ModelParametersHeatLoss | CalculationModuleType.ModelParametersSimulation | CalculationModuleType.ModelParametersEnergyDemand)]
+    [CalculationModuleUsage(CalculationModuleType.HeatLossCalculation | CalculationModuleType.BuildingSimulation | CalculationModuleType.EpgCalculation)]
     public class DayLightControl : DomainObject
     {
         /// <summary>
@@ -367,7 +363,7 @@ namespace Gardavik.NuoGui.DomainModel.ProjectModel.OrganisationModel
                 // For AlwaysOn the stored off threshold is ignored and 9999 is returned, so
                 // lighting in practice never switches off on daylight; the stored value stays for
                 // a later switch back to OnAndOff.
-                if (DayLightControlType == DayLightControlType.AlwaysOn)
+                if (DayLightControlType == DayLightControlType.OnlyOn)
                     return DayLightIntensityForLightingOffWhenAlwaysOn;
 
                 return _dayLightIntensityForLightingOff.Value;

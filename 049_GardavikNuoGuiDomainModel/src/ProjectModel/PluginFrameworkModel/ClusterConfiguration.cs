@@ -20,7 +20,7 @@ namespace Gardavik.NuoGui.DomainModel.ProjectModel.PluginFrameworkModel
 		/// </summary>
 		private readonly DomainProperty<Guid> _configurationId = new DomainProperty<Guid>(
 			nameof(ConfigurationId),
-			overrideWithEmptyToBeStored: false
+			isCompositeRelation: false
 		);
 
 		/// <summary>

@@ -23,7 +23,8 @@ namespace Gardavik.NuoGui.DomainModel.ProjectModel.PluginFrameworkModel
     [TypeName(Name = "Group", ResourceType = typeof(Properties.PublicResources))]
     public abstract class Group :
         NamedDomainObject,
-        IDataContainer
+        IDataContainer,
+        IPartOfGroups
     {
         /// <summary>
         /// Resolved on every access, so it always refers to the current project version.

@@ -1,6 +1,5 @@
 using System;
 using Gardavik.NuoGui.DomainModel.Components.PluginFramework;
-using Gardavik.NuoGui.DomainModel.Library.ComponentModel;
 
 namespace Gardavik.NuoGui.DomainModel.ProjectModel.PluginFrameworkModel
 {

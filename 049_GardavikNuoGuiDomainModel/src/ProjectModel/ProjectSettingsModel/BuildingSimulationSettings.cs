@@ -13,7 +13,7 @@ namespace Gardavik.NuoGui.DomainModel.ProjectModel.ProjectSettingsModel
 	/// Settings related to the user-friendly Building Simulation Module (NLD9).
 	/// </summary>
 	[Serializable]
-	public class BuildingSimulationSettings : DomainObject
+	public class BuildingSimulationSettings : CalculationModuleSettings
 	{
 		/// <summary>
 		/// The first argument is the stored property name, so renaming this string changes how

@@ -1,3 +1,4 @@
+using System;
 using Gardavik.NuoGui.DomainModel.Library.DomainObject;
 using Gardavik.NuoGui.DomainModel.Library.DomainProperty;
 
@@ -7,9 +8,10 @@ namespace Gardavik.NuoGui.DomainModel.ProjectModel.ProjectSettingsModel
   /// Base settings for a calculation module, with the switch for the project highlights
   /// calculation.
   /// </summary>
+  [Serializable]
   public class CalculationModuleSettings : DomainObject
   {
-    protected readonly DomainProperty<bool> _ProjectHighLightsModule = new DomainProperty<bool>("ProjectHighLightsModule");
+    protected readonly DomainProperty<bool> _ProjectHighLightsModule = new DomainProperty<bool>("ProjectHighLightsModule", false);
     /// <summary>
     /// True when the project highlights calculation is enabled, false when disabled.
     /// </summary>

@@ -13,7 +13,7 @@ namespace Gardavik.NuoGui.DomainModel.ProjectModel.ProjectSettingsModel
 	/// Settings related to the Cooling Need Calculation Module.
 	/// </summary>
 	[Serializable]
-	public class CoolingNeedCalculationSettings : DomainObject
+	public class CoolingNeedCalculationSettings : CalculationModuleSettings
 	{
 		#region Persistent state
 
@@ -29,8 +29,8 @@ namespace Gardavik.NuoGui.DomainModel.ProjectModel.ProjectSettingsModel
 		/// </summary>
 		private readonly DomainProperty<bool> _useSunThroughInternalWindows = new DomainProperty<bool>(
 			nameof(UseSunThroughInternalWindows),
-			overrideWithEmptyToBeStored: false,
-			defaultValue: DefaultUseSunThroughInternalWindows);
+			isCompositeRelation: false,
+			defaultvalue: DefaultUseSunThroughInternalWindows);
 
 		#endregion
 		#region Persistent properties

@@ -13,7 +13,7 @@ namespace Gardavik.NuoGui.DomainModel.ProjectModel.ProjectSettingsModel
 	/// Settings related to the Energy Performance Guideline Calculation Module.
 	/// </summary>
 	[Serializable]
-	public class EpgCalculationSettings : DomainObject
+	public class EpgCalculationSettings : CalculationModuleSettings
 	{
 		#region Static
 
@@ -49,23 +49,23 @@ namespace Gardavik.NuoGui.DomainModel.ProjectModel.ProjectSettingsModel
 		/// </summary>
 		private readonly DomainProperty<Boolean> _uValueBasedOnFlatRate = new DomainProperty<Boolean>(
 			nameof(UValueBasedOnFlatRate),
-			overrideWithEmptyToBeStored: false,
-			defaultValue: DefaultUValueBasedOnFlatRate);
+			isCompositeRelation: false,
+			defaultvalue: DefaultUValueBasedOnFlatRate);
 
 		private readonly DomainProperty<Boolean> _psiValueBasedOnFlatRate = new DomainProperty<Boolean>(
 			nameof(PsiValueBasedOnFlatRate),
-			overrideWithEmptyToBeStored: false,
-			defaultValue: DefaultPsiValueBasedOnFlatRate);
+			isCompositeRelation: false,
+			defaultvalue: DefaultPsiValueBasedOnFlatRate);
 
 		private readonly DomainProperty<Boolean> _fanPowerBasedOnFlatRate = new DomainProperty<Boolean>(
 			nameof(FanPowerBasedOnFlatRate),
-			overrideWithEmptyToBeStored: false,
-			defaultValue: DefaultFanPowerBasedOnFlatRate);
+			isCompositeRelation: false,
+			defaultvalue: DefaultFanPowerBasedOnFlatRate);
 
 		private readonly DomainProperty<Boolean> _shadingBasedOnFlatRate = new DomainProperty<Boolean>(
 			nameof(ShadingBasedOnFlatRate),
 			false,
-			defaultValue: DefaultShadingBasedOnFlatRate);
+			defaultvalue: DefaultShadingBasedOnFlatRate);
 
 		/// <summary>
 		/// This value only matters while ShadingBasedOnFlatRate is true; see IsRelevant.
@@ -73,17 +73,17 @@ namespace Gardavik.NuoGui.DomainModel.ProjectModel.ProjectSettingsModel
 		private readonly DomainProperty<ShadingObstructionTypeForFlatRate> _shadingObstructionTypeForFlatRate = new DomainProperty<ShadingObstructionTypeForFlatRate>(
 			nameof(ShadingObstructionTypeForFlatRate),
 			false,
-			defaultValue: DefaultShadingObstructionTypeForFlatRate);
+			defaultvalue: DefaultShadingObstructionTypeForFlatRate);
 
 		private readonly DomainProperty<UValueWindowCalculationType> _uValueWindowCalculationType = new DomainProperty<UValueWindowCalculationType>(
 			nameof(UValueWindowCalculationType),
 			false,
-			defaultValue: DefaultUValueWindowCalculationType);
+			defaultvalue: DefaultUValueWindowCalculationType);
 
 		private readonly DomainProperty<Boolean> _lightingPowerBasedOnFlatRate = new DomainProperty<Boolean>(
 			nameof(LightingPowerBasedOnFlatRate),
 			false,
-			defaultValue: DefaultLightingPowerBasedOnFlatRate);
+			defaultvalue: DefaultLightingPowerBasedOnFlatRate);
 
 		#endregion
 

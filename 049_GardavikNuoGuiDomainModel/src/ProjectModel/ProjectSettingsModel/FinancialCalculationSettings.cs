@@ -1,3 +1,4 @@
+using System;
 using Gardavik.NuoGui.DomainModel.Library.DomainObject;
 using Gardavik.NuoGui.DomainModel.Library.DomainProperty;
 
@@ -6,12 +7,13 @@ namespace Gardavik.NuoGui.DomainModel.ProjectModel.ProjectSettingsModel
   /// <summary>
   /// Adds a lifetime in whole years to the module settings.
   /// </summary>
+  [Serializable]
   public class FinancialCalculationSettings : CalculationModuleSettings
   {
     /// <summary>
     /// Nothing here limits the range; zero or negative years are accepted.
     /// </summary>
-    protected readonly DomainProperty<int> _LifeSpanYears = new DomainProperty<int>("LifeSpanYears");
+    protected readonly DomainProperty<int> _LifeSpanYears = new DomainProperty<int>("LifeSpanYears", false);
     public virtual int LifeSpanYears
     {
       get { return _LifeSpanYears.Value; }

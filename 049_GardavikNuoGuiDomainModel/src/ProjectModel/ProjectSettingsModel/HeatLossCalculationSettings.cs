@@ -1,8 +1,6 @@
 using System;
-using Gardavik.NuoGui.DomainModel.Library.DomainModelRoot;
 using Gardavik.NuoGui.DomainModel.Library.DomainObject;
 using Gardavik.NuoGui.DomainModel.Library.DomainProperty;
-using Gardavik.NuoGui.DomainModel.Library.GuiStrings;
 
 namespace Gardavik.NuoGui.DomainModel.ProjectModel.ProjectSettingsModel
 {
@@ -10,7 +8,7 @@ namespace Gardavik.NuoGui.DomainModel.ProjectModel.ProjectSettingsModel
     /// Project-wide heat-loss settings; Method2023 is the default method.
     /// </summary>
     [Serializable]
-    public class HeatLossCalculationSettings : DomainObject
+    public class HeatLossCalculationSettings : CalculationModuleSettings
     {
         private readonly DomainProperty<HeatLossCalculationMethod> _calculationMethod =
             new DomainProperty<HeatLossCalculationMethod>(nameof(CalculationMethod), false,

@@ -1,5 +1,4 @@
 using System;
-using Gardavik.NuoGui.DomainModel.Library.DomainModelRoot;
 using Gardavik.NuoGui.DomainModel.Library.DomainObject;
 using Gardavik.NuoGui.DomainModel.Library.DomainProperty;
 

@@ -33,6 +33,18 @@ namespace Gardavik.NuoGui.DomainModel.ProjectModel.ProjectSettingsModel
 
 		private readonly DomainProperty<HeatLossCalculationSettings> _heatLossCalculationSettings = new DomainProperty<HeatLossCalculationSettings>("HeatLossCalculationSettings", true);
 
+		private readonly DomainProperty<FinancialCalculationSettings> _financialCalculationSettings = new DomainProperty<FinancialCalculationSettings>("FinancialCalculationSettings", true);
+
+		private readonly DomainProperty<Boolean> _projectUsesHeatLossCalculation = new DomainProperty<Boolean>(nameof(ProjectUsesHeatLossCalculation), false);
+
+		private readonly DomainProperty<Boolean> _projectUsesCoolingNeedCalculation = new DomainProperty<Boolean>(nameof(ProjectUsesCoolingNeedCalculation), false);
+
+		private readonly DomainProperty<Boolean> _projectUsesBuildingSimulation = new DomainProperty<Boolean>(nameof(ProjectUsesBuildingSimulation), false);
+
+		private readonly DomainProperty<Boolean> _projectUsesEpgCalculation = new DomainProperty<Boolean>(nameof(ProjectUsesEpgCalculation), false);
+
+		private readonly DomainProperty<Boolean> _projectUsesFinancialModule = new DomainProperty<Boolean>(nameof(ProjectUsesFinancialModule), false);
+
 		private readonly DomainProperty<Boolean> _useShading = new DomainProperty<Boolean>(nameof(UseShading), false, true);
 
 		private readonly DomainProperty<Boolean> _useShadingBySurroundingShadingStructures = new DomainProperty<Boolean>(nameof(UseShadingBySurroundingShadingStructures), false, true);
@@ -146,6 +158,42 @@ namespace Gardavik.NuoGui.DomainModel.ProjectModel.ProjectSettingsModel
 			set { _heatLossCalculationSettings.Value = value; }
 		}
 
+		public virtual FinancialCalculationSettings FinancialCalculationSettings
+		{
+			get { return _financialCalculationSettings.Value; }
+			set { _financialCalculationSettings.Value = value; }
+		}
+
+		public virtual Boolean ProjectUsesHeatLossCalculation
+		{
+			get { return _projectUsesHeatLossCalculation.Value; }
+			set { _projectUsesHeatLossCalculation.Value = value; }
+		}
+
+		public virtual Boolean ProjectUsesCoolingNeedCalculation
+		{
+			get { return _projectUsesCoolingNeedCalculation.Value; }
+			set { _projectUsesCoolingNeedCalculation.Value = value; }
+		}
+
+		public virtual Boolean ProjectUsesBuildingSimulation
+		{
+			get { return _projectUsesBuildingSimulation.Value; }
+			set { _projectUsesBuildingSimulation.Value = value; }
+		}
+
+		public virtual Boolean ProjectUsesEpgCalculation
+		{
+			get { return _projectUsesEpgCalculation.Value; }
+			set { _projectUsesEpgCalculation.Value = value; }
+		}
+
+		public virtual Boolean ProjectUsesFinancialModule
+		{
+			get { return _projectUsesFinancialModule.Value; }
+			set { _projectUsesFinancialModule.Value = value; }
+		}
+
 		/// <summary>
 		/// Gets or sets a value indicating whether or not shading is computed. This is always true for the Cooling need calculation module.
 		/// </summary>
@@ -244,6 +292,56 @@ namespace Gardavik.NuoGui.DomainModel.ProjectModel.ProjectSettingsModel
 		}
 
 		#endregion
+
+		/// <summary>
+		/// The used modules as flags, read from and written to the ProjectUses... switches.
+		/// </summary>
+		public virtual CalculationModuleType UsedModules
+		{
+			get
+			{
+				var result = CalculationModuleType.None;
+				if (ProjectUsesHeatLossCalculation) result |= CalculationModuleType.HeatLoss;
+				if (ProjectUsesCoolingNeedCalculation) result |= CalculationModuleType.CoolingNeed;
+				if (ProjectUsesBuildingSimulation) result |= CalculationModuleType.BuildingSimulation;
+				if (ProjectUsesEpgCalculation) result |= CalculationModuleType.EnergyPerformance;
+				if (ProjectUsesFinancialModule) result |= CalculationModuleType.Financial;
+				return result;
+			}
+			set
+			{
+				ProjectUsesHeatLossCalculation = (value & CalculationModuleType.HeatLoss) == CalculationModuleType.HeatLoss;
+				ProjectUsesCoolingNeedCalculation = (value & CalculationModuleType.CoolingNeed) == CalculationModuleType.CoolingNeed;
+				ProjectUsesBuildingSimulation = (value & CalculationModuleType.BuildingSimulation) == CalculationModuleType.BuildingSimulation;
+				ProjectUsesEpgCalculation = (value & CalculationModuleType.EnergyPerformance) == CalculationModuleType.EnergyPerformance;
+				ProjectUsesFinancialModule = (value & CalculationModuleType.Financial) == CalculationModuleType.Financial;
+			}
+		}
+
+		/// <summary>
+		/// The highlighted modules as flags, read from and written to the module settings.
+		/// </summary>
+		public virtual CalculationModuleType HighLightedModules
+		{
+			get
+			{
+				var result = CalculationModuleType.None;
+				if (HeatLossCalculationSettings.ProjectHighLightsModule) result |= CalculationModuleType.HeatLoss;
+				if (CoolingNeedCalculationSettings.ProjectHighLightsModule) result |= CalculationModuleType.CoolingNeed;
+				if (BuildingSimulationSettings.ProjectHighLightsModule) result |= CalculationModuleType.BuildingSimulation;
+				if (EpgCalculationSettings.ProjectHighLightsModule) result |= CalculationModuleType.EnergyPerformance;
+				if (FinancialCalculationSettings.ProjectHighLightsModule) result |= CalculationModuleType.Financial;
+				return result;
+			}
+			set
+			{
+				HeatLossCalculationSettings.ProjectHighLightsModule = (value & CalculationModuleType.HeatLoss) == CalculationModuleType.HeatLoss;
+				CoolingNeedCalculationSettings.ProjectHighLightsModule = (value & CalculationModuleType.CoolingNeed) == CalculationModuleType.CoolingNeed;
+				BuildingSimulationSettings.ProjectHighLightsModule = (value & CalculationModuleType.BuildingSimulation) == CalculationModuleType.BuildingSimulation;
+				EpgCalculationSettings.ProjectHighLightsModule = (value & CalculationModuleType.EnergyPerformance) == CalculationModuleType.EnergyPerformance;
+				FinancialCalculationSettings.ProjectHighLightsModule = (value & CalculationModuleType.Financial) == CalculationModuleType.Financial;
+			}
+		}
 
 		/// <summary>
 		/// Returns a value indicating whether the specified property is relevant. This depends on the state of the object.

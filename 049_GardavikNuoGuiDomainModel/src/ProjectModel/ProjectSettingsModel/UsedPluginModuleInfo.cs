@@ -1,5 +1,4 @@
 using System;
-using Gardavik.NuoGui.DomainModel.Library.DomainModelRoot;
 
 namespace Gardavik.NuoGui.DomainModel.ProjectModel.ProjectSettingsModel
 {

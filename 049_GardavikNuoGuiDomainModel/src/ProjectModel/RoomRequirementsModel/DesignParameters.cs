@@ -1,12 +1,8 @@
 using System;
 using Gardavik.NuoGui.DomainModel.Library.Attributes;
-using Gardavik.NuoGui.DomainModel.Library.DomainModelRoot;
 using Gardavik.NuoGui.DomainModel.Library.DomainObject;
 using Gardavik.NuoGui.DomainModel.Library.DomainProperty;
-using Gardavik.NuoGui.DomainModel.Library.Reflection;
 using Gardavik.NuoGui.DomainModel.QuantityTypeModel;
-using Gardavik.NuoGui.DomainModel.QuantityTypeModel.Base;
-using static Gardavik.NuoGui.DomainModel.Library.GuiStrings.GuiStrings;
 
 namespace Gardavik.NuoGui.DomainModel.ProjectModel.RoomRequirementsModel
 {
@@ -42,21 +38,21 @@ namespace Gardavik.NuoGui.DomainModel.ProjectModel.RoomRequirementsModel
         {
         }
 
-        [CalculationModuleUsage(CalculationModuleType.HeatLoss)]
+        [CalculationModuleUsage(CalculationModuleType.HeatLossCalculation)]
         public virtual bool HasPersonalInfluence
         {
             get { return _hasPersonalInfluence.Value; }
             set { _hasPersonalInfluence.Value = value; }
         }
 
-        [CalculationModuleUsage(CalculationModuleType.HeatLoss)]
+        [CalculationModuleUsage(CalculationModuleType.HeatLossCalculation)]
         public virtual AirTemperatureRise PersonalInfluenceTemperatureRise
         {
             get { return _personalInfluenceTemperatureRise.Value; }
             set { _personalInfluenceTemperatureRise.Value = value; }
         }
 
-        [CalculationModuleUsage(CalculationModuleType.SummerThermalRecovery)]
+        [CalculationModuleUsage(CalculationModuleType.CoolingNeedCalculation)]
         public virtual bool HasPermittedTemperatureRiseSummer
         {
             get { return _hasPermittedTemperatureRiseSummer.Value; }
@@ -67,7 +63,7 @@ namespace Gardavik.NuoGui.DomainModel.ProjectModel.RoomRequirementsModel
         /// Reads 0 while the flag is off, so a stored value is kept but not used, e.g. stored 2.0
         /// with the flag off reads as 0.0.
         /// </summary>
-        [CalculationModuleUsage(CalculationModuleType.SummerThermalRecovery)]
+        [CalculationModuleUsage(CalculationModuleType.CoolingNeedCalculation)]
         public virtual AirTemperature PermittedTemperatureRiseSummer
         {
             get
@@ -81,7 +77,7 @@ namespace Gardavik.NuoGui.DomainModel.ProjectModel.RoomRequirementsModel
             set { _permittedTemperatureRiseSummer.Value = value; }
         }
 
-        [CalculationModuleUsage(CalculationModuleType.SummerThermalRecovery)]
+        [CalculationModuleUsage(CalculationModuleType.CoolingNeedCalculation)]
         public virtual bool HasMoistureSummer
         {
             get { return _hasMoistureSummer.Value; }
@@ -91,7 +87,7 @@ namespace Gardavik.NuoGui.DomainModel.ProjectModel.RoomRequirementsModel
         /// <summary>
         /// Reads the fixed 8.0 while the flag is off, whatever value was stored.
         /// </summary>
-        [CalculationModuleUsage(CalculationModuleType.SummerThermalRecovery)]
+        [CalculationModuleUsage(CalculationModuleType.CoolingNeedCalculation)]
         public virtual Humidity MoistureSummer
         {
             get

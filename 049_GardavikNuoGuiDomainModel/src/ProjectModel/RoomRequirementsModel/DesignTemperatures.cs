@@ -66,7 +66,7 @@ namespace Gardavik.NuoGui.DomainModel.ProjectModel.RoomRequirementsModel
         /// <summary>
         /// [GUI: Default] [Module: Calculation ventilation]
         /// </summary>
-        [CalculationModuleUsage(CalculationModuleType.CalculationVentilation)]
+        [CalculationModuleUsage(CalculationModuleType.HeatLossCalculation)]
         public virtual DesignTemperatureActivityType ActivityType
         {
             get { return _activityType.Value; }
@@ -82,7 +82,7 @@ namespace Gardavik.NuoGui.DomainModel.ProjectModel.RoomRequirementsModel
         /// <summary>
         /// [GUI: Default] [Module: Ventilation Cooling]
         /// </summary>
-        [CalculationModuleUsage(CalculationModuleType.CalculationVentilationCooling)]
+        [CalculationModuleUsage(CalculationModuleType.CoolingNeedCalculation)]
         public virtual AirTemperature TemperatureNight
         {
             get { return _temperatureNight.Value; }

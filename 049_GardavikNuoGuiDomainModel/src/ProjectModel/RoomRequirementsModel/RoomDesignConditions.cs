@@ -1,12 +1,9 @@
 using System;
 using Gardavik.NuoGui.DomainModel.Library.Attributes;
-using Gardavik.NuoGui.DomainModel.Library.DomainModelRoot;
 using Gardavik.NuoGui.DomainModel.Library.DomainObject;
 using Gardavik.NuoGui.DomainModel.Library.DomainProperty;
-using Gardavik.NuoGui.DomainModel.Library.Reflection;
 using Gardavik.NuoGui.DomainModel.ProjectModel.OrganisationModel;
 using Gardavik.NuoGui.DomainModel.QuantityTypeModel;
-using Gardavik.NuoGui.DomainModel.QuantityTypeModel.Base;
 using AirTemperature = Gardavik.NuoGui.DomainModel.QuantityTypeModel.AirTemperature;
 using HeatLossCalculationMethod = Gardavik.NuoGui.DomainModel.ProjectModel.ProjectSettingsModel.HeatLossCalculationMethod;
 
@@ -41,21 +38,21 @@ namespace Gardavik.NuoGui.DomainModel.ProjectModel.RoomRequirementsModel
             new DomainProperty<DesignTemperatures>(nameof(DesignTemperaturesSummer), true, designTemperaturesSummerDefault);
         }
 
-        [CalculationModuleUsage(CalculationModuleType.HeatLoss)]
+        [CalculationModuleUsage(CalculationModuleType.HeatLossCalculation)]
         public virtual Reheat Reheat
         {
             get { return _reheat.Value; }
             set { _reheat.Value = value; }
         }
 
-        [CalculationModuleUsage(CalculationModuleType.DesignTemperatureWinter)]
+        [CalculationModuleUsage(CalculationModuleType.HeatLossCalculation)]
         public virtual DesignTemperatures DesignTemperaturesWinter
         {
             get { return _designTemperaturesWinter.Value; }
             set { _designTemperaturesWinter.Value = value; }
         }
 
-        [CalculationModuleUsage(CalculationModuleType.DesignTemperatureSummer)]
+        [CalculationModuleUsage(CalculationModuleType.CoolingNeedCalculation)]
         public virtual DesignTemperatures DesignTemperaturesSummer
         {
             get { return _designTemperaturesSummer.Value; }

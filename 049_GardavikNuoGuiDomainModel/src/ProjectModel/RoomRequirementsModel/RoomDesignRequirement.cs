@@ -1,12 +1,9 @@
 using System;
 using System.ComponentModel.DataAnnotations;
 using Gardavik.NuoGui.DomainModel.Library.Attributes;
-using Gardavik.NuoGui.DomainModel.Library.DomainModelRoot;
 using Gardavik.NuoGui.DomainModel.Library.DomainObject;
 using Gardavik.NuoGui.DomainModel.Library.DomainProperty;
 using Gardavik.NuoGui.DomainModel.QuantityTypeModel;
-using Gardavik.NuoGui.DomainModel.QuantityTypeModel.Base;
-using static Gardavik.NuoGui.DomainModel.Library.GuiStrings.GuiStrings;
 
 namespace Gardavik.NuoGui.DomainModel.ProjectModel.RoomRequirementsModel
 {

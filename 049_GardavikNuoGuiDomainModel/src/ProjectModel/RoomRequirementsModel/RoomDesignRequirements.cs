@@ -14,7 +14,7 @@ namespace Gardavik.NuoGui.DomainModel.ProjectModel.RoomRequirementsModel
     public class RoomDesignRequirements : DomainObject
     {
         private readonly DomainProperty<StateSchedule> _requirementsSchedule = new DomainProperty<StateSchedule>("RequirementsSchedule", false);
-        [CalculationModuleUsage(CalculationModuleType.SettlingTime)]
+        [CalculationModuleUsage(CalculationModuleType.BuildingSimulation)]
         public virtual StateSchedule RequirementsSchedule { get => _requirementsSchedule.Value; set => _requirementsSchedule.Value = value; }
 
         /// <summary>
@@ -29,23 +29,23 @@ namespace Gardavik.NuoGui.DomainModel.ProjectModel.RoomRequirementsModel
         public virtual SummerComfortRequirement SummerComfortRequirement { get => _summerComfortRequirement.Value; set => _summerComfortRequirement.Value = value; }
 
         private readonly DomainProperty<bool> _hasWinterComfortRequirement = new DomainProperty<bool>("HasWinterComfortRequirement", false);
-        [CalculationModuleUsage(CalculationModuleType.HeatingSystem)]
+        [CalculationModuleUsage(CalculationModuleType.BuildingSimulation)]
         public virtual bool HasWinterComfortRequirement { get => _hasWinterComfortRequirement.Value; set => _hasWinterComfortRequirement.Value = value; }
 
         private readonly DomainProperty<WinterComfortRequirement> _winterComfortRequirement = new DomainProperty<WinterComfortRequirement>("WinterComfortRequirement", true);
-        [CalculationModuleUsage(CalculationModuleType.HeatingSystem)]
+        [CalculationModuleUsage(CalculationModuleType.BuildingSimulation)]
         public virtual WinterComfortRequirement WinterComfortRequirement { get => _winterComfortRequirement.Value; set => _winterComfortRequirement.Value = value; }
 
         private readonly DomainProperty<bool> _hasHumidityRequirement = new DomainProperty<bool>("HasHumidityRequirement", false);
-        [CalculationModuleUsage(CalculationModuleType.HeatingSystem)]
+        [CalculationModuleUsage(CalculationModuleType.BuildingSimulation)]
         public virtual bool HasHumidityRequirement { get => _hasHumidityRequirement.Value; set => _hasHumidityRequirement.Value = value; }
 
         private readonly DomainProperty<HumidityRequirement> _humidityRequirement = new DomainProperty<HumidityRequirement>("HumidityRequirement", true);
-        [CalculationModuleUsage(CalculationModuleType.HeatingSystem)]
+        [CalculationModuleUsage(CalculationModuleType.BuildingSimulation)]
         public virtual HumidityRequirement HumidityRequirement { get => _humidityRequirement.Value; set => _humidityRequirement.Value = value; }
 
         private readonly DomainProperty<bool> _ventilationAirFlowIsAccordingToBuildingDecree = new DomainProperty<bool>("VentilationAirFlowIsAccordingToBuildingDecree", false, DefaultVentilationAirFlowIsAccordingToBuildingDecree);
-        [CalculationModuleUsage(CalculationModuleType.HeatingSystem)]
+        [CalculationModuleUsage(CalculationModuleType.BuildingSimulation)]
         public virtual bool VentilationAirFlowIsAccordingToBuildingDecree { get => _ventilationAirFlowIsAccordingToBuildingDecree.Value; set => _ventilationAirFlowIsAccordingToBuildingDecree.Value = value; }
 
         /// <summary>

@@ -15,7 +15,7 @@ namespace Gardavik.NuoGui.DomainModel.ProjectModel.RoomRequirementsModel
     /// referenced.
     /// </summary>
     [Serializable]
-    [CalculationModuleUsage(CalculationModuleType.RoomRequirementsResidentialBuilding)]
+    [CalculationModuleUsage(CalculationModuleType.All)]
     [ExposedDataUsage(ExposedDataType.Room)]
     public class RoomRequirementsData : DomainObject, ILibraryItemUser
     {
@@ -23,7 +23,7 @@ namespace Gardavik.NuoGui.DomainModel.ProjectModel.RoomRequirementsModel
         public virtual RoomDesignConditions Conditions { get => _conditions.Value; set => _conditions.Value = value; }
 
         private readonly DomainProperty<RoomDesignRequirements> _requirements = new DomainProperty<RoomDesignRequirements>("Requirements", true);
-        [CalculationModuleUsage(CalculationModuleType.SettlingTime)]
+        [CalculationModuleUsage(CalculationModuleType.BuildingSimulation)]
         public virtual RoomDesignRequirements Requirements { get => _requirements.Value; set => _requirements.Value = value; }
 
         /// <summary>
@@ -44,7 +44,7 @@ namespace Gardavik.NuoGui.DomainModel.ProjectModel.RoomRequirementsModel
             if (schedule == null)
             {
                 throw new ArgumentException(
-                    string.Format(CultureInfo.CurrentCulture, Resources.UnexpectedResourceTypeFormat, resource.ProxyAwareType),
+                    string.Format(CultureInfo.CurrentCulture, Properties.Resources.UnexpectedResourceTypeFormat, resource.ProxyAwareType),
                     nameof(resource));
             }
 

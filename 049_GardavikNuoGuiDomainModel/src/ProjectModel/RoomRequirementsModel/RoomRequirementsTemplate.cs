@@ -3,7 +3,6 @@
 using System;
 
 using Gardavik.NuoGui.DomainModel.Aspects;
-using Gardavik.NuoGui.DomainModel.Library.IO;
 using Gardavik.NuoGui.DomainModel.Properties;
 
 #endregion

@@ -24,7 +24,7 @@ namespace Gardavik.NuoGui.DomainModel.ProjectModel.RoomRequirementsModel
     /// Specific reheat method, i.e. the way reheat factor is determined for the room.
     /// </summary>
     [Serializable]
-    [CalculationModuleUsage(CalculationModuleType.CalculationVentilation)]
+    [CalculationModuleUsage(CalculationModuleType.HeatLossCalculation)]
     public class SpecificReheatMethod2012 : DomainObject
     {
         #region Constants

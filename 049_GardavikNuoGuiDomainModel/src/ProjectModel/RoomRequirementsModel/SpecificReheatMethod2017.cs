@@ -22,7 +22,7 @@ namespace Gardavik.NuoGui.DomainModel.ProjectModel.RoomRequirementsModel
     /// Specific reheat method, i.e. the way reheat factor is determined for the room.
     /// </summary>
     [Serializable]
-    [CalculationModuleUsage(CalculationModuleType.CalculationVentilation)]
+    [CalculationModuleUsage(CalculationModuleType.HeatLossCalculation)]
     public class SpecificReheatMethod2017 : DomainObject
     {
         #region Constants

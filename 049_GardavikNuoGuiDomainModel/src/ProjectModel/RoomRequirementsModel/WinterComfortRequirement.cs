@@ -1,9 +1,7 @@
 using System;
 using Gardavik.NuoGui.DomainModel.Library.Attributes;
-using Gardavik.NuoGui.DomainModel.Library.DomainModelRoot;
 using Gardavik.NuoGui.DomainModel.Library.DomainProperty;
 using Gardavik.NuoGui.DomainModel.QuantityTypeModel;
-using Gardavik.NuoGui.DomainModel.QuantityTypeModel.Base;
 
 namespace Gardavik.NuoGui.DomainModel.ProjectModel.RoomRequirementsModel
 {

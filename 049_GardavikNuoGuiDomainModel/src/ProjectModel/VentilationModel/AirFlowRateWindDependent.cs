@@ -34,7 +34,7 @@ namespace Gardavik.NuoGui.DomainModel.ProjectModel.VentilationModel
         {
             // Parent is held here so that IsRelevant can ask the owner whether these inputs apply;
             // it is null when built with the parameterless constructor.
-            _parent = new DomainProperty<DomainObject>("Parent", isLocalised: false, value: parent);
+            _parent = new DomainProperty<DomainObject>("Parent", isCompositeRelation: false, defaultvalue: parent);
         }
 
         /// <summary>
@@ -51,7 +51,7 @@ namespace Gardavik.NuoGui.DomainModel.ProjectModel.VentilationModel
             }
         }
 
-        private readonly DomainProperty<double> _flowRateAtWindSpeed0 = new DomainProperty<double>("FlowRateAtWindSpeed0", isLocalised: false);
+        private readonly DomainProperty<double> _flowRateAtWindSpeed0 = new DomainProperty<double>("FlowRateAtWindSpeed0", isCompositeRelation: false);
 
         [CalculationModuleUsage(CalculationModuleType.BuildingSimulation)]
         public virtual double FlowRateAtWindSpeed0
@@ -62,7 +62,7 @@ namespace Gardavik.NuoGui.DomainModel.ProjectModel.VentilationModel
                 _flowRateAtWindSpeed0.Value = value;
             }
         }
-        private readonly DomainProperty<double> _flowRateAtWindSpeed3 = new DomainProperty<double>("FlowRateAtWindSpeed3", isLocalised: false);
+        private readonly DomainProperty<double> _flowRateAtWindSpeed3 = new DomainProperty<double>("FlowRateAtWindSpeed3", isCompositeRelation: false);
 
         [CalculationModuleUsage(CalculationModuleType.BuildingSimulation)]
         public virtual double FlowRateAtWindSpeed3
@@ -73,7 +73,7 @@ namespace Gardavik.NuoGui.DomainModel.ProjectModel.VentilationModel
                 _flowRateAtWindSpeed3.Value = value;
             }
         }
-        private readonly DomainProperty<double> _flowRateAtWindSpeed6 = new DomainProperty<double>("FlowRateAtWindSpeed6", isLocalised: false);
+        private readonly DomainProperty<double> _flowRateAtWindSpeed6 = new DomainProperty<double>("FlowRateAtWindSpeed6", isCompositeRelation: false);
 
         [CalculationModuleUsage(CalculationModuleType.BuildingSimulation)]
         public virtual double FlowRateAtWindSpeed6
@@ -84,7 +84,7 @@ namespace Gardavik.NuoGui.DomainModel.ProjectModel.VentilationModel
                 _flowRateAtWindSpeed6.Value = value;
             }
         }
-        private readonly DomainProperty<FlowRateUnit> _unit = new DomainProperty<FlowRateUnit>("Unit", isLocalised: false, value: DefaultUnits.GetDefaultFlowRateUnit());
+        private readonly DomainProperty<FlowRateUnit> _unit = new DomainProperty<FlowRateUnit>("Unit", isCompositeRelation: false, defaultvalue: DefaultUnits.GetDefaultFlowRateUnit());
 
         [CalculationModuleUsage(CalculationModuleType.BuildingSimulation)]
         public virtual FlowRateUnit Unit

@@ -41,7 +41,7 @@ namespace Gardavik.NuoGui.DomainModel.ProjectModel.VentilationModel
       set { _ventilationFlowRates.Value = value; }
     }
 
-    [ExposedDataUsage(ExposedDataType.Output)]
+    [ExposedDataUsage(ExposedDataType.RoomVentilation)]
     [CalculationModuleUsage(CalculationModuleType.BuildingSimulation)]
     public virtual double FlowRateDay
     {
@@ -50,7 +50,7 @@ namespace Gardavik.NuoGui.DomainModel.ProjectModel.VentilationModel
     }
 
     [CalculationModuleUsage(CalculationModuleType.BuildingSimulation)]
-    [ExposedDataUsage(ExposedDataType.Output)]
+    [ExposedDataUsage(ExposedDataType.RoomVentilation)]
     public virtual double FlowRateNight
     {
       get { return _flowRateNight.Value; }
@@ -58,14 +58,14 @@ namespace Gardavik.NuoGui.DomainModel.ProjectModel.VentilationModel
     }
 
     [CalculationModuleUsage(CalculationModuleType.BuildingSimulation)]
-    [ExposedDataUsage(ExposedDataType.Output)]
+    [ExposedDataUsage(ExposedDataType.RoomVentilation)]
     public virtual double FlowRateNightVentilation
     {
       get { return _flowRateNightVentilation.Value; }
       set { _flowRateNightVentilation.Value = value; }
     }
 
-    [ExposedDataUsage(ExposedDataType.Output)]
+    [ExposedDataUsage(ExposedDataType.RoomVentilation)]
     [CalculationModuleUsage(CalculationModuleType.BuildingSimulation)]
     public virtual FlowRateUnit Unit
     {

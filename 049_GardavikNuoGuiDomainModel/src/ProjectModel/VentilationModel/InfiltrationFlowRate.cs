@@ -26,10 +26,10 @@ namespace Gardavik.NuoGui.DomainModel.ProjectModel.VentilationModel
         {
             // Owned child created with this as its parent, so its relevance checks reach
             // HasFlowRate from the start.
-            _flowRate = new DomainProperty<AirFlowRateWindDependent>("FlowRate", isOwner: true, value: new AirFlowRateWindDependent(this));
+            _flowRate = new DomainProperty<AirFlowRateWindDependent>("FlowRate", isCompositeRelation: true, defaultvalue: new AirFlowRateWindDependent(this));
         }
 
-        private readonly DomainProperty<InfiltrationTypeBuildingSimulation> _typeForBuildingSimulation = new DomainProperty<InfiltrationTypeBuildingSimulation>("TypeForBuildingSimulation", isLocalised: false, value: InfiltrationTypeBuildingSimulation.InfiltrationAmount);
+        private readonly DomainProperty<InfiltrationTypeBuildingSimulation> _typeForBuildingSimulation = new DomainProperty<InfiltrationTypeBuildingSimulation>("TypeForBuildingSimulation", isCompositeRelation: false, defaultvalue: InfiltrationTypeBuildingSimulation.InfiltrationAmount);
 
         public virtual InfiltrationTypeBuildingSimulation TypeForBuildingSimulation
         {
@@ -44,7 +44,7 @@ namespace Gardavik.NuoGui.DomainModel.ProjectModel.VentilationModel
         /// Kept on the object but never relevant for building simulation; both relevance overrides
         /// hide it.
         /// </summary>
-        private readonly DomainProperty<QuantityTypeModel.Qv10> _qv10 = new DomainProperty<QuantityTypeModel.Qv10>("Qv10", isLocalised: false, value: (QuantityTypeModel.Qv10)1.2);
+        private readonly DomainProperty<QuantityTypeModel.Qv10> _qv10 = new DomainProperty<QuantityTypeModel.Qv10>("Qv10", isCompositeRelation: false, defaultvalue: (QuantityTypeModel.Qv10)1.2);
 
         public virtual QuantityTypeModel.Qv10 Qv10
         {
@@ -116,21 +116,21 @@ namespace Gardavik.NuoGui.DomainModel.ProjectModel.VentilationModel
     }
 
     [Serializable]
-    [CalculationModuleUsage(CalculationModuleType.CoolingNeed)]
+    [CalculationModuleUsage(CalculationModuleType.CoolingNeedCalculation)]
     public class InfiltrationFlowRateCoolingNeed : InfiltrationFlowRate
     {
         private readonly DomainProperty<AirFlowRate> _flowRate;
 
         public InfiltrationFlowRateCoolingNeed()
         {
-            _flowRate = new DomainProperty<AirFlowRate>("FlowRate", isOwner: true, value: new AirFlowRate(this));
+            _flowRate = new DomainProperty<AirFlowRate>("FlowRate", isCompositeRelation: true, defaultvalue: new AirFlowRate(this));
         }
 
         /// <summary>
         /// Defaults to NoInfiltration, so FlowRate is hidden until the type is switched to
         /// InfiltrationAmount.
         /// </summary>
-        private readonly DomainProperty<InfiltrationTypeCoolingNeed> _typeForCoolingNeed = new DomainProperty<InfiltrationTypeCoolingNeed>("TypeForCoolingNeed", isLocalised: false, value: InfiltrationTypeCoolingNeed.NoInfiltration);
+        private readonly DomainProperty<InfiltrationTypeCoolingNeed> _typeForCoolingNeed = new DomainProperty<InfiltrationTypeCoolingNeed>("TypeForCoolingNeed", isCompositeRelation: false, defaultvalue: InfiltrationTypeCoolingNeed.NoInfiltration);
 
         public virtual InfiltrationTypeCoolingNeed TypeForCoolingNeed
         {
@@ -186,10 +186,10 @@ namespace Gardavik.NuoGui.DomainModel.ProjectModel.VentilationModel
     }
 
     [Serializable]
-    [CalculationModuleUsage(CalculationModuleType.EnergyPerformanceDwelling)]
+    [CalculationModuleUsage(CalculationModuleType.EpgCalculation)]
     public class InfiltrationFlowRateEpg : InfiltrationFlowRate 
     {
-        private readonly DomainProperty<InfiltrationTypeEpg> _typeForEpg = new DomainProperty<InfiltrationTypeEpg>("TypeForEpg", isLocalised: false, value: InfiltrationTypeEpg.AccordingToBuildingData);
+        private readonly DomainProperty<InfiltrationTypeEpg> _typeForEpg = new DomainProperty<InfiltrationTypeEpg>("TypeForEpg", isCompositeRelation: false, defaultvalue: InfiltrationTypeEpg.AccordingToBuildingData);
 
         public virtual InfiltrationTypeEpg TypeForEpg
         {
@@ -200,7 +200,7 @@ namespace Gardavik.NuoGui.DomainModel.ProjectModel.VentilationModel
             }
         }
 
-        private readonly DomainProperty<QuantityTypeModel.Qv10> _qv10 = new DomainProperty<QuantityTypeModel.Qv10>("Qv10", isLocalised: false, value: (QuantityTypeModel.Qv10)1.2);
+        private readonly DomainProperty<QuantityTypeModel.Qv10> _qv10 = new DomainProperty<QuantityTypeModel.Qv10>("Qv10", isCompositeRelation: false, defaultvalue: (QuantityTypeModel.Qv10)1.2);
 
         public virtual QuantityTypeModel.Qv10 Qv10
         {
@@ -231,7 +231,7 @@ namespace Gardavik.NuoGui.DomainModel.ProjectModel.VentilationModel
     }
 
     [Serializable]
-    [CalculationModuleUsage(CalculationModuleType.HeatLoss)]
+    [CalculationModuleUsage(CalculationModuleType.HeatLossCalculation)]
     public class InfiltrationFlowRateHeatLoss : InfiltrationFlowRate
     {
         /// <summary>
@@ -243,13 +243,13 @@ namespace Gardavik.NuoGui.DomainModel.ProjectModel.VentilationModel
 
         public InfiltrationFlowRateHeatLoss()
         {
-            _flowRate = new DomainProperty<AirFlowRate>("FlowRate", isOwner: true, value: new AirFlowRate(this));
+            _flowRate = new DomainProperty<AirFlowRate>("FlowRate", isCompositeRelation: true, defaultvalue: new AirFlowRate(this));
         }
 
         /// <summary>
         /// Defaults to Qv10, so Qv10 is relevant and FlowRate hidden on a new object.
         /// </summary>
-        private readonly DomainProperty<InfiltrationTypeHeatLoss> _typeForHeatLoss = new DomainProperty<InfiltrationTypeHeatLoss>("TypeForHeatLoss", isLocalised: false, value: InfiltrationTypeHeatLoss.Qv10);
+        private readonly DomainProperty<InfiltrationTypeHeatLoss> _typeForHeatLoss = new DomainProperty<InfiltrationTypeHeatLoss>("TypeForHeatLoss", isCompositeRelation: false, defaultvalue: InfiltrationTypeHeatLoss.Qv10);
 
         public virtual InfiltrationTypeHeatLoss TypeForHeatLoss
         {
@@ -260,7 +260,7 @@ namespace Gardavik.NuoGui.DomainModel.ProjectModel.VentilationModel
             }
         }
 
-        private readonly DomainProperty<QuantityTypeModel.Qv10> _qv10 = new DomainProperty<QuantityTypeModel.Qv10>("Qv10", isLocalised: false, value: MaximumQv10NonResidential);
+        private readonly DomainProperty<QuantityTypeModel.Qv10> _qv10 = new DomainProperty<QuantityTypeModel.Qv10>("Qv10", isCompositeRelation: false, defaultvalue: MaximumQv10NonResidential);
 
         public virtual QuantityTypeModel.Qv10 Qv10
         {
@@ -290,7 +290,7 @@ namespace Gardavik.NuoGui.DomainModel.ProjectModel.VentilationModel
             }
         }
 
-        private readonly DomainProperty<ProjectModel.BuildingRequirementsModel.RoomFacadeDistributionType> _facadeDistributionType = new DomainProperty<ProjectModel.BuildingRequirementsModel.RoomFacadeDistributionType>("FacadeDistributionType", isLocalised: false, value: ProjectModel.BuildingRequirementsModel.RoomFacadeDistributionType.AccordingToGeometry);
+        private readonly DomainProperty<ProjectModel.BuildingRequirementsModel.RoomFacadeDistributionType> _facadeDistributionType = new DomainProperty<ProjectModel.BuildingRequirementsModel.RoomFacadeDistributionType>("FacadeDistributionType", isCompositeRelation: false, defaultvalue: ProjectModel.BuildingRequirementsModel.RoomFacadeDistributionType.AccordingToGeometry);
 
         public virtual ProjectModel.BuildingRequirementsModel.RoomFacadeDistributionType FacadeDistributionType
         {
@@ -312,7 +312,7 @@ namespace Gardavik.NuoGui.DomainModel.ProjectModel.VentilationModel
         {
             // Qv10 needs both the HeatLoss module and the Qv10 type. Other properties fall through
             // to the base check.
-            bool visibleForHeatLoss = modules.HasFlag(CalculationModuleType.HeatLoss);
+            bool visibleForHeatLoss = modules.HasFlag(CalculationModuleType.HeatLossCalculation);
             if(propertyName == "Qv10")
             {
                 return visibleForHeatLoss && TypeForHeatLoss == InfiltrationTypeHeatLoss.Qv10;

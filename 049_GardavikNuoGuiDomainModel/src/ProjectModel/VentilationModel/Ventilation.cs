@@ -18,7 +18,7 @@ namespace Gardavik.NuoGui.DomainModel.ProjectModel.VentilationModel
   /// combustion unit.
   /// </summary>
   [Serializable]
-  [CalculationModuleUsage(CalculationModuleType.HeatLoss | CalculationModuleType.BuildingSimulation | CalculationModuleType.EpbStandards)]
+  [CalculationModuleUsage(CalculationModuleType.HeatLossCalculation | CalculationModuleType.BuildingSimulation | CalculationModuleType.EpgCalculation)]
     public class Ventilation : DomainObject
   {
       private readonly DomainProperty<OpenCombustionUnit> _openCombustionUnit;
@@ -103,16 +103,16 @@ namespace Gardavik.NuoGui.DomainModel.ProjectModel.VentilationModel
         true, new OpenCombustionUnit(this));
     }
 
-    [CalculationModuleUsage(CalculationModuleType.HeatLoss | CalculationModuleType.CoolingLoad | CalculationModuleType.BuildingSimulation)]
-    [ExposedDataUsage(ExposedDataType.Output)]
+    [CalculationModuleUsage(CalculationModuleType.HeatLossCalculation | CalculationModuleType.CoolingNeedCalculation | CalculationModuleType.BuildingSimulation)]
+    [ExposedDataUsage(ExposedDataType.RoomVentilation)]
     public virtual bool SpecifiesSupplyFlow
     {
       get { return _specifiesSupplyFlow.Value; }
       set { _specifiesSupplyFlow.Value = value; }
     }
 
-    [CalculationModuleUsage(CalculationModuleType.HeatLoss)]
-    [ExposedDataUsage(ExposedDataType.Output)]
+    [CalculationModuleUsage(CalculationModuleType.HeatLossCalculation)]
+    [ExposedDataUsage(ExposedDataType.RoomVentilation)]
     public virtual VentilationSupplySource SupplySource
     {
       get { return _supplySource.Value; }
@@ -120,29 +120,29 @@ namespace Gardavik.NuoGui.DomainModel.ProjectModel.VentilationModel
     }
 
     [CalculationModuleUsage(CalculationModuleType.BuildingSimulation)]
-    [ExposedDataUsage(ExposedDataType.Output)]
+    [ExposedDataUsage(ExposedDataType.RoomVentilation)]
     public virtual VentilationFlowRatesBuildingSimulation FlowRatesBuildingSimulation
     {
       get { return _flowRatesBuildingSimulation.Value; }
       set { _flowRatesBuildingSimulation.Value = value; }
     }
 
-    [CalculationModuleUsage(CalculationModuleType.HeatLoss)]
-    [ExposedDataUsage(ExposedDataType.Output)]
+    [CalculationModuleUsage(CalculationModuleType.HeatLossCalculation)]
+    [ExposedDataUsage(ExposedDataType.RoomVentilation)]
     public virtual VentilationFlowRatesHeatLoss FlowRatesHeatLoss
     {
       get { return _flowRatesHeatLoss.Value; }
       set { _flowRatesHeatLoss.Value = value; }
     }
 
-    [CalculationModuleUsage(CalculationModuleType.EpbStandards)]
+    [CalculationModuleUsage(CalculationModuleType.EpgCalculation)]
     public virtual VentilationFlowRatesEpg FlowRatesEpg
     {
       get { return _flowRatesEpg.Value; }
       set { _flowRatesEpg.Value = value; }
     }
 
-    [CalculationModuleUsage(CalculationModuleType.HeatLoss)]
+    [CalculationModuleUsage(CalculationModuleType.HeatLossCalculation)]
     public virtual CirculationRate CirculationRate
     {
       get { return _circulationRate.Value; }
@@ -154,7 +154,7 @@ namespace Gardavik.NuoGui.DomainModel.ProjectModel.VentilationModel
     /// set while a step is chosen stays stored and reappears only when the rate returns to user
     /// defined.
     /// </summary>
-    [CalculationModuleUsage(CalculationModuleType.HeatLoss)]
+    [CalculationModuleUsage(CalculationModuleType.HeatLossCalculation)]
     public virtual AirCirculationReductionFactor AirCirculationReductionFactor
     {
       get
@@ -166,7 +166,7 @@ namespace Gardavik.NuoGui.DomainModel.ProjectModel.VentilationModel
       set { _airCirculationReductionFactor.Value = value; }
     }
 
-    [CalculationModuleUsage(CalculationModuleType.HeatLoss)]
+    [CalculationModuleUsage(CalculationModuleType.HeatLossCalculation)]
     public virtual CirculationRateMethod2017 CirculationRateMethod2017
     {
       get { return _circulationRateMethod2017.Value; }
@@ -177,7 +177,7 @@ namespace Gardavik.NuoGui.DomainModel.ProjectModel.VentilationModel
     /// Both user defined and calculated return the stored value; only the table steps map to fixed
     /// factors, e.g. ThreePerHour gives 0.6.
     /// </summary>
-    [CalculationModuleUsage(CalculationModuleType.HeatLoss)]
+    [CalculationModuleUsage(CalculationModuleType.HeatLossCalculation)]
     public virtual AirCirculationReductionFactor AirCirculationReductionFactorMethod2017
     {
       get
@@ -189,35 +189,35 @@ namespace Gardavik.NuoGui.DomainModel.ProjectModel.VentilationModel
       set { _airCirculationReductionFactorMethod2017.Value = value; }
     }
 
-    [CalculationModuleUsage(CalculationModuleType.EpbStandards)]
+    [CalculationModuleUsage(CalculationModuleType.EpgCalculation)]
     public virtual bool UsesMaximumSystemCapacityForCoolingNeed
     {
       get { return _usesMaximumSystemCapacityForCoolingNeed.Value; }
       set { _usesMaximumSystemCapacityForCoolingNeed.Value = value; }
     }
 
-    [CalculationModuleUsage(CalculationModuleType.EpbStandards)]
+    [CalculationModuleUsage(CalculationModuleType.EpgCalculation)]
     public virtual PurgeVentilationProvision PurgeVentilationProvision
     {
       get { return _purgeVentilationProvision.Value; }
       set { _purgeVentilationProvision.Value = value; }
     }
 
-    [CalculationModuleUsage(CalculationModuleType.EpbStandards)]
+    [CalculationModuleUsage(CalculationModuleType.EpgCalculation)]
     public virtual bool UsesMaximumPurgeCapacityForCoolingNeed
     {
       get { return _usesMaximumPurgeCapacityForCoolingNeed.Value; }
       set { _usesMaximumPurgeCapacityForCoolingNeed.Value = value; }
     }
 
-    [CalculationModuleUsage(CalculationModuleType.EpbStandards)]
+    [CalculationModuleUsage(CalculationModuleType.EpgCalculation)]
     public virtual bool ZoneHasOpenCombustionUnit
     {
       get { return _zoneHasOpenCombustionUnit.Value; }
       set { _zoneHasOpenCombustionUnit.Value = value; }
     }
 
-    [CalculationModuleUsage(CalculationModuleType.EpbStandards)]
+    [CalculationModuleUsage(CalculationModuleType.EpgCalculation)]
     public virtual OpenCombustionUnit OpenCombustionUnit
     {
       get { return _openCombustionUnit.Value; }
@@ -235,11 +235,11 @@ namespace Gardavik.NuoGui.DomainModel.ProjectModel.VentilationModel
           return;
         // The proxy, not the raw instance, is linked so that the back reference matches what other
         // code holds.
-        value.Ventilation = ThisOrProxy;
+        value.Ventilation = (Ventilation)ThisOrProxy;
       }
     }
 
-    [CalculationModuleUsage(CalculationModuleType.EpbStandards)]
+    [CalculationModuleUsage(CalculationModuleType.EpgCalculation)]
     public virtual LocalHeatRecoverySystemX LocalHeatRecoverySystemX
     {
       get { return _localHeatRecoverySystemX.Value; }
@@ -322,7 +322,7 @@ namespace Gardavik.NuoGui.DomainModel.ProjectModel.VentilationModel
       switch (moduleType)
       {
 
-        case CalculationModuleType.HeatLoss:
+        case CalculationModuleType.HeatLossCalculation:
           VentilationFlowRatesHeatLoss flowRatesHeatLoss = FlowRatesHeatLoss;
           switch (flowRatesHeatLoss.TypeForHeatLoss)
           {
@@ -331,17 +331,17 @@ namespace Gardavik.NuoGui.DomainModel.ProjectModel.VentilationModel
             case VentilationAmountTypeHeatLoss.MoreAmbitiousThanBuildingDecree:
               return flowRatesHeatLoss.AmbitionFactor;
             case VentilationAmountTypeHeatLoss.UserDefined:
-              throw new DiagnosticException(ErrorKeys.Ventilation_NonStandardDoesNotUseAmbitionFactor, ThisOrProxy);
+              throw new DiagnosticException(ErrorKey.Ventilation_NonStandardDoesNotUseAmbitionFactor, ThisOrProxy);
             default:
               throw new InvalidOperationException(
-                string.Format(CultureInfo.CurrentCulture, Resources.Exception_ValueNotHandledFormat, flowRatesHeatLoss.TypeForHeatLoss));
+                string.Format(CultureInfo.CurrentCulture, Properties.Resources.Exception_ValueNotHandledFormat, flowRatesHeatLoss.TypeForHeatLoss));
           }
 
         case CalculationModuleType.BuildingSimulation:
-          throw new DiagnosticException(ErrorKeys.Ventilation_NonStandardDoesNotUseAmbitionFactor, ThisOrProxy);
+          throw new DiagnosticException(ErrorKey.Ventilation_NonStandardDoesNotUseAmbitionFactor, ThisOrProxy);
 
         default:
-          throw new ArgumentOutOfRangeException(nameof(moduleType), moduleType, Resources.ArgumentOutOfRangeException_ValueNotHandled);
+          throw new ArgumentOutOfRangeException(nameof(moduleType), moduleType, Properties.Resources.ArgumentOutOfRangeException_ValueNotHandled);
       }
     }
 
@@ -388,11 +388,11 @@ namespace Gardavik.NuoGui.DomainModel.ProjectModel.VentilationModel
       // heat loss for the heat loss module, building simulation for its module; output requests
       // check both sets.
       if (propertyName == "SpecifiesSupplyFlow")
-        return (((modules & CalculationModuleType.HeatLoss) == CalculationModuleType.HeatLoss ||
-                 (exposedTypes & ExposedDataType.Output) == ExposedDataType.Output) &&
+        return (((modules & CalculationModuleType.HeatLossCalculation) == CalculationModuleType.HeatLossCalculation ||
+                 (exposedTypes & ExposedDataType.RoomVentilation) == ExposedDataType.RoomVentilation) &&
                 !FlowRatesHeatLoss.IsAccordingToBuildingDecree) ||
                (((modules & CalculationModuleType.BuildingSimulation) == CalculationModuleType.BuildingSimulation ||
-                 (exposedTypes & ExposedDataType.Output) == ExposedDataType.Output) &&
+                 (exposedTypes & ExposedDataType.RoomVentilation) == ExposedDataType.RoomVentilation) &&
                 !FlowRatesBuildingSimulation.IsAccordingToBuildingDecree);
       return base.IsRelevantForModule(modules, exposedTypes, propertyName);
     }

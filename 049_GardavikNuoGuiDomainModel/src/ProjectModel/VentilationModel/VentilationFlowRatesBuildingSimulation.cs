@@ -9,7 +9,7 @@ namespace Gardavik.NuoGui.DomainModel.ProjectModel.VentilationModel {
 	/// when the type is user defined.
 	/// </summary>
 	[Serializable]
-	[CalculationModuleUsageAttribute(CalculationModuleType.IntegralEnvironmentalPerformance)]
+	[CalculationModuleUsageAttribute(CalculationModuleType.BuildingSimulation)]
 	public class VentilationFlowRatesBuildingSimulation : VentilationFlowRates {
 		public VentilationFlowRatesBuildingSimulation() {
 			// Children are created with this as parent so a new object always starts with both
@@ -20,7 +20,7 @@ namespace Gardavik.NuoGui.DomainModel.ProjectModel.VentilationModel {
 		
 		readonly DomainProperty<VentilationAmountTypeBuildingSimulation> _typeForBuildingSimulation = new DomainProperty<VentilationAmountTypeBuildingSimulation>("TypeForBuildingSimulation", false, VentilationAmountTypeBuildingSimulation.UserDefined);
 
-		[ExposedDataUsageAttribute(ExposedDataType.Calculation)]
+		[ExposedDataUsageAttribute(ExposedDataType.RoomVentilation)]
 		public virtual VentilationAmountTypeBuildingSimulation TypeForBuildingSimulation {
 			get { return _typeForBuildingSimulation.Value; }
 			set { _typeForBuildingSimulation.Value = value; }
@@ -28,7 +28,7 @@ namespace Gardavik.NuoGui.DomainModel.ProjectModel.VentilationModel {
 
 		readonly DomainProperty<AirFlowRatesExtended> _flowRates;
 
-		[ExposedDataUsageAttribute(ExposedDataType.Calculation)]
+		[ExposedDataUsageAttribute(ExposedDataType.RoomVentilation)]
 		public virtual AirFlowRatesExtended FlowRates {
 			get { return _flowRates.Value; }
 			set {

@@ -7,7 +7,7 @@ namespace Gardavik.NuoGui.DomainModel.ProjectModel.VentilationModel {
 	/// <summary>
 	/// Ventilation settings for heat loss; the default type follows the building decree.
 	/// </summary>
-	[Serializable, CalculationModuleUsageAttribute(CalculationModuleType.HeatLoss)]
+	[Serializable, CalculationModuleUsageAttribute(CalculationModuleType.HeatLossCalculation)]
 	public class VentilationFlowRatesHeatLoss : VentilationFlowRates {
 		public VentilationFlowRatesHeatLoss()
 		{
@@ -16,7 +16,7 @@ namespace Gardavik.NuoGui.DomainModel.ProjectModel.VentilationModel {
 		
 		readonly DomainProperty<VentilationAmountTypeHeatLoss> _typeForHeatLoss = new DomainProperty<VentilationAmountTypeHeatLoss>("TypeForHeatLoss", false, VentilationAmountTypeHeatLoss.AccordingToBuildingDecree);
 
-		[ExposedDataUsageAttribute(ExposedDataType.Calculation)]
+		[ExposedDataUsageAttribute(ExposedDataType.RoomVentilation)]
 		public virtual VentilationAmountTypeHeatLoss TypeForHeatLoss {
 			get { return _typeForHeatLoss.Value; }
 			set { _typeForHeatLoss.Value = value; }
@@ -24,7 +24,7 @@ namespace Gardavik.NuoGui.DomainModel.ProjectModel.VentilationModel {
 
 		readonly DomainProperty<AirFlowRate> _flowRate;
 
-		[ExposedDataUsageAttribute(ExposedDataType.Calculation)]
+		[ExposedDataUsageAttribute(ExposedDataType.RoomVentilation)]
 		public virtual AirFlowRate FlowRate {
 			get { return _flowRate.Value; }
 			set {

@@ -3,7 +3,6 @@ using Gardavik.NuoGui.DomainModel.ProjectModel;
 using Gardavik.NuoGui.DomainModel.Library.Attributes;
 using Gardavik.NuoGui.DomainModel.Library.DomainProperty;
 using Gardavik.NuoGui.DomainModel.QuantityTypeModel;
-using Gardavik.NuoGui.DomainModel.TempModels.HotCalculatorNew;
 
 namespace Gardavik.NuoGui.DomainModel.ResultsModel.SpecificResultsModel {
     /// <summary>

@@ -1,5 +1,4 @@
 using log4net;
-using Gardavik.NuoGui.DomainModel.TempModels.HotCalculatorNew;
 
 namespace Gardavik.NuoGui.DomainModel.ResultsModel.TempBuildingSimulationResults {
     /// <summary>

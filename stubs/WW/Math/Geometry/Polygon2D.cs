@@ -34,6 +34,14 @@ namespace WW.Math.Geometry
             return GetArea() < 0;
         }
 
+        public static void GetSegments(IList<Point2D> polygon, IList<Segment2D> segments)
+        {
+            for (int i = 0; i < polygon.Count; i++)
+            {
+                segments.Add(new Segment2D(polygon[i], polygon[(i + 1) % polygon.Count]));
+            }
+        }
+
         /// <summary>
         /// Even-odd ray test; a point on an edge may fall either way.
         /// </summary>

@@ -11,5 +11,10 @@ namespace WW.Math.Geometry
             Start = start;
             End = end;
         }
+
+        public Vector2D GetDelta()
+        {
+            return End - Start;
+        }
     }
 }

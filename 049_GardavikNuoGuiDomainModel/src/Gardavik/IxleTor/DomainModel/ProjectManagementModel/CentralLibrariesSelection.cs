@@ -1,30 +1,29 @@
-namespace Gardavik.IxleTor.DomainModel.ProjectManagementModel
+namespace Gardavik.NuoGui.DomainModel.ProjectManagementModel
 {
     using System;
     using System.Collections.Generic;
     using System.Diagnostics.CodeAnalysis;
     using System.Linq;
     using Gardavik.ComponentModel.DataAnnotations;
-    using Gardavik.IxleTor.DomainModel.Aspects;
-    using Gardavik.IxleTor.DomainModel.Components;
-    using Gardavik.IxleTor.DomainModel.Components.PluginFramework;
-    using Gardavik.IxleTor.DomainModel.GeneralModel;
-    using Gardavik.IxleTor.DomainModel.Interfaces;
-    using Gardavik.IxleTor.DomainModel.Library;
-    using Gardavik.IxleTor.DomainModel.Library.Collections;
-    using Gardavik.IxleTor.DomainModel.Library.DomainObject;
-    using Gardavik.IxleTor.DomainModel.Library.DomainProperty;
-    using Gardavik.IxleTor.DomainModel.ProjectModel.ArchitecturalModel;
-    using Gardavik.IxleTor.DomainModel.ProjectModel.BuildingControlModel;
-    using Gardavik.IxleTor.DomainModel.ProjectModel.BuildingRequirementsModel;
-    using Gardavik.IxleTor.DomainModel.ProjectModel.EmissionModel;
-    using Gardavik.IxleTor.DomainModel.ProjectModel.MaintenanceModel;
-    using Gardavik.IxleTor.DomainModel.ProjectModel.OrganisationModel;
-    using Gardavik.IxleTor.DomainModel.ProjectModel.RoomRequirementsModel;
-    using Gardavik.IxleTor.DomainModel.ProjectModel.VentilationModel;
-    using Gardavik.IxleTor.DomainModel.QuantityTypeModel;
-    using Gardavik.IxleTor.DomainModel.Properties;
-    using Res = Gardavik.IxleTor.DomainModel.Properties.Resources;
+    using Gardavik.NuoGui.DomainModel.Aspects;
+    using Gardavik.NuoGui.DomainModel.Components;
+    using Gardavik.NuoGui.DomainModel.Components.PluginFramework;
+    using Gardavik.NuoGui.DomainModel.GeneralModel;
+    using Gardavik.NuoGui.DomainModel.Interfaces;
+    using Gardavik.NuoGui.DomainModel.Library;
+    using Gardavik.NuoGui.DomainModel.Library.Collections;
+    using Gardavik.NuoGui.DomainModel.Library.DomainObject;
+    using Gardavik.NuoGui.DomainModel.Library.DomainProperty;
+    using Gardavik.NuoGui.DomainModel.ProjectModel.ArchitecturalModel;
+    using Gardavik.NuoGui.DomainModel.ProjectModel.BuildingControlModel;
+    using Gardavik.NuoGui.DomainModel.ProjectModel.BuildingRequirementsModel;
+    using Gardavik.NuoGui.DomainModel.ProjectModel.EmissionModel;
+    using Gardavik.NuoGui.DomainModel.ProjectModel.OrganisationModel;
+    using Gardavik.NuoGui.DomainModel.ProjectModel.RoomRequirementsModel;
+    using Gardavik.NuoGui.DomainModel.ProjectModel.VentilationModel;
+    using Gardavik.NuoGui.DomainModel.QuantityTypeModel;
+    using Gardavik.NuoGui.DomainModel.Properties;
+    using Res = Gardavik.NuoGui.DomainModel.Properties.Resources;
 
     /// <summary>
     /// Holds the selected central libraries and templates.
@@ -102,7 +101,7 @@ namespace Gardavik.IxleTor.DomainModel.ProjectManagementModel
         /// <typeparam name="T">The contents type.</typeparam>
         /// <param name="propertyName">The name of the property to create.</param>
         /// <returns>A <see cref="IAssociationCollection{T}"/> property with all elements belonging to this <see cref="CentralLibrariesSelection"/>.</returns>
-        private static DomainProperty<IAssociationCollection<T>> CreateNonCompositeAssociationCollectionProperty<
+        private DomainProperty<IAssociationCollection<T>> CreateNonCompositeAssociationCollectionProperty<
             T>(string propertyName) where T : DomainObject
         {
             // Each property starts with its own new, empty collection, so instances never share a
@@ -327,59 +326,59 @@ namespace Gardavik.IxleTor.DomainModel.ProjectManagementModel
             // Matching uses Type.Equals, so only the exact type counts. A subclass or a runtime
             // proxy type of Material would not match and falls through to the template lookup,
             // which then also returns null.
-            if (T.Equals(typeof(Gardavik.IxleTor.DomainModel.ProjectModel.ArchitecturalModel.Material)))
+            if (T.Equals(typeof(Gardavik.NuoGui.DomainModel.ProjectModel.ArchitecturalModel.Material)))
             {
                 container = this.MaterialLibrary;
             }
-            else if (T.Equals(typeof(Gardavik.IxleTor.DomainModel.ProjectModel.ArchitecturalModel.Construction)))
+            else if (T.Equals(typeof(Gardavik.NuoGui.DomainModel.ProjectModel.ArchitecturalModel.Construction)))
             {
                 container = this.ConstructionLibrary;
             }
-            else if (T.Equals(typeof(Gardavik.IxleTor.DomainModel.ProjectModel.OrganisationModel.IhgPersons)))
+            else if (T.Equals(typeof(Gardavik.NuoGui.DomainModel.ProjectModel.OrganisationModel.IhgPersons)))
             {
                 container = this.IhgPersonsLibrary;
             }
-            else if (T.Equals(typeof(Gardavik.IxleTor.DomainModel.ProjectModel.OrganisationModel.IhgEquipment)))
+            else if (T.Equals(typeof(Gardavik.NuoGui.DomainModel.ProjectModel.OrganisationModel.IhgEquipment)))
             {
                 container = this.IhgEquipmentLibrary;
             }
-            else if (T.Equals(typeof(Gardavik.IxleTor.DomainModel.ProjectModel.OrganisationModel.IhgLighting)))
+            else if (T.Equals(typeof(Gardavik.NuoGui.DomainModel.ProjectModel.OrganisationModel.IhgLighting)))
             {
                 container = this.IhgLightingLibrary;
             }
-            else if (T.Equals(typeof(Gardavik.IxleTor.DomainModel.GeneralModel.StateSchedule)))
+            else if (T.Equals(typeof(Gardavik.NuoGui.DomainModel.GeneralModel.StateSchedule)))
             {
                 container = this.StateScheduleLibrary;
             }
-            else if (T.Equals(typeof(Gardavik.IxleTor.DomainModel.GeneralModel.FractionSchedule)))
+            else if (T.Equals(typeof(Gardavik.NuoGui.DomainModel.GeneralModel.FractionSchedule)))
             {
                 container = this.FractionScheduleLibrary;
             }
-            else if (T.Equals(typeof(Gardavik.IxleTor.DomainModel.GeneralModel.OperationModeSchedule)))
+            else if (T.Equals(typeof(Gardavik.NuoGui.DomainModel.GeneralModel.OperationModeSchedule)))
             {
                 container = this.OperationModeScheduleLibrary;
             }
-            else if (T.Equals(typeof(Gardavik.IxleTor.DomainModel.ProjectModel.EmissionModel.Ahu)))
+            else if (T.Equals(typeof(Gardavik.NuoGui.DomainModel.ProjectModel.EmissionModel.Ahu)))
             {
                 container = this.AhuLibrary;
             }
-            else if (T.Equals(typeof(Gardavik.IxleTor.DomainModel.ProjectModel.EmissionModel.DistributionNet)))
+            else if (T.Equals(typeof(Gardavik.NuoGui.DomainModel.ProjectModel.EmissionModel.DistributionNet)))
             {
                 container = this.DistributionNetLibrary;
             }
-            else if (T.Equals(typeof(Gardavik.IxleTor.DomainModel.ProjectModel.EmissionModel.DistributionDhw)))
+            else if (T.Equals(typeof(Gardavik.NuoGui.DomainModel.ProjectModel.EmissionModel.DistributionDhw)))
             {
                 container = this.DistributionDhwLibrary;
             }
-            else if (T.Equals(typeof(Gardavik.IxleTor.DomainModel.ProjectModel.EmissionModel.Generation)))
+            else if (T.Equals(typeof(Gardavik.NuoGui.DomainModel.ProjectModel.EmissionModel.Generation)))
             {
                 container = this.GenerationLibrary;
             }
-            else if (T.Equals(typeof(Gardavik.IxleTor.DomainModel.ProjectModel.EmissionModel.SolarCollector)))
+            else if (T.Equals(typeof(Gardavik.NuoGui.DomainModel.ProjectModel.EmissionModel.SolarCollector)))
             {
                 container = this.SolarCollectorLibrary;
             }
-            else if (T.Equals(typeof(Gardavik.IxleTor.DomainModel.ProjectModel.EmissionModel.PhotoVoltaicOnly)))
+            else if (T.Equals(typeof(Gardavik.NuoGui.DomainModel.ProjectModel.EmissionModel.PhotoVoltaicOnly)))
             {
                 container = this.PhotoVoltaicLibrary;
             }

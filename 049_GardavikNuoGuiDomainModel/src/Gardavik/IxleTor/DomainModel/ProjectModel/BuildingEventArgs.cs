@@ -1,6 +1,6 @@
 using System;
 
-namespace Gardavik.IxleTor.DomainModel.ProjectModel
+namespace Gardavik.NuoGui.DomainModel.ProjectModel
 {
     /// <summary>
     ///  Holds the arguments from the building view model

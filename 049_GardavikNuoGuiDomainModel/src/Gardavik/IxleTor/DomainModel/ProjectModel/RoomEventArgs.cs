@@ -1,6 +1,6 @@
 using System;
 
-namespace Gardavik.IxleTor.DomainModel.ProjectModel
+namespace Gardavik.NuoGui.DomainModel.ProjectModel
 {
     /// <summary>
     /// Event arguments carrying the room a room-related event refers to.

@@ -1,9 +1,9 @@
 using System;
-using Gardavik.IxleTor.DomainModel.Library.Attributes;
-using Gardavik.IxleTor.DomainModel.Library.DomainObject;
-using Gardavik.IxleTor.DomainModel.Library.DomainProperty;
+using Gardavik.NuoGui.DomainModel.Library.Attributes;
+using Gardavik.NuoGui.DomainModel.Library.DomainObject;
+using Gardavik.NuoGui.DomainModel.Library.DomainProperty;
 
-namespace Gardavik.IxleTor.DomainModel.ProjectModel.BuildingPartModel
+namespace Gardavik.NuoGui.DomainModel.ProjectModel.BuildingPartModel
 {
 	/// <summary>
 	/// Represents the air exchange flow rates.

@@ -1,13 +1,13 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using Gardavik.IxleTor.DomainModel.Library.Collections;
-using Gardavik.IxleTor.DomainModel.Library.DomainObject;
-using Gardavik.IxleTor.DomainModel.Library.DomainProperty;
-using Gardavik.IxleTor.DomainModel.ProjectManagementModel;
-using Gardavik.IxleTor.DomainModel.QuantityTypeModel;
+using Gardavik.NuoGui.DomainModel.Library.Collections;
+using Gardavik.NuoGui.DomainModel.Library.DomainObject;
+using Gardavik.NuoGui.DomainModel.Library.DomainProperty;
+using Gardavik.NuoGui.DomainModel.ProjectManagementModel;
+using Gardavik.NuoGui.DomainModel.QuantityTypeModel;
 
-namespace Gardavik.IxleTor.DomainModel.ProjectModel.BuildingPartModel
+namespace Gardavik.NuoGui.DomainModel.ProjectModel.BuildingPartModel
 {
 	/// <summary>
 	/// This class contains the area information for a certain <see cref="BuildingPart"/>.

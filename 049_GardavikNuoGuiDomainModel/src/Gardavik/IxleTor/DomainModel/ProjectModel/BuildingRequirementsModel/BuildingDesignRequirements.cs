@@ -1,10 +1,10 @@
 using System;
-using Gardavik.IxleTor.DomainModel.Library.Attributes;
-using Gardavik.IxleTor.DomainModel.Library.DomainObject;
-using Gardavik.IxleTor.DomainModel.Library.DomainProperty;
-using Gardavik.IxleTor.DomainModel.QuantityTypeModel;
+using Gardavik.NuoGui.DomainModel.Library.Attributes;
+using Gardavik.NuoGui.DomainModel.Library.DomainObject;
+using Gardavik.NuoGui.DomainModel.Library.DomainProperty;
+using Gardavik.NuoGui.DomainModel.QuantityTypeModel;
 
-namespace Gardavik.IxleTor.DomainModel.ProjectModel.BuildingRequirementsModel
+namespace Gardavik.NuoGui.DomainModel.ProjectModel.BuildingRequirementsModel
 {
 	#region Main
 

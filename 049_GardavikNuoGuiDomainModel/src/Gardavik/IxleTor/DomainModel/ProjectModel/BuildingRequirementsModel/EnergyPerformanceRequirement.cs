@@ -1,8 +1,8 @@
 using System;
-using Gardavik.IxleTor.DomainModel.Library.DomainProperty;
-using Gardavik.IxleTor.DomainModel.QuantityTypeModel;
+using Gardavik.NuoGui.DomainModel.Library.DomainProperty;
+using Gardavik.NuoGui.DomainModel.QuantityTypeModel;
 
-namespace Gardavik.IxleTor.DomainModel.ProjectModel.BuildingRequirementsModel
+namespace Gardavik.NuoGui.DomainModel.ProjectModel.BuildingRequirementsModel
 {
 	/// <summary>
 	/// An energy performance requirement that can be set on a <see cref="BuildingDesignRequirements"/>.

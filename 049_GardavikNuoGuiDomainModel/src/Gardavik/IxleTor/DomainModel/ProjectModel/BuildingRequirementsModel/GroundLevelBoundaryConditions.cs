@@ -1,10 +1,10 @@
 using System;
-using Gardavik.IxleTor.DomainModel.Library.DomainObject;
-using Gardavik.IxleTor.DomainModel.Library.DomainProperty;
-using Gardavik.IxleTor.DomainModel.ProjectModel.BuildingPartModel;
+using Gardavik.NuoGui.DomainModel.Library.DomainObject;
+using Gardavik.NuoGui.DomainModel.Library.DomainProperty;
+using Gardavik.NuoGui.DomainModel.ProjectModel.BuildingPartModel;
 
 
-namespace Gardavik.IxleTor.DomainModel.ProjectModel.BuildingRequirementsModel
+namespace Gardavik.NuoGui.DomainModel.ProjectModel.BuildingRequirementsModel
 {
 	/// <summary>
 	/// Contains all data regarding the boundary conditions at ground level.

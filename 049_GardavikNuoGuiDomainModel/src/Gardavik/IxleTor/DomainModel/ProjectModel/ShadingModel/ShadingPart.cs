@@ -1,14 +1,14 @@
 using System;
 using System.Drawing;
 using Gardavik.ComponentModel.DataAnnotations;
-using Gardavik.IxleTor.DomainModel.Components;
-using Gardavik.IxleTor.DomainModel.GeometryModel;
-using Gardavik.IxleTor.DomainModel.Library.DomainProperty;
-using Gardavik.IxleTor.DomainModel.ProjectModel.BuildingPartModel;
-using Gardavik.IxleTor.DomainModel.Properties;
-using Gardavik.IxleTor.DomainModel.QuantityTypeModel;
+using Gardavik.NuoGui.DomainModel.Components;
+using Gardavik.NuoGui.DomainModel.GeometryModel;
+using Gardavik.NuoGui.DomainModel.Library.DomainProperty;
+using Gardavik.NuoGui.DomainModel.ProjectModel.BuildingPartModel;
+using Gardavik.NuoGui.DomainModel.Properties;
+using Gardavik.NuoGui.DomainModel.QuantityTypeModel;
 
-namespace Gardavik.IxleTor.DomainModel.ProjectModel.ShadingModel
+namespace Gardavik.NuoGui.DomainModel.ProjectModel.ShadingModel
 {
     /// <summary>
     /// A shading part is an element that is attached to a <see cref="ShadingFace"/> to create a slightly more complex shading object, e.g., with awnings and building parts.

@@ -1,8 +1,7 @@
 using System;
 using System.Diagnostics.CodeAnalysis;
-using Gardavik.IxleTor.DomainModel.Library.Calculations;
 
-namespace Gardavik.IxleTor.DomainModel.ProjectModel.VentilationModel
+namespace Gardavik.NuoGui.DomainModel.ProjectModel.VentilationModel
 {
     /// <summary>
     /// Based on <see cref="AirFlowRate"/> but without any logic to alter the unit or value.

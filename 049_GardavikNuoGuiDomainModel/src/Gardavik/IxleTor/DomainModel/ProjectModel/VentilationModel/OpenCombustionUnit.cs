@@ -1,12 +1,12 @@
 using System;
 using Gardavik.ComponentModel.DataAnnotations;
-using Gardavik.IxleTor.DomainModel.Library;
-using Gardavik.IxleTor.DomainModel.Library.Attributes;
-using Gardavik.IxleTor.DomainModel.Library.DomainObject;
-using Gardavik.IxleTor.DomainModel.Library.DomainProperty;
-using Gardavik.IxleTor.DomainModel.QuantityTypeModel;
+using Gardavik.NuoGui.DomainModel.Library;
+using Gardavik.NuoGui.DomainModel.Library.Attributes;
+using Gardavik.NuoGui.DomainModel.Library.DomainObject;
+using Gardavik.NuoGui.DomainModel.Library.DomainProperty;
+using Gardavik.NuoGui.DomainModel.QuantityTypeModel;
 
-namespace Gardavik.IxleTor.DomainModel.ProjectModel.VentilationModel
+namespace Gardavik.NuoGui.DomainModel.ProjectModel.VentilationModel
 {
     /// <summary>
     /// Contains the information for an open combustion.

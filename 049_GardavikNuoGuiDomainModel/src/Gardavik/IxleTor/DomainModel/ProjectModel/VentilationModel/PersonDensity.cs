@@ -1,11 +1,11 @@
 using System;
 using Gardavik.ComponentModel.DataAnnotations;
-using Gardavik.IxleTor.DomainModel.Library.Attributes;
-using Gardavik.IxleTor.DomainModel.Library.DomainObject;
-using Gardavik.IxleTor.DomainModel.Library.DomainProperty;
-using Gardavik.IxleTor.DomainModel.ProjectManagementModel;
+using Gardavik.NuoGui.DomainModel.Library.Attributes;
+using Gardavik.NuoGui.DomainModel.Library.DomainObject;
+using Gardavik.NuoGui.DomainModel.Library.DomainProperty;
+using Gardavik.NuoGui.DomainModel.ProjectManagementModel;
 
-namespace Gardavik.IxleTor.DomainModel.ProjectModel.VentilationModel
+namespace Gardavik.NuoGui.DomainModel.ProjectModel.VentilationModel
 {
     /// <summary>
     /// Holds the <see cref="PersonDensityUnit" /> and the density value based on the <see cref="Unit"/>.

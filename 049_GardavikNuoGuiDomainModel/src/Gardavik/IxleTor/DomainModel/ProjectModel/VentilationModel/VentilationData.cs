@@ -1,13 +1,13 @@
 using System;
 using System.ComponentModel.DataAnnotations;
-using Gardavik.IxleTor.DomainModel.Aspects;
-using Gardavik.IxleTor.DomainModel.Components.PluginFramework;
-using Gardavik.IxleTor.DomainModel.Library.Attributes;
-using Gardavik.IxleTor.DomainModel.Library.DomainObject;
-using Gardavik.IxleTor.DomainModel.Library.DomainProperty;
-using Gardavik.IxleTor.DomainModel.Properties;
+using Gardavik.NuoGui.DomainModel.Aspects;
+using Gardavik.NuoGui.DomainModel.Components.PluginFramework;
+using Gardavik.NuoGui.DomainModel.Library.Attributes;
+using Gardavik.NuoGui.DomainModel.Library.DomainObject;
+using Gardavik.NuoGui.DomainModel.Library.DomainProperty;
+using Gardavik.NuoGui.DomainModel.Properties;
 
-namespace Gardavik.IxleTor.DomainModel.ProjectModel.VentilationModel
+namespace Gardavik.NuoGui.DomainModel.ProjectModel.VentilationModel
 {
     /// <summary>
     /// Represents <see cref="Ventilation" /> and <see cref="Infiltration"/>.
@@ -68,7 +68,7 @@ namespace Gardavik.IxleTor.DomainModel.ProjectModel.VentilationModel
             }
 
             throw new ArgumentException(
-                string.Format(Resources.UnexpectedResourceTypeFormat, resource.ProxyAwareType), nameof(resource));
+                string.Format(Properties.Resources.UnexpectedResourceTypeFormat, resource.ProxyAwareType), nameof(resource));
         }
     }
 }

@@ -1,9 +1,9 @@
 using System;
 using Gardavik.ComponentModel.DataAnnotations;
-using Gardavik.IxleTor.DomainModel.Aspects;
-using Gardavik.IxleTor.DomainModel.Properties;
+using Gardavik.NuoGui.DomainModel.Aspects;
+using Gardavik.NuoGui.DomainModel.Properties;
 
-namespace Gardavik.IxleTor.DomainModel.ProjectModel.VentilationModel
+namespace Gardavik.NuoGui.DomainModel.ProjectModel.VentilationModel
 {
     /// <summary>
     /// Template holding <see cref="VentilationData"/>.

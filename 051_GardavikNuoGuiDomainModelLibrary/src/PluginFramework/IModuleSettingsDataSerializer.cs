@@ -1,0 +1,6 @@
+namespace Gardavik.NuoGui.DomainModel.Library.PluginFramework
+{
+    public interface IModuleSettingsDataSerializer : IModuleDataSerializer
+    {
+    }
+}
