@@ -1,0 +1,7 @@
+// Stand-in for the CharlesEngine library: its callers import the namespace and use no member of it.
+namespace CharlesEngine
+{
+    internal static class Engine
+    {
+    }
+}
