@@ -38,6 +38,9 @@ namespace Gardavik.Plugin.Framework
         /// <summary>
         /// Considers just one specific construction layer.
         /// </summary>
-        ConstructionLayer
+        ConstructionLayer,
+        Storey,
+        Storeyblock,
+        StoreyblockConstruction
     }
 }

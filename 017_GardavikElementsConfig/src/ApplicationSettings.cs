@@ -509,6 +509,11 @@ namespace Gardavik.Elements.Config
         Invited,
         AdminAccountCreated,
         FullyMigrated,
+        InitialState = NotStarted,
+        PreInformWeb = Notified,
+        PreInformHimt = Invited,
+        OptInWeb = AdminAccountCreated,
+        OptInHimt = FullyMigrated,
     }
 
     public enum ReportGenerationType

@@ -1,7 +1,5 @@
 using System;
 using System.Linq.Expressions;
-using Gardavik.Common.Util;
-using Gardavik.NuoGui.DomainModel.DomainObject;
 using Gardavik.NuoGui.DomainModel.Interfaces;
 using Gardavik.NuoGui.DomainModel.Library.Collections;
 using Gardavik.NuoGui.DomainModel.Library.DomainObject;

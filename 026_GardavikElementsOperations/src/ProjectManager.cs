@@ -1,4 +1,3 @@
-using Gardavik.Common.Util;
 using Gardavik.NuoGui.DomainModel.Interfaces;
 using Gardavik.NuoGui.DomainModel.ProjectManagementModel;
 

@@ -52,7 +52,7 @@ namespace Gardavik.Elements.ExternalSystems.Crm
 
 		private static string CreateMessage(string fileName)
 		{
-			return string.Format(CultureInfo.CurrentCulture, Property.CrmFileAccessException_Message_File, fileName);
+			return string.Format(CultureInfo.CurrentCulture, Property.CrmFileFormatException_Message_File, fileName);
 		}
 	}
 }

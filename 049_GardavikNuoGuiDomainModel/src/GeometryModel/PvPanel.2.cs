@@ -69,6 +69,12 @@ namespace Gardavik.NuoGui.DomainModel.GeometryModel
             set { _type.Value = value; }
         }
 
+        public virtual bool IsUsedInPvPanels<TLibrary>(Aspects.LibraryItem<TLibrary> libraryItem)
+            where TLibrary : Components.PluginFramework.DataContainerBase
+        {
+            return Equals(Type, libraryItem);
+        }
+
         public virtual Building Building
         {
             get { return _building.Value; }

@@ -89,7 +89,7 @@ namespace Gardavik.NuoGui.DomainModel.Interfaces
 
 		public string ModuleLicenseCode { get; }
 		public Library.Attributes.CalculationModuleType NativeModuleType { get; }
-		public bool IsNativeModule => NativeModuleType != Library.Attributes.CalculationModuleType.Null;
+		public bool IsNativeModule => NativeModuleType != Library.Attributes.CalculationModuleType.None;
 
 		#endregion
 

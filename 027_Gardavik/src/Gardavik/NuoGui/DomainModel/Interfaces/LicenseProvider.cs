@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Globalization;
 using System.Linq;
 using Gardavik.NuoGui.DomainModel.Interfaces.Modules;
+using Gardavik.NuoGui.DomainModel.Library.Modules;
 using Gardavik.NuoGui.DomainModel.Interfaces.Properties;
 
 
@@ -226,7 +227,7 @@ namespace Gardavik.NuoGui.DomainModel.Interfaces
 				case ProjectActivity.AllowAllPluginModules:
 					return 7;
 				default:
-					throw new ArgumentOutOfRangeException("projectActivity", projectActivity, Resources.ArgumentOutOfRangeException_ValueNotHandled);
+					throw new ArgumentOutOfRangeException("projectActivity", projectActivity, Properties.Resources.ArgumentOutOfRangeException_ValueNotHandled);
 			}
 		}
 
@@ -299,7 +300,7 @@ namespace Gardavik.NuoGui.DomainModel.Interfaces
 					result = !trialProjectModules.Any();
 					break;
 				default:
-					throw new InvalidOperationException(String.Format(CultureInfo.InvariantCulture, Resources.Exception_ValueNotHandledFormat, LicenseType));
+					throw new InvalidOperationException(String.Format(CultureInfo.InvariantCulture, Properties.Resources.Exception_ValueNotHandledFormat, LicenseType));
 			}
 
 			return result;

@@ -3,6 +3,7 @@ using System.Runtime.Serialization;
 using System.Security;
 using Gardavik.Elements.Common;
 using Gardavik.NuoGui.DomainModel.Interfaces.Modules;
+using Gardavik.NuoGui.DomainModel.Library.Modules;
 
 
 namespace Gardavik.NuoGui.DomainModel.Interfaces

@@ -2,6 +2,7 @@
 
 using System;
 using Gardavik.NuoGui.DomainModel.Interfaces.Modules;
+using Gardavik.NuoGui.DomainModel.Library.Modules;
 
 #endregion
 

@@ -9,6 +9,7 @@ using Newtonsoft.Json;
 using Gardavik.Elements.Config;
 using Gardavik.Elements.Common;
 using Gardavik.NuoGui.DomainModel.Interfaces.Properties;
+using Gardavik.NuoGui.DomainModel.Library.Modules;
 
 namespace Gardavik.NuoGui.DomainModel.Interfaces.Modules
 {
@@ -864,7 +865,7 @@ namespace Gardavik.NuoGui.DomainModel.Interfaces.Modules
 					myZip.ZipErrorAction = ZipErrorAction.Throw;
 					if (!myZip.ContainsEntry("modules.tmp"))
 					{
-						throw new Exception(Resources.LicenseLoader_InvalidLicenseFile);
+						throw new Exception(Properties.Resources.LicenseLoader_InvalidLicenseFile);
 					}
 					myZip.ExtractAll(xmlFile.Substring(0, xmlFile.LastIndexOf(@"\", StringComparison.Ordinal)), ExtractExistingFileAction.OverwriteSilently);
 				}

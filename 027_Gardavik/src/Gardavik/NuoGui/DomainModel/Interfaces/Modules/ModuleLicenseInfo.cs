@@ -44,7 +44,7 @@ namespace Gardavik.NuoGui.DomainModel.Interfaces.Modules
             // 2".
             var home = WorkplacesHome > 0 ? $"{Workplaces} + {WorkplacesHome}" : Workplaces.ToString(CultureInfo.CurrentCulture);
             // Zero or fewer workplaces means no seat limit and shows the localized unlimited text.
-            var workplaces = Workplaces > 0 ? home : Resources.ModuleLicenseInfo_Unlimited;
+            var workplaces = Workplaces > 0 ? home : Properties.Resources.ModuleLicenseInfo_Unlimited;
             var isTrial = Trial ? " (trial)" : string.Empty;
 
             // For example "TNM033 26-02-2015 1/5 + 2 (trial)"; the date always uses day-month-year

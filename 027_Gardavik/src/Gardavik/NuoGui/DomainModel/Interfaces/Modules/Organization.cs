@@ -4,6 +4,7 @@ using Gardavik.NuoGui.DomainModel.Interfaces.Modules;
 using System;
 using Gardavik.NuoGui.DomainModel.Library.EnumResources;
 using Newtonsoft.Json;
+using Gardavik.NuoGui.DomainModel.Library.Modules;
 
 #endregion
 

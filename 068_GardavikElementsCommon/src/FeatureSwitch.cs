@@ -1,0 +1,18 @@
+namespace Gardavik.Elements.Common
+{
+    /// <summary>
+    /// Switches for features that are off in a normal run.
+    /// </summary>
+    public static class FeatureSwitch
+    {
+        /// <summary>
+        /// Whether the user ID of the license may be changed by hand.
+        /// </summary>
+        public static bool IsTweakUserIdEnabled { get; }
+
+        /// <summary>
+        /// Whether the program runs its extra diagnostic checks.
+        /// </summary>
+        public static bool IsDiagnosticModeEnabled { get; set; }
+    }
+}
