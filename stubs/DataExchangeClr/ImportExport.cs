@@ -12,6 +12,11 @@ namespace DataExchangeClr
             _project = project;
         }
 
+        public ModelProject getProject()
+        {
+            return _project;
+        }
+
         /// <summary>
         /// The exchange file format is read by the native library only, so no file opens here.
         /// </summary>

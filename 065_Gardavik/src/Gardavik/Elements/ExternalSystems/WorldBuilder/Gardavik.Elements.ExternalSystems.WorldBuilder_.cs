@@ -85,30 +85,12 @@ namespace Gardavik.Elements.ExternalSystems.WorldBuilder {
 
     private Gardavik.NuoGui.DomainModel.GeometryModel.Geometry _geometry;
 
-    private unsafe WorldBuilderImpl* _pimpl;
+    private WorldBuilderImpl _pimpl;
 
-    public unsafe WorldBuilder(Gardavik.NuoGui.DomainModel.GeometryModel.Geometry geometry)
+    public WorldBuilder(Gardavik.NuoGui.DomainModel.GeometryModel.Geometry geometry)
     {
       _geometry = geometry;
-      // The native impl block is 152 bytes; the same size must be passed to every delete of it,
-      // here and in ReleaseImpl.
-      WorldBuilderImpl* ptr = (WorldBuilderImpl*)Module1.@new(152uL);
-      bool constructed = false;
-      try
-      {
-        // A failed allocation leaves _pimpl null instead of calling the constructor on it.
-        _pimpl = (((nint)ptr == 0L) ? null : Module1.pvo(ptr, this, geometry));
-        constructed = true;
-      }
-      finally
-      {
-        // Runs only when the native constructor threw, so the raw allocation is freed before the
-        // exception leaves and no half-built impl is kept.
-        if (!constructed)
-        {
-          Module1.delete(ptr, 152uL);
-        }
-      }
+      _pimpl = new WorldBuilderImpl(this, geometry);
     }
 
     private void Destroy()
@@ -116,19 +98,16 @@ namespace Gardavik.Elements.ExternalSystems.WorldBuilder {
       ReleaseImpl();
     }
 
-    private unsafe void ReleaseImpl()
+    private void ReleaseImpl()
     {
-      WorldBuilderImpl* pimpl = _pimpl;
+      WorldBuilderImpl pimpl = _pimpl;
       // Guarding on null and clearing _pimpl afterwards makes release idempotent, so Dispose,
       // Destroy and the finalizer path can all call it without a double delete.
-      if ((nint)pimpl != 0)
+      if (pimpl != null)
       {
-        Module1.pvd(pimpl);
-        Module1.delete(pimpl, 152uL);
+        pimpl.Dispose();
         _pimpl = null;
       }
-      // Keeps this object reachable until the native calls above finish, so a finalizer cannot run
-      // ReleaseImpl on the same pointer mid-call.
       System.GC.KeepAlive(this);
     }
 
@@ -141,36 +120,34 @@ namespace Gardavik.Elements.ExternalSystems.WorldBuilder {
     }
 
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-    public unsafe bool ProcessChanges(System.Collections.Generic.IEnumerable<object> changedObjects)
+    public bool ProcessChanges(System.Collections.Generic.IEnumerable<object> changedObjects)
     {
-      // Every native call uses _pimpl unchecked; after Dispose it is null, so these methods must
+      // Every kernel call uses _pimpl unchecked; after Dispose it is null, so these methods must
       // not be called on a disposed instance.
-      bool result = Module1.pvw(_pimpl, changedObjects);
+      bool result = _pimpl.ProcessChanges(changedObjects);
       System.GC.KeepAlive(this);
       return result;
     }
 
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-    public unsafe bool Synchronise(SyncType type)
+    public bool Synchronise(SyncType type = SyncType.FULL_SYNC, double epsilon = 0.0)
     {
-      bool result = Module1.pwh(_pimpl, type);
+      bool result = _pimpl.Synchronise(type, epsilon);
       System.GC.KeepAlive(this);
       return result;
     }
 
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-    public unsafe bool Importer(DataExchangeClr.Importer importer)
+    public bool Importer(DataExchangeClr.Importer importer)
     {
-      // The native importer is owned by the managed importer object, which must stay alive for the
-      // duration of this call.
-      bool result = Module1.pwi(_pimpl, (DataExchange.Import*)importer.getNativeImporter());
+      bool result = _pimpl.Importer(importer);
       System.GC.KeepAlive(this);
       return result;
     }
 
-    public unsafe void Exporter(DataExchangeClr.Exporter exporter)
+    public void Exporter(DataExchangeClr.Exporter exporter)
     {
-      Module1.pwj(_pimpl, (DataExchange.Export*)exporter.getNativeExporter());
+      _pimpl.Exporter(exporter);
       System.GC.KeepAlive(this);
     }
 
@@ -181,23 +158,27 @@ namespace Gardavik.Elements.ExternalSystems.WorldBuilder {
       return new OgreCAD.OgreCADPresenter(view, this);
     }
 
-    internal unsafe void initialise()
+    public void SetVariant(Gardavik.NuoGui.DomainModel.ProjectManagementModel.Variant variant)
     {
-      Module1.pvq(_pimpl);
+      _pimpl.SetVariant(variant);
+    }
+
+    internal void initialise()
+    {
+      _pimpl.Initialise();
       System.GC.KeepAlive(this);
     }
 
-    internal unsafe void deinitialise([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool destroyCad)
+    internal void deinitialise([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool destroyCad)
     {
-      Module1.pvv(_pimpl, destroyCad);
+      _pimpl.Deinitialise(destroyCad);
       System.GC.KeepAlive(this);
     }
 
     /// <summary>
-    /// Returns the raw native pointer without ownership; callers must not delete it and it becomes
-    /// invalid once this object is disposed.
+    /// Returns the kernel without ownership; it becomes invalid once this object is disposed.
     /// </summary>
-    internal unsafe WorldBuilderImpl* getImpl()
+    internal WorldBuilderImpl getImpl()
     {
       return _pimpl;
     }

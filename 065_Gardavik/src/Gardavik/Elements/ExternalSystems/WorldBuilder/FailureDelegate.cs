@@ -1,0 +1,4 @@
+namespace Gardavik.Elements.ExternalSystems.WorldBuilder
+{
+    public delegate void FailureDelegate(WorldBuilder sender, Failure e);
+}

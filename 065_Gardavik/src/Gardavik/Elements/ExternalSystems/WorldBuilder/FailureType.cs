@@ -1,0 +1,10 @@
+namespace Gardavik.Elements.ExternalSystems.WorldBuilder
+{
+    public enum FailureType
+    {
+        OverlappingPolyhedron,
+        OpenPolyhedron,
+        NormalMismatch,
+        TopologyError
+    }
+}

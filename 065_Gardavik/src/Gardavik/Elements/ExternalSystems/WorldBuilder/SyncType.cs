@@ -1,0 +1,12 @@
+namespace Gardavik.Elements.ExternalSystems.WorldBuilder
+{
+    public enum SyncType
+    {
+        Init,
+        ToWorldBuilder,
+        FromWorldBuilder,
+        UpdateSpaces,
+        ParametersOnly,
+        FULL_SYNC
+    }
+}

@@ -1,0 +1,14 @@
+// Stand-in for the OgreCAD 3D view's flow types (a renderer, which can't be had).
+namespace OgreCAD.ClrTypes
+{
+    public enum FlowType
+    {
+        FlowTypeUnspecified,
+        FlowTypeFat,
+        FlowTypeFascia,
+        FlowTypeGland,
+        FlowTypeMuscle,
+        FlowTypeSkin,
+        FlowTypeCable
+    }
+}
