@@ -27,7 +27,7 @@ namespace Gardavik.NuoGui.DomainModel.QuantityTypeModel
             // array shared by all instances.
             Rules = new IValidationRule[]
             {
-                new RangeRule<HeatConduction>(Min, Max)
+                new RangeRule<double>(Min, Max)
             };
         }
 
