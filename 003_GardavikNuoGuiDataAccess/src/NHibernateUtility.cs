@@ -82,7 +82,7 @@ namespace Gardavik.NuoGui.DataAccess
         /// <param name="domainObject">The actual <see cref="DomainObject"/> from the model, which might not be a proxy.</param>
         /// <param name="proxyObject">The loaded <see cref="DomainObject"/> which is guaranteed to be the same proxy every time.</param>
         /// <returns><c>true</c> if the proxy is in the session, <c>false</c> otherwise.</returns>
-        public bool TryGetProxy(DomainObject.DomainObject domainObject, out DomainObject.DomainObject proxyObject)
+        public bool TryGetProxy(DomainObject domainObject, out DomainObject proxyObject)
         {
             if (domainObject == null)
             {
@@ -103,7 +103,7 @@ namespace Gardavik.NuoGui.DataAccess
             {
                 // session.Get returns the instance tracked by the session for this type and ID, so
                 // repeated calls yield the same object.
-                proxyObject = (DomainObject.DomainObject)session.Get(domainObject.ProxyAwareType, domainObject.ID);
+                proxyObject = (DomainObject)session.Get(domainObject.ProxyAwareType, domainObject.ID);
             }
             else
             {

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Threading;
 
 namespace Gardavik.Elements.Common
 {
@@ -19,6 +20,7 @@ namespace Gardavik.Elements.Common
             {
                 _factories.Remove(typeof(T));
                 _instances[typeof(T)] = instance;
+                Monitor.PulseAll(_lock);
             }
         }
 
@@ -28,6 +30,7 @@ namespace Gardavik.Elements.Common
             {
                 _instances.Remove(typeof(T));
                 _factories[typeof(T)] = () => factory();
+                Monitor.PulseAll(_lock);
             }
         }
 
@@ -66,6 +69,26 @@ namespace Gardavik.Elements.Common
             }
             service = (T)factory();
             return true;
+        }
+
+        /// <summary>
+        /// Waits up to the given time for a service that another thread registers.
+        /// </summary>
+        public bool TryResolve<T>(int millisecondsTimeout, out T service)
+        {
+            var deadline = Environment.TickCount + millisecondsTimeout;
+            lock (_lock)
+            {
+                while (!IsRegistered(typeof(T)))
+                {
+                    var remaining = deadline - Environment.TickCount;
+                    if (remaining <= 0 || !Monitor.Wait(_lock, remaining))
+                    {
+                        break;
+                    }
+                }
+            }
+            return TryResolve(out service);
         }
 
         public void Release(Type type)

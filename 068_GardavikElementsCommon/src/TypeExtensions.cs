@@ -36,5 +36,44 @@ namespace Gardavik.Elements.Common
                     return false;
             }
         }
+
+        public static Type GetNullableVersion(this Type type)
+        {
+            return type.IsValueType && Nullable.GetUnderlyingType(type) == null ? typeof(Nullable<>).MakeGenericType(type) : type;
+        }
+
+        public static Type GetNonNullableVersion(this Type type)
+        {
+            return Nullable.GetUnderlyingType(type) ?? type;
+        }
+
+        /// <summary>
+        /// True for primitives, enums, string, decimal, date and time types and Guid, also when wrapped in Nullable.
+        /// </summary>
+        public static bool IsSimple(this Type type)
+        {
+            type = type.GetNonNullableVersion();
+            return type.IsPrimitive || type.IsEnum || type == typeof(string) || type == typeof(decimal) || type == typeof(DateTime)
+                || type == typeof(DateTimeOffset) || type == typeof(TimeSpan) || type == typeof(Guid);
+        }
+
+        public static bool InheritsOrImplementsGenericType(this Type type, Type genericTypeDefinition)
+        {
+            for (var t = type; t != null; t = t.BaseType)
+            {
+                if (t.IsGenericType && t.GetGenericTypeDefinition() == genericTypeDefinition)
+                {
+                    return true;
+                }
+            }
+            foreach (var i in type.GetInterfaces())
+            {
+                if (i.IsGenericType && i.GetGenericTypeDefinition() == genericTypeDefinition)
+                {
+                    return true;
+                }
+            }
+            return false;
+        }
     }
 }

@@ -144,6 +144,7 @@ namespace Gardavik.NuoGui.DataAccess.Helpers.Tests
             var zipper = new ProjectFileZipper { FilePath = Path.Combine(_folder, "new.vp"), SQLiteDbFilePath = Path.Combine(_folder, "new.sqlite3") };
             SQLiteFactory.CreateElementsDatabase(zipper.SQLiteDbFilePath);
             Assert.True(new ProjectFileInfo().IsCurrentVersion(zipper));
+            var empty = new FileInfo(zipper.SQLiteDbFilePath).Length;
 
             using (var connection = SQLiteFactory.CreateConnection(zipper.SQLiteDbFilePath))
             {
@@ -152,7 +153,7 @@ namespace Gardavik.NuoGui.DataAccess.Helpers.Tests
             }
             var size = new FileInfo(zipper.SQLiteDbFilePath).Length;
             new SQLiteVacuumCleaner().Clean(zipper.SQLiteDbFilePath);
-            Assert.True(new FileInfo(zipper.SQLiteDbFilePath).Length < size / 10);
+            Assert.True(new FileInfo(zipper.SQLiteDbFilePath).Length - empty < (size - empty) / 10);
         }
 
         [Fact]

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Specialized;
 using JetBrains.Annotations;
 using Gardavik.NuoGui.DomainModel.Library;
+using Gardavik.NuoGui.DomainModel.Library.Collections;
 
 namespace Gardavik.NuoGui.DataAccess.Collections
 {
@@ -18,6 +19,11 @@ namespace Gardavik.NuoGui.DataAccess.Collections
         /// <param name="sender">The <see cref="INotifyCollectionChanged"/> instance.</param>
         public CollectionChangedSubscriptionWrapper(INotifyCollectionChanged sender) : base(sender)
         {
+        }
+
+        protected override EventSubscriber<INotifyCollectionChanged, NotifyCollectionChangedEventHandler> CreateSubscriber()
+        {
+            return new CollectionChangedSubscriber(RaiseEvent);
         }
 
         /// <summary>

@@ -2,6 +2,7 @@ using System;
 using System.ComponentModel;
 using JetBrains.Annotations;
 using Gardavik.NuoGui.DomainModel.Library;
+using Gardavik.NuoGui.DomainModel.Library.Collections;
 
 namespace Gardavik.NuoGui.DataAccess.Collections
 {
@@ -18,6 +19,11 @@ namespace Gardavik.NuoGui.DataAccess.Collections
         /// <param name="sender">The <see cref="IBindingList"/> instance.</param>
         public ListChangedSubscriptionWrapper(IBindingList sender) : base(sender)
         {
+        }
+
+        protected override EventSubscriber<IBindingList, ListChangedEventHandler> CreateSubscriber()
+        {
+            return new ListChangedSubscriber(RaiseEvent);
         }
 
         /// <summary>

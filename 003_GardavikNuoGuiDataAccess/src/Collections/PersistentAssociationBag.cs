@@ -82,6 +82,8 @@ namespace Gardavik.NuoGui.DataAccess.Collections
             return result;
         }
 
+        public event PropertyChangedEventHandler PropertyChanged;
+
         public event ListChangedEventHandler ListChanged
         {
             add { _listChangedSubscriptionWrapper.ListChanged += value; }

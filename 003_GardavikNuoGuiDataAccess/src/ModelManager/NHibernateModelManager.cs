@@ -18,6 +18,7 @@ using Gardavik.NuoGui.DomainModel.Library.ActiveComponent;
 using Gardavik.NuoGui.DomainModel.Library.Aspects;
 using Gardavik.NuoGui.DomainModel.Library.UndoRedo;
 using Gardavik.NuoGui.DomainModel.ProjectManagementModel;
+using INewProjectData = Gardavik.NuoGui.DomainModel.Interfaces.INewProjectData;
 
 namespace Gardavik.NuoGui.DataAccess.ModelManager
 {
@@ -483,11 +484,11 @@ namespace Gardavik.NuoGui.DataAccess.ModelManager
 			{
 				switch (projectVersionException.ComparisonResult)
 				{
-					case VersionValidationResult.FileTooOld:
+					case VersionValidationResult.NoLongerSupported:
 						diagnosticException = new DiagnosticException(ErrorKey.Error_CentralLibraryIsNotUpToDate, new[] { projectVersionException.DatabaseVersion }, centralLibraryFile, projectVersionException);
 						break;
 
-					case VersionValidationResult.FileTooNew:
+					case VersionValidationResult.NewerThanCurrent:
 						diagnosticException = new DiagnosticException(ErrorKey.Error_CentralLibraryDoesNotMatchSoftwareVersion, new[] { projectVersionException.DatabaseVersion }, centralLibraryFile, projectVersionException);
 						break;
 

@@ -13,5 +13,6 @@ namespace Gardavik.NuoGui.DomainModel.ProjectModel.PluginFrameworkModel
         GreenRed,
         RedBlue,
         BlueRed,
+        DiscreteVividAndColorBlindSafe,
     }
 }

@@ -15,6 +15,14 @@ namespace Gardavik.NuoGui.DomainModel.ProjectModel.PluginFrameworkModel
     [Serializable]
     public class KpiResultData : DomainObject
     {
+        public new class PropertyNames : DomainObject.PropertyNames
+        {
+            public const string ValueForKpiMarkAcceptable = "ValueForKpiMarkAcceptable";
+            public const string ValueForKpiMarkExcellent = "ValueForKpiMarkExcellent";
+            public const string Weight = "Weight";
+            public const string Enabled = "Enabled";
+        }
+
         #region Fields
 
         /// <summary>The GUID of the KPI definition associated with this configuration</summary>
