@@ -335,6 +335,7 @@ namespace Gardavik.Elements.ExternalSystems.AutoCad
 				faces.Add(sidewall);
 			}
 
+			polygonEndZ.Outer.Points.Reverse();
 			faces.Add(polygonStartZ);
 			faces.Add(polygonEndZ);
 
@@ -360,7 +361,7 @@ namespace Gardavik.Elements.ExternalSystems.AutoCad
 				case BuildingPartType.Wall:
 					polygon.Outer.Construction = Polygon3dRing.ConstructionType.Wall;
 					break;
-				case BuildingPartType.Roof:
+				case BuildingPartType.FlatRoof: case BuildingPartType.SlopingRoof:
 					polygon.Outer.Construction = Polygon3dRing.ConstructionType.Roof;
 					break;
 				case BuildingPartType.Floor:

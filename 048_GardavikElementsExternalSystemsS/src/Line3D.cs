@@ -103,6 +103,7 @@ namespace Gardavik.Elements.ExternalSystems.Shared3D
     /// </summary>
     public static bool operator ==(Line3D l1, Line3D l2)
     {
+      if (ReferenceEquals(l1, null) || ReferenceEquals(l2, null)) return ReferenceEquals(l1, l2);
       return ((l1.V1 == l2.V1) && (l1.V2 == l2.V2))
           || ((l1.V1 == l2.V2) && (l1.V2 == l2.V1));
     }

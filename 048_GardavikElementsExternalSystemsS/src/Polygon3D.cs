@@ -16,7 +16,10 @@ namespace Gardavik.Elements.ExternalSystems.Shared3D
     {
       Degenerate = 0,
       AntiClockwise = -1,
-      Clockwise = 1
+      Clockwise = 1,
+      Colinear,
+      Left,
+      Right
     }
 
     public enum PointInPolygonType

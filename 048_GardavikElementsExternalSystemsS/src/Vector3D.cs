@@ -175,6 +175,7 @@ namespace Gardavik.Elements.ExternalSystems.Shared3D
 		 */
 		public static bool operator ==(Vector3D v1, Vector3D v2)
 		{
+			if (ReferenceEquals(v1, null) || ReferenceEquals(v2, null)) return ReferenceEquals(v1, v2);
 			// The larger of the two tolerances applies, so equality does not depend on operand
 			// order. A vector with a wide tolerance can equal one that, by its own tolerance,
 			// would not match.

@@ -4,6 +4,7 @@ using Gardavik.Elements.ExternalSystems.Shared3D;
 using Gardavik.NuoGui.DomainModel.ProjectModel.BuildingPartModel;
 using WW.Cad.Model.Entities;
 using WW.Math;
+using Vector3D = Gardavik.Elements.ExternalSystems.Shared3D.Vector3D;
 
 namespace Gardavik.Elements.ExternalSystems.AutoCad.ImportModel
 {

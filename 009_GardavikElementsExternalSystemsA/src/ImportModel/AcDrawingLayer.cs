@@ -514,7 +514,7 @@ namespace Gardavik.Elements.ExternalSystems.AutoCad.ImportModel
 			{
 				foreach (var l2 in lines.List)
 				{
-					if (l1 != l2 && l1.IntersectionLinePiece(l2, ref interSectionPoint))
+					if (l1 != l2 && l1.IntersectionLinePiece(l2, out interSectionPoint))
 					{
 						vectors.Add(interSectionPoint.X, interSectionPoint.Y, interSectionPoint.Z);
 					}

@@ -4,6 +4,7 @@ using Gardavik.Elements.ExternalSystems.AutoCad.KdTree;
 using Gardavik.Elements.ExternalSystems.Shared3D;
 using WW.Math;
 using WW_ExtensionMethods;
+using Vector3D = Gardavik.Elements.ExternalSystems.Shared3D.Vector3D;
 
 namespace Gardavik.Elements.ExternalSystems.AutoCad.ImportModel
 {

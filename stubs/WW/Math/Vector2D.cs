@@ -8,6 +8,8 @@ namespace WW.Math
         public double X;
         public double Y;
 
+        public static readonly Vector2D YAxis = new Vector2D(0, 1);
+
         public Vector2D(double x, double y)
         {
             X = x;
@@ -57,6 +59,11 @@ namespace WW.Math
         public static Vector2D operator *(Vector2D a, double f)
         {
             return new Vector2D(a.X * f, a.Y * f);
+        }
+
+        public static explicit operator double[](Vector2D v)
+        {
+            return new[] { v.X, v.Y };
         }
 
         public override string ToString()

@@ -21,6 +21,13 @@ namespace WW.Math
             Z = z;
         }
 
+        public Vector3D(Point3D p)
+        {
+            X = p.X;
+            Y = p.Y;
+            Z = p.Z;
+        }
+
         public Vector3D(Vector3D v)
         {
             X = v.X;
