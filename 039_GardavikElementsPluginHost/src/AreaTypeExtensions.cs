@@ -22,13 +22,13 @@ namespace Gardavik.Elements.PluginHost
 
             switch (areaType)
             {
-                case Gardavik.Plugin.Framework.AreaType.GlassFacade: return AreaType.GlassFacade;
-                case Gardavik.Plugin.Framework.AreaType.HeatedVolume: return AreaType.HeatedVolume;
-                case Gardavik.Plugin.Framework.AreaType.Infiltration: return AreaType.Infiltration;
-                case Gardavik.Plugin.Framework.AreaType.Roof: return AreaType.Roof;
-                case Gardavik.Plugin.Framework.AreaType.Terrain: return AreaType.Terrain;
-                case Gardavik.Plugin.Framework.AreaType.TaylorMade: return AreaType.TaylorMade;
-                case Gardavik.Plugin.Framework.AreaType.Void: return AreaType.Void;
+                case Gardavik.Plugin.Framework.AreaType.CentreToCentreDimensions: return AreaType.CentreToCentreDimensions;
+                case Gardavik.Plugin.Framework.AreaType.InternalDimensionsIncludingPlenum: return AreaType.InternalDimensionsIncludingPlenum;
+                case Gardavik.Plugin.Framework.AreaType.InternalDimensionsBelowPlenum: return AreaType.InternalDimensionsBelowPlenum;
+                case Gardavik.Plugin.Framework.AreaType.ExternalDimensions: return AreaType.ExternalDimensions;
+                case Gardavik.Plugin.Framework.AreaType.VentilationDimensions: return AreaType.VentilationDimensions;
+                case Gardavik.Plugin.Framework.AreaType.InternalHeatGainDimensions: return AreaType.InternalHeatGainDimensions;
+                case Gardavik.Plugin.Framework.AreaType.FacadeDimensions: return AreaType.FacadeDimensions;
                 default: throw new ArgumentOutOfRangeException(nameof(areaType), areaType,
                     Resources.Exception_ValueNotImplemented);
             }

@@ -75,7 +75,7 @@ namespace Gardavik.Elements.PluginHost
 
             if (_aspectContainer.ContainerLevel.TryConvertToCouplingLevel(out cLevel))
             {
-                if (cLevel != aspectDefinition.CouplingLevel)
+                if (cLevel != aspectDefinition.CouplingSpecification.CouplingLevel)
                 {
                     throw new GardavikException(Resources.DomainModelExtensions_AspectCouplingLevelMismatch);
                 }

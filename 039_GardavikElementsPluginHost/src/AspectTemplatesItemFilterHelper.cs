@@ -28,7 +28,7 @@ namespace Gardavik.Elements.PluginHost
         protected internal override void Clear()
         {
             // Clear removes every AspectTemplate item from the filter at once.
-            this.FrameworkItemFilter.Remove(ActivationType.AspectTemplate);
+            this.FrameworkItemFilter.Remove(ActivationType.AspectTemplates);
         }
     }
 }

@@ -1,5 +1,4 @@
 using Gardavik.NuoGui.DomainModel.Library.DomainObject;
-using Gardavik.Elements.Common.Collections;
 using Gardavik.Plugin.Framework;
 
 namespace Gardavik.Elements.PluginHost

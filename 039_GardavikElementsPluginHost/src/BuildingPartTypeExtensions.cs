@@ -23,22 +23,20 @@ namespace Gardavik.Elements.PluginHost
 
             switch (buildingPartTypeHost)
             {
-                case Gardavik.NuoGui.DomainModel.ProjectModel.BuildingPartModel.BuildingPartType.Area:
-                    return Gardavik.Plugin.Framework.BuildingPartType.Area;
-                case Gardavik.NuoGui.DomainModel.ProjectModel.BuildingPartModel.BuildingPartType.Building:
-                    return Gardavik.Plugin.Framework.BuildingPartType.Building;
-                case Gardavik.NuoGui.DomainModel.ProjectModel.BuildingPartModel.BuildingPartType.BuildingComponent:
-                    return Gardavik.Plugin.Framework.BuildingPartType.BuildingComponent;
-                // The domain name System maps to BuildingSystem; this is the one case where the
-                // names differ.
-                case Gardavik.NuoGui.DomainModel.ProjectModel.BuildingPartModel.BuildingPartType.System:
-                    return Gardavik.Plugin.Framework.BuildingPartType.BuildingSystem;
-                case Gardavik.NuoGui.DomainModel.ProjectModel.BuildingPartModel.BuildingPartType.Cluster:
-                    return Gardavik.Plugin.Framework.BuildingPartType.Cluster;
-                case Gardavik.NuoGui.DomainModel.ProjectModel.BuildingPartModel.BuildingPartType.Site:
-                    return Gardavik.Plugin.Framework.BuildingPartType.Site;
-                case Gardavik.NuoGui.DomainModel.ProjectModel.BuildingPartModel.BuildingPartType.ProjectRoot:
-                    return Gardavik.Plugin.Framework.BuildingPartType.ProjectRoot;
+                case Gardavik.NuoGui.DomainModel.ProjectModel.BuildingPartModel.BuildingPartType.Floor:
+                    return Gardavik.Plugin.Framework.BuildingPartType.Floor;
+                case Gardavik.NuoGui.DomainModel.ProjectModel.BuildingPartModel.BuildingPartType.FlatRoof:
+                    return Gardavik.Plugin.Framework.BuildingPartType.FlatRoof;
+                case Gardavik.NuoGui.DomainModel.ProjectModel.BuildingPartModel.BuildingPartType.SlopingRoof:
+                    return Gardavik.Plugin.Framework.BuildingPartType.SlopingRoof;
+                case Gardavik.NuoGui.DomainModel.ProjectModel.BuildingPartModel.BuildingPartType.Wall:
+                    return Gardavik.Plugin.Framework.BuildingPartType.Wall;
+                case Gardavik.NuoGui.DomainModel.ProjectModel.BuildingPartModel.BuildingPartType.Panel:
+                    return Gardavik.Plugin.Framework.BuildingPartType.Panel;
+                case Gardavik.NuoGui.DomainModel.ProjectModel.BuildingPartModel.BuildingPartType.Window:
+                    return Gardavik.Plugin.Framework.BuildingPartType.Window;
+                case Gardavik.NuoGui.DomainModel.ProjectModel.BuildingPartModel.BuildingPartType.Door:
+                    return Gardavik.Plugin.Framework.BuildingPartType.Door;
 
                 default:
                     throw new ArgumentOutOfRangeException(nameof(buildingPartTypeHost), buildingPartTypeHost,

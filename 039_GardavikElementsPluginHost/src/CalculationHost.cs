@@ -11,6 +11,9 @@ using Gardavik.NuoGui.DomainModel.Interfaces;
 using Gardavik.NuoGui.DomainModel.ProjectManagementModel;
 using Gardavik.Plugin.Framework;
 using Gardavik.Plugin.HostModules.HostAccess;
+using ProjectChangedEvent = Gardavik.Elements.Operations.ProjectChangedEvent;
+using ProjectChange = Gardavik.Elements.Operations.ProjectChange;
+using ProjectActivity = Gardavik.NuoGui.DomainModel.Interfaces.ProjectActivity;
 
 namespace Gardavik.Elements.PluginHost
 {
@@ -229,7 +232,7 @@ namespace Gardavik.Elements.PluginHost
 
             // The licence is checked first; IsActivated only runs when simulation is allowed.
             // False means nothing was started.
-            var doExecution = _licenseProvider.CheckActivityAllowance(ProjectActivity.Simulate)
+            var doExecution = _licenseProvider.CheckActivityAllowance(ProjectActivity.Calculate)
                               && IsActivated(calculationDefinition);
             if (doExecution)
             {

@@ -12,6 +12,8 @@ using Gardavik.NuoGui.DomainModel.Library.ActiveComponent;
 using Gardavik.NuoGui.DomainModel.ProjectManagementModel;
 using Gardavik.Plugin.Framework;
 using Gardavik.Elements.PluginHost.Properties;
+using ProjectChangedEvent = Gardavik.Elements.Operations.ProjectChangedEvent;
+using ProjectChange = Gardavik.Elements.Operations.ProjectChange;
 
 namespace Gardavik.Elements.PluginHost
 {
@@ -285,8 +287,8 @@ namespace Gardavik.Elements.PluginHost
             {
                 VariantCalculationInfo variantCalculationInfo =
                     ProjectVersion.GetVariantCalculationInfo(CalculationDefinition.TypeId, Variant);
-                // The variant is marked Busy with its start time before the run begins.
-                variantCalculationInfo.CalculationState = Gardavik.NuoGui.DomainModel.ProjectManagementModel.CalculationState.Busy;
+                // The variant is marked Started with its start time before the run begins.
+                variantCalculationInfo.CalculationState = Gardavik.NuoGui.DomainModel.ProjectManagementModel.CalculationState.Started;
                 variantCalculationInfo.CalculationTime = calculationTime;
             }
         }

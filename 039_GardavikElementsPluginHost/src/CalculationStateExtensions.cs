@@ -34,7 +34,7 @@ namespace Gardavik.Elements.PluginHost
                 case CalculationState.Started:
                     calculationChangeState = CalculationChangeState.Started;
                     break;
-                case CalculationState.StartedByMaster:
+                case CalculationState.StartByMaster:
                     calculationChangeState = CalculationChangeState.StartByMaster;
                     break;
                 case CalculationState.NeverStarted:

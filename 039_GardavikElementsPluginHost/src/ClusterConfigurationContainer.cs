@@ -13,6 +13,7 @@ namespace Gardavik.Elements.PluginHost
     using Gardavik.NuoGui.DomainModel.ProjectManagementModel;
     using Gardavik.NuoGui.DomainModel.ProjectModel.PluginFrameworkModel;
     using Gardavik.NuoGui.DomainModel.Properties;
+    using ProjectChangedEvent = Gardavik.Elements.Operations.ProjectChangedEvent;
 
     /// <summary>
     /// Defines a project item container based container of the <see cref="ClusterConfiguration"/> project items of the currently stored project version version with filtering based on
@@ -115,22 +116,22 @@ namespace Gardavik.Elements.PluginHost
             // throws an exception instead of being quietly allowed or rejected.
             switch (item.ActivationType)
             {
-                // The Cluster activation type is itself excluded here, so cluster definitions
-                // never make a configuration valid.
-                case ActivationType.Cluster:
-                case ActivationType.RoomModelling:
-                case ActivationType.LayerModeling:
-                case ActivationType.Hidden:
-                case ActivationType.HiddenFromPlace:
+                // Cluster definitions are themselves excluded here, so they never make a
+                // configuration valid.
+                case ActivationType.ClusterDefinition:
+                case ActivationType.ClusterConfiguration:
+                case ActivationType.AspectTemplates:
+                case ActivationType.Groups:
+                case ActivationType.Action:
                     return false;
-                case ActivationType.Manual:
-                case ActivationType.Reporter:
-                case ActivationType.ClusterOutput:
-                case ActivationType.RoomOutput:
-                case ActivationType.LayerOutput:
-                case ActivationType.CopyPasteServer:
-                case ActivationType.TemplateServer:
-                case ActivationType.BatchMethod:
+                case ActivationType.AppliedAspect:
+                case ActivationType.ControlReport:
+                case ActivationType.FormattedReport:
+                case ActivationType.TableDefinition:
+                case ActivationType.EditableTableDefinition:
+                case ActivationType.TableConfiguration:
+                case ActivationType.Column3DVisualization:
+                case ActivationType.FlowVisualization:
                     return true;
                 default:
                     throw new InvalidOperationException(string.Format(

@@ -108,10 +108,9 @@ namespace Gardavik.Elements.PluginHost
 
     private IFrameworkItem GetFrameworkItem(DefinitionBase definition)
     {
-      // Only items that are active (ActivationType other than None) can be referenced. A
-      // definition with no such item makes the whole factory call throw, so the undo step is not
+      // A definition with no item makes the whole factory call throw, so the undo step is not
       // committed.
-      IFrameworkItem result = _frameworkItemFilter.Items.FirstOrDefault(x => x.TypeId == definition.TypeId && x.ActivationType != ActivationType.None);
+      IFrameworkItem result = _frameworkItemFilter.Items.FirstOrDefault(x => x.TypeId == definition.TypeId);
       if (result == null)
       {
         throw new ArgumentOutOfRangeException("definition");

@@ -19,7 +19,7 @@ namespace Gardavik.Elements.PluginHost
 
         public virtual ClusterDefinitionBase Definition { get; }
 
-        public virtual ActivationType ActivationType => ActivationType.Cluster;
+        public virtual ActivationType ActivationType => ActivationType.ClusterDefinition;
 
         /// <summary>
         /// Reads through the definition each time, so a null definition fails here, not in the

@@ -29,7 +29,7 @@ namespace Gardavik.Elements.PluginHost
         protected internal override void Clear()
         {
             // Removes all Cluster items; ClusterConfiguration items are left in place.
-            this.FrameworkItemFilter.Remove(ActivationType.Cluster);
+            this.FrameworkItemFilter.Remove(ActivationType.ClusterDefinition);
         }
     }
 }

@@ -16,23 +16,23 @@ namespace Gardavik.Elements.PluginHost
 
 			switch (containerLevel)
 			{
-				case ContainerLevel.Simple:
-					couplingLevel = CouplingLevel.Simple;
+				case ContainerLevel.Project:
+					couplingLevel = CouplingLevel.Project;
 					break;
-				case ContainerLevel.Basic:
-					couplingLevel = CouplingLevel.Basic;
+				case ContainerLevel.Group:
+					couplingLevel = CouplingLevel.Group;
 					break;
-				case ContainerLevel.Extended:
-					couplingLevel = CouplingLevel.Extended;
+				case ContainerLevel.Room:
+					couplingLevel = CouplingLevel.Room;
 					break;
-				case ContainerLevel.Normal:
-					couplingLevel = CouplingLevel.Normal;
+				case ContainerLevel.BuildingPart:
+					couplingLevel = CouplingLevel.BuildingPart;
 					break;
-				case ContainerLevel.Detailed:
-					couplingLevel = CouplingLevel.Detailed;
+				case ContainerLevel.Construction:
+					couplingLevel = CouplingLevel.Construction;
 					break;
-				case ContainerLevel.Full:
-					couplingLevel = CouplingLevel.Full;
+				case ContainerLevel.ConstructionLayer:
+					couplingLevel = CouplingLevel.ConstructionLayer;
 					break;
 				case ContainerLevel.None:
 					couplingLevel = CouplingLevel.None;

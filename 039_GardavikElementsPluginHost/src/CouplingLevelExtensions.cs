@@ -24,23 +24,23 @@ namespace Gardavik.Elements.PluginHost
 
 			switch (couplingLevel)
 			{
-				case CouplingLevel.Simple:
-					containerLevel = ContainerLevel.Simple;
+				case CouplingLevel.Project:
+					containerLevel = ContainerLevel.Project;
 					break;
-				case CouplingLevel.Basic:
-					containerLevel = ContainerLevel.Basic;
+				case CouplingLevel.Group:
+					containerLevel = ContainerLevel.Group;
 					break;
-				case CouplingLevel.Extended:
-					containerLevel = ContainerLevel.Extended;
+				case CouplingLevel.Room:
+					containerLevel = ContainerLevel.Room;
 					break;
-				case CouplingLevel.Normal:
-					containerLevel = ContainerLevel.Normal;
+				case CouplingLevel.BuildingPart:
+					containerLevel = ContainerLevel.BuildingPart;
 					break;
-				case CouplingLevel.Detailed:
-					containerLevel = ContainerLevel.Detailed;
+				case CouplingLevel.Construction:
+					containerLevel = ContainerLevel.Construction;
 					break;
-				case CouplingLevel.Full:
-					containerLevel = ContainerLevel.Full;
+				case CouplingLevel.ConstructionLayer:
+					containerLevel = ContainerLevel.ConstructionLayer;
 					break;
 				case CouplingLevel.None:
 					containerLevel = ContainerLevel.None;

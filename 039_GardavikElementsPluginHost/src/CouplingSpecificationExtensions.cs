@@ -29,7 +29,7 @@ namespace Gardavik.Elements.PluginHost
         /// <param name="tableConfiguration">The table configuration.</param>
         /// <param name="groupDefinitions">The group definitions.</param>
         /// <returns>An initialized coupling specification.</returns>
-        public static CouplingSpecification CreateCouplingSpecification(TableConfiguration tableConfiguration, IEnumerable<GroupDefinitionBase> groupDefinitions)
+        public static CouplingSpecification CreateCouplingSpecification(this TableConfiguration tableConfiguration, IEnumerable<GroupDefinitionBase> groupDefinitions)
         {
             if (tableConfiguration == null)
             {

@@ -64,21 +64,21 @@ namespace Gardavik.Elements.PluginHost {
 
         private static Type GetExposedDataType(ExposedDataType exposedDataType) {
             switch (exposedDataType) {
-                case ExposedDataType.RoomVentilationAspect:
+                case ExposedDataType.RoomVentilation:
                     return typeof(RoomVentilationAspectDefinitionBase);
-                case ExposedDataType.BuildingPartVentilationAspect:
+                case ExposedDataType.BuildingPartVentilation:
                     return typeof(BuildingPartVentilationAspectDefinitionBase);
-                case ExposedDataType.RoomOrganizationAspect:
+                case ExposedDataType.RoomOrganization:
                     return typeof(RoomOrganizationAspectDefinitionBase);
-                case ExposedDataType.RoomRequirementsAspect:
+                case ExposedDataType.RoomRequirements:
                     return typeof(RoomRequirementsAspectDefinitionBase);
-                case ExposedDataType.RoomEmissionAspect:
+                case ExposedDataType.RoomEmission:
                     return typeof(RoomEmissionAspectDefinitionBase);
-                case ExposedDataType.BuildingPhotovoltaicAspect:
+                case ExposedDataType.BuildingPhotovoltaic:
                     return typeof(BuildingPhotovoltaicAspectDefinitionBase);
-                case ExposedDataType.BuildingAspect:
+                case ExposedDataType.Building:
                     return typeof(BuildingAspectDefinitionBase);
-                case ExposedDataType.RoomAspect:
+                case ExposedDataType.Room:
                     return typeof(RoomAspectDefinitionBase);
                 default:
                     // Each exposed data type maps to exactly one definition base type. New enum

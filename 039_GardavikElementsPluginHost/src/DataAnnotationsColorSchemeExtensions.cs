@@ -23,10 +23,10 @@ namespace Gardavik.Elements.PluginHost
 
             switch (daColorScheme)
             {
-                case Gardavik.ComponentModel.DataAnnotations.ColorScheme.GardavikJade: return ColorScheme.GardavikJade;
-                case Gardavik.ComponentModel.DataAnnotations.ColorScheme.GardavikOrange: return ColorScheme.GardavikOrange;
-                case Gardavik.ComponentModel.DataAnnotations.ColorScheme.GardavikPink: return ColorScheme.GardavikPink;
-                case Gardavik.ComponentModel.DataAnnotations.ColorScheme.GardavikNavy: return ColorScheme.GardavikNavy;
+                case Gardavik.ComponentModel.DataAnnotations.ColorScheme.RedGreen: return ColorScheme.RedGreen;
+                case Gardavik.ComponentModel.DataAnnotations.ColorScheme.GreenRed: return ColorScheme.GreenRed;
+                case Gardavik.ComponentModel.DataAnnotations.ColorScheme.RedBlue: return ColorScheme.RedBlue;
+                case Gardavik.ComponentModel.DataAnnotations.ColorScheme.BlueRed: return ColorScheme.BlueRed;
                 default:
                     throw new ArgumentOutOfRangeException(nameof(daColorScheme), daColorScheme,
                         Resources.Exception_ValueNotImplemented);

@@ -1,10 +1,8 @@
 using System;
-using System.Collections.Immutable;
 using System.Diagnostics.CodeAnalysis;
 using System.Reflection;
 using Gardavik.NuoGui.DomainModel.Components.PluginFramework;
 using Gardavik.NuoGui.DomainModel.Library.DomainObject;
-using Gardavik.NuoGui.DomainModel.ProjectModel.LayoutModel;
 using Gardavik.Plugin.Framework;
 
 namespace Gardavik.Elements.PluginHost

@@ -2,7 +2,6 @@ using System;
 using Gardavik.NuoGui.DomainModel.Components.PluginFramework;
 using Gardavik.NuoGui.DomainModel.Interfaces;
 using Gardavik.Elements.Common;
-using Gardavik.Elements.DomainModel.Library.Extensions;
 using Gardavik.Plugin.Framework;
 
 namespace Gardavik.Elements.PluginHost

@@ -17,7 +17,7 @@ namespace Gardavik.Elements.PluginHost
         public override ActivationType ActivationType
         {
             // Always activated as a playground.
-            get { return ActivationType.Playground; }
+            get { return ActivationType.EditableTableDefinition; }
         }
     }
 }

@@ -22,8 +22,8 @@ namespace Gardavik.Elements.PluginHost
 
             switch (ordering)
             {
-                case Gardavik.Plugin.Framework.ClusterLayerOrdering.InsideOut: return ClusterLayerOrdering.InsideOut;
-                case Gardavik.Plugin.Framework.ClusterLayerOrdering.OutsideIn: return ClusterLayerOrdering.OutsideIn;
+                case Gardavik.Plugin.Framework.ClusterLayerOrdering.Column: return ClusterLayerOrdering.Column;
+                case Gardavik.Plugin.Framework.ClusterLayerOrdering.Row: return ClusterLayerOrdering.Row;
 
                 // Unlike the other mappings, this passes no message resource.
                 default: throw new ArgumentOutOfRangeException(nameof(ordering), ordering, null);

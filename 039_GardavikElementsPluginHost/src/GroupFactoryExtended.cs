@@ -7,6 +7,7 @@ using Gardavik.NuoGui.DomainModel.ProjectModel;
 using Gardavik.NuoGui.DomainModel.ProjectModel.PluginFrameworkModel;
 using Gardavik.Elements.Operations;
 using Gardavik.Plugin.Framework;
+using DataContainerBase = Gardavik.Plugin.Framework.DataContainerBase;
 
 namespace Gardavik.Elements.PluginHost
 {

@@ -11,6 +11,8 @@ namespace Gardavik.Elements.PluginHost
     using Gardavik.NuoGui.DomainModel.ProjectManagementModel;
     using Gardavik.NuoGui.DomainModel.ProjectModel.PluginFrameworkModel;
     using Gardavik.Plugin.Framework;
+    using ProjectChangedEvent = Gardavik.Elements.Operations.ProjectChangedEvent;
+    using ProjectChange = Gardavik.Elements.Operations.ProjectChange;
 
     /// <summary>
     /// Keeps a BindingList of the project groups whose DefinitionId equals this slot's definition

@@ -12,6 +12,8 @@ namespace Gardavik.Elements.PluginHost
     using Gardavik.NuoGui.DomainModel.ProjectManagementModel;
     using Gardavik.NuoGui.DomainModel.ProjectModel.PluginFrameworkModel;
     using Gardavik.Plugin.Framework;
+    using ProjectChangedEvent = Gardavik.Elements.Operations.ProjectChangedEvent;
+    using ProjectChange = Gardavik.Elements.Operations.ProjectChange;
 
     /// <summary>
     /// Owns one GroupSlot per active group definition, created and disposed as definitions come and

@@ -24,7 +24,7 @@ namespace Gardavik.Elements.PluginHost
 
         public virtual Gardavik.Plugin.Framework.GroupDefinitionBase Definition { get; }
 
-        public virtual ActivationType ActivationType => ActivationType.Group;
+        public virtual ActivationType ActivationType => ActivationType.Groups;
 
         public virtual Guid TypeId => this.Definition.TypeId;
 

@@ -30,7 +30,7 @@ namespace Gardavik.Elements.PluginHost
         {
             // Clear removes by activation type, so every group item goes, whichever list it came
             // from.
-            this.FrameworkItemFilter.Remove(ActivationType.Group);
+            this.FrameworkItemFilter.Remove(ActivationType.Groups);
         }
     }
 }

@@ -16,6 +16,6 @@ namespace Gardavik.Elements.PluginHost
     /// <param name="dataContainer">DataContainer object to collect the results.</param>
     /// <param name="dataContainerContext">DataContainerContext object where the results shall be stored.</param>
     /// <param name="variant">The object is needed to avoid a complete reverse engeneering of all native code structures.</param>
-    void Init(IDataContainer dataContainer, DataContainerContext dataContainerContext, Variant variant);
+    void Init(IDataContainer dataContainer, DataContainerContext dataContainerContext, Variant variant = null);
   }
 }

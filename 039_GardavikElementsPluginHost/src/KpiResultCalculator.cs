@@ -7,6 +7,8 @@ using Gardavik.NuoGui.DomainModel.Components.PluginFramework;
 using Gardavik.NuoGui.DomainModel.ProjectManagementModel;
 using Gardavik.NuoGui.DomainModel.ProjectModel.PluginFrameworkModel;
 using Gardavik.Plugin.Framework;
+using ProjectChangedEvent = Gardavik.Elements.Operations.ProjectChangedEvent;
+using ProjectChange = Gardavik.Elements.Operations.ProjectChange;
 
 namespace Gardavik.Elements.PluginHost
 {

@@ -7,6 +7,8 @@ using System.Linq;
 using Gardavik.Elements.Operations;
 using Gardavik.NuoGui.DomainModel.ProjectManagementModel;
 using Gardavik.Plugin.Framework;
+using ProjectChangedEvent = Gardavik.Elements.Operations.ProjectChangedEvent;
+using ProjectChange = Gardavik.Elements.Operations.ProjectChange;
 
 namespace Gardavik.Elements.PluginHost
 {
@@ -137,7 +139,7 @@ namespace Gardavik.Elements.PluginHost
 			// ResultDefinition objects
 			if (_resultDefinitions != null)
 			{
-				_resultDefinitions.CollectionChanged += KpiRootResultOnCollectionChanged;
+				((INotifyCollectionChanged)_resultDefinitions).CollectionChanged += KpiRootResultOnCollectionChanged;
 			}
 
 			if (_projectChangedEvent != null)
@@ -150,7 +152,7 @@ namespace Gardavik.Elements.PluginHost
 		{
 			if (_resultDefinitions != null)
 			{
-				_resultDefinitions.CollectionChanged -= KpiRootResultOnCollectionChanged;
+				((INotifyCollectionChanged)_resultDefinitions).CollectionChanged -= KpiRootResultOnCollectionChanged;
 			}
 
 			if (_projectChangedEvent != null)

@@ -5,6 +5,7 @@ using System.Reflection;
 using Gardavik.ComponentModel.DataAnnotations;
 using Gardavik.NuoGui.DomainModel.ProjectModel.PluginFrameworkModel;
 using Gardavik.Plugin.Framework;
+using ColorScheme = Gardavik.NuoGui.DomainModel.ProjectModel.PluginFrameworkModel.ColorScheme;
 
 namespace Gardavik.Elements.PluginHost
 {
@@ -352,7 +353,7 @@ namespace Gardavik.Elements.PluginHost
                 // When the member sets no visibility attribute, output members are visible by
                 // default and input members are hidden. A definition with no member is never
                 // visible.
-                if (Member != null && !Member.TryGetIsVisible(inherit: true, isVisible: out defaultVisible))
+                if (Member != null && !Member.TryGetIsVisible(inOutput: true, isVisible: out defaultVisible))
                 {
                     defaultVisible = !IsInput;
                 }

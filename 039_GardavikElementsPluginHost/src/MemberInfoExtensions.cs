@@ -762,7 +762,7 @@ namespace Gardavik.Elements.PluginHost
             Gardavik.ComponentModel.DataAnnotations.FlowType flowType;
             if (!memberInfo.TryGetFlowType(out flowType))
             {
-                flowType = Gardavik.ComponentModel.DataAnnotations.FlowType.None;
+                flowType = default(Gardavik.ComponentModel.DataAnnotations.FlowType);
             }
             return flowType;
         }
@@ -771,7 +771,7 @@ namespace Gardavik.Elements.PluginHost
         {
             var flowVisualizationAttribute = memberInfo.GetCustomAttribute<Gardavik.ComponentModel.DataAnnotations.FlowVisualizationAttribute>();
             // This fallback is replaced by None in GetFlowType whenever the attribute is absent.
-            flowType = flowVisualizationAttribute?.FlowType ?? Gardavik.ComponentModel.DataAnnotations.FlowType.AutomaticDetection;
+            flowType = flowVisualizationAttribute?.FlowType ?? default(Gardavik.ComponentModel.DataAnnotations.FlowType);
 
             return flowVisualizationAttribute != null;
         }
@@ -1196,7 +1196,7 @@ namespace Gardavik.Elements.PluginHost
             Gardavik.ComponentModel.DataAnnotations.RenderingType renderingType;
             if (!memberInfo.TryGetRenderingType(out renderingType))
             {
-                renderingType = Gardavik.ComponentModel.DataAnnotations.RenderingType.TreeView;
+                renderingType = default(Gardavik.ComponentModel.DataAnnotations.RenderingType);
             }
             return renderingType;
         }
@@ -1204,7 +1204,7 @@ namespace Gardavik.Elements.PluginHost
         private static bool TryGetRenderingType(this MemberInfo memberInfo, out Gardavik.ComponentModel.DataAnnotations.RenderingType renderingType)
         {
             var processAttribute = memberInfo.GetCustomAttribute<Gardavik.ComponentModel.DataAnnotations.ProcessAttribute>();
-            renderingType = processAttribute?.RenderingType ?? Gardavik.ComponentModel.DataAnnotations.RenderingType.ListView;
+            renderingType = processAttribute?.RenderingType ?? default(Gardavik.ComponentModel.DataAnnotations.RenderingType);
 
             return processAttribute != null;
         }

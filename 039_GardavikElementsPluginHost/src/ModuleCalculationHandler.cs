@@ -9,6 +9,8 @@ using Gardavik.Elements.Operations;
 using Gardavik.NuoGui.DomainModel.ProjectManagementModel;
 using Gardavik.Plugin.Framework;
 using Properties = Gardavik.Elements.PluginHost.Properties;
+using ProjectChangedEvent = Gardavik.Elements.Operations.ProjectChangedEvent;
+using ProjectChange = Gardavik.Elements.Operations.ProjectChange;
 
 #pragma warning disable 618
 

@@ -187,20 +187,20 @@ namespace Gardavik.Elements.PluginHost
 		{
 			switch (constructionType)
 			{
-				case WrappedLayer.ConstructionType.None:
-					return PluginLayer.ConstructionType.None;
-				case WrappedLayer.ConstructionType.Box:
-					return PluginLayer.ConstructionType.Box;
-				case WrappedLayer.ConstructionType.Unheated:
-					return PluginLayer.ConstructionType.Unheated;
-				case WrappedLayer.ConstructionType.ExternalWallInvertedRoof:
-					return PluginLayer.ConstructionType.ExternalWallInvertedRoof;
-				case WrappedLayer.ConstructionType.InternalWallInvertedRoof:
-					return PluginLayer.ConstructionType.InternalWallInvertedRoof;
-				case WrappedLayer.ConstructionType.VerticalPlane:
-					return PluginLayer.ConstructionType.VerticalPlane;
-				case WrappedLayer.ConstructionType.HorizontalPlane:
-					return PluginLayer.ConstructionType.HorizontalPlane;
+				case WrappedLayer.ConstructionType.Floor:
+					return PluginLayer.ConstructionType.Floor;
+				case WrappedLayer.ConstructionType.FlatRoof:
+					return PluginLayer.ConstructionType.FlatRoof;
+				case WrappedLayer.ConstructionType.SlopingRoof:
+					return PluginLayer.ConstructionType.SlopingRoof;
+				case WrappedLayer.ConstructionType.Wall:
+					return PluginLayer.ConstructionType.Wall;
+				case WrappedLayer.ConstructionType.Panel:
+					return PluginLayer.ConstructionType.Panel;
+				case WrappedLayer.ConstructionType.Window:
+					return PluginLayer.ConstructionType.Window;
+				case WrappedLayer.ConstructionType.Door:
+					return PluginLayer.ConstructionType.Door;
 				default:
 					throw new ArgumentOutOfRangeException(nameof(constructionType));
 			}

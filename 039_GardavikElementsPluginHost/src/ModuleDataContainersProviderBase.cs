@@ -11,6 +11,7 @@ using Gardavik.Plugin.Framework;
 using Gardavik.Plugin.Host;
 using Gardavik.Plugin.HostModules;
 using Gardavik.Elements.PluginHost.Properties;
+using DataContainerBase = Gardavik.Plugin.Framework.DataContainerBase;
 
 namespace Gardavik.Elements.PluginHost
 {
@@ -131,7 +132,7 @@ namespace Gardavik.Elements.PluginHost
             foreach (TWrappedDataContainer wrappedDataContainer in wrappedDataContainers)
             {
                 TExposedDataContainer exposedDataContainer = CreateExposedDataContainer(wrappedDataContainer);
-                wrappedDataContainer.ModuleDataContainer = exposedDataContainer;
+                wrappedDataContainer.ModuleDataContainer = (IModuleDataContainer)exposedDataContainer;
                 _exposedDataContainers.Add(exposedDataContainer);
             }
         }

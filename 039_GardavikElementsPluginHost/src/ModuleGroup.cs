@@ -5,6 +5,7 @@ using Gardavik.NuoGui.DomainModel.ProjectManagementModel;
 using Gardavik.Plugin.Framework;
 using System;
 using System.Collections.Generic;
+using DataContainerBase = Gardavik.Plugin.Framework.DataContainerBase;
 
 namespace Gardavik.Elements.PluginHost
 {

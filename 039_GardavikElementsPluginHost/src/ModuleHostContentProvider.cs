@@ -7,6 +7,9 @@ using Gardavik.Plugin.Framework;
 using Gardavik.Plugin.HostModules;
 using Gardavik.NuoGui.DomainModel.Components.PluginFramework;
 using Gardavik.NuoGui.DomainModel.ProjectManagementModel;
+using DataContainerBase = Gardavik.Plugin.Framework.DataContainerBase;
+using ProjectChangedEvent = Gardavik.Elements.Operations.ProjectChangedEvent;
+using ProjectChange = Gardavik.Elements.Operations.ProjectChange;
 
 namespace Gardavik.Elements.PluginHost
 {

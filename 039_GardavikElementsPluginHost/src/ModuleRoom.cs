@@ -5,6 +5,7 @@ using Gardavik.Plugin.Framework;
 using Gardavik.Plugin.HostModules;
 using Gardavik.NuoGui.DomainModel.Components.PluginFramework;
 using Gardavik.NuoGui.DomainModel.ProjectModel;
+using VolumeType = Gardavik.Plugin.Framework.VolumeType;
 
 namespace Gardavik.Elements.PluginHost
 {

@@ -23,7 +23,7 @@ namespace Gardavik.Elements.PluginHost
         public override Room GetWrappedDataContainer(RoomBase exposedDataContainer)
         {
             // Assumes every exposed room was created by this provider, and so is a ModuleRoom.
-            return ((ModuleRoom)exposedDataContainer).WrappedDataContainer;
+            return (Room)((ModuleRoom)exposedDataContainer).WrappedDataContainer;
         }
     }
 }

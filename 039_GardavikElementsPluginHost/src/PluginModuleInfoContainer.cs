@@ -8,15 +8,10 @@ using System.Globalization;
 using System.Linq;
 using Gardavik.Elements.Common;
 using Gardavik.Elements.Config;
-using Gardavik.Elements.DomainModel.Interfaces;
-using Gardavik.Elements.DomainModel.Library.DomainObject;
-using Gardavik.Elements.DomainModel.ProjectModel.ProjectSettingsModel;
-using Gardavik.Elements.DomainModel.UndoRedo;
 using Gardavik.Elements.Operations;
 using Gardavik.Elements.PluginHost.Properties;
 using Gardavik.Plugin.Framework;
 using Gardavik.Plugin.HostModules;
-using Gardavik.Plugin.HostModules.Interfaces;
 using Gardavik.Plugin.Host;
 using Gardavik.NuoGui.DomainModel.Interfaces;
 using Gardavik.NuoGui.DomainModel.Interfaces.Modules;
@@ -27,6 +22,8 @@ using Gardavik.NuoGui.DomainModel.Library.UndoRedo;
 using Gardavik.NuoGui.DomainModel.ProjectModel.ProjectSettingsModel;
 using ModuleInfo = Gardavik.Plugin.Host.ModuleInfo;
 using Gardavik.Elements.Diagnostics;
+using LicenseProvider = Gardavik.NuoGui.DomainModel.Interfaces.LicenseProvider;
+using Gardavik.NuoGui.DomainModel.Library.Modules;
 
 #endregion
 
@@ -201,7 +198,7 @@ namespace Gardavik.Elements.PluginHost
         {
             // When creating custom plugins is allowed, every module that is not a NativeModuleInfo
             // is treated as licensed.
-            return _licenseProvider.CheckActivityAllowance(ProjectActivity.CreateCustomPlugin) && !(moduleInfo is NativeModuleInfo);
+            return _licenseProvider.CheckActivityAllowance(ProjectActivity.AllowAllPluginModules) && !(moduleInfo is NativeModuleInfo);
         }
 
         private static bool IsAlwaysLicensedHostModule(ModuleInfo moduleInfo)
@@ -215,8 +212,8 @@ namespace Gardavik.Elements.PluginHost
             var moduleLicenseType = _licenseProvider.GetModuleLicenseType(moduleId);
             switch (moduleLicenseType)
             {
-                case ModuleLicenseType.Specified:
-                case ModuleLicenseType.All:
+                case ModuleLicenseType.Full:
+                case ModuleLicenseType.Trial:
                     return true;
                 case ModuleLicenseType.None:
                     return false;

@@ -1,10 +1,11 @@
 using System;
 using System.ComponentModel;
 using Host=Gardavik.NuoGui.DomainModel.GeometryModel;
-using Plugin=Gardavik.Plugin.Framework;
 
 namespace Gardavik.Elements.PluginHost
 {
+    using Plugin = Gardavik.Plugin.Framework;
+
     /// <summary>
     /// Extension methods of <see cref="Plugin.PositionIndication"/>.
     /// </summary>
@@ -30,12 +31,12 @@ namespace Gardavik.Elements.PluginHost
 
             switch (positionIndication)
             {
-                case Plugin.PositionIndication.Automatic:
-                    return Host.PositionIndication.Automatic;
-                case Plugin.PositionIndication.Left:
-                    return Host.PositionIndication.Left;
-                case Plugin.PositionIndication.Right:
-                    return Host.PositionIndication.Right;
+                case Plugin.PositionIndication.Minimum:
+                    return Host.PositionIndication.Minimum;
+                case Plugin.PositionIndication.Average:
+                    return Host.PositionIndication.Average;
+                case Plugin.PositionIndication.Maximum:
+                    return Host.PositionIndication.Maximum;
                 // Reached only for a defined plugin member that has no host counterpart here, so a
                 // new plugin member needs its own case.
                 default:

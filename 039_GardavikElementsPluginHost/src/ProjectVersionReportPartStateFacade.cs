@@ -1,5 +1,4 @@
 using System;
-using Gardavik.Elements.Common.Extensions;
 using Gardavik.NuoGui.DomainModel.ProjectManagementModel;
 using Gardavik.NuoGui.DomainModel.ProjectModel.PluginFrameworkModel;
 using Gardavik.Plugin.Framework;

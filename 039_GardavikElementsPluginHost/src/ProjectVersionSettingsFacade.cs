@@ -2,6 +2,7 @@ using System;
 using Gardavik.NuoGui.DomainModel.ProjectManagementModel;
 using Gardavik.NuoGui.DomainModel.ProjectModel.PluginFrameworkModel;
 using Gardavik.Plugin.Framework;
+using Gardavik.NuoGui.DomainModel.Components.PluginFramework;
 
 namespace Gardavik.Elements.PluginHost {
     public class ProjectVersionSettingsFacade {

@@ -54,8 +54,8 @@ namespace Gardavik.Elements.PluginHost
         public virtual string DisplayName => ResourceEnumConverter.ConvertToString(CouplingLevel.ToContainerLevel());
 
         /// <summary>
-        /// The tag number counts only at cluster coupling level; every other level ignores it.
+        /// The tag number counts only at room coupling level; every other level ignores it.
         /// </summary>
-        public virtual bool TagNumberIsRelevant => CouplingLevel == CouplingLevel.Cluster;
+        public virtual bool TagNumberIsRelevant => CouplingLevel == CouplingLevel.Room;
     }
 }

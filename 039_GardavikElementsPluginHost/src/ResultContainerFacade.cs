@@ -71,7 +71,7 @@ namespace Gardavik.Elements.PluginHost
 
             if (_resultContainer.ContainerLevel.TryConvertToCouplingLevel(out cLevel))
             {
-                if (cLevel != resultDefinition.CouplingLevel)
+                if (cLevel != resultDefinition.CouplingSpecification.CouplingLevel)
                 {
                     throw new GardavikException(Resources.DomainModelExtensions_ResultCouplingLevelMismatch);
                 }

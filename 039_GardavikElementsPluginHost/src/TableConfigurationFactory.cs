@@ -82,7 +82,7 @@ namespace Gardavik.Elements.PluginHost
                     DataDefinitionId = column.DataDefinition.TypeId,
                     PropertyName = column.MemberName,
                     SortNumber = column.SortNumber,
-                    ColorScheme = column.MemberInfo?.GetColorScheme() ?? ColorScheme.Off
+                    ColorScheme = column.MemberInfo?.GetColorScheme() ?? default(ColorScheme)
                 };
 
                 tableConfiguration.Properties.Add(tableProperty);

@@ -18,7 +18,7 @@ namespace Gardavik.Elements.PluginHost
 
         public virtual Gardavik.Plugin.Framework.TableDefinitionBase Definition { get; }
 
-        public virtual ActivationType ActivationType => ActivationType.Table;
+        public virtual ActivationType ActivationType => ActivationType.TableDefinition;
 
         /// <summary>
         /// Type id and caption are read from the definition on every access, with no null check.

@@ -35,8 +35,8 @@ namespace Gardavik.Elements.PluginHost
         protected internal override void Clear()
         {
             // The helper can create items of both activation types, so Clear must remove both.
-            this.FrameworkItemFilter.Remove(ActivationType.Table);
-            this.FrameworkItemFilter.Remove(ActivationType.EditableTable);
+            this.FrameworkItemFilter.Remove(ActivationType.TableDefinition);
+            this.FrameworkItemFilter.Remove(ActivationType.EditableTableDefinition);
         }
     }
 }

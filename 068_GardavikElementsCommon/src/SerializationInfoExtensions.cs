@@ -13,5 +13,10 @@ namespace Gardavik.Elements.Common
         {
             return (T)info.GetValue(name, typeof(T));
         }
+
+        public static T GetAutoPropertyFieldValue<T>(this SerializationInfo info, string className, string propertyName)
+        {
+            return (T)info.GetValue($"{className}+<{propertyName}>k__BackingField", typeof(T));
+        }
     }
 }

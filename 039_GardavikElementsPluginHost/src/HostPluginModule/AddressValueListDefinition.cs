@@ -6,7 +6,7 @@ using Gardavik.Plugin.Framework;
 namespace Gardavik.Elements.PluginHost.HostPluginModule
 {
 	[Visible(false)]
-    [TableLayout(SuppressContainerColumns = true, ShowAsValueList = true, TableHeaderWidth = 4, TableHeaderWidthUnit = TypographyWidthUnit.Percent)]
+    [TableLayout(SuppressContainerColumns = true, ShowAsValueList = true, TableHeaderWidth = 4, TableHeaderWidthUnit = TypographyWidthUnit.AbsoluteInCm)]
     public abstract class AddressValueListDefinition<TData> : TableDefinitionBase where TData : AddressData, new()
     {
         protected AddressValueListDefinition(AddressAspectDefinition<TData> addressAspectDefinition)

@@ -2,9 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using Gardavik.NuoGui.DomainModel.ProjectModel.BuildingRequirementsModel;
-using Gardavik.NuoGui.DomainModel.ProjectModel.CalculationModel.BuildingModel;
-using Gardavik.NuoGui.DomainModel.ProjectModel.CalculationModel.BuildingModel.BuildingPartModel;
-using Gardavik.NuoGui.DomainModel.ProjectModel.CalculationModel.BuildingModel.GeneralModel;
 using BuildingShapeType = Gardavik.NuoGui.DomainModel.ProjectModel.BuildingRequirementsModel.BuildingShapeType;
 
 namespace Gardavik.Elements.PluginHost.HostPluginModule
@@ -162,14 +159,14 @@ namespace Gardavik.Elements.PluginHost.HostPluginModule
 
 	    private static (BouwfaseType, OpnameType) GetCommonBuildingKindData(IEnumerable<BuildingRequirementsData> buildingRequirements)
 	    {
-		    // Only NewBuilding and NewFunction map to the permit phase with detailed intake. Every
+		    // Only the two new-building kinds map to the permit phase with detailed intake. Every
 		    // other kind, including the default of an empty set, falls back to existing building
 		    // with basic intake.
 		    var kind = FindCommonProperty(buildingRequirements, br => br.BuildingKind);
 		    switch (kind)
 		    {
 			    case BuildingKind.NewBuilding:
-			    case BuildingKind.NewFunction:
+			    case BuildingKind.NewBuildingWithMinimizedThermalBridges:
 				    return (BouwfaseType.Omgevingsvergunning, OpnameType.Detailed);
 			    default:
 				    return (BouwfaseType.BestaandeBouw, OpnameType.Basis);
@@ -192,11 +189,11 @@ namespace Gardavik.Elements.PluginHost.HostPluginModule
 		    {
 			    switch (shapeType)
 			    {
-				    case BuildingShapeType.WithHood:
-				    case BuildingShapeType.WithoutHood:
+				    case BuildingShapeType.BuildingWithHood:
+				    case BuildingShapeType.BuildingWithoutHood:
 					    gebouwtype = GebouwtypeType.EnkellaagsGebouw;
 					    break;
-				    case BuildingShapeType.MultipleStorey:
+				    case BuildingShapeType.MultiStoreyBuilding:
 					    gebouwtype = GebouwtypeType.MeerlaagsGebouw;
 					    break;
 			    }
@@ -208,32 +205,32 @@ namespace Gardavik.Elements.PluginHost.HostPluginModule
 
 			    switch (shapeType)
 			    {
-				    case BuildingShapeType.WithHood:
-				    case BuildingShapeType.WithoutHood:
-					    // Only Single and DuplexSemi are mapped; any other value leaves the
+				    case BuildingShapeType.BuildingWithHood:
+				    case BuildingShapeType.BuildingWithoutHood:
+					    // Only SingleFamilyHouse and MobileHome are mapped; any other value leaves the
 					    // building type Undefined.
 					    switch (residentialTypeSingleStorey)
 					    {
-						    case ResidentialTypeSingleStorey.Single:
+						    case ResidentialTypeSingleStorey.SingleFamilyHouse:
 								gebouwtype = GebouwtypeType.Eengezinswoning;
 							    break;
-						    case ResidentialTypeSingleStorey.DuplexSemi:
+						    case ResidentialTypeSingleStorey.MobileHome:
 							    gebouwtype = GebouwtypeType.Woonwagen;
 							    break;
 						}
 					    break;
-					case BuildingShapeType.MultipleStorey:
+					case BuildingShapeType.MultiStoreyBuilding:
 						// All the single-dwelling multi-storey variants collapse to one apartment
 						// type. Values that are not listed stay Undefined.
 						switch (multiStoreyBuildingType)
 					    {
-						    case MultiStoreyBuildingType.Middle:
-						    case MultiStoreyBuildingType.TerminalOrCorner:
-						    case MultiStoreyBuildingType.TopFloor:
-						    case MultiStoreyBuildingType.SingleFloor:
+						    case MultiStoreyBuildingType.Standard:
+						    case MultiStoreyBuildingType.Corner:
+						    case MultiStoreyBuildingType.StandardOnTopFloor:
+						    case MultiStoreyBuildingType.CornerOnTopFloor:
 							    gebouwtype = GebouwtypeType.WoningInEenAppartementencomplex;
 							    break;
-						    case MultiStoreyBuildingType.ApartmentsWith1OrMoreDoors:
+						    case MultiStoreyBuildingType.WholeBuilding:
 							    gebouwtype = GebouwtypeType.AppartementencomplexMetZelfstandigeWooneenheden;
 							    break;
 					    }
@@ -255,37 +252,37 @@ namespace Gardavik.Elements.PluginHost.HostPluginModule
 
 		    switch (commonShapeType)
 		    {
-			    case BuildingShapeType.WithHood:
+			    case BuildingShapeType.BuildingWithHood:
 					daktype = DaktypeType.HellendDak;
 
-				    // Detached and Semi both count as Vrijstaand with the whole building as
+				    // Both detached types count as Vrijstaand with the whole building as
 				    // position; no case here produces TweeOnderEenKap.
 				    switch (FindCommonProperty(buildingRequirements, br => br.GetBuildingWithHoodType))
 				    {
-					    case BuildingWithHoodType.MiddleHood:
+					    case BuildingWithHoodType.MiddleRow:
 						    subtype = SubtypeType.Tussenligging;
 						    ligging = LiggingType.Tussenverdieping;
 						    break;
-					    case BuildingWithHoodType.TerminalOrCornerHood:
+					    case BuildingWithHoodType.CornerRow:
 						    subtype = SubtypeType.KopEindOfHoekligging;
 						    ligging = LiggingType.BovensteVerdieping;
 						    break;
-					    case BuildingWithHoodType.Detached:
-					    case BuildingWithHoodType.Semi:
+					    case BuildingWithHoodType.DetachedWithPointedRoof:
+					    case BuildingWithHoodType.DetachedWithSemiFlatRoof:
 							subtype = SubtypeType.Vrijstaand;
 							ligging = LiggingType.GeheelGebouw;
 						    break;
 				    }
 				    break;
-			    case BuildingShapeType.WithoutHood:
+			    case BuildingShapeType.BuildingWithoutHood:
 					daktype = DaktypeType.PlatDakOfZonderKap;
 				    switch (FindCommonProperty(buildingRequirements, br => br.GetBuildingWithoutHoodType))
 				    {
-					    case BuildingWithoutHoodType.Middle:
+					    case BuildingWithoutHoodType.MiddleRow:
 						    subtype = SubtypeType.Tussenligging;
 						    ligging = LiggingType.Tussenverdieping;
 						    break;
-					    case BuildingWithoutHoodType.TerminalOrCorner:
+					    case BuildingWithoutHoodType.CornerRow:
 						    subtype = SubtypeType.KopEindOfHoekligging;
 						    ligging = LiggingType.BovensteVerdieping;
 						    break;
@@ -296,25 +293,25 @@ namespace Gardavik.Elements.PluginHost.HostPluginModule
 
 				    }
 				    break;
-			    case BuildingShapeType.MultipleStorey:
+			    case BuildingShapeType.MultiStoreyBuilding:
 					// Multi-storey sets no roof type, so Daktype stays Undefined for it. The
-					// position depends on the floor: TopFloor and SingleFloor give
+					// position depends on the floor: the two top-floor types give
 					// BovensteVerdieping, the other cases give Tussenverdieping.
 					switch (FindCommonProperty(buildingRequirements, br => br.GetMultiStoreyBuildingType))
 				    {
-					    case MultiStoreyBuildingType.Middle:
+					    case MultiStoreyBuildingType.Standard:
 						    subtype = SubtypeType.Tussenligging;
 						    ligging = LiggingType.Tussenverdieping;
 						    break;
-					    case MultiStoreyBuildingType.TerminalOrCorner:
+					    case MultiStoreyBuildingType.Corner:
 						    subtype = SubtypeType.KopEindOfHoekligging;
 						    ligging = LiggingType.Tussenverdieping;
 						    break;
-					    case MultiStoreyBuildingType.TopFloor:
+					    case MultiStoreyBuildingType.StandardOnTopFloor:
 						    subtype = SubtypeType.Tussenligging;
 						    ligging = LiggingType.BovensteVerdieping;
 						    break;
-					    case MultiStoreyBuildingType.SingleFloor:
+					    case MultiStoreyBuildingType.CornerOnTopFloor:
 						    subtype = SubtypeType.KopEindOfHoekligging;
 						    ligging = LiggingType.BovensteVerdieping;
 						    break;

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using Gardavik.ComponentModel.DataAnnotations;
 using Gardavik.Elements.PluginHost.Properties;
 using Gardavik.NuoGui.DomainModel.ProjectModel.EmissionModel;
 using Gardavik.Plugin.Framework;

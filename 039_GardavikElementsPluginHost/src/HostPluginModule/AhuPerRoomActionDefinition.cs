@@ -11,7 +11,7 @@ namespace Gardavik.Elements.PluginHost.HostPluginModule
     /// <summary>
     /// Air-handling per room has no visibility condition, so the action is always listed.
     /// </summary>
-    [Icon(IconType = IconType.CalculationResult)]
+    [Icon(IconType = IconType.Calculation)]
     public class AhuPerRoomActionDefinition : ActionDefinitionBase
     {
         public override string Caption => Gardavik.Elements.PluginHost.Properties.Resources.RoomModule_AhuPerRoom;
@@ -29,7 +29,7 @@ namespace Gardavik.Elements.PluginHost.HostPluginModule
             var eventAggregator = ServiceLocator.Container.Resolve<EventAggregator>();
             // The key follows the "Action_" plus TypeId pattern shared by every room action
             // definition.
-            eventAggregator.GetEvent<Gardavik.Elements.PluginHost.HostPluginModule.LaunchItemEvent>().Publish(new Gardavik.Elements.PluginHost.HostPluginModule.LaunchItemInformation("Action_CBBDE1BE-09CB-4255-8609-06CA81CA2CEF"));
+            eventAggregator.GetEvent<Gardavik.Elements.PluginHost.LaunchItemEvent>().Publish(new Gardavik.Elements.PluginHost.LaunchItemInformation("Action_CBBDE1BE-09CB-4255-8609-06CA81CA2CEF"));
         }
     }
 }

@@ -7,7 +7,7 @@ using Gardavik.Plugin.Framework;
 
 namespace Gardavik.Elements.PluginHost.HostPluginModule
 {
-    [Icon(IconType = IconType.CalculationResult)]
+    [Icon(IconType = IconType.Calculation)]
     public class ArchitecturalTemplatePerRoomActionDefinition : ActionDefinitionBase
     {
         /// <summary>

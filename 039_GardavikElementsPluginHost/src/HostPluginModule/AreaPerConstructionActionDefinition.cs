@@ -11,7 +11,7 @@ namespace Gardavik.Elements.PluginHost.HostPluginModule
     /// <summary>
     /// Uses the Scan icon rather than CalculationResult and has no visibility condition.
     /// </summary>
-    [Icon(IconType = IconType.Scan)]
+    [Icon(IconType = IconType.Calculation)]
     public class AreaPerConstructionActionDefinition : ActionDefinitionBase
     {
         public override string Caption => Gardavik.Elements.PluginHost.Properties.Resources.RoomModule_AreaPerConstruction;
@@ -30,7 +30,7 @@ namespace Gardavik.Elements.PluginHost.HostPluginModule
             var eventAggregator = ServiceLocator.Container.Resolve<EventAggregator>();
             // The key is "Action_" plus this TypeId, the same pattern as the room template
             // actions.
-            eventAggregator.GetEvent<Gardavik.Elements.PluginHost.HostPluginModule.LaunchItemEvent>().Publish(new Gardavik.Elements.PluginHost.HostPluginModule.LaunchItemInformation("Action_3DDE22CC-D25A-462D-92DC-FE76F3E024F8"));
+            eventAggregator.GetEvent<Gardavik.Elements.PluginHost.LaunchItemEvent>().Publish(new Gardavik.Elements.PluginHost.LaunchItemInformation("Action_3DDE22CC-D25A-462D-92DC-FE76F3E024F8"));
         }
     }
 }

@@ -134,7 +134,7 @@ namespace Gardavik.Elements.PluginHost.HostPluginModule
             var buildingParts = GetComplexRooms().SelectMany(room => room.GetMainBuildingParts()).ToArray();
             if (buildingParts.Any())
             {
-                return buildingParts.Max(part => part.GetHeightAboveGroundLevel());
+                return buildingParts.Max(part => part.GetHeightAboveGroundLevel(NuoGui.DomainModel.GeometryModel.PositionIndication.Maximum));
             }
 
             return 0d;

@@ -2,7 +2,6 @@ namespace Gardavik.Elements.PluginHost.HostPluginModule
 {
     using System;
     using ComponentModel.DataAnnotations;
-    using Extensions;
     using NuoGui.DomainModel.Library.Attributes;
     using NuoGui.DomainModel.ProjectModel.ProjectSettingsModel;
     using Plugin.Framework;
@@ -37,13 +36,13 @@ namespace Gardavik.Elements.PluginHost.HostPluginModule
 
         /// <summary>
         /// Editing is offered only when the heat-load module is both licensed and active and losses
-        /// are calculated room-based; any other method returns false.
+        /// are calculated with the 2023 method; any other method returns false.
         /// </summary>
         public bool HasEditableAspects(CalculationModuleType nativeLicensedAndActiveModules,
             HeatLossCalculationMethod heatLossCalculationMethod)
             =>
-                NativeModuleIsLicensedAndActive(CalculationModuleType.HeatLoad, nativeLicensedAndActiveModules)
-                && heatLossCalculationMethod == HeatLossCalculationMethod.RoomBased;
+                NativeModuleIsLicensedAndActive(CalculationModuleType.HeatLossCalculation, nativeLicensedAndActiveModules)
+                && heatLossCalculationMethod == HeatLossCalculationMethod.Method2023;
 
         /// <summary>
         /// Bitwise test on flag values: true only when every bit of nativeModuleType is set in

@@ -79,11 +79,11 @@ namespace Gardavik.Elements.PluginHost.HostPluginModule
         {
             switch (openingMode)
             {
-                case BlindsOpeningMode.Closed:
-                    return ResourceEnumConverter.ConvertToString(BlindsOpeningMode.Closed);
-                case BlindsOpeningMode.NotClosed:
-                    return ResourceEnumConverter.ConvertToString(BlindsOpeningMode.NotClosed);
-                case BlindsOpeningMode.SwitchLevel:
+                case BlindsOpeningMode.AlwaysClosed:
+                    return ResourceEnumConverter.ConvertToString(BlindsOpeningMode.AlwaysClosed);
+                case BlindsOpeningMode.AlwaysOpen:
+                    return ResourceEnumConverter.ConvertToString(BlindsOpeningMode.AlwaysOpen);
+                case BlindsOpeningMode.IrradianceControlled:
                     return switchLevel.Value.ToString("0", CultureInfo.CurrentCulture);
                 default:
                     // Any opening mode added later must get a case here, or the property getters
@@ -169,7 +169,7 @@ namespace Gardavik.Elements.PluginHost.HostPluginModule
             IBuildingGroupAccess buildingGroupAccess;
             return ServiceLocator.Container.TryResolve(out consistencyGuard)
                    && consistencyGuard.TryGetBuildingGroupAccess(out buildingGroupAccess)
-                   && buildingGroupAccess.TryGetBuilding(group, ref building);
+                   && buildingGroupAccess.TryGetBuilding(group, out building);
         }
     }
 }

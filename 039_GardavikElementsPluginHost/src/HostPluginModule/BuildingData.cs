@@ -8,7 +8,6 @@ using Gardavik.NuoGui.DomainModel.Interfaces;
 using Gardavik.NuoGui.DomainModel.ProjectManagementModel;
 using Gardavik.NuoGui.DomainModel.ProjectModel;
 using Gardavik.NuoGui.DomainModel.ProjectModel.PluginFrameworkModel;
-using Gardavik.NuoGui.DomainModel.Services;
 using Gardavik.Plugin.Framework;
 using Gardavik.Plugin.HostModules.HostBuildingModule;
 using Gardavik.Elements.PluginHost.Properties;
@@ -79,7 +78,7 @@ namespace Gardavik.Elements.PluginHost.HostPluginModule
             // group access yields false instead of an exception.
             return ServiceLocator.Container.TryResolve(out guard) &&
                    guard.TryGetBuildingGroupAccess(out access) &&
-                   access.TryGetBuilding(group, ref building);
+                   access.TryGetBuilding(group, out building);
         }
     }
 }

@@ -19,6 +19,7 @@ using Gardavik.NuoGui.DomainModel.ProjectModel.ArchitecturalModel;
 using Gardavik.NuoGui.DomainModel.ProjectModel.BuildingPartModel;
 using Gardavik.NuoGui.DomainModel.ProjectModel.PluginFrameworkModel;
 using Gardavik.Plugin.Framework;
+using AreaType = Gardavik.NuoGui.DomainModel.ProjectModel.BuildingPartModel.AreaType;
 
 namespace Gardavik.Elements.PluginHost.HostPluginModule
 {
@@ -90,7 +91,7 @@ namespace Gardavik.Elements.PluginHost.HostPluginModule
 		{
 			// Blinds exist only for a transparent construction that has blinds; an opaque, missing
 			// or blind-free construction yields null, and the blinds columns then show no blinds.
-			ConstructionData constructionData = _buildingPart.GetActualConstruction(_variant)?.Data;
+			NuoGui.DomainModel.ProjectModel.ArchitecturalModel.ConstructionData constructionData = _buildingPart.GetActualConstruction(_variant)?.Data;
 			if (constructionData == null || !constructionData.IsTransparent)
 			{
 				return null;
@@ -185,7 +186,7 @@ namespace Gardavik.Elements.PluginHost.HostPluginModule
 
 		[Visible(false, true)]
 		[Display(Name = "BuildingPartTypeCaption", ResourceType = typeof(PublicResources))]
-		[MemberDisplayFormat(NullDisplayText = NullDisplayText, ColumnWidth = 1.5, ColumnWidthUnit = TypographyWidthUnit.Character)]
+		[MemberDisplayFormat(NullDisplayText = NullDisplayText, ColumnWidth = 1.5, ColumnWidthUnit = TypographyWidthUnit.AbsoluteInCm)]
 		public virtual string BuildingPartType
 		{
 			get
@@ -247,7 +248,7 @@ namespace Gardavik.Elements.PluginHost.HostPluginModule
 		[Visible(false, true)]
 		[Display(Name = "AreaCaption", ShortName = "AreaShortCaption", GroupName = "Facade", ResourceType = typeof(PublicResources))]
 		[UnitOfMeasurement(UnitOfMeasurement = "m²")]
-		[MemberDisplayFormat(DataFormatString = "0.00", NullDisplayText = NullDisplayText, ColumnWidth = 1.3, ColumnWidthUnit = TypographyWidthUnit.Character)]
+		[MemberDisplayFormat(DataFormatString = "0.00", NullDisplayText = NullDisplayText, ColumnWidth = 1.3, ColumnWidthUnit = TypographyWidthUnit.AbsoluteInCm)]
 		public virtual double? FacadeArea
 		{
 			get
@@ -255,8 +256,8 @@ namespace Gardavik.Elements.PluginHost.HostPluginModule
 				// Parts next to outside air (in the cooling sense) or ground use the
 				// construction/ground area; all others use the light area.
 				AreaType areaType = (_buildingPart.IsAdjacentToOutsideAir(CalculationModuleType.Cooling, _variant) || _buildingPart.IsAdjacentToGround(_variant))
-					? AreaType.ConstructionGround
-					: AreaType.LightArea;
+					? AreaType.ExternalDimensions
+					: AreaType.InternalDimensionsIncludingPlenum;
 
 				if (_room == null)
 				{
@@ -272,13 +273,13 @@ namespace Gardavik.Elements.PluginHost.HostPluginModule
 		[Visible(false, true)]
 		[Display(Name = "AreaCaption", ShortName = "AreaShortCaption", GroupName = "CenterToCenter", ResourceType = typeof(PublicResources))]
 		[UnitOfMeasurement(UnitOfMeasurement = "m²")]
-		[MemberDisplayFormat(DataFormatString = "0.00", NullDisplayText = NullDisplayText, ColumnWidth = 1.3, ColumnWidthUnit = TypographyWidthUnit.Character)]
-		public virtual double Area => _buildingPart.GetArea(null, AreaType.CenterToCenter, _variant, true);
+		[MemberDisplayFormat(DataFormatString = "0.00", NullDisplayText = NullDisplayText, ColumnWidth = 1.3, ColumnWidthUnit = TypographyWidthUnit.AbsoluteInCm)]
+		public virtual double Area => _buildingPart.GetArea(null, AreaType.CentreToCentreDimensions, _variant, true);
 
 		[Visible(false, true)]
 		[Display(Name = "FrameAreaCaption", ShortName = "FrameAreaShortCaption", ResourceType = typeof(PublicResources))]
 		[UnitOfMeasurement(UnitOfMeasurement = "m²")]
-		[MemberDisplayFormat(DataFormatString = "0.00", NullDisplayText = NullDisplayText, ColumnWidth = 1.3, ColumnWidthUnit = TypographyWidthUnit.Character)]
+		[MemberDisplayFormat(DataFormatString = "0.00", NullDisplayText = NullDisplayText, ColumnWidth = 1.3, ColumnWidthUnit = TypographyWidthUnit.AbsoluteInCm)]
 		public virtual double? FrameArea
 		{
 			get
@@ -298,7 +299,7 @@ namespace Gardavik.Elements.PluginHost.HostPluginModule
 		[Visible(false, true)]
 		[Display(Name = "OrientationCaption", ShortName = "OrientationShortCaption", ResourceType = typeof(PublicResources))]
 		[UnitOfMeasurement(UnitOfMeasurement = "°")]
-		[MemberDisplayFormat(DataFormatString = "0", NullDisplayText = NullDisplayText, ColumnWidth = 1.3, ColumnWidthUnit = TypographyWidthUnit.Character)]
+		[MemberDisplayFormat(DataFormatString = "0", NullDisplayText = NullDisplayText, ColumnWidth = 1.3, ColumnWidthUnit = TypographyWidthUnit.AbsoluteInCm)]
 		public virtual double? Orientation
 		{
 			get
@@ -317,7 +318,7 @@ namespace Gardavik.Elements.PluginHost.HostPluginModule
 		[Visible(false, true)]
 		[Display(Name = "SlopeCaption", ShortName = "SlopeShortCaption", ResourceType = typeof(PublicResources))]
 		[UnitOfMeasurement(UnitOfMeasurement = "°")]
-		[MemberDisplayFormat(DataFormatString = "0", NullDisplayText = NullDisplayText, ColumnWidth = 1.3, ColumnWidthUnit = TypographyWidthUnit.Character)]
+		[MemberDisplayFormat(DataFormatString = "0", NullDisplayText = NullDisplayText, ColumnWidth = 1.3, ColumnWidthUnit = TypographyWidthUnit.AbsoluteInCm)]
 		public virtual double? Slope
 		{
 			get
@@ -333,7 +334,7 @@ namespace Gardavik.Elements.PluginHost.HostPluginModule
 
 		[Visible(false, true)]
 		[Display(Name = "CoveringTypeCaption", ShortName = "CoveringTypeShortCaption", ResourceType = typeof(PublicResources))]
-		[MemberDisplayFormat(NullDisplayText = NullDisplayText, ColumnWidth = 0.9, ColumnWidthUnit = TypographyWidthUnit.Character)]
+		[MemberDisplayFormat(NullDisplayText = NullDisplayText, ColumnWidth = 0.9, ColumnWidthUnit = TypographyWidthUnit.AbsoluteInCm)]
 		[Reference(Reference = "3")]
 		[DisplayValue(ConversionMethodName = nameof(ConvertCoveringTypeToText))]
 		public CoveringType? CoveringType
@@ -363,13 +364,13 @@ namespace Gardavik.Elements.PluginHost.HostPluginModule
 
 			switch (CoveringType.Value)
 			{
-				case Gardavik.NuoGui.DomainModel.ProjectModel.ArchitecturalModel.CoveringType.Light:
+				case Gardavik.NuoGui.DomainModel.ProjectModel.ArchitecturalModel.CoveringType.Stony:
 					return "1";
 
-				case Gardavik.NuoGui.DomainModel.ProjectModel.ArchitecturalModel.CoveringType.Dark:
+				case Gardavik.NuoGui.DomainModel.ProjectModel.ArchitecturalModel.CoveringType.StonyWithInsulationCovering:
 					return "2";
 
-				case Gardavik.NuoGui.DomainModel.ProjectModel.ArchitecturalModel.CoveringType.Wooden:
+				case Gardavik.NuoGui.DomainModel.ProjectModel.ArchitecturalModel.CoveringType.NotStony:
 					return "3";
 			}
 
@@ -389,13 +390,13 @@ namespace Gardavik.Elements.PluginHost.HostPluginModule
 		private string ConvertBoundaryConditionTypeToText()
 		{
 			// A null boundary type is shown as the room text instead of the empty text.
-			return BoundaryConditionType?.ConvertToString() ?? Resources.BoundaryConditionRoom;
+			return BoundaryConditionType.HasValue ? ResourceEnumConverter.ConvertToString(BoundaryConditionType.Value) : Resources.BoundaryConditionRoom;
 		}
 
 		[Visible(false, true)]
 		[Display(Name = "AdjacentTemperatureCaption", ShortName = "AdjacentTemperatureShortCaption", ResourceType = typeof(PublicResources))]
 		[UnitOfMeasurement(UnitOfMeasurement = "°C")]
-		[MemberDisplayFormat(NullDisplayText = NullDisplayText, ColumnWidth = 1.3, ColumnWidthUnit = TypographyWidthUnit.Character)]
+		[MemberDisplayFormat(NullDisplayText = NullDisplayText, ColumnWidth = 1.3, ColumnWidthUnit = TypographyWidthUnit.AbsoluteInCm)]
 		public virtual double? AdjacentTemperature
 		{
 			get
@@ -410,16 +411,16 @@ namespace Gardavik.Elements.PluginHost.HostPluginModule
 				// type throws.
 				switch (_boundaryConditions.Type)
 				{
-					case Gardavik.NuoGui.DomainModel.ProjectModel.BuildingPartModel.BoundaryConditionType.Room:
+					case Gardavik.NuoGui.DomainModel.ProjectModel.BuildingPartModel.BoundaryConditionType.IdenticalRoom:
 					case Gardavik.NuoGui.DomainModel.ProjectModel.BuildingPartModel.BoundaryConditionType.OutsideAir:
-					case Gardavik.NuoGui.DomainModel.ProjectModel.BuildingPartModel.BoundaryConditionType.BuildingPart:
-					case Gardavik.NuoGui.DomainModel.ProjectModel.BuildingPartModel.BoundaryConditionType.RoomHeatPump:
-					case Gardavik.NuoGui.DomainModel.ProjectModel.BuildingPartModel.BoundaryConditionType.BuildingPartWithControl:
-					case Gardavik.NuoGui.DomainModel.ProjectModel.BuildingPartModel.BoundaryConditionType.OffGridSoil:
+					case Gardavik.NuoGui.DomainModel.ProjectModel.BuildingPartModel.BoundaryConditionType.OtherBuilding:
+					case Gardavik.NuoGui.DomainModel.ProjectModel.BuildingPartModel.BoundaryConditionType.StronglyVentilatedSpace:
+					case Gardavik.NuoGui.DomainModel.ProjectModel.BuildingPartModel.BoundaryConditionType.UserDefined:
+					case Gardavik.NuoGui.DomainModel.ProjectModel.BuildingPartModel.BoundaryConditionType.Water:
 						return null;
 
-					case Gardavik.NuoGui.DomainModel.ProjectModel.BuildingPartModel.BoundaryConditionType.Unheated:
-					case Gardavik.NuoGui.DomainModel.ProjectModel.BuildingPartModel.BoundaryConditionType.UnheatedWithControl:
+					case Gardavik.NuoGui.DomainModel.ProjectModel.BuildingPartModel.BoundaryConditionType.UnconditionedSpace:
+					case Gardavik.NuoGui.DomainModel.ProjectModel.BuildingPartModel.BoundaryConditionType.CrawlSpace:
 						return _boundaryConditions.BoundaryTemperaturesSummer.TemperatureDay;
 
 					case Gardavik.NuoGui.DomainModel.ProjectModel.BuildingPartModel.BoundaryConditionType.Ground:
@@ -433,7 +434,7 @@ namespace Gardavik.Elements.PluginHost.HostPluginModule
 
 		[Visible(false, true)]
 		[Display(Name = "BlindsPositionCaption", ShortName = "BlindsPositionShortCaption", ResourceType = typeof(PublicResources))]
-		[MemberDisplayFormat(NullDisplayText = NullDisplayText, ColumnWidth = 3, ColumnWidthUnit = TypographyWidthUnit.Character)]
+		[MemberDisplayFormat(NullDisplayText = NullDisplayText, ColumnWidth = 3, ColumnWidthUnit = TypographyWidthUnit.AbsoluteInCm)]
 		[DisplayValue(ConversionMethodName = nameof(ConvertBlindsPositionToText))]
 		public virtual BlindsPosition? BlindsPosition => _blinds?.BlindsPosition;
 
@@ -442,18 +443,18 @@ namespace Gardavik.Elements.PluginHost.HostPluginModule
 		private string ConvertBlindsPositionToText()
 		{
 			// A part without blinds shows the no-blinds text instead of the empty text.
-			return BlindsPosition?.ConvertToString() ?? Resources.NoBlinds;
+			return BlindsPosition.HasValue ? ResourceEnumConverter.ConvertToString(BlindsPosition.Value) : Resources.NoBlinds;
 		}
 
 		[Visible(false, true)]
 		[Display(Name = "BlindsControlTypeCaption", ShortName = "BlindsControlTypeShortCaption", ResourceType = typeof(PublicResources))]
-		[MemberDisplayFormat(NullDisplayText = NullDisplayText, ColumnWidth = 3, ColumnWidthUnit = TypographyWidthUnit.Character)]
+		[MemberDisplayFormat(NullDisplayText = NullDisplayText, ColumnWidth = 3, ColumnWidthUnit = TypographyWidthUnit.AbsoluteInCm)]
 		public virtual BlindsControlType? BlindsControlType => _blinds?.BlindsControlType;
 
 		[Visible(false, true)]
 		[Display(Name = "BlindsSwitchLevelDayCaption", ShortName = "BlindsSwitchLevelDayShortCaption", ResourceType = typeof(PublicResources))]
 		[UnitOfMeasurement(UnitOfMeasurement = "W/m²")]
-		[MemberDisplayFormat(NullDisplayText = NullDisplayText, HorizontalAlign = HorizontalAlign.Right, ColumnWidth = 3, ColumnWidthUnit = TypographyWidthUnit.Character)]
+		[MemberDisplayFormat(NullDisplayText = NullDisplayText, HorizontalAlign = HorizontalAlign.Right, ColumnWidth = 3, ColumnWidthUnit = TypographyWidthUnit.AbsoluteInCm)]
 		public virtual string BlindsSwitchLevelDay
 		{
 			get
@@ -472,10 +473,10 @@ namespace Gardavik.Elements.PluginHost.HostPluginModule
 					case null:
 						return NullDisplayText;
 
-					case Gardavik.NuoGui.DomainModel.ProjectModel.ArchitecturalModel.BlindsControlType.Manual:
+					case Gardavik.NuoGui.DomainModel.ProjectModel.ArchitecturalModel.BlindsControlType.ManualControl:
 						return _controlData.BlindsManualControlDay;
 
-					case Gardavik.NuoGui.DomainModel.ProjectModel.ArchitecturalModel.BlindsControlType.Automatic:
+					case Gardavik.NuoGui.DomainModel.ProjectModel.ArchitecturalModel.BlindsControlType.AutomaticControl:
 						return _controlData.BlindsAutomaticControlDay;
 				}
 
@@ -486,7 +487,7 @@ namespace Gardavik.Elements.PluginHost.HostPluginModule
 		[Visible(false, true)]
 		[Display(Name = "BlindsSwitchLevelNightCaption", ShortName = "BlindsSwitchLevelNightShortCaption", ResourceType = typeof(PublicResources))]
 		[UnitOfMeasurement(UnitOfMeasurement = "W/m²")]
-		[MemberDisplayFormat(NullDisplayText = NullDisplayText, HorizontalAlign = HorizontalAlign.Right, ColumnWidth = 3, ColumnWidthUnit = TypographyWidthUnit.Character)]
+		[MemberDisplayFormat(NullDisplayText = NullDisplayText, HorizontalAlign = HorizontalAlign.Right, ColumnWidth = 3, ColumnWidthUnit = TypographyWidthUnit.AbsoluteInCm)]
 		public virtual string BlindsSwitchLevelNight
 		{
 			get
@@ -503,10 +504,10 @@ namespace Gardavik.Elements.PluginHost.HostPluginModule
 					case null:
 						return NullDisplayText;
 
-					case Gardavik.NuoGui.DomainModel.ProjectModel.ArchitecturalModel.BlindsControlType.Manual:
+					case Gardavik.NuoGui.DomainModel.ProjectModel.ArchitecturalModel.BlindsControlType.ManualControl:
 						return _controlData.BlindsManualControlNight;
 
-					case Gardavik.NuoGui.DomainModel.ProjectModel.ArchitecturalModel.BlindsControlType.Automatic:
+					case Gardavik.NuoGui.DomainModel.ProjectModel.ArchitecturalModel.BlindsControlType.AutomaticControl:
 						return _controlData.BlindsAutomaticControlNight;
 				}
 

@@ -3,8 +3,10 @@ namespace Gardavik.Elements.PluginHost.HostPluginModule
     using System;
     using System.Linq;
     using System.Runtime.Serialization;
+    using System.ComponentModel.DataAnnotations;
     using ComponentModel.DataAnnotations;
     using CsvHelper.Configuration.Attributes;
+    using Gardavik.Elements.Common;
     using JetBrains.Annotations;
     using NuoGui.DomainModel.Components.PluginFramework;
     using NuoGui.DomainModel.GeometryModel;
@@ -203,7 +205,7 @@ namespace Gardavik.Elements.PluginHost.HostPluginModule
         [MemberDisplayFormat(DataFormatString = "0.00", NullDisplayText = "---")]
         [Visible(false, true)]
         [Optional]
-        public virtual double Area => this._buildingPart.GetArea(isExterior: true, variant: this._variant);
+        public virtual double Area => this._buildingPart.GetArea(null, NuoGui.DomainModel.ProjectModel.BuildingPartModel.AreaType.ExternalDimensions, this._variant);
 
         /// <summary>
         /// Null for horizontal parts or when no room is set, so the column shows "---".

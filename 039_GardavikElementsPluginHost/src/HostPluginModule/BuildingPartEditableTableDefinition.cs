@@ -9,7 +9,7 @@ namespace Gardavik.Elements.PluginHost.HostPluginModule
     using Properties;
     using TypeId = System.Guid;
 
-    [Icon(IconType = IconType.Window)]
+    [Icon(IconType = IconType.EditableTable)]
     [TableLayout(AllowEdit = true, SuppressContainerColumns = true)]
     public class BuildingPartEditableTableDefinition : TableDefinitionBase
     {

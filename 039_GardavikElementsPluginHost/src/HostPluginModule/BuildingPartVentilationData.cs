@@ -3,7 +3,6 @@ using System.ComponentModel.DataAnnotations;
 using System.Linq;
 using System.Resources;
 using Gardavik.Elements.Common;
-using Gardavik.Elements.PluginHost.Extensions;
 using Gardavik.NuoGui.DomainModel.Components.PluginFramework;
 using Gardavik.NuoGui.DomainModel.Interfaces;
 using Gardavik.NuoGui.DomainModel.Library.Attributes;
@@ -17,6 +16,7 @@ using Gardavik.ComponentModel.DataAnnotations.TypeName;
 using Gardavik.Elements.PluginHost.Properties;
 using Gardavik.Plugin.Framework;
 using Gardavik.Plugin.HostModules;
+using HostVentilationModule = Gardavik.Plugin.HostModules.HostVentilationModule;
 
 namespace Gardavik.Elements.PluginHost.HostPluginModule
 {
@@ -115,7 +115,7 @@ namespace Gardavik.Elements.PluginHost.HostPluginModule
                 AirFlowRateValue airFlowRateValue;
                 switch (operationMode)
                 {
-                    case HostVentilationModule.VentilationOperationMode.HeatLoss:
+                    case HostVentilationModule.VentilationOperationMode.General:
                         calculationModuleType = CalculationModuleType.HeatLoss;
                         // Heat loss has no time of day of its own, so it uses the day value.
                         airFlowRateValue = _buildingPart.DetermineNetSupplyFlowRate(_priorityRoom, calculationModuleType, TimeOfDayType.Day, _variant);
@@ -131,9 +131,9 @@ namespace Gardavik.Elements.PluginHost.HostPluginModule
                         airFlowRateValue = _buildingPart.DetermineNetSupplyFlowRate(_priorityRoom, calculationModuleType, TimeOfDayType.Night, _variant);
                         break;
 
-                    case HostVentilationModule.VentilationOperationMode.Conditional:
+                    case HostVentilationModule.VentilationOperationMode.NightConditional:
                         calculationModuleType = CalculationModuleType.BuildingSimulation;
-                        airFlowRateValue = _buildingPart.DetermineNetSupplyFlowRate(_priorityRoom, calculationModuleType, TimeOfDayType.Conditional, _variant);
+                        airFlowRateValue = _buildingPart.DetermineNetSupplyFlowRate(_priorityRoom, calculationModuleType, TimeOfDayType.NightVentilation, _variant);
                         break;
 
                     default:
@@ -163,7 +163,7 @@ namespace Gardavik.Elements.PluginHost.HostPluginModule
                 AirFlowRateValue exchangeFlowRateValue;
                 switch (operationMode)
                 {
-                    case HostVentilationModule.VentilationOperationMode.HeatLoss:
+                    case HostVentilationModule.VentilationOperationMode.General:
                         calculationModuleType = CalculationModuleType.HeatLoss;
                         exchangeFlowRateValue = _buildingPart.DetermineExchangeFlowRate(_priorityRoom, calculationModuleType, _variant);
                         break;
@@ -172,7 +172,7 @@ namespace Gardavik.Elements.PluginHost.HostPluginModule
                     // Exchange does not depend on time of day, so day, night and conditional give
                     // the same building-simulation value.
                     case HostVentilationModule.VentilationOperationMode.Night:
-                    case HostVentilationModule.VentilationOperationMode.Conditional:
+                    case HostVentilationModule.VentilationOperationMode.NightConditional:
                         calculationModuleType = CalculationModuleType.BuildingSimulation;
                         exchangeFlowRateValue = _buildingPart.DetermineExchangeFlowRate(_priorityRoom, calculationModuleType, _variant);
                         break;
@@ -204,14 +204,14 @@ namespace Gardavik.Elements.PluginHost.HostPluginModule
         [Display(Name = "SupplyFlowRateHeatLossCaption", ResourceType = typeof(PublicResources))]
         [UnitOfMeasurement(UnitOfMeasurement = "m³/h")]
         [DisplayFormat(DataFormatString = "0.00", NullDisplayText = "---")]
-        [FlowVisualization(FlowType = FlowType.Supply, ArgbColorValue = -23296)]
+        [FlowVisualization(FlowType = FlowType.UnidirectionalSource, ArgbColorValue = -23296)]
         public override double? SupplyFlowRateHeatLoss
         {
             get
             {
                 // Only the positive side of the net rate counts as supply; a negative net rate is
                 // exhaust and shows as 0 here. An invalid source gives null, which shows as "---".
-                bool flowRateWasObtained = TryGetSupplyFlowRate(HostVentilationModule.VentilationOperationMode.HeatLoss, out double flowRate);
+                bool flowRateWasObtained = TryGetSupplyFlowRate(HostVentilationModule.VentilationOperationMode.General, out double flowRate);
                 return flowRateWasObtained
                     ? (flowRate >= 0 ? flowRate : 0)
                     : (double?)null;
@@ -229,7 +229,7 @@ namespace Gardavik.Elements.PluginHost.HostPluginModule
         [Display(Name = "ExhaustFlowRateHeatLossCaption", ResourceType = typeof(PublicResources))]
         [UnitOfMeasurement(UnitOfMeasurement = "m³/h")]
         [DisplayFormat(DataFormatString = "0.00", NullDisplayText = "---")]
-        [FlowVisualization(FlowType = FlowType.Exhaust, ArgbColorValue = -23296)]
+        [FlowVisualization(FlowType = FlowType.UnidirectionalSink, ArgbColorValue = -23296)]
         public override double? ExhaustFlowRateHeatLoss
         {
             get
@@ -237,7 +237,7 @@ namespace Gardavik.Elements.PluginHost.HostPluginModule
                 // Exhaust is the negative side of the same net supply value, so it is read through
                 // TryGetSupplyFlowRate and not through a separate exhaust query. A net rate of
                 // -120 m³/h gives exhaust 120 and supply 0; +120 gives supply 120 and exhaust 0.
-                bool flowRateWasObtained = TryGetSupplyFlowRate(HostVentilationModule.VentilationOperationMode.HeatLoss, out double flowRate);
+                bool flowRateWasObtained = TryGetSupplyFlowRate(HostVentilationModule.VentilationOperationMode.General, out double flowRate);
                 return flowRateWasObtained
                     ? (flowRate >= 0 ? 0 : -flowRate)
                     : (double?)null;
@@ -248,12 +248,12 @@ namespace Gardavik.Elements.PluginHost.HostPluginModule
         [Display(Name = "ExchangeFlowRateHeatLossCaption", ResourceType = typeof(PublicResources))]
         [UnitOfMeasurement(UnitOfMeasurement = "m³/h")]
         [DisplayFormat(DataFormatString = "0.00", NullDisplayText = "---")]
-        [FlowVisualization(FlowType = FlowType.Exchange, ArgbColorValue = -23296)]
+        [FlowVisualization(FlowType = FlowType.Bidirectional, ArgbColorValue = -23296)]
         public override double? ExchangeFlowRateHeatLoss
         {
             get
             {
-                bool flowRateWasObtained = TryGetExchangeFlowRate(HostVentilationModule.VentilationOperationMode.HeatLoss, out double flowRate);
+                bool flowRateWasObtained = TryGetExchangeFlowRate(HostVentilationModule.VentilationOperationMode.General, out double flowRate);
                 // The exchange rate is already non-negative, so it is passed on as it is.
                 return flowRateWasObtained
                     ? flowRate
@@ -268,14 +268,14 @@ namespace Gardavik.Elements.PluginHost.HostPluginModule
         [Display(Name = "SupplyFlowRateNaturalHeatLossCaption", ResourceType = typeof(PublicResources))]
         [UnitOfMeasurement(UnitOfMeasurement = "m³/h")]
         [DisplayFormat(DataFormatString = "0.00", NullDisplayText = "---")]
-        [FlowVisualization(FlowType = FlowType.Supply, ArgbColorValue = -16776961)]
+        [FlowVisualization(FlowType = FlowType.UnidirectionalSource, ArgbColorValue = -16776961)]
         public override double? SupplyFlowRateNaturalForFlowVisualizationHeatLoss
         {
             get
             {
                 // Supply and exhaust natural flows come as separate values from the room balance,
                 // so no sign split is needed here.
-                return GetFlowRateForFlowVisualization(HostVentilationModule.VentilationOperationMode.HeatLoss,
+                return GetFlowRateForFlowVisualization(HostVentilationModule.VentilationOperationMode.General,
                     flows => flows.SupplyFlowRateNatural);
             }
         }
@@ -284,12 +284,12 @@ namespace Gardavik.Elements.PluginHost.HostPluginModule
         [Display(Name = "ExhaustFlowRateNaturalHeatLossCaption", ResourceType = typeof(PublicResources))]
         [UnitOfMeasurement(UnitOfMeasurement = "m³/h")]
         [DisplayFormat(DataFormatString = "0.00", NullDisplayText = "---")]
-        [FlowVisualization(FlowType = FlowType.Exhaust, ArgbColorValue = -65536)]
+        [FlowVisualization(FlowType = FlowType.UnidirectionalSink, ArgbColorValue = -65536)]
         public override double? ExhaustFlowRateNaturalForFlowVisualizationHeatLoss
         {
             get
             {
-                return GetFlowRateForFlowVisualization(HostVentilationModule.VentilationOperationMode.HeatLoss,
+                return GetFlowRateForFlowVisualization(HostVentilationModule.VentilationOperationMode.General,
                     flows => flows.ExhaustFlowRateNatural);
             }
         }
@@ -298,7 +298,7 @@ namespace Gardavik.Elements.PluginHost.HostPluginModule
         [Display(Name = "SupplyFlowRateDayBuildingSimulationCaption", ResourceType = typeof(PublicResources))]
         [UnitOfMeasurement(UnitOfMeasurement = "m³/h")]
         [DisplayFormat(DataFormatString = "0.00", NullDisplayText = "---")]
-        [FlowVisualization(FlowType = FlowType.Supply, ArgbColorValue = -23296)]
+        [FlowVisualization(FlowType = FlowType.UnidirectionalSource, ArgbColorValue = -23296)]
         public override double? SupplyFlowRateDayBuildingSimulation
         {
             get
@@ -321,7 +321,7 @@ namespace Gardavik.Elements.PluginHost.HostPluginModule
         [Display(Name = "ExhaustFlowRateDayBuildingSimulationCaption", ResourceType = typeof(PublicResources))]
         [UnitOfMeasurement(UnitOfMeasurement = "m³/h")]
         [DisplayFormat(DataFormatString = "0.00", NullDisplayText = "---")]
-        [FlowVisualization(FlowType = FlowType.Exhaust, ArgbColorValue = -23296)]
+        [FlowVisualization(FlowType = FlowType.UnidirectionalSink, ArgbColorValue = -23296)]
         public override double? ExhaustFlowRateDayBuildingSimulation
         {
             get
@@ -338,7 +338,7 @@ namespace Gardavik.Elements.PluginHost.HostPluginModule
         [Display(Name = "ExchangeFlowRateDayBuildingSimulationCaption", ResourceType = typeof(PublicResources))]
         [UnitOfMeasurement(UnitOfMeasurement = "m³/h")]
         [DisplayFormat(DataFormatString = "0.00", NullDisplayText = "---")]
-        [FlowVisualization(FlowType = FlowType.Exchange, ArgbColorValue = -23296)]
+        [FlowVisualization(FlowType = FlowType.Bidirectional, ArgbColorValue = -23296)]
         public override double? ExchangeFlowRateDayBuildingSimulation
         {
             get
@@ -354,7 +354,7 @@ namespace Gardavik.Elements.PluginHost.HostPluginModule
         [Display(Name = "SupplyFlowRateNaturalDayBuildingSimulationCaption", ResourceType = typeof(PublicResources))]
         [UnitOfMeasurement(UnitOfMeasurement = "m³/h")]
         [DisplayFormat(DataFormatString = "0.00", NullDisplayText = "---")]
-        [FlowVisualization(FlowType = FlowType.Supply, ArgbColorValue = -16776961)]
+        [FlowVisualization(FlowType = FlowType.UnidirectionalSource, ArgbColorValue = -16776961)]
         public override double? SupplyFlowRateNaturalForFlowVisualizationDayBuildingSimulation
         {
             get
@@ -368,7 +368,7 @@ namespace Gardavik.Elements.PluginHost.HostPluginModule
         [Display(Name = "ExhaustFlowRateNaturalDayBuildingSimulationCaption", ResourceType = typeof(PublicResources))]
         [UnitOfMeasurement(UnitOfMeasurement = "m³/h")]
         [DisplayFormat(DataFormatString = "0.00", NullDisplayText = "---")]
-        [FlowVisualization(FlowType = FlowType.Exhaust, ArgbColorValue = -65536)]
+        [FlowVisualization(FlowType = FlowType.UnidirectionalSink, ArgbColorValue = -65536)]
         public override double? ExhaustFlowRateNaturalForFlowVisualizationDayBuildingSimulation
         {
             get
@@ -382,7 +382,7 @@ namespace Gardavik.Elements.PluginHost.HostPluginModule
         [Display(Name = "SupplyFlowRateNightBuildingSimulationCaption", ResourceType = typeof(PublicResources))]
         [UnitOfMeasurement(UnitOfMeasurement = "m³/h")]
         [DisplayFormat(DataFormatString = "0.00", NullDisplayText = "---")]
-        [FlowVisualization(FlowType = FlowType.Supply, ArgbColorValue = -23296)]
+        [FlowVisualization(FlowType = FlowType.UnidirectionalSource, ArgbColorValue = -23296)]
         public override double? SupplyFlowRateNightBuildingSimulation
         {
             get
@@ -398,7 +398,7 @@ namespace Gardavik.Elements.PluginHost.HostPluginModule
         [Display(Name = "ExhaustFlowRateNightBuildingSimulationCaption", ResourceType = typeof(PublicResources))]
         [UnitOfMeasurement(UnitOfMeasurement = "m³/h")]
         [DisplayFormat(DataFormatString = "0.00", NullDisplayText = "---")]
-        [FlowVisualization(FlowType = FlowType.Exhaust, ArgbColorValue = -23296)]
+        [FlowVisualization(FlowType = FlowType.UnidirectionalSink, ArgbColorValue = -23296)]
         public override double? ExhaustFlowRateNightBuildingSimulation
         {
             get
@@ -415,7 +415,7 @@ namespace Gardavik.Elements.PluginHost.HostPluginModule
         [Display(Name = "ExchangeFlowRateNightBuildingSimulationCaption", ResourceType = typeof(PublicResources))]
         [UnitOfMeasurement(UnitOfMeasurement = "m³/h")]
         [DisplayFormat(DataFormatString = "0.00", NullDisplayText = "---")]
-        [FlowVisualization(FlowType = FlowType.Exchange, ArgbColorValue = -23296)]
+        [FlowVisualization(FlowType = FlowType.Bidirectional, ArgbColorValue = -23296)]
         public override double? ExchangeFlowRateNightBuildingSimulation
         {
             get
@@ -431,7 +431,7 @@ namespace Gardavik.Elements.PluginHost.HostPluginModule
         [Display(Name = "SupplyFlowRateNaturalNightBuildingSimulationCaption", ResourceType = typeof(PublicResources))]
         [UnitOfMeasurement(UnitOfMeasurement = "m³/h")]
         [DisplayFormat(DataFormatString = "0.00", NullDisplayText = "---")]
-        [FlowVisualization(FlowType = FlowType.Supply, ArgbColorValue = -16776961)]
+        [FlowVisualization(FlowType = FlowType.UnidirectionalSource, ArgbColorValue = -16776961)]
         public override double? SupplyFlowRateNaturalForFlowVisualizationNightBuildingSimulation
         {
             get
@@ -445,7 +445,7 @@ namespace Gardavik.Elements.PluginHost.HostPluginModule
         [Display(Name = "ExhaustFlowRateNaturalNightBuildingSimulationCaption", ResourceType = typeof(PublicResources))]
         [UnitOfMeasurement(UnitOfMeasurement = "m³/h")]
         [DisplayFormat(DataFormatString = "0.00", NullDisplayText = "---")]
-        [FlowVisualization(FlowType = FlowType.Exhaust, ArgbColorValue = -65536)]
+        [FlowVisualization(FlowType = FlowType.UnidirectionalSink, ArgbColorValue = -65536)]
         public override double? ExhaustFlowRateNaturalForFlowVisualizationNightBuildingSimulation
         {
             get
@@ -459,12 +459,12 @@ namespace Gardavik.Elements.PluginHost.HostPluginModule
         [Display(Name = "SupplyFlowRateConditionalBuildingSimulationCaption", ResourceType = typeof(PublicResources))]
         [UnitOfMeasurement(UnitOfMeasurement = "m³/h")]
         [DisplayFormat(DataFormatString = "0.00", NullDisplayText = "---")]
-        [FlowVisualization(FlowType = FlowType.Supply, ArgbColorValue = -23296)]
+        [FlowVisualization(FlowType = FlowType.UnidirectionalSource, ArgbColorValue = -23296)]
         public override double? SupplyFlowRateConditionalBuildingSimulation
         {
             get
             {
-                bool flowRateWasObtained = TryGetSupplyFlowRate(HostVentilationModule.VentilationOperationMode.Conditional, out double flowRate);
+                bool flowRateWasObtained = TryGetSupplyFlowRate(HostVentilationModule.VentilationOperationMode.NightConditional, out double flowRate);
                 return flowRateWasObtained
                     ? (flowRate >= 0 ? flowRate : 0)
                     : (double?)null;
@@ -475,13 +475,13 @@ namespace Gardavik.Elements.PluginHost.HostPluginModule
         [Display(Name = "ExhaustFlowRateConditionalBuildingSimulationCaption", ResourceType = typeof(PublicResources))]
         [UnitOfMeasurement(UnitOfMeasurement = "m³/h")]
         [DisplayFormat(DataFormatString = "0.00", NullDisplayText = "---")]
-        [FlowVisualization(FlowType = FlowType.Exhaust, ArgbColorValue = -23296)]
+        [FlowVisualization(FlowType = FlowType.UnidirectionalSink, ArgbColorValue = -23296)]
         public override double? ExhaustFlowRateConditionalBuildingSimulation
         {
             get
             {
                 // Same sign split, with the conditional simulation rate.
-                bool flowRateWasObtained = TryGetSupplyFlowRate(HostVentilationModule.VentilationOperationMode.Conditional, out double flowRate);
+                bool flowRateWasObtained = TryGetSupplyFlowRate(HostVentilationModule.VentilationOperationMode.NightConditional, out double flowRate);
                 return flowRateWasObtained
                     ? (flowRate >= 0 ? 0 : -flowRate)
                     : (double?)null;
@@ -492,12 +492,12 @@ namespace Gardavik.Elements.PluginHost.HostPluginModule
         [Display(Name = "ExchangeFlowRateConditionalBuildingSimulationCaption", ResourceType = typeof(PublicResources))]
         [UnitOfMeasurement(UnitOfMeasurement = "m³/h")]
         [DisplayFormat(DataFormatString = "0.00", NullDisplayText = "---")]
-        [FlowVisualization(FlowType = FlowType.Exchange, ArgbColorValue = -23296)]
+        [FlowVisualization(FlowType = FlowType.Bidirectional, ArgbColorValue = -23296)]
         public override double? ExchangeFlowRateConditionalBuildingSimulation
         {
             get
             {
-                bool flowRateWasObtained = TryGetExchangeFlowRate(HostVentilationModule.VentilationOperationMode.Conditional, out double flowRate);
+                bool flowRateWasObtained = TryGetExchangeFlowRate(HostVentilationModule.VentilationOperationMode.NightConditional, out double flowRate);
                 return flowRateWasObtained
                     ? flowRate
                     : (double?)null;
@@ -508,12 +508,12 @@ namespace Gardavik.Elements.PluginHost.HostPluginModule
         [Display(Name = "SupplyFlowRateNaturalConditionalBuildingSimulationCaption", ResourceType = typeof(PublicResources))]
         [UnitOfMeasurement(UnitOfMeasurement = "m³/h")]
         [DisplayFormat(DataFormatString = "0.00", NullDisplayText = "---")]
-        [FlowVisualization(FlowType = FlowType.Supply, ArgbColorValue = -16776961)]
+        [FlowVisualization(FlowType = FlowType.UnidirectionalSource, ArgbColorValue = -16776961)]
         public override double? SupplyFlowRateNaturalForFlowVisualizationConditionalBuildingSimulation
         {
             get
             {
-                return GetFlowRateForFlowVisualization(HostVentilationModule.VentilationOperationMode.Conditional,
+                return GetFlowRateForFlowVisualization(HostVentilationModule.VentilationOperationMode.NightConditional,
                     flows => flows.SupplyFlowRateNatural);
             }
         }
@@ -522,12 +522,12 @@ namespace Gardavik.Elements.PluginHost.HostPluginModule
         [Display(Name = "ExhaustFlowRateNaturalConditionalBuildingSimulationCaption", ResourceType = typeof(PublicResources))]
         [UnitOfMeasurement(UnitOfMeasurement = "m³/h")]
         [DisplayFormat(DataFormatString = "0.00", NullDisplayText = "---")]
-        [FlowVisualization(FlowType = FlowType.Exhaust, ArgbColorValue = -65536)]
+        [FlowVisualization(FlowType = FlowType.UnidirectionalSink, ArgbColorValue = -65536)]
         public override double? ExhaustFlowRateNaturalForFlowVisualizationConditionalBuildingSimulation
         {
             get
             {
-                return GetFlowRateForFlowVisualization(HostVentilationModule.VentilationOperationMode.Conditional,
+                return GetFlowRateForFlowVisualization(HostVentilationModule.VentilationOperationMode.NightConditional,
                     flows => flows.ExhaustFlowRateNatural);
             }
         }

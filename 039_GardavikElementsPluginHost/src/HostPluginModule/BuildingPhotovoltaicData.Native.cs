@@ -90,7 +90,7 @@ namespace Gardavik.Elements.PluginHost.HostPluginModule
             IBuildingGroupAccess buildingGroupAccess;
             return ServiceLocator.Container.TryResolve(out consistencyGuard)
                    && consistencyGuard.TryGetBuildingGroupAccess(out buildingGroupAccess)
-                   && buildingGroupAccess.TryGetBuilding(group, ref building);
+                   && buildingGroupAccess.TryGetBuilding(group, out building);
         }
     }
 }

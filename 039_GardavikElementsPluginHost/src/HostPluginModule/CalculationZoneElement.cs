@@ -4,7 +4,6 @@ using System.Xml.Linq;
 using Gardavik.NuoGui.DomainModel.ProjectModel.BuildingPartModel;
 using Gardavik.Plugin.Framework;
 using System.Collections.Generic;
-using Gardavik.Elements.Common.ModularizationBase;
 
 namespace Gardavik.Elements.PluginHost.HostPluginModule
 {
@@ -88,7 +87,7 @@ namespace Gardavik.Elements.PluginHost.HostPluginModule
         {
             // Sums usable floor area over all rooms and rounds to 2 decimals, with midpoints away
             // from zero; for example, 12.125 becomes 12.13.
-            double totaalOppervlakteVerdieping = Math.Round(_rooms.Sum(room => room.GetAspectData<NativeRoomData>(_calculationProcess).GetFloorArea(AreaType.Usable)), 2, MidpointRounding.AwayFromZero);
+            double totaalOppervlakteVerdieping = Math.Round(_rooms.Sum(room => room.GetAspectData<NativeRoomData>(_calculationProcess).GetFloorArea(NuoGui.DomainModel.ProjectModel.BuildingPartModel.AreaType.InternalDimensionsBelowPlenum)), 2, MidpointRounding.AwayFromZero);
             // All rooms are reported as a single Verdieping, whatever storey they lie on.
             return new XElement("Verdiepingen",
                 _documentHelper.CreateIndexAttribute(-1),

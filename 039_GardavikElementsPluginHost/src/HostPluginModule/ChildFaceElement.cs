@@ -3,18 +3,17 @@ using System.Collections.Generic;
 using System.Diagnostics.CodeAnalysis;
 using System.Linq;
 using System.Xml.Linq;
-using Gardavik.Elements.Common.ModularizationBase;
 using Gardavik.Plugin.Framework;
 using Gardavik.NuoGui.DomainModel.GeometryModel;
 using Gardavik.NuoGui.DomainModel.ProjectModel.ArchitecturalModel;
 using Gardavik.NuoGui.DomainModel.ProjectModel.BuildingPartModel;
-using Gardavik.NuoGui.DomainModel.ProjectModel.SpaceModel;
 using WW.Math;
 using WW.Math.Geometry;
 using Point2D = WW.Math.Point2D;
 using Point3D = WW.Math.Point3D;
 using Vector2D = WW.Math.Vector2D;
 using Vector3D = WW.Math.Vector3D;
+using BuildingPartType = Gardavik.Plugin.Framework.BuildingPartType;
 
 namespace Gardavik.Elements.PluginHost.HostPluginModule
 {
@@ -55,9 +54,9 @@ namespace Gardavik.Elements.PluginHost.HostPluginModule
             // when they are transparent.
             if (BuildingPart is ConsolidatedBuildingPart == false)
             {
-                if (BuildingPart.BuildingPartType == BuildingPartType.TransparentConstruction)
+                if (BuildingPart.BuildingPartType == BuildingPartType.Window)
                 {
-                    ConstructionData data = BuildingPart.GetConstruction(CalculationProcess).GetAspectData<NativeConstructionData>(_calculationProcess).Data;
+                    NuoGui.DomainModel.ProjectModel.ArchitecturalModel.ConstructionData data = BuildingPart.GetConstruction(CalculationProcess).GetAspectData<NativeConstructionData>(_calculationProcess).Data;
                     CreateZonwering(faceElement, data.TransparentConstructionData);
 
                     // Without shading faces there is no overhang or side obstruction to derive, so
@@ -65,7 +64,7 @@ namespace Gardavik.Elements.PluginHost.HostPluginModule
                     if (shadingFaces.Count > 0)
                     {
                         List<Polygon3D> polygons = shadingFaces.Select(shading => shading.GetPolygon3D()).ToList();
-                        Polygon3D childPolygon = BuildingPart.GetAspectData<NativeBuildingPartData>(_calculationProcess).GetFace().GetPolygon3D();
+                        Polygon3D childPolygon = BuildingPart.GetAspectData<NativeBuildingPartData>(_calculationProcess).GetFace(null).GetPolygon3D();
                         var overstekInformation = CreateOverstekParameters(polygons, childPolygon);
                         if (overstekInformation != null)
                         {

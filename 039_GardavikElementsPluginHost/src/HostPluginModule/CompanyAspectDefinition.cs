@@ -1,6 +1,6 @@
 namespace Gardavik.Elements.PluginHost.HostPluginModule
 {
-	using Gardavik.Elements.DomainModel.Library.DomainObject;
+	using Gardavik.NuoGui.DomainModel.Library.DomainObject;
 	using Gardavik.ComponentModel.DataAnnotations;
 	using Gardavik.Plugin.Framework;
 

@@ -32,7 +32,7 @@ namespace Gardavik.Elements.PluginHost.HostPluginModule
 		{
 			// Sequential ordering renders the four contents in the order they are added: logo,
 			// company values, visit address, then contact person.
-			ClusterLayer clusterLayer = new ClusterLayer(ClusterLayerOrdering.Sequential);
+			ClusterLayer clusterLayer = new ClusterLayer(ClusterLayerOrdering.Row);
 			ClusterItem = clusterLayer;
 
 			// The constructor arguments are not null-checked here; a null definition is still

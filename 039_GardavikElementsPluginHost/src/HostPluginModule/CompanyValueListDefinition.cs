@@ -1,7 +1,7 @@
 namespace Gardavik.Elements.PluginHost.HostPluginModule
 {
 	using System;
-	using Gardavik.Elements.DomainModel.Library.DomainObject;
+	using Gardavik.NuoGui.DomainModel.Library.DomainObject;
 	using Gardavik.Elements.PluginHost.Properties;
 	using Gardavik.ComponentModel.DataAnnotations;
 	using Gardavik.Plugin.Framework;
@@ -18,7 +18,7 @@ namespace Gardavik.Elements.PluginHost.HostPluginModule
 		SuppressContainerColumns = true, 
 		ShowAsValueList = true,
 		TableHeaderWidth = 4,
-		TableHeaderWidthUnit = TypographyWidthUnit.Point)]
+		TableHeaderWidthUnit = TypographyWidthUnit.AbsoluteInPoint)]
 	public abstract class CompanyValueListDefinition<TData> : TableDefinitionBase
 		where TData : CompanyData, new()
 	{

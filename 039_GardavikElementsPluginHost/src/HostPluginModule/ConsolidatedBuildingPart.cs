@@ -1,12 +1,13 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using Gardavik.Elements.Common.FormBinding;
 using Gardavik.Elements.Config;
-using Gardavik.Elements.DomainModel.Helpers;
+using Gardavik.NuoGui.DomainModel.Helpers;
 using Gardavik.Elements.PluginHost.Properties;
 using Gardavik.NuoGui.DomainModel.ProjectModel.BuildingPartModel;
 using Gardavik.Plugin.Framework;
+using AreaType = Gardavik.Plugin.Framework.AreaType;
+using BuildingPartType = Gardavik.Plugin.Framework.BuildingPartType;
 
 namespace Gardavik.Elements.PluginHost.HostPluginModule
 {

@@ -52,7 +52,7 @@ namespace Gardavik.Elements.PluginHost.HostPluginModule
                     case BuildingPartType.Floor:
                         orientationString = "Vloer";
                         break;
-                    case BuildingPartType.RoofFlat:
+                    case BuildingPartType.FlatRoof:
                         orientationString = "Platdak";
                         break;
                     default:
@@ -146,7 +146,7 @@ namespace Gardavik.Elements.PluginHost.HostPluginModule
             {
                 locatie = Locatie.Vloeren;
             }
-            else if (BuildingPart.BuildingPartType == BuildingPartType.RoofFlat || BuildingPart.BuildingPartType == BuildingPartType.RoofPitchedInclined)
+            else if (BuildingPart.BuildingPartType == BuildingPartType.FlatRoof || BuildingPart.BuildingPartType == BuildingPartType.SlopingRoof)
             {
                 locatie = Locatie.Daken;
             }
@@ -208,7 +208,7 @@ namespace Gardavik.Elements.PluginHost.HostPluginModule
         }
 
         /// <summary>
-        /// Adiabatic, adjacent-room and thermal-bridge boundaries, and a missing value, have no
+        /// Identical-room, other-building and user-defined boundaries, and a missing value, have no
         /// matching Begrenzing and are written as unknown. Any enum value not listed throws.
         /// </summary>
         private int GetBoundaryConditionTypeAsInt(BoundaryConditionType? boundaryConditionType)
@@ -220,19 +220,19 @@ namespace Gardavik.Elements.PluginHost.HostPluginModule
 
             switch (boundaryConditionType.Value)
             {
-                case BoundaryConditionType.Outdoors:
+                case BoundaryConditionType.OutsideAir:
                     return (int)Begrenzing.Buitenlucht;
 
-                case BoundaryConditionType.Adiabatic:
+                case BoundaryConditionType.IdenticalRoom:
                     return DocumentHelper.Unknown;
 
-                case BoundaryConditionType.AdjacentRoom:
+                case BoundaryConditionType.OtherBuilding:
                     return DocumentHelper.Unknown;
 
-                case BoundaryConditionType.UnheatedBuilding:
+                case BoundaryConditionType.UnconditionedSpace:
                     return (int)Begrenzing.AangrenzendeOnverwarmdeRuimte;
 
-                case BoundaryConditionType.UnheatedConservatory:
+                case BoundaryConditionType.StronglyVentilatedSpace:
                     return (int)Begrenzing.AangrenzendeSterkGeventileerdeRuimte;
 
                 case BoundaryConditionType.CrawlSpace:
@@ -244,7 +244,7 @@ namespace Gardavik.Elements.PluginHost.HostPluginModule
                 case BoundaryConditionType.Water:
                     return (int)Begrenzing.Water;
 
-                case BoundaryConditionType.ThermalBridge:
+                case BoundaryConditionType.UserDefined:
                     return DocumentHelper.Unknown;
 
                 default:
@@ -279,7 +279,7 @@ namespace Gardavik.Elements.PluginHost.HostPluginModule
 
         internal virtual bool IsWindowOrDoor(ConstructionBase construction)
         {
-            return construction != null && (construction.ConstructionType == ConstructionType.WindowFrame || construction.ConstructionType == ConstructionType.Door);
+            return construction != null && (construction.ConstructionType == ConstructionType.Window || construction.ConstructionType == ConstructionType.Door);
         }
 
         /// <summary>

@@ -40,6 +40,6 @@ namespace Gardavik.Elements.PluginHost.HostPluginModule
         /// the one defined in the instance.
         /// </summary>
         public override CouplingSpecification CouplingSpecification { get; } =
-            CouplingSpecificationFactory.CreateCouplingSpecification(CouplingLevel.AscendingTopLevelContainer);
+            CouplingSpecificationFactory.CreateCouplingSpecification(CouplingLevel.Construction);
     }
 }

@@ -1,4 +1,3 @@
-using CollectionExtensions = Gardavik.Elements.Common.Collections.CollectionExtensions;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel.DataAnnotations;
@@ -17,11 +16,12 @@ using Gardavik.NuoGui.DomainModel.ProjectModel.PluginFrameworkModel;
 using Gardavik.NuoGui.DomainModel.QuantityTypeModel;
 using Gardavik.ComponentModel.DataAnnotations;
 using Gardavik.Elements.Common;
-using Gardavik.Elements.Common.Collections;
-using Gardavik.Elements.Common.Resources;
-using Gardavik.Elements.DomainModel.Helpers;
+using Gardavik.NuoGui.DomainModel.Helpers;
 using Gardavik.Elements.PluginHost.Properties;
 using Gardavik.Plugin.Framework;
+using JetBrains.Annotations;
+using ConstructionType = Gardavik.NuoGui.DomainModel.ProjectModel.ArchitecturalModel.ConstructionType;
+using ColorScheme = Gardavik.ComponentModel.DataAnnotations.ColorScheme;
 
 namespace Gardavik.Elements.PluginHost.HostPluginModule
 {
@@ -268,9 +268,9 @@ namespace Gardavik.Elements.PluginHost.HostPluginModule
 			// and floor all share one "face" text.
 			switch (ConstructionType)
 			{
-				case ConstructionType.WallOutside:
-				case ConstructionType.WallBelowEarthSurface:
-				case ConstructionType.Roof:
+				case ConstructionType.Wall:
+				case ConstructionType.FlatRoof:
+				case ConstructionType.SlopingRoof:
 				case ConstructionType.Floor:
 					return Resources.ConstructionTypeFace;
 				case ConstructionType.Panel:
@@ -345,7 +345,7 @@ namespace Gardavik.Elements.PluginHost.HostPluginModule
 		 Display(Name = nameof(PublicResources.ThicknessCaption), ShortName = nameof(PublicResources.ThicknessShortCaption), ResourceType = typeof(PublicResources)),
 		 UnitOfMeasurement(UnitOfMeasurement = "mm"),
 		 DisplayFormat(DataFormatString = "0", NullDisplayText = NullDisplayText),
-		 ColorScheme(ColorScheme = ColorScheme.Gray)
+		 ColorScheme(ColorScheme = ColorScheme.RedGreen)
 		]
 		public virtual LengthInMilliMeter? Thickness
 		{
@@ -366,7 +366,7 @@ namespace Gardavik.Elements.PluginHost.HostPluginModule
 		 Display(Name = nameof(PublicResources.ThermalMassCaption), ShortName = nameof(PublicResources.ThermalMassShortCaption), ResourceType = typeof(PublicResources)),
 		 UnitOfMeasurement(UnitOfMeasurement = "kg/m²"),
 		 DisplayFormat(DataFormatString = "0", NullDisplayText = NullDisplayText),
-		 ColorScheme(ColorScheme = ColorScheme.Gray)
+		 ColorScheme(ColorScheme = ColorScheme.RedGreen)
 		]
 		public virtual ThermalMass? ThermalMass
 		{
@@ -386,7 +386,7 @@ namespace Gardavik.Elements.PluginHost.HostPluginModule
 		 Display(Name = nameof(PublicResources.RcValueCaption), ShortName = nameof(PublicResources.RcValueShortCaption), ResourceType = typeof(PublicResources)),
 		 UnitOfMeasurement(UnitOfMeasurement = "(m².K)/W"),
 		 DisplayFormat(DataFormatString = "0.00", NullDisplayText = NullDisplayText),
-		 ColorScheme(ColorScheme = ColorScheme.Gray)
+		 ColorScheme(ColorScheme = ColorScheme.RedGreen)
 		]
 		public virtual HeatResistance? RcValue
 		{
@@ -406,7 +406,7 @@ namespace Gardavik.Elements.PluginHost.HostPluginModule
 		 Display(Name = nameof(PublicResources.UValueDoorPanelCaption), ShortName = nameof(PublicResources.UValueDoorPanelShortCaption), ResourceType = typeof(PublicResources)),
 		 UnitOfMeasurement(UnitOfMeasurement = "W/(m².K)"),
 		 DisplayFormat(DataFormatString = "0.00", NullDisplayText = NullDisplayText),
-		 ColorScheme(ColorScheme = ColorScheme.Blue)
+		 ColorScheme(ColorScheme = ColorScheme.BlueRed)
 		]
 		public virtual HeatConduction? UValueDoorPanel
 		{
@@ -433,7 +433,7 @@ namespace Gardavik.Elements.PluginHost.HostPluginModule
 		/// </remarks>
 		[Visible(false, true), 
 		 Display(Name = nameof(PublicResources.IsClimateWindowCaption), ShortName = nameof(PublicResources.IsClimateWindowShortCaption), ResourceType = typeof(PublicResources)),
-		 MemberDisplayFormat(NullDisplayText = NullDisplayText, ColumnWidth = 1.1, ColumnWidthUnit = TypographyWidthUnit.Character),
+		 MemberDisplayFormat(NullDisplayText = NullDisplayText, ColumnWidth = 1.1, ColumnWidthUnit = TypographyWidthUnit.AbsoluteInCm),
 		 DisplayValue(ConversionMethodName = "ConvertIsClimateWindowToText")
 		]
 		public virtual bool? IsClimateWindow
@@ -486,7 +486,7 @@ namespace Gardavik.Elements.PluginHost.HostPluginModule
 		{
 			// Visible only for a transparent non-climate window whose blinds lie between two
 			// layers; BlindsPosition is null without blinds, so the comparison is then false.
-			return _transparentConstructionData != null ? (!_transparentConstructionData.IsClimateWindow && _transparentConstructionData.HasBlinds && BlindsPosition == NuoGui.DomainModel.ProjectModel.ArchitecturalModel.BlindsPosition.BetweenTwoLayers) : false;
+			return _transparentConstructionData != null ? (!_transparentConstructionData.IsClimateWindow && _transparentConstructionData.HasBlinds && BlindsPosition == NuoGui.DomainModel.ProjectModel.ArchitecturalModel.BlindsPosition.BlindsBetweenPanes) : false;
 		}
 
 		/// <summary>
@@ -615,9 +615,9 @@ namespace Gardavik.Elements.PluginHost.HostPluginModule
 				{
 					case null:
 						return NullDisplayText;
-					case NuoGui.DomainModel.ProjectModel.ArchitecturalModel.BlindsControlType.Automatic:
+					case NuoGui.DomainModel.ProjectModel.ArchitecturalModel.BlindsControlType.AutomaticControl:
 						return _controlData.BlindsAutomaticControlDay;
-					case NuoGui.DomainModel.ProjectModel.ArchitecturalModel.BlindsControlType.Manual:
+					case NuoGui.DomainModel.ProjectModel.ArchitecturalModel.BlindsControlType.ManualControl:
 						return _controlData.BlindsManualControlDay;
 					default:
 						// A new control type must be handled here and in the night switch below,
@@ -655,9 +655,9 @@ namespace Gardavik.Elements.PluginHost.HostPluginModule
 				{
 					case null:
 						return NullDisplayText;
-					case NuoGui.DomainModel.ProjectModel.ArchitecturalModel.BlindsControlType.Automatic:
+					case NuoGui.DomainModel.ProjectModel.ArchitecturalModel.BlindsControlType.AutomaticControl:
 						return _controlData.BlindsAutomaticControlNight;
-					case NuoGui.DomainModel.ProjectModel.ArchitecturalModel.BlindsControlType.Manual:
+					case NuoGui.DomainModel.ProjectModel.ArchitecturalModel.BlindsControlType.ManualControl:
 						return _controlData.BlindsManualControlNight;
 					default:
 						throw new InvalidOperationException(string.Format(CultureInfo.CurrentCulture, Resources.Exception_ValueNotHandled, BlindsControlType));
@@ -680,8 +680,8 @@ namespace Gardavik.Elements.PluginHost.HostPluginModule
 		[Visible(false, true), 
 		 Display(Name = nameof(PublicResources.UValueFrameCaption), ShortName = nameof(PublicResources.UValueFrameShortCaption), ResourceType = typeof(PublicResources)),
 		 UnitOfMeasurement(UnitOfMeasurement = "W/(m².K)"),
-		 MemberDisplayFormat(DataFormatString = "0.00", NullDisplayText = NullDisplayText, ColumnWidth = 1.7, ColumnWidthUnit = TypographyWidthUnit.Character),
-		 ColorScheme(ColorScheme = ColorScheme.Blue)
+		 MemberDisplayFormat(DataFormatString = "0.00", NullDisplayText = NullDisplayText, ColumnWidth = 1.7, ColumnWidthUnit = TypographyWidthUnit.AbsoluteInCm),
+		 ColorScheme(ColorScheme = ColorScheme.BlueRed)
 		]
 		public virtual HeatConduction? UValueFrame
 		{
@@ -700,8 +700,8 @@ namespace Gardavik.Elements.PluginHost.HostPluginModule
 		[Visible(false, true), 
 		 Display(Name = nameof(PublicResources.UValueGlassCaption), ShortName = nameof(PublicResources.UValueGlassShortCaption), ResourceType = typeof(PublicResources)),
 		 UnitOfMeasurement(UnitOfMeasurement = "W/(m².K)"),
-		 MemberDisplayFormat(DataFormatString = "0.00", NullDisplayText = NullDisplayText, ColumnWidth = 1.7, ColumnWidthUnit = TypographyWidthUnit.Character),
-		 ColorScheme(ColorScheme = ColorScheme.Blue)
+		 MemberDisplayFormat(DataFormatString = "0.00", NullDisplayText = NullDisplayText, ColumnWidth = 1.7, ColumnWidthUnit = TypographyWidthUnit.AbsoluteInCm),
+		 ColorScheme(ColorScheme = ColorScheme.BlueRed)
 		]
 		public virtual HeatConduction? UValueGlass
 		{
@@ -720,8 +720,8 @@ namespace Gardavik.Elements.PluginHost.HostPluginModule
 		[Visible(false, true), 
 		 Display(Name = nameof(PublicResources.PsiGlassCaption), ShortName = nameof(PublicResources.PsiGlassShortCaption), ResourceType = typeof(PublicResources)),
 		 UnitOfMeasurement(UnitOfMeasurement = "W/(m.K)"),
-		 MemberDisplayFormat(DataFormatString = "0.000", NullDisplayText = NullDisplayText, ColumnWidth = 1.6, ColumnWidthUnit = TypographyWidthUnit.Character),
-		 ColorScheme(ColorScheme = ColorScheme.Blue)
+		 MemberDisplayFormat(DataFormatString = "0.000", NullDisplayText = NullDisplayText, ColumnWidth = 1.6, ColumnWidthUnit = TypographyWidthUnit.AbsoluteInCm),
+		 ColorScheme(ColorScheme = ColorScheme.BlueRed)
 		]
 		public virtual Psi? PsiGlass
 		{
@@ -740,8 +740,8 @@ namespace Gardavik.Elements.PluginHost.HostPluginModule
 		[Visible(false, true), 
 		 Display(Name = nameof(PublicResources.UValueWindowCaption), ShortName = nameof(PublicResources.UValueWindowShortCaption), ResourceType = typeof(PublicResources)),
 		 UnitOfMeasurement(UnitOfMeasurement = "W/(m².K)"),
-		 MemberDisplayFormat(DataFormatString = "0.00", NullDisplayText = NullDisplayText, ColumnWidth = 1.7, ColumnWidthUnit = TypographyWidthUnit.Character),
-		 ColorScheme(ColorScheme = ColorScheme.Blue)
+		 MemberDisplayFormat(DataFormatString = "0.00", NullDisplayText = NullDisplayText, ColumnWidth = 1.7, ColumnWidthUnit = TypographyWidthUnit.AbsoluteInCm),
+		 ColorScheme(ColorScheme = ColorScheme.BlueRed)
 		]
 		public virtual HeatConduction? UValueWindow
 		{
@@ -763,7 +763,7 @@ namespace Gardavik.Elements.PluginHost.HostPluginModule
 		 Display(Name = nameof(PublicResources.GFractionCaption), ShortName = nameof(PublicResources.GFractionShortCaption), ResourceType = typeof(PublicResources)),
 		 UnitOfMeasurement(UnitOfMeasurement = "-"),
 		 DisplayFormat(DataFormatString = "0.00", NullDisplayText = NullDisplayText),
-		 ColorScheme(ColorScheme = ColorScheme.Blue)
+		 ColorScheme(ColorScheme = ColorScheme.BlueRed)
 		]
 		public virtual Fraction? GFraction
 		{
@@ -793,7 +793,7 @@ namespace Gardavik.Elements.PluginHost.HostPluginModule
 		/// </remarks>
 		[Visible(false, true), 
 		 Display(Name = nameof(PublicResources.IsOpenableWindowCaption), ShortName = nameof(PublicResources.IsOpenableWindowShortCaption), ResourceType = typeof(PublicResources)),
-		 MemberDisplayFormat(NullDisplayText = NullDisplayText, ColumnWidth = 1.3, ColumnWidthUnit = TypographyWidthUnit.Character),
+		 MemberDisplayFormat(NullDisplayText = NullDisplayText, ColumnWidth = 1.3, ColumnWidthUnit = TypographyWidthUnit.AbsoluteInCm),
 		 DisplayValue(ConversionMethodName = "ConvertIsOpenableWindowToText")
 		]
 		public virtual bool? IsOpenableWindow
@@ -832,7 +832,7 @@ namespace Gardavik.Elements.PluginHost.HostPluginModule
 		[Visible(false, true), 
 		 Display(Name = nameof(PublicResources.ClimateWindowHeightCaption), ShortName = nameof(PublicResources.ClimateWindowHeightShortCaption), ResourceType = typeof(PublicResources)),
 		 UnitOfMeasurement(UnitOfMeasurement = "m"),
-		 MemberDisplayFormat(DataFormatString = "0.0", NullDisplayText = NullDisplayText, ColumnWidth = 1.2, ColumnWidthUnit = TypographyWidthUnit.Character)
+		 MemberDisplayFormat(DataFormatString = "0.0", NullDisplayText = NullDisplayText, ColumnWidth = 1.2, ColumnWidthUnit = TypographyWidthUnit.AbsoluteInCm)
 		]
 		public virtual double? ClimateWindowHeight
 		{
@@ -854,11 +854,11 @@ namespace Gardavik.Elements.PluginHost.HostPluginModule
 			{
 				case NuoGui.DomainModel.ProjectModel.ArchitecturalModel.ClimateWindowHeight.OneMeter:
 					return 1;
-				case NuoGui.DomainModel.ProjectModel.ArchitecturalModel.ClimateWindowHeight.OneAndHalfMeters:
+				case NuoGui.DomainModel.ProjectModel.ArchitecturalModel.ClimateWindowHeight.OnePointFiveMeters:
 					return 1.5;
 				case NuoGui.DomainModel.ProjectModel.ArchitecturalModel.ClimateWindowHeight.TwoMeters:
 					return 2;
-				case NuoGui.DomainModel.ProjectModel.ArchitecturalModel.ClimateWindowHeight.TwoAndHalfMeters:
+				case NuoGui.DomainModel.ProjectModel.ArchitecturalModel.ClimateWindowHeight.TwoPointFiveMeters:
 					return 2.5;
 				case NuoGui.DomainModel.ProjectModel.ArchitecturalModel.ClimateWindowHeight.ThreeMeters:
 					return 3;
@@ -879,7 +879,7 @@ namespace Gardavik.Elements.PluginHost.HostPluginModule
 		[Visible(false, true), 
 		 Display(Name = nameof(PublicResources.ClimateWindowSpecificAirFlowRateCaption), ShortName = nameof(PublicResources.ClimateWindowSpecificAirFlowRateShortCaption), ResourceType = typeof(PublicResources)),
 		 UnitOfMeasurement(UnitOfMeasurement = "m³/(h.m)"),
-		 MemberDisplayFormat(DataFormatString = "0.0", NullDisplayText = NullDisplayText, ColumnWidth = 1.6, ColumnWidthUnit = TypographyWidthUnit.Character)
+		 MemberDisplayFormat(DataFormatString = "0.0", NullDisplayText = NullDisplayText, ColumnWidth = 1.6, ColumnWidthUnit = TypographyWidthUnit.AbsoluteInCm)
 		]
 		public virtual double? ClimateWindowSpecificAirFlowRate
 		{
@@ -898,13 +898,13 @@ namespace Gardavik.Elements.PluginHost.HostPluginModule
 			// Any rate not listed throws ArgumentOutOfRangeException when the column is rendered.
 			switch (flowRate)
 			{
-				case ClimateWindowAirFlowRate.TwentyCubicMeterEfficiencyClimateWindow:
+				case ClimateWindowAirFlowRate.TwentyCubicMeterPerHourMeter:
 					return 20;
-				case ClimateWindowAirFlowRate.FortyCubicMeterEfficiencyClimateWindow:
+				case ClimateWindowAirFlowRate.FortyCubicMeterPerHourMeter:
 					return 40;
-				case ClimateWindowAirFlowRate.SixtyCubicMeterEfficiencyClimateWindow:
+				case ClimateWindowAirFlowRate.SixtyCubicMeterPerHourMeter:
 					return 60;
-				case ClimateWindowAirFlowRate.EightyCubicMeterEfficiencyClimateWindow:
+				case ClimateWindowAirFlowRate.EightyCubicMeterPerHourMeter:
 					return 80;
 				default:
 					throw new ArgumentOutOfRangeException("flowRate", flowRate, null);
@@ -993,7 +993,7 @@ namespace Gardavik.Elements.PluginHost.HostPluginModule
 			{
 				WindowType? windowType = WindowTypeGlazingOutside;
 				// Null stays null so plugins can tell "no glazing" apart from a named type.
-				return windowType.HasValue ? EnumExtension.GetDisplayName(windowType.Value) : null;
+				return windowType.HasValue ? EnumExtensions.GetDisplayName(windowType.Value) : null;
 			}
 		}
 
@@ -1028,7 +1028,7 @@ namespace Gardavik.Elements.PluginHost.HostPluginModule
 			get
 			{
 				WindowType? windowType = WindowTypeGlazingInside;
-				return windowType.HasValue ? EnumExtension.GetDisplayName(windowType.Value) : null;
+				return windowType.HasValue ? EnumExtensions.GetDisplayName(windowType.Value) : null;
 			}
 		}
 
@@ -1062,7 +1062,7 @@ namespace Gardavik.Elements.PluginHost.HostPluginModule
 		[Visible(false, true), 
 		 Display(Name = nameof(PublicResources.UValueGlazingInsideCaption), ShortName = nameof(PublicResources.UValueGlazingInsideShortCaption), ResourceType = typeof(PublicResources)),
 		 UnitOfMeasurement(UnitOfMeasurement = "W/(m².K)"),
-		 MemberDisplayFormat(DataFormatString = "0.00", NullDisplayText = NullDisplayText, ColumnWidth = 1.9, ColumnWidthUnit = TypographyWidthUnit.Character)
+		 MemberDisplayFormat(DataFormatString = "0.00", NullDisplayText = NullDisplayText, ColumnWidth = 1.9, ColumnWidthUnit = TypographyWidthUnit.AbsoluteInCm)
 		]
 		public virtual double? UValueGlazingInside
 		{
@@ -1425,11 +1425,11 @@ namespace Gardavik.Elements.PluginHost.HostPluginModule
 			{
 				switch (coveringType.Value)
 				{
-					case CoveringType.None:
+					case CoveringType.Stony:
 						return "1";
-					case CoveringType.Plaster:
+					case CoveringType.StonyWithInsulationCovering:
 						return "2";
-					case CoveringType.Brick:
+					case CoveringType.NotStony:
 						return "3";
 					default:
 						// A new covering type must get its own code here, otherwise rendering
@@ -1484,9 +1484,9 @@ namespace Gardavik.Elements.PluginHost.HostPluginModule
 		/// </remarks>
 		[Visible(false, true), 
 		 Display(Name = nameof(PublicResources.HeatingInConstructionCaption), ShortName = nameof(PublicResources.HeatingInConstructionShortCaption), ResourceType = typeof(PublicResources)),
-		 MemberDisplayFormat(NullDisplayText = NullDisplayText, ColumnWidth = 2.1, ColumnWidthUnit = TypographyWidthUnit.Character),
+		 MemberDisplayFormat(NullDisplayText = NullDisplayText, ColumnWidth = 2.1, ColumnWidthUnit = TypographyWidthUnit.AbsoluteInCm),
 		 DisplayValue(ConversionMethodName = "ConvertHeatingInConstructionToText"),
-		 ColorScheme(ColorScheme = ColorScheme.Red),
+		 ColorScheme(ColorScheme = ColorScheme.RedBlue),
 		 Reference(Reference = "6")
 		]
 		public virtual bool? HeatingInConstruction
@@ -1525,7 +1525,7 @@ namespace Gardavik.Elements.PluginHost.HostPluginModule
 		 Display(Name = nameof(PublicResources.ThermalActiveCaption), ShortName = nameof(PublicResources.ThermalActiveShortCaption), ResourceType = typeof(PublicResources)),
 		 DisplayFormat(NullDisplayText = NullDisplayText),
 		 DisplayValue(ConversionMethodName = "ConvertHeatingInConstructionToText"),
-		 ColorScheme(ColorScheme = ColorScheme.Red),
+		 ColorScheme(ColorScheme = ColorScheme.RedBlue),
 		 Reference(Reference = "3")
 		]
 		public virtual bool? ThermalActive

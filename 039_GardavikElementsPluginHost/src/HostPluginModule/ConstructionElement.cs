@@ -4,6 +4,7 @@ namespace Gardavik.Elements.PluginHost.HostPluginModule
     using System.Xml.Linq;
     using NuoGui.DomainModel.ProjectModel.ArchitecturalModel;
     using Plugin.Framework;
+    using ConstructionType = Gardavik.Plugin.Framework.ConstructionType;
 
     /// <summary>
     /// Creates the construction element based on the source proposal.
@@ -63,11 +64,11 @@ namespace Gardavik.Elements.PluginHost.HostPluginModule
         {
             switch (constructionType)
             {
-                case ConstructionType.ExternalWall:
-                case ConstructionType.Roof:
-                case ConstructionType.GroundFloor:
-                case ConstructionType.IntermediateFloor:
-                case ConstructionType.Unknown:
+                case ConstructionType.Wall:
+                case ConstructionType.FlatRoof:
+                case ConstructionType.Floor:
+                case ConstructionType.SlopingRoof:
+                case ConstructionType.Panel:
                     return 4;
 
                 case ConstructionType.Window:
@@ -87,19 +88,17 @@ namespace Gardavik.Elements.PluginHost.HostPluginModule
         {
             switch (constructionType)
             {
-                case ConstructionType.Unknown:
+                case ConstructionType.Panel:
                     return 7;
 
-                case ConstructionType.GroundFloor:
+                case ConstructionType.Floor:
                     return 6;
 
-                case ConstructionType.IntermediateFloor:
-                    return 5;
-
-                case ConstructionType.ExternalWall:
+                case ConstructionType.Wall:
                     return 0;
 
-                case ConstructionType.Roof:
+                case ConstructionType.FlatRoof:
+                case ConstructionType.SlopingRoof:
                     return 1;
 
                 case ConstructionType.Window:
@@ -118,11 +117,11 @@ namespace Gardavik.Elements.PluginHost.HostPluginModule
             var constructionData = _construction.GetAspectData<ConstructionData>(_calculationProcess);
             switch (constructionType)
             {
-                case ConstructionType.ExternalWall:
-                case ConstructionType.Roof:
-                case ConstructionType.GroundFloor:
-                case ConstructionType.IntermediateFloor:
-                case ConstructionType.Unknown:
+                case ConstructionType.Wall:
+                case ConstructionType.FlatRoof:
+                case ConstructionType.Floor:
+                case ConstructionType.SlopingRoof:
+                case ConstructionType.Panel:
                     AddOpaqueConstructionData(constructionElement, constructionData);
                     break;
 
@@ -159,14 +158,14 @@ namespace Gardavik.Elements.PluginHost.HostPluginModule
 
         private static void AddWindowData(XElement constructionElement, ConstructionData constructionData)
         {
-            // Unknown glazing or frame types are skipped here, since the converters below throw
-            // for Unknown.
-            if (constructionData.WindowTypeGlazingOutside != null && constructionData.WindowTypeGlazingOutside != WindowType.Unknown)
+            // User-defined glazing or frame types are skipped here, since the converters below throw
+            // for UserDefined.
+            if (constructionData.WindowTypeGlazingOutside != null && constructionData.WindowTypeGlazingOutside != WindowType.UserDefined)
             {
                 constructionElement.Add(new XElement("Glas", GetGlazingTypeAsInt(constructionData.WindowTypeGlazingOutside.Value)));
             }
 
-            if (constructionData.FrameType != null && constructionData.FrameType != FrameType.Unknown)
+            if (constructionData.FrameType != null && constructionData.FrameType != FrameType.UserDefined)
             {
                 constructionElement.Add(new XElement("Kozijn", GetFrameTypeAsInt(constructionData.FrameType.Value)));
             }
@@ -193,7 +192,7 @@ namespace Gardavik.Elements.PluginHost.HostPluginModule
         }
 
         /// <summary>
-        /// Codes start at 1; Unknown and any unlisted value throw.
+        /// Codes start at 1; UserDefined and any unlisted value throw.
         /// </summary>
         private static int GetFrameTypeAsInt(FrameType frameType)
         {
@@ -202,50 +201,44 @@ namespace Gardavik.Elements.PluginHost.HostPluginModule
                 case FrameType.Wood:
                     return 1;
 
-                case FrameType.Aluminium:
+                case FrameType.Metal:
                     return 2;
 
                 case FrameType.Plastic:
                     return 3;
 
-                case FrameType.AluminiumWithThermalBreak:
+                case FrameType.MetalWithThermalBarrier:
                     return 4;
 
-                case FrameType.Unknown:
+                case FrameType.UserDefined:
                 default:
                     throw new ArgumentOutOfRangeException(nameof(frameType), frameType, null);
             }
         }
 
         /// <summary>
-        /// Codes start at 0; Unknown and any unlisted value throw.
+        /// Codes start at 0; UserDefined and any unlisted value throw.
         /// </summary>
         private static int GetGlazingTypeAsInt(WindowType glazingType)
         {
             switch (glazingType)
             {
-                case WindowType.SingleHR:
+                case WindowType.SinglePaneGlazing:
+                case WindowType.SecondaryGlazing:
                     return 0;
 
-                case WindowType.HR:
+                case WindowType.DoublePanedGlazing:
+                case WindowType.HighEfficiencyGlazing:
                     return 1;
 
-                case WindowType.HRpp:
+                case WindowType.HighEfficiencyPlusGlazing:
+                case WindowType.HighEfficiencyPlusPlusGlazing:
                     return 2;
 
-                case WindowType.HR3:
-                    return 3;
-
-                case WindowType.HR4:
-                    return 4;
-
-                case WindowType.HRpp_SuperLow_Argon:
-                    return 5;
-
-                case WindowType.Triple_SuperLow_Argon:
+                case WindowType.TriplePanedGlazing:
                     return 6;
 
-                case WindowType.Unknown:
+                case WindowType.UserDefined:
                 default:
                     throw new ArgumentOutOfRangeException(nameof(glazingType), glazingType, null);
             }

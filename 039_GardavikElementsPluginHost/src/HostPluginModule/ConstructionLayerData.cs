@@ -60,7 +60,7 @@ namespace Gardavik.Elements.PluginHost.HostPluginModule
         [Display(Name = nameof(PublicResources.IsAirGapCaption), ResourceType = typeof(PublicResources))]
         [DisplayFormat(NullDisplayText = NullDisplayText)]
         [DisplayValue(ConversionMethodName = nameof(ConvertIsAirGapToText))]
-        [ColorScheme(ColorScheme = ColorScheme.Standard)]
+        [ColorScheme(ColorScheme = ColorScheme.RedGreen)]
         public bool IsAirGap => _constructionLayer.IsAirGap;
 
         /// <summary>
@@ -77,7 +77,7 @@ namespace Gardavik.Elements.PluginHost.HostPluginModule
         [Display(Name = nameof(PublicResources.ThicknessCaption), ResourceType = typeof(PublicResources))]
         [UnitOfMeasurement(UnitOfMeasurement = "mm")]
         [DisplayFormat(DataFormatString = "0", NullDisplayText = NullDisplayText)]
-        [ColorScheme(ColorScheme = ColorScheme.Standard)]
+        [ColorScheme(ColorScheme = ColorScheme.RedGreen)]
         public LengthInMilliMeter Thickness => _constructionLayer.Thickness;
 
         /// <summary>
@@ -87,7 +87,7 @@ namespace Gardavik.Elements.PluginHost.HostPluginModule
         [Display(Name = nameof(PublicResources.HeatResistanceCaption), ResourceType = typeof(PublicResources))]
         [UnitOfMeasurement(UnitOfMeasurement = "(m².K)/W")]
         [DisplayFormat(DataFormatString = "0.000", NullDisplayText = NullDisplayText)]
-        [ColorScheme(ColorScheme = ColorScheme.Development)]
+        [ColorScheme(ColorScheme = ColorScheme.RedGreen)]
         public HeatResistance? HeatResistance => _constructionLayer.HeatResistanceMaterial;
 
         /// <summary>
@@ -97,7 +97,7 @@ namespace Gardavik.Elements.PluginHost.HostPluginModule
         [Display(Name = nameof(PublicResources.HeatConductivityCaption), ResourceType = typeof(PublicResources))]
         [UnitOfMeasurement(UnitOfMeasurement = "W/(m.K)")]
         [DisplayFormat(DataFormatString = "0.000", NullDisplayText = NullDisplayText)]
-        [ColorScheme(ColorScheme = ColorScheme.NonDevelopment)]
+        [ColorScheme(ColorScheme = ColorScheme.GreenRed)]
         public HeatConductivity? HeatConductivity => _constructionLayer.HeatConductivityMaterial;
 
         /// <summary>
@@ -107,7 +107,7 @@ namespace Gardavik.Elements.PluginHost.HostPluginModule
         [Display(Name = nameof(PublicResources.SpecificMassCaption), ResourceType = typeof(PublicResources))]
         [UnitOfMeasurement(UnitOfMeasurement = "kg/m³")]
         [DisplayFormat(DataFormatString = "0", NullDisplayText = NullDisplayText)]
-        [ColorScheme(ColorScheme = ColorScheme.Standard)]
+        [ColorScheme(ColorScheme = ColorScheme.RedGreen)]
         public SpecificMass? SpecificMass => _constructionLayer.SpecificMass;
 
         /// <summary>
@@ -117,7 +117,7 @@ namespace Gardavik.Elements.PluginHost.HostPluginModule
         [Display(Name = nameof(PublicResources.SpecificHeatCaption), ResourceType = typeof(PublicResources))]
         [UnitOfMeasurement(UnitOfMeasurement = "J/(kg.K)")]
         [DisplayFormat(DataFormatString = "0", NullDisplayText = NullDisplayText)]
-        [ColorScheme(ColorScheme = ColorScheme.Standard)]
+        [ColorScheme(ColorScheme = ColorScheme.RedGreen)]
         public SpecificHeat? SpecificHeat => _constructionLayer.SpecificHeat;
 
         /// <summary>
@@ -133,7 +133,7 @@ namespace Gardavik.Elements.PluginHost.HostPluginModule
         [Display(Name = nameof(PublicResources.EnthalpyOfFusionCaption), ResourceType = typeof(PublicResources))]
         [UnitOfMeasurement(UnitOfMeasurement = "J/kg")]
         [DisplayFormat(DataFormatString = "0", NullDisplayText = NullDisplayText)]
-        [ColorScheme(ColorScheme = ColorScheme.Development)]
+        [ColorScheme(ColorScheme = ColorScheme.RedGreen)]
         public double? EnthalpyOfFusion => HasPhaseChangeMaterial ? (double?)Material.Data.EnthalpyOfFusion : null;
 
         /// <summary>
@@ -143,7 +143,7 @@ namespace Gardavik.Elements.PluginHost.HostPluginModule
         [Display(Name = nameof(PublicResources.MinimumTemperatureMeltingRangeCaption), ResourceType = typeof(PublicResources))]
         [UnitOfMeasurement(UnitOfMeasurement = "°C")]
         [DisplayFormat(DataFormatString = "0.0", NullDisplayText = NullDisplayText)]
-        [ColorScheme(ColorScheme = ColorScheme.Standard)]
+        [ColorScheme(ColorScheme = ColorScheme.RedGreen)]
         public double? MinimumTemperatureMeltingRange => HasPhaseChangeMaterial ? (double?)Material.Data.MinimumTemperatureMeltingRange : null;
 
         /// <summary>
@@ -153,7 +153,7 @@ namespace Gardavik.Elements.PluginHost.HostPluginModule
         [Display(Name = nameof(PublicResources.MaximumTemperatureMeltingRangeCaption), ResourceType = typeof(PublicResources))]
         [UnitOfMeasurement(UnitOfMeasurement = "°C")]
         [DisplayFormat(DataFormatString = "0.0", NullDisplayText = NullDisplayText)]
-        [ColorScheme(ColorScheme = ColorScheme.Standard)]
+        [ColorScheme(ColorScheme = ColorScheme.RedGreen)]
         public double? MaximumTemperatureMeltingRange => HasPhaseChangeMaterial ? (double?)Material.Data.MaximumTemperatureMeltingRange : null;
 
         /// <summary>

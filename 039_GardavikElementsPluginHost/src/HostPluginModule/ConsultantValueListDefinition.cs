@@ -2,7 +2,7 @@ namespace Gardavik.Elements.PluginHost.HostPluginModule
 {
 	using System;
 
-	using Gardavik.Elements.DomainModel.Library.DomainObject;
+	using Gardavik.NuoGui.DomainModel.Library.DomainObject;
 
 	/// <summary>
 	/// The <see cref="CompanyValueListDefinition{TData}"/> for an aspect of type

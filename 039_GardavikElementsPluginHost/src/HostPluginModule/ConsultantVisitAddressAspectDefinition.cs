@@ -2,7 +2,7 @@ namespace Gardavik.Elements.PluginHost.HostPluginModule
 {
 	using System;
 	using System.ComponentModel.DataAnnotations;
-	using Gardavik.Elements.DomainModel.Library.DomainObject;
+	using Gardavik.NuoGui.DomainModel.Library.DomainObject;
 	using Gardavik.Elements.PluginHost.Properties;
 	using Gardavik.ComponentModel.DataAnnotations;
 	using Gardavik.Plugin.Framework;

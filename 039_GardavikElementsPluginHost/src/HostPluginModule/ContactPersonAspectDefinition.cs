@@ -27,6 +27,6 @@ namespace Gardavik.Elements.PluginHost.HostPluginModule
         /// specified by this definition is coupled with other aspects.
         /// </summary>
         public override CouplingSpecification CouplingSpecification { get; } =
-            CouplingSpecificationFactory.CreateCouplingSpecification(CouplingLevel.ControlledOrAbove);
+            CouplingSpecificationFactory.CreateCouplingSpecification(CouplingLevel.Project);
     }
 }

@@ -8,7 +8,7 @@ namespace Gardavik.Elements.PluginHost.HostPluginModule
     /// Value list definition for contact person information.
     /// </summary>
     /// <typeparam name="TData">Type of contact person data.</typeparam>
-    [TableLayout(SuppressContainerColumns = true, ShowAsValueList = true, TableHeaderWidth = 4, TableHeaderWidthUnit = TypographyWidthUnit.Centimeter)]
+    [TableLayout(SuppressContainerColumns = true, ShowAsValueList = true, TableHeaderWidth = 4, TableHeaderWidthUnit = TypographyWidthUnit.AbsoluteInCm)]
     public abstract class ContactPersonValueListDefinition<TData> : TableDefinitionBase where TData : ContactPersonData, new()
     {
         /// <summary>

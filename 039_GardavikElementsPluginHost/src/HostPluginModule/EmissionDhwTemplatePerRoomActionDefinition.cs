@@ -19,7 +19,7 @@ namespace Gardavik.Elements.PluginHost.HostPluginModule
     /// Offered only when EmissionDhwData is visible in the native aspect; the Visible attribute
     /// names the static DefinitionIsVisible method, so renaming it breaks the lookup.
     /// </summary>
-    [Icon(IconType = IconType.CalculationResult)]
+    [Icon(IconType = IconType.Calculation)]
     [Visible("DefinitionIsVisible")]
     public class EmissionDhwTemplatePerRoomActionDefinition : ActionDefinitionBase
     {

@@ -12,7 +12,7 @@ namespace Gardavik.Elements.PluginHost.HostPluginModule
     /// Listed only when EmissionData is visible in the native aspect; DefinitionIsVisible is looked
     /// up by name.
     /// </summary>
-    [Icon(IconType = IconType.CalculationResult)]
+    [Icon(IconType = IconType.Calculation)]
     [Visible("DefinitionIsVisible")]
     public class EmissionTemplatePerRoomActionDefinition : ActionDefinitionBase
     {
@@ -31,7 +31,7 @@ namespace Gardavik.Elements.PluginHost.HostPluginModule
         {
             var eventAggregator = ServiceLocator.Container.Resolve<EventAggregator>();
             // The key is "Action_" plus this definition's TypeId.
-            eventAggregator.GetEvent<LaunchItemEvent>().Publish(new Gardavik.Elements.PluginHost.HostPluginModule.LaunchItemInformation("Action_A2B853D3-70F7-4FBF-9C83-799FF836289C"));
+            eventAggregator.GetEvent<LaunchItemEvent>().Publish(new Gardavik.Elements.PluginHost.LaunchItemInformation("Action_A2B853D3-70F7-4FBF-9C83-799FF836289C"));
         }
 
         /// <summary>

@@ -53,8 +53,8 @@ namespace Gardavik.Elements.PluginHost.HostPluginModule
         IsEnabled = true,
         IsVisible = true,
         OwnerKey = WizardsMenuKey,
-        Placements = ToolPlacements.NavigationPane,
-        ToolType = ToolType.PushButton,
+        Placements = ToolPlacements.ToolBar,
+        ToolType = ToolType.Button,
         ToolClickEventHandler = ExportToolClickEventHandler,
       });
     }

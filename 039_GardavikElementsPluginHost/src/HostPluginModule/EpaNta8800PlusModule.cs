@@ -6,7 +6,7 @@ using System.Linq;
 using System.Runtime.InteropServices;
 using Gardavik.ComponentModel.DataAnnotations;
 using Gardavik.Elements.Common;
-using Gardavik.Elements.DomainModel.Library.Attributes;
+using Gardavik.NuoGui.DomainModel.Library.Attributes;
 using Gardavik.Elements.PluginHost.HostPluginModule.Dialog;
 using Gardavik.NuoGui.DomainModel.Interfaces;
 using Gardavik.Plugin.Framework;
@@ -57,8 +57,8 @@ namespace Gardavik.Elements.PluginHost.HostPluginModule
 				IsEnabled = _settings.IsAdvancedExport,
 				IsVisible = _settings.IsAdvancedExport,
 				OwnerKey = FileMenuKey,
-				Placements = ToolPlacements.FileMenu,
-				ToolType = ToolType.ToolButton,
+				Placements = ToolPlacements.MenuBar,
+				ToolType = ToolType.Button,
 				ToolClickEventHandler = ExportToolClickEventHandler
 			});
 		}
@@ -72,7 +72,7 @@ namespace Gardavik.Elements.PluginHost.HostPluginModule
 				return false;
 			}
 
-			if (!moduleInfoContainer.TryGetNativeModuleId(CalculationModuleType.EpgDutch,
+			if (!moduleInfoContainer.TryGetNativeModuleId(CalculationModuleType.EpgCalculation,
 				out var epgDutchCalculationModuleId))
 			{
 				return false;

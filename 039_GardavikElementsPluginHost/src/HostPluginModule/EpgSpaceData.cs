@@ -52,7 +52,7 @@ namespace Gardavik.Elements.PluginHost.HostPluginModule
       return
         ServiceLocator.Container.TryResolve<IProjectConsistencyGuard>(out var consistencyGuard) &&
           consistencyGuard.TryGetEpgSpaceGroupAccess(out var epgSpaceGroupAccess) &&
-          epgSpaceGroupAccess.TryGetEpgSpace(group, ref epgSpace);
+          epgSpaceGroupAccess.TryGetEpgSpace(group, out epgSpace);
     }
   }
 }

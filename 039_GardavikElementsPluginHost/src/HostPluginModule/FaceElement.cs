@@ -123,7 +123,7 @@ namespace Gardavik.Elements.PluginHost.HostPluginModule
 
         public virtual double GetArea()
         {
-            return BuildingPart.GetArea(AreaType.Gross, CalculationProcess, UseNetArea).Value;
+            return BuildingPart.GetArea(AreaType.ExternalDimensions, CalculationProcess, UseNetArea).Value;
         }
     }
 }

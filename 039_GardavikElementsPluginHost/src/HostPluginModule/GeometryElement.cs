@@ -80,8 +80,8 @@ namespace Gardavik.Elements.PluginHost.HostPluginModule
                             boundaryConditionType = boundaryCondition,
                             slope
                         };
-                    },
-                    bps => new ConsolidatedBuildingPart(bps.Key.construction, bps.Key.BuildingPartType, (OrientationAngleInDegree)bps.Key.orientation, bps.Key.boundaryConditionType, (SlopeAngleInDegree)bps.Key.slope, bps.ToList()))
+                    })
+                .Select(bps => new ConsolidatedBuildingPart(bps.Key.construction, bps.Key.BuildingPartType, (OrientationAngleInDegree)bps.Key.orientation, bps.Key.boundaryConditionType, (SlopeAngleInDegree)bps.Key.slope, bps.ToList()))
                 .ToList();
 
             // The index keeps counting across all consolidated parts, so every face element in the
@@ -95,7 +95,7 @@ namespace Gardavik.Elements.PluginHost.HostPluginModule
                 foreach (var part in subConsolidatedPart)
                 {
                     var consolidatedFaceElement = CreateConsolidatedFaceElement(part, index++);
-                    geometryElement.Add(consolidatedFaceElement.Create());
+                    geometryElement.Add(consolidatedFaceElement.Create(1.0));
                 }
             }
 
@@ -128,9 +128,9 @@ namespace Gardavik.Elements.PluginHost.HostPluginModule
         {
             var aspectData = roomBase.GetAspectData<RoomOrganizationData>(_calculationProcess);
             var roomType = aspectData.RoomType;
-            // Crawl spaces and garages count as unconditioned; their own building parts are left
+            // Strongly ventilated spaces and parking garages count as unconditioned; their own building parts are left
             // out, and they only act as neighbours that set the boundary condition.
-            var unconditionedRoomTypes = new[] { RoomType.CrawlSpace, RoomType.Garage };
+            var unconditionedRoomTypes = new[] { RoomType.StronglyVentilatedSpace, RoomType.ParkingOfMotorVehicles };
             return unconditionedRoomTypes.Contains(roomType);
         }
 
@@ -170,8 +170,8 @@ namespace Gardavik.Elements.PluginHost.HostPluginModule
                 var aspectData = room.GetAspectData<RoomOrganizationData>(_calculationProcess);
                 switch (aspectData.RoomType)
                 {
-                    case RoomType.CrawlSpace: return (true, BoundaryConditionType.CulturalSiteInhabitableHeatedCrawlspace);
-                    case RoomType.Garage: return (true, BoundaryConditionType.TemperatedInhabitableSpace);
+                    case RoomType.StronglyVentilatedSpace: return (true, BoundaryConditionType.StronglyVentilatedSpace);
+                    case RoomType.ParkingOfMotorVehicles: return (true, BoundaryConditionType.UnconditionedSpace);
                 }
             }
 
@@ -239,8 +239,8 @@ namespace Gardavik.Elements.PluginHost.HostPluginModule
         {
             var aspectData = buildingPart.GetAspectData<BuildingPartData>(_calculationProcess);
             var value = aspectData.BoundaryConditionType;
-            // Without an explicit condition, a part is only exported when it borders a crawl space
-            // or garage.
+            // Without an explicit condition, a part is only exported when it borders a strongly ventilated space
+            // or a parking garage.
             if (!value.HasValue)
             {
                 return GetUnheatedBoundary(buildingPart).isUnheatedBoundary;
@@ -248,18 +248,18 @@ namespace Gardavik.Elements.PluginHost.HostPluginModule
 
             switch (value.Value)
             {
-                case BoundaryConditionType.ExternalEnvironment:
-                case BoundaryConditionType.CulturalSiteInhabitableHeatedCrawlspace:
-                case BoundaryConditionType.TemperatedInhabitableSpace:
-                case BoundaryConditionType.HeatedInhabitableSpace:
-                case BoundaryConditionType.CoolingInhabitableSpace:
-                case BoundaryConditionType.NotConditionedInhabitableSpace:
-                case BoundaryConditionType.SemiOpenSpace:
+                case BoundaryConditionType.OutsideAir:
+                case BoundaryConditionType.UnconditionedSpace:
+                case BoundaryConditionType.StronglyVentilatedSpace:
+                case BoundaryConditionType.CrawlSpace:
+                case BoundaryConditionType.Ground:
+                case BoundaryConditionType.Water:
                     return true;
 
                 // These conditions are left out of the geometry.
-                case BoundaryConditionType.TemperatedUninhabitableSpace:
-                case BoundaryConditionType.TemperatedBelowGround:
+                case BoundaryConditionType.IdenticalRoom:
+                case BoundaryConditionType.OtherBuilding:
+                case BoundaryConditionType.UserDefined:
                     return false;
 
                 // Any enum value not listed throws, so a new boundary condition type has to be

@@ -44,14 +44,14 @@ namespace Gardavik.Elements.PluginHost.HostPluginModule
     /// </summary>
     /// <value>The building requirement data.</value>
     [Visible(false)]
-    public virtual BuildingRequirementsData Requirements => _building.GetActualBuildingRequirements(_variant);
+    public virtual Gardavik.NuoGui.DomainModel.ProjectModel.BuildingRequirementsModel.BuildingRequirementsData Requirements => _building.GetActualBuildingRequirements(_variant);
 
     /// <summary>
     /// Gets the building control data.
     /// </summary>
     /// <value>The building control data.</value>
     [Visible(false)]
-    public virtual BuildingControlData Control => _building.GetActualBuildingControl(_variant);
+    public virtual Gardavik.NuoGui.DomainModel.ProjectModel.BuildingControlModel.BuildingControlData Control => _building.GetActualBuildingControl(_variant);
 
     /// <summary>
     /// Gets the building Visit Address.
@@ -215,7 +215,7 @@ namespace Gardavik.Elements.PluginHost.HostPluginModule
       // further.
       return ServiceLocator.Container.TryResolve<IProjectConsistencyGuard>(out var guard) &&
              guard.TryGetBuildingGroupAccess(out var api) &&
-             api.TryGetBuilding(group, ref building);
+             api.TryGetBuilding(group, out building);
     }
 
     /// <summary>

@@ -16,6 +16,7 @@ using Gardavik.NuoGui.DomainModel.GeometryModel;
 using Gardavik.NuoGui.DomainModel.Library.Attributes;
 using Gardavik.NuoGui.DomainModel.Components.PluginFramework;
 using Gardavik.NuoGui.DomainModel.Interfaces;
+using AreaType = Gardavik.NuoGui.DomainModel.ProjectModel.BuildingPartModel.AreaType;
 
 namespace Gardavik.Elements.PluginHost.HostPluginModule
 {
@@ -59,7 +60,7 @@ namespace Gardavik.Elements.PluginHost.HostPluginModule
         /// </summary>
         private static Room GetWrappedRoom(RoomBase room)
         {
-            return ((ModuleRoom)room)?.WrappedDataContainer;
+            return (Room)((ModuleRoom)room)?.WrappedDataContainer;
         }
 
         /// <summary>

@@ -26,6 +26,6 @@ namespace Gardavik.Elements.PluginHost.HostPluginModule
         /// <summary>
         /// RegionOfInterest coupling is what binds this aspect to building parts rather than rooms.
         /// </summary>
-        public override CouplingSpecification CouplingSpecification { get; } = CouplingSpecificationFactory.CreateCouplingSpecification(CouplingLevel.RegionOfInterest);
+        public override CouplingSpecification CouplingSpecification { get; } = CouplingSpecificationFactory.CreateCouplingSpecification(CouplingLevel.BuildingPart);
     }
 }

@@ -27,7 +27,7 @@ namespace Gardavik.Elements.PluginHost.HostPluginModule
     /// Gets the construction data.
     /// </summary>
     /// <lib-guid>AE6D6FCB-D02F-47b8-A8FF-08AD8F83C3FA</lib-guid>
-    public virtual ConstructionData Data => ((NamedItem<ConstructionData>)_construction).Data;
+    public virtual NuoGui.DomainModel.ProjectModel.ArchitecturalModel.ConstructionData Data => ((NamedItem<NuoGui.DomainModel.ProjectModel.ArchitecturalModel.ConstructionData>)_construction).Data;
 
     #endregion
 

@@ -32,7 +32,7 @@ namespace Gardavik.Elements.PluginHost.HostPluginModule
     /// <summary>
     /// Coupled at building-owner level, so each building's constructions get their own data.
     /// </summary>
-    public override CouplingSpecification CouplingSpecification { get; } = CouplingSpecificationFactory.CreateCouplingSpecification(CouplingLevel.OwnerBuilding);
+    public override CouplingSpecification CouplingSpecification { get; } = CouplingSpecificationFactory.CreateCouplingSpecification(CouplingLevel.Construction);
 
     #endregion
   }

@@ -122,7 +122,7 @@ namespace Gardavik.Elements.PluginHost.HostPluginModule
     /// <summary>
     /// Coupled at project-owner level, unlike building data, which is coupled to a building group.
     /// </summary>
-    public override CouplingSpecification CouplingSpecification { get; } = CouplingSpecificationFactory.CreateCouplingSpecification(CouplingLevel.OwnerProject);
+    public override CouplingSpecification CouplingSpecification { get; } = CouplingSpecificationFactory.CreateCouplingSpecification(CouplingLevel.ConstructionLayer);
 
     #endregion Overridden properties
 

@@ -86,7 +86,7 @@ namespace Gardavik.Elements.PluginHost.HostPluginModule
       // missing space all give false.
       return ServiceLocator.Container.TryResolve<IProjectConsistencyGuard>(out var guard) &&
              guard.TryGetEpgSpaceGroupAccess(out var api) &&
-             api.TryGetEpgSpace(group, ref epgSpace);
+             api.TryGetEpgSpace(group, out epgSpace);
     }
 
     #endregion

@@ -77,7 +77,7 @@ namespace Gardavik.Elements.PluginHost.HostPluginModule
             // Only heating nets with constant setpoint control are returned; the control room is
             // null when none is assigned.
             return _projectVersion.DistributionNetControlRooms
-                .Where(x => x.DistributionNet.Data.IsHeatingNet && x.DistributionNet.Data.ControlMode == ControlMode.ConstantSetpointTemperature)
+                .Where(x => x.DistributionNet.Data.IsHeatingNet && x.DistributionNet.Data.ControlMode == ControlMode.RoomThermostat)
                 .Select(x => (distributionNet: x.DistributionNet, controlRoom: (RoomBase) x.ControlRoom?.ModuleDataContainer));
         }
 

@@ -33,7 +33,7 @@ namespace Gardavik.Elements.PluginHost.HostPluginModule
     /// General-project coupling: a single project-wide instance rather than one per building or
     /// group.
     /// </summary>
-    public override CouplingSpecification CouplingSpecification { get; } = CouplingSpecificationFactory.CreateCouplingSpecification(CouplingLevel.GeneralProject);
+    public override CouplingSpecification CouplingSpecification { get; } = CouplingSpecificationFactory.CreateCouplingSpecification(CouplingLevel.Project);
 
     #endregion
   }

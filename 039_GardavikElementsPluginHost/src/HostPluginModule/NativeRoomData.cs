@@ -19,7 +19,9 @@ using Gardavik.NuoGui.DomainModel.ProjectModel.OrganisationModel;
 using Gardavik.NuoGui.DomainModel.ProjectModel.PluginFrameworkModel;
 using Gardavik.NuoGui.DomainModel.ProjectModel.RoomRequirementsModel;
 using Gardavik.NuoGui.DomainModel.ProjectModel.VentilationModel;
-using Gardavik.NuoGui.DomainModel.ProjectModel.VentilationModel.Ventilation;
+using static Gardavik.NuoGui.DomainModel.ProjectModel.VentilationModel.Ventilation;
+using AreaType = Gardavik.NuoGui.DomainModel.ProjectModel.BuildingPartModel.AreaType;
+using VolumeType = Gardavik.NuoGui.DomainModel.ProjectModel.VolumeType;
 using Gardavik.NuoGui.DomainModel.Library.DomainObject;
 using Gardavik.NuoGui.DomainModel.ProjectManagementModel;
 using Gardavik.NuoGui.DomainModel.QuantityTypeModel;
@@ -99,7 +101,7 @@ namespace Gardavik.Elements.PluginHost.HostPluginModule
 		/// Gets the room requirements data describing the conditions of the room.
 		/// </summary>
 		[Visible(false)]
-		public virtual RoomRequirementsData Requirements => _room.GetActualRoomRequirements(_variant);
+		public virtual Gardavik.NuoGui.DomainModel.ProjectModel.RoomRequirementsModel.RoomRequirementsData Requirements => _room.GetActualRoomRequirements(_variant);
 
 		/// <summary>
 		/// Gets the architectural data describing the architecture of the room.
@@ -237,7 +239,7 @@ namespace Gardavik.Elements.PluginHost.HostPluginModule
 			{
 				// The mode is thermostatic even when no control room is found below; in that case
 				// both returned references stay null.
-				stateOfControl = ControlMode.Thermostatic;
+				stateOfControl = ControlMode.RoomThermostat;
 				(DistributionNet distributionNetWithThermostaticControl,
 					RoomBase roomWithThermostaticControlAssociatedWithDistributionNet)[] otherModuleRoomsTuple =
 					projectData
@@ -270,7 +272,7 @@ namespace Gardavik.Elements.PluginHost.HostPluginModule
 				stateOfControl =
 					_room.GetDistributionNetsWithAdaptiveControl(_variant).Any() ?
 						ControlMode.Adaptive
-						: ControlMode.Passive;
+						: ControlMode.PerRoom;
 			}
 
 			return (stateOfControl, distributionNetWithThermostaticControl, roomWithThermostaticControlAssociatedWithDistributionNet);
@@ -378,7 +380,7 @@ namespace Gardavik.Elements.PluginHost.HostPluginModule
 		{
 			// The 60 m2 limit described above is applied by the room's area calculation for this
 			// area type, not here.
-			return GetFloorArea(AreaType.InternalHeatGainArea);
+			return GetFloorArea(AreaType.InternalHeatGainDimensions);
 		}
 
 		/// <summary>

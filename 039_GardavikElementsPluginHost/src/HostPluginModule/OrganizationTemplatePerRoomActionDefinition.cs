@@ -12,7 +12,7 @@ namespace Gardavik.Elements.PluginHost.HostPluginModule
     /// Listed only when OrganisationData is visible in the native aspect; DefinitionIsVisible is
     /// looked up by name.
     /// </summary>
-    [Icon(IconType = IconType.CalculationResult)]
+    [Icon(IconType = IconType.Calculation)]
     [Visible("DefinitionIsVisible")]
     public class OrganizationTemplatePerRoomActionDefinition : ActionDefinitionBase
     {
@@ -31,7 +31,7 @@ namespace Gardavik.Elements.PluginHost.HostPluginModule
         {
             var eventAggregator = ServiceLocator.Container.Resolve<EventAggregator>();
             // The key is "Action_" plus this definition's TypeId.
-            eventAggregator.GetEvent<LaunchItemEvent>().Publish(new Gardavik.Elements.PluginHost.HostPluginModule.LaunchItemInformation("Action_668FF415-8244-4B01-966A-C44FD8613E3D"));
+            eventAggregator.GetEvent<LaunchItemEvent>().Publish(new Gardavik.Elements.PluginHost.LaunchItemInformation("Action_668FF415-8244-4B01-966A-C44FD8613E3D"));
         }
 
         /// <summary>

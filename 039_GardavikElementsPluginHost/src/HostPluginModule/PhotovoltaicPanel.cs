@@ -89,18 +89,18 @@ namespace Gardavik.Elements.PluginHost.HostPluginModule
         {
             switch (photovoltaicType)
             {
-                case PhotoVoltaicType.Pmono:
-                    return PhotovoltaicType.Mono;
-                case PhotoVoltaicType.Ppoly:
-                    return PhotovoltaicType.Poly;
-                case PhotoVoltaicType.Pa:
-                    return PhotovoltaicType.A;
-                case PhotoVoltaicType.Pb:
-                    return PhotovoltaicType.B;
-                case PhotoVoltaicType.Pc:
-                    return PhotovoltaicType.C;
-                case PhotoVoltaicType.Px:
-                    return PhotovoltaicType.X;
+                case PhotoVoltaicType.MonoCrystallineSilicon:
+                    return PhotovoltaicType.MonocrystallineSilicon;
+                case PhotoVoltaicType.MultiCrystallineSilicon:
+                    return PhotovoltaicType.MulticrystallineSilicon;
+                case PhotoVoltaicType.AmorphousSiliconWithSingleJunction:
+                    return PhotovoltaicType.AmorphousSiliconWithSingleJunction;
+                case PhotoVoltaicType.AmorphousSiliconWithMultipleJunctions:
+                    return PhotovoltaicType.AmorphousSiliconWithMultipleJunctions;
+                case PhotoVoltaicType.CopperIndiumGalliumDiselenide:
+                    return PhotovoltaicType.CopperIndiumGalliumDiselenide;
+                case PhotoVoltaicType.CadmiumTelluride:
+                    return PhotovoltaicType.CadmiumTelluride;
                 default:
                     throw new ArgumentOutOfRangeException("photovoltaicType", photovoltaicType, null);
             }
@@ -114,12 +114,12 @@ namespace Gardavik.Elements.PluginHost.HostPluginModule
         {
             switch (ventilationType)
             {
-                case PhotoVoltaicVentilationType.A:
-                    return PhotovoltaicVentilationType.A;
-                case PhotoVoltaicVentilationType.B:
-                    return PhotovoltaicVentilationType.B;
-                case PhotoVoltaicVentilationType.C:
-                    return PhotovoltaicVentilationType.C;
+                case PhotoVoltaicVentilationType.NotVentilated:
+                    return PhotovoltaicVentilationType.NotVentilated;
+                case PhotoVoltaicVentilationType.ModeratelyVentilated:
+                    return PhotovoltaicVentilationType.ModeratelyVentilated;
+                case PhotoVoltaicVentilationType.StronglyVentilated:
+                    return PhotovoltaicVentilationType.StronglyVentilated;
                 default:
                     throw new ArgumentOutOfRangeException("ventilationType", ventilationType, null);
             }

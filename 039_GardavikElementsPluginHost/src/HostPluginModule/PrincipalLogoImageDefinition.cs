@@ -2,7 +2,7 @@ namespace Gardavik.Elements.PluginHost.HostPluginModule
 {
 	using System;
 
-	using Gardavik.Elements.DomainModel.Library.DomainObject;
+	using Gardavik.NuoGui.DomainModel.Library.DomainObject;
 	using Gardavik.Plugin.Framework;
 
 	/// <summary>

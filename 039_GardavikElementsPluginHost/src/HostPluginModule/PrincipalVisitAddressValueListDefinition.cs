@@ -1,7 +1,7 @@
 namespace Gardavik.Elements.PluginHost.HostPluginModule
 {
 	using System;
-	using Gardavik.Elements.DomainModel.Library.DomainObject;
+	using Gardavik.NuoGui.DomainModel.Library.DomainObject;
 	using Gardavik.ComponentModel.DataAnnotations;
 	using Gardavik.Plugin.Framework;
 

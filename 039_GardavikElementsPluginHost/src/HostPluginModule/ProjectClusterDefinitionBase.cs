@@ -13,7 +13,7 @@ namespace Gardavik.Elements.PluginHost.HostPluginModule
         /// </summary>
         protected ProjectClusterDefinitionBase(ProjectGeneralValueListDefinition projectGeneralValueListDefinition)
         {
-            var topLevelLayer = new ClusterLayer(ClusterLayerOrdering.Vertical);
+            var topLevelLayer = new ClusterLayer(ClusterLayerOrdering.Column);
             ClusterItem = topLevelLayer;
             
             topLevelLayer.Items.Add(new ClusterContent(projectGeneralValueListDefinition));

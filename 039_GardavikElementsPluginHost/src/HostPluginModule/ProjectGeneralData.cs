@@ -4,6 +4,7 @@ using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.ComponentModel.DataAnnotations;
+using Gardavik.ComponentModel.DataAnnotations;
 using Gardavik.Elements.Common;
 using Gardavik.Elements.Config;
 using Gardavik.Elements.PluginHost.Properties;

@@ -5,7 +5,7 @@ using Gardavik.Plugin.Framework;
 namespace Gardavik.Elements.PluginHost.HostPluginModule
 {
     [Visible(false)]
-    [TableLayout(SuppressPositionChange = true, ShowAsValueList = true, TableHeaderWidth = 4, TableHeaderWidthUnit = TypographyWidthUnit.Percent)]
+    [TableLayout(SuppressPositionChange = true, ShowAsValueList = true, TableHeaderWidth = 4, TableHeaderWidthUnit = TypographyWidthUnit.AbsoluteInCm)]
     public class ProjectGeneralValueListDefinition : TableDefinitionBase
     {
         /// <summary>

@@ -7,12 +7,12 @@ namespace Gardavik.Elements.PluginHost.HostPluginModule
 	using System.Runtime.Serialization;
 
 	using Gardavik.Elements.Common;
-	using Gardavik.Elements.DomainModel.Library.DomainObject;
+	using Gardavik.NuoGui.DomainModel.Library.DomainObject;
 	using Gardavik.Elements.PluginHost;
 	using Gardavik.Elements.PluginHost.Properties;
 	using Gardavik.ComponentModel.DataAnnotations;
-	using Gardavik.Elements.DomainModel;
-	using Gardavik.Elements.DomainModel.Components;
+	using Gardavik.NuoGui.DomainModel;
+	using Gardavik.NuoGui.DomainModel.Components;
 	using Gardavik.NuoGui.DomainModel.Components.PluginFramework;
 	using Gardavik.NuoGui.DomainModel.ProjectManagementModel;
 	using Gardavik.Plugin.Framework;

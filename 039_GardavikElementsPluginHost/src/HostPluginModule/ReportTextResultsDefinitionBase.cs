@@ -20,7 +20,7 @@ namespace Gardavik.Elements.PluginHost.HostPluginModule
         /// Gets the specification of how coupling works when a definition is coupled with other definitions.
         /// </summary>
         public override CouplingSpecification CouplingSpecification { get; } =
-            CouplingSpecificationFactory.CreateCouplingSpecification(CouplingLevel.ControlledOrAbove);
+            CouplingSpecificationFactory.CreateCouplingSpecification(CouplingLevel.Project);
 
         /// <summary>
         /// Creates data object.

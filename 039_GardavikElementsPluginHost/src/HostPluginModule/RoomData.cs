@@ -100,7 +100,7 @@ namespace Gardavik.Elements.PluginHost.HostPluginModule
 
         public static bool IsVisibleIsHeatedSpace()
         {
-            return IsRelevant(CalculationModuleType.HeatingLoadSimpleResult);
+            return IsRelevant(CalculationModuleType.HeatLossCalculation);
         }
 
         [Visible(false)]
@@ -118,11 +118,11 @@ namespace Gardavik.Elements.PluginHost.HostPluginModule
         [DisplayFormat(NullDisplayText = NullDisplayText)]
         [DisplayValue(ConversionMethodName = "ConvertIsCooledSpaceCoolingNeedToText")]
         [ColorScheme(0d, 1d)]
-        public virtual bool IsCooledSpaceCoolingNeed => !_room.IsUncooledSpace(CalculationModuleType.CoolingNeedResult, _variant);
+        public virtual bool IsCooledSpaceCoolingNeed => !_room.IsUncooledSpace(CalculationModuleType.CoolingNeedCalculation, _variant);
 
         public static bool IsVisibleIsCooledSpaceCoolingNeed()
         {
-            return IsRelevant(CalculationModuleType.CoolingNeedResult);
+            return IsRelevant(CalculationModuleType.CoolingNeedCalculation);
         }
 
         [Visible(false)]
@@ -140,11 +140,11 @@ namespace Gardavik.Elements.PluginHost.HostPluginModule
         [DisplayFormat(NullDisplayText = NullDisplayText)]
         [DisplayValue(ConversionMethodName = "ConvertIsCooledSpaceBuildingSimulationToText")]
         [ColorScheme(0d, 1d)]
-        public virtual bool IsCooledSpaceBuildingSimulation => !_room.IsUncooledSpace(CalculationModuleType.BuildingSimulationSimpleResult, _variant);
+        public virtual bool IsCooledSpaceBuildingSimulation => !_room.IsUncooledSpace(CalculationModuleType.BuildingSimulation, _variant);
 
         public static bool IsVisibleIsCooledSpaceBuildingSimulation()
         {
-            return IsRelevant(CalculationModuleType.BuildingSimulationSimpleResult);
+            return IsRelevant(CalculationModuleType.BuildingSimulation);
         }
 
         [Visible(false)]

@@ -10,7 +10,7 @@ namespace Gardavik.Elements.PluginHost.HostPluginModule
 	/// editable columns.
 	/// </summary>
 	[TableLayout( AllowEdit = true, SuppressContainerColumns = true )]
-	[Icon( IconType = ComponentModel.DataAnnotations.IconType.GarageColor16 )]
+	[Icon( IconType = ComponentModel.DataAnnotations.IconType.EditableTable )]
 	public class RoomEditableTableDefinition : TableDefinitionBase
 	{
 		private readonly ModuleBase _module;

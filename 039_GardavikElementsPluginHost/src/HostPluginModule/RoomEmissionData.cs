@@ -5,9 +5,7 @@ namespace Gardavik.Elements.PluginHost.HostPluginModule
 	using System.Globalization;
 	using Gardavik.ComponentModel.DataAnnotations;
 	using Gardavik.Elements.Common;
-	using Gardavik.Elements.Common.Helpers;
-	using Gardavik.Elements.Common.Utilities;
-	using Gardavik.Elements.DomainModel.Library.DomainObject;
+	using Gardavik.NuoGui.DomainModel.Library.DomainObject;
 	using Gardavik.Elements.PluginHost.Properties;
 	using Gardavik.NuoGui.DomainModel.Components.PluginFramework;
 	using Gardavik.NuoGui.DomainModel.Interfaces;
@@ -92,11 +90,11 @@ namespace Gardavik.Elements.PluginHost.HostPluginModule
 			// value that is not listed throws, so a new domain member needs a case here.
 			var result = ventilationSystemType switch
 			{
-				NuoGui.DomainModel.ProjectModel.EmissionModel.VentilationSystemType.Natural => VentilationSystemType.Natural,
-				NuoGui.DomainModel.ProjectModel.EmissionModel.VentilationSystemType.MechanicalExtraction => VentilationSystemType.MechanicalExtraction,
-				NuoGui.DomainModel.ProjectModel.EmissionModel.VentilationSystemType.MechanicalSupply => VentilationSystemType.MechanicalSupply,
-				NuoGui.DomainModel.ProjectModel.EmissionModel.VentilationSystemType.MechanicalExtractionAndSupply => VentilationSystemType.MechanicalExtractionAndSupply,
-				NuoGui.DomainModel.ProjectModel.EmissionModel.VentilationSystemType.Fan => VentilationSystemType.Fan,
+				NuoGui.DomainModel.ProjectModel.EmissionModel.VentilationSystemType.A => VentilationSystemType.A,
+				NuoGui.DomainModel.ProjectModel.EmissionModel.VentilationSystemType.B => VentilationSystemType.B,
+				NuoGui.DomainModel.ProjectModel.EmissionModel.VentilationSystemType.C => VentilationSystemType.C,
+				NuoGui.DomainModel.ProjectModel.EmissionModel.VentilationSystemType.D => VentilationSystemType.D,
+				NuoGui.DomainModel.ProjectModel.EmissionModel.VentilationSystemType.X => VentilationSystemType.X,
 				var _ => throw new ArgumentOutOfRangeException(nameof(ventilationSystemType), ventilationSystemType, null)
 			};
 
@@ -124,14 +122,14 @@ namespace Gardavik.Elements.PluginHost.HostPluginModule
 			// throws.
 			var result = emissionControlType switch
 			{
-				NuoGui.DomainModel.ProjectModel.EmissionModel.EmissionControlType.Always1 => EmissionControlType.Always1,
-				NuoGui.DomainModel.ProjectModel.EmissionModel.EmissionControlType.PresetPidController => EmissionControlType.PresetPidController,
-				NuoGui.DomainModel.ProjectModel.EmissionModel.EmissionControlType.CascadePidController => EmissionControlType.CascadePidController,
-				NuoGui.DomainModel.ProjectModel.EmissionModel.EmissionControlType.LoadBalancingController => EmissionControlType.LoadBalancingController,
-				NuoGui.DomainModel.ProjectModel.EmissionModel.EmissionControlType.DisabledDuringDayTime => EmissionControlType.DisabledDuringDayTime,
-				NuoGui.DomainModel.ProjectModel.EmissionModel.EmissionControlType.IntensiveLoadBalancingController => EmissionControlType.IntensiveLoadBalancingController,
-				NuoGui.DomainModel.ProjectModel.EmissionModel.EmissionControlType.Controller1 => EmissionControlType.Controller1,
-				NuoGui.DomainModel.ProjectModel.EmissionModel.EmissionControlType.Controller2 => EmissionControlType.Controller2,
+				NuoGui.DomainModel.ProjectModel.EmissionModel.EmissionControlType.AirTemperature => EmissionControlType.AirTemperature,
+				NuoGui.DomainModel.ProjectModel.EmissionModel.EmissionControlType.ComfortTemperature => EmissionControlType.ComfortTemperature,
+				NuoGui.DomainModel.ProjectModel.EmissionModel.EmissionControlType.AdaptiveTemperatureLimitsClassAForAlpha => EmissionControlType.AdaptiveTemperatureLimitsClassAForAlpha,
+				NuoGui.DomainModel.ProjectModel.EmissionModel.EmissionControlType.AdaptiveTemperatureLimitsClassBForAlpha => EmissionControlType.AdaptiveTemperatureLimitsClassCForAlpha,
+				NuoGui.DomainModel.ProjectModel.EmissionModel.EmissionControlType.AdaptiveTemperatureLimitsClassCForAlpha => EmissionControlType.AdaptiveTemperatureLimitsClassDForAlpha,
+				NuoGui.DomainModel.ProjectModel.EmissionModel.EmissionControlType.AdaptiveTemperatureLimitsClassAForBeta => EmissionControlType.AdaptiveTemperatureLimitsClassAForBeta,
+				NuoGui.DomainModel.ProjectModel.EmissionModel.EmissionControlType.AdaptiveTemperatureLimitsClassBForBeta => EmissionControlType.AdaptiveTemperatureLimitsClassCForBeta,
+				NuoGui.DomainModel.ProjectModel.EmissionModel.EmissionControlType.AdaptiveTemperatureLimitsClassCForBeta => EmissionControlType.AdaptiveTemperatureLimitsClassDForBeta,
 				var _ => throw new ArgumentOutOfRangeException(nameof(emissionControlType), emissionControlType, null)
 			};
 
@@ -170,31 +168,31 @@ namespace Gardavik.Elements.PluginHost.HostPluginModule
 		private static EmissionDeviceHeatingType? GetHeatingType(EmissionDeviceTypeHeating type)
 		{
 			// Heating-only subtypes map to the plugin heating enum, and an unlisted subtype
-			// throws. Some targets, such as ActiveBeamAtRecirculationAir, are shared with the
+			// throws. Some targets, such as ThermalActiveCeiling, are shared with the
 			// combined mapping below.
 			var result = type switch
 			{
-				NuoGui.DomainModel.ProjectModel.EmissionModel.EmissionDeviceTypeHeating.Convector => EmissionDeviceHeatingType.Convector,
-				NuoGui.DomainModel.ProjectModel.EmissionModel.EmissionDeviceTypeHeating.ConvectorWithFan => EmissionDeviceHeatingType.ConvectorWithFan,
-				NuoGui.DomainModel.ProjectModel.EmissionModel.EmissionDeviceTypeHeating.FloorHeating => EmissionDeviceHeatingType.FloorHeating,
-				NuoGui.DomainModel.ProjectModel.EmissionModel.EmissionDeviceTypeHeating.IntegratedConvectorAndFloorHeating => EmissionDeviceHeatingType.IntegratedConvectorAndFloorHeating,
-				NuoGui.DomainModel.ProjectModel.EmissionModel.EmissionDeviceTypeHeating.WallConvector => EmissionDeviceHeatingType.WallHeating,
+				NuoGui.DomainModel.ProjectModel.EmissionModel.EmissionDeviceTypeHeating.LocalElectricHeating => EmissionDeviceHeatingType.LocalElectricalHeating,
+				NuoGui.DomainModel.ProjectModel.EmissionModel.EmissionDeviceTypeHeating.LocalGasHeating => EmissionDeviceHeatingType.LocalGasHeating,
+				NuoGui.DomainModel.ProjectModel.EmissionModel.EmissionDeviceTypeHeating.LocalOilHeating => EmissionDeviceHeatingType.LocalOilHeating,
+				NuoGui.DomainModel.ProjectModel.EmissionModel.EmissionDeviceTypeHeating.LocalAirHeating => EmissionDeviceHeatingType.LocalAirHeating,
 				NuoGui.DomainModel.ProjectModel.EmissionModel.EmissionDeviceTypeHeating.Radiator => EmissionDeviceHeatingType.Radiator,
-				NuoGui.DomainModel.ProjectModel.EmissionModel.EmissionDeviceTypeHeating.CornerRadiator => EmissionDeviceHeatingType.CornerRadiator,
-				NuoGui.DomainModel.ProjectModel.EmissionModel.EmissionDeviceTypeHeating.Radiant => EmissionDeviceHeatingType.Radiant,
-				NuoGui.DomainModel.ProjectModel.EmissionModel.EmissionDeviceTypeHeating.HeatedMirror => EmissionDeviceHeatingType.HeatedMirror,
-				NuoGui.DomainModel.ProjectModel.EmissionModel.EmissionDeviceTypeHeating.IntegratedRadiatorAndFloorHeating => EmissionDeviceHeatingType.IntegratedRadiatorAndFloorHeating,
-				NuoGui.DomainModel.ProjectModel.EmissionModel.EmissionDeviceTypeHeating.IntegratedRadiatorAndWallHeating => EmissionDeviceHeatingType.IntegratedRadiatorAndWallHeating,
-				NuoGui.DomainModel.ProjectModel.EmissionModel.EmissionDeviceTypeHeating.Burner => EmissionDeviceHeatingType.Burner,
-				NuoGui.DomainModel.ProjectModel.EmissionModel.EmissionDeviceTypeHeating.ActiveBeamAtRecirculationAir => EmissionDeviceHeatingType.ActiveBeamAtRecirculationAir,
-				NuoGui.DomainModel.ProjectModel.EmissionModel.EmissionDeviceTypeHeating.CassetteInRecirculationAir => EmissionDeviceHeatingType.CassetteInRecirculationAir,
-				NuoGui.DomainModel.ProjectModel.EmissionModel.EmissionDeviceTypeHeating.HeatedRail => EmissionDeviceHeatingType.HeatedRail,
-				NuoGui.DomainModel.ProjectModel.EmissionModel.EmissionDeviceTypeHeating.FloorHeatingAndCooling => EmissionDeviceHeatingType.FloorHeatingAndCooling,
-				NuoGui.DomainModel.ProjectModel.EmissionModel.EmissionDeviceTypeHeating.FluidCoreActivation => EmissionDeviceHeatingType.FluidCoreActivation,
-				NuoGui.DomainModel.ProjectModel.EmissionModel.EmissionDeviceTypeHeating.MineralCoreActivation => EmissionDeviceHeatingType.MineralCoreActivation,
-				NuoGui.DomainModel.ProjectModel.EmissionModel.EmissionDeviceTypeHeating.SolarHeater => EmissionDeviceHeatingType.SolarHeater,
-				NuoGui.DomainModel.ProjectModel.EmissionModel.EmissionDeviceTypeHeating.RecirculationHeated => EmissionDeviceHeatingType.RecirculationHeated,
-				NuoGui.DomainModel.ProjectModel.EmissionModel.EmissionDeviceTypeHeating.ElectricHeated => EmissionDeviceHeatingType.ElectricHeated,
+				NuoGui.DomainModel.ProjectModel.EmissionModel.EmissionDeviceTypeHeating.RadiantHeatingCeiling => EmissionDeviceHeatingType.RadiantHeatingCeiling,
+				NuoGui.DomainModel.ProjectModel.EmissionModel.EmissionDeviceTypeHeating.RadiantHeatingPanel => EmissionDeviceHeatingType.RadiantHeatingPanel,
+				NuoGui.DomainModel.ProjectModel.EmissionModel.EmissionDeviceTypeHeating.RadiantHeaterForHighSpaces => EmissionDeviceHeatingType.RadiantHeaterForHighSpaces,
+				NuoGui.DomainModel.ProjectModel.EmissionModel.EmissionDeviceTypeHeating.HeatedCeiling => EmissionDeviceHeatingType.HeatedCeiling,
+				NuoGui.DomainModel.ProjectModel.EmissionModel.EmissionDeviceTypeHeating.FloorHeating => EmissionDeviceHeatingType.FloorHeating,
+				NuoGui.DomainModel.ProjectModel.EmissionModel.EmissionDeviceTypeHeating.FloorHeatingBelow27 => EmissionDeviceHeatingType.FloorHeatingBelow27,
+				NuoGui.DomainModel.ProjectModel.EmissionModel.EmissionDeviceTypeHeating.WallHeating => EmissionDeviceHeatingType.WallHeating,
+				NuoGui.DomainModel.ProjectModel.EmissionModel.EmissionDeviceTypeHeating.ThermalActiveCeiling => EmissionDeviceHeatingType.ThermalActiveCeiling,
+				NuoGui.DomainModel.ProjectModel.EmissionModel.EmissionDeviceTypeHeating.ThermalActiveFloor => EmissionDeviceHeatingType.ThermalActiveFloor,
+				NuoGui.DomainModel.ProjectModel.EmissionModel.EmissionDeviceTypeHeating.TwoPipeFancoilUnit => EmissionDeviceHeatingType.TwoPipeFancoilUnit,
+				NuoGui.DomainModel.ProjectModel.EmissionModel.EmissionDeviceTypeHeating.TwoPipeInductionUnit => EmissionDeviceHeatingType.TwoPipeInductionUnit,
+				NuoGui.DomainModel.ProjectModel.EmissionModel.EmissionDeviceTypeHeating.SingleSplitUnit => EmissionDeviceHeatingType.SinglesplitUnit,
+				NuoGui.DomainModel.ProjectModel.EmissionModel.EmissionDeviceTypeHeating.MultiSplitUnit => EmissionDeviceHeatingType.MultisplitUnit,
+				NuoGui.DomainModel.ProjectModel.EmissionModel.EmissionDeviceTypeHeating.LocalBiomassDevice => EmissionDeviceHeatingType.LocalBiomassDevice,
+				NuoGui.DomainModel.ProjectModel.EmissionModel.EmissionDeviceTypeHeating.LocalInfraredHeatingWall => EmissionDeviceHeatingType.LocalInfraredHeatingWall,
+				NuoGui.DomainModel.ProjectModel.EmissionModel.EmissionDeviceTypeHeating.LocalInfraredHeatingCeiling => EmissionDeviceHeatingType.LocalInfraredHeatingCeiling,
 				var _ => throw new ArgumentOutOfRangeException(nameof(type), type, null)
 			};
 			return result;
@@ -202,13 +200,13 @@ namespace Gardavik.Elements.PluginHost.HostPluginModule
 
 		private static EmissionDeviceHeatingType? GetHeatingType(EmissionDeviceTypeHeatingAndCoolingSeparated type)
 		{
-			// Separated heating and cooling subtypes map to the heating enum values with the
-			// "HeatingAndCoolingSeparated" suffix. An unlisted subtype throws.
+			// Separated heating and cooling subtypes map to the heating enum values of the same
+			// name. An unlisted subtype throws.
 			var result = type switch
 			{
-				NuoGui.DomainModel.ProjectModel.EmissionModel.EmissionDeviceTypeHeatingAndCoolingSeparated.Convector => EmissionDeviceHeatingType.ConvectorHeatingAndCoolingSeparated,
-				NuoGui.DomainModel.ProjectModel.EmissionModel.EmissionDeviceTypeHeatingAndCoolingSeparated.Radiator => EmissionDeviceHeatingType.RadiatorHeatingAndCoolingSeparated,
-				NuoGui.DomainModel.ProjectModel.EmissionModel.EmissionDeviceTypeHeatingAndCoolingSeparated.ClimateCeilingPanel => EmissionDeviceHeatingType.ClimateCeilingPanelHeatingAndCoolingSeparated,
+				NuoGui.DomainModel.ProjectModel.EmissionModel.EmissionDeviceTypeHeatingAndCoolingSeparated.FourPipeClimateCeiling => EmissionDeviceHeatingType.FourPipeClimateCeiling,
+				NuoGui.DomainModel.ProjectModel.EmissionModel.EmissionDeviceTypeHeatingAndCoolingSeparated.FourPipeFancoilUnit => EmissionDeviceHeatingType.FourPipeFancoilUnit,
+				NuoGui.DomainModel.ProjectModel.EmissionModel.EmissionDeviceTypeHeatingAndCoolingSeparated.FourPipeInductionUnit => EmissionDeviceHeatingType.FourPipeInductionUnit,
 				var _ => throw new ArgumentOutOfRangeException(nameof(type), type, null)
 			};
 			return result;
@@ -220,12 +218,12 @@ namespace Gardavik.Elements.PluginHost.HostPluginModule
 			// unlisted subtype throws.
 			var result = type switch
 			{
-				NuoGui.DomainModel.ProjectModel.EmissionModel.EmissionDeviceTypeHeatingAndCoolingCombined.ActiveBeamAtReplacementAir => EmissionDeviceHeatingType.ActiveBeamAtReplacementAir,
-				NuoGui.DomainModel.ProjectModel.EmissionModel.EmissionDeviceTypeHeatingAndCoolingCombined.ActiveBeamAtRecirculationAir => EmissionDeviceHeatingType.ActiveBeamAtRecirculationAir,
-				NuoGui.DomainModel.ProjectModel.EmissionModel.EmissionDeviceTypeHeatingAndCoolingCombined.CassetteInRecirculationAir => EmissionDeviceHeatingType.CassetteInRecirculationAir,
-				NuoGui.DomainModel.ProjectModel.EmissionModel.EmissionDeviceTypeHeatingAndCoolingCombined.FloorHeatingAndCooling => EmissionDeviceHeatingType.FloorHeatingAndCooling,
-				NuoGui.DomainModel.ProjectModel.EmissionModel.EmissionDeviceTypeHeatingAndCoolingCombined.FluidCoreActivation => EmissionDeviceHeatingType.FluidCoreActivation,
-				NuoGui.DomainModel.ProjectModel.EmissionModel.EmissionDeviceTypeHeatingAndCoolingCombined.MineralCoreActivation => EmissionDeviceHeatingType.MineralCoreActivation,
+				NuoGui.DomainModel.ProjectModel.EmissionModel.EmissionDeviceTypeHeatingAndCoolingCombined.HeatedAndChilledCeiling => EmissionDeviceHeatingType.HeatedAndChilledCeiling,
+				NuoGui.DomainModel.ProjectModel.EmissionModel.EmissionDeviceTypeHeatingAndCoolingCombined.ThermalActiveCeiling => EmissionDeviceHeatingType.ThermalActiveCeiling,
+				NuoGui.DomainModel.ProjectModel.EmissionModel.EmissionDeviceTypeHeatingAndCoolingCombined.ThermalActiveFloor => EmissionDeviceHeatingType.ThermalActiveFloor,
+				NuoGui.DomainModel.ProjectModel.EmissionModel.EmissionDeviceTypeHeatingAndCoolingCombined.TwoPipeInductionUnit => EmissionDeviceHeatingType.TwoPipeInductionUnit,
+				NuoGui.DomainModel.ProjectModel.EmissionModel.EmissionDeviceTypeHeatingAndCoolingCombined.SingleSplitUnit => EmissionDeviceHeatingType.SinglesplitUnit,
+				NuoGui.DomainModel.ProjectModel.EmissionModel.EmissionDeviceTypeHeatingAndCoolingCombined.MultiSplitUnit => EmissionDeviceHeatingType.MultisplitUnit,
 				var _ => throw new ArgumentOutOfRangeException(nameof(type), type, null)
 			};
 			return result;
@@ -246,7 +244,7 @@ namespace Gardavik.Elements.PluginHost.HostPluginModule
 		[UnitOfMeasurement(UnitOfMeasurement = "W/m²")]
 		[MemberDisplayFormat(NullDisplayText = "---", DataFormatString = "0.0", HorizontalAlign = HorizontalAlign.Right)]
 		[DisplayValue(ConversionMethodName = nameof(ConvertEmissionDevice1HeatingPowerToText))]
-		public override double? EmissionDevice1HeatingPower => this._simplifiedInputDataContainerFacade.TryGetEmissionPowerInWattPerMeter2(this._room, 0, true, TimeOfDayType.All, this._variant, out PowerInWattPerMeter2 power)
+		public override double? EmissionDevice1HeatingPower => this._simplifiedInputDataContainerFacade.TryGetEmissionPowerInWattPerMeter2(this._room, 0, true, TimeOfDayType.Day, this._variant, out PowerInWattPerMeter2 power)
 			? (double)GetPower(power)
 			: (double?)null;
 
@@ -292,7 +290,7 @@ namespace Gardavik.Elements.PluginHost.HostPluginModule
 		[UnitOfMeasurement(UnitOfMeasurement = "W/m²")]
 		[MemberDisplayFormat(NullDisplayText = "---", DataFormatString = "0.0", HorizontalAlign = HorizontalAlign.Right)]
 		[DisplayValue(ConversionMethodName = nameof(ConvertEmissionDevice2HeatingPowerToText))]
-		public override double? EmissionDevice2HeatingPower => this._simplifiedInputDataContainerFacade.TryGetEmissionPowerInWattPerMeter2(this._room, 1, true, TimeOfDayType.All, this._variant, out PowerInWattPerMeter2 power)
+		public override double? EmissionDevice2HeatingPower => this._simplifiedInputDataContainerFacade.TryGetEmissionPowerInWattPerMeter2(this._room, 1, true, TimeOfDayType.Day, this._variant, out PowerInWattPerMeter2 power)
 			? (double)GetPower(power)
 			: (double?)null;
 
@@ -333,15 +331,15 @@ namespace Gardavik.Elements.PluginHost.HostPluginModule
 		{
 			var result = type switch
 			{
-				NuoGui.DomainModel.ProjectModel.EmissionModel.EmissionDeviceTypeCooling.CooledCeiling => EmissionDeviceCoolingType.CooledCeiling,
-				NuoGui.DomainModel.ProjectModel.EmissionModel.EmissionDeviceTypeCooling.CeilingFan => EmissionDeviceCoolingType.CeilingFan,
-				NuoGui.DomainModel.ProjectModel.EmissionModel.EmissionDeviceTypeCooling.ActiveBeamAtRecirculationAir => EmissionDeviceCoolingType.ActiveBeamAtRecirculationAir,
-				NuoGui.DomainModel.ProjectModel.EmissionModel.EmissionDeviceTypeCooling.CassetteInRecirculationAir => EmissionDeviceCoolingType.CassetteInRecirculationAir,
-				NuoGui.DomainModel.ProjectModel.EmissionModel.EmissionDeviceTypeCooling.Cooler => EmissionDeviceCoolingType.Cooler,
+				NuoGui.DomainModel.ProjectModel.EmissionModel.EmissionDeviceTypeCooling.ChilledCeiling => EmissionDeviceCoolingType.ChilledCeiling,
 				NuoGui.DomainModel.ProjectModel.EmissionModel.EmissionDeviceTypeCooling.FloorCooling => EmissionDeviceCoolingType.FloorCooling,
-				NuoGui.DomainModel.ProjectModel.EmissionModel.EmissionDeviceTypeCooling.CooledBeam => EmissionDeviceCoolingType.CooledBeam,
-				NuoGui.DomainModel.ProjectModel.EmissionModel.EmissionDeviceTypeCooling.FluidCoreActivation => EmissionDeviceCoolingType.FluidCoreActivation,
-				NuoGui.DomainModel.ProjectModel.EmissionModel.EmissionDeviceTypeCooling.MineralCoreActivation => EmissionDeviceCoolingType.MineralCoreActivation,
+				NuoGui.DomainModel.ProjectModel.EmissionModel.EmissionDeviceTypeCooling.ThermalActiveCeiling => EmissionDeviceCoolingType.ThermalActiveCeiling,
+				NuoGui.DomainModel.ProjectModel.EmissionModel.EmissionDeviceTypeCooling.ThermalActiveFloor => EmissionDeviceCoolingType.ThermalActiveFloor,
+				NuoGui.DomainModel.ProjectModel.EmissionModel.EmissionDeviceTypeCooling.TwoPipeFancoilUnit => EmissionDeviceCoolingType.TwoPipeFancoilUnit,
+				NuoGui.DomainModel.ProjectModel.EmissionModel.EmissionDeviceTypeCooling.TwoPipeInductionUnit => EmissionDeviceCoolingType.TwoPipeInductionUnit,
+				NuoGui.DomainModel.ProjectModel.EmissionModel.EmissionDeviceTypeCooling.DxCooling => EmissionDeviceCoolingType.DxCooling,
+				NuoGui.DomainModel.ProjectModel.EmissionModel.EmissionDeviceTypeCooling.SingleSplitUnit => EmissionDeviceCoolingType.SinglesplitUnit,
+				NuoGui.DomainModel.ProjectModel.EmissionModel.EmissionDeviceTypeCooling.MultiSplitUnit => EmissionDeviceCoolingType.MultisplitUnit,
 				var _ => throw new ArgumentOutOfRangeException(nameof(type), type, null)
 			};
 			return result;
@@ -349,13 +347,13 @@ namespace Gardavik.Elements.PluginHost.HostPluginModule
 
 		private static EmissionDeviceCoolingType? GetCoolingType(EmissionDeviceTypeHeatingAndCoolingSeparated type)
 		{
-			// Separated subtypes map to the cooling enum values with the suffix, which matches the
+			// Separated subtypes map to the cooling enum values of the same name, as on the
 			// heating side.
 			var result = type switch
 			{
-				NuoGui.DomainModel.ProjectModel.EmissionModel.EmissionDeviceTypeHeatingAndCoolingSeparated.Convector => EmissionDeviceCoolingType.ConvectorHeatingAndCoolingSeparated,
-				NuoGui.DomainModel.ProjectModel.EmissionModel.EmissionDeviceTypeHeatingAndCoolingSeparated.Radiator => EmissionDeviceCoolingType.RadiatorHeatingAndCoolingSeparated,
-				NuoGui.DomainModel.ProjectModel.EmissionModel.EmissionDeviceTypeHeatingAndCoolingSeparated.ClimateCeilingPanel => EmissionDeviceCoolingType.ClimateCeilingPanelHeatingAndCoolingSeparated,
+				NuoGui.DomainModel.ProjectModel.EmissionModel.EmissionDeviceTypeHeatingAndCoolingSeparated.FourPipeClimateCeiling => EmissionDeviceCoolingType.FourPipeClimateCeiling,
+				NuoGui.DomainModel.ProjectModel.EmissionModel.EmissionDeviceTypeHeatingAndCoolingSeparated.FourPipeFancoilUnit => EmissionDeviceCoolingType.FourPipeFancoilUnit,
+				NuoGui.DomainModel.ProjectModel.EmissionModel.EmissionDeviceTypeHeatingAndCoolingSeparated.FourPipeInductionUnit => EmissionDeviceCoolingType.FourPipeInductionUnit,
 				var _ => throw new ArgumentOutOfRangeException(nameof(type), type, null)
 			};
 			return result;
@@ -365,12 +363,12 @@ namespace Gardavik.Elements.PluginHost.HostPluginModule
 		{
 			var result = type switch
 			{
-				NuoGui.DomainModel.ProjectModel.EmissionModel.EmissionDeviceTypeHeatingAndCoolingCombined.ActiveBeamAtReplacementAir => EmissionDeviceCoolingType.ActiveBeamAtReplacementAir,
-				NuoGui.DomainModel.ProjectModel.EmissionModel.EmissionDeviceTypeHeatingAndCoolingCombined.ActiveBeamAtRecirculationAir => EmissionDeviceCoolingType.ActiveBeamAtRecirculationAir,
-				NuoGui.DomainModel.ProjectModel.EmissionModel.EmissionDeviceTypeHeatingAndCoolingCombined.CassetteInRecirculationAir => EmissionDeviceCoolingType.CassetteInRecirculationAir,
-				NuoGui.DomainModel.ProjectModel.EmissionModel.EmissionDeviceTypeHeatingAndCoolingCombined.FloorHeatingAndCooling => EmissionDeviceCoolingType.FloorCooling,
-				NuoGui.DomainModel.ProjectModel.EmissionModel.EmissionDeviceTypeHeatingAndCoolingCombined.FluidCoreActivation => EmissionDeviceCoolingType.FluidCoreActivation,
-				NuoGui.DomainModel.ProjectModel.EmissionModel.EmissionDeviceTypeHeatingAndCoolingCombined.MineralCoreActivation => EmissionDeviceCoolingType.MineralCoreActivation,
+				NuoGui.DomainModel.ProjectModel.EmissionModel.EmissionDeviceTypeHeatingAndCoolingCombined.HeatedAndChilledCeiling => EmissionDeviceCoolingType.HeatedAndChilledCeiling,
+				NuoGui.DomainModel.ProjectModel.EmissionModel.EmissionDeviceTypeHeatingAndCoolingCombined.ThermalActiveCeiling => EmissionDeviceCoolingType.ThermalActiveCeiling,
+				NuoGui.DomainModel.ProjectModel.EmissionModel.EmissionDeviceTypeHeatingAndCoolingCombined.ThermalActiveFloor => EmissionDeviceCoolingType.ThermalActiveFloor,
+				NuoGui.DomainModel.ProjectModel.EmissionModel.EmissionDeviceTypeHeatingAndCoolingCombined.TwoPipeInductionUnit => EmissionDeviceCoolingType.TwoPipeInductionUnit,
+				NuoGui.DomainModel.ProjectModel.EmissionModel.EmissionDeviceTypeHeatingAndCoolingCombined.SingleSplitUnit => EmissionDeviceCoolingType.SinglesplitUnit,
+				NuoGui.DomainModel.ProjectModel.EmissionModel.EmissionDeviceTypeHeatingAndCoolingCombined.MultiSplitUnit => EmissionDeviceCoolingType.MultisplitUnit,
 				var _ => throw new ArgumentOutOfRangeException(nameof(type), type, null)
 			};
 			return result;
@@ -383,7 +381,7 @@ namespace Gardavik.Elements.PluginHost.HostPluginModule
 		[UnitOfMeasurement(UnitOfMeasurement = "W/m²")]
 		[MemberDisplayFormat(NullDisplayText = "---", DataFormatString = "0.0", HorizontalAlign = HorizontalAlign.Right)]
 		[DisplayValue(ConversionMethodName = nameof(ConvertEmissionDevice1CoolingPowerToText))]
-		public override double? EmissionDevice1CoolingPower => this._simplifiedInputDataContainerFacade.TryGetEmissionPowerInWattPerMeter2(this._room, 0, false, TimeOfDayType.All, this._variant, out PowerInWattPerMeter2 power)
+		public override double? EmissionDevice1CoolingPower => this._simplifiedInputDataContainerFacade.TryGetEmissionPowerInWattPerMeter2(this._room, 0, false, TimeOfDayType.Day, this._variant, out PowerInWattPerMeter2 power)
 			? (double)GetPower(power)
 			: (double?)null;
 
@@ -417,7 +415,7 @@ namespace Gardavik.Elements.PluginHost.HostPluginModule
 		[UnitOfMeasurement(UnitOfMeasurement = "W/m²")]
 		[MemberDisplayFormat(NullDisplayText = "---", DataFormatString = "0.0", HorizontalAlign = HorizontalAlign.Right)]
 		[DisplayValue(ConversionMethodName = nameof(ConvertEmissionDevice2CoolingPowerToText))]
-		public override double? EmissionDevice2CoolingPower => this._simplifiedInputDataContainerFacade.TryGetEmissionPowerInWattPerMeter2(this._room, 1, false, TimeOfDayType.All, this._variant, out PowerInWattPerMeter2 power)
+		public override double? EmissionDevice2CoolingPower => this._simplifiedInputDataContainerFacade.TryGetEmissionPowerInWattPerMeter2(this._room, 1, false, TimeOfDayType.Day, this._variant, out PowerInWattPerMeter2 power)
 			? (double)GetPower(power)
 			: (double?)null;
 

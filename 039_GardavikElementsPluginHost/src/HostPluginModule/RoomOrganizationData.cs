@@ -10,7 +10,6 @@ using Gardavik.NuoGui.DomainModel.Interfaces;
 using Gardavik.NuoGui.DomainModel.ProjectManagementModel;
 using Gardavik.NuoGui.DomainModel.ProjectModel;
 using Gardavik.NuoGui.DomainModel.ProjectModel.OrganisationModel;
-using Gardavik.NuoGui.DomainModel.Services;
 using Gardavik.Plugin.Framework;
 using Gardavik.Plugin.HostModules.HostOrganizationModule;
 using Gardavik.Elements.PluginHost.Properties;
@@ -71,46 +70,46 @@ namespace Gardavik.Elements.PluginHost.HostPluginModule
 
         private static UsageFunction GetUsageFunction(OrganisationData organisationData)
         {
-            // Maps the model's usage categories onto the plug-in's categories. Some are merged,
-            // for example Meeting becomes Office. A new model value throws here until a case is
-            // added.
+            // Maps the model's usage categories onto the plug-in's categories. Residential for
+            // the elderly is merged into Residential. A new model value throws here until a case
+            // is added.
             switch (organisationData.UsageFunction)
             {
-                case OrganisationModel.UsageFunction.Office:
-                case OrganisationModel.UsageFunction.Meeting:
+                case OrganisationModel.UsageFunction.ResidentialFunction:
+                case OrganisationModel.UsageFunction.ResidentialFunctionForElderly:
+                    return UsageFunction.Residential;
+
+                case OrganisationModel.UsageFunction.OfficeFunction:
                     return UsageFunction.Office;
 
-                case OrganisationModel.UsageFunction.Industry:
-                    return UsageFunction.Industry;
+                case OrganisationModel.UsageFunction.IndustrialFunction:
+                    return UsageFunction.Industrial;
 
-                case OrganisationModel.UsageFunction.Educational:
-                    return UsageFunction.Educational;
+                case OrganisationModel.UsageFunction.EducationFunction:
+                    return UsageFunction.Education;
 
-                case OrganisationModel.UsageFunction.HealthCare:
+                case OrganisationModel.UsageFunction.HealthCareFunction:
                     // Health care, assembly and detention are split further by their detailed
                     // function.
                     return GetHealthCareFunction(organisationData.DetailedHealthCareFunction);
 
-                case OrganisationModel.UsageFunction.Lodging:
-                    return UsageFunction.Lodging;
+                case OrganisationModel.UsageFunction.TemporaryAccommodationFunction:
+                    return UsageFunction.TemporaryAccommodation;
 
-                case OrganisationModel.UsageFunction.Assembly:
+                case OrganisationModel.UsageFunction.AssemblyFunction:
                     return GetAssemblyFunction(organisationData.DetailedAssemblyFunction);
 
-                case OrganisationModel.UsageFunction.Sports:
+                case OrganisationModel.UsageFunction.SportsFunction:
                     return UsageFunction.Sports;
 
-                case OrganisationModel.UsageFunction.Catering:
-                    return UsageFunction.Catering;
-
-                case OrganisationModel.UsageFunction.Detention:
+                case OrganisationModel.UsageFunction.DetentionFunction:
                     return GetDetentionFunction(organisationData.DetailedDetentionFunction);
 
-                case OrganisationModel.UsageFunction.Shopping:
-                    return UsageFunction.Shopping;
+                case OrganisationModel.UsageFunction.RetailFunction:
+                    return UsageFunction.Retail;
 
-                case OrganisationModel.UsageFunction.CustomerDefined:
-                    return UsageFunction.CustomerDefined;
+                case OrganisationModel.UsageFunction.OtherFunction:
+                    return UsageFunction.Other;
 
                 default:
                     throw new InvalidOperationException(string.Format(CultureInfo.CurrentCulture,
@@ -122,14 +121,12 @@ namespace Gardavik.Elements.PluginHost.HostPluginModule
         {
             switch (detailedHealthCareFunction)
             {
-                // An unspecified detail is treated like the own-room and common-room cases, giving
-                // Medical.
-                case DetailedHealthCareFunction.NotSpecified:
-                case DetailedHealthCareFunction.HealthCareOwnRoom:
-                case DetailedHealthCareFunction.HealthCareCommonRoom:
-                    return UsageFunction.Medical;
-                case DetailedHealthCareFunction.HealthCareOther:
-                    return UsageFunction.MedicalOther;
+                case DetailedHealthCareFunction.BedriddenPatients:
+                    return UsageFunction.HealthcareBedriddenPatients;
+                case DetailedHealthCareFunction.OtherSpace:
+                case DetailedHealthCareFunction.Visit:
+                case DetailedHealthCareFunction.PollutingActivities:
+                    return UsageFunction.HealthcareOther;
                 default:
                     throw new ArgumentOutOfRangeException("detailedHealthCareFunction", detailedHealthCareFunction, null);
             }
@@ -139,15 +136,14 @@ namespace Gardavik.Elements.PluginHost.HostPluginModule
         {
             switch (detailedAssemblyFunction)
             {
-                // An unspecified detail is treated as a large hall, as is a foyer.
-                case DetailedAssemblyFunction.NotSpecified:
-                case DetailedAssemblyFunction.AssemblyLargeHall:
-                case DetailedAssemblyFunction.AssemblyFoyer:
-                    return UsageFunction.BigAssemblyHall;
-                case DetailedAssemblyFunction.AssemblySmallHall:
-                    return UsageFunction.SmallAssemblyHall;
-                case DetailedAssemblyFunction.CinemaTheatreProjectionRoom:
-                    return UsageFunction.Cinema;
+                case DetailedAssemblyFunction.ChildCare:
+                    return UsageFunction.AssemblyChildcare;
+                case DetailedAssemblyFunction.WatchingSports:
+                    return UsageFunction.AssemblyWatchingSports;
+                case DetailedAssemblyFunction.OtherSpace:
+                case DetailedAssemblyFunction.AlcoholUse:
+                case DetailedAssemblyFunction.PollutingActivities:
+                    return UsageFunction.AssemblyOther;
                 default:
                     throw new ArgumentOutOfRangeException("detailedAssemblyFunction", detailedAssemblyFunction, null);
             }
@@ -157,18 +153,16 @@ namespace Gardavik.Elements.PluginHost.HostPluginModule
         {
             switch (detailedDetentionFunction)
             {
-                // In the shown mapping, day rooms map to DetentionCell and night rooms to
-                // DetentionDayCell.
-                case DetailedDetentionFunction.DetentionCell:
-                case DetailedDetentionFunction.DetentionRoomDay:
-                    return UsageFunction.DetentionCell;
-                case DetailedDetentionFunction.DetentionCoveredCourtyard:
-                case DetailedDetentionFunction.DetentionOutdoorCourtyard:
-                case DetailedDetentionFunction.DetentionBuildingNotAccessibleFloor:
-                case DetailedDetentionFunction.DetentionAccessibleRoof:
-                    return UsageFunction.DetentionFacility;
-                case DetailedDetentionFunction.DetentionRoomNight:
-                    return UsageFunction.DetentionDayCell;
+                case DetailedDetentionFunction.DayNightAccommodationWithToilet:
+                case DetailedDetentionFunction.DayNightAccommodationWithoutToilet:
+                    return UsageFunction.DetentionFullOrPartTimeDayNightAccommodation;
+                case DetailedDetentionFunction.Visit:
+                    return UsageFunction.DetentionVisitors;
+                case DetailedDetentionFunction.OtherSpace:
+                case DetailedDetentionFunction.NonDayNightAccommodationWithToilet:
+                case DetailedDetentionFunction.NonDayNightAccommodationWithoutToilet:
+                case DetailedDetentionFunction.PollutingActivities:
+                    return UsageFunction.DetentionOther;
                 default:
                     throw new ArgumentOutOfRangeException("detailedDetentionFunction", detailedDetentionFunction, null);
             }
@@ -192,46 +186,46 @@ namespace Gardavik.Elements.PluginHost.HostPluginModule
 
         private static RoomType GetRoomType(OrganisationModel.RoomType roomType)
         {
-            // Several model room types share one plug-in type: Circulation and HouseholdSmallRoom
-            // become SmallRoom, HandicraftRoom and StorageWarehouse become LargeRoom. A type not
-            // listed throws.
+            // The plug-in has the model's room types under the same names, except that a living
+            // room is a habitable room, a kitchen a habitable room with a cooking facility and a
+            // meter room a metering room. A type not listed throws.
             switch (roomType)
             {
-                case OrganisationModel.RoomType.OfficeSmallRoom:
-                    return RoomType.OfficeSmallRoom;
-                case OrganisationModel.RoomType.OfficeLargeRoom:
-                    return RoomType.OfficeLargeRoom;
-                case OrganisationModel.RoomType.Circulation:
-                case OrganisationModel.RoomType.HouseholdSmallRoom:
-                    return RoomType.SmallRoom;
-                case OrganisationModel.RoomType.HandicraftRoom:
-                case OrganisationModel.RoomType.StorageWarehouse:
-                    return RoomType.LargeRoom;
-                case OrganisationModel.RoomType.CookingArea:
-                    return RoomType.CookingArea;
+                case OrganisationModel.RoomType.HabitableSpace:
+                    return RoomType.HabitableSpace;
+                case OrganisationModel.RoomType.HabitableSpaceWithCookingFacility:
+                    return RoomType.HabitableSpaceWithCookingFacility;
+                case OrganisationModel.RoomType.HabitableRoom:
+                case OrganisationModel.RoomType.LivingRoom:
+                    return RoomType.HabitableRoom;
+                case OrganisationModel.RoomType.HabitableRoomWithCookingFacility:
+                case OrganisationModel.RoomType.Kitchen:
+                    return RoomType.HabitableRoomWithCookingFacility;
+                case OrganisationModel.RoomType.CirculationRoom:
+                    return RoomType.CirculationRoom;
+                case OrganisationModel.RoomType.CirculationRoomInApartmentBuilding:
+                    return RoomType.CirculationRoomInApartmentBuilding;
+                case OrganisationModel.RoomType.BuildingServicesRoom:
+                    return RoomType.BuildingServicesRoom;
+                case OrganisationModel.RoomType.ToiletCompartment:
+                    return RoomType.ToiletCompartment;
                 case OrganisationModel.RoomType.Bathroom:
                     return RoomType.Bathroom;
-                case OrganisationModel.RoomType.BuildingEntry:
-                    return RoomType.EntranceArea;
-                case OrganisationModel.RoomType.Restaurant:
-                    return RoomType.Restaurant;
-                case OrganisationModel.RoomType.Canteen:
-                    return RoomType.Canteen;
-                case OrganisationModel.RoomType.Class:
-                    return RoomType.Class;
-                case OrganisationModel.RoomType.FitnessRoom:
-                    return RoomType.FitnessRoom;
-                case OrganisationModel.RoomType.Cinema:
-                    return RoomType.Cinema;
-                case OrganisationModel.RoomType.Sales:
-                    return RoomType.Sales;
-                case OrganisationModel.RoomType.Stairwell:
-                    return RoomType.Stairwell;
-                case OrganisationModel.RoomType.TechnicalRoom:
-                    return RoomType.TechnicalRoom;
-                case OrganisationModel.RoomType.Miscellaneous:
-                    return RoomType.Miscellaneous;
-                
+                case OrganisationModel.RoomType.MeterRoom:
+                    return RoomType.MeteringRoom;
+                case OrganisationModel.RoomType.Elevator:
+                    return RoomType.Elevator;
+                case OrganisationModel.RoomType.Sunspace:
+                    return RoomType.Sunspace;
+                case OrganisationModel.RoomType.StronglyVentilatedSpace:
+                    return RoomType.StronglyVentilatedSpace;
+                case OrganisationModel.RoomType.ParkingOfMotorVehicles:
+                    return RoomType.ParkingOfMotorVehicles;
+                case OrganisationModel.RoomType.WasteStorage:
+                    return RoomType.WasteStorage;
+                case OrganisationModel.RoomType.Other:
+                    return RoomType.Other;
+
                 default:
                     throw new ArgumentOutOfRangeException("roomType", roomType, null);
             }

@@ -4,9 +4,7 @@ using System.Reflection;
 using Gardavik.ComponentModel.DataAnnotations;
 using Gardavik.Elements.Common;
 using Gardavik.Elements.Diagnostics;
-using Gardavik.Elements.PluginHost.Localization;
 using Gardavik.Elements.PluginHost.Properties;
-using Gardavik.NuoGui.DomainModel.Adaptive.Detection;
 using Gardavik.NuoGui.DomainModel.Components.PluginFramework;
 using Gardavik.NuoGui.DomainModel.Interfaces;
 using Gardavik.NuoGui.DomainModel.Library.Attributes;
@@ -137,14 +135,14 @@ namespace Gardavik.Elements.PluginHost.HostPluginModule
             // The combined module wins over plain cooling: when both flags are set, the cooling
             // temperatures come from CombinedCoolingVentilation. The test needs every bit of the
             // flag to be set, not just some of them.
-            if ((activeModules & CalculationModuleType.CombinedCoolingVentilation) == CalculationModuleType.CombinedCoolingVentilation)
-                return CalculationModuleType.CombinedCoolingVentilation;
+            if ((activeModules & CalculationModuleType.CoolingNeedCalculation) == CalculationModuleType.CoolingNeedCalculation)
+                return CalculationModuleType.CoolingNeedCalculation;
 
             // If Cooling is not licensed and active either, this still falls back to
             // CombinedCoolingVentilation, so the cooling values are always read for one of the two
             // cooling modules.
             return (activeModules & CalculationModuleType.Cooling) == CalculationModuleType.Cooling ?
-                CalculationModuleType.Cooling : CalculationModuleType.CombinedCoolingVentilation;
+                CalculationModuleType.Cooling : CalculationModuleType.CoolingNeedCalculation;
         }
     }
 }

@@ -11,7 +11,7 @@ namespace Gardavik.Elements.PluginHost.HostPluginModule
     /// Listed only when RoomRequirementsData is visible in the native aspect; DefinitionIsVisible
     /// is looked up by name.
     /// </summary>
-    [Icon(IconType = IconType.CalculationResult)]
+    [Icon(IconType = IconType.Calculation)]
     [Visible("DefinitionIsVisible")]
     public class RoomRequirementsTemplatePerRoomActionDefinition : ActionDefinitionBase
     {
@@ -30,7 +30,7 @@ namespace Gardavik.Elements.PluginHost.HostPluginModule
         {
             var eventAggregator = ServiceLocator.Container.Resolve<EventAggregator>();
             // The key is "Action_" plus this definition's TypeId.
-            eventAggregator.GetEvent<LaunchItemEvent>().Publish(new Gardavik.Elements.PluginHost.HostPluginModule.LaunchItemInformation("Action_128524F1-CE55-43D0-A163-F68E83FE7E58"));
+            eventAggregator.GetEvent<LaunchItemEvent>().Publish(new Gardavik.Elements.PluginHost.LaunchItemInformation("Action_128524F1-CE55-43D0-A163-F68E83FE7E58"));
         }
 
         /// <summary>

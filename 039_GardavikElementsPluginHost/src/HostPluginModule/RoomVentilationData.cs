@@ -6,7 +6,6 @@ using System.Globalization;
 using Gardavik.ComponentModel.DataAnnotations;
 using Gardavik.Elements.Common;
 using Gardavik.Elements.PluginHost.Properties;
-using Gardavik.Elements.PluginHost.Weighting;
 using Gardavik.NuoGui.DomainModel.Components.PluginFramework;
 using Gardavik.NuoGui.DomainModel.Interfaces;
 using Gardavik.NuoGui.DomainModel.Library.Attributes;
@@ -18,6 +17,8 @@ using Gardavik.NuoGui.DomainModel.ProjectManagementModel;
 using Gardavik.NuoGui.DomainModel.QuantityTypeModel;
 using Gardavik.Plugin.HostModules.HostVentilationModule;
 using Gardavik.Plugin.Framework;
+using AreaType = Gardavik.NuoGui.DomainModel.ProjectModel.BuildingPartModel.AreaType;
+using BuildingPartType = Gardavik.NuoGui.DomainModel.ProjectModel.BuildingPartModel.BuildingPartType;
 
 
 namespace Gardavik.Elements.PluginHost.HostPluginModule
@@ -81,10 +82,10 @@ namespace Gardavik.Elements.PluginHost.HostPluginModule
             // The four flows are computed once here and cached. Later changes to the room are not
             // seen until Init runs again. A null entry means the flow rates could not be
             // determined for that mode, and every property backed by it then returns null.
-            _ventilationFlowsHeatLoss = GetVentilationFlows(VentilationOperationMode.HeatLoss);
-            _ventilationFlowsDayBuildingSimulation = GetVentilationFlows(VentilationOperationMode.DayBuildingSimulation);
-            _ventilationFlowsNightBuildingSimulation = GetVentilationFlows(VentilationOperationMode.NightBuildingSimulation);
-            _ventilationFlowsConditionalBuildingSimulation = GetVentilationFlows(VentilationOperationMode.ConditionalBuildingSimulation);
+            _ventilationFlowsHeatLoss = GetVentilationFlows(VentilationOperationMode.General);
+            _ventilationFlowsDayBuildingSimulation = GetVentilationFlows(VentilationOperationMode.Day);
+            _ventilationFlowsNightBuildingSimulation = GetVentilationFlows(VentilationOperationMode.Night);
+            _ventilationFlowsConditionalBuildingSimulation = GetVentilationFlows(VentilationOperationMode.NightConditional);
         }
 
         private VentilationBalanceFlows? GetVentilationFlows(VentilationOperationMode ventilationOperationMode)
@@ -106,7 +107,7 @@ namespace Gardavik.Elements.PluginHost.HostPluginModule
             }
 
             // Example: NightBuildingSimulation maps to BuildingSimulation with Night, and HeatLoss
-            // maps to HeatDemand with Day.
+            // maps to HeatLossCalculation with Day.
             var calculationModuleType = GetCalculationModuleType(ventilationOperationMode);
             var timeOfDay = GetTImeOfDay(ventilationOperationMode);
 
@@ -120,18 +121,18 @@ namespace Gardavik.Elements.PluginHost.HostPluginModule
         }
 
         /// <summary>
-        /// HeatLoss is the only mode that uses HeatDemand. All three simulation modes share
+        /// HeatLoss is the only mode that uses HeatLossCalculation. All three simulation modes share
         /// BuildingSimulation and differ only by time of day.
         /// </summary>
         private static CalculationModuleType GetCalculationModuleType(VentilationOperationMode ventilationOperationMode)
         {
             switch (ventilationOperationMode)
             {
-                case VentilationOperationMode.HeatLoss:
-                    return CalculationModuleType.HeatDemand;
-                case VentilationOperationMode.DayBuildingSimulation:
-                case VentilationOperationMode.NightBuildingSimulation:
-                case VentilationOperationMode.ConditionalBuildingSimulation:
+                case VentilationOperationMode.General:
+                    return CalculationModuleType.HeatLossCalculation;
+                case VentilationOperationMode.Day:
+                case VentilationOperationMode.Night:
+                case VentilationOperationMode.NightConditional:
                     return CalculationModuleType.BuildingSimulation;
                 default:
                     throw new ArgumentOutOfRangeException("ventilationOperationMode", ventilationOperationMode, null);
@@ -146,15 +147,15 @@ namespace Gardavik.Elements.PluginHost.HostPluginModule
         {
             switch (ventilationOperationMode)
             {
-                case VentilationOperationMode.HeatLoss:
-                case VentilationOperationMode.DayBuildingSimulation:
+                case VentilationOperationMode.General:
+                case VentilationOperationMode.Day:
                     return Gardavik.NuoGui.DomainModel.ProjectModel.TimeOfDayType.Day;
 
-                case VentilationOperationMode.NightBuildingSimulation:
+                case VentilationOperationMode.Night:
                     return Gardavik.NuoGui.DomainModel.ProjectModel.TimeOfDayType.Night;
 
-                case VentilationOperationMode.ConditionalBuildingSimulation:
-                    return Gardavik.NuoGui.DomainModel.ProjectModel.TimeOfDayType.Conditional;
+                case VentilationOperationMode.NightConditional:
+                    return Gardavik.NuoGui.DomainModel.ProjectModel.TimeOfDayType.NightVentilation;
 
                 default:
                     throw new ArgumentOutOfRangeException("ventilationOperationMode", ventilationOperationMode, null);
@@ -173,23 +174,23 @@ namespace Gardavik.Elements.PluginHost.HostPluginModule
             AirFlowRateValue flowRateValue;
             switch (operationMode)
             {
-                case VentilationOperationMode.HeatLoss:
-                    // HeatLoss converts with the HeatDemand module. The simulation modes convert
+                case VentilationOperationMode.General:
+                    // HeatLoss converts with the HeatLossCalculation module. The simulation modes convert
                     // with BuildingSimulation, the same split as GetCalculationModuleType.
-                    calculationModuleType = CalculationModuleType.HeatDemand;
+                    calculationModuleType = CalculationModuleType.HeatLossCalculation;
                     hasValue = SimplifiedInputDataContainerFacade.TryGetUserDefinedVentilationHeatLoss(_room, _variant, out flowRateValue);
                     break;
-                case VentilationOperationMode.DayBuildingSimulation:
+                case VentilationOperationMode.Day:
                     calculationModuleType = CalculationModuleType.BuildingSimulation;
                     hasValue = SimplifiedInputDataContainerFacade.TryGetUserDefinedVentilationBuildingSimulation(_room, _variant, Gardavik.NuoGui.DomainModel.ProjectModel.TimeOfDayType.Day, out flowRateValue);
                     break;
-                case VentilationOperationMode.NightBuildingSimulation:
+                case VentilationOperationMode.Night:
                     calculationModuleType = CalculationModuleType.BuildingSimulation;
                     hasValue = SimplifiedInputDataContainerFacade.TryGetUserDefinedVentilationBuildingSimulation(_room, _variant, Gardavik.NuoGui.DomainModel.ProjectModel.TimeOfDayType.Night, out flowRateValue);
                     break;
-                case VentilationOperationMode.ConditionalBuildingSimulation:
+                case VentilationOperationMode.NightConditional:
                     calculationModuleType = CalculationModuleType.BuildingSimulation;
-                    hasValue = SimplifiedInputDataContainerFacade.TryGetUserDefinedVentilationBuildingSimulation(_room, _variant, Gardavik.NuoGui.DomainModel.ProjectModel.TimeOfDayType.Conditional, out flowRateValue);                    
+                    hasValue = SimplifiedInputDataContainerFacade.TryGetUserDefinedVentilationBuildingSimulation(_room, _variant, Gardavik.NuoGui.DomainModel.ProjectModel.TimeOfDayType.NightVentilation, out flowRateValue);                    
                     break;
                 default:
                     throw new ArgumentOutOfRangeException("operationMode", operationMode, null);
@@ -235,11 +236,11 @@ namespace Gardavik.Elements.PluginHost.HostPluginModule
             var ventilation = room.GetActualVentilation(variant).Ventilation;
             switch (operationMode)
             {
-                case VentilationOperationMode.HeatLoss:
-                    return ventilation.SupplySource == VentilationSupplySource.TemperateSupplyAir;
-                case VentilationOperationMode.DayBuildingSimulation:
-                case VentilationOperationMode.NightBuildingSimulation:
-                case VentilationOperationMode.ConditionalBuildingSimulation:
+                case VentilationOperationMode.General:
+                    return ventilation.SupplySource == VentilationSupplySource.UserDefined;
+                case VentilationOperationMode.Day:
+                case VentilationOperationMode.Night:
+                case VentilationOperationMode.NightConditional:
                     return true;
                 default:
                     throw new ArgumentOutOfRangeException("operationMode", operationMode, null);
@@ -293,18 +294,18 @@ namespace Gardavik.Elements.PluginHost.HostPluginModule
             get
             {
                 // Only one of InfiltrationQv10HeatLoss and InfiltrationRateHeatLoss carries a
-                // value for a given type. FlowRateGiven fills the rate, and the other types fill
+                // value for a given type. InfiltrationAmount fills the rate, and the other types fill
                 // Qv10.
                 var flowRateHeatLoss = _ventilationData.Infiltration.FlowRateHeatLoss;
                 switch (flowRateHeatLoss.TypeForHeatLoss)
                 {
-                    case InfiltrationTypeHeatLoss.NonResidential:
+                    case InfiltrationTypeHeatLoss.MaximumQv10:
                         // Non-residential rooms always report the fixed maximum Qv10 and ignore
                         // any stored value.
                         return (double)InfiltrationFlowRateHeatLoss.MaximumQv10NonResidential;
-                    case InfiltrationTypeHeatLoss.UserDefined:
+                    case InfiltrationTypeHeatLoss.Qv10:
                         return (double)flowRateHeatLoss.Qv10;
-                    case InfiltrationTypeHeatLoss.FlowRateGiven:
+                    case InfiltrationTypeHeatLoss.InfiltrationAmount:
                         return null;                    
                     default:
                         // A heat-loss infiltration type added later must be handled here and in
@@ -333,14 +334,14 @@ namespace Gardavik.Elements.PluginHost.HostPluginModule
                 var flowRateHeatLoss = _ventilationData.Infiltration.FlowRateHeatLoss;
                 switch (flowRateHeatLoss.TypeForHeatLoss)
                 {
-                    case InfiltrationTypeHeatLoss.NonResidential:
-                    case InfiltrationTypeHeatLoss.UserDefined:
+                    case InfiltrationTypeHeatLoss.MaximumQv10:
+                    case InfiltrationTypeHeatLoss.Qv10:
                         return null;
-                    case InfiltrationTypeHeatLoss.FlowRateGiven:
+                    case InfiltrationTypeHeatLoss.InfiltrationAmount:
                         var flowRateValue = flowRateHeatLoss.FlowRate;
                         // The stored value and unit are rewrapped and converted with the
-                        // HeatDemand module, giving m³/h.
-                        var flowRate = _room.ConvertAirFlowRateToMeter3PerHour(CalculationModuleType.HeatDemand, new AirFlowRateValue(flowRateValue.FlowRate, flowRateValue.Unit), _variant);
+                        // HeatLossCalculation module, giving m³/h.
+                        var flowRate = _room.ConvertAirFlowRateToMeter3PerHour(CalculationModuleType.HeatLossCalculation, new AirFlowRateValue(flowRateValue.FlowRate, flowRateValue.Unit), _variant);
                         return (double)flowRate;
                     default:
                         throw new InvalidOperationException(string.Format(CultureInfo.CurrentCulture, Resources.Exception_ValueNotHandled, flowRateHeatLoss.TypeForHeatLoss));
@@ -360,19 +361,19 @@ namespace Gardavik.Elements.PluginHost.HostPluginModule
         {
             get
             {
-                // Unlike heat loss, this value is never null. NoFlow yields 0 instead.
+                // Unlike heat loss, this value is never null. NoInfiltration yields 0 instead.
                 var flowRateCoolingNeed = _ventilationData.Infiltration.FlowRateCoolingNeed;
                 double flowRate;
                 switch (flowRateCoolingNeed.TypeForCoolingNeed)
                 {
-                    case InfiltrationTypeCoolingNeed.NoFlow:
+                    case InfiltrationTypeCoolingNeed.NoInfiltration:
                         flowRate = 0;
                         break;
-                    case InfiltrationTypeCoolingNeed.FlowRateGiven:
+                    case InfiltrationTypeCoolingNeed.InfiltrationAmount:
                         var flowRateValue = flowRateCoolingNeed.FlowRate;
-                        // Cooling need converts with the CoolDemand module, which no other
+                        // Cooling need converts with the CoolingNeedCalculation module, which no other
                         // property in this class uses.
-                        flowRate = (double)_room.ConvertAirFlowRateToMeter3PerHour(CalculationModuleType.CoolDemand, new AirFlowRateValue(flowRateValue.FlowRate, flowRateValue.Unit), _variant);
+                        flowRate = (double)_room.ConvertAirFlowRateToMeter3PerHour(CalculationModuleType.CoolingNeedCalculation, new AirFlowRateValue(flowRateValue.FlowRate, flowRateValue.Unit), _variant);
                         break;
                     default:
                         throw new InvalidOperationException(string.Format(CultureInfo.CurrentCulture, Resources.Exception_ValueNotHandled, flowRateCoolingNeed.TypeForCoolingNeed));
@@ -450,7 +451,7 @@ namespace Gardavik.Elements.PluginHost.HostPluginModule
         [Display(Name = "SupplyFlowRateMechanicalHeatLossCaption", ResourceType = typeof(PublicResources))]
         [UnitOfMeasurement(UnitOfMeasurement = "m³/h")]
         [DisplayFormat(DataFormatString = "0.0", NullDisplayText = "---")]
-        [FlowVisualization(FlowType = FlowType.MechanicalSupply, ArgbColorValue = -16776961)]
+        [FlowVisualization(FlowType = FlowType.UnidirectionalSourceWithBeginAccent, ArgbColorValue = -16776961)]
         public override double? SupplyFlowRateMechanicalHeatLoss
         {
             // The cast to double? and the null-conditional operator together turn a missing flow
@@ -468,7 +469,7 @@ namespace Gardavik.Elements.PluginHost.HostPluginModule
         [Display(Name = "ExhaustFlowRateMechanicalHeatLossCaption", ResourceType = typeof(PublicResources))]
         [UnitOfMeasurement(UnitOfMeasurement = "m³/h")]
         [DisplayFormat(DataFormatString = "0.0", NullDisplayText = "---")]
-        [FlowVisualization(FlowType = FlowType.MechanicalExhaust, ArgbColorValue = -65536)]
+        [FlowVisualization(FlowType = FlowType.UnidirectionalSinkWithBeginAccent, ArgbColorValue = -65536)]
         public override double? ExhaustFlowRateMechanicalHeatLoss
         {
             get { return (double?)_ventilationFlowsHeatLoss?.ExhaustFlowRateMechanical; }
@@ -478,7 +479,7 @@ namespace Gardavik.Elements.PluginHost.HostPluginModule
         [Display(Name = "SupplyFlowRateNaturalHeatLossCaption", ResourceType = typeof(PublicResources))]
         [UnitOfMeasurement(UnitOfMeasurement = "m³/h")]
         [DisplayFormat(DataFormatString = "0.0", NullDisplayText = "---")]
-        [FlowVisualization(FlowType = FlowType.UnspecifiedInput, ArgbColorValue = -16776961)]
+        [FlowVisualization(FlowType = FlowType.UnidirectionalSource, ArgbColorValue = -16776961)]
         public override double? SupplyFlowRateNaturalHeatLoss
         {
             get { return (double?)_ventilationFlowsHeatLoss?.SupplyFlowRateNatural; }
@@ -488,7 +489,7 @@ namespace Gardavik.Elements.PluginHost.HostPluginModule
         [Display(Name = "ExhaustFlowRateNaturalHeatLossCaption", ResourceType = typeof(PublicResources))]
         [UnitOfMeasurement(UnitOfMeasurement = "m³/h")]
         [DisplayFormat(DataFormatString = "0.0", NullDisplayText = "---")]
-        [FlowVisualization(FlowType = FlowType.UnspecifiedOutput, ArgbColorValue = -65536)]
+        [FlowVisualization(FlowType = FlowType.UnidirectionalSink, ArgbColorValue = -65536)]
         public override double? ExhaustFlowRateNaturalHeatLoss
         {
             get { return (double?)_ventilationFlowsHeatLoss?.ExhaustFlowRateNatural; }
@@ -498,7 +499,7 @@ namespace Gardavik.Elements.PluginHost.HostPluginModule
         [Display(Name = "SupplyFlowRateExchangeHeatLossCaption", ResourceType = typeof(PublicResources))]
         [UnitOfMeasurement(UnitOfMeasurement = "m³/h")]
         [DisplayFormat(DataFormatString = "0.0", NullDisplayText = "---")]
-        [FlowVisualization(FlowType = FlowType.UnspecifiedInput, ArgbColorValue = -23296)]
+        [FlowVisualization(FlowType = FlowType.UnidirectionalSource, ArgbColorValue = -23296)]
         public override double? SupplyFlowRateExchangeHeatLoss
         {
             get { return (double?)_ventilationFlowsHeatLoss?.SupplyFlowRateExchange; }
@@ -508,7 +509,7 @@ namespace Gardavik.Elements.PluginHost.HostPluginModule
         [Display(Name = "ExhaustFlowRateExchangeHeatLossCaption", ResourceType = typeof(PublicResources))]
         [UnitOfMeasurement(UnitOfMeasurement = "m³/h")]
         [DisplayFormat(DataFormatString = "0.0", NullDisplayText = "---")]
-        [FlowVisualization(FlowType = FlowType.UnspecifiedOutput, ArgbColorValue = -23296)]
+        [FlowVisualization(FlowType = FlowType.UnidirectionalSink, ArgbColorValue = -23296)]
         public override double? ExhaustFlowRateExchangeHeatLoss
         {
             get { return (double?)_ventilationFlowsHeatLoss?.ExhaustFlowRateExchange; }
@@ -518,7 +519,7 @@ namespace Gardavik.Elements.PluginHost.HostPluginModule
         [Display(Name = "ExchangeFlowRateHeatLossCaption", ResourceType = typeof(PublicResources))]
         [UnitOfMeasurement(UnitOfMeasurement = "m³/h")]
         [DisplayFormat(DataFormatString = "0.00", NullDisplayText = "---")]
-        [FlowVisualization(FlowType = FlowType.Exchange, ArgbColorValue = -23296)]
+        [FlowVisualization(FlowType = FlowType.Bidirectional, ArgbColorValue = -23296)]
         public override double? ExchangeFlowRateHeatLoss
         {
             // The exchange rate is shown with two decimals, while the supply and exhaust rates are
@@ -538,7 +539,7 @@ namespace Gardavik.Elements.PluginHost.HostPluginModule
         [Display(Name = "SupplyFlowRateNaturalHeatLossCaption", ResourceType = typeof(PublicResources))]
         [UnitOfMeasurement(UnitOfMeasurement = "m³/h")]
         [DisplayFormat(DataFormatString = "0.00", NullDisplayText = "---")]
-        [FlowVisualization(FlowType = FlowType.UnspecifiedInput, ArgbColorValue = -16776961)]
+        [FlowVisualization(FlowType = FlowType.UnidirectionalSource, ArgbColorValue = -16776961)]
         public override double? SupplyFlowRateNaturalForFlowVisualizationHeatLoss
         {
             // Reads the plain natural heat-loss property, so it is null whenever the heat-loss
@@ -550,7 +551,7 @@ namespace Gardavik.Elements.PluginHost.HostPluginModule
         [Display(Name = "ExhaustFlowRateNaturalHeatLossCaption", ResourceType = typeof(PublicResources))]
         [UnitOfMeasurement(UnitOfMeasurement = "m³/h")]
         [DisplayFormat(DataFormatString = "0.00", NullDisplayText = "---")]
-        [FlowVisualization(FlowType = FlowType.UnspecifiedOutput, ArgbColorValue = -65536)]
+        [FlowVisualization(FlowType = FlowType.UnidirectionalSink, ArgbColorValue = -65536)]
         public override double? ExhaustFlowRateNaturalForFlowVisualizationHeatLoss
         {
             get { return GetFlowRateForFlowVisualization(flows => flows.ExhaustFlowRateNaturalHeatLoss); }
@@ -568,7 +569,7 @@ namespace Gardavik.Elements.PluginHost.HostPluginModule
         [Display(Name = "SupplyFlowRateMechanicalDayBuildingSimulationCaption", ResourceType = typeof(PublicResources))]
         [UnitOfMeasurement(UnitOfMeasurement = "m³/h")]
         [DisplayFormat(DataFormatString = "0.0", NullDisplayText = "---")]
-        [FlowVisualization(FlowType = FlowType.MechanicalSupply, ArgbColorValue = -16776961)]
+        [FlowVisualization(FlowType = FlowType.UnidirectionalSourceWithBeginAccent, ArgbColorValue = -16776961)]
         public override double? SupplyFlowRateMechanicalDayBuildingSimulation
         {
             get { return (double?)_ventilationFlowsDayBuildingSimulation?.SupplyFlowRateMechanical; }
@@ -583,7 +584,7 @@ namespace Gardavik.Elements.PluginHost.HostPluginModule
         [Display(Name = "ExhaustFlowRateMechanicalDayBuildingSimulationCaption", ResourceType = typeof(PublicResources))]
         [UnitOfMeasurement(UnitOfMeasurement = "m³/h")]
         [DisplayFormat(DataFormatString = "0.0", NullDisplayText = "---")]
-        [FlowVisualization(FlowType = FlowType.MechanicalExhaust, ArgbColorValue = -65536)]
+        [FlowVisualization(FlowType = FlowType.UnidirectionalSinkWithBeginAccent, ArgbColorValue = -65536)]
         public override double? ExhaustFlowRateMechanicalDayBuildingSimulation
         {
             get { return (double?)_ventilationFlowsDayBuildingSimulation?.ExhaustFlowRateMechanical; }
@@ -593,7 +594,7 @@ namespace Gardavik.Elements.PluginHost.HostPluginModule
         [Display(Name = "SupplyFlowRateNaturalDayBuildingSimulationCaption", ResourceType = typeof(PublicResources))]
         [UnitOfMeasurement(UnitOfMeasurement = "m³/h")]
         [DisplayFormat(DataFormatString = "0.0", NullDisplayText = "---")]
-        [FlowVisualization(FlowType = FlowType.UnspecifiedInput, ArgbColorValue = -16776961)]
+        [FlowVisualization(FlowType = FlowType.UnidirectionalSource, ArgbColorValue = -16776961)]
         public override double? SupplyFlowRateNaturalDayBuildingSimulation
         {
             get { return (double?)_ventilationFlowsDayBuildingSimulation?.SupplyFlowRateNatural; }
@@ -604,7 +605,7 @@ namespace Gardavik.Elements.PluginHost.HostPluginModule
         [Display(Name = "ExhaustFlowRateNaturalDayBuildingSimulationCaption", ResourceType = typeof(PublicResources))]
         [UnitOfMeasurement(UnitOfMeasurement = "m³/h")]
         [DisplayFormat(DataFormatString = "0.0", NullDisplayText = "---")]
-        [FlowVisualization(FlowType = FlowType.UnspecifiedOutput, ArgbColorValue = -65536)]
+        [FlowVisualization(FlowType = FlowType.UnidirectionalSink, ArgbColorValue = -65536)]
         public override double? ExhaustFlowRateNaturalDayBuildingSimulation
         {
             get { return (double?)_ventilationFlowsDayBuildingSimulation?.ExhaustFlowRateNatural; }
@@ -614,7 +615,7 @@ namespace Gardavik.Elements.PluginHost.HostPluginModule
         [Display(Name = "SupplyFlowRateExchangeDayBuildingSimulationCaption", ResourceType = typeof(PublicResources))]
         [UnitOfMeasurement(UnitOfMeasurement = "m³/h")]
         [DisplayFormat(DataFormatString = "0.0", NullDisplayText = "---")]
-        [FlowVisualization(FlowType = FlowType.UnspecifiedInput, ArgbColorValue = -23296)]
+        [FlowVisualization(FlowType = FlowType.UnidirectionalSource, ArgbColorValue = -23296)]
         public override double? SupplyFlowRateExchangeDayBuildingSimulation
         {
             get { return (double?)_ventilationFlowsDayBuildingSimulation?.SupplyFlowRateExchange; }
@@ -625,7 +626,7 @@ namespace Gardavik.Elements.PluginHost.HostPluginModule
         [Display(Name = "ExhaustFlowRateExchangeDayBuildingSimulationCaption", ResourceType = typeof(PublicResources))]
         [UnitOfMeasurement(UnitOfMeasurement = "m³/h")]
         [DisplayFormat(DataFormatString = "0.0", NullDisplayText = "---")]
-        [FlowVisualization(FlowType = FlowType.UnspecifiedOutput, ArgbColorValue = -23296)]
+        [FlowVisualization(FlowType = FlowType.UnidirectionalSink, ArgbColorValue = -23296)]
         public override double? ExhaustFlowRateExchangeDayBuildingSimulation
         {
             get { return (double?)_ventilationFlowsDayBuildingSimulation?.ExhaustFlowRateExchange; }
@@ -635,7 +636,7 @@ namespace Gardavik.Elements.PluginHost.HostPluginModule
         [Display(Name = "ExchangeFlowRateDayBuildingSimulationCaption", ResourceType = typeof(PublicResources))]
         [UnitOfMeasurement(UnitOfMeasurement = "m³/h")]
         [DisplayFormat(DataFormatString = "0.00", NullDisplayText = "---")]
-        [FlowVisualization(FlowType = FlowType.Exchange, ArgbColorValue = -23296)]
+        [FlowVisualization(FlowType = FlowType.Bidirectional, ArgbColorValue = -23296)]
         public override double? ExchangeFlowRateDayBuildingSimulation
         {
             get { return (double?)_ventilationFlowsDayBuildingSimulation?.ExchangeFlowRate; }
@@ -652,7 +653,7 @@ namespace Gardavik.Elements.PluginHost.HostPluginModule
         [Display(Name = "SupplyFlowRateNaturalDayBuildingSimulationCaption", ResourceType = typeof(PublicResources))]
         [UnitOfMeasurement(UnitOfMeasurement = "m³/h")]
         [DisplayFormat(DataFormatString = "0.00", NullDisplayText = "---")]
-        [FlowVisualization(FlowType = FlowType.UnspecifiedInput, ArgbColorValue = -16776961)]
+        [FlowVisualization(FlowType = FlowType.UnidirectionalSource, ArgbColorValue = -16776961)]
         public override double? SupplyFlowRateNaturalForFlowVisualizationDayBuildingSimulation
         {
             get { return GetFlowRateForFlowVisualization(flows => flows.SupplyFlowRateNaturalDayBuildingSimulation); }
@@ -662,7 +663,7 @@ namespace Gardavik.Elements.PluginHost.HostPluginModule
         [Display(Name = "ExhaustFlowRateNaturalDayBuildingSimulationCaption", ResourceType = typeof(PublicResources))]
         [UnitOfMeasurement(UnitOfMeasurement = "m³/h")]
         [DisplayFormat(DataFormatString = "0.00", NullDisplayText = "---")]
-        [FlowVisualization(FlowType = FlowType.UnspecifiedOutput, ArgbColorValue = -65536)]
+        [FlowVisualization(FlowType = FlowType.UnidirectionalSink, ArgbColorValue = -65536)]
         public override double? ExhaustFlowRateNaturalForFlowVisualizationDayBuildingSimulation
         {
             get { return GetFlowRateForFlowVisualization(flows => flows.ExhaustFlowRateNaturalDayBuildingSimulation); }
@@ -677,7 +678,7 @@ namespace Gardavik.Elements.PluginHost.HostPluginModule
         [Display(Name = "SupplyFlowRateMechanicalNightBuildingSimulationCaption", ResourceType = typeof(PublicResources))]
         [UnitOfMeasurement(UnitOfMeasurement = "m³/h")]
         [DisplayFormat(DataFormatString = "0.0", NullDisplayText = "---")]
-        [FlowVisualization(FlowType = FlowType.MechanicalSupply, ArgbColorValue = -16776961)]
+        [FlowVisualization(FlowType = FlowType.UnidirectionalSourceWithBeginAccent, ArgbColorValue = -16776961)]
         public override double? SupplyFlowRateMechanicalNightBuildingSimulation
         {
             get { return (double?)_ventilationFlowsNightBuildingSimulation?.SupplyFlowRateMechanical; }
@@ -687,7 +688,7 @@ namespace Gardavik.Elements.PluginHost.HostPluginModule
         [Display(Name = "ExhaustFlowRateMechanicalNightBuildingSimulationCaption", ResourceType = typeof(PublicResources))]
         [UnitOfMeasurement(UnitOfMeasurement = "m³/h")]
         [DisplayFormat(DataFormatString = "0.0", NullDisplayText = "---")]
-        [FlowVisualization(FlowType = FlowType.MechanicalExhaust, ArgbColorValue = -65536)]
+        [FlowVisualization(FlowType = FlowType.UnidirectionalSinkWithBeginAccent, ArgbColorValue = -65536)]
         public override double? ExhaustFlowRateMechanicalNightBuildingSimulation
         {
             get { return (double?)_ventilationFlowsNightBuildingSimulation?.ExhaustFlowRateMechanical; }
@@ -697,7 +698,7 @@ namespace Gardavik.Elements.PluginHost.HostPluginModule
         [Display(Name = "SupplyFlowRateNaturalNightBuildingSimulationCaption", ResourceType = typeof(PublicResources))]
         [UnitOfMeasurement(UnitOfMeasurement = "m³/h")]
         [DisplayFormat(DataFormatString = "0.0", NullDisplayText = "---")]
-        [FlowVisualization(FlowType = FlowType.UnspecifiedInput, ArgbColorValue = -16776961)]
+        [FlowVisualization(FlowType = FlowType.UnidirectionalSource, ArgbColorValue = -16776961)]
         public override double? SupplyFlowRateNaturalNightBuildingSimulation
         {
             get { return (double?)_ventilationFlowsNightBuildingSimulation?.SupplyFlowRateNatural; }
@@ -707,7 +708,7 @@ namespace Gardavik.Elements.PluginHost.HostPluginModule
         [Display(Name = "ExhaustFlowRateNaturalNightBuildingSimulationCaption", ResourceType = typeof(PublicResources))]
         [UnitOfMeasurement(UnitOfMeasurement = "m³/h")]
         [DisplayFormat(DataFormatString = "0.0", NullDisplayText = "---")]
-        [FlowVisualization(FlowType = FlowType.UnspecifiedOutput, ArgbColorValue = -65536)]
+        [FlowVisualization(FlowType = FlowType.UnidirectionalSink, ArgbColorValue = -65536)]
         public override double? ExhaustFlowRateNaturalNightBuildingSimulation
         {
             get { return (double?)_ventilationFlowsNightBuildingSimulation?.ExhaustFlowRateNatural; }
@@ -717,7 +718,7 @@ namespace Gardavik.Elements.PluginHost.HostPluginModule
         [Display(Name = "SupplyFlowRateExchangeNightBuildingSimulationCaption", ResourceType = typeof(PublicResources))]
         [UnitOfMeasurement(UnitOfMeasurement = "m³/h")]
         [DisplayFormat(DataFormatString = "0.0", NullDisplayText = "---")]
-        [FlowVisualization(FlowType = FlowType.UnspecifiedInput, ArgbColorValue = -23296)]
+        [FlowVisualization(FlowType = FlowType.UnidirectionalSource, ArgbColorValue = -23296)]
         public override double? SupplyFlowRateExchangeNightBuildingSimulation
         {
             get { return (double?)_ventilationFlowsNightBuildingSimulation?.SupplyFlowRateExchange; }
@@ -727,7 +728,7 @@ namespace Gardavik.Elements.PluginHost.HostPluginModule
         [Display(Name = "ExhaustFlowRateExchangeNightBuildingSimulationCaption", ResourceType = typeof(PublicResources))]
         [UnitOfMeasurement(UnitOfMeasurement = "m³/h")]
         [DisplayFormat(DataFormatString = "0.0", NullDisplayText = "---")]
-        [FlowVisualization(FlowType = FlowType.UnspecifiedOutput, ArgbColorValue = -23296)]
+        [FlowVisualization(FlowType = FlowType.UnidirectionalSink, ArgbColorValue = -23296)]
         public override double? ExhaustFlowRateExchangeNightBuildingSimulation
         {
             get { return (double?)_ventilationFlowsNightBuildingSimulation?.ExhaustFlowRateExchange; }
@@ -737,7 +738,7 @@ namespace Gardavik.Elements.PluginHost.HostPluginModule
         [Display(Name = "ExchangeFlowRateNightBuildingSimulationCaption", ResourceType = typeof(PublicResources))]
         [UnitOfMeasurement(UnitOfMeasurement = "m³/h")]
         [DisplayFormat(DataFormatString = "0.00", NullDisplayText = "---")]
-        [FlowVisualization(FlowType = FlowType.Exchange, ArgbColorValue = -23296)]
+        [FlowVisualization(FlowType = FlowType.Bidirectional, ArgbColorValue = -23296)]
         public override double? ExchangeFlowRateNightBuildingSimulation
         {
             get { return (double?)_ventilationFlowsNightBuildingSimulation?.ExchangeFlowRate; }
@@ -753,7 +754,7 @@ namespace Gardavik.Elements.PluginHost.HostPluginModule
         [Display(Name = "SupplyFlowRateNaturalNightBuildingSimulationCaption", ResourceType = typeof(PublicResources))]
         [UnitOfMeasurement(UnitOfMeasurement = "m³/h")]
         [DisplayFormat(DataFormatString = "0.00", NullDisplayText = "---")]
-        [FlowVisualization(FlowType = FlowType.UnspecifiedInput, ArgbColorValue = -16776961)]
+        [FlowVisualization(FlowType = FlowType.UnidirectionalSource, ArgbColorValue = -16776961)]
         public override double? SupplyFlowRateNaturalForFlowVisualizationNightBuildingSimulation
         {
             get { return GetFlowRateForFlowVisualization(flows => flows.SupplyFlowRateNaturalNightBuildingSimulation); }
@@ -763,7 +764,7 @@ namespace Gardavik.Elements.PluginHost.HostPluginModule
         [Display(Name = "ExhaustFlowRateNaturalNightBuildingSimulationCaption", ResourceType = typeof(PublicResources))]
         [UnitOfMeasurement(UnitOfMeasurement = "m³/h")]
         [DisplayFormat(DataFormatString = "0.00", NullDisplayText = "---")]
-        [FlowVisualization(FlowType = FlowType.UnspecifiedOutput, ArgbColorValue = -65536)]
+        [FlowVisualization(FlowType = FlowType.UnidirectionalSink, ArgbColorValue = -65536)]
         public override double? ExhaustFlowRateNaturalForFlowVisualizationNightBuildingSimulation
         {
             get { return GetFlowRateForFlowVisualization(flows => flows.ExhaustFlowRateNaturalNightBuildingSimulation); }
@@ -780,7 +781,7 @@ namespace Gardavik.Elements.PluginHost.HostPluginModule
         [Display(Name = "SupplyFlowRateMechanicalConditionalBuildingSimulationCaption", ResourceType = typeof(PublicResources))]
         [UnitOfMeasurement(UnitOfMeasurement = "m³/h")]
         [DisplayFormat(DataFormatString = "0.0", NullDisplayText = "---")]
-        [FlowVisualization(FlowType = FlowType.MechanicalSupply, ArgbColorValue = -16776961)]
+        [FlowVisualization(FlowType = FlowType.UnidirectionalSourceWithBeginAccent, ArgbColorValue = -16776961)]
         public override double? SupplyFlowRateMechanicalConditionalBuildingSimulation
         {
             get { return (double?)_ventilationFlowsConditionalBuildingSimulation?.SupplyFlowRateMechanical; }
@@ -790,7 +791,7 @@ namespace Gardavik.Elements.PluginHost.HostPluginModule
         [Display(Name = "ExhaustFlowRateMechanicalConditionalBuildingSimulationCaption", ResourceType = typeof(PublicResources))]
         [UnitOfMeasurement(UnitOfMeasurement = "m³/h")]
         [DisplayFormat(DataFormatString = "0.0", NullDisplayText = "---")]
-        [FlowVisualization(FlowType = FlowType.MechanicalExhaust, ArgbColorValue = -65536)]
+        [FlowVisualization(FlowType = FlowType.UnidirectionalSinkWithBeginAccent, ArgbColorValue = -65536)]
         public override double? ExhaustFlowRateMechanicalConditionalBuildingSimulation
         {
             get { return (double?)_ventilationFlowsConditionalBuildingSimulation?.ExhaustFlowRateMechanical; }
@@ -800,7 +801,7 @@ namespace Gardavik.Elements.PluginHost.HostPluginModule
         [Display(Name = "SupplyFlowRateNaturalConditionalBuildingSimulationCaption", ResourceType = typeof(PublicResources))]
         [UnitOfMeasurement(UnitOfMeasurement = "m³/h")]
         [DisplayFormat(DataFormatString = "0.0", NullDisplayText = "---")]
-        [FlowVisualization(FlowType = FlowType.UnspecifiedInput, ArgbColorValue = -16776961)]
+        [FlowVisualization(FlowType = FlowType.UnidirectionalSource, ArgbColorValue = -16776961)]
         public override double? SupplyFlowRateNaturalConditionalBuildingSimulation
         {
             get { return (double?)_ventilationFlowsConditionalBuildingSimulation?.SupplyFlowRateNatural; }
@@ -810,7 +811,7 @@ namespace Gardavik.Elements.PluginHost.HostPluginModule
         [Display(Name = "ExhaustFlowRateNaturalConditionalBuildingSimulationCaption", ResourceType = typeof(PublicResources))]
         [UnitOfMeasurement(UnitOfMeasurement = "m³/h")]
         [DisplayFormat(DataFormatString = "0.0", NullDisplayText = "---")]
-        [FlowVisualization(FlowType = FlowType.UnspecifiedOutput, ArgbColorValue = -65536)]
+        [FlowVisualization(FlowType = FlowType.UnidirectionalSink, ArgbColorValue = -65536)]
         public override double? ExhaustFlowRateNaturalConditionalBuildingSimulation
         {
             get { return (double?)_ventilationFlowsConditionalBuildingSimulation?.ExhaustFlowRateNatural; }
@@ -820,7 +821,7 @@ namespace Gardavik.Elements.PluginHost.HostPluginModule
         [Display(Name = "SupplyFlowRateExchangeConditionalBuildingSimulationCaption", ResourceType = typeof(PublicResources))]
         [UnitOfMeasurement(UnitOfMeasurement = "m³/h")]
         [DisplayFormat(DataFormatString = "0.0", NullDisplayText = "---")]
-        [FlowVisualization(FlowType = FlowType.UnspecifiedInput, ArgbColorValue = -23296)]
+        [FlowVisualization(FlowType = FlowType.UnidirectionalSource, ArgbColorValue = -23296)]
         public override double? SupplyFlowRateExchangeConditionalBuildingSimulation
         {
             get { return (double?)_ventilationFlowsConditionalBuildingSimulation?.SupplyFlowRateExchange; }
@@ -830,7 +831,7 @@ namespace Gardavik.Elements.PluginHost.HostPluginModule
         [Display(Name = "ExhaustFlowRateExchangeConditionalBuildingSimulationCaption", ResourceType = typeof(PublicResources))]
         [UnitOfMeasurement(UnitOfMeasurement = "m³/h")]
         [DisplayFormat(DataFormatString = "0.0", NullDisplayText = "---")]
-        [FlowVisualization(FlowType = FlowType.UnspecifiedOutput, ArgbColorValue = -23296)]
+        [FlowVisualization(FlowType = FlowType.UnidirectionalSink, ArgbColorValue = -23296)]
         public override double? ExhaustFlowRateExchangeConditionalBuildingSimulation
         {
             get { return (double?)_ventilationFlowsConditionalBuildingSimulation?.ExhaustFlowRateExchange; }
@@ -840,7 +841,7 @@ namespace Gardavik.Elements.PluginHost.HostPluginModule
         [Display(Name = "ExchangeFlowRateConditionalBuildingSimulationCaption", ResourceType = typeof(PublicResources))]
         [UnitOfMeasurement(UnitOfMeasurement = "m³/h")]
         [DisplayFormat(DataFormatString = "0.00", NullDisplayText = "---")]
-        [FlowVisualization(FlowType = FlowType.Exchange, ArgbColorValue = -23296)]
+        [FlowVisualization(FlowType = FlowType.Bidirectional, ArgbColorValue = -23296)]
         public override double? ExchangeFlowRateConditionalBuildingSimulation
         {
             get { return (double?)_ventilationFlowsConditionalBuildingSimulation?.ExchangeFlowRate; }
@@ -856,7 +857,7 @@ namespace Gardavik.Elements.PluginHost.HostPluginModule
         [Display(Name = "SupplyFlowRateNaturalConditionalBuildingSimulationCaption", ResourceType = typeof(PublicResources))]
         [UnitOfMeasurement(UnitOfMeasurement = "m³/h")]
         [DisplayFormat(DataFormatString = "0.00", NullDisplayText = "---")]
-        [FlowVisualization(FlowType = FlowType.UnspecifiedInput, ArgbColorValue = -16776961)]
+        [FlowVisualization(FlowType = FlowType.UnidirectionalSource, ArgbColorValue = -16776961)]
         public override double? SupplyFlowRateNaturalForFlowVisualizationConditionalBuildingSimulation
         {
             get { return GetFlowRateForFlowVisualization(flows => flows.SupplyFlowRateNaturalConditionalBuildingSimulation); }
@@ -866,7 +867,7 @@ namespace Gardavik.Elements.PluginHost.HostPluginModule
         [Display(Name = "ExhaustFlowRateNaturalConditionalBuildingSimulationCaption", ResourceType = typeof(PublicResources))]
         [UnitOfMeasurement(UnitOfMeasurement = "m³/h")]
         [DisplayFormat(DataFormatString = "0.00", NullDisplayText = "---")]
-        [FlowVisualization(FlowType = FlowType.UnspecifiedOutput, ArgbColorValue = -65536)]
+        [FlowVisualization(FlowType = FlowType.UnidirectionalSink, ArgbColorValue = -65536)]
         public override double? ExhaustFlowRateNaturalForFlowVisualizationConditionalBuildingSimulation
         {
             get { return GetFlowRateForFlowVisualization(data => data.ExhaustFlowRateNaturalConditionalBuildingSimulation); }
@@ -916,21 +917,21 @@ namespace Gardavik.Elements.PluginHost.HostPluginModule
             // The area is read once per part for the ordering. An empty sequence gives null from
             // FirstOrDefault, not an exception.
             buildingPart = room.GetBuildingParts().Where(x => x.IsEnvelopePart && IsWallOrRoof(x))
-                .OrderByDescending(x => x.GetArea(room, AreaType.Ag, variant, false).Value)
+                .OrderByDescending(x => x.GetArea(room, AreaType.CentreToCentreDimensions, variant, false).Value)
                 .FirstOrDefault();
 
             return buildingPart != null;
         }
 
         /// <summary>
-        /// Accepts OutsideWall, Adiabatic and Separating only. Every other building part type is
+        /// Accepts Wall, FlatRoof and SlopingRoof only. Every other building part type is
         /// left out of the main envelope search, even when it is an envelope part.
         /// </summary>
         private static bool IsWallOrRoof(BuildingPart buildingPart)
         {
-            return buildingPart.BuildingPartType == BuildingPartType.OutsideWall ||
-                buildingPart.BuildingPartType == BuildingPartType.Adiabatic ||
-                buildingPart.BuildingPartType == BuildingPartType.Separating;
+            return buildingPart.BuildingPartType == BuildingPartType.Wall ||
+                buildingPart.BuildingPartType == BuildingPartType.FlatRoof ||
+                buildingPart.BuildingPartType == BuildingPartType.SlopingRoof;
         }
     }
 }

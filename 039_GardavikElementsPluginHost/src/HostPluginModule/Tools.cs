@@ -3,7 +3,6 @@ using Infragistics.Win.UltraWinEditors;
 using System;
 using System.Diagnostics.CodeAnalysis;
 using System.Windows.Forms;
-using Gardavik.Elements.PluginHost.Components;
 using Gardavik.NuoGui.DomainModel.Library.Localization;
 using Control = System.Windows.Forms.Control;
 
@@ -56,11 +55,11 @@ namespace Gardavik.Elements.PluginHost.HostPluginModule
 			switch( controlType )
 			{
 				case nameof( UltraNumericEditor ):
-				case nameof( UltraOptionSet ):
-				case nameof( UltraDateTimeEditor ):
+				case "UltraOptionSet":
+				case "UltraDateTimeEditor":
 				case nameof( UltraComboEditor ):
-				case nameof( UltraColorPicker ):
-				case nameof( SelectOnTabNumericEditor ):
+				case "UltraColorPicker":
+				case "SelectOnTabNumericEditor":
 					propertyName = "Value";
 					updateMode   = DataSourceUpdateMode.OnPropertyChanged;
 					break;
@@ -92,7 +91,7 @@ namespace Gardavik.Elements.PluginHost.HostPluginModule
 				case nameof( CheckBox ):
 					propertyName = "Checked";
 					break;
-				case nameof( UltraPictureBox ):
+				case "UltraPictureBox":
 					propertyName = "Image";
 					updateMode   = DataSourceUpdateMode.OnPropertyChanged;
 					break;

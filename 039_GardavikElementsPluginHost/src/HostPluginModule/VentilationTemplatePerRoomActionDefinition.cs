@@ -12,7 +12,7 @@ namespace Gardavik.Elements.PluginHost.HostPluginModule
     /// Listed only when VentilationData is visible in the native aspect; the attribute refers to
     /// DefinitionIsVisible by name.
     /// </summary>
-    [Icon(IconType = IconType.CalculationResult)]
+    [Icon(IconType = IconType.Calculation)]
     [Visible("DefinitionIsVisible")]
     public class VentilationTemplatePerRoomActionDefinition : ActionDefinitionBase
     {
@@ -31,7 +31,7 @@ namespace Gardavik.Elements.PluginHost.HostPluginModule
         {
             var eventAggregator = ServiceLocator.Container.Resolve<EventAggregator>();
             // The published key is "Action_" plus the TypeId in upper case.
-            eventAggregator.GetEvent<LaunchItemEvent>().Publish(new Gardavik.Elements.PluginHost.HostPluginModule.LaunchItemInformation("Action_80DE4495-81F1-4CD1-95BD-82753E44EC81"));
+            eventAggregator.GetEvent<LaunchItemEvent>().Publish(new Gardavik.Elements.PluginHost.LaunchItemInformation("Action_80DE4495-81F1-4CD1-95BD-82753E44EC81"));
         }
 
         /// <summary>

@@ -115,12 +115,12 @@ namespace Gardavik.Elements.PluginHost.SimplifiedInput
                             buildingSimulationData.FlowRateNight, buildingSimulationData.FlowRateUnit);
                         break;
 
-                    case TimeOfDayType.Conditional:
+                    case TimeOfDayType.NightVentilation:
                         airFlowRateValue = new global::Gardavik.NuoGui.DomainModel.ProjectModel.VentilationModel.AirFlowRateValue(
                             buildingSimulationData.FlowRateConditional, buildingSimulationData.FlowRateUnit);
                         break;
 
-                    // Any time of day other than Day, Night or Conditional throws instead of
+                    // Any time of day other than Day, Night or NightVentilation throws instead of
                     // returning false.
                     default:
                         throw new ArgumentOutOfRangeException(nameof(timeOfDayType));

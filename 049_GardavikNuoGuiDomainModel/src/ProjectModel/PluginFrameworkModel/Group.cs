@@ -24,7 +24,8 @@ namespace Gardavik.NuoGui.DomainModel.ProjectModel.PluginFrameworkModel
     public abstract class Group :
         NamedDomainObject,
         IDataContainer,
-        IPartOfGroups
+        IPartOfGroups,
+        IObjectWithContainers<IPartOfGroups>
     {
         /// <summary>
         /// Resolved on every access, so it always refers to the current project version.

@@ -1,0 +1,13 @@
+using Gardavik.NuoGui.DomainModel.Library.PluginFramework;
+
+namespace Gardavik.Elements.PluginHost
+{
+    public interface IActivationPayload
+    {
+        IFrameworkItem Item { get; }
+
+        bool ForceNewView { get; }
+
+        bool Deactivate { get; }
+    }
+}

@@ -1,0 +1,101 @@
+using System;
+using System.Collections.Generic;
+using System.Collections.Specialized;
+using System.IO;
+using Gardavik.Elements.Common;
+using Gardavik.Elements.Config;
+using Gardavik.Elements.Operations;
+using Gardavik.NuoGui.DomainModel.GeometryModel;
+using Gardavik.NuoGui.DomainModel.Interfaces;
+using Gardavik.NuoGui.DomainModel.Interfaces.Modules;
+using Gardavik.NuoGui.DomainModel.Library.Modules;
+using Gardavik.NuoGui.DomainModel.Library.UndoRedo;
+using Gardavik.NuoGui.DomainModel.ProjectManagementModel;
+using Gardavik.NuoGui.DomainModel.ProjectModel;
+using Gardavik.Plugin.Host;
+using Moq;
+using Xunit;
+using ProjectManager = Gardavik.Elements.Operations.ProjectManager;
+using ProjectChangedEvent = Gardavik.Elements.Operations.ProjectChangedEvent;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace Gardavik.Elements.PluginHost.Tests
+{
+    /// <summary>
+    /// The program's start as the container initializer does it: settings, project manager, a plug-in folder holding
+    /// PluginMock1 and the plug-in modules; the licence provider is the test's own, licensing module one only.
+    /// </summary>
+    public sealed class ProgramHost : IDisposable
+    {
+        public static readonly Guid ModuleOneId = new Guid("DE07EDDD-EB82-4F05-B630-FA3EFB72CD64");
+
+        public readonly EventAggregator Events = new EventAggregator();
+        public readonly UndoRedoArea Area = UndoRedoManager.Instance.CurrentArea;
+        public readonly ProjectManager ProjectManager;
+        public readonly PluginModuleInfoContainer Modules;
+        private readonly string _pluginFolder = Path.Combine(Path.GetTempPath(), "GardavikPluginHost_" + Guid.NewGuid().ToString("N"));
+
+        public ProgramHost()
+        {
+            Directory.CreateDirectory(_pluginFolder);
+            File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Gardavik.Plugin.PluginMock1.dll"), Path.Combine(_pluginFolder, "Gardavik.Plugin.PluginMock1.dll"));
+            ServiceLocator.Container.ReleaseAll();
+            ServiceLocator.Container.Register(Events);
+            ServiceLocator.Container.Register(Area);
+            ServiceLocator.Container.Register(new ApplicationSettings(new NameValueCollection { { "PluginFolder", _pluginFolder } }));
+            Area.ClearHistory();
+            ProjectManager = new ProjectManager(Events);
+            ServiceLocator.Container.Register<IProjectManager>(ProjectManager);
+
+            var licenseProvider = new Mock<LicenseProvider>(new LicenseLoader(null));
+            licenseProvider.Setup(l => l.GetModuleLicenseType(ModuleOneId)).Returns(ModuleLicenseType.Full);
+            Modules = new PluginModuleInfoContainer(Events.GetEvent<ProjectChangedEvent>(), licenseProvider.Object, Area);
+            Modules.Init(Mock.Of<IHostModuleInfoProvider>(), Mock.Of<INativeModuleInfoProvider>(), new PluginInfoProvider());
+
+            var groupDefinitionFilter = new GroupDefinitionFilter(Modules.LicensedAndActiveModules);
+            groupDefinitionFilter.Init();
+            var guard = new ProjectConsistencyGuard(Events.GetEvent<ProjectChangedEvent>(), groupDefinitionFilter);
+            guard.Init();
+            ServiceLocator.Container.Register<IProjectConsistencyGuard>(guard);
+            ProjectManager.CurrentProject = new Project { Name = "House" };
+        }
+
+        public ProjectVersion Version => ProjectManager.CurrentProjectVersion;
+
+        /// <summary>
+        /// A box-shaped room added to the geometry as the geometry wizard adds a rectangular room.
+        /// </summary>
+        public Room AddRoom(double width, double depth, double height)
+        {
+            var geometry = Version.Geometry;
+            var cell = new Cell(geometry);
+            using (Area.Start("Geometry wizard"))
+            {
+                var a = new Vertex(geometry, 0, 0, 0);
+                var b = new Vertex(geometry, 0, depth, 0);
+                var c = new Vertex(geometry, width, depth, 0);
+                var d = new Vertex(geometry, width, 0, 0);
+                var e = new Vertex(geometry, 0, 0, height);
+                var f = new Vertex(geometry, width, 0, height);
+                var g = new Vertex(geometry, width, depth, height);
+                var h = new Vertex(geometry, 0, depth, height);
+                foreach (var face in new[] { new[] { a, b, c, d }, new[] { a, e, h, b }, new[] { b, h, g, c }, new[] { c, g, f, d }, new[] { d, f, e, a }, new[] { e, f, g, h } })
+                {
+                    cell.CreateMainFace(face);
+                }
+                geometry.AddCell(cell);
+                Area.Commit();
+            }
+            return cell.Room;
+        }
+
+        public void Dispose()
+        {
+            ProjectManager.CurrentProject = null;
+            Modules.Dispose();
+            ServiceLocator.Container.ReleaseAll();
+            Directory.Delete(_pluginFolder, true);
+        }
+    }
+}
