@@ -19,6 +19,10 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.Shared
         {
         }
 
+        public CalculationEngineException(string message, object source) : this(message)
+        {
+        }
+
         protected CalculationEngineException(SerializationInfo info, StreamingContext context) : base(info, context)
         {
         }

@@ -3,7 +3,6 @@ using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using JetBrains.Annotations;
-using Gardavik.NuoGui.DomainModel.CasesModel;
 using Gardavik.NuoGui.DomainModel.ResultsModel;
 
 namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.Shared

@@ -3,7 +3,6 @@ using System.IO;
 using Gardavik.Elements.Config;
 using Gardavik.Elements.Diagnostics;
 using Gardavik.Elements.PluginHost.HostPluginModule;
-using Gardavik.Elements.Presenters.Library;
 using Gardavik.NuoGui.DomainModel.ProjectManagementModel;
 using Gardavik.NuoGui.DomainModel.ProjectModel.BuildingInformationModel;
 using Gardavik.NuoGui.ExternalSystems.CalculationEngines.Shared.Properties;
@@ -128,9 +127,9 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.Shared
         {
             switch (ownership)
             {
-                case BuildingOwnership.Private: return 1;
-                case BuildingOwnership.Corporate: return 2;
-                case BuildingOwnership.Other: return 3;
+                case BuildingOwnership.PrivateOwner: return 1;
+                case BuildingOwnership.SocialHousing: return 2;
+                case BuildingOwnership.PrivateRental: return 3;
                 default:
                     throw new ArgumentOutOfRangeException(nameof(ownership));
             }

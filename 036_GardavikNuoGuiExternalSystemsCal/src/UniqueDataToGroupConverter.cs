@@ -69,7 +69,7 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.Shared
         private GroupBase CreateGroup(HostBase host, string groupName, System.Collections.Generic.IEnumerable<DataContainerBase> relatedContainers)
         {
             string tag = UniqueObjectExtensions.CreateTag(relatedContainers.Select(x => x.ObjectId).ToArray());
-            return host.CreateGroup(_groupDefinition, groupName, null, tag);
+            return host.CreateGroup(_groupDefinition, groupName, null, tag, null);
         }
 
         /// <summary>Gets the number as a name.</summary>

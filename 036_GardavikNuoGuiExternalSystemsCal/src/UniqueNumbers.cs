@@ -5,13 +5,14 @@ using System.Globalization;
 using System.Linq;
 using Gardavik.Elements.Common;
 using Gardavik.Elements.PluginHost;
+using HostPluginModule = Gardavik.Elements.PluginHost.HostPluginModule;
 using Gardavik.NuoGui.DomainModel.GeneralModel;
 using Gardavik.NuoGui.DomainModel.GeometryModel;
 using Gardavik.NuoGui.DomainModel.ProjectModel.EmissionModel;
 using Gardavik.NuoGui.DomainModel.ProjectModel.EpgModel;
 using Gardavik.NuoGui.DomainModel.ProjectModel.ShadingModel;
 using Gardavik.NuoGui.DomainModel.QuantityTypeModel;
-using Gardavik.NuoGui.Presenters.Library.Annotations;
+using JetBrains.Annotations;
 using Gardavik.Plugin.Framework;
 
 namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.Shared

@@ -7,8 +7,7 @@ using System.Xml.Linq;
 using System.Xml.XPath;
 using log4net;
 using Gardavik.Elements.Diagnostics;
-using Gardavik.NuoGui.Presenters.Library.Annotations;
-using NotNull = Gardavik.NuoGui.Presenters.Library.Annotations.NotNullAttribute;
+using JetBrains.Annotations;
 
 namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.Shared
 {
