@@ -38,5 +38,11 @@ namespace Gardavik.Elements.Diagnostics
         /// </summary>
         [Display(Name = nameof(Resources.AttentionLevel_Alert_Name), Description = nameof(Resources.AttentionLevel_Alert_Description), ResourceType = typeof(Resources))]
         Alert,
+
+        /// <summary>
+        /// A message that is ignored.
+        /// </summary>
+        [Display(Name = nameof(Resources.AttentionLevel_Ignore_Name), Description = nameof(Resources.AttentionLevel_Ignore_Description), ResourceType = typeof(Resources))]
+        Ignore,
     }
 }

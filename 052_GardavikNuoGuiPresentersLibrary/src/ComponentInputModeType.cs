@@ -10,6 +10,10 @@ namespace Gardavik.NuoGui.Presenters.Library
         ComponentEdit,        // Component used in a model, all model values can be edited, size in bacnet cannot be edited, size comes from template
         RoomEdit,             // the RoomReference is not used in a model, so none of the concentration values can be edited
         PopupTemplateLibraryEdit,  // Edit template in a library for Popup components; the template is not used in a model yet, all values can be edited
-        CentralLibraryEdit //edit template in the central library
+        CentralLibraryEdit, //edit template in the central library
+        Edit,
+        View,
+        ReadOnly,
+        UserOverrides
     }
 }

@@ -22,8 +22,7 @@ namespace Gardavik.NuoGui.Presenters.Library
         /// Work areas cleared together by RemoveItemsByProjectAreas.
         /// </summary>
         private static readonly FacilityArea[] ProjectAreas = {
-            FacilityArea.Alignment, FacilityArea.CaseDatabase, FacilityArea.Project, FacilityArea.Scenario,
-            FacilityArea.TargetAndOar, FacilityArea.Plan, FacilityArea.Geometry, FacilityArea.Gui
+            FacilityArea.Project, FacilityArea.GeometryGui
         };
 
         private readonly BindingList<ErrorLogItemBase> _filteredViewItems = new BindingList<ErrorLogItemBase>();
@@ -284,7 +283,7 @@ namespace Gardavik.NuoGui.Presenters.Library
         {
             switch (attentionLevel)
             {
-                case AttentionLevel.Undefined:
+                case AttentionLevel.Unknown:
                     if (FeatureSwitch.IsDiagnosticModeEnabled)
                     {
                         throw new ArgumentOutOfRangeException("attentionLevel", attentionLevel,
@@ -294,10 +293,10 @@ namespace Gardavik.NuoGui.Presenters.Library
                     {
                         return false;
                     }
-                case AttentionLevel.Debug:
+                case AttentionLevel.Diagnose:
                     return FeatureSwitch.IsDiagnosticModeEnabled;
-                case AttentionLevel.Normal:
-                case AttentionLevel.Hidden:
+                case AttentionLevel.Notify:
+                case AttentionLevel.Log:
                 case AttentionLevel.Alert:
                     return true;
                 default:
@@ -327,7 +326,7 @@ namespace Gardavik.NuoGui.Presenters.Library
                     canShow = View.ShowErrors;
                     break;
 
-                case ProblemLevel.Undefined:
+                case ProblemLevel.Unknown:
                     if (FeatureSwitch.IsDiagnosticModeEnabled)
                     {
                         throw new ArgumentOutOfRangeException("problemLevel", problemLevel,

@@ -65,6 +65,18 @@ namespace Gardavik.Elements.Diagnostics.Properties {
             }
         }
         
+        public static string AttentionLevel_Ignore_Description {
+            get {
+                return ResourceManager.GetString("AttentionLevel_Ignore_Description", resourceCulture);
+            }
+        }
+        
+        public static string AttentionLevel_Ignore_Name {
+            get {
+                return ResourceManager.GetString("AttentionLevel_Ignore_Name", resourceCulture);
+            }
+        }
+        
         /// <summary>
         ///   Looks up a localized string similar to Diagnostics information that can be logged if some addon module is capable of hooking a Module Log Data event.
         /// </summary>

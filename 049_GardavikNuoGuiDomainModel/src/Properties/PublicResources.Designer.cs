@@ -302,6 +302,12 @@ namespace Gardavik.NuoGui.DomainModel.Properties
             }
         }
         
+        public static string Netherlands2018 {
+            get {
+                return ResourceManager.GetString("Netherlands2018", resourceCulture);
+            }
+        }
+        
         /// <summary>
         ///   Looks up a localized string similar to Generation.
         /// </summary>

@@ -95,4 +95,9 @@ namespace Gardavik.NuoGui.Presenters.Library.Annotations
         /// </summary>
         WithMembers = Itself | Members
     }
+
+    [AttributeUsage(AttributeTargets.Method)]
+    public sealed class NotifyPropertyChangedInvocatorAttribute : Attribute
+    {
+    }
 }

@@ -4,6 +4,7 @@ using Gardavik.NuoGui.DomainModel.ProjectModel;
 using Gardavik.NuoGui.DomainModel.ProjectModel.EpgModel;
 using Gardavik.NuoGui.DomainModel.ProjectModel.PluginFrameworkModel;
 using Gardavik.NuoGui.Presenters.Library.SaveReminder;
+using Gardavik.NuoGui.Presenters.Library.Navigation;
 
 namespace Gardavik.NuoGui.Presenters.Library.BaseClasses
 {

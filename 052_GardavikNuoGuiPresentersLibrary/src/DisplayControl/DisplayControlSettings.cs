@@ -2,6 +2,7 @@ using System;
 using Gardavik.Elements.Common;
 using Gardavik.Elements.Operations;
 using Gardavik.NuoGui.DomainModel.ProjectManagementModel;
+using ProjectClosingEvent = Gardavik.Elements.Operations.ProjectClosingEvent;
 
 namespace Gardavik.NuoGui.Presenters.Library.DisplayControl
 {

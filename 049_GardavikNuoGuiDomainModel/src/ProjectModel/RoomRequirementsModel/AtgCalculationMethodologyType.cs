@@ -23,5 +23,8 @@ namespace Gardavik.NuoGui.DomainModel.ProjectModel.RoomRequirementsModel
 
         [Display(Name = "FreshSchools2015", ResourceType = typeof(PublicResources))]
         FreshSchools2015 = 3,
+
+        [Display(Name = "Netherlands2018", ResourceType = typeof(PublicResources))]
+        Netherlands2018 = 4,
     }
 }

@@ -1,7 +1,6 @@
 using System.ComponentModel.DataAnnotations;
 using System.Diagnostics.CodeAnalysis;
 using Gardavik.Elements.DomainModel;
-using Gardavik.NuoGui.DomainModel.ProjectModel.Library.RoomCategoryLibraryModel;
 using Gardavik.NuoGui.Presenters.Library.DisplayControl;
 
 namespace Gardavik.NuoGui.Presenters.Library.DisplayControl.Atg

@@ -1,8 +1,6 @@
 using System.ComponentModel.DataAnnotations;
 using System.Diagnostics.CodeAnalysis;
 using Gardavik.Elements.DomainModel;
-using Gardavik.NuoGui.DomainModel.ProjectModel.Library.RoomCategoryLibraryModel;
-using Gardavik.Plugin.Framework.LayoutAndStyles;
 using Gardavik.NuoGui.Presenters.Library.DisplayControl;
 
 namespace Gardavik.NuoGui.Presenters.Library.DisplayControl.FrequencyDistribution

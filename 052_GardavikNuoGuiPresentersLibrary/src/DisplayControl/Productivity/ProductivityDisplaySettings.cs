@@ -1,4 +1,4 @@
-using Gardavik.NuoGui.DomainModel.ProjectModel.BuildingModel;
+using Gardavik.NuoGui.DomainModel.ProjectModel;
 using System.Collections.Generic;
 using System.ComponentModel.DataAnnotations;
 using Gardavik.Elements.DomainModel;

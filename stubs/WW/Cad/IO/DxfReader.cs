@@ -58,6 +58,8 @@ namespace WW.Cad.IO
                     {
                         model.Header.ExtMin = HeaderPoint(record, "$EXTMIN");
                         model.Header.ExtMax = HeaderPoint(record, "$EXTMAX");
+                        var insUnits = record.FindIndex(pair => pair.Key == 9 && pair.Value.Trim() == "$INSUNITS");
+                        if (insUnits >= 0) model.Header.InsUnits = (DrawingUnits)Int(record.Skip(insUnits + 1).Take(1).ToList(), 70);
                     }
                 }
                 else if (type == "LAYER" && section == "TABLES")

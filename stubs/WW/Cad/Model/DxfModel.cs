@@ -42,5 +42,7 @@ namespace WW.Cad.Model
         public Point3D ExtMin { get; set; }
 
         public Point3D ExtMax { get; set; }
+
+        public DrawingUnits InsUnits { get; set; }
     }
 }

@@ -1,0 +1,9 @@
+namespace Gardavik.Elements.DomainModel
+{
+    /// <summary>
+    /// The dates a results chart shows.
+    /// </summary>
+    public class DateRange
+    {
+    }
+}
