@@ -2,7 +2,6 @@ using System;
 using System.Drawing;
 using Gardavik.Elements.Common;
 using Gardavik.Elements.PluginHost;
-using Gardavik.NuoGui.DomainModel.FenestrationModel;
 using Gardavik.NuoGui.DomainModel.GeometryModel;
 using Gardavik.NuoGui.DomainModel.ProjectManagementModel;
 using Gardavik.NuoGui.DomainModel.Library.DomainObject;

@@ -11,6 +11,10 @@ namespace Gardavik.NuoGui.Wizards.Library
         public bool IsKilled { get; private set; }
         public bool HasSucceeded { get; private set; }
 
+        public HasEndedEventArgs(bool isKilled) : this(isKilled, false)
+        {
+        }
+
         public HasEndedEventArgs(bool isKilled, bool hasSucceeded)
         {
             IsKilled = isKilled;

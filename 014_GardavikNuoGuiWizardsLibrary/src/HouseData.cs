@@ -10,7 +10,6 @@ using Gardavik.NuoGui.DomainModel.ProjectModel.EmissionModel;
 using Gardavik.NuoGui.DomainModel.ProjectModel.OrganisationModel;
 using Gardavik.NuoGui.DomainModel.ProjectModel.RoomRequirementsModel;
 using Gardavik.NuoGui.DomainModel.ProjectModel.VentilationModel;
-using Gardavik.NuoGui.Plugins.Library.DomainModel;
 using Gardavik.Plugin.Framework;
 using WW.Cad.Base;
 

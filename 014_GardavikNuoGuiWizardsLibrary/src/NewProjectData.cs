@@ -8,6 +8,7 @@ using Gardavik.NuoGui.DomainModel.Interfaces;
 using Gardavik.NuoGui.Wizards.Library.Properties;
 using Gardavik.NuoGui.DomainModel.Library.DomainObject;
 using Gardavik.NuoGui.DomainModel.Library;
+using INewProjectData = Gardavik.NuoGui.DomainModel.Interfaces.INewProjectData;
 
 namespace Gardavik.NuoGui.Wizards.Library
 { 

@@ -47,7 +47,7 @@ namespace Gardavik.NuoGui.Wizards.Library
 
             var vertices = new[] { v1, v2, v3, v4, v5, v6, v7, v8, v9, v10, v11, v12, v13, v14, v15, v16, v17, v18, v19, v20, v21, v22, v23, v24 };
             // Without house data, the plant's orientation is used instead.
-            double orientationAngle = HouseData == null ? UtilityData.OrientationAngle : HouseData.OrientationAngle;
+            int orientationAngle = HouseData == null ? UtilityData.OrientationAngle : HouseData.OrientationAngle;
             // Rotation runs before any face is created, so every face gets the oriented corners.
             RotateVertices(orientationAngle, vertices);
 
@@ -104,7 +104,7 @@ namespace Gardavik.NuoGui.Wizards.Library
             var v15 = new Vertex(Geometry, x1, y1, z1);
             var v16 = new Vertex(Geometry, x0, y1, z1);
             var vertices = new[] { v1, v2, v3, v4, v5, v6, v7, v8, v9, v10, v11, v12, v13, v14, v15, v16 };
-            double orientationAngle = HouseData == null ? UtilityData.OrientationAngle : HouseData.OrientationAngle;
+            int orientationAngle = HouseData == null ? UtilityData.OrientationAngle : HouseData.OrientationAngle;
             RotateVertices(orientationAngle, vertices);
             
             CreateMainFace(cell, new[] { v1, v2, v3, v4, v5, v6, v7, v8 });

@@ -1,33 +1,12 @@
 using System;
-using Gardavik.Plugin.Framework.Common.Wizards.Results;
 using Gardavik.NuoGui.DomainModel;
 using Gardavik.NuoGui.DomainModel.GeometryModel;
-using Gardavik.NuoGui.DomainModel.SettingsModel;
-using Gardavik.NuoGui.DomainModel.ParameterModel;
-using Gardavik.NuoGui.DomainModel.GenericCommands;
-using Gardavik.NuoGui.PluginWebServices;
 
-using Gardavik.NuoGui.DomainModel.AreaElementModel.AreaBasedParameterValueModel;
-using Gardavik.NuoGui.DomainModel.AreaElementModel.AreaBasedModifierModel;
-using Gardavik.NuoGui.DomainModel.AreaElementModel.MultiplierModel.MulitplierRangeModel;
-using Gardavik.NuoGui.DomainModel.AreaElementModel.ModifierModel.ModifierRangeModel;
-using Gardavik.NuoGui.DomainModel.ConstructionModel;
-using Gardavik.NuoGui.DomainModel.ZoneModel;
-using Gardavik.NuoGui.PluginEngine.PluginEngineContext;
-using Gardavik.NuoGui.DomainModel.AreaElementModel.MultiplierModel;
-using Gardavik.NuoGui.DomainModel.AreaElementModel.ModifierModel;
-using Gardavik.NuoGui.DomainModel.FunctionModel;
 
-using Gardavik.NuoGui.DomainModel.Specifications;
-using Gardavik.NuoGui.DomainModel.ActivityModel;
-using Gardavik.NuoGui.DomainModel.GeometricLevelModel;
-using Gardavik.NuoGui.DomainModel.CellBuilder.Constructioning;
-using Gardavik.NuoGui.DomainModel.GeometricLevelModel.WorldModel;
 using Gardavik.NuoGui.DomainModel.ProjectModel.BuildingPartModel;
 using Gardavik.NuoGui.Wizards.Library.Properties;
 using Gardavik.NuoGui.DomainModel.QuantityTypeModel;
 using System.CodeDom;
-using Gardavik.NuoGui.DomainModel.Geometry;
 
 namespace Gardavik.NuoGui.Wizards.Library
 {
@@ -46,7 +25,7 @@ namespace Gardavik.NuoGui.Wizards.Library
             {
                 // Faces that are not part of a roof are skipped. If the cell has no roof face, the
                 // method does nothing.
-                if (mainFace.BuildingPart.BuildingPartType != BuildingPartType.Roof) continue;
+                if (mainFace.BuildingPart.BuildingPartType != BuildingPartType.FlatRoof) continue;
                 //straight flat roof
                 Vertex v1 = new Vertex(Geometry, 0d, 0d, HouseData.Height) { };
                 // v1..v4 are the corners of the flat roof in local, unrotated coordinates, going

@@ -292,7 +292,7 @@ namespace Gardavik.NuoGui.Wizards.Library
                 {
                     // Otherwise the window stays inside the face and is added as a child skylight
                     // face, not a split.
-                    face.CreateChildFace(new List<Vertex>() {newv1, newv2, newv3, newv4}, BuildingPartType.Skylight);
+                    face.CreateChildFace(new List<Vertex>() {newv1, newv2, newv3, newv4}, BuildingPartType.Window);
                 }
             }
         }
@@ -346,7 +346,7 @@ namespace Gardavik.NuoGui.Wizards.Library
 
             // The triangular face is never split; the window always becomes a child face centred
             // halfway up the triangle.
-            face.CreateChildFace(new List<Vertex>() { vertex6, vertex7, vertex8, vertex9 }, BuildingPartType.Skylight);
+            face.CreateChildFace(new List<Vertex>() { vertex6, vertex7, vertex8, vertex9 }, BuildingPartType.Window);
         }
         #endregion
     }

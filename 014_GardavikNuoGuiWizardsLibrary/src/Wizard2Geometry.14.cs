@@ -1,6 +1,7 @@
 using System;
 using Gardavik.NuoGui.DomainModel.GeometryModel;
 using Gardavik.NuoGui.DomainModel.QuantityTypeModel;
+using Gardavik.NuoGui.Wizards.Library.Properties;
 
 namespace Gardavik.NuoGui.Wizards.Library
 {
@@ -34,6 +35,44 @@ namespace Gardavik.NuoGui.Wizards.Library
 
                 vertices[i] = v;
             }
+        }
+        /// <summary>
+        /// Adds a face through the given vertices, in their order, to the cell.
+        /// </summary>
+        private MainFace CreateMainFace(Cell cell, params Vertex[] vertices)
+        {
+            return cell.CreateMainFace(vertices);
+        }
+
+        /// <summary>
+        /// Builds a facade extension as a room of its own on the ground floor, against the given side
+        /// of the house: front and rear extensions stand out along Y by their length, left and right
+        /// ones along X by their width, and slide along the wall to their chosen location.
+        /// </summary>
+        private void CreateExtension(Cell cell, Side side)
+        {
+            double x0, y0, width, length, height;
+            if (side == Side.Front || side == Side.Rear)
+            {
+                var front = side == Side.Front;
+                width = front ? HouseData.FrontFacadeExtensionWidth : HouseData.RearFacadeExtensionWidth;
+                length = front ? HouseData.FrontFacadeExtensionLength : HouseData.RearFacadeExtensionLength;
+                height = front ? HouseData.FrontFacadeExtensionHeight : HouseData.RearFacadeExtensionHeight;
+                var location = front ? HouseData.FrontFacadeExtensionLocation : HouseData.RearFacadeExtensionLocation;
+                x0 = location == HorizontalLocation.Left ? 0 : location == HorizontalLocation.Center ? (HouseData.Width - width) / 2 : HouseData.Width - width;
+                y0 = front ? -length : HouseData.Depth;
+            }
+            else
+            {
+                var left = side == Side.Left;
+                width = left ? HouseData.LeftFacadeExtensionWidth : HouseData.RightFacadeExtensionWidth;
+                length = left ? HouseData.LeftFacadeExtensionLength : HouseData.RightFacadeExtensionLength;
+                height = left ? HouseData.LeftFacadeExtensionHeight : HouseData.RightFacadeExtensionHeight;
+                var location = left ? HouseData.LeftFacadeExtensionLocation : HouseData.RightFacadeExtensionLocation;
+                x0 = left ? -width : HouseData.Width;
+                y0 = location == VerticalLocation.Front ? 0 : location == VerticalLocation.Center ? (HouseData.Depth - length) / 2 : HouseData.Depth - length;
+            }
+            CreateRectangleCell(Resources.@extension + (_cells.Count + 1), x0, x0 + width, y0, y0 + length, 0, height);
         }
         /// <summary>
         /// Names the corner or side where the L or U plan is notched.

@@ -1,19 +1,10 @@
 using System;
 using System.Linq;
-using Gardavik.NuoGui.DomainModel.ComponentModel;
 using Gardavik.NuoGui.DomainModel.Components;
-using Gardavik.NuoGui.DomainModel.ConfigurationModel;
 using Gardavik.NuoGui.DomainModel.GeometryModel;
 using Gardavik.NuoGui.DomainModel.Helpers;
 using Gardavik.NuoGui.DomainModel.ProjectModel;
 using Gardavik.NuoGui.DomainModel.QuantityTypeModel;
-using Gardavik.NuoGui.DomainModel.RegulationModel;
-using Gardavik.NuoGui.DomainModel.SpecificationModel;
-using Gardavik.NuoGui.DomainModel.StreamElementModel;
-using Gardavik.NuoGui.DomainModel.VariantModel;
-using Gardavik.NuoGui.ExternalSystems.AutoCad;
-using Gardavik.NuoGui.Views.Library.Configuration.GeometryWizard;
-using Gardavik.NuoGui.Wizards.Interface;
 using Gardavik.NuoGui.Wizards.Library.Properties;
 
 namespace Gardavik.NuoGui.Wizards.Library

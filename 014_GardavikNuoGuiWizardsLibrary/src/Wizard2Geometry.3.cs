@@ -8,14 +8,7 @@ using Gardavik.NuoGui.DomainModel.Helpers.Mathematics;
 using Gardavik.NuoGui.DomainModel.GeometryModel;
 using Gardavik.NuoGui.DomainModel.Components;
 using Gardavik.NuoGui.DomainModel.QuantityTypeModel;
-using Gardavik.NuoGui.DomainModel.Helpers.MeteorologyModel;
-using Gardavik.NuoGui.Wizards.Interface;
-using WW.Math.Interpolation;
 
-using Gardavik.NuoGui.DomainModel.DrawingModel;
-using Gardavik.NuoGui.DomainModel.LocationModel;
-using Gardavik.NuoGui.DomainModel.MediaModel;
-using Gardavik.NuoGui.DomainModel.MaterialModel;
 
 namespace Gardavik.NuoGui.Wizards.Library
 {

@@ -113,7 +113,7 @@ namespace Gardavik.NuoGui.Wizards.Library
                         {
                             // widthRoom must be non-zero here; a zero value gives an infinite
                             // quotient that Convert.ToInt32 cannot convert.
-                            var totalRooms = Convert.ToInt32(Math.Floor(widthHallway / widthRoom));
+                            var totalRooms = System.Convert.ToInt32(Math.Floor(widthHallway / widthRoom));
                             for (var j = 0; j < totalRooms; j++)
                             {
                                 // Each pass adds four units in a fixed order: west of the hallway
@@ -171,7 +171,7 @@ namespace Gardavik.NuoGui.Wizards.Library
                 // For strip hallways the room count depends only on width and widthRoom, so it is
                 // worked out once for all storeys. Width 10 with room 3 gives 3 units plus one
                 // remainder room 1 wide.
-                var totalRoomsHorizontal = Convert.ToInt32(Math.Floor(width / widthRoom));
+                var totalRoomsHorizontal = System.Convert.ToInt32(Math.Floor(width / widthRoom));
                 for (var i = 0; i < numberFloor; i++)
                 {
                     var p = 0 + i * height;
@@ -288,8 +288,8 @@ namespace Gardavik.NuoGui.Wizards.Library
                             // and in from x = width along the other, over width - width2. With
                             // depth 12, width1 4 and room 3 the first arm gets 2 units and a
                             // 2-wide remainder.
-                            var totalRooms1Horizontal = Convert.ToInt32(Math.Floor((depth - width1) / widthRoom));
-                            var totalRooms2Horizontal = Convert.ToInt32(Math.Floor((width - width2) / widthRoom));
+                            var totalRooms1Horizontal = System.Convert.ToInt32(Math.Floor((depth - width1) / widthRoom));
+                            var totalRooms2Horizontal = System.Convert.ToInt32(Math.Floor((width - width2) / widthRoom));
                             for (var j = 0; j < totalRooms1Horizontal; j++)
                             {
                                 CreateRectangleCell(Resources.Room + (_cells.Count + 1), widthHallway, width2, depth - ((j + 1) * widthRoom), depth - (j * widthRoom), p, p3);
@@ -349,8 +349,8 @@ namespace Gardavik.NuoGui.Wizards.Library
                             // The first arm's units sit between x 0 and width2 - widthHallway,
                             // below y = depth. The second arm's units sit between y 0 and width1 -
                             // widthHallway, in from x = width.
-                            var totalRooms1Horizontal = Convert.ToInt32(Math.Floor((depth - width1 + widthHallway) / widthRoom));
-                            var totalRooms2Horizontal = Convert.ToInt32(Math.Floor((width - width2 + widthHallway) / widthRoom));
+                            var totalRooms1Horizontal = System.Convert.ToInt32(Math.Floor((depth - width1 + widthHallway) / widthRoom));
+                            var totalRooms2Horizontal = System.Convert.ToInt32(Math.Floor((width - width2 + widthHallway) / widthRoom));
                             for (var j = 0; j < totalRooms1Horizontal; j++)
                             {
                                 CreateRectangleCell(Resources.Room + (_cells.Count + 1), 0, width2 - widthHallway, depth - ((j + 1) * widthRoom), depth - (j * widthRoom), p, p3);
@@ -411,10 +411,10 @@ namespace Gardavik.NuoGui.Wizards.Library
                             // The centred hallway splits rooms into an outer L (counts 1 and 2,
                             // reaching sub3 and sub1) and an inner L (counts 3 and 4, reaching
                             // width1 and width2). Each L gets its own units and corner room.
-                            var totalRooms1Horizontal = Convert.ToInt32(Math.Floor((depth - sub3) / widthRoom));
-                            var totalRooms2Horizontal = Convert.ToInt32(Math.Floor((width - sub1) / widthRoom));
-                            var totalRooms3Horizontal = Convert.ToInt32(Math.Floor((depth - width1) / widthRoom));
-                            var totalRooms4Horizontal = Convert.ToInt32(Math.Floor((width - width2) / widthRoom));
+                            var totalRooms1Horizontal = System.Convert.ToInt32(Math.Floor((depth - sub3) / widthRoom));
+                            var totalRooms2Horizontal = System.Convert.ToInt32(Math.Floor((width - sub1) / widthRoom));
+                            var totalRooms3Horizontal = System.Convert.ToInt32(Math.Floor((depth - width1) / widthRoom));
+                            var totalRooms4Horizontal = System.Convert.ToInt32(Math.Floor((width - width2) / widthRoom));
 
                             for (var j = 0; j < totalRooms1Horizontal; j++)
                             {

@@ -2,10 +2,6 @@ using System;
 using Gardavik.NuoGui.DomainModel;
 using Gardavik.NuoGui.DomainModel.GeometryModel;
 using Gardavik.NuoGui.DomainModel.Library;
-using Gardavik.NuoGui.ExternalSystems.AutoCad;
-using Gardavik.NuoGui.ExternalSystems.WorldBuilder;
-using Gardavik.NuoGui.Layers;
-using Gardavik.NuoGui.Visitors.Library;
 
 namespace Gardavik.NuoGui.Wizards.Library
 {
@@ -65,7 +61,7 @@ namespace Gardavik.NuoGui.Wizards.Library
               break;
             }
             // Left of hallway
-            int numberOfWholeRooms = Convert.ToInt32(Math.Floor((depth - widthA) / roomWidth));
+            int numberOfWholeRooms = System.Convert.ToInt32(Math.Floor((depth - widthA) / roomWidth));
             // Side rooms are cut from the back (y = depth) towards the front, one pair per step:
             // one in the left arm and one in the right arm. Example: depth 20, widthA 5, roomWidth
             // 4 gives floor(15 / 4) = 3 pairs, covering y 8 to 20.
@@ -121,7 +117,7 @@ namespace Gardavik.NuoGui.Wizards.Library
 
                 // Counts whole rooms along the front arm between the left hallway and the right
                 // arm.
-                int numberOfWholeRoomsNorth = Convert.ToInt32(Math.Floor((width - hallWayWidth - widthC) / roomWidth));
+                int numberOfWholeRoomsNorth = System.Convert.ToInt32(Math.Floor((width - hallWayWidth - widthC) / roomWidth));
 
                 // Between NE and NW
                 for (int nofWholeRooms = 1; nofWholeRooms < numberOfWholeRoomsNorth; nofWholeRooms++)
@@ -178,7 +174,7 @@ namespace Gardavik.NuoGui.Wizards.Library
 
               // Front-arm rooms here start at widthB, after the corner cell, so the whole first
               // room is counted from index 0.
-              int numberOfWholeRoomsNorth = Convert.ToInt32(Math.Floor((width - widthB - widthC) / roomWidth));
+              int numberOfWholeRoomsNorth = System.Convert.ToInt32(Math.Floor((width - widthB - widthC) / roomWidth));
 
               // First in line
               for (int nofWholeRooms = 0; nofWholeRooms < numberOfWholeRoomsNorth; nofWholeRooms++)
@@ -229,7 +225,7 @@ namespace Gardavik.NuoGui.Wizards.Library
               break;
             }
             // Left of hallway
-            numberOfWholeRooms = Convert.ToInt32(Math.Floor((depth - widthA + hallWayWidth) / roomWidth));
+            numberOfWholeRooms = System.Convert.ToInt32(Math.Floor((depth - widthA + hallWayWidth) / roomWidth));
             for (int nofWholeRooms = 0; nofWholeRooms < numberOfWholeRooms; nofWholeRooms++)
             {
               // This rectangle starts at 0 and not at leftMargin. Both are equal only while
@@ -274,7 +270,7 @@ namespace Gardavik.NuoGui.Wizards.Library
 
                 // Front rooms are counted from x = 0 to the right arm's outer rooms, so the corner
                 // room is room 0 of this count.
-                int numberOfWholeRoomsNorth = Convert.ToInt32(Math.Floor((width - widthC + hallWayWidth) / roomWidth));
+                int numberOfWholeRoomsNorth = System.Convert.ToInt32(Math.Floor((width - widthC + hallWayWidth) / roomWidth));
 
                 // Between NE and NW
                 for (int nofWholeRooms = 1; nofWholeRooms < numberOfWholeRoomsNorth; nofWholeRooms++)
@@ -328,7 +324,7 @@ namespace Gardavik.NuoGui.Wizards.Library
 
               // This is the front-arm span between the two hallway legs, each widened by
               // hallWayWidth, measured from the edge of the left-arm cell.
-              int numberOfWholeRoomsNorth = Convert.ToInt32(Math.Floor((width - widthB + hallWayWidth - widthC + hallWayWidth) / roomWidth));
+              int numberOfWholeRoomsNorth = System.Convert.ToInt32(Math.Floor((width - widthB + hallWayWidth - widthC + hallWayWidth) / roomWidth));
 
               // First in line
               for (int nofWholeRooms = 0; nofWholeRooms < numberOfWholeRoomsNorth; nofWholeRooms++)
@@ -397,8 +393,8 @@ namespace Gardavik.NuoGui.Wizards.Library
             }
 
             // Devide the rooms
-            int numberOfWholeRoomsLeft = Convert.ToInt32(Math.Floor((depth - YHallwayBegin) / roomWidth));
-            numberOfWholeRooms = Convert.ToInt32(Math.Floor((depth - widthA) / roomWidth));
+            int numberOfWholeRoomsLeft = System.Convert.ToInt32(Math.Floor((depth - YHallwayBegin) / roomWidth));
+            numberOfWholeRooms = System.Convert.ToInt32(Math.Floor((depth - widthA) / roomWidth));
 
             // The outer-ring side rooms sit in the left arm outside the hallway, x 0 to
             // NorthHallwayXBegin, and in the right arm outside it, WestHallwayXEnd to width.
@@ -458,7 +454,7 @@ namespace Gardavik.NuoGui.Wizards.Library
 
                 // Counted from x = 0, so the corner room is index 0 and the loop below starts at
                 // 1.
-                int numberOfWholeRoomsNorth = Convert.ToInt32(Math.Floor(WestHallwayXEnd / roomWidth));
+                int numberOfWholeRoomsNorth = System.Convert.ToInt32(Math.Floor(WestHallwayXEnd / roomWidth));
 
                 // Between NW and NE
                 for (int numberOfWholeRoomCounter = 1; numberOfWholeRoomCounter < numberOfWholeRoomsNorth; numberOfWholeRoomCounter++)
@@ -508,7 +504,7 @@ namespace Gardavik.NuoGui.Wizards.Library
 
               // The count starts at NorthHallwayXBegin because the left outer strip was placed
               // separately above.
-              int numberOfWholeRoomsNorth = Convert.ToInt32(Math.Floor((WestHallwayXEnd - NorthHallwayXBegin) / roomWidth));
+              int numberOfWholeRoomsNorth = System.Convert.ToInt32(Math.Floor((WestHallwayXEnd - NorthHallwayXBegin) / roomWidth));
 
               for (int numberOfWholeRoomsCounter = 0; numberOfWholeRoomsCounter < numberOfWholeRoomsNorth; numberOfWholeRoomsCounter++)
               {
@@ -578,7 +574,7 @@ namespace Gardavik.NuoGui.Wizards.Library
                 }
 
                 // Counted from NorthHallwayXEnd, so the corner room just placed is index 0.
-                int numberOfWholeRoomsNorth = Convert.ToInt32(Math.Floor((width - widthC - NorthHallwayXEnd) / roomWidth));
+                int numberOfWholeRoomsNorth = System.Convert.ToInt32(Math.Floor((width - widthC - NorthHallwayXEnd) / roomWidth));
 
                 // Between NE and NW
                 for (int numberOfWholeRoomCounter = 1; numberOfWholeRoomCounter < numberOfWholeRoomsNorth; numberOfWholeRoomCounter++)
@@ -627,7 +623,7 @@ namespace Gardavik.NuoGui.Wizards.Library
 
               // Front rooms here start after the left arm, at widthB, since the corner cell above
               // covers NorthHallwayXEnd to widthB.
-              int numberOfWholeRoomsNorth = Convert.ToInt32(Math.Floor((width - widthB - widthC) / roomWidth));
+              int numberOfWholeRoomsNorth = System.Convert.ToInt32(Math.Floor((width - widthB - widthC) / roomWidth));
 
               // First in line
               for (int numberOfWholeRoomsCounter = 0; numberOfWholeRoomsCounter < numberOfWholeRoomsNorth; numberOfWholeRoomsCounter++)

@@ -98,8 +98,8 @@ namespace Gardavik.NuoGui.Wizards.Library
                 {
                     // Whole rooms that fit along the depth before the hallway. Example: 9.5 / 3
                     // gives 3 rooms with 0.5 left over.
-                    int numRoomsBottom = Convert.ToInt32(Math.Floor(rearHallwayFront / widthRoom));
-                    int numRoomsRight = Convert.ToInt32(Math.Floor(topHallwayBottom / widthRoom));
+                    int numRoomsBottom = System.Convert.ToInt32(Math.Floor(rearHallwayFront / widthRoom));
+                    int numRoomsRight = System.Convert.ToInt32(Math.Floor(topHallwayBottom / widthRoom));
                     // A remainder counts only if the gap exceeds 0.0001. This stops floating
                     // rounding from creating a sliver room.
                     bool remainderBottomRooms = (Math.Abs(numRoomsBottom * widthRoom - rearHallwayFront) < 0.0001) ? false : true;
@@ -232,9 +232,9 @@ namespace Gardavik.NuoGui.Wizards.Library
                         {
                             // Room counts per segment are floors, so any shortfall below one
                             // widthRoom is handled by the remainder rooms below.
-                            int numRoomsLeft = Convert.ToInt32(Math.Floor(widthHallway / widthRoom));
-                            int numRoomsBottom = Convert.ToInt32(Math.Floor(widthA1 / widthRoom));
-                            int numRoomsRight = Convert.ToInt32(Math.Floor((width1 - right1) / widthRoom));
+                            int numRoomsLeft = System.Convert.ToInt32(Math.Floor(widthHallway / widthRoom));
+                            int numRoomsBottom = System.Convert.ToInt32(Math.Floor(widthA1 / widthRoom));
+                            int numRoomsRight = System.Convert.ToInt32(Math.Floor((width1 - right1) / widthRoom));
                             for (int j1 = 0; j1 < numRoomsLeft; j1++)
                             {
                                 CreateRectangleCell(Resources.Room + (_cells.Count + 1), widthA1, right1, bottomA1 + j1 * widthRoom,
@@ -311,9 +311,9 @@ namespace Gardavik.NuoGui.Wizards.Library
 
                         if (UtilityData.DivideRooms)
                         {
-                            int numRoomsRight = Convert.ToInt32(Math.Floor(widthHallway / widthRoom));          
-                            int numRoomsBottom = Convert.ToInt32(Math.Floor(right2 / widthRoom));
-                            int numRoomsLeft = Convert.ToInt32(Math.Floor((width2 - left2) / widthRoom));
+                            int numRoomsRight = System.Convert.ToInt32(Math.Floor(widthHallway / widthRoom));          
+                            int numRoomsBottom = System.Convert.ToInt32(Math.Floor(right2 / widthRoom));
+                            int numRoomsLeft = System.Convert.ToInt32(Math.Floor((width2 - left2) / widthRoom));
 
                             for (int j2 = 0; j2 < numRoomsRight; j2++)
                             {
@@ -400,14 +400,14 @@ namespace Gardavik.NuoGui.Wizards.Library
                         {
                             // Room counts for the six segments around the centre hallway. Each
                             // count is floored, and the leftover goes to the corner rooms.
-                            int numRoomsToRight3 = Convert.ToInt32(Math.Floor((verticalLeft3B - widthA) / widthRoom));
-                            int numRoomsToLeft3 = Convert.ToInt32(Math.Floor((widthA - verticalRight3) / widthRoom));
+                            int numRoomsToRight3 = System.Convert.ToInt32(Math.Floor((verticalLeft3B - widthA) / widthRoom));
+                            int numRoomsToLeft3 = System.Convert.ToInt32(Math.Floor((widthA - verticalRight3) / widthRoom));
                             
-                            int numRoomsBottom3 = Convert.ToInt32(Math.Floor(widthA3 / widthRoom));
-                            int numRoomsTop3 = Convert.ToInt32(Math.Floor(right3B / widthRoom));
+                            int numRoomsBottom3 = System.Convert.ToInt32(Math.Floor(widthA3 / widthRoom));
+                            int numRoomsTop3 = System.Convert.ToInt32(Math.Floor(right3B / widthRoom));
                             
-                            int numRoomsLeft3 = Convert.ToInt32(Math.Floor((width3 - right3) / widthRoom));
-                            int numRoomsRight3 = Convert.ToInt32(Math.Floor((width3 - left3) / widthRoom));
+                            int numRoomsLeft3 = System.Convert.ToInt32(Math.Floor((width3 - right3) / widthRoom));
+                            int numRoomsRight3 = System.Convert.ToInt32(Math.Floor((width3 - left3) / widthRoom));
 
                             for (int j3 = 0; j3 < numRoomsToRight3; j3++)
                             {
@@ -593,7 +593,7 @@ namespace Gardavik.NuoGui.Wizards.Library
         private void SearchForChildFaces()
         {
             // House data takes precedence; utility data is used only when no house data is set.
-            GeometryWizardDataObject data = HouseData ?? UtilityData;
+            GeometryWizardDataObject data = (GeometryWizardDataObject) HouseData ?? UtilityData;
 
             int gridOrientationAngle = data.OrientationAngle;
 

@@ -23,7 +23,7 @@ namespace Gardavik.NuoGui.Wizards.Library
             {
                 foreach (var face in cell.Faces)
                 {
-                    if (Math.Abs(face.FaceGeometryEngine.GetMinCoordinate(AbsoluteDirection.Z)) < 0.001 &&
+                    if (Math.Abs(face.FaceGeometryEngine.GetMinCoordinate(AbsoluteDirection.Vertical)) < 0.001 &&
                         face.GetOtherMainFace() == null &&
                         face.FaceGeometryEngine.Orientation == orientationAngle &&
                         face.FaceGeometryEngine.Slope == 90)
@@ -127,7 +127,7 @@ namespace Gardavik.NuoGui.Wizards.Library
             // The spacing per window is the larger of the window width and the per-metre value, so
             // windows never overlap. For example, a 10 m wall with 1.2 m windows at 2 m spacing
             // gives floor(10 / 2) = 5 windows.
-            var count = Convert.ToInt32(Math.Floor(length / (width > perMeter ? width : perMeter)));
+            var count = System.Convert.ToInt32(Math.Floor(length / (width > perMeter ? width : perMeter)));
 
             // A wall shorter than the spacing but wider than one window still gets a single window
             // instead of none.

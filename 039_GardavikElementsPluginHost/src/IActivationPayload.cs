@@ -6,7 +6,7 @@ namespace Gardavik.Elements.PluginHost
     {
         IFrameworkItem Item { get; }
 
-        bool ForceNewView { get; }
+        bool ForceNewView { get; set; }
 
         bool Deactivate { get; }
     }

@@ -37,12 +37,12 @@ namespace Gardavik.Elements.Presenters.Plugin
                     workflowStep = WorkflowStep.ProjectData;
                     break;
 
-                case CouplingLevel.FrameworkTemplate:
-                case CouplingLevel.Module:
-                case CouplingLevel.Scenario:
-                case CouplingLevel.Protocol:
-                case CouplingLevel.ProtectiveDevice:
-                case CouplingLevel.ClusterProject:
+                case CouplingLevel.None:
+                case CouplingLevel.Group:
+                case CouplingLevel.Room:
+                case CouplingLevel.BuildingPart:
+                case CouplingLevel.Construction:
+                case CouplingLevel.ConstructionLayer:
                     result = false;
                     workflowStep = WorkflowStep.None;
                     break;

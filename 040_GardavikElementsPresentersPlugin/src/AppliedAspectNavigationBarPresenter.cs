@@ -179,26 +179,27 @@ namespace Gardavik.Elements.Presenters.Plugin
             }
 
             bool result;
-            // Only globally coupled aspects get a workflow step, namely ProjectData; every other
+            // Only project coupled aspects get a workflow step, namely ProjectData; every other
             // coupling level reports false and None.
-            switch (definition.CouplingLevel)
+            switch (definition.CouplingSpecification.CouplingLevel)
             {
-                case CouplingLevel.Global:
+                case CouplingLevel.Project:
                     result = true;
                     workflowStep = WorkflowStep.ProjectData;
                     break;
-                case CouplingLevel.Local:
-                case CouplingLevel.Direct:
-                case CouplingLevel.Functional:
-                case CouplingLevel.Integral:
-                case CouplingLevel.ThirdParty:
+                case CouplingLevel.None:
+                case CouplingLevel.Group:
+                case CouplingLevel.Room:
+                case CouplingLevel.BuildingPart:
+                case CouplingLevel.Construction:
+                case CouplingLevel.ConstructionLayer:
                     result = false;
                     workflowStep = WorkflowStep.None;
                     break;
                 // A coupling level added later but not listed here throws rather than being placed
                 // silently.
                 default:
-                    string message = string.Format(CultureInfo.CurrentCulture, Properties.Resources.Exception_ValueNotHandled, definition.CouplingLevel);
+                    string message = string.Format(CultureInfo.CurrentCulture, Properties.Resources.Exception_ValueNotHandled, definition.CouplingSpecification.CouplingLevel);
                     throw new InvalidOperationException(message);
             }
 

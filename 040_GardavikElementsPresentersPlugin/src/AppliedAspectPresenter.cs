@@ -203,7 +203,7 @@ namespace Gardavik.Elements.Presenters.Plugin
                 // Single throws unless exactly one AspectTemplatesItem in the filter has the
                 // definition's type id; AspectDefinition must be set before this is called.
                 var payload =
-                    new AspectTemplatesPayload(
+                    new PluginHost.AspectTemplatesPayload(
                         _frameworkItemFilter.Items.OfType<AspectTemplatesItem>()
                             .Single(x => x.TypeId == AspectDefinition.TypeId),
                         Aspect.Template)

@@ -50,7 +50,7 @@ namespace Gardavik.Elements.Presenters.Plugin
         {
             switch (commandDoneEventArgs.CommandType)
             {
-                case CommandType.Execute:
+                case CommandType.Commit:
                     break;
                 case CommandType.Undo:
                 case CommandType.Redo:

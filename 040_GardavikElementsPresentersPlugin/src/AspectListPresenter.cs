@@ -57,7 +57,7 @@ namespace Gardavik.Elements.Presenters.Plugin
         {
             if (_aspectDefinitions != null)
             {
-                _aspectDefinitions.CollectionChanged += AspectDefinitionsOnCollectionChanged;
+                ((INotifyCollectionChanged)_aspectDefinitions).CollectionChanged += AspectDefinitionsOnCollectionChanged;
             }
         }
 
@@ -65,7 +65,7 @@ namespace Gardavik.Elements.Presenters.Plugin
         {
             if (_aspectDefinitions != null)
             {
-                _aspectDefinitions.CollectionChanged -= AspectDefinitionsOnCollectionChanged;
+                ((INotifyCollectionChanged)_aspectDefinitions).CollectionChanged -= AspectDefinitionsOnCollectionChanged;
             }
         }
 

@@ -23,20 +23,20 @@ namespace Gardavik.Elements.Presenters.Plugin
             // check.
             AspectDefinitionBase moduleAspect = item.Definition;
             CouplingLevel couplingLevel = moduleAspect.CouplingSpecification.CouplingLevel;
-            // Attribute and None levels never give a step; other known levels give one only for
+            // Group and None levels never give a step; other known levels give one only for
             // template definitions, and any unknown level throws so new enum values are not
             // silently ignored.
             switch (couplingLevel)
             {
-                case CouplingLevel.Attribute:
+                case CouplingLevel.Group:
                 case CouplingLevel.None:
                     success = false;
                     workflowStep = WorkflowStep.None;
                     break;
-                case CouplingLevel.Block:
-                case CouplingLevel.Compose:
-                case CouplingLevel.Cubicle:
-                case CouplingLevel.System:
+                case CouplingLevel.Room:
+                case CouplingLevel.BuildingPart:
+                case CouplingLevel.Construction:
+                case CouplingLevel.ConstructionLayer:
                     if (moduleAspect.IsTemplate)
                     {
                         success = true;
@@ -48,8 +48,8 @@ namespace Gardavik.Elements.Presenters.Plugin
                         workflowStep = WorkflowStep.None;
                     }
                     break;
-                // Patient-level templates lead to the Resources step instead of Templates.
-                case CouplingLevel.Patient:
+                // Project-level templates lead to the Resources step instead of Templates.
+                case CouplingLevel.Project:
                     if (moduleAspect.IsTemplate)
                     {
                         success = true;

@@ -115,17 +115,19 @@ namespace Gardavik.Elements.Presenters.Plugin
       bool result;
       // Only template definitions are shown; the coupling level decides whether they belong to the
       // templates or resources step.
-      switch (definition.CouplingLevel)
+      switch (definition.CouplingSpecification.CouplingLevel)
       {
         case CouplingLevel.None:
+        case CouplingLevel.Group:
           {
             result = false;
             workflowStep = WorkflowStep.None;
           }
           break;
-        case CouplingLevel.CaseSpecific:
-        case CouplingLevel.AssessmentLevel:
-        case CouplingLevel.Universal:
+        case CouplingLevel.Room:
+        case CouplingLevel.BuildingPart:
+        case CouplingLevel.Construction:
+        case CouplingLevel.ConstructionLayer:
           {
             // IsTemplate is compared with true, so a null value counts as not a template.
             if (definition.IsTemplate == true)
@@ -140,8 +142,7 @@ namespace Gardavik.Elements.Presenters.Plugin
             }
           }
           break;
-        case CouplingLevel.Catalogue:
-        case CouplingLevel.Costs:
+        case CouplingLevel.Project:
           {
             if (definition.IsTemplate == true)
             {
@@ -158,7 +159,7 @@ namespace Gardavik.Elements.Presenters.Plugin
         // New coupling levels must be added here or adding a definition throws.
         default:
           {
-            string message = string.Format(CultureInfo.CurrentCulture, Properties.Resources.Exception_ValueNotHandled, definition.CouplingLevel);
+            string message = string.Format(CultureInfo.CurrentCulture, Properties.Resources.Exception_ValueNotHandled, definition.CouplingSpecification.CouplingLevel);
             throw new InvalidOperationException(message);
           }
       }

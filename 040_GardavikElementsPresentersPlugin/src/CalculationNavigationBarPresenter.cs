@@ -6,6 +6,7 @@ namespace Gardavik.Elements.Presenters.Plugin
     using Gardavik.Elements.Common;
     using Gardavik.Elements.PluginHost;
     using Gardavik.Plugin.Framework;
+    using Gardavik.NuoGui.DomainModel.Interfaces;
 
     /// <summary>
     /// Provides a presenter (in sense of MVP) defining the navigation bar for calculation definitions.
@@ -96,7 +97,7 @@ namespace Gardavik.Elements.Presenters.Plugin
         protected internal override void ActivateDefinition(CalculationDefinitionBase definition)
         {
             // Publishing needs a non-null aggregator and passes the definition on unchecked.
-            _eventAggregator.GetEvent<CalculationActivatedEvent>().Publish(definition);
+            _eventAggregator.GetEvent<CalculationActivatedEvent>().Publish(new CalculationActivation(definition, ServiceLocator.Container.Resolve<IProjectManager>().CurrentProjectVersion.CurrentVariant));
         }
 
         #endregion API for derived classes

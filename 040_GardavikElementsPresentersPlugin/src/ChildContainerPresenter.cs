@@ -54,16 +54,16 @@ namespace Gardavik.Elements.Presenters.Plugin
         private void SubscribeToExternalEvents()
         {
             _eventAggregator.GetEvent<DefinitionActivatedEvent>().Subscribe(DefinitionActivatedEventHandler);
-            _items.CollectionChanged += OnCollectionChanged;
-            _memberDefinitions.CollectionChanged += OnCollectionChanged;
+            ((INotifyCollectionChanged)_items).CollectionChanged += OnCollectionChanged;
+            ((INotifyCollectionChanged)_memberDefinitions).CollectionChanged += OnCollectionChanged;
             View.ModuleChildViewSelected += ViewOnModuleChildViewSelected;
         }
 
         private void UnsubscribeFromExternalEvents()
         {
             if (View != null) View.ModuleChildViewSelected -= ViewOnModuleChildViewSelected;
-            if (_items != null) _items.CollectionChanged -= OnCollectionChanged;
-            if (_memberDefinitions != null) _memberDefinitions.CollectionChanged -= OnCollectionChanged;
+            if (_items != null) ((INotifyCollectionChanged)_items).CollectionChanged -= OnCollectionChanged;
+            if (_memberDefinitions != null) ((INotifyCollectionChanged)_memberDefinitions).CollectionChanged -= OnCollectionChanged;
             _eventAggregator?.GetEvent<DefinitionActivatedEvent>().Unsubscribe(DefinitionActivatedEventHandler);
         }
 

@@ -14,6 +14,7 @@ using Gardavik.Elements.Diagnostics;
 using Gardavik.Elements.PluginHost;
 using Gardavik.NuoGui.DomainModel.ProjectModel.PluginFrameworkModel;
 using Gardavik.Elements.Presenters.Plugin.Properties;
+using Gardavik.NuoGui.Presenters.Library.Annotations;
 
 namespace Gardavik.Elements.Presenters.Plugin
 {
@@ -290,8 +291,8 @@ namespace Gardavik.Elements.Presenters.Plugin
 		{
 			// Only these activation types may be looked up; any other value throws before the
 			// search.
-			if (activationType != ActivationType.DataImporter && activationType != ActivationType.DataProcessor && activationType != ActivationType.SimulationFlowEstimator
-				&& activationType != ActivationType.BuildingPartFunction && activationType != ActivationType.RoomFunction && activationType != ActivationType.Report && activationType != ActivationType.FlowVisualization && activationType != ActivationType.ContourVisualization)
+			if (activationType != ActivationType.AppliedAspect && activationType != ActivationType.TableDefinition && activationType != ActivationType.EditableTableDefinition
+				&& activationType != ActivationType.TableConfiguration && activationType != ActivationType.ControlReport && activationType != ActivationType.FormattedReport && activationType != ActivationType.FlowVisualization && activationType != ActivationType.Column3DVisualization)
 			{
 				throw new ArgumentOutOfRangeException("activationType", activationType, null);
 			}

@@ -26,7 +26,7 @@ namespace Gardavik.Elements.Presenters.Plugin {
 
         #region Implementation of IFrameworkItem
 
-        public ActivationType ActivationType => ActivationType.Column3DVisualizationReference;
+        public ActivationType ActivationType => ActivationType.Column3DVisualization;
 
         /// <summary>
         /// Needs Definition to be non-null; Caption, by contrast, tolerates a missing table

@@ -131,7 +131,7 @@ namespace Gardavik.Elements.Presenters.Plugin
 
 		private bool IsCouplingLevelAspect(AspectDefinitionBase aspectDefinition)
 		{
-			return aspectDefinition.CouplingLevel == _couplingLevel;
+			return aspectDefinition.CouplingSpecification.CouplingLevel == _couplingLevel;
 		}
 
 		private void AddAspects(IEnumerable<AspectDefinitionBase> aspectDefinitions)

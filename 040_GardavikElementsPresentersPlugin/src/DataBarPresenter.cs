@@ -115,8 +115,8 @@ namespace Gardavik.Elements.Presenters.Plugin
 		{
 			if (property is null)
 			{
-				// With no stored property the default scheme is White2Red.
-				return ColorScheme.White2Red;
+				// With no stored property the default scheme is RedGreen.
+				return ColorScheme.RedGreen;
 			}
 
 			return property.ColorScheme;
@@ -155,14 +155,14 @@ namespace Gardavik.Elements.Presenters.Plugin
 		{
 			switch (colorScheme)
 			{
-				case ColorScheme.White2Red:
-					return ColorScheme.White2BlueRed;
-				case ColorScheme.White2BlueRed:
-					return ColorScheme.OutsideWhite2BlueRed;
-				case ColorScheme.OutsideWhite2BlueRed:
-					return ColorScheme.OutsideWhite2Red;
-				case ColorScheme.OutsideWhite2Red:
-					return ColorScheme.White2Red;
+				case ColorScheme.RedGreen:
+					return ColorScheme.GreenRed;
+				case ColorScheme.GreenRed:
+					return ColorScheme.RedBlue;
+				case ColorScheme.RedBlue:
+					return ColorScheme.BlueRed;
+				case ColorScheme.BlueRed:
+					return ColorScheme.RedGreen;
 				default:
 					throw new ArgumentOutOfRangeException(nameof(colorScheme), colorScheme, null);
 			}

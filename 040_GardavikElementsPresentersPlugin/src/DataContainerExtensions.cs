@@ -34,7 +34,7 @@ namespace Gardavik.Elements.Presenters.Plugin
             // an empty list rather than an exception.
             switch (container.ContainerLevel)
             {
-                case ContainerLevel.ProjectVersion:
+                case ContainerLevel.Project:
                     return GetRooms((ProjectVersion)container);
                 case ContainerLevel.Group:
                     return GetRooms((Group)container);

@@ -13,7 +13,6 @@ using Gardavik.Elements.Diagnostics;
 using Gardavik.Elements.PluginHost;
 using Gardavik.Elements.PluginHost.SimplifiedInput;
 using Gardavik.NuoGui.DomainModel.Components.PluginFramework;
-using Gardavik.NuoGui.DomainModel.Library.Annotations;
 using Gardavik.NuoGui.DomainModel.Library.UndoRedo;
 using Gardavik.NuoGui.DomainModel.ProjectManagementModel;
 using Gardavik.NuoGui.Presenters.Library.Annotations;
@@ -55,7 +54,7 @@ namespace Gardavik.Elements.Presenters.Plugin
             [NotNull] TableConfigurationFactory tableConfigurationFactory) :
             base(view: view,
                 outputTypeFactory: outputTypeFactory,
-                dataDefinitionFilter: dataDefinitionFilter,
+                definitionFilter: dataDefinitionFilter,
                 projectVersion: projectVersion,
                 groupDefinitions: groupDefinitions,
                 configuratorPresenterFactory: configuratorPresenterFactory,
@@ -290,7 +289,7 @@ namespace Gardavik.Elements.Presenters.Plugin
                 }
 
                 // All merges share one undo command, so a single undo reverts the whole import.
-                using (_undoRedoArea.Start(commandHint: Resources.ChangeThroughCsvImport))
+                using (_undoRedoArea.Start(caption: Resources.ChangeThroughCsvImport))
                 {
                     // Counts only the merges that report a change. A row whose values are already
                     // equal is matched but not counted.
@@ -388,16 +387,16 @@ namespace Gardavik.Elements.Presenters.Plugin
             [NotNullAttribute] GridRowFormatRequestEventArgs eventArgs,
             [NotNullAttribute, ItemNotNull] IEnumerable<PropertyInfo> properties)
         {
-            // The same layout variable is reused across properties. Each TryGet call gets the
-            // chance to overwrite it by ref.
+            // The same layout variable is reused across properties. Each TryGet call overwrites
+            // it.
             var layout = default(ValueLayout);
 
             foreach (var property in properties)
             {
                 // A layout taken from the row data comes first; the property-level layout is used
                 // only when there is none.
-                if (property.TryGetLayoutByMethod(eventArgs.RowData, ref layout) ||
-                    property.TryGetLayoutByMethod(ref layout))
+                if (property.TryGetLayoutByMethod(eventArgs.RowData, out layout) ||
+                    property.TryGetLayoutByMethod(out layout))
                 {
                     // Truncation runs before the layout is applied, so the stored value matches
                     // what the cell shows.
@@ -453,7 +452,7 @@ namespace Gardavik.Elements.Presenters.Plugin
             {
                 // The data changed by a normal command is already refreshed where it was executed,
                 // for instance by the import. Only undo and redo need a refresh here.
-                case CommandType.Execute:
+                case CommandType.Commit:
                     break;
                 case CommandType.Undo:
                 case CommandType.Redo:

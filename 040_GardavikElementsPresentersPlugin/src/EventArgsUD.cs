@@ -59,6 +59,20 @@ namespace Gardavik.Elements.Presenters.Plugin {
         }
 
         public IActivationPayload Payload { get; }
+
+        public Guid DefinitionId => Payload.Item.TypeId;
+
+        public Plugin.ChildViewType? ChildViewType {
+            get {
+                switch (Payload.Item.ActivationType) {
+                    case ActivationType.AppliedAspect: return Plugin.ChildViewType.AppliedAspect;
+                    case ActivationType.AspectTemplates: return Plugin.ChildViewType.AspectTemplates;
+                    case ActivationType.ControlReport:
+                    case ActivationType.FormattedReport: return Plugin.ChildViewType.Report;
+                    default: return null;
+                }
+            }
+        }
     }
 
     #endregion

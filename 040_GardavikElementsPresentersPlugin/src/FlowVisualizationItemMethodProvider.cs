@@ -5,6 +5,7 @@ using Gardavik.Elements.PluginHost;
 using Gardavik.NuoGui.DomainModel.Library;
 using Gardavik.NuoGui.DomainModel.ProjectModel.PluginFrameworkModel;
 using Gardavik.Plugin.Framework;
+using FlowVisualizationItem = Gardavik.Elements.PluginHost.FlowVisualizationItem;
 
 namespace Gardavik.Elements.Presenters.Plugin
 {

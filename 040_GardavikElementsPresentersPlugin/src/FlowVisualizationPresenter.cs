@@ -8,6 +8,9 @@ using Gardavik.NuoGui.DomainModel.Components.PluginFramework;
 using Gardavik.NuoGui.DomainModel.GeometryModel;
 using Gardavik.NuoGui.DomainModel.ProjectManagementModel;
 using Gardavik.Plugin.Framework;
+using CurrentVariantChangedEvent = Gardavik.Elements.Operations.CurrentVariantChangedEvent;
+using VariantChange = Gardavik.Elements.Operations.VariantChange;
+using Gardavik.NuoGui.Presenters.Library.Annotations;
 
 namespace Gardavik.Elements.Presenters.Plugin
 {
@@ -177,7 +180,7 @@ namespace Gardavik.Elements.Presenters.Plugin
 			switch (containerLevel)
 			{
 				case ContainerLevel.Project:
-				case ContainerLevel.Building:
+				case ContainerLevel.Group:
 				default:
 					throw new ArgumentOutOfRangeException(nameof(containerLevel), containerLevel, null);
 				case ContainerLevel.Room:

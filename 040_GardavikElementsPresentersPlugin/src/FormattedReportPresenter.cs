@@ -12,12 +12,14 @@ using Gardavik.Elements.Config;
 using Gardavik.Elements.Diagnostics;
 using Gardavik.Elements.Operations;
 using Gardavik.Elements.PluginHost;
-using Gardavik.Elements.PluginHost.ReportGenerator;
 using Gardavik.Elements.Presenters.Plugin.Properties;
 using Gardavik.NuoGui.DomainModel.Interfaces;
 using Gardavik.NuoGui.DomainModel.ProjectManagementModel;
 using Gardavik.NuoGui.Presenters.Library;
 using Gardavik.Plugin.Framework;
+using CurrentVariantChangedEvent = Gardavik.Elements.Operations.CurrentVariantChangedEvent;
+using VariantChange = Gardavik.Elements.Operations.VariantChange;
+using HostPluginModule = Gardavik.Elements.PluginHost.HostPluginModule;
 
 #endregion
 

@@ -79,8 +79,8 @@ namespace Gardavik.Elements.Presenters.Plugin
                 throw new InvalidOperationException("This object is already initialized.");
             }
 
-            AddFrameworkItemMethodProvider(ActivationType.Input, new AppliedAspectItemMethodProvider());
-            AddFrameworkItemMethodProvider(ActivationType.Analysis, new AspectTemplatesItemMethodProvider());
+            AddFrameworkItemMethodProvider(ActivationType.AppliedAspect, new AppliedAspectItemMethodProvider());
+            AddFrameworkItemMethodProvider(ActivationType.AspectTemplates, new AspectTemplatesItemMethodProvider());
             AddFrameworkItemMethodProvider(ActivationType.ClusterConfiguration, new ClusterConfigurationItemMethodProvider());
             AddFrameworkItemMethodProvider(ActivationType.ClusterDefinition, new ClusterDefinitionItemMethodProvider(_clusterDefinitionFilter));
             AddFrameworkItemMethodProvider(ActivationType.FlowVisualization, new FlowVisualizationItemMethodProvider(_flowVisualizationDefinitionFilter));
@@ -89,7 +89,7 @@ namespace Gardavik.Elements.Presenters.Plugin
             AddFrameworkItemMethodProvider(ActivationType.Groups, new GroupsItemMethodProvider());
             // Output items are user table configurations, so cloned table definitions resolve
             // through this provider too.
-            AddFrameworkItemMethodProvider(ActivationType.Output, new TableConfigurationItemMethodProvider(_undoRedoArea, _projectManager, _items));
+            AddFrameworkItemMethodProvider(ActivationType.TableConfiguration, new TableConfigurationItemMethodProvider(_undoRedoArea, _projectManager, _items));
             AddFrameworkItemMethodProvider(ActivationType.TableDefinition, new TableDefinitionItemMethodProvider(_tableDefinitionFilter, _undoRedoArea, _projectManager, _items, _tableConfigurationFactory));
             AddFrameworkItemMethodProvider(ActivationType.EditableTableDefinition, new EditableTableDefinitionItemMethodProvider(_tableDefinitionFilter, _undoRedoArea, _projectManager, _items, _tableConfigurationFactory));
             AddFrameworkItemMethodProvider(ActivationType.Action, new ActionItemMethodProvider(_actionDefinitionFilter));

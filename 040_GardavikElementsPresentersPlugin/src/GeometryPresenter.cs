@@ -4,9 +4,6 @@ using System.Drawing;
 using System.Drawing.Imaging;
 using System.Linq;
 using Gardavik.Elements.Common;
-using Gardavik.Elements.Presenters.Config;
-using Gardavik.NuoGui.CommonObjects.Library;
-using Gardavik.NuoGui.CommonObjects.Primitives.ContainerModel;
 using Gardavik.NuoGui.DomainModel.Components.PluginFramework;
 using Gardavik.NuoGui.DomainModel.GeometryModel;
 using Gardavik.NuoGui.DomainModel.Library.DomainObject;
@@ -93,8 +90,8 @@ namespace Gardavik.Elements.Presenters.Plugin
 
 				switch (pair.Key.ContainerLevel)
 				{
-					// A building-level value colours every room's cell.
-					case ContainerLevel.Building:
+					// A project-level value colours every room's cell.
+					case ContainerLevel.Project:
 						foreach (var room in _rooms)
 						{
 							cellColors.Add(room.Cell, cellColor);
@@ -102,9 +99,9 @@ namespace Gardavik.Elements.Presenters.Plugin
 
 						break;
 
-					case ContainerLevel.Level:
+					case ContainerLevel.Group:
 					{
-						// A level is treated as a group and colours all the rooms it contains.
+						// A group colours all the rooms it contains.
 						foreach (var room in ((Group) pair.Key).ToRooms())
 						{
 							cellColors.Add(room.Cell, cellColor);

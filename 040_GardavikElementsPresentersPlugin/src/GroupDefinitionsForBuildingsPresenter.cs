@@ -2,13 +2,11 @@ using System;
 using System.Collections.ObjectModel;
 using System.Diagnostics.CodeAnalysis;
 using Gardavik.NuoGui.DomainModel.Components.PluginFramework;
-using Gardavik.NuoGui.DomainModel.Library.Annotations;
 using Gardavik.NuoGui.DomainModel.Library.Collections;
 using Gardavik.NuoGui.DomainModel.Library.UndoRedo;
 using Gardavik.NuoGui.DomainModel.ProjectModel;
 using Gardavik.NuoGui.Presenters.Library.Annotations;
 using Gardavik.Plugin.Framework;
-using Gardavik.Plugin.Framework.DataContainers;
 using Gardavik.Plugin.HostModules.HostBuildingModule;
 
 namespace Gardavik.Elements.Presenters.Plugin

@@ -2,11 +2,10 @@ using System;
 using System.Collections.ObjectModel;
 using System.Diagnostics.CodeAnalysis;
 using Gardavik.NuoGui.DomainModel.Components.PluginFramework;
-using Gardavik.NuoGui.DomainModel.Library.Annotations;
+using Gardavik.NuoGui.Presenters.Library.Annotations;
 using Gardavik.NuoGui.DomainModel.Library.Collections;
 using Gardavik.NuoGui.DomainModel.Library.UndoRedo;
 using Gardavik.Plugin.Framework;
-using Gardavik.Plugin.Framework.DataContainers;
 
 namespace Gardavik.Elements.Presenters.Plugin
 {

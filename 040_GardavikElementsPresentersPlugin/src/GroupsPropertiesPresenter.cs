@@ -131,15 +131,15 @@ namespace Gardavik.Elements.Presenters.Plugin
             _groupsGridListPresenter = CreateChild<GridListPresenterBase<Group>>(View.GroupsView);
             _groupsGridListPresenter.InitView();
 
-            // Create, Copy and Delete are visible and also handled externally, so those requests
-            // come back here as view events; Edit and ExportCsv stay with the grid presenter.
-            _groupsGridListPresenter.StandardButtonVisible = StandardButton.Create
+            // New, Copy and Delete are visible and also handled externally, so those requests
+            // come back here as view events; Search and ExportToExcel stay with the grid presenter.
+            _groupsGridListPresenter.StandardButtonVisible = StandardButton.New
                                                              | StandardButton.Copy
                                                              | StandardButton.Delete
-                                                             | StandardButton.Edit
-                                                             | StandardButton.ExportCsv;
+                                                             | StandardButton.Search
+                                                             | StandardButton.ExportToExcel;
             _groupsGridListPresenter.StandardButtonHandlingExternally =
-                StandardButton.Create | StandardButton.Copy | StandardButton.Delete;
+                StandardButton.New | StandardButton.Copy | StandardButton.Delete;
         }
 
         private void GroupGridViewNewItemRequested(object sender, EventArgs e)

@@ -1,6 +1,5 @@
 using System;
 using Gardavik.Elements.Common;
-using Gardavik.Elements.Presenters.Library;
 using Gardavik.Elements.PluginHost;
 
 namespace Gardavik.Elements.Presenters.Plugin

@@ -1,5 +1,4 @@
 using System;
-using Gardavik.Elements.Presenters.Library;
 
 namespace Gardavik.Elements.Presenters.Plugin
 {

@@ -93,8 +93,8 @@ namespace Gardavik.Elements.Presenters.Plugin
         {
             switch(propertyChangedEventArgs.PropertyName)
             {
-                case nameof(KpiNumericalConstraint.ValueForKpiMarkAcceptable):
-                case nameof(KpiNumericalConstraint.ValueForKpiMarkExcellent):
+                case nameof(KpiResult.ValueForKpiMarkAcceptable):
+                case nameof(KpiResult.ValueForKpiMarkExcellent):
                     var cellColors = GetCellColors(_kpiResult, _variant);
                     View.SetCellColors(cellColors);
                     break;

@@ -1,5 +1,4 @@
 using System;
-using Gardavik.Elements.Presenters.Library;
 using Gardavik.Elements.PluginHost;
 using Gardavik.Plugin.Framework;
 

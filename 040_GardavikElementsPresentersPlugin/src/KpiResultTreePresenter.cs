@@ -196,7 +196,7 @@ namespace Gardavik.Elements.Presenters.Plugin
         {
             // Only the root collection is subscribed to here; each KpiResults collection is
             // subscribed to in AddThemeResult, one collection per theme.
-            _kpiRootResult.ThemeResults.CollectionChanged += RootThemeResultsOnCollectionChanged;
+            ((INotifyCollectionChanged)_kpiRootResult.ThemeResults).CollectionChanged += RootThemeResultsOnCollectionChanged;
 
             View.KpiThemeResultViewSelected += ViewOnKpiThemeResultViewSelected;
             View.KpiResultViewSelected += ViewOnKpiResultViewSelected;
@@ -209,7 +209,7 @@ namespace Gardavik.Elements.Presenters.Plugin
         {
             if (_kpiRootResult != null && _kpiRootResult.ThemeResults != null)
             {
-                _kpiRootResult.ThemeResults.CollectionChanged -= RootThemeResultsOnCollectionChanged;
+                ((INotifyCollectionChanged)_kpiRootResult.ThemeResults).CollectionChanged -= RootThemeResultsOnCollectionChanged;
 
                 // Every theme's KpiResults collection gets unsubscribed, matching the per-theme
                 // subscription made in AddThemeResult.

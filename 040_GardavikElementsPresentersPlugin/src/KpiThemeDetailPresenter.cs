@@ -101,7 +101,7 @@ namespace Gardavik.Elements.Presenters.Plugin
         private void SubscribeToEventsOfExternalObjects()
         {
             _kpiThemeResult.PropertyChanged += KpiThemeResultOnPropertyChanged;
-            _kpiThemeResult.KpiResults.CollectionChanged += KpiResultsOnCollectionChanged;
+            ((INotifyCollectionChanged)_kpiThemeResult.KpiResults).CollectionChanged += KpiResultsOnCollectionChanged;
             View.Clicked += ViewOnClicked;
         }
 
@@ -123,7 +123,7 @@ namespace Gardavik.Elements.Presenters.Plugin
 
                 if (_kpiThemeResult.KpiResults != null)
                 {
-                    _kpiThemeResult.KpiResults.CollectionChanged -= KpiResultsOnCollectionChanged;
+                    ((INotifyCollectionChanged)_kpiThemeResult.KpiResults).CollectionChanged -= KpiResultsOnCollectionChanged;
                 }
             }
 

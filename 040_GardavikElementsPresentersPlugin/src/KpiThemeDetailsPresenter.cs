@@ -89,14 +89,14 @@ namespace Gardavik.Elements.Presenters.Plugin
 
         private void SubscribeToEventsOfExternalObjects()
         {
-            _kpiRootResult.ThemeResults.CollectionChanged += RootThemeResultsOnCollectionChanged;
+            ((INotifyCollectionChanged)_kpiRootResult.ThemeResults).CollectionChanged += RootThemeResultsOnCollectionChanged;
         }
 
         private void UnsubscribeFromEventsOfExternalObjects()
         {
             if (_kpiRootResult != null && _kpiRootResult.ThemeResults != null)
             {
-                _kpiRootResult.ThemeResults.CollectionChanged -= RootThemeResultsOnCollectionChanged;
+                ((INotifyCollectionChanged)_kpiRootResult.ThemeResults).CollectionChanged -= RootThemeResultsOnCollectionChanged;
             }
         }
 

@@ -91,10 +91,10 @@ namespace Gardavik.Elements.Presenters.Plugin
             _moduleAspectTemplatesGridListPresenter = CreateChild<GridListPresenterBase<AspectTemplate>>(View.ModuleAspectTemplatesGridView);
             _moduleAspectTemplatesGridListPresenter.InitView();
             _moduleAspectTemplatesGridListPresenter.StandardButtonVisible =
-                StandardButton.Add | StandardButton.Copy | StandardButton.Delete | StandardButton.Refresh;
-            // Add, Copy and Delete are raised as events for this presenter to handle, so they go
-            // through the undo-aware methods below; Refresh stays with the grid.
-            _moduleAspectTemplatesGridListPresenter.StandardButtonHandlingExternally = StandardButton.Add | StandardButton.Copy | StandardButton.Delete;
+                StandardButton.New | StandardButton.Copy | StandardButton.Delete | StandardButton.Search;
+            // New, Copy and Delete are raised as events for this presenter to handle, so they go
+            // through the undo-aware methods below; Search stays with the grid.
+            _moduleAspectTemplatesGridListPresenter.StandardButtonHandlingExternally = StandardButton.New | StandardButton.Copy | StandardButton.Delete;
             _moduleAspectTemplatesGridListPresenter.SearchColumnKey = "Name";
         }
 

@@ -7,6 +7,8 @@ using Gardavik.NuoGui.DomainModel.Library.UndoRedo;
 using Gardavik.NuoGui.DomainModel.ProjectManagementModel;
 using Gardavik.NuoGui.DomainModel.ProjectModel;
 using Gardavik.Plugin.Framework;
+using CurrentVariantChangedEvent = Gardavik.Elements.Operations.CurrentVariantChangedEvent;
+using VariantChange = Gardavik.Elements.Operations.VariantChange;
 
 namespace Gardavik.Elements.Presenters.Plugin
 {

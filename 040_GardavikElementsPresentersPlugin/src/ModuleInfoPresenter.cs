@@ -24,7 +24,7 @@ namespace Gardavik.Elements.Presenters.Plugin
 		#region Fields
 		private static readonly ILog Logger = LogManager.GetLogger(typeof(ModuleInfoPresenter));
 
-		private readonly ModuleInfoContainer _moduleInfoContainer;
+		private readonly PluginModuleInfoContainer _moduleInfoContainer;
 		private readonly ICollection<ModuleSettings> _moduleSettings;
 		private bool _disposed;
 		#endregion
@@ -33,20 +33,20 @@ namespace Gardavik.Elements.Presenters.Plugin
 		public ModuleInfoPresenter(IModuleInfoView view)
 			: base(view)
 		{
-			_moduleInfoContainer = ServiceLocator.Container.Resolve<ModuleInfoContainer>();
+			_moduleInfoContainer = ServiceLocator.Container.Resolve<PluginModuleInfoContainer>();
 			// A snapshot of the modules known at construction; modules added to the container
 			// later get no entry.
 			_moduleSettings =
 				_moduleInfoContainer.Items.Select(
 					mi =>
-					new ModuleSettings(mi.Id, mi.DisplayName, _moduleInfoContainer.ActiveModules.Any(m => m.TypeId == mi.Id)))
+					new ModuleSettings(mi.Id, mi.DisplayName, _moduleInfoContainer.LicensedAndActiveModules.Any(m => m.TypeId == mi.Id)))
 					.ToArray();
 
 			foreach (var moduleSettings in _moduleSettings)
 			{
 				moduleSettings.PropertyChanged += ModuleSettingsPropertyChanged;
 			}
-			((INotifyCollectionChanged)_moduleInfoContainer.ActiveModules).CollectionChanged += ActiveModulesCollectionChanged;
+			((INotifyCollectionChanged)_moduleInfoContainer.LicensedAndActiveModules).CollectionChanged += ActiveModulesCollectionChanged;
 		}
 		#endregion
 
@@ -67,7 +67,7 @@ namespace Gardavik.Elements.Presenters.Plugin
 			{
 				if (disposing)
 				{
-					((INotifyCollectionChanged)_moduleInfoContainer.ActiveModules).CollectionChanged -= ActiveModulesCollectionChanged;
+					((INotifyCollectionChanged)_moduleInfoContainer.LicensedAndActiveModules).CollectionChanged -= ActiveModulesCollectionChanged;
 
 					foreach (var moduleSettings in _moduleSettings)
 					{
@@ -117,7 +117,7 @@ namespace Gardavik.Elements.Presenters.Plugin
 					{
 						SetModuleActivationInView(moduleSettings.Id, false);
 					}
-					foreach (var module in _moduleInfoContainer.ActiveModules)
+					foreach (var module in _moduleInfoContainer.LicensedAndActiveModules)
 					{
 						SetModuleActivationInView(module.TypeId, true);
 					}

@@ -388,19 +388,19 @@ namespace Gardavik.Elements.Presenters.Plugin
                 case IconType.EditableTable:
                     return _bmpEditableTable;
 
-                case IconType.Graph:
+                case IconType.Chart:
                     return _bmpGraph;
 
                 case IconType.Report:
                     return _bmpReport;
 
-                case IconType.Dashboard:
+                case IconType.Performance:
                     return _bmpDashboard;
 
-                case IconType.ThreeDimensional:
+                case IconType.Visualization3D:
                     return _bmp3D;
 
-                case IconType.Calculate:
+                case IconType.Calculation:
                     return _bmpCalculate;
 
                 default:
@@ -429,19 +429,19 @@ namespace Gardavik.Elements.Presenters.Plugin
                 case IconType.EditableTable:
                     return ChildNodeTablePriority;
 
-                case IconType.Graph: //// 2000
+                case IconType.Chart: //// 2000
                     return ChildNodeGraphPriority;
 
                 case IconType.Report: //// 3000
                     return ChildNodeReportPriority;
 
-                case IconType.Dashboard: //// 5000
+                case IconType.Performance: //// 5000
                     return ChildNodeDashboardPriority;
 
-                case IconType.ThreeDimensional: //// 4000
+                case IconType.Visualization3D: //// 4000
                     return ChildNode3DPriority;
 
-                case IconType.Calculate:
+                case IconType.Calculation:
                     return ChildNodeCalculatePriority;
 
                 default:

@@ -127,14 +127,14 @@ namespace Gardavik.Elements.Presenters.Plugin
 		{
 			switch (containerLevel)
 			{
-				case ContainerLevel.Unknown:
+				case ContainerLevel.None:
 				case ContainerLevel.Project:
 					return false;
 
-				case ContainerLevel.Analysis:
-				case ContainerLevel.Scenario:
-				case ContainerLevel.Population:
-				case ContainerLevel.Strategy:
+				case ContainerLevel.Room:
+				case ContainerLevel.BuildingPart:
+				case ContainerLevel.Construction:
+				case ContainerLevel.ConstructionLayer:
 				case ContainerLevel.Group:
 					return true;
 

@@ -3,7 +3,6 @@ using System.Diagnostics.CodeAnalysis;
 using Gardavik.Elements.Common;
 using Gardavik.Elements.Config;
 using Gardavik.Elements.PluginHost;
-using Gardavik.NuoGui.DomainModel.Library.Annotations;
 using Gardavik.NuoGui.DomainModel.Library.UndoRedo;
 using Gardavik.NuoGui.DomainModel.ProjectManagementModel;
 using Gardavik.NuoGui.Presenters.Library.Annotations;

@@ -16,7 +16,6 @@ using Gardavik.Elements.Config;
 using Gardavik.Elements.Diagnostics;
 using Gardavik.Elements.Operations;
 using Gardavik.Elements.PluginHost;
-using Gardavik.Elements.Presenters.Library;
 using Gardavik.Elements.Presenters.Plugin.Properties;
 using Gardavik.NuoGui.DomainModel.Components.PluginFramework;
 using Gardavik.NuoGui.DomainModel.Library.DomainObject;
@@ -130,16 +129,16 @@ namespace Gardavik.Elements.Presenters.Plugin
                 OutputTableGridPresenter.InitView();
 
                 // remove delete, cut and add buttons  from the standard toolbar
-                OutputTableGridPresenter.StandardButtonVisible = ~StandardButton.Add & 
-                                                                 ~StandardButton.Cut & 
+                OutputTableGridPresenter.StandardButtonVisible = ~StandardButton.New & 
+                                                                 ~StandardButton.Copy & 
                                                                  ~StandardButton.Delete; // clear the remove add flag
                 OutputTableGridPresenter.CreateButtonToStandardToolbar(EditKey, Resources.Edit, Resources.EditIco.ToBitmap(),OnEditOutputTableRequested);
  
                 // Remark: Without changing the visibility of the standard buttons here, the DataGridView will
                 // not break left-clicking on rows. To prevent the DataGridView to break on left-clicking,
                 // make it read-only, but then you wouldn't be able to copy data from the DataGridView.
-                OutputTableGridPresenter.StandardButtonHandlingExternally = StandardButton.Add | 
-                                                                            StandardButton.Cut | 
+                OutputTableGridPresenter.StandardButtonHandlingExternally = StandardButton.New | 
+                                                                            StandardButton.Copy | 
                                                                             StandardButton.Delete; // set those buttons
 
                 OutputTableGridPresenter.CreateButtonToStandardToolbar(ResetUserSettingsKey, Resources.ResetUserSettings, Resources.Reset.ToBitmap(), OnResetUserSettingsRequested);
@@ -347,8 +346,8 @@ namespace Gardavik.Elements.Presenters.Plugin
                 _definitionActivatedEvent))
             {
                 configuratorPresenter.InitView();
-                // A new configuration is always created at the Result container level.
-                configuratorPresenter.CreateTableConfiguration(ContainerLevel.Result);
+                // A new configuration is always created at the Room container level.
+                configuratorPresenter.CreateTableConfiguration(ContainerLevel.Room);
                 View.ShowConfiguratorDialog();
             }
         }

@@ -55,13 +55,13 @@ namespace Gardavik.Elements.Presenters.Plugin
 		{
 			switch (mediaObject.ImageOrigin)
 			{
-				case ImageOrigin.File:
+				case ImageOrigin.General:
 				{
 					return true;
 				}
-				// Settings module images without a definition id are always included; those with
+				// Impression images without a definition id are always included; those with
 				// one depend on the floor plan filter.
-				case ImageOrigin.SettingsModule:
+				case ImageOrigin.Impression:
 				{
 					return !mediaObject.DefinitionId.HasValue;
 				}
@@ -74,7 +74,7 @@ namespace Gardavik.Elements.Presenters.Plugin
 
 		private bool FilterModuleMedia(MultimediaObject mediaObject)
 		{
-			return (mediaObject.ImageOrigin == ImageOrigin.SettingsModule || mediaObject.ImageOrigin == ImageOrigin.CalculationModule)
+			return (mediaObject.ImageOrigin == ImageOrigin.Impression || mediaObject.ImageOrigin == ImageOrigin.FloorPlan)
 				&& FilterOnDefinition(mediaObject.DefinitionId);
 		}
 
@@ -101,8 +101,8 @@ namespace Gardavik.Elements.Presenters.Plugin
 		/// </remarks>
 		public Image CreateImage(int width, int height)
 		{
-			// Only the first flow model image in the ordered project media is used.
-			Image image = _project.ProjectData.GetOrderedProjectMedia().FirstOrDefault(x => x.ImageOrigin == ImageOrigin.FlowModel)?.Image;
+			// Only the first front page image in the ordered project media is used.
+			Image image = _project.ProjectData.GetOrderedProjectMedia().FirstOrDefault(x => x.ImageOrigin == ImageOrigin.FrontPage)?.Image;
 			if (image == null)
 			{
 				return null;

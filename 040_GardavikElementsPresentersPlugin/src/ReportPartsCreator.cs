@@ -130,16 +130,16 @@ namespace Gardavik.Elements.Presenters.Plugin
         {
             switch (this._applicationSettings.ReportGenerationType)
             {
-                // Automatic lets the definition's type decide the rendering. The two other
+                // Custom lets the definition's type decide the rendering. The two other
                 // settings override it for every report.
-                case ReportGenerationType.Automatic:
+                case ReportGenerationType.Custom:
                 {
                     var memberType = reportDefinition.GetType();
                     return memberType.GetRenderingType();
                 }
 
-                case ReportGenerationType.Sequentially:
-                    return RenderingType.Sequentially;
+                case ReportGenerationType.Sequential:
+                    return RenderingType.Sequential;
 
                 case ReportGenerationType.Parallel:
                     return RenderingType.Parallel;
@@ -222,7 +222,7 @@ namespace Gardavik.Elements.Presenters.Plugin
 
             switch (this.RenderingType)
             {
-                case RenderingType.Sequentially:
+                case RenderingType.Sequential:
                     return this.CreateClusterPartSequentially(dataContainerContext, level, definitionsArray);
 
                 case RenderingType.Parallel:

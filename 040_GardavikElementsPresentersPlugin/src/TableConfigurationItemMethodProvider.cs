@@ -68,7 +68,7 @@ namespace Gardavik.Elements.Presenters.Plugin
 
         public override bool TryGetIconType(TableConfigurationItem item, out IconType iconType)
         {
-            iconType = IconType.Normal;
+            iconType = IconType.Table;
             return true;
         }
 
@@ -146,7 +146,7 @@ namespace Gardavik.Elements.Presenters.Plugin
         /// </summary>
         private static bool Matches(IFrameworkItem item, TableConfiguration clone)
         {
-            return item.ActivationType == ActivationType.ResultTableConfiguration && item.TypeId == clone.ConfigurationId;
+            return item.ActivationType == ActivationType.TableConfiguration && item.TypeId == clone.ConfigurationId;
         }
     }
 }

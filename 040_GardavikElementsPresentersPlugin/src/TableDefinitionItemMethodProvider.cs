@@ -157,7 +157,7 @@ namespace Gardavik.Elements.Presenters.Plugin
         {
             // Both the activation type and the id must match, so items of other kinds with the
             // same id are ignored.
-            return item.ActivationType == ActivationType.Output && item.TypeId == clone.ConfigurationId;
+            return item.ActivationType == ActivationType.TableConfiguration && item.TypeId == clone.ConfigurationId;
         }
 
         #endregion

@@ -18,6 +18,9 @@ using MemberDefinition = Gardavik.Elements.PluginHost.MemberDefinition;
 using TableConfiguration = Gardavik.NuoGui.DomainModel.ProjectModel.PluginFrameworkModel.TableConfiguration;
 using Variant = Gardavik.NuoGui.DomainModel.ProjectManagementModel.Variant;
 using Gardavik.Elements.Operations;
+using CurrentVariantChangedEvent = Gardavik.Elements.Operations.CurrentVariantChangedEvent;
+using VariantChange = Gardavik.Elements.Operations.VariantChange;
+using DataContainerBase = Gardavik.Plugin.Framework.DataContainerBase;
 
 namespace Gardavik.Elements.Presenters.Plugin
 {

@@ -7,6 +7,8 @@ using Gardavik.Elements.Operations;
 using Gardavik.NuoGui.DomainModel.Interfaces;
 using Gardavik.NuoGui.DomainModel.ProjectManagementModel;
 using Gardavik.NuoGui.Presenters.Library;
+using CurrentVariantChangedEvent = Gardavik.Elements.Operations.CurrentVariantChangedEvent;
+using VariantChange = Gardavik.Elements.Operations.VariantChange;
 
 namespace Gardavik.Elements.Presenters.Plugin
 {

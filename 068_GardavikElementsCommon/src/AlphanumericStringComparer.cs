@@ -6,9 +6,13 @@ namespace Gardavik.Elements.Common
     /// <summary>
     /// Compares strings so that runs of digits are ordered by their number: "Room 2" before "Room 10".
     /// </summary>
-    public class AlphanumericStringComparer : IComparer<string>
+    public class AlphanumericStringComparer : StringComparer
     {
-        public int Compare(string x, string y)
+        public override bool Equals(string x, string y) => Compare(x, y) == 0;
+
+        public override int GetHashCode(string obj) => obj == null ? 0 : System.Text.RegularExpressions.Regex.Replace(obj.ToUpperInvariant(), @"\d+", m => m.Value.TrimStart('0')).GetHashCode();
+
+        public override int Compare(string x, string y)
         {
             if (x == null || y == null)
             {

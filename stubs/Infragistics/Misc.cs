@@ -9,7 +9,7 @@ namespace Infragistics.Win.Misc
     {
         public UltraPanel()
         {
-            ClientArea = new Panel { Dock = DockStyle.Fill };
+            ClientArea = new UltraPanelClientArea { Dock = DockStyle.Fill };
             Controls.Add(ClientArea);
         }
 
@@ -49,8 +49,36 @@ namespace Infragistics.Win.Misc
 
     public enum GroupBoxHeaderClickAction { Default, None, ToggleExpansion }
 
-    public class UltraLabel : Label
+    public partial class UltraLabel : Label
     {
+        private Appearance _appearance;
+
+        /// <summary>Its fore and back colours show on the label, also when changed later.</summary>
+        public Appearance Appearance
+        {
+            get => _appearance ?? (Appearance = new Appearance());
+            set
+            {
+                _appearance = value;
+                if (value != null)
+                {
+                    value.Changed += (sender, e) => Apply();
+                    Apply();
+                }
+            }
+        }
+
+        private void Apply()
+        {
+            if (!_appearance.ForeColor.IsEmpty || ForeColor != DefaultForeColor)
+            {
+                ForeColor = _appearance.ForeColor.IsEmpty ? DefaultForeColor : _appearance.ForeColor;
+            }
+            if (!_appearance.BackColor.IsEmpty)
+            {
+                BackColor = _appearance.BackColor;
+            }
+        }
     }
 
     public class UltraButton : Button

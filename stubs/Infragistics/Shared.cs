@@ -7,6 +7,11 @@ namespace Infragistics.Shared
     {
     }
 
+    public abstract class SubObjectBase
+    {
+        public string ForceApplyResources { get; set; }
+    }
+
     public class ResourceCustomizer
     {
         private readonly Dictionary<string, string> _strings = new Dictionary<string, string>();

@@ -6,6 +6,8 @@ namespace Infragistics.Win
 {
     public enum DropDownStyle { Default, DropDown, DropDownList }
 
+    public enum ValueListDisplayStyle { Default, DisplayText, Picture, DisplayTextAndPicture, DataValue }
+
     public class ValueListItem
     {
         public ValueListItem()
@@ -21,6 +23,8 @@ namespace Infragistics.Win
         public object DataValue { get; set; }
 
         public string DisplayText { get; set; }
+
+        public Appearance Appearance { get; set; }
 
         public string ForceApplyResources { get; set; }
 
@@ -65,8 +69,20 @@ namespace Infragistics.Win
         }
     }
 
-    public class ValueList
+    public partial class ValueList
     {
+        public ValueList()
+        {
+        }
+
+        public ValueList(int key)
+        {
+        }
+
+        public System.Drawing.Size PreferredDropDownSize { get; set; }
+
+        public ValueListDisplayStyle DisplayStyle { get; set; }
+
         public ValueListItemsCollection ValueListItems { get; } = new ValueListItemsCollection();
     }
 }

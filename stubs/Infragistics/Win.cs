@@ -22,7 +22,7 @@ namespace Infragistics.Win
     public enum HeaderStyle { Default, Standard, XPThemed, WindowsXPCommand, WindowsVista }
 
     /// <summary>Look of a part of a control; the owner applies what it can show whenever a value changes.</summary>
-    public class Appearance
+    public partial class Appearance
     {
         private Color _backColor;
         private Color _foreColor;
@@ -54,10 +54,27 @@ namespace Infragistics.Win
         /// <summary>An Image, or the key of an image in the owner's image list.</summary>
         public object Image { get; set; }
 
+        public FontData FontData { get; } = new FontData();
+
+        public string ForceApplyResources { get; set; }
+
         public void ResetForeColor()
         {
             ForeColor = Color.Empty;
         }
+    }
+
+    public class FontData
+    {
+        public float SizeInPoints { get; set; }
+
+        public string Name { get; set; }
+
+        public DefaultableBoolean Bold { get; set; }
+
+        public DefaultableBoolean Italic { get; set; }
+
+        public DefaultableBoolean Underline { get; set; }
     }
 
     public interface IProvidesEmbeddableEditor
@@ -76,14 +93,14 @@ namespace Infragistics.Win
         }
     }
 
-    public abstract class EmbeddableEditorBase
+    public abstract partial class EmbeddableEditorBase
     {
         protected EmbeddableEditorBase(DefaultEditorOwner defaultOwner)
         {
         }
     }
 
-    public class EditorWithMask : EmbeddableEditorBase
+    public partial class EditorWithMask : EmbeddableEditorBase
     {
         public EditorWithMask(DefaultEditorOwner defaultOwner) : base(defaultOwner)
         {

@@ -652,6 +652,32 @@ namespace Gardavik.Elements.Presenters.Plugin.Properties {
         /// <summary>
         ///   Looks up a localized resource of type System.Drawing.Icon similar to (Icon).
         /// </summary>
+        internal static string ModuleInfoPresenter_SetModuleActivationInModel_ActivatePluginModule {
+            get {
+                return ResourceManager.GetString("ModuleInfoPresenter_SetModuleActivationInModel_ActivatePluginModule", resourceCulture);
+            }
+        }
+        
+        internal static string ModuleInfoPresenter_SetModuleActivationInModel_DeactivatePluginModule {
+            get {
+                return ResourceManager.GetString("ModuleInfoPresenter_SetModuleActivationInModel_DeactivatePluginModule", resourceCulture);
+            }
+        }
+        
+        internal static System.Drawing.Bitmap Template_16x16_32 {
+            get {
+                object obj = ResourceManager.GetObject("Template_16x16_32", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+        
+        internal static System.Drawing.Bitmap Template_32x32_32 {
+            get {
+                object obj = ResourceManager.GetObject("Template_32x32_32", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+        
         internal static System.Drawing.Icon Template {
             get {
                 object obj = ResourceManager.GetObject("Template", resourceCulture);

@@ -27,6 +27,14 @@ using Environment = Gardavik.NuoGui.DomainModel.ProjectModel.EnvironmentModel.En
 namespace Gardavik.NuoGui.DomainModel.ProjectManagementModel {
     [Serializable]
     public class ProjectVersion : DomainObject, IDomainObjectContainer, IContainerOfObjectsWithHashCode, IDataContainer, IUniqueObject {
+        private readonly DomainProperty<Gardavik.NuoGui.DomainModel.ResultsModel.Results> _results = new DomainProperty<Gardavik.NuoGui.DomainModel.ResultsModel.Results>("Results", true);
+
+        public virtual Gardavik.NuoGui.DomainModel.ResultsModel.Results Results
+        {
+            get { return _results.Value; }
+            set { _results.Value = value; }
+        }
+
         private readonly DomainProperty<Guid> _objectId;
         private readonly DomainProperty<Variant> _currentVariant;
         private readonly DomainProperty<IAssociationCollection<Variant>> _variants;

@@ -160,6 +160,20 @@ namespace Gardavik.NuoGui.DomainModel.Library.Attributes
         UnoEisMod = All,
         Ventilation_Cooling = CoolingNeedCalculation,
         Wind = BuildingSimulation,
-        WindPressure = BuildingSimulation
+        WindPressure = BuildingSimulation,
+        Unspecified = None,
+        BuildingHeating = HeatLossCalculation,
+        BuildingCooling = CoolingNeedCalculation,
+        BuildingDevelopment = All,
+        BuildingEnvelope = All,
+        BuildingVentilation = All,
+        BuildingPhotovoltaic = All,
+        BuildingRosEx = All,
+        BuildingJaloe = All,
+        BuildingCluster = All,
+        PvPanelCalculation = All,
+        PvCalculationModule = All,
+        VentilationPerUser = Ventilation,
+        VentilationMinimum = Ventilation
     }
 }

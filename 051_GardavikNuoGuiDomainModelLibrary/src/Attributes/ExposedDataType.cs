@@ -45,6 +45,8 @@ namespace Gardavik.NuoGui.DomainModel.Library.Attributes
         Result = All,
         DynamicSimulation = All,
         Geometry = All,
-        UseInCalculations = Room
+        UseInCalculations = Room,
+        Input = None,
+        Unknown = None
     }
 }

@@ -80,6 +80,13 @@ namespace Gardavik.NuoGui.DomainModel.Library.Localization
                 .ToList();
         }
 
+        public static List<KeyValuePair<Enum, string>> GetValues(Type enumType, CultureInfo culture)
+        {
+            return Enum.GetValues(enumType).Cast<Enum>()
+                .Select(value => new KeyValuePair<Enum, string>(value, TypeDescriptor.GetConverter(enumType).ConvertToString(null, culture, value)))
+                .ToList();
+        }
+
         public static List<KeyValuePair<TEnum, string>> GetDisplayValues<TEnum>() where TEnum : struct, IComparable, IFormattable, IConvertible
         {
             return Enum.GetValues(typeof(TEnum)).Cast<TEnum>()

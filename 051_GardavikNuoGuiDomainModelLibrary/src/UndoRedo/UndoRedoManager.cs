@@ -26,6 +26,11 @@ namespace Gardavik.NuoGui.DomainModel.Library.UndoRedo
             return CurrentArea.Start(caption);
         }
 
+        public IDisposable Start(string caption, object owner)
+        {
+            return CurrentArea.Start(caption, owner);
+        }
+
         public IDisposable StartInvisible(string caption)
         {
             return CurrentArea.StartInvisible(caption);

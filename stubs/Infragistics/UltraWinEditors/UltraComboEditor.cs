@@ -6,7 +6,7 @@ using System.Windows.Forms;
 
 namespace Infragistics.Win.UltraWinEditors
 {
-    public class UltraComboEditor : ComboBox, ISupportInitialize
+    public partial class UltraComboEditor : ComboBox, ISupportInitialize
     {
         public UltraComboEditor()
         {

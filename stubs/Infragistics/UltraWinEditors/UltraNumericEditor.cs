@@ -19,6 +19,41 @@ namespace Infragistics.Win.UltraWinEditors
 
         public NumericType NumericType { get; set; }
 
+        public new UIElementBorderStyle BorderStyle
+        {
+            get => base.BorderStyle == System.Windows.Forms.BorderStyle.None ? UIElementBorderStyle.None : UIElementBorderStyle.Default;
+            set => base.BorderStyle = value == UIElementBorderStyle.None ? System.Windows.Forms.BorderStyle.None : System.Windows.Forms.BorderStyle.Fixed3D;
+        }
+
+        private Appearance _appearance;
+
+        /// <summary>Its fore and back colours show in the editor.</summary>
+        public Appearance Appearance
+        {
+            get => _appearance ?? (Appearance = new Appearance());
+            set
+            {
+                _appearance = value;
+                if (value != null)
+                {
+                    value.Changed += (sender, e) => Apply();
+                    Apply();
+                }
+            }
+        }
+
+        private void Apply()
+        {
+            if (!_appearance.ForeColor.IsEmpty)
+            {
+                ForeColor = _appearance.ForeColor;
+            }
+            if (!_appearance.BackColor.IsEmpty)
+            {
+                BackColor = _appearance.BackColor;
+            }
+        }
+
         public char PromptChar { get; set; }
 
         public string MaskInput

@@ -7,10 +7,11 @@ using Infragistics.Shared;
 
 namespace Infragistics.Win.UltraWinGrid
 {
-    public class UltraGrid : DataGridView
+    public partial class UltraGrid : DataGridView
     {
         private readonly ConditionalWeakTable<DataGridViewColumn, UltraGridColumn> _columns = new ConditionalWeakTable<DataGridViewColumn, UltraGridColumn>();
         private int _activeRowIndex = -1;
+        private bool _layoutPending;
 
         public UltraGrid()
         {
@@ -20,15 +21,22 @@ namespace Infragistics.Win.UltraWinGrid
             DisplayLayout = new UltraGridLayout(this);
             Rows = new RowsCollection(this);
             Selected = new Selected(this);
+            HookListFormatting();
         }
 
-        public event EventHandler<AfterSelectChangeEventArgs> AfterSelectChange;
+        public event AfterSelectChangeEventHandler AfterSelectChange;
 
         public event EventHandler AfterRowActivate;
 
-        public event EventHandler<CellEventArgs> CellChange;
+        public event CellEventHandler CellChange;
 
-        public event EventHandler<CellEventArgs> AfterCellUpdate;
+        public event CellEventHandler AfterCellUpdate;
+
+        public event InitializeRowEventHandler InitializeRow;
+
+        public event InitializeLayoutEventHandler InitializeLayout;
+
+        public event BeforeCellUpdateEventHandler BeforeCellUpdate;
 
         public UltraGridLayout DisplayLayout { get; }
 
@@ -52,19 +60,27 @@ namespace Infragistics.Win.UltraWinGrid
             }
         }
 
+        public void DeleteSelectedRows() => DeleteSelectedRows(true);
+
+        /// <summary>Removes the selected rows once BeforeRowsDeleted lets them go and, where asked, the user agrees.</summary>
         public void DeleteSelectedRows(bool displayPrompt)
         {
-            if (displayPrompt && MessageBox.Show(this, "Delete the selected rows?", string.Empty, MessageBoxButtons.YesNo) != DialogResult.Yes)
-            {
-                return;
-            }
-
+            var rows = new List<DataGridViewRow>();
             foreach (DataGridViewRow row in SelectedRows)
             {
                 if (!row.IsNewRow)
                 {
-                    base.Rows.Remove(row);
+                    rows.Add(row);
                 }
+            }
+            if (rows.Count == 0 || !ConfirmDelete(rows.ConvertAll(x => new UltraGridRow(this, x)).ToArray(), displayPrompt))
+            {
+                return;
+            }
+
+            foreach (DataGridViewRow row in rows)
+            {
+                base.Rows.Remove(row);
             }
         }
 
@@ -110,7 +126,7 @@ namespace Infragistics.Win.UltraWinGrid
             }
         }
 
-        /// <summary>A value outside the column's MinValue..MaxValue is refused and the cell stays in edit.</summary>
+        /// <summary>A value outside the column's MinValue..MaxValue, or one a BeforeCellUpdate handler cancels, is refused and the cell stays in edit.</summary>
         protected override void OnCellValidating(DataGridViewCellValidatingEventArgs e)
         {
             base.OnCellValidating(e);
@@ -118,6 +134,71 @@ namespace Infragistics.Win.UltraWinGrid
             if (!e.Cancel && (column.MinValue != null || column.MaxValue != null) && !column.Accepts(e.FormattedValue))
             {
                 e.Cancel = true;
+            }
+            if (!e.Cancel && BeforeCellUpdate != null && e.RowIndex >= 0 && IsCurrentCellInEditMode)
+            {
+                var args = new BeforeCellUpdateEventArgs(new UltraGridCell(new UltraGridRow(this, base.Rows[e.RowIndex]), column), column.Parse(e.FormattedValue));
+                BeforeCellUpdate(this, args);
+                e.Cancel = args.Cancel;
+            }
+        }
+
+        /// <summary>Text typed into a cell whose column has a text editor with a data filter becomes the cell's value through that filter.</summary>
+        protected override void OnCellParsing(DataGridViewCellParsingEventArgs e)
+        {
+            base.OnCellParsing(e);
+            if (!e.ParsingApplied && e.ColumnIndex >= 0 && Wrap(Columns[e.ColumnIndex]).Editor is EditorWithText editor)
+            {
+                object value = editor.Convert(ConversionDirection.DisplayToEditor, e.Value, out bool handled);
+                if (handled)
+                {
+                    e.Value = value;
+                    e.ParsingApplied = true;
+                }
+            }
+        }
+
+        /// <summary>A cell shows its value through its column's data filter, in the column's Format when the shown value is formattable.</summary>
+        protected override void OnCellFormatting(DataGridViewCellFormattingEventArgs e)
+        {
+            base.OnCellFormatting(e);
+            if (e.ColumnIndex < 0 || e.FormattingApplied)
+            {
+                return;
+            }
+            UltraGridColumn column = Wrap(Columns[e.ColumnIndex]);
+            object value = e.Value;
+            if (column.Editor is EditorWithText editor)
+            {
+                value = editor.Convert(ConversionDirection.EditorToDisplay, value, out _);
+            }
+            if (!ReferenceEquals(value, e.Value) || !string.IsNullOrEmpty(column.Format))
+            {
+                e.Value = value is IFormattable formattable && !string.IsNullOrEmpty(column.Format) ? formattable.ToString(column.Format, null) : Convert.ToString(value);
+                e.FormattingApplied = true;
+            }
+        }
+
+        protected override void OnDataSourceChanged(EventArgs e)
+        {
+            _layoutPending = true;
+            base.OnDataSourceChanged(e);
+        }
+
+        protected override void OnDataBindingComplete(DataGridViewBindingCompleteEventArgs e)
+        {
+            base.OnDataBindingComplete(e);
+            if (_layoutPending)
+            {
+                _layoutPending = false;
+                InitializeLayout?.Invoke(this, new InitializeLayoutEventArgs(DisplayLayout));
+            }
+            if (InitializeRow != null)
+            {
+                foreach (UltraGridRow row in Rows)
+                {
+                    InitializeRow(this, new InitializeRowEventArgs(row, false));
+                }
             }
         }
 
@@ -160,7 +241,7 @@ namespace Infragistics.Win.UltraWinGrid
 
     public enum Activation { AllowEdit, ActivateOnly, NoEdit, Disabled }
 
-    public enum ColumnStyle { Default, Edit, EditButton, CheckBox, DropDown, DropDownList, DropDownValidate, Button, DropDownCalendar, Date, DateTime, Integer, Double, Currency }
+    public enum ColumnStyle { Default, Edit, EditButton, EditMask, DoublePositive, IntegerPositive, DoubleNonNegative, IntegerNonNegative, CheckBox, DropDown, DropDownList, DropDownValidate, Button, DropDownCalendar, Date, DateTime, Integer, Double, Currency }
 
     public enum RefreshRow { FireInitializeRow, ReloadData, RefreshDisplay }
 

@@ -8,7 +8,7 @@ using System.Windows.Forms;
 
 namespace Infragistics.Win.UltraWinGrid
 {
-    public class BandsCollection
+    public partial class BandsCollection
     {
         private readonly UltraGridBand _band;
 
@@ -21,7 +21,7 @@ namespace Infragistics.Win.UltraWinGrid
         public UltraGridBand this[int index] => index == 0 ? _band : throw new ArgumentOutOfRangeException(nameof(index));
     }
 
-    public class UltraGridBand
+    public partial class UltraGridBand
     {
         private readonly UltraGrid _grid;
 
@@ -29,9 +29,12 @@ namespace Infragistics.Win.UltraWinGrid
         {
             _grid = grid;
             Columns = new ColumnsCollection(grid);
+            SortedColumns = new SortedColumnsCollection(grid);
         }
 
         public ColumnsCollection Columns { get; }
+
+        public SortedColumnsCollection SortedColumns { get; }
 
         public bool ColHeadersVisible
         {
@@ -40,7 +43,7 @@ namespace Infragistics.Win.UltraWinGrid
         }
     }
 
-    public class ColumnsCollection : IEnumerable<UltraGridColumn>
+    public partial class ColumnsCollection : IEnumerable<UltraGridColumn>
     {
         private readonly UltraGrid _grid;
 
@@ -66,13 +69,58 @@ namespace Infragistics.Win.UltraWinGrid
         IEnumerator IEnumerable.GetEnumerator() => GetEnumerator();
     }
 
-    public class UltraGridColumn
+    /// <summary>The columns with a sort indicator; an unbound grid is sorted on them with their comparers.</summary>
+    public partial class SortedColumnsCollection
     {
+        private readonly UltraGrid _grid;
+
+        internal SortedColumnsCollection(UltraGrid grid)
+        {
+            _grid = grid;
+        }
+
+        public void RefreshSort(bool regroup)
+        {
+            UltraGridColumn column = _grid.DisplayLayout.Bands[0].Columns.FirstOrDefault(x => x.SortIndicator == SortIndicator.Ascending || x.SortIndicator == SortIndicator.Descending);
+            if (column == null || _grid.DataSource != null)
+            {
+                return;
+            }
+            int sign = column.SortIndicator == SortIndicator.Descending ? -1 : 1;
+            _grid.Sort(new RowComparer((x, y) => sign * (column.SortComparer != null
+                ? column.SortComparer.Compare(new UltraGridCell(new UltraGridRow(_grid, x), column), new UltraGridCell(new UltraGridRow(_grid, y), column))
+                : Comparer.Default.Compare(x.Cells[column.GridColumn.Index].Value, y.Cells[column.GridColumn.Index].Value))));
+        }
+
+        private class RowComparer : IComparer
+        {
+            private readonly Func<DataGridViewRow, DataGridViewRow, int> _compare;
+
+            public RowComparer(Func<DataGridViewRow, DataGridViewRow, int> compare)
+            {
+                _compare = compare;
+            }
+
+            public int Compare(object x, object y) => _compare((DataGridViewRow)x, (DataGridViewRow)y);
+        }
+    }
+
+    public partial class UltraGridColumn
+    {
+        private readonly UltraGrid _grid;
+
         internal UltraGridColumn(UltraGrid grid, DataGridViewColumn column)
         {
+            _grid = grid;
             GridColumn = column;
             Header = new ColumnHeader(column);
         }
+
+        public UltraGridBand Band => _grid.DisplayLayout.Bands[0];
+
+        public string Format { get; set; }
+
+        public IComparer SortComparer { get; set; }
 
         internal DataGridViewColumn GridColumn { get; }
 
@@ -124,6 +172,33 @@ namespace Infragistics.Win.UltraWinGrid
 
         public object MaxValue { get; set; }
 
+        /// <summary>The edited text in the column's type, through its type converter; the text itself where none converts it.</summary>
+        internal object Parse(object formattedValue)
+        {
+            Type type = Nullable.GetUnderlyingType(GridColumn.ValueType ?? typeof(string)) ?? GridColumn.ValueType ?? typeof(string);
+            if (Editor is EditorWithText editor)
+            {
+                object converted = editor.Convert(ConversionDirection.DisplayToEditor, formattedValue, out bool handled);
+                if (handled)
+                {
+                    return converted;
+                }
+            }
+            TypeConverter converter = TypeDescriptor.GetConverter(type);
+            if (!(formattedValue is string text) || type == typeof(string) || !converter.CanConvertFrom(typeof(string)))
+            {
+                return formattedValue;
+            }
+            try
+            {
+                return string.IsNullOrEmpty(text) ? null : converter.ConvertFrom(text);
+            }
+            catch (Exception ex) when (ex is FormatException || ex is NotSupportedException || ex.InnerException is FormatException)
+            {
+                return formattedValue;
+            }
+        }
+
         /// <summary>True when the edited text lies within MinValue..MaxValue, both compared in the column's type.</summary>
         internal bool Accepts(object formattedValue)
         {
@@ -146,14 +221,17 @@ namespace Infragistics.Win.UltraWinGrid
         }
     }
 
-    public class ColumnHeader
+    public partial class ColumnHeader
     {
         private readonly DataGridViewColumn _column;
 
         internal ColumnHeader(DataGridViewColumn column)
         {
             _column = column;
+            Appearance.Changed += (sender, e) => _column.HeaderCell.Style.ForeColor = Appearance.ForeColor;
         }
+
+        public Appearance Appearance { get; } = new Appearance();
 
         public string Caption
         {
@@ -170,7 +248,17 @@ namespace Infragistics.Win.UltraWinGrid
         public int VisiblePosition
         {
             get => _column.DisplayIndex;
-            set => _column.DisplayIndex = Math.Min(value, _column.DataGridView.Columns.Count - 1);
+            set
+            {
+                if (_column.DataGridView == null)
+                {
+                    DeclaredPosition = value;
+                }
+                else
+                {
+                    _column.DisplayIndex = Math.Min(value, _column.DataGridView.Columns.Count - 1);
+                }
+            }
         }
     }
 }

@@ -4,7 +4,7 @@ using System.Windows.Forms;
 
 namespace Infragistics.Win.UltraWinGrid
 {
-    public class UltraGridLayout
+    public partial class UltraGridLayout
     {
         private readonly UltraGrid _grid;
         private Appearance _appearance = new Appearance();
@@ -74,7 +74,7 @@ namespace Infragistics.Win.UltraWinGrid
         }
     }
 
-    public class GroupByBox
+    public partial class GroupByBox
     {
         public Appearance Appearance { get; set; }
 
@@ -85,7 +85,7 @@ namespace Infragistics.Win.UltraWinGrid
         public UIElementBorderStyle BorderStyle { get; set; }
     }
 
-    public class UltraGridOverride
+    public partial class UltraGridOverride
     {
         private readonly UltraGrid _grid;
         private DefaultableBoolean _allowUpdate;

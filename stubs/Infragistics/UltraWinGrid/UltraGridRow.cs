@@ -7,7 +7,7 @@ using System.Windows.Forms;
 
 namespace Infragistics.Win.UltraWinGrid
 {
-    public class RowsCollection : IEnumerable<UltraGridRow>
+    public partial class RowsCollection : IEnumerable<UltraGridRow>
     {
         private readonly UltraGrid _grid;
 
@@ -16,7 +16,7 @@ namespace Infragistics.Win.UltraWinGrid
             _grid = grid;
         }
 
-        public ColumnFiltersCollection ColumnFilters { get; } = new ColumnFiltersCollection();
+        public ColumnFiltersCollection ColumnFilters => _grid.DisplayLayout.Bands[0].ColumnFilters;
 
         public UltraGridRow[] All => this.ToArray();
 
@@ -34,15 +34,7 @@ namespace Infragistics.Win.UltraWinGrid
         IEnumerator IEnumerable.GetEnumerator() => GetEnumerator();
     }
 
-    /// <summary>Filters set in the filter row; this stand-in shows no filter row, so there are none to clear.</summary>
-    public class ColumnFiltersCollection
-    {
-        public void ClearAllFilters()
-        {
-        }
-    }
-
-    public class UltraGridRow
+    public partial class UltraGridRow
     {
         private readonly UltraGrid _grid;
 
@@ -74,7 +66,7 @@ namespace Infragistics.Win.UltraWinGrid
         }
     }
 
-    public class CellsCollection
+    public partial class CellsCollection
     {
         private readonly UltraGridRow _row;
         private readonly UltraGrid _grid;
@@ -88,7 +80,7 @@ namespace Infragistics.Win.UltraWinGrid
         public UltraGridCell this[string key] => new UltraGridCell(_row, _grid.DisplayLayout.Bands[0].Columns[key]);
     }
 
-    public class UltraGridCell
+    public partial class UltraGridCell
     {
         internal UltraGridCell(UltraGridRow row, UltraGridColumn column)
         {
@@ -96,11 +88,6 @@ namespace Infragistics.Win.UltraWinGrid
             Column = column;
             GridCell = row.GridRow.Cells[column.GridColumn.Index];
             Appearance = new Appearance { ForeColor = GridCell.Style.ForeColor, BackColor = GridCell.Style.BackColor };
-            Appearance.Changed += (sender, e) =>
-            {
-                GridCell.Style.ForeColor = Appearance.ForeColor;
-                GridCell.Style.BackColor = Appearance.BackColor;
-            };
         }
 
         internal DataGridViewCell GridCell { get; }
@@ -109,7 +96,30 @@ namespace Infragistics.Win.UltraWinGrid
 
         public UltraGridColumn Column { get; }
 
-        public Appearance Appearance { get; }
+        public UltraGridBand Band => Column.Band;
+
+        private Appearance _appearance;
+
+        /// <summary>The cell's own colours; a new appearance is applied at once and follows later changes.</summary>
+        public Appearance Appearance
+        {
+            get => _appearance;
+            set
+            {
+                _appearance = value ?? new Appearance();
+                _appearance.Changed += (sender, e) => ApplyAppearance(_appearance);
+                ApplyAppearance(_appearance);
+            }
+        }
+
+        private void ApplyAppearance(Appearance appearance)
+        {
+            if (ReferenceEquals(appearance, _appearance))
+            {
+                GridCell.Style.ForeColor = appearance.ForeColor;
+                GridCell.Style.BackColor = appearance.BackColor;
+            }
+        }
 
         public object Value
         {
@@ -124,7 +134,7 @@ namespace Infragistics.Win.UltraWinGrid
         }
     }
 
-    public class Selected
+    public partial class Selected
     {
         internal Selected(UltraGrid grid)
         {

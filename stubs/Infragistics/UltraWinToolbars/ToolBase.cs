@@ -1,11 +1,12 @@
 // Stand-in for the Infragistics toolbar tools: a tool shows as a ToolStrip item whose state follows its shared properties.
 using System.Collections.Generic;
 using System.Drawing;
+using System.Linq;
 using System.Windows.Forms;
 
 namespace Infragistics.Win.UltraWinToolbars
 {
-    public abstract class ToolBase
+    public abstract partial class ToolBase : Infragistics.Shared.SubObjectBase
     {
         protected ToolBase(string key)
         {
@@ -19,6 +20,10 @@ namespace Infragistics.Win.UltraWinToolbars
         public SharedProps SharedPropsInternal { get; } = new SharedProps();
 
         public string ForceApplyResources { get; set; }
+
+        internal UltraToolbarsManager Manager { get; set; }
+
+        public InstanceProps InstanceProps { get; } = new InstanceProps();
 
         internal abstract ToolStripItem CreateItem(UltraToolbarsManager manager);
     }
@@ -40,6 +45,81 @@ namespace Infragistics.Win.UltraWinToolbars
         }
     }
 
+    public class InstanceProps
+    {
+        public bool IsFirstInGroup { get; set; }
+    }
+
+    public enum ToolDisplayStyle { Default, ImageOnlyOnToolbars, TextOnlyAlways, TextOnlyInMenus, ImageAndText }
+
+    public partial class StateButtonTool : ButtonTool
+    {
+        private bool _checked;
+        private ToolStripButton _button;
+
+        public StateButtonTool(string key, string optionSetKey) : base(key)
+        {
+        }
+
+        /// <summary>Setting a new state raises the manager's ToolClick, as a click does.</summary>
+        public bool Checked
+        {
+            get => _checked;
+            set
+            {
+                if (_checked == value) return;
+                _checked = value;
+                if (_button != null) _button.Checked = value;
+                Manager?.OnToolClick(this);
+            }
+        }
+
+        internal override ToolStripItem CreateItem(UltraToolbarsManager manager)
+        {
+            _button = new ToolStripButton(SharedProps.Caption ?? Key) { Name = Key, Checked = _checked };
+            object image = SharedProps.AppearancesSmall.Appearance?.Image;
+            _button.Image = image as Image ?? (image is string imageKey && manager.ImageListSmall != null ? manager.ImageListSmall.Images[imageKey] : null);
+            _button.Click += (sender, e) => Checked = !Checked;
+            SharedProps.Add(_button);
+            return _button;
+        }
+    }
+
+    public class ComboBoxTool : ToolBase
+    {
+        private object _value;
+        private ToolStripComboBox _comboBox;
+
+        public ComboBoxTool(string key) : base(key)
+        {
+        }
+
+        public Infragistics.Win.ValueList ValueList { get; set; } = new Infragistics.Win.ValueList();
+
+        /// <summary>A new value selects its item and raises the manager's ToolValueChanged.</summary>
+        public object Value
+        {
+            get => _value;
+            set
+            {
+                if (Equals(_value, value)) return;
+                _value = value;
+                if (_comboBox != null) _comboBox.SelectedItem = ValueList.ValueListItems.FirstOrDefault(x => Equals(x.DataValue, value));
+                Manager?.OnToolValueChanged(this);
+            }
+        }
+
+        internal override ToolStripItem CreateItem(UltraToolbarsManager manager)
+        {
+            _comboBox = new ToolStripComboBox(Key) { DropDownStyle = ComboBoxStyle.DropDownList };
+            _comboBox.Items.AddRange(ValueList.ValueListItems.Cast<object>().ToArray());
+            _comboBox.SelectedItem = ValueList.ValueListItems.FirstOrDefault(x => Equals(x.DataValue, _value));
+            _comboBox.SelectedIndexChanged += (sender, e) => Value = (_comboBox.SelectedItem as Infragistics.Win.ValueListItem)?.DataValue;
+            SharedProps.Add(_comboBox);
+            return _comboBox;
+        }
+    }
+
     public class SharedProps
     {
         private readonly List<ToolStripItem> _items = new List<ToolStripItem>();
@@ -47,6 +127,18 @@ namespace Infragistics.Win.UltraWinToolbars
         private bool _enabled = true;
 
         public string Caption { get; set; }
+
+        public Shortcut Shortcut { get; set; }
+
+        public object Tag { get; set; }
+
+        public ToolDisplayStyle DisplayStyle { get; set; }
+
+        public int Width { get; set; }
+
+        public bool Spring { get; set; }
+
+        public string ToolTipText { get; set; }
 
         public bool Visible
         {
@@ -74,6 +166,6 @@ namespace Infragistics.Win.UltraWinToolbars
 
     public class ToolAppearances
     {
-        public Appearance Appearance { get; set; }
+        public Appearance Appearance { get; set; } = new Appearance();
     }
 }

@@ -10,7 +10,15 @@ namespace Infragistics.Win.UltraWinToolbars
 {
     public enum DockedPosition { Left, Right, Top, Bottom, Floating }
 
-    public class UltraToolbarsManager : Component, ISupportInitialize
+    public enum ToolbarStyle { Default, Office2000, OfficeXP, Office2003, VisualStudio2005, Office2007 }
+
+    public enum GrabHandleStyle { Default, None, Glyph, Office2000 }
+
+    public delegate void ToolClickEventHandler(object sender, ToolClickEventArgs e);
+
+    public delegate void ToolEventHandler(object sender, ToolEventArgs e);
+
+    public partial class UltraToolbarsManager : Component, ISupportInitialize
     {
         private readonly List<UltraToolbarsDockArea> _dockAreas = new List<UltraToolbarsDockArea>();
         private bool _visible = true;
@@ -18,9 +26,25 @@ namespace Infragistics.Win.UltraWinToolbars
         public UltraToolbarsManager(IContainer container)
         {
             container?.Add(this);
+            Tools.Manager = this;
+            Toolbars.Manager = this;
         }
 
-        public event EventHandler<ToolClickEventArgs> ToolClick;
+        public UltraToolbarsManager() : this(null)
+        {
+        }
+
+        public event ToolClickEventHandler ToolClick;
+
+        public event ToolEventHandler ToolValueChanged;
+
+        public Cursor Cursor { get; set; }
+
+        public System.Drawing.Size ImageSizeLarge { get; set; }
+
+        public bool ShowShortcutsInToolTips { get; set; }
+
+        public bool UseLargeImagesOnToolbar { get; set; }
 
         public ToolsCollection Tools { get; } = new ToolsCollection();
 
@@ -37,6 +61,8 @@ namespace Infragistics.Win.UltraWinToolbars
         public int DesignerFlags { get; set; }
 
         public int ShowFullMenusDelay { get; set; }
+
+        public ToolbarStyle Style { get; set; }
 
         public bool Visible
         {
@@ -70,12 +96,15 @@ namespace Infragistics.Win.UltraWinToolbars
                 {
                     continue;
                 }
-                var strip = new ToolStrip { Dock = DockStyle.Fill, GripStyle = ToolStripGripStyle.Hidden, Text = toolbar.Text };
+                var strip = new ToolStrip { Dock = DockStyle.Fill, GripStyle = ToolStripGripStyle.Hidden, Text = toolbar.Text, Visible = toolbar.Visible };
                 foreach (ToolBase tool in toolbar.NonInheritedTools)
                 {
                     ToolBase root = Tools.Exists(tool.Key) ? Tools[tool.Key] : tool;
+                    root.Manager = this;
+                    toolbar.Tools.Add(root);
                     strip.Items.Add(root.CreateItem(this));
                 }
+                toolbar.Strip = strip;
                 area.Controls.Add(strip);
                 area.Height = strip.PreferredSize.Height;
                 area.Visible = _visible;
@@ -84,7 +113,14 @@ namespace Infragistics.Win.UltraWinToolbars
 
         internal void OnToolClick(ToolBase tool)
         {
-            ToolClick?.Invoke(this, new ToolClickEventArgs(tool));
+            var args = new ToolClickEventArgs(tool);
+            tool.RaiseToolClick(args);
+            ToolClick?.Invoke(this, args);
+        }
+
+        internal void OnToolValueChanged(ToolBase tool)
+        {
+            ToolValueChanged?.Invoke(this, new ToolEventArgs(tool));
         }
     }
 
@@ -125,13 +161,50 @@ namespace Infragistics.Win.UltraWinToolbars
         public DefaultableBoolean AllowHiding { get; set; }
 
         public DefaultableBoolean FillEntireRow { get; set; }
+
+        public DefaultableBoolean AllowDockBottom { get; set; }
+
+        public DefaultableBoolean AllowDockLeft { get; set; }
+
+        public DefaultableBoolean AllowDockRight { get; set; }
+
+        public DefaultableBoolean AllowFloating { get; set; }
+
+        public GrabHandleStyle GrabHandleStyle { get; set; }
+
+        public int PaddingLeft { get; set; }
+
+        public ToolDisplayStyle ToolDisplayStyle { get; set; }
     }
 
     public class UltraToolbar
     {
+        private bool _visible = true;
+
         public UltraToolbar(string key)
         {
+            Key = key;
+            Tools.Toolbar = this;
         }
+
+        public string Key { get; }
+
+        public bool Visible
+        {
+            get => _visible;
+            set { _visible = value; if (Strip != null) Strip.Visible = value; }
+        }
+
+        internal ToolStrip Strip { get; set; }
+
+        /// <summary>The manager's tools shown on this toolbar, filled when the manager builds the toolbars.</summary>
+        public ToolsCollection Tools { get; } = new ToolsCollection();
+
+        public UltraToolbarSettings Settings { get; } = new UltraToolbarSettings();
+
+        public System.Drawing.Point FloatingLocation { get; set; }
+
+        public System.Drawing.Size FloatingSize { get; set; }
 
         public string Text { get; set; }
 
@@ -139,12 +212,21 @@ namespace Infragistics.Win.UltraWinToolbars
 
         public int DockedRow { get; set; }
 
+        public bool IsStockToolbar { get; set; }
+
         public ToolsCollection NonInheritedTools { get; } = new ToolsCollection();
     }
 
-    public class ToolbarsCollection : IEnumerable<UltraToolbar>
+    public partial class UltraToolbarSettings
+    {
+        public DefaultableBoolean AllowCustomize { get; set; }
+    }
+
+    public partial class ToolbarsCollection : IEnumerable<UltraToolbar>
     {
         private readonly List<UltraToolbar> _toolbars = new List<UltraToolbar>();
+
+        public UltraToolbar this[string key] => _toolbars.FirstOrDefault(x => x.Key == key) ?? throw new KeyNotFoundException(key);
 
         public void AddRange(UltraToolbar[] toolbars)
         {
@@ -156,22 +238,38 @@ namespace Infragistics.Win.UltraWinToolbars
         IEnumerator IEnumerable.GetEnumerator() => GetEnumerator();
     }
 
-    public class ToolsCollection : IEnumerable<ToolBase>
+    public partial class ToolsCollection : IEnumerable<ToolBase>
     {
         private readonly List<ToolBase> _tools = new List<ToolBase>();
 
         public ToolBase this[string key] => _tools.FirstOrDefault(x => x.Key == key) ?? throw new KeyNotFoundException(key);
 
-        internal bool Exists(string key) => _tools.Any(x => x.Key == key);
+        public bool Exists(string key) => _tools.Any(x => x.Key == key);
 
         public void AddRange(ToolBase[] tools)
         {
             _tools.AddRange(tools);
         }
 
+        public void Add(ToolBase tool)
+        {
+            _tools.Add(tool);
+            Added(tool);
+        }
+
         public IEnumerator<ToolBase> GetEnumerator() => _tools.GetEnumerator();
 
         IEnumerator IEnumerable.GetEnumerator() => GetEnumerator();
+    }
+
+    public class ToolEventArgs : EventArgs
+    {
+        public ToolEventArgs(ToolBase tool)
+        {
+            Tool = tool;
+        }
+
+        public ToolBase Tool { get; }
     }
 
     public class ToolClickEventArgs : EventArgs

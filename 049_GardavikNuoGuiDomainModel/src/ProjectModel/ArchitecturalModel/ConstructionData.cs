@@ -22,6 +22,14 @@ namespace Gardavik.NuoGui.DomainModel.ProjectModel.ArchitecturalModel
     [Serializable]
     public class ConstructionData : DataContainerBase, ILibraryItemUser
     {
+        private readonly DomainProperty<Gardavik.NuoGui.DomainModel.ProjectModel.CostModel.ConstructionCost> _cost = new DomainProperty<Gardavik.NuoGui.DomainModel.ProjectModel.CostModel.ConstructionCost>("Cost", true);
+
+        public virtual Gardavik.NuoGui.DomainModel.ProjectModel.CostModel.ConstructionCost Cost
+        {
+            get { return _cost.Value; }
+            set { _cost.Value = value; }
+        }
+
         /// <summary>
         /// The default type
         /// </summary>

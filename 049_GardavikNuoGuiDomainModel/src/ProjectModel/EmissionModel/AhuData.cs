@@ -24,6 +24,14 @@ namespace Gardavik.NuoGui.DomainModel.ProjectModel.EmissionModel
 	[Serializable]
 	public class AhuData : DataContainerBase, ILibraryItemUser
 	{
+        private readonly DomainProperty<Gardavik.NuoGui.DomainModel.ProjectModel.CostModel.AhuCost> _cost = new DomainProperty<Gardavik.NuoGui.DomainModel.ProjectModel.CostModel.AhuCost>("Cost", true);
+
+        public virtual Gardavik.NuoGui.DomainModel.ProjectModel.CostModel.AhuCost Cost
+        {
+            get { return _cost.Value; }
+            set { _cost.Value = value; }
+        }
+
 		private const bool DefaultHasMechanicalAirSupply = false;
 
 		private const bool DefaultHasMechanicalAirExhaust = true;

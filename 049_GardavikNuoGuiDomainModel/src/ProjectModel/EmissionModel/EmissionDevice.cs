@@ -26,6 +26,14 @@ namespace Gardavik.NuoGui.DomainModel.ProjectModel.EmissionModel
     [Serializable]
     public class EmissionDevice : NamedDomainObject
     {
+        private readonly DomainProperty<Gardavik.NuoGui.DomainModel.ProjectModel.CostModel.EmissionDeviceCost> _cost = new DomainProperty<Gardavik.NuoGui.DomainModel.ProjectModel.CostModel.EmissionDeviceCost>("Cost", true);
+
+        public virtual Gardavik.NuoGui.DomainModel.ProjectModel.CostModel.EmissionDeviceCost Cost
+        {
+            get { return _cost.Value; }
+            set { _cost.Value = value; }
+        }
+
         private static readonly log4net.ILog Logger = log4net.LogManager.GetLogger(typeof(EmissionDevice));
 
         private readonly DomainProperty<EmissionDeviceType> _type =

@@ -19,6 +19,14 @@ namespace Gardavik.NuoGui.DomainModel.ProjectModel.EmissionModel
     [CalculationModuleUsage(CalculationModuleType.Th1DimsEn12831 | CalculationModuleType.ThCooling)]
     public class Generator : Components.NamedDomainObject, IUniqueObject
     {
+        private readonly DomainProperty<Gardavik.NuoGui.DomainModel.ProjectModel.CostModel.GeneratorCost> _cost = new DomainProperty<Gardavik.NuoGui.DomainModel.ProjectModel.CostModel.GeneratorCost>("Cost", true);
+
+        public virtual Gardavik.NuoGui.DomainModel.ProjectModel.CostModel.GeneratorCost Cost
+        {
+            get { return _cost.Value; }
+            set { _cost.Value = value; }
+        }
+
         private readonly DomainProperty<Guid> _objectId;
         /// <summary>
         /// Location and Type are created with isPersistent false, unlike the data objects.

@@ -56,6 +56,14 @@ namespace Gardavik.NuoGui.DomainModel.ProjectModel.OrganisationModel
     [Serializable]
     public class OrganisationGroup : NamedDomainObject
     {
+        private readonly DomainProperty<Gardavik.NuoGui.DomainModel.ProjectModel.CostModel.IhgCost> _cost = new DomainProperty<Gardavik.NuoGui.DomainModel.ProjectModel.CostModel.IhgCost>("Cost", true);
+
+        public virtual Gardavik.NuoGui.DomainModel.ProjectModel.CostModel.IhgCost Cost
+        {
+            get { return _cost.Value; }
+            set { _cost.Value = value; }
+        }
+
         private readonly DomainProperty<IhgEquipment> _ihgEquipment = new DomainProperty<IhgEquipment>("IhgEquipment", false);
         private readonly DomainProperty<IhgLighting> _ihgLighting = new DomainProperty<IhgLighting>("IhgLighting", false);
         private readonly DomainProperty<IhgPersons> _ihgPersons = new DomainProperty<IhgPersons>("IhgPersons", false);

@@ -1,0 +1,6 @@
+namespace Gardavik.Elements.Presenters.Plugin
+{
+    public interface IGroupView : IView
+    {
+    }
+}

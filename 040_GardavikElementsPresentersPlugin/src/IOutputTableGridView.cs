@@ -1,0 +1,8 @@
+using Gardavik.NuoGui.Presenters.Library;
+
+namespace Gardavik.Elements.Presenters.Plugin
+{
+    public interface IOutputTableGridView : IGridListViewBase<object>
+    {
+    }
+}

@@ -1,0 +1,57 @@
+// Stand-in for the Infragistics grid-bag layout panel: lays its children side by side, each as wide as its preferred share.
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Drawing;
+using System.Linq;
+using System.Windows.Forms;
+
+namespace Infragistics.Win.Layout
+{
+    public enum FillType { None, Horizontal, Vertical, Both }
+
+    public class GridBagConstraint
+    {
+        public FillType Fill { get; set; }
+    }
+}
+
+namespace Infragistics.Win.Misc
+{
+    using Infragistics.Win.Layout;
+
+    public class UltraGridBagLayoutPanel : Panel, ISupportInitialize
+    {
+        private readonly Dictionary<Control, Size> _preferredSizes = new Dictionary<Control, Size>();
+
+        private readonly Dictionary<Control, GridBagConstraint> _constraints = new Dictionary<Control, GridBagConstraint>();
+
+        public void SetGridBagConstraint(Control control, GridBagConstraint constraint) => _constraints[control] = constraint;
+
+        public void SetPreferredSize(Control control, Size size) => _preferredSizes[control] = size;
+
+        public void BeginInit()
+        {
+        }
+
+        public void EndInit()
+        {
+            PerformLayout();
+        }
+
+        protected override void OnLayout(LayoutEventArgs levent)
+        {
+            base.OnLayout(levent);
+            var children = Controls.Cast<Control>().Where(c => c.Visible).Reverse().ToList();
+            int total = children.Sum(c => _preferredSizes.TryGetValue(c, out var size) ? size.Width : c.Width);
+            int x = 0;
+            foreach (var child in children)
+            {
+                int preferred = _preferredSizes.TryGetValue(child, out var size) ? size.Width : child.Width;
+                int width = total > 0 ? preferred * ClientSize.Width / total : 0;
+                bool fill = _constraints.TryGetValue(child, out var constraint) && constraint.Fill != FillType.None;
+                child.SetBounds(x, 0, fill ? width : preferred, fill ? ClientSize.Height : child.Height);
+                x += width;
+            }
+        }
+    }
+}

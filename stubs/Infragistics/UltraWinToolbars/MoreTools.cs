@@ -1,0 +1,136 @@
+// Stand-in for the Infragistics popup menu, text box, label and popup container tools: each shows as the matching ToolStrip item.
+using System;
+using System.Drawing;
+using System.Linq;
+using System.Windows.Forms;
+
+namespace Infragistics.Win.UltraWinToolbars
+{
+    [Flags]
+    public enum RuntimeCustomizationOptions { None = 0, AllowAltClickToolDragging = 1, AllowCustomizeDialog = 2, AllowToolbarHiding = 4, All = 7 }
+
+    /// <summary>A menu of the manager's tools; shown as a drop-down on a toolbar or as a control's context menu.</summary>
+    public class PopupMenuTool : ToolBase, IDisposable
+    {
+        public PopupMenuTool(string key) : base(key)
+        {
+        }
+
+        public ToolsCollection Tools { get; } = new ToolsCollection();
+
+        internal ContextMenuStrip CreateContextMenu(UltraToolbarsManager manager)
+        {
+            var menu = new ContextMenuStrip();
+            menu.Opening += (sender, e) =>
+            {
+                menu.Items.Clear();
+                foreach (ToolBase tool in Tools)
+                {
+                    ToolBase root = manager.Tools.Exists(tool.Key) ? manager.Tools[tool.Key] : tool;
+                    menu.Items.Add(root.CreateItem(manager));
+                }
+                e.Cancel = menu.Items.Count == 0;
+            };
+            return menu;
+        }
+
+        internal override ToolStripItem CreateItem(UltraToolbarsManager manager)
+        {
+            var button = new ToolStripDropDownButton(SharedProps.Caption ?? Key) { Name = Key };
+            button.DropDownOpening += (sender, e) =>
+            {
+                button.DropDownItems.Clear();
+                foreach (ToolBase tool in Tools)
+                {
+                    ToolBase root = manager.Tools.Exists(tool.Key) ? manager.Tools[tool.Key] : tool;
+                    button.DropDownItems.Add(root.CreateItem(manager));
+                }
+            };
+            SharedProps.Add(button);
+            return button;
+        }
+
+        public void Dispose()
+        {
+        }
+    }
+
+    /// <summary>A text box on a toolbar; each change of its text raises its own and the manager's ToolValueChanged.</summary>
+    public class TextBoxTool : ToolBase
+    {
+        private string _text = string.Empty;
+        private ToolStripTextBox _textBox;
+
+        public TextBoxTool(string key) : base(key)
+        {
+        }
+
+        public event ToolEventHandler ToolValueChanged;
+
+        public string Text
+        {
+            get => _text;
+            set
+            {
+                value = value ?? string.Empty;
+                if (_text == value) return;
+                _text = value;
+                if (_textBox != null && _textBox.Text != value) _textBox.Text = value;
+                ToolValueChanged?.Invoke(this, new ToolEventArgs(this));
+                Manager?.OnToolValueChanged(this);
+            }
+        }
+
+        internal override ToolStripItem CreateItem(UltraToolbarsManager manager)
+        {
+            Manager = manager;
+            _textBox = new ToolStripTextBox(Key) { Text = _text };
+            if (SharedProps.Width > 0) _textBox.Width = SharedProps.Width;
+            _textBox.TextChanged += (sender, e) => Text = _textBox.Text;
+            SharedProps.Add(_textBox);
+            return _textBox;
+        }
+    }
+
+    public class LabelTool : ToolBase
+    {
+        public LabelTool(string key) : base(key)
+        {
+        }
+
+        internal override ToolStripItem CreateItem(UltraToolbarsManager manager)
+        {
+            var label = new ToolStripLabel(SharedProps.Caption ?? Key) { Name = Key };
+            SharedProps.Add(label);
+            return label;
+        }
+    }
+
+    /// <summary>A drop-down button that shows its control when opened.</summary>
+    public class PopupControlContainerTool : ToolBase
+    {
+        public PopupControlContainerTool(string key) : base(key)
+        {
+        }
+
+        public Control Control { get; set; }
+
+        internal override ToolStripItem CreateItem(UltraToolbarsManager manager)
+        {
+            var button = new ToolStripDropDownButton(SharedProps.Caption ?? Key) { Name = Key };
+            object image = SharedProps.AppearancesSmall.Appearance?.Image;
+            button.Image = image as Image ?? (image is string imageKey && manager.ImageListSmall != null ? manager.ImageListSmall.Images[imageKey] : null);
+            button.DropDownOpening += (sender, e) =>
+            {
+                button.DropDownItems.Clear();
+                if (Control != null)
+                {
+                    button.DropDownItems.Add(new ToolStripControlHost(Control));
+                }
+            };
+            button.Click += (sender, e) => manager.OnToolClick(this);
+            SharedProps.Add(button);
+            return button;
+        }
+    }
+}

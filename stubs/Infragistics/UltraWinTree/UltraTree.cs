@@ -1,0 +1,263 @@
+// Stand-in for the Infragistics tree: a TreeView whose nodes carry a key, a three-state check and their own appearance.
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Drawing;
+using System.Linq;
+using System.Windows.Forms;
+
+namespace Infragistics.Win.UltraWinTree
+{
+    public enum ViewStyle { Default, Standard, OutlookExpress, FreeForm, Grid }
+
+    public enum UltraTreeDisplayStyle { Default, Standard, WindowsVista }
+
+    public enum NodeStyle { Default, Standard, CheckBox, CheckBoxTriState, OptionButton, Synchronized }
+
+    public enum ShowExpansionIndicator { Default, Always, Never, CheckOnDisplay, CheckOnExpand }
+
+    public enum SelectType { Default, None, Single, Extended, SingleAutoDrag, ExtendedAutoDrag }
+
+    public delegate void AfterNodeChangedEventHandler(object sender, NodeEventArgs e);
+
+    public class NodeEventArgs : EventArgs
+    {
+        public NodeEventArgs(UltraTreeNode node)
+        {
+            TreeNode = node;
+        }
+
+        public UltraTreeNode TreeNode { get; }
+    }
+
+    public class Override
+    {
+        internal event EventHandler Changed;
+
+        private NodeStyle _nodeStyle;
+        private int _itemHeight;
+
+        public NodeStyle NodeStyle
+        {
+            get => _nodeStyle;
+            set { _nodeStyle = value; Changed?.Invoke(this, EventArgs.Empty); }
+        }
+
+        public int ItemHeight
+        {
+            get => _itemHeight;
+            set { _itemHeight = value; Changed?.Invoke(this, EventArgs.Empty); }
+        }
+
+        public ShowExpansionIndicator ShowExpansionIndicator { get; set; }
+
+        public SelectType SelectionType { get; set; }
+
+        public int NodeSpacingAfter { get; set; }
+
+        public int NodeSpacingBefore { get; set; }
+
+        public Appearance NodeAppearance { get; } = new Appearance();
+    }
+
+    public class UltraTreeNode : TreeNode, IDisposable
+    {
+        private CheckState _checkedState;
+
+        public UltraTreeNode(string key, string text) : base(text)
+        {
+            Name = key;
+            Nodes = new TreeNodesCollection(base.Nodes);
+            Override.NodeAppearance.Changed += (sender, e) => ForeColor = Override.NodeAppearance.ForeColor;
+        }
+
+        public string Key => Name;
+
+        public new TreeNodesCollection Nodes { get; }
+
+        public new UltraTreeNode Parent => base.Parent as UltraTreeNode;
+
+        public Override Override { get; } = new Override();
+
+        public bool Visible { get; set; } = true;
+
+        public bool Expanded
+        {
+            get => IsExpanded;
+            set { if (value) Expand(); else Collapse(); }
+        }
+
+        /// <summary>Checked or unchecked shows in the box; indeterminate is kept beside an unchecked box.</summary>
+        public CheckState CheckedState
+        {
+            get => _checkedState;
+            set
+            {
+                if (_checkedState == value)
+                {
+                    return;
+                }
+                bool wasChecked = Checked;
+                _checkedState = value;
+                Checked = value == CheckState.Checked;
+                if (wasChecked == Checked)
+                {
+                    (TreeView as UltraTree)?.RaiseAfterCheck(this);
+                }
+            }
+        }
+
+        internal void SyncCheckedState()
+        {
+            _checkedState = Checked ? CheckState.Checked : CheckState.Unchecked;
+        }
+
+        public void Dispose()
+        {
+            Remove();
+        }
+    }
+
+    public class TreeNodesCollection : IEnumerable<UltraTreeNode>
+    {
+        private readonly TreeNodeCollection _nodes;
+
+        internal TreeNodesCollection(TreeNodeCollection nodes)
+        {
+            _nodes = nodes;
+        }
+
+        public int Count => _nodes.Count;
+
+        public UltraTreeNode this[int index] => (UltraTreeNode)_nodes[index];
+
+        public UltraTreeNode this[string key] => (UltraTreeNode)_nodes[key] ?? throw new KeyNotFoundException(key);
+
+        public object[] All => _nodes.Cast<object>().ToArray();
+
+        public UltraTreeNode Add(string key) => Add(key, key);
+
+        public UltraTreeNode Add(string key, string text)
+        {
+            var node = new UltraTreeNode(key, text);
+            _nodes.Add(node);
+            return node;
+        }
+
+        public bool Exists(string key) => _nodes.ContainsKey(key);
+
+        public bool Contains(UltraTreeNode node) => _nodes.Contains(node);
+
+        public void Remove(UltraTreeNode node) => _nodes.Remove(node);
+
+        public void Insert(int index, UltraTreeNode node) => _nodes.Insert(index, node);
+
+        public void Clear() => _nodes.Clear();
+
+        public IEnumerator<UltraTreeNode> GetEnumerator() => _nodes.Cast<UltraTreeNode>().GetEnumerator();
+
+        IEnumerator IEnumerable.GetEnumerator() => GetEnumerator();
+    }
+
+    public class UltraTree : TreeView, ISupportInitialize
+    {
+        private Override _override = new Override();
+
+        public UltraTree()
+        {
+            Nodes = new TreeNodesCollection(base.Nodes);
+            HideSelection = false;
+            CheckBoxes = true;
+        }
+
+        public new event AfterNodeChangedEventHandler AfterCheck;
+
+        public event AfterNodeChangedEventHandler AfterActivate;
+
+        public new TreeNodesCollection Nodes { get; }
+
+        public Override Override
+        {
+            get => _override;
+            set
+            {
+                _override = value ?? new Override();
+                _override.Changed += (sender, e) => ApplyOverride();
+                ApplyOverride();
+            }
+        }
+
+        public Appearance Appearance { get; } = new Appearance();
+
+        public ViewStyle ViewStyle { get; set; }
+
+        public UltraTreeDisplayStyle DisplayStyle { get; set; }
+
+        public new UIElementBorderStyle BorderStyle
+        {
+            get => base.BorderStyle == System.Windows.Forms.BorderStyle.None ? UIElementBorderStyle.None : UIElementBorderStyle.Solid;
+            set => base.BorderStyle = value == UIElementBorderStyle.None ? System.Windows.Forms.BorderStyle.None : System.Windows.Forms.BorderStyle.FixedSingle;
+        }
+
+        public Size ExpansionIndicatorSize { get; set; }
+
+        public int ExpansionIndicatorPadding { get; set; }
+
+        public Image ExpansionIndicatorImageCollapsed { get; set; }
+
+        public Image ExpansionIndicatorImageExpanded { get; set; }
+
+        public Image ExpansionIndicatorImageCollapsedHotTracked { get; set; }
+
+        public Image ExpansionIndicatorImageExpandedHotTracked { get; set; }
+
+        public string StyleSetName { get; set; }
+
+        public UltraTreeNode ActiveNode
+        {
+            get => SelectedNode as UltraTreeNode;
+            set => SelectedNode = value;
+        }
+
+        public UltraTreeNode GetNodeByKey(string key) => base.Nodes.Find(key, true).OfType<UltraTreeNode>().FirstOrDefault();
+
+        public void BeginInit()
+        {
+        }
+
+        public void EndInit()
+        {
+        }
+
+        internal void RaiseAfterCheck(UltraTreeNode node) => AfterCheck?.Invoke(this, new NodeEventArgs(node));
+
+        protected override void OnAfterCheck(TreeViewEventArgs e)
+        {
+            base.OnAfterCheck(e);
+            if (e.Node is UltraTreeNode node)
+            {
+                if (node.Checked != (node.CheckedState == CheckState.Checked))
+                {
+                    node.SyncCheckedState();
+                }
+                RaiseAfterCheck(node);
+            }
+        }
+
+        protected override void OnAfterSelect(TreeViewEventArgs e)
+        {
+            base.OnAfterSelect(e);
+            AfterActivate?.Invoke(this, new NodeEventArgs(e.Node as UltraTreeNode));
+        }
+
+        private void ApplyOverride()
+        {
+            CheckBoxes = _override.NodeStyle != NodeStyle.Standard;
+            if (_override.ItemHeight > 0)
+            {
+                ItemHeight = _override.ItemHeight;
+            }
+        }
+    }
+}
