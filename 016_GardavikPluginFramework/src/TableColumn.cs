@@ -10,7 +10,7 @@ namespace Gardavik.Plugin.Framework
     /// </summary>
     public class TableColumn : VisualizationItem
     {
-        public TableColumn(DataDefinitionBase dataDefinition, MemberInfo memberInfo, double sortNumber)
+        public TableColumn(DataDefinitionBase dataDefinition, MemberInfo memberInfo, double sortNumber = 0)
             : base(dataDefinition, memberInfo)
         {
             SortNumber = sortNumber;

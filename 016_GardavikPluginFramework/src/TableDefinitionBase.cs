@@ -41,7 +41,7 @@ namespace Gardavik.Plugin.Framework
                 "Nested generics cannot be avoided since the table class is used for arbitrary data containers")]
         protected TableDefinitionBase(
             [CanBeNull] Func<DataContainerContext, IEnumerable<DataContainerBase>> dataContainersFunc,
-            bool useContainersFuncSorting)
+            bool useContainersFuncSorting = false)
             : this(dataContainersFunc, useContainersFuncSorting, null)
         {}
 

@@ -17,6 +17,11 @@ using Gardavik.NuoGui.DomainModel.QuantityTypeModel;
 using Gardavik.NuoGui.ExternalSystems.CalculationEngines.HeatLossCalculation.Properties;
 using Gardavik.NuoGui.ExternalSystems.CalculationEngines.Shared;
 using Gardavik.Plugin.Framework;
+using ConstructionData = Gardavik.NuoGui.DomainModel.ProjectModel.ArchitecturalModel.ConstructionData;
+using BuildingPartType = Gardavik.Plugin.Framework.BuildingPartType;
+using PositionIndication = Gardavik.Plugin.Framework.PositionIndication;
+using ConstructionType = Gardavik.NuoGui.DomainModel.ProjectModel.ArchitecturalModel.ConstructionType;
+using AreaType = Gardavik.NuoGui.DomainModel.ProjectModel.BuildingPartModel.AreaType;
 
 namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.HeatLossCalculation
 {

@@ -14,6 +14,9 @@ using Gardavik.NuoGui.DomainModel.QuantityTypeModel;
 using Gardavik.NuoGui.ExternalSystems.CalculationEngines.HeatLossCalculation.Properties;
 using Gardavik.NuoGui.ExternalSystems.CalculationEngines.Shared;
 using Gardavik.Plugin.Framework;
+using BuildingPartType = Gardavik.Plugin.Framework.BuildingPartType;
+using PositionIndication = Gardavik.Plugin.Framework.PositionIndication;
+using AreaType = Gardavik.NuoGui.DomainModel.ProjectModel.BuildingPartModel.AreaType;
 using Gardavik.Plugin.HostModules.HostBuildingModule;
 
 namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.HeatLossCalculation

@@ -55,35 +55,35 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.HeatLossCalculation
       var definitionType = definition.DataType;
 
       // Make columns for all results in the definition
-      Columns.Add(new TableColumn(definition, definitionType.GetProperty(nameof(BuildingComplexRequiredPowerResults.TransmissionLossToOutside)), 0.0));
+      Columns.Add(new TableColumn(definition, definitionType.GetProperty(nameof(BuildingComplexRequiredPowerData.TransmissionLossToOutside)), 0.0));
       // The third argument is the column position. Values run from 0.0 to 23.0 in steps of one, so
       // the value list shows the properties in the order they are added here.
-      Columns.Add(new TableColumn(definition, definitionType.GetProperty(nameof(BuildingComplexRequiredPowerResults.TransmissionLossToUnheatedSpaces)), 1.0));
-      Columns.Add(new TableColumn(definition, definitionType.GetProperty(nameof(BuildingComplexRequiredPowerResults.TransmissionLossToGround)), 2.0));
-      Columns.Add(new TableColumn(definition, definitionType.GetProperty(nameof(BuildingComplexRequiredPowerResults.InfiltrationLoss)), 3.0));
-      Columns.Add(new TableColumn(definition, definitionType.GetProperty(nameof(BuildingComplexRequiredPowerResults.HeatGain)), 4.0));
-      Columns.Add(new TableColumn(definition, definitionType.GetProperty(nameof(BuildingComplexRequiredPowerResults.HeatLossBasic)), 5.0));
+      Columns.Add(new TableColumn(definition, definitionType.GetProperty(nameof(BuildingComplexRequiredPowerData.TransmissionLossToUnheatedSpaces)), 1.0));
+      Columns.Add(new TableColumn(definition, definitionType.GetProperty(nameof(BuildingComplexRequiredPowerData.TransmissionLossToGround)), 2.0));
+      Columns.Add(new TableColumn(definition, definitionType.GetProperty(nameof(BuildingComplexRequiredPowerData.InfiltrationLoss)), 3.0));
+      Columns.Add(new TableColumn(definition, definitionType.GetProperty(nameof(BuildingComplexRequiredPowerData.HeatGain)), 4.0));
+      Columns.Add(new TableColumn(definition, definitionType.GetProperty(nameof(BuildingComplexRequiredPowerData.HeatLossBasic)), 5.0));
       // The Empty... properties are added as their own positions and appear to act as spacer rows
       // that group the value list, for example between the basic heat loss and the adjacent
       // building losses.
-      Columns.Add(new TableColumn(definition, definitionType.GetProperty(nameof(BuildingComplexRequiredPowerResults.EmptyAfterHeatLossBasic)), 6.0));
-      Columns.Add(new TableColumn(definition, definitionType.GetProperty(nameof(BuildingComplexRequiredPowerResults.TransmissionLossToAdjacentBuilding)), 7.0));
-      Columns.Add(new TableColumn(definition, definitionType.GetProperty(nameof(BuildingComplexRequiredPowerResults.VentilationLoss)), 8.0));
-      Columns.Add(new TableColumn(definition, definitionType.GetProperty(nameof(BuildingComplexRequiredPowerResults.ReheatFactor)), 9.0));
-      Columns.Add(new TableColumn(definition, definitionType.GetProperty(nameof(BuildingComplexRequiredPowerResults.HeatLossAdditional)), 10.0));
-      Columns.Add(new TableColumn(definition, definitionType.GetProperty(nameof(BuildingComplexRequiredPowerResults.EmptyAfterHeatLossAdditional)), 11.0));
-      Columns.Add(new TableColumn(definition, definitionType.GetProperty(nameof(BuildingComplexRequiredPowerResults.DesignPower)), 12.0));
-      Columns.Add(new TableColumn(definition, definitionType.GetProperty(nameof(BuildingComplexRequiredPowerResults.EmptyAfterDesignPower)), 13.0));
-      Columns.Add(new TableColumn(definition, definitionType.GetProperty(nameof(BuildingComplexRequiredPowerResults.AdditionalFloorHeating)), 14.0));
-      Columns.Add(new TableColumn(definition, definitionType.GetProperty(nameof(BuildingComplexRequiredPowerResults.AdditionalWallHeating)), 15.0));
-      Columns.Add(new TableColumn(definition, definitionType.GetProperty(nameof(BuildingComplexRequiredPowerResults.AdditionalCeilingHeating)), 16.0));
-      Columns.Add(new TableColumn(definition, definitionType.GetProperty(nameof(BuildingComplexRequiredPowerResults.AdditionalVentilationAirPreHeating)), 17.0));
-      Columns.Add(new TableColumn(definition, definitionType.GetProperty(nameof(BuildingComplexRequiredPowerResults.TransportHeatLoss)), 18.0));
-      Columns.Add(new TableColumn(definition, definitionType.GetProperty(nameof(BuildingComplexRequiredPowerResults.SystemHeatLoss)), 19.0));
-      Columns.Add(new TableColumn(definition, definitionType.GetProperty(nameof(BuildingComplexRequiredPowerResults.EmptyAfterSystemHeatLoss)), 20.0));
-      Columns.Add(new TableColumn(definition, definitionType.GetProperty(nameof(BuildingComplexRequiredPowerResults.HeatGainVentilation)), 21.0));
-      Columns.Add(new TableColumn(definition, definitionType.GetProperty(nameof(BuildingComplexRequiredPowerResults.EmptyAfterHeatGainVentilation)), 22.0));
-      Columns.Add(new TableColumn(definition, definitionType.GetProperty(nameof(BuildingComplexRequiredPowerResults.HeatLossTotal)), 23.0));
+      Columns.Add(new TableColumn(definition, definitionType.GetProperty(nameof(BuildingComplexRequiredPowerData.EmptyAfterHeatLossBasic)), 6.0));
+      Columns.Add(new TableColumn(definition, definitionType.GetProperty(nameof(BuildingComplexRequiredPowerData.TransmissionLossToAdjacentBuilding)), 7.0));
+      Columns.Add(new TableColumn(definition, definitionType.GetProperty(nameof(BuildingComplexRequiredPowerData.VentilationLoss)), 8.0));
+      Columns.Add(new TableColumn(definition, definitionType.GetProperty(nameof(BuildingComplexRequiredPowerData.ReheatFactor)), 9.0));
+      Columns.Add(new TableColumn(definition, definitionType.GetProperty(nameof(BuildingComplexRequiredPowerData.HeatLossAdditional)), 10.0));
+      Columns.Add(new TableColumn(definition, definitionType.GetProperty(nameof(BuildingComplexRequiredPowerData.EmptyAfterHeatLossAdditional)), 11.0));
+      Columns.Add(new TableColumn(definition, definitionType.GetProperty(nameof(BuildingComplexRequiredPowerData.DesignPower)), 12.0));
+      Columns.Add(new TableColumn(definition, definitionType.GetProperty(nameof(BuildingComplexRequiredPowerData.EmptyAfterDesignPower)), 13.0));
+      Columns.Add(new TableColumn(definition, definitionType.GetProperty(nameof(BuildingComplexRequiredPowerData.AdditionalFloorHeating)), 14.0));
+      Columns.Add(new TableColumn(definition, definitionType.GetProperty(nameof(BuildingComplexRequiredPowerData.AdditionalWallHeating)), 15.0));
+      Columns.Add(new TableColumn(definition, definitionType.GetProperty(nameof(BuildingComplexRequiredPowerData.AdditionalCeilingHeating)), 16.0));
+      Columns.Add(new TableColumn(definition, definitionType.GetProperty(nameof(BuildingComplexRequiredPowerData.AdditionalVentilationAirPreHeating)), 17.0));
+      Columns.Add(new TableColumn(definition, definitionType.GetProperty(nameof(BuildingComplexRequiredPowerData.TransportHeatLoss)), 18.0));
+      Columns.Add(new TableColumn(definition, definitionType.GetProperty(nameof(BuildingComplexRequiredPowerData.SystemHeatLoss)), 19.0));
+      Columns.Add(new TableColumn(definition, definitionType.GetProperty(nameof(BuildingComplexRequiredPowerData.EmptyAfterSystemHeatLoss)), 20.0));
+      Columns.Add(new TableColumn(definition, definitionType.GetProperty(nameof(BuildingComplexRequiredPowerData.HeatGainVentilation)), 21.0));
+      Columns.Add(new TableColumn(definition, definitionType.GetProperty(nameof(BuildingComplexRequiredPowerData.EmptyAfterHeatGainVentilation)), 22.0));
+      Columns.Add(new TableColumn(definition, definitionType.GetProperty(nameof(BuildingComplexRequiredPowerData.HeatLossTotal)), 23.0));
 
       // The returned specification comes from the results definition, so this value list is linked
       // to the same data as its columns.

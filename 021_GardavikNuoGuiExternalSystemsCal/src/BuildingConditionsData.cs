@@ -78,7 +78,7 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.HeatLossCalculation
 
         [Display(Name = "BuildingTypeCaption", ResourceType = typeof(PublicResources))]
         [DisplayFormat(NullDisplayText = NullDisplayText)]
-        [Visible(false, visibleInNormalModeOnly: true)]
+        [Visible(false, visibleInOutput: true)]
         public ResultsBuildingType BuildingType
         {
             get { return _buildingType; }

@@ -44,79 +44,79 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.HeatLossCalculation
             // Orders run from 0 to 43. Fractional values such as 0.2, 4.35 or 27.3 fit a row
             // between two whole numbers without renumbering the others; for example, AverageUValue
             // at 4.35 sits between UsageArea at 4.3 and HabitableSpaceArea at 4.4.
-            Columns.Add(new TableColumn(definition, type.GetProperty(nameof(BuildingConditionsResults.BuildingType)), 0d));
-            Columns.Add(new TableColumn(definition, type.GetProperty(nameof(BuildingConditionsResults.IsUnheated)), 0.2));
-            Columns.Add(new TableColumn(definition, type.GetProperty(nameof(BuildingConditionsResults.IsUnheatedOutsideThermalEnvelope)), 0.3));
-            Columns.Add(new TableColumn(definition, type.GetProperty(nameof(BuildingConditionsResults.YearOfConstruction)), 0.5));
+            Columns.Add(new TableColumn(definition, type.GetProperty(nameof(BuildingConditionsData.BuildingType)), 0d));
+            Columns.Add(new TableColumn(definition, type.GetProperty(nameof(BuildingConditionsData.IsUnheated)), 0.2));
+            Columns.Add(new TableColumn(definition, type.GetProperty(nameof(BuildingConditionsData.IsUnheatedOutsideThermalEnvelope)), 0.3));
+            Columns.Add(new TableColumn(definition, type.GetProperty(nameof(BuildingConditionsData.YearOfConstruction)), 0.5));
 
-            Columns.Add(new TableColumn(definition, type.GetProperty(nameof(BuildingConditionsResults.BuildingShapeType)), 1d));
-            Columns.Add(new TableColumn(definition, type.GetProperty(nameof(BuildingConditionsResults.FacadeType)), 2d));
-            Columns.Add(new TableColumn(definition, type.GetProperty(nameof(BuildingConditionsResults.BuildingLocation)), 3d));
-            Columns.Add(new TableColumn(definition, type.GetProperty(nameof(BuildingConditionsResults.IsElderlyHome)), 4d));
+            Columns.Add(new TableColumn(definition, type.GetProperty(nameof(BuildingConditionsData.BuildingShapeType)), 1d));
+            Columns.Add(new TableColumn(definition, type.GetProperty(nameof(BuildingConditionsData.FacadeType)), 2d));
+            Columns.Add(new TableColumn(definition, type.GetProperty(nameof(BuildingConditionsData.BuildingLocation)), 3d));
+            Columns.Add(new TableColumn(definition, type.GetProperty(nameof(BuildingConditionsData.IsElderlyHome)), 4d));
 
             // The Empty* properties are spacer rows whose order values place them before or after
             // the group they separate.
-            Columns.Add(new TableColumn(definition, type.GetProperty(nameof(BuildingConditionsResults.EmptyBeforeUsageArea)), 4.2));
-            Columns.Add(new TableColumn(definition, type.GetProperty(nameof(BuildingConditionsResults.UsageArea)), 4.3));
-            Columns.Add(new TableColumn(definition, type.GetProperty(nameof(BuildingConditionsResults.AverageUValue)), 4.35));
-            Columns.Add(new TableColumn(definition, type.GetProperty(nameof(BuildingConditionsResults.HabitableSpaceArea)), 4.4));
-            Columns.Add(new TableColumn(definition, type.GetProperty(nameof(BuildingConditionsResults.HabitableSpaceWithDecentralizedHeatRecoveryArea)), 4.5));
-            Columns.Add(new TableColumn(definition, type.GetProperty(nameof(BuildingConditionsResults.NumberOfFloors)), 4.6));
+            Columns.Add(new TableColumn(definition, type.GetProperty(nameof(BuildingConditionsData.EmptyBeforeUsageArea)), 4.2));
+            Columns.Add(new TableColumn(definition, type.GetProperty(nameof(BuildingConditionsData.UsageArea)), 4.3));
+            Columns.Add(new TableColumn(definition, type.GetProperty(nameof(BuildingConditionsData.AverageUValue)), 4.35));
+            Columns.Add(new TableColumn(definition, type.GetProperty(nameof(BuildingConditionsData.HabitableSpaceArea)), 4.4));
+            Columns.Add(new TableColumn(definition, type.GetProperty(nameof(BuildingConditionsData.HabitableSpaceWithDecentralizedHeatRecoveryArea)), 4.5));
+            Columns.Add(new TableColumn(definition, type.GetProperty(nameof(BuildingConditionsData.NumberOfFloors)), 4.6));
 
-            Columns.Add(new TableColumn(definition, type.GetProperty(nameof(BuildingConditionsResults.EmptyBeforeHasStandardOutsideTemperature)), 5d));
-            Columns.Add(new TableColumn(definition, type.GetProperty(nameof(BuildingConditionsResults.HasStandardOutsideTemperature)), 6d));
-            Columns.Add(new TableColumn(definition, type.GetProperty(nameof(BuildingConditionsResults.HasDetailedHeatContentDetermination)), 7d));
-            Columns.Add(new TableColumn(definition, type.GetProperty(nameof(BuildingConditionsResults.ThermalMassType)), 8d));
+            Columns.Add(new TableColumn(definition, type.GetProperty(nameof(BuildingConditionsData.EmptyBeforeHasStandardOutsideTemperature)), 5d));
+            Columns.Add(new TableColumn(definition, type.GetProperty(nameof(BuildingConditionsData.HasStandardOutsideTemperature)), 6d));
+            Columns.Add(new TableColumn(definition, type.GetProperty(nameof(BuildingConditionsData.HasDetailedHeatContentDetermination)), 7d));
+            Columns.Add(new TableColumn(definition, type.GetProperty(nameof(BuildingConditionsData.ThermalMassType)), 8d));
 
-            Columns.Add(new TableColumn(definition, type.GetProperty(nameof(BuildingConditionsResults.GrossBuildingVolume)), 9d));
-            Columns.Add(new TableColumn(definition, type.GetProperty(nameof(BuildingConditionsResults.MeetsBuildingDecree)), 10d));
+            Columns.Add(new TableColumn(definition, type.GetProperty(nameof(BuildingConditionsData.GrossBuildingVolume)), 9d));
+            Columns.Add(new TableColumn(definition, type.GetProperty(nameof(BuildingConditionsData.MeetsBuildingDecree)), 10d));
 
-            Columns.Add(new TableColumn(definition, type.GetProperty(nameof(BuildingConditionsResults.BuildingTimeConstant)), 11d));
+            Columns.Add(new TableColumn(definition, type.GetProperty(nameof(BuildingConditionsData.BuildingTimeConstant)), 11d));
 
-            Columns.Add(new TableColumn(definition, type.GetProperty(nameof(BuildingConditionsResults.EmptyBeforeDesignOutsideTemperature)), 12d));
-            Columns.Add(new TableColumn(definition, type.GetProperty(nameof(BuildingConditionsResults.BaseDesignOutsideTemperature)), 13d));
-            Columns.Add(new TableColumn(definition, type.GetProperty(nameof(BuildingConditionsResults.CorrectionTemperature)), 14d));
-            Columns.Add(new TableColumn(definition, type.GetProperty(nameof(BuildingConditionsResults.OutsideTemperature)), 15d));
-            Columns.Add(new TableColumn(definition, type.GetProperty(nameof(BuildingConditionsResults.EmptyAfterOutsideTemperature)), 16d));
+            Columns.Add(new TableColumn(definition, type.GetProperty(nameof(BuildingConditionsData.EmptyBeforeDesignOutsideTemperature)), 12d));
+            Columns.Add(new TableColumn(definition, type.GetProperty(nameof(BuildingConditionsData.BaseDesignOutsideTemperature)), 13d));
+            Columns.Add(new TableColumn(definition, type.GetProperty(nameof(BuildingConditionsData.CorrectionTemperature)), 14d));
+            Columns.Add(new TableColumn(definition, type.GetProperty(nameof(BuildingConditionsData.OutsideTemperature)), 15d));
+            Columns.Add(new TableColumn(definition, type.GetProperty(nameof(BuildingConditionsData.EmptyAfterOutsideTemperature)), 16d));
 
-            Columns.Add(new TableColumn(definition, type.GetProperty(nameof(BuildingConditionsResults.CheckMinimumRequirementsBuildingDecree)), 17d));
+            Columns.Add(new TableColumn(definition, type.GetProperty(nameof(BuildingConditionsData.CheckMinimumRequirementsBuildingDecree)), 17d));
 
-            Columns.Add(new TableColumn(definition, type.GetProperty(nameof(BuildingConditionsResults.BuildingKind)), 18d));
-            Columns.Add(new TableColumn(definition, type.GetProperty(nameof(BuildingConditionsResults.EmptyAfterBuildingKind)), 19d));
-            Columns.Add(new TableColumn(definition, type.GetProperty(nameof(BuildingConditionsResults.HasSlabOnGround)), 20d));
-            Columns.Add(new TableColumn(definition, type.GetProperty(nameof(BuildingConditionsResults.GroundWaterLevel)), 21d));
-            Columns.Add(new TableColumn(definition, type.GetProperty(nameof(BuildingConditionsResults.GrossBuildingGroundArea)), 22d));
-            Columns.Add(new TableColumn(definition, type.GetProperty(nameof(BuildingConditionsResults.GrossBuildingPerimeter)), 23d));
-            Columns.Add(new TableColumn(definition, type.GetProperty(nameof(BuildingConditionsResults.EmptyAfterGroundData)), 24d));
-            Columns.Add(new TableColumn(definition, type.GetProperty(nameof(BuildingConditionsResults.BuildingLength)), 25d));
-            Columns.Add(new TableColumn(definition, type.GetProperty(nameof(BuildingConditionsResults.BuildingWidth)), 26d));
-            Columns.Add(new TableColumn(definition, type.GetProperty(nameof(BuildingConditionsResults.BuildingHeight)), 27d));
+            Columns.Add(new TableColumn(definition, type.GetProperty(nameof(BuildingConditionsData.BuildingKind)), 18d));
+            Columns.Add(new TableColumn(definition, type.GetProperty(nameof(BuildingConditionsData.EmptyAfterBuildingKind)), 19d));
+            Columns.Add(new TableColumn(definition, type.GetProperty(nameof(BuildingConditionsData.HasSlabOnGround)), 20d));
+            Columns.Add(new TableColumn(definition, type.GetProperty(nameof(BuildingConditionsData.GroundWaterLevel)), 21d));
+            Columns.Add(new TableColumn(definition, type.GetProperty(nameof(BuildingConditionsData.GrossBuildingGroundArea)), 22d));
+            Columns.Add(new TableColumn(definition, type.GetProperty(nameof(BuildingConditionsData.GrossBuildingPerimeter)), 23d));
+            Columns.Add(new TableColumn(definition, type.GetProperty(nameof(BuildingConditionsData.EmptyAfterGroundData)), 24d));
+            Columns.Add(new TableColumn(definition, type.GetProperty(nameof(BuildingConditionsData.BuildingLength)), 25d));
+            Columns.Add(new TableColumn(definition, type.GetProperty(nameof(BuildingConditionsData.BuildingWidth)), 26d));
+            Columns.Add(new TableColumn(definition, type.GetProperty(nameof(BuildingConditionsData.BuildingHeight)), 27d));
 
             // The two wind pressure factors use 27.3 and 27.6 so they fall between BuildingHeight
             // at 27 and Qv10Type at 28.
-            Columns.Add(new TableColumn(definition, type.GetProperty(nameof(BuildingConditionsResults.WindPressureCorrectionFactor)), 27.3));
-            Columns.Add(new TableColumn(definition, type.GetProperty(nameof(BuildingConditionsResults.WindPressureDistributionCorrectionFactor)), 27.6));
+            Columns.Add(new TableColumn(definition, type.GetProperty(nameof(BuildingConditionsData.WindPressureCorrectionFactor)), 27.3));
+            Columns.Add(new TableColumn(definition, type.GetProperty(nameof(BuildingConditionsData.WindPressureDistributionCorrectionFactor)), 27.6));
 
-            Columns.Add(new TableColumn(definition, type.GetProperty(nameof(BuildingConditionsResults.Qv10Type)), 28d));
+            Columns.Add(new TableColumn(definition, type.GetProperty(nameof(BuildingConditionsData.Qv10Type)), 28d));
             // Orders 29, 32, 33 and 36 are not used; only the relative order matters, so the gaps
             // have no effect on the layout.
-            Columns.Add(new TableColumn(definition, type.GetProperty(nameof(BuildingConditionsResults.MeasuredQv10)), 30d));
-            Columns.Add(new TableColumn(definition, type.GetProperty(nameof(BuildingConditionsResults.SpecificQv10)), 31d));
+            Columns.Add(new TableColumn(definition, type.GetProperty(nameof(BuildingConditionsData.MeasuredQv10)), 30d));
+            Columns.Add(new TableColumn(definition, type.GetProperty(nameof(BuildingConditionsData.SpecificQv10)), 31d));
 
-            Columns.Add(new TableColumn(definition, type.GetProperty(nameof(BuildingConditionsResults.InfluenceFactorLocation)), 34d));
-            Columns.Add(new TableColumn(definition, type.GetProperty(nameof(BuildingConditionsResults.InfluenceFactorConstructionYear)), 35d));
-            Columns.Add(new TableColumn(definition, type.GetProperty(nameof(BuildingConditionsResults.IndustrialBuildingShape)), 37d));
-            Columns.Add(new TableColumn(definition, type.GetProperty(nameof(BuildingConditionsResults.HasOppositeDoors)), 38d));
-            Columns.Add(new TableColumn(definition, type.GetProperty(nameof(BuildingConditionsResults.IsNotStony)), 38.5));
-            Columns.Add(new TableColumn(definition, type.GetProperty(nameof(BuildingConditionsResults.SpecificQv10Calculated)), 39d));
-            Columns.Add(new TableColumn(definition, type.GetProperty(nameof(BuildingConditionsResults.SpecificQv10CalculatedNonResidential)), 39.5));
+            Columns.Add(new TableColumn(definition, type.GetProperty(nameof(BuildingConditionsData.InfluenceFactorLocation)), 34d));
+            Columns.Add(new TableColumn(definition, type.GetProperty(nameof(BuildingConditionsData.InfluenceFactorConstructionYear)), 35d));
+            Columns.Add(new TableColumn(definition, type.GetProperty(nameof(BuildingConditionsData.IndustrialBuildingShape)), 37d));
+            Columns.Add(new TableColumn(definition, type.GetProperty(nameof(BuildingConditionsData.HasOppositeDoors)), 38d));
+            Columns.Add(new TableColumn(definition, type.GetProperty(nameof(BuildingConditionsData.IsNotStony)), 38.5));
+            Columns.Add(new TableColumn(definition, type.GetProperty(nameof(BuildingConditionsData.SpecificQv10Calculated)), 39d));
+            Columns.Add(new TableColumn(definition, type.GetProperty(nameof(BuildingConditionsData.SpecificQv10CalculatedNonResidential)), 39.5));
 
-            Columns.Add(new TableColumn(definition, type.GetProperty(nameof(BuildingConditionsResults.SpecificAirFlowRate)), 40d));
-            Columns.Add(new TableColumn(definition, type.GetProperty(nameof(BuildingConditionsResults.TotalAirFlowRate)), 41d));
-            Columns.Add(new TableColumn(definition, type.GetProperty(nameof(BuildingConditionsResults.HasSeparatedHeatGeneration)), 41.5));
-            Columns.Add(new TableColumn(definition, type.GetProperty(nameof(BuildingConditionsResults.FractionZInfiltrationNonResidential)), 41.7));
-            Columns.Add(new TableColumn(definition, type.GetProperty(nameof(BuildingConditionsResults.EmptyBeforeSystemUse)), 42d));
-            Columns.Add(new TableColumn(definition, type.GetProperty(nameof(BuildingConditionsResults.SystemUse)), 43d));
+            Columns.Add(new TableColumn(definition, type.GetProperty(nameof(BuildingConditionsData.SpecificAirFlowRate)), 40d));
+            Columns.Add(new TableColumn(definition, type.GetProperty(nameof(BuildingConditionsData.TotalAirFlowRate)), 41d));
+            Columns.Add(new TableColumn(definition, type.GetProperty(nameof(BuildingConditionsData.HasSeparatedHeatGeneration)), 41.5));
+            Columns.Add(new TableColumn(definition, type.GetProperty(nameof(BuildingConditionsData.FractionZInfiltrationNonResidential)), 41.7));
+            Columns.Add(new TableColumn(definition, type.GetProperty(nameof(BuildingConditionsData.EmptyBeforeSystemUse)), 42d));
+            Columns.Add(new TableColumn(definition, type.GetProperty(nameof(BuildingConditionsData.SystemUse)), 43d));
 
             // The columns are added as a side effect; the returned coupling is assigned in the
             // constructor to the get-only property.

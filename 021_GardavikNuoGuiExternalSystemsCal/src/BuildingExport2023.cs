@@ -18,6 +18,8 @@ using Gardavik.NuoGui.DomainModel.ProjectModel.ProjectSettingsModel;
 using Gardavik.NuoGui.ExternalSystems.CalculationEngines.HeatLossCalculation.Properties;
 using Gardavik.NuoGui.ExternalSystems.CalculationEngines.Shared;
 using Gardavik.Plugin.Framework;
+using OrganisationData = Gardavik.NuoGui.DomainModel.ProjectModel.OrganisationModel.OrganisationData;
+using UsageFunction = Gardavik.NuoGui.DomainModel.ProjectModel.OrganisationModel.UsageFunction;
 using GroundWaterLevel = Gardavik.NuoGui.DomainModel.ProjectModel.BuildingPartModel.GroundWaterLevel;
 
 namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.HeatLossCalculation

@@ -241,7 +241,7 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.HeatLossCalculation
 		/// <summary>
 		/// Hidden by default but still browsable, so it can be chosen as a column in the tool.
 		/// </summary>
-		[Visible(visible: false, browsable: true)]
+		[Visible(visible: false, visibleInOutput: true)]
 		[Display(
 			Name = nameof(PublicResources.AdjacentTemperatureCaption),
 			ShortName = nameof(PublicResources.AdjacentTemperatureShortCaption),
@@ -263,7 +263,7 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.HeatLossCalculation
 		}
 
 
-		[Visible(visible: false, browsable: true)]
+		[Visible(visible: false, visibleInOutput: true)]
 		[Display(
 			Name = nameof(PublicResources.TransmissionCaption),
 			ShortName = nameof(PublicResources.TransmissionShortCaption),
@@ -285,7 +285,7 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.HeatLossCalculation
 		}
 
 
-		[Visible(visible: false, browsable: true)]
+		[Visible(visible: false, visibleInOutput: true)]
 		[Display(
 			Name = nameof(PublicResources.TemperatureGradientCaption),
 			ShortName = nameof(PublicResources.TemperatureGradientShortCaption),
@@ -307,7 +307,7 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.HeatLossCalculation
 		}
 
 
-		[Visible(visible: false, browsable: true)]
+		[Visible(visible: false, visibleInOutput: true)]
 		[Display(
 			Name = nameof(PublicResources.CorrectionFactorCaption),
 			ShortName = nameof(PublicResources.CorrectionFactorShortCaption),

@@ -5,7 +5,6 @@ using Gardavik.ComponentModel;
 using Gardavik.ComponentModel.DataAnnotations;
 using Gardavik.Elements.Common;
 using Gardavik.NuoGui.ExternalSystems.CalculationEngines.HeatLossCalculation.Properties;
-using Gardavik.NuoGui.ExternalSystems.CalculationEngines.Shared.Business.Domain;
 using PublicResources = Gardavik.NuoGui.ExternalSystems.CalculationEngines.HeatLossCalculation.Properties.PublicResources;
 
 namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.HeatLossCalculation

@@ -19,7 +19,7 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.HeatLossCalculation
         private readonly HeatLossCalculationModule _module;
 
         public BuildingTableDefinition2023(HeatLossCalculationModule module, Func<DataContainerContext, IEnumerable<GroupBase>> buildingsFunc)
-            : base(buildingsFunc, isVisible: false)
+            : base(buildingsFunc, useContainersFuncSorting: false)
         {
             _module = module;
             CouplingSpecification = AddColumns();
@@ -38,7 +38,7 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.HeatLossCalculation
             Type conditionsResultDataType = conditionsResultsDefinition.DataType;
             // Index -1 keeps this conditions column apart from, and below, the power columns'
             // range of 0 to 14.
-            Columns.Add(new TableColumn(conditionsResultsDefinition, conditionsResultDataType.GetProperty(nameof(BuildingConditionsResultsData.SystemUse)), -1));
+            Columns.Add(new TableColumn(conditionsResultsDefinition, conditionsResultDataType.GetProperty(nameof(BuildingConditionsData.SystemUse)), -1));
 
             // A second result definition, so this table draws on two sources.
             var requiredPowerResultsDefinition =

@@ -2,10 +2,8 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.HeatLossCalculation
 {
     using System.Xml.Linq;
     using Gardavik.Elements.Diagnostics;
-    using Gardavik.Elements.Common.Extensions;
     using Gardavik.Elements.PluginHost;
     using Gardavik.Elements.PluginHost.HostPluginModule;
-    using Gardavik.NuoGui.DomainModel.Diagnostics;
     using Gardavik.NuoGui.DomainModel.ProjectModel.ProjectSettingsModel;
     using Gardavik.NuoGui.ExternalSystems.CalculationEngines.Shared;
     using Gardavik.Plugin.Framework;

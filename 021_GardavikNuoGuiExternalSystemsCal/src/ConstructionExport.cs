@@ -3,11 +3,11 @@ using System.Xml.Linq;
 using log4net;
 using Gardavik.Elements.Diagnostics;
 using Gardavik.NuoGui.DomainModel.ProjectModel.ArchitecturalModel;
-using Gardavik.NuoGui.DomainModel.ProjectModel.ClimateModel;
 using Gardavik.NuoGui.DomainModel.QuantityTypeModel;
 using Gardavik.NuoGui.ExternalSystems.CalculationEngines.HeatLossCalculation.Properties;
 using Gardavik.NuoGui.ExternalSystems.CalculationEngines.Shared;
 using Gardavik.Plugin.Framework;
+using ConstructionType = Gardavik.NuoGui.DomainModel.ProjectModel.ArchitecturalModel.ConstructionType;
 using FormattedWriter = Gardavik.NuoGui.ExternalSystems.CalculationEngines.Shared.FormattedWriter;
 
 namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.HeatLossCalculation

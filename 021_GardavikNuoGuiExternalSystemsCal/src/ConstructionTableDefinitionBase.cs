@@ -26,7 +26,7 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.HeatLossCalculation
             string caption,
             Func<DataContainerContext, IEnumerable<ConstructionBase>> constructionsFunc,
             ConstructionResultsDefinition constructionResultsDefinition)
-            : base(constructionsFunc, showCalculationState: false)
+            : base(constructionsFunc, useContainersFuncSorting: false)
         {
             _caption = caption;
             // The coupling level is copied from the results definition, so the rows are coupled at

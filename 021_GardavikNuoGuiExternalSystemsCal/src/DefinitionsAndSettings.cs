@@ -10,7 +10,6 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.HeatLossCalculation
     using Gardavik.Elements.PluginHost;
     using Gardavik.Elements.PluginHost.HostPluginModule;
     using Gardavik.NuoGui.DomainModel.Components.PluginFramework;
-    using Gardavik.NuoGui.DomainModel.ProjectModel.ClimateModel;
     using Gardavik.NuoGui.DomainModel.ProjectModel.EmissionModel;
     using Gardavik.NuoGui.DomainModel.ProjectModel.ProjectSettingsModel;
     using Gardavik.Plugin.Framework;
@@ -50,30 +49,30 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.HeatLossCalculation
         {
             var dataType = definition.DataType;
 
-            Columns.Add(new TableColumn(definition, dataType.GetProperty(nameof(BuildingRequiredPowerResults.TransmissionLossToOutside)), 0));
-            Columns.Add(new TableColumn(definition, dataType.GetProperty(nameof(BuildingRequiredPowerResults.TransmissionLossToUnheatedSpaces)), 1));
-            Columns.Add(new TableColumn(definition, dataType.GetProperty(nameof(BuildingRequiredPowerResults.TransmissionLossToGround)), 2));
-            Columns.Add(new TableColumn(definition, dataType.GetProperty(nameof(BuildingRequiredPowerResults.InfiltrationLoss)), 3));
-            Columns.Add(new TableColumn(definition, dataType.GetProperty(nameof(BuildingRequiredPowerResults.HeatGain)), 4));
-            Columns.Add(new TableColumn(definition, dataType.GetProperty(nameof(BuildingRequiredPowerResults.HeatLossBasic)), 5));
-            Columns.Add(new TableColumn(definition, dataType.GetProperty(nameof(BuildingRequiredPowerResults.EmptyAfterHeatLossBasic)), 6));
-            Columns.Add(new TableColumn(definition, dataType.GetProperty(nameof(BuildingRequiredPowerResults.TransmissionLossToAdjacentBuilding)), 7));
-            Columns.Add(new TableColumn(definition, dataType.GetProperty(nameof(BuildingRequiredPowerResults.VentilationLoss)), 8));
-            Columns.Add(new TableColumn(definition, dataType.GetProperty(nameof(BuildingRequiredPowerResults.ReheatFactor)), 9));
-            Columns.Add(new TableColumn(definition, dataType.GetProperty(nameof(BuildingRequiredPowerResults.HeatLossAdditional)), 10));
-            Columns.Add(new TableColumn(definition, dataType.GetProperty(nameof(BuildingRequiredPowerResults.EmptyAfterHeatLossAdditional)), 11));
-            Columns.Add(new TableColumn(definition, dataType.GetProperty(nameof(BuildingRequiredPowerResults.DesignPower)), 12));
-            Columns.Add(new TableColumn(definition, dataType.GetProperty(nameof(BuildingRequiredPowerResults.EmptyAfterDesignPower)), 13));
-            Columns.Add(new TableColumn(definition, dataType.GetProperty(nameof(BuildingRequiredPowerResults.AdditionalFloorHeating)), 14));
-            Columns.Add(new TableColumn(definition, dataType.GetProperty(nameof(BuildingRequiredPowerResults.AdditionalWallHeating)), 15));
-            Columns.Add(new TableColumn(definition, dataType.GetProperty(nameof(BuildingRequiredPowerResults.AdditionalCeilingHeating)), 16));
-            Columns.Add(new TableColumn(definition, dataType.GetProperty(nameof(BuildingRequiredPowerResults.AdditionalVentilationAirPreHeating)), 17));
-            Columns.Add(new TableColumn(definition, dataType.GetProperty(nameof(BuildingRequiredPowerResults.TransportHeatLoss)), 18));
-            Columns.Add(new TableColumn(definition, dataType.GetProperty(nameof(BuildingRequiredPowerResults.SystemHeatLoss)), 19));
-            Columns.Add(new TableColumn(definition, dataType.GetProperty(nameof(BuildingRequiredPowerResults.EmptyAfterSystemHeatLoss)), 20));
-            Columns.Add(new TableColumn(definition, dataType.GetProperty(nameof(BuildingRequiredPowerResults.HeatGainVentilation)), 21));
-            Columns.Add(new TableColumn(definition, dataType.GetProperty(nameof(BuildingRequiredPowerResults.EmptyAfterHeatGainVentilation)), 22));
-            Columns.Add(new TableColumn(definition, dataType.GetProperty(nameof(BuildingRequiredPowerResults.HeatLossTotal)), 23));
+            Columns.Add(new TableColumn(definition, dataType.GetProperty(nameof(BuildingRequiredPowerData.TransmissionLossToOutside)), 0));
+            Columns.Add(new TableColumn(definition, dataType.GetProperty(nameof(BuildingRequiredPowerData.TransmissionLossToUnheatedSpaces)), 1));
+            Columns.Add(new TableColumn(definition, dataType.GetProperty(nameof(BuildingRequiredPowerData.TransmissionLossToGround)), 2));
+            Columns.Add(new TableColumn(definition, dataType.GetProperty(nameof(BuildingRequiredPowerData.InfiltrationLoss)), 3));
+            Columns.Add(new TableColumn(definition, dataType.GetProperty(nameof(BuildingRequiredPowerData.HeatGain)), 4));
+            Columns.Add(new TableColumn(definition, dataType.GetProperty(nameof(BuildingRequiredPowerData.HeatLossBasic)), 5));
+            Columns.Add(new TableColumn(definition, dataType.GetProperty(nameof(BuildingRequiredPowerData.EmptyAfterHeatLossBasic)), 6));
+            Columns.Add(new TableColumn(definition, dataType.GetProperty(nameof(BuildingRequiredPowerData.TransmissionLossToAdjacentBuilding)), 7));
+            Columns.Add(new TableColumn(definition, dataType.GetProperty(nameof(BuildingRequiredPowerData.VentilationLoss)), 8));
+            Columns.Add(new TableColumn(definition, dataType.GetProperty(nameof(BuildingRequiredPowerData.ReheatFactor)), 9));
+            Columns.Add(new TableColumn(definition, dataType.GetProperty(nameof(BuildingRequiredPowerData.HeatLossAdditional)), 10));
+            Columns.Add(new TableColumn(definition, dataType.GetProperty(nameof(BuildingRequiredPowerData.EmptyAfterHeatLossAdditional)), 11));
+            Columns.Add(new TableColumn(definition, dataType.GetProperty(nameof(BuildingRequiredPowerData.DesignPower)), 12));
+            Columns.Add(new TableColumn(definition, dataType.GetProperty(nameof(BuildingRequiredPowerData.EmptyAfterDesignPower)), 13));
+            Columns.Add(new TableColumn(definition, dataType.GetProperty(nameof(BuildingRequiredPowerData.AdditionalFloorHeating)), 14));
+            Columns.Add(new TableColumn(definition, dataType.GetProperty(nameof(BuildingRequiredPowerData.AdditionalWallHeating)), 15));
+            Columns.Add(new TableColumn(definition, dataType.GetProperty(nameof(BuildingRequiredPowerData.AdditionalCeilingHeating)), 16));
+            Columns.Add(new TableColumn(definition, dataType.GetProperty(nameof(BuildingRequiredPowerData.AdditionalVentilationAirPreHeating)), 17));
+            Columns.Add(new TableColumn(definition, dataType.GetProperty(nameof(BuildingRequiredPowerData.TransportHeatLoss)), 18));
+            Columns.Add(new TableColumn(definition, dataType.GetProperty(nameof(BuildingRequiredPowerData.SystemHeatLoss)), 19));
+            Columns.Add(new TableColumn(definition, dataType.GetProperty(nameof(BuildingRequiredPowerData.EmptyAfterSystemHeatLoss)), 20));
+            Columns.Add(new TableColumn(definition, dataType.GetProperty(nameof(BuildingRequiredPowerData.HeatGainVentilation)), 21));
+            Columns.Add(new TableColumn(definition, dataType.GetProperty(nameof(BuildingRequiredPowerData.EmptyAfterHeatGainVentilation)), 22));
+            Columns.Add(new TableColumn(definition, dataType.GetProperty(nameof(BuildingRequiredPowerData.HeatLossTotal)), 23));
 
             // The table takes its coupling from the result definition, which binds each row to the
             // same building that the results were computed for.

@@ -2,13 +2,11 @@ using System;
 using System.ComponentModel.DataAnnotations;
 using System.Runtime.Serialization;
 using Gardavik.ComponentModel.DataAnnotations;
-using Gardavik.Guids;
 using Gardavik.NuoGui.DomainModel;
 using Gardavik.NuoGui.DomainModel.ProjectModel.EmissionModel;
 using Gardavik.NuoGui.DomainModel.QuantityTypeModel;
 using Gardavik.Plugin.Framework;
 using Gardavik.NuoGui.ExternalSystems.CalculationEngines.HeatLossCalculation.Properties;
-using Gardavik.Elements.Common.Logging;
 using Gardavik.Elements.Common;
 using static Gardavik.NuoGui.DomainModel.ProjectModel.EmissionModel.VentilationSystemType;
 

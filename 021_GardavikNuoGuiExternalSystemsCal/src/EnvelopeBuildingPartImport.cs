@@ -82,7 +82,7 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.HeatLossCalculation
             epbData.VentilationSystemType = envelopeBuildingPartElement.GetValue("Type", RoomImport.GetVentilationSystemType);
             epbData.HeatingSystemType = envelopeBuildingPartElement.GetNullableValue("HeatingSystem", GetHeatingSystemType);
             epbData.HeatingSystemTypeIsso57 = envelopeBuildingPartElement.GetNullableValue("HeatingSystemISSO57", GetHeatingSystemTypeIsso57);
-            epbData.HasHealthCareFunction = envelopeBuildingPartElement.GetNullableBool("HasHealthcareFunction", emptyValue: 1);
+            epbData.HasHealthCareFunction = envelopeBuildingPartElement.GetNullableBool("HasHealthcareFunction", trueValue: 1);
             epbData.DesignTemperature = envelopeBuildingPartElement.GetDouble("DesignTemperature");
             epbData.AirCirculationReductionFactor = envelopeBuildingPartElement.GetNullableDouble("ReductionCirculation");
 
@@ -160,7 +160,7 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.HeatLossCalculation
             epbData.PowerFractionWall = systemLossElement.GetNullableDouble("Wall/FractionWall");
             epbData.AdditionalWallHeating = systemLossElement.GetDouble("Wall/LossesWall");
 
-            epbData.HasLoweredCeiling = systemLossElement.GetNullableBool("Ceiling/HasLoweredCeiling", emptyValue: 1);
+            epbData.HasLoweredCeiling = systemLossElement.GetNullableBool("Ceiling/HasLoweredCeiling", trueValue: 1);
             epbData.RcValueCeiling = systemLossElement.GetNullableDouble("Ceiling/RcValueCeiling");
             epbData.PowerFractionCeiling = systemLossElement.GetNullableDouble("Ceiling/FractionCeiling");
             epbData.AdditionalCeilingHeating = systemLossElement.GetDouble("Ceiling/LossesCeiling");
@@ -169,9 +169,9 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.HeatLossCalculation
             // lookup.
             epbData.VentilationSystemPreheating = GetVentilationSystemName(systemLossElement.GetNullableInt("Preheater/IdVentilationsystem"));
             epbData.VentilationSystemTypePreheating = systemLossElement.GetNullableValue("Preheater/Type", RoomImport.GetVentilationSystemType);
-            epbData.HasHeatingCoilPreheating = systemLossElement.GetNullableBool("Preheater/HeatingCoil", emptyValue: 1);
+            epbData.HasHeatingCoilPreheating = systemLossElement.GetNullableBool("Preheater/HeatingCoil", trueValue: 1);
             epbData.SupplyAirTemperaturePreheating = systemLossElement.GetNullableDouble("Preheater/Temperature");
-            epbData.HasHeatRecoveryPreheating = systemLossElement.GetNullableBool("Preheater/HeatRecovery", emptyValue: 1);
+            epbData.HasHeatRecoveryPreheating = systemLossElement.GetNullableBool("Preheater/HeatRecovery", trueValue: 1);
             epbData.AirTemperatureAfterHeatRecoveryPreheating = systemLossElement.GetNullableDouble("Preheater/TemperatureAfterHeatRecovery");
             // The preheater power is read as a required value even when the other preheater
             // settings are absent.

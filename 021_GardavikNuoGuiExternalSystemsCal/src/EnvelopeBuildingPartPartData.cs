@@ -44,14 +44,14 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.HeatLossCalculation
 
 		[Display(Name = nameof(PublicResources.ConstructionNameCaption), GroupName = "HeatLoss2023", ResourceType = typeof(PublicResources))]
 		[MemberDisplayFormat(NullDisplayText = NullDisplayText)]
-		[Visible(isBrowsable: false, isKey: true)]
+		[Visible(visible: false, visibleInOutput: true)]
 		public string ConstructionName
 		{
 			get { return _constructionName; }
 			set { _constructionName = value; }
 		}
 
-		[Visible(isBrowsable: false, isKey: true)]
+		[Visible(visible: false, visibleInOutput: true)]
 		[Display(Name = nameof(PublicResources.BuildingPartTypeCaption), ResourceType = typeof(PublicResources))]
 		[MemberDisplayFormat(NullDisplayText = NullDisplayText, ColumnWidth = 1.5, ColumnWidthUnit = TypographyWidthUnit.Rem)]
 		public virtual ResultsBuildingPartType BuildingPartType
@@ -64,7 +64,7 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.HeatLossCalculation
 		/// Null when the construction has no orientation; the column then shows the null text,
 		/// while Slope is non-nullable and shows 0 instead.
 		/// </summary>
-		[Visible(isBrowsable: false, isKey: true)]
+		[Visible(visible: false, visibleInOutput: true)]
 		[Display(Name = nameof(PublicResources.OrientationCaption), ShortName = nameof(PublicResources.OrientationShortCaption), ResourceType = typeof(PublicResources))]
 		[UnitOfMeasurement(UnitOfMeasurement = "°")]
 		[MemberDisplayFormat(DataFormatString = NumberWithoutPrecision, NullDisplayText = NullDisplayText, ColumnWidth = 1.3, ColumnWidthUnit = TypographyWidthUnit.Rem)]
@@ -74,7 +74,7 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.HeatLossCalculation
 			set { _orientation = value; }
 		}
 
-		[Visible(isBrowsable: false, isKey: true)]
+		[Visible(visible: false, visibleInOutput: true)]
 		[Display(Name = nameof(PublicResources.SlopeCaption), ShortName = nameof(PublicResources.SlopeShortCaption), ResourceType = typeof(PublicResources))]
 		[UnitOfMeasurement(UnitOfMeasurement = "°")]
 		[MemberDisplayFormat(DataFormatString = NumberWithoutPrecision, NullDisplayText = NullDisplayText, ColumnWidth = 1.3, ColumnWidthUnit = TypographyWidthUnit.Rem)]
@@ -84,7 +84,7 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.HeatLossCalculation
 			set { _slope = value; }
 		}
 
-		[Visible(isBrowsable: false, isKey: true)]
+		[Visible(visible: false, visibleInOutput: true)]
 		[Display(Name = nameof(PublicResources.BoundaryConditionTypeCaption), ShortName = nameof(PublicResources.BoundaryConditionTypeShortCaption), ResourceType = typeof(PublicResources))]
 		[MemberDisplayFormat(NullDisplayText = NullDisplayText, ColumnWidth = 1.5, ColumnWidthUnit = TypographyWidthUnit.Rem)]
 		public virtual ResultsBoundaryConditionType BoundaryConditionType
@@ -96,7 +96,7 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.HeatLossCalculation
 		[Display(Name = nameof(PublicResources.AreaCaption), ShortName = nameof(PublicResources.AreaShortCaption), GroupName = "HeatLoss2023", ResourceType = typeof(PublicResources))]
 		[UnitOfMeasurement(UnitOfMeasurement = "m²")]
 		[MemberDisplayFormat(DataFormatString = NumberWithPrecisionTwo, NullDisplayText = NullDisplayText, ColumnWidth = 1.2, ColumnWidthUnit = TypographyWidthUnit.Rem)]
-		[Visible(isBrowsable: false, isKey: true)]
+		[Visible(visible: false, visibleInOutput: true)]
 		public double Area
 		{
 			get { return _area; }
@@ -106,7 +106,7 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.HeatLossCalculation
 		[Display(Name = nameof(PublicResources.UEquivalentValueCaption), ShortName = nameof(PublicResources.UEquivalentValueShortCaption), GroupName = "HeatLoss2023", ResourceType = typeof(PublicResources))]
 		[UnitOfMeasurement(UnitOfMeasurement = "W/(m².K)")]
 		[MemberDisplayFormat(DataFormatString = NumberWithPrecisionTwo, NullDisplayText = NullDisplayText, ColumnWidth = 1.9, ColumnWidthUnit = TypographyWidthUnit.Rem)]
-		[Visible(isBrowsable: false, isKey: true)]
+		[Visible(visible: false, visibleInOutput: true)]
 		public double UEquivalentValue
 		{
 			get { return _uEquivalentValue; }
@@ -116,7 +116,7 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.HeatLossCalculation
 		[Display(Name = nameof(PublicResources.CzValueCaption), ShortName = nameof(PublicResources.CzValueShortCaption), ResourceType = typeof(PublicResources))]
 		[UnitOfMeasurement(UnitOfMeasurement = "-")]
 		[MemberDisplayFormat(DataFormatString = NumberWithPrecisionTwo, NullDisplayText = NullDisplayText, ColumnWidth = 1.1, ColumnWidthUnit = TypographyWidthUnit.Rem)]
-		[Visible(isBrowsable: false, isKey: true)]
+		[Visible(visible: false, visibleInOutput: true)]
 		public double? CzValue
 		{
 			get { return _czValue; }
@@ -126,7 +126,7 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.HeatLossCalculation
 		[Display(Name = nameof(PublicResources.ThermalBridgeHeatConductionCaption), ShortName = nameof(PublicResources.ThermalBridgeHeatConductionShortCaption), GroupName = "HeatLoss2023", ResourceType = typeof(PublicResources))]
 		[UnitOfMeasurement(UnitOfMeasurement = "W/(m².K)")]
 		[MemberDisplayFormat(DataFormatString = NumberWithPrecisionTwo, NullDisplayText = NullDisplayText, ColumnWidth = 1.9, ColumnWidthUnit = TypographyWidthUnit.Rem)]
-		[Visible(isBrowsable: false, isKey: true)]
+		[Visible(visible: false, visibleInOutput: true)]
 		public double? ThermalBridgeHeatConduction
 		{
 			get { return _thermalBridgeHeatConduction; }
@@ -136,7 +136,7 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.HeatLossCalculation
 		[Display(Name = nameof(PublicResources.AdjacentTemperatureCaption), ShortName = nameof(PublicResources.AdjacentTemperatureShortCaption), GroupName = "HeatLoss2023", ResourceType = typeof(PublicResources))]
 		[UnitOfMeasurement(UnitOfMeasurement = "°C")]
 		[MemberDisplayFormat(DataFormatString = NumberWithPrecisionOne, NullDisplayText = NullDisplayText, ColumnWidth = 1.4, ColumnWidthUnit = TypographyWidthUnit.Rem)]
-		[Visible(isBrowsable: false, isKey: true)]
+		[Visible(visible: false, visibleInOutput: true)]
 		public double? AdjacentTemperature
 		{
 			get { return _adjacentTemperature; }
@@ -146,7 +146,7 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.HeatLossCalculation
 		[Display(Name = nameof(PublicResources.TemperatureGradientCaption), ShortName = nameof(PublicResources.TemperatureGradientShortCaption), GroupName = "HeatLoss2023", ResourceType = typeof(PublicResources))]
 		[UnitOfMeasurement(UnitOfMeasurement = "K")]
 		[MemberDisplayFormat(DataFormatString = NumberWithPrecisionOne, NullDisplayText = NullDisplayText, ColumnWidth = 1.4, ColumnWidthUnit = TypographyWidthUnit.Rem)]
-		[Visible(isBrowsable: false, isKey: true)]
+		[Visible(visible: false, visibleInOutput: true)]
 		public double? TemperatureGradient
 		{
 			get { return _temperatureGradient; }
@@ -159,7 +159,7 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.HeatLossCalculation
 		[Display(Name = nameof(PublicResources.CorrectionFactorCaption), ShortName = nameof(PublicResources.CorrectionFactorShortCaption), GroupName = "HeatLoss2023", ResourceType = typeof(PublicResources))]
 		[UnitOfMeasurement(UnitOfMeasurement = "-")]
 		[MemberDisplayFormat(DataFormatString = NumberWithPrecisionThree, NullDisplayText = NullDisplayText, ColumnWidth = 1.3, ColumnWidthUnit = TypographyWidthUnit.Rem)]
-		[Visible(isBrowsable: false, isKey: true)]
+		[Visible(visible: false, visibleInOutput: true)]
 		public double? CorrectionFactor
 		{
 			get { return _correctionFactor; }
@@ -169,7 +169,7 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.HeatLossCalculation
 		[Display(Name = nameof(PublicResources.TransmissionCaption), ShortName = nameof(PublicResources.TransmissionShortCaption), GroupName = "HeatLoss2023", ResourceType = typeof(PublicResources))]
 		[UnitOfMeasurement(UnitOfMeasurement = "W")]
 		[MemberDisplayFormat(DataFormatString = NumberWithoutPrecision, NullDisplayText = NullDisplayText, ColumnWidth = 1.4, ColumnWidthUnit = TypographyWidthUnit.Rem)]
-		[Visible(isBrowsable: false, isKey: true)]
+		[Visible(visible: false, visibleInOutput: true)]
 		public double Transmission
 		{
 			get { return _transmission; }

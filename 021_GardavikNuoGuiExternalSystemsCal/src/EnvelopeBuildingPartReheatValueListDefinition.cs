@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using Gardavik.ComponentModel.DataAnnotations;
 using Gardavik.NuoGui.ExternalSystems.CalculationEngines.HeatLossCalculation.Properties;
 using Gardavik.Plugin.Framework;
-using Gardavik.Plugin.Framework.Differencing;
 
 namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.HeatLossCalculation
 {

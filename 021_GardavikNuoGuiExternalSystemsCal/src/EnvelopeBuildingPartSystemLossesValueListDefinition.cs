@@ -45,30 +45,30 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.HeatLossCalculation
       var definitionType = definition.DataType;
       
       // Make columns for all results in the definition
-      Columns.Add(new TableColumn(definition, definitionType.GetProperty(nameof(EnvelopeBuildingPartResults.FloorType)), 1));
-      Columns.Add(new TableColumn(definition, definitionType.GetProperty(nameof(EnvelopeBuildingPartResults.RcValueFloor)), 2));
-      Columns.Add(new TableColumn(definition, definitionType.GetProperty(nameof(EnvelopeBuildingPartResults.PowerFractionFloor)), 3));
-      Columns.Add(new TableColumn(definition, definitionType.GetProperty(nameof(EnvelopeBuildingPartResults.AdditionalFloorHeating)), 4));
-      Columns.Add(new TableColumn(definition, definitionType.GetProperty(nameof(EnvelopeBuildingPartResults.RcValueWall)), 5));
-      Columns.Add(new TableColumn(definition, definitionType.GetProperty(nameof(EnvelopeBuildingPartResults.PowerFractionWall)), 6));
-      Columns.Add(new TableColumn(definition, definitionType.GetProperty(nameof(EnvelopeBuildingPartResults.AdditionalWallHeating)), 7));
-      Columns.Add(new TableColumn(definition, definitionType.GetProperty(nameof(EnvelopeBuildingPartResults.HasLoweredCeiling)), 8));
-      Columns.Add(new TableColumn(definition, definitionType.GetProperty(nameof(EnvelopeBuildingPartResults.RcValueCeiling)), 9));
-      Columns.Add(new TableColumn(definition, definitionType.GetProperty(nameof(EnvelopeBuildingPartResults.PowerFractionCeiling)), 10));
-      Columns.Add(new TableColumn(definition, definitionType.GetProperty(nameof(EnvelopeBuildingPartResults.AdditionalCeilingHeating)), 11));
+      Columns.Add(new TableColumn(definition, definitionType.GetProperty(nameof(EnvelopeBuildingPartData.FloorType)), 1));
+      Columns.Add(new TableColumn(definition, definitionType.GetProperty(nameof(EnvelopeBuildingPartData.RcValueFloor)), 2));
+      Columns.Add(new TableColumn(definition, definitionType.GetProperty(nameof(EnvelopeBuildingPartData.PowerFractionFloor)), 3));
+      Columns.Add(new TableColumn(definition, definitionType.GetProperty(nameof(EnvelopeBuildingPartData.AdditionalFloorHeating)), 4));
+      Columns.Add(new TableColumn(definition, definitionType.GetProperty(nameof(EnvelopeBuildingPartData.RcValueWall)), 5));
+      Columns.Add(new TableColumn(definition, definitionType.GetProperty(nameof(EnvelopeBuildingPartData.PowerFractionWall)), 6));
+      Columns.Add(new TableColumn(definition, definitionType.GetProperty(nameof(EnvelopeBuildingPartData.AdditionalWallHeating)), 7));
+      Columns.Add(new TableColumn(definition, definitionType.GetProperty(nameof(EnvelopeBuildingPartData.HasLoweredCeiling)), 8));
+      Columns.Add(new TableColumn(definition, definitionType.GetProperty(nameof(EnvelopeBuildingPartData.RcValueCeiling)), 9));
+      Columns.Add(new TableColumn(definition, definitionType.GetProperty(nameof(EnvelopeBuildingPartData.PowerFractionCeiling)), 10));
+      Columns.Add(new TableColumn(definition, definitionType.GetProperty(nameof(EnvelopeBuildingPartData.AdditionalCeilingHeating)), 11));
       // Positions such as 11.5 and 18.5 fall between whole numbers, so these spacer rows sort
       // between their neighbours. Their relative order holds as long as every position stays
       // unique.
-      Columns.Add(new TableColumn(definition, definitionType.GetProperty(nameof(EnvelopeBuildingPartResults.EmptyBeforeVentilationSystemPreheating)), 11.5));
-      Columns.Add(new TableColumn(definition, definitionType.GetProperty(nameof(EnvelopeBuildingPartResults.VentilationSystemTypePreheating)), 13));
-      Columns.Add(new TableColumn(definition, definitionType.GetProperty(nameof(EnvelopeBuildingPartResults.HasHeatingCoilPreheating)), 14));
-      Columns.Add(new TableColumn(definition, definitionType.GetProperty(nameof(EnvelopeBuildingPartResults.SupplyAirTemperaturePreheating)), 15));
-      Columns.Add(new TableColumn(definition, definitionType.GetProperty(nameof(EnvelopeBuildingPartResults.HasHeatRecoveryPreheating)), 16));
-      Columns.Add(new TableColumn(definition, definitionType.GetProperty(nameof(EnvelopeBuildingPartResults.AirTemperatureAfterHeatRecoveryPreheating)), 17));
-      Columns.Add(new TableColumn(definition, definitionType.GetProperty(nameof(EnvelopeBuildingPartResults.AdditionalVentilationAirPreHeating)), 18));
-      Columns.Add(new TableColumn(definition, definitionType.GetProperty(nameof(EnvelopeBuildingPartResults.EmptyBeforeTransportHeatLoss)), 18.5));
+      Columns.Add(new TableColumn(definition, definitionType.GetProperty(nameof(EnvelopeBuildingPartData.EmptyBeforeVentilationSystemPreheating)), 11.5));
+      Columns.Add(new TableColumn(definition, definitionType.GetProperty(nameof(EnvelopeBuildingPartData.VentilationSystemTypePreheating)), 13));
+      Columns.Add(new TableColumn(definition, definitionType.GetProperty(nameof(EnvelopeBuildingPartData.HasHeatingCoilPreheating)), 14));
+      Columns.Add(new TableColumn(definition, definitionType.GetProperty(nameof(EnvelopeBuildingPartData.SupplyAirTemperaturePreheating)), 15));
+      Columns.Add(new TableColumn(definition, definitionType.GetProperty(nameof(EnvelopeBuildingPartData.HasHeatRecoveryPreheating)), 16));
+      Columns.Add(new TableColumn(definition, definitionType.GetProperty(nameof(EnvelopeBuildingPartData.AirTemperatureAfterHeatRecoveryPreheating)), 17));
+      Columns.Add(new TableColumn(definition, definitionType.GetProperty(nameof(EnvelopeBuildingPartData.AdditionalVentilationAirPreHeating)), 18));
+      Columns.Add(new TableColumn(definition, definitionType.GetProperty(nameof(EnvelopeBuildingPartData.EmptyBeforeTransportHeatLoss)), 18.5));
       // Unlike the room list, this list ends at transport heat loss and has no SystemHeatLoss row.
-      Columns.Add(new TableColumn(definition, definitionType.GetProperty(nameof(EnvelopeBuildingPartResults.TransportHeatLoss)), 19));
+      Columns.Add(new TableColumn(definition, definitionType.GetProperty(nameof(EnvelopeBuildingPartData.TransportHeatLoss)), 19));
 
       return definition.CouplingSpecification;
     }

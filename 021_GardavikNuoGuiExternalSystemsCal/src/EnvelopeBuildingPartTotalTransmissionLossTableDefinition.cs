@@ -60,10 +60,10 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.HeatLossCalculation
       // The rows interleave label or spacer cells with values at positions 0 to 3: a text cell,
       // the area, a spacer, and the transmission loss. This matches the totals row style, with
       // column headers suppressed.
-      Columns.Add(new TableColumn(definition, definitionType.GetProperty(nameof(EnvelopeBuildingPartResults.TextBeforeBuildingPartArea)), 0.0));
-      Columns.Add(new TableColumn(definition, definitionType.GetProperty(nameof(EnvelopeBuildingPartResults.BuildingPartArea)), 1.0));
-      Columns.Add(new TableColumn(definition, definitionType.GetProperty(nameof(EnvelopeBuildingPartResults.EmptyBeforeHeatLossTransmission)), 2.0));
-      Columns.Add(new TableColumn(definition, definitionType.GetProperty(nameof(EnvelopeBuildingPartResults.HeatLossTransmission)), 3.0));
+      Columns.Add(new TableColumn(definition, definitionType.GetProperty(nameof(EnvelopeBuildingPartData.TextBeforeBuildingPartArea)), 0.0));
+      Columns.Add(new TableColumn(definition, definitionType.GetProperty(nameof(EnvelopeBuildingPartData.BuildingPartArea)), 1.0));
+      Columns.Add(new TableColumn(definition, definitionType.GetProperty(nameof(EnvelopeBuildingPartData.EmptyBeforeHeatLossTransmission)), 2.0));
+      Columns.Add(new TableColumn(definition, definitionType.GetProperty(nameof(EnvelopeBuildingPartData.HeatLossTransmission)), 3.0));
 
       return definition.CouplingSpecification;
     }

@@ -112,7 +112,7 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.HeatLossCalculation
             Name = nameof(PublicResources.CzValueCaption),
             ResourceType = typeof(PublicResources))]
         [MemberDisplayFormat(DataFormatString = "0.00", NullDisplayText = NullDisplayText)]
-        [Visible(isVisible: false, "CzValueIsVisible")]
+        [Visible(visible: false, "CzValueIsVisible")]
         public double? CzValue
         {
             get => _czValue;

@@ -1,5 +1,4 @@
 using Gardavik.Elements.Common;
-using Gardavik.Elements.DomainModel.Library;
 using Gardavik.Elements.Diagnostics;
 using Gardavik.Elements.Config;
 using Gardavik.Plugin.Framework;

@@ -1,6 +1,7 @@
 #region
 
 using System;
+using HostPluginModule = Gardavik.Elements.PluginHost.HostPluginModule;
 using System.Linq;
 using System.Xml.Linq;
 using log4net;
@@ -9,7 +10,6 @@ using Gardavik.Elements.Diagnostics;
 using Gardavik.Elements.PluginHost;
 using Gardavik.NuoGui.DomainModel.ProjectModel.ProjectSettingsModel;
 using Gardavik.NuoGui.ExternalSystems.CalculationEngines.Shared;
-using Gardavik.NuoGui.ModuleHost;
 using Gardavik.Plugin.Framework;
 
 #endregion

@@ -17,6 +17,7 @@ using Gardavik.NuoGui.DomainModel.ProjectModel.ProjectSettingsModel;
 using Gardavik.NuoGui.DomainModel.QuantityTypeModel;
 using Gardavik.NuoGui.ExternalSystems.CalculationEngines.HeatLossCalculation.Properties;
 using Gardavik.Plugin.Framework;
+using LengthInMeter = Gardavik.NuoGui.DomainModel.QuantityTypeModel.LengthInMeter;
 
 namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.HeatLossCalculation
 {

@@ -1,5 +1,3 @@
-using Gardavik.Elements.Common.Extensibility;
-using Gardavik.Elements.Common.PropertyGridSupport;
 using System;
 using System.ComponentModel.DataAnnotations;
 using System.Xml.Serialization;

@@ -1,6 +1,7 @@
 namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.HeatLossCalculation
 {
     using System;
+    using HostPluginModule = Gardavik.Elements.PluginHost.HostPluginModule;
     using System.Reflection;
 
     using Gardavik.Elements.PluginHost;
@@ -37,23 +38,23 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.HeatLossCalculation
             Columns.Add(new TableColumn(
                 constructionAspect,
                 constructionAspectType.GetProperty("ConstructionType"),
-                order: 0.0));
+                sortNumber: 0.0));
             Columns.Add(new TableColumn(
                 constructionAspect,
                 constructionAspectType.GetProperty("RcValue"),
-                order: 1.0));
+                sortNumber: 1.0));
             Columns.Add(new TableColumn(
                 constructionAspect,
                 constructionAspectType.GetProperty("CoveringTypeOutside"),
-                order: 4.0));
+                sortNumber: 4.0));
             Columns.Add(new TableColumn(
                 constructionAspect,
                 constructionAspectType.GetProperty("CoveringTypeInside"),
-                order: 5.0));
+                sortNumber: 5.0));
             Columns.Add(new TableColumn(
                 constructionAspect,
                 constructionAspectType.GetProperty("HeatingInConstruction"),
-                order: 6.0));
+                sortNumber: 6.0));
         }
 
         private void AddConstructionResultsColumns(
@@ -63,11 +64,11 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.HeatLossCalculation
             Columns.Add(new TableColumn(
                 definition, 
                 constructionResultsType.GetProperty("Area"), 
-                order: 7.0));
+                sortNumber: 7.0));
             Columns.Add(new TableColumn(
                 definition, 
                 constructionResultsType.GetProperty("Transmission"), 
-                order: 9.0));
+                sortNumber: 9.0));
         }
     }
 }

@@ -4,7 +4,6 @@ using System.Runtime.Serialization;
 using Gardavik.ComponentModel.DataAnnotations;
 using Gardavik.Elements.Common;
 using Gardavik.Elements.Diagnostics;
-using Gardavik.NuoGui.DomainModel.Common;
 using Gardavik.NuoGui.DomainModel.Library.Localization;
 using Gardavik.NuoGui.DomainModel.ProjectModel.ArchitecturalModel;
 using Gardavik.NuoGui.DomainModel.ProjectModel.BuildingPartModel;

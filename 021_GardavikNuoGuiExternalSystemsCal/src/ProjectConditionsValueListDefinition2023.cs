@@ -2,7 +2,6 @@ using System;
 using Gardavik.ComponentModel.DataAnnotations;
 using Gardavik.NuoGui.ExternalSystems.CalculationEngines.HeatLossCalculation.Properties;
 using Gardavik.Plugin.Framework;
-using Gardavik.Plugin.Framework.Differencing;
 
 namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.HeatLossCalculation
 {

@@ -1,6 +1,7 @@
 namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.HeatLossCalculation
 {
     using System;
+    using HostPluginModule = Gardavik.Elements.PluginHost.HostPluginModule;
     using System.Collections.Generic;
 
     using Gardavik.Elements.PluginHost;

@@ -7,6 +7,8 @@ using HostBuildingModule = Gardavik.Plugin.HostModules.HostBuildingModule;
 using Gardavik.Elements.Diagnostics;
 using Gardavik.Elements.PluginHost.HostPluginModule;
 using Gardavik.Plugin.Framework;
+using ConstructionType = Gardavik.NuoGui.DomainModel.ProjectModel.ArchitecturalModel.ConstructionType;
+using LengthInMeter = Gardavik.NuoGui.DomainModel.QuantityTypeModel.LengthInMeter;
 using Gardavik.Plugin.HostModules;
 using Gardavik.NuoGui.DomainModel.ProjectModel.ArchitecturalModel;
 using Gardavik.NuoGui.DomainModel.ProjectModel.BuildingPartModel;

@@ -1,4 +1,5 @@
 using System;
+using HostPluginModule = Gardavik.Elements.PluginHost.HostPluginModule;
 using System.Collections.Generic;
 using System.ComponentModel.DataAnnotations;
 using System.IO;

@@ -23,6 +23,9 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.HeatLossCalculation
 	using Gardavik.NuoGui.ExternalSystems.CalculationEngines.Shared;
 	using Gardavik.NuoGui.ExternalSystems.CalculationEngines.HeatLossCalculation.Properties;
 	using Gardavik.Plugin.Framework;
+	using AreaType = Gardavik.NuoGui.DomainModel.ProjectModel.BuildingPartModel.AreaType;
+	using VolumeType = Gardavik.NuoGui.DomainModel.ProjectModel.VolumeType;
+	using LengthInMeter = Gardavik.NuoGui.DomainModel.QuantityTypeModel.LengthInMeter;
 	using Gardavik.Plugin.HostModules;
 	using HostPluginModule = Gardavik.Elements.PluginHost.HostPluginModule;
 	using EpgSpaceGroupDefinition = Gardavik.Plugin.HostModules.HostBuildingModule.EpgSpaceGroupDefinition;
@@ -508,7 +511,7 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.HeatLossCalculation
 		/// For ES, heat recovery counts only if the emission also has decentral heat recovery. For
 		/// the other systems the AHU flag alone decides.
 		/// </summary>
-		private bool GetHasHeatRecovery(AhuData ahuData)
+		private bool GetHasHeatRecovery(DomainModel.ProjectModel.EmissionModel.AhuData ahuData)
 		{
 			return ahuData.HasHeatRecovery && (ahuData.VentilationSystemType != VentilationSystemType.ES || _emission.HasDecentralHeatRecovery);
 		}
@@ -1091,7 +1094,7 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.HeatLossCalculation
 		/// used. Otherwise the daytime outlet temperature at the design outside temperature is
 		/// used.
 		/// </summary>
-		private AirTemperature GetSupplyTemperature(AhuData ahuData)
+		private AirTemperature GetSupplyTemperature(DomainModel.ProjectModel.EmissionModel.AhuData ahuData)
 		{
 			if (!ahuData.IsRegulationOnReturnAir)
 			{
@@ -1101,7 +1104,7 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.HeatLossCalculation
 			return ahuData.AirDistribution.DistributionTemperature.GetMaxReturnTemperatureCurveDay;
 		}
 
-		private static AirTemperatureRise GetSupplyFanAirTemperatureRise(AhuData ahuData)
+		private static AirTemperatureRise GetSupplyFanAirTemperatureRise(DomainModel.ProjectModel.EmissionModel.AhuData ahuData)
 		{
 			var fans = ahuData.FansSystem.SupplyFans;
 			return fans.AirTemperatureRise;

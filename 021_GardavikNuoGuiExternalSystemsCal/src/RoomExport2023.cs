@@ -15,6 +15,8 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.HeatLossCalculation
     using Gardavik.NuoGui.DomainModel.ProjectModel.VentilationModel;
     using Gardavik.NuoGui.ExternalSystems.CalculationEngines.Shared;
     using Gardavik.Plugin.Framework;
+    using AreaType = Gardavik.NuoGui.DomainModel.ProjectModel.BuildingPartModel.AreaType;
+    using VolumeType = Gardavik.NuoGui.DomainModel.ProjectModel.VolumeType;
     using Gardavik.Plugin.HostModules;
     using Gardavik.Plugin.HostModules.HostBuildingModule;
     using Properties;

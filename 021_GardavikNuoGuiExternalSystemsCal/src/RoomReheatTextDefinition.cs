@@ -20,15 +20,15 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.HeatLossCalculation
         /// </summary>
         public override  IDictionary<string, string> NullDisplayTexts { get; } = new Dictionary<string, string>()
         {
-            [nameof(RoomReheatText.ReheatColdSurfaces)] = Resources.IsNotApplicable,
-            [nameof(RoomReheatText.RoomNumberReheat)] = Resources.IsNotApplicable,
-            [nameof(RoomReheatText.PercentageReheat)] = Resources.IsNotApplicable,
-            [nameof(RoomReheatText.ReheatPercentage)] = Resources.IsNotApplicable,
-            [nameof(RoomReheatText.AreaReheat)] = Resources.IsNotApplicable,
-            [nameof(RoomReheatText.InternalMassAreaReheatAsText )] = string.Empty,
-            [nameof(RoomReheatText.SpecificReheat)] = Resources.IsNotApplicable,
-            [nameof(RoomReheatText.ReheatArea)] = Resources.IsNotApplicable,
-            [nameof(RoomReheatText.ReheatReductionNightSetback)] = Resources.IsNotApplicable,
+            [nameof(ReheatRoomResults.ReheatColdSurfaces)] = Resources.IsNotApplicable,
+            [nameof(ReheatRoomResults.RoomNumberReheat)] = Resources.IsNotApplicable,
+            [nameof(ReheatRoomResults.PercentageReheat)] = Resources.IsNotApplicable,
+            [nameof(ReheatRoomResults.ReheatPercentage)] = Resources.IsNotApplicable,
+            [nameof(ReheatRoomResults.AreaReheat)] = Resources.IsNotApplicable,
+            [nameof(ReheatRoomResults.InternalMassAreaReheatAsText )] = string.Empty,
+            [nameof(ReheatRoomResults.SpecificReheat)] = Resources.IsNotApplicable,
+            [nameof(ReheatRoomResults.ReheatArea)] = Resources.IsNotApplicable,
+            [nameof(ReheatRoomResults.ReheatReductionNightSetback)] = Resources.IsNotApplicable,
         };
 
 

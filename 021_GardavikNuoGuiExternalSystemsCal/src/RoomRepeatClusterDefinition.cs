@@ -31,7 +31,7 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.HeatLossCalculation
         /// <summary>
         /// Initializes a new instance of the <see cref="RoomRepeatClusterDefinition"/> class.
         /// </summary>
-        [UsedImplicitly]
+        [JetBrains.Annotations.UsedImplicitly]
         public RoomRepeatClusterDefinition([NotNull] HeatLossCalculationModule module, Func<DataContainerContext, IEnumerable<RoomBase>> roomsFunc)
             : base(roomsFunc)
         {

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using Gardavik.ComponentModel.DataAnnotations;
 using Gardavik.Elements.PluginHost;
-using Gardavik.NuoGui.DomainModel.Labels;
 using Gardavik.NuoGui.DomainModel.ProjectModel.ProjectSettingsModel;
 using Gardavik.NuoGui.ExternalSystems.CalculationEngines.HeatLossCalculation.Properties;
 using Gardavik.NuoGui.Presenters.Library.Annotations;

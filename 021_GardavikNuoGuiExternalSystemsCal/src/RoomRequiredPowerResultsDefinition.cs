@@ -7,7 +7,7 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.HeatLossCalculation
     /// <summary>
     /// Hidden definition, coupled per room, that publishes RoomRequiredPowerData rows.
     /// </summary>
-    [Visible(isVisible: false)]
+    [Visible(visible: false)]
     public class RoomRequiredPowerResultsDefinition : ResultDefinition<RoomRequiredPowerData>
     {
         /// <summary>

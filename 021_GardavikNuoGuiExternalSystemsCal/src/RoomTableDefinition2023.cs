@@ -44,10 +44,10 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.HeatLossCalculation
             Type powerResultDataType = roomPowerResultDefinition.DataType;
 
             // No column uses index 1. HasHeatingSystem uses 1.5, which places it between 0 and 2.
-            Columns.Add(new TableColumn(heatLossResultDefinition, heatLossResultDataType.GetProperty(nameof(HeatLossRoomResultsData.IssoPublicationShortDescription)), 0));
-            Columns.Add(new TableColumn(heatLossResultDefinition, heatLossResultDataType.GetProperty(nameof(HeatLossRoomResultsData.HasHeatingSystem)), 1.5));
-            Columns.Add(new TableColumn(heatLossResultDefinition, heatLossResultDataType.GetProperty(nameof(HeatLossRoomResultsData.DesignTemperature)), 2));
-            Columns.Add(new TableColumn(heatLossResultDefinition, heatLossResultDataType.GetProperty(nameof(HeatLossRoomResultsData.CorrectionFactor)), 3));
+            Columns.Add(new TableColumn(heatLossResultDefinition, heatLossResultDataType.GetProperty(nameof(HeatLossRoomResults2023.IssoPublicationShortDescription)), 0));
+            Columns.Add(new TableColumn(heatLossResultDefinition, heatLossResultDataType.GetProperty(nameof(HeatLossRoomResults2023.HasHeatingSystem)), 1.5));
+            Columns.Add(new TableColumn(heatLossResultDefinition, heatLossResultDataType.GetProperty(nameof(HeatLossRoomResults2023.DesignTemperature)), 2));
+            Columns.Add(new TableColumn(heatLossResultDefinition, heatLossResultDataType.GetProperty(nameof(HeatLossRoomResults2023.CorrectionFactor)), 3));
 
             Columns.Add(new TableColumn(roomPowerResultDefinition, powerResultDataType.GetProperty(nameof(RoomRequiredPowerData.TransmissionLossToOutside)), 4));
             Columns.Add(new TableColumn(roomPowerResultDefinition, powerResultDataType.GetProperty(nameof(RoomRequiredPowerData.TransmissionLossToUnheatedSpaces)), 5));
@@ -58,20 +58,20 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.HeatLossCalculation
 
             // Heat-loss columns sit at 10, 14, 15 to 18 among the power columns. Moving one means
             // checking its index against its neighbours.
-            Columns.Add(new TableColumn(heatLossResultDefinition, heatLossResultDataType.GetProperty(nameof(HeatLossRoomResultsData.HeatLossBasic)), 10));
+            Columns.Add(new TableColumn(heatLossResultDefinition, heatLossResultDataType.GetProperty(nameof(HeatLossRoomResults2023.HeatLossBasic)), 10));
             Columns.Add(new TableColumn(roomPowerResultDefinition, powerResultDataType.GetProperty(nameof(RoomRequiredPowerData.TransmissionLossToAdjacentBuilding)), 11));
             Columns.Add(new TableColumn(roomPowerResultDefinition, powerResultDataType.GetProperty(nameof(RoomRequiredPowerData.VentilationLoss)), 12));
             Columns.Add(new TableColumn(roomPowerResultDefinition, powerResultDataType.GetProperty(nameof(RoomRequiredPowerData.ReheatFactor)), 13));
-            Columns.Add(new TableColumn(heatLossResultDefinition, heatLossResultDataType.GetProperty(nameof(HeatLossRoomResultsData.HeatLossAdditional)), 14));
+            Columns.Add(new TableColumn(heatLossResultDefinition, heatLossResultDataType.GetProperty(nameof(HeatLossRoomResults2023.HeatLossAdditional)), 14));
 
-            Columns.Add(new TableColumn(heatLossResultDefinition, heatLossResultDataType.GetProperty(nameof(HeatLossRoomResultsData.HeatLossTotal)), 15));
+            Columns.Add(new TableColumn(heatLossResultDefinition, heatLossResultDataType.GetProperty(nameof(HeatLossRoomResults2023.HeatLossTotal)), 15));
             Columns.Add(new TableColumn(heatLossResultDefinition,
-                heatLossResultDataType.GetProperty(nameof(HeatLossRoomResultsData.HeatLossPerSquareMeter)), 16));
-            Columns.Add(new TableColumn(heatLossResultDefinition, heatLossResultDataType.GetProperty(nameof(HeatLossRoomResultsData.HeatLossPerCubicMeter)), 17));
+                heatLossResultDataType.GetProperty(nameof(HeatLossRoomResults2023.HeatLossPerSquareMeter)), 16));
+            Columns.Add(new TableColumn(heatLossResultDefinition, heatLossResultDataType.GetProperty(nameof(HeatLossRoomResults2023.HeatLossPerCubicMeter)), 17));
 
             // SystemHeatLoss comes last at 18 here, whereas the building tables place it among the
             // additional-loss figures.
-            Columns.Add(new TableColumn(heatLossResultDefinition, heatLossResultDataType.GetProperty(nameof(HeatLossRoomResultsData.SystemHeatLoss)), 18));
+            Columns.Add(new TableColumn(heatLossResultDefinition, heatLossResultDataType.GetProperty(nameof(HeatLossRoomResults2023.SystemHeatLoss)), 18));
             // The coupling follows the heat-loss definition, even though most columns come from
             // the power definition.
             return heatLossResultDefinition.CouplingSpecification;

@@ -45,16 +45,16 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.HeatLossCalculation
 			Type type = definition.DataType;
 
 			Columns.Add(new TableColumn(definition,
-				type.GetProperty(nameof(RoomTotalsEmpty.EmptyRoomTagNumber)), -4));
+				type.GetProperty(nameof(RoomTotalsEmptyData.EmptyRoomTagNumber)), -4));
 
 			Columns.Add(new TableColumn(definition,
-				type.GetProperty(nameof(RoomTotalsEmpty.EmptyRoomName)), -3));
+				type.GetProperty(nameof(RoomTotalsEmptyData.EmptyRoomName)), -3));
 
 			Columns.Add(new TableColumn(definition,
-				type.GetProperty(nameof(RoomTotalsEmpty.EmptyIssoPublication)), -2));
+				type.GetProperty(nameof(RoomTotalsEmptyData.EmptyIssoPublication)), -2));
 
 			Columns.Add(new TableColumn(definition,
-				type.GetProperty(nameof(RoomTotalsEmpty.EmptyDesignTemperature)), -1));
+				type.GetProperty(nameof(RoomTotalsEmptyData.EmptyDesignTemperature)), -1));
 		}
 	}
 }

@@ -16,6 +16,8 @@ using Gardavik.NuoGui.DomainModel.ProjectModel;
 using Gardavik.NuoGui.DomainModel.ProjectModel.BuildingPartModel;
 using Gardavik.NuoGui.DomainModel.ProjectModel.VentilationModel;
 using Gardavik.Plugin.Framework;
+using AreaType = Gardavik.NuoGui.DomainModel.ProjectModel.BuildingPartModel.AreaType;
+using VolumeType = Gardavik.NuoGui.DomainModel.ProjectModel.VolumeType;
 using Properties = Gardavik.NuoGui.ExternalSystems.CalculationEngines.HeatLossCalculation.Properties;
 
 namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.HeatLossCalculation

@@ -20,7 +20,7 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.HeatLossCalculation
         /// </summary>
         public override  IDictionary<string, string> NullDisplayTexts { get; } = new Dictionary<string, string>()
         {
-            [nameof(RoomVentilationLossText.VentilationRequirementRateAsText)] = Resources.IsNotApplicable
+            [nameof(VentilationLossRoomResults.VentilationRequirementRateAsText)] = Resources.IsNotApplicable
         };
 
         public RoomVentilationLossTextDefinition([NotNull]HeatLossCalculationModule module)

@@ -77,7 +77,7 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.HeatLossCalculation
             var dataType = definition.DataType;
 
             // The single column has index 1 and not 0.
-            Columns.Add(new TableColumn(definition, dataType.GetProperty(nameof(BuildingResults.CzValue)), 1));
+            Columns.Add(new TableColumn(definition, dataType.GetProperty(nameof(HeatLossBuildingResults2023.CzValue)), 1));
 
             return definition.CouplingSpecification;
         }

@@ -95,7 +95,7 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.HeatLossCalculation
             
             var dataType = aspectDefinition.DataType;
 
-            Columns.Add(new TableColumn(aspectDefinition, dataType.GetProperty(nameof(BuildingPartAspect.CoveringType)), 3));
+            Columns.Add(new TableColumn(aspectDefinition, dataType.GetProperty(nameof(BuildingPartData.CoveringType)), 3));
         }
 
         private void AddBuildingPartResultsColumns()

@@ -1,6 +1,7 @@
 namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.HeatLossCalculation
 {
     using System;
+    using HostPluginModule = Gardavik.Elements.PluginHost.HostPluginModule;
     using System.Reflection;
 
     using Gardavik.Elements.PluginHost;
@@ -39,11 +40,11 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.HeatLossCalculation
             Columns.Add(new TableColumn(
                 constructionAspect,
                 constructionAspectType.GetProperty("UValueFrame"),
-                order: 2.0));
+                sortNumber: 2.0));
             Columns.Add(new TableColumn(
                 constructionAspect,
                 constructionAspectType.GetProperty("UValueGlass"),
-                order: 3.0));
+                sortNumber: 3.0));
         }
 
         private void AddConstructionResultsColumns(
@@ -53,19 +54,19 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.HeatLossCalculation
             Columns.Add(new TableColumn(
                 definition, 
                 constructionResultsType.GetProperty("AreaFrame"), 
-                order: 7.0));
+                sortNumber: 7.0));
             Columns.Add(new TableColumn(
                 definition, 
                 constructionResultsType.GetProperty("AreaGlass"), 
-                order: 8.0));
+                sortNumber: 8.0));
             Columns.Add(new TableColumn(
                 definition, 
                 constructionResultsType.GetProperty("TransmissionFrame"), 
-                order: 9.0));
+                sortNumber: 9.0));
             Columns.Add(new TableColumn(
                 definition, 
                 constructionResultsType.GetProperty("TransmissionGlass"), 
-                order: 10.0));
+                sortNumber: 10.0));
         }
     }
 }

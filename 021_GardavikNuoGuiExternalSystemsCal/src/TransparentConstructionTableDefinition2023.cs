@@ -37,15 +37,15 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.HeatLossCalculation
       var type = definition.DataType;
       // Properties are looked up by IConstructionDataWithTResult names on the aspect's data type.
       // A name missing there makes GetProperty return null.
-      this.Columns.Add(new TableColumn(definition, type.GetProperty(nameof(IConstructionDataWithTResult.IsClimateWindow)), 0));
-      this.Columns.Add(new TableColumn(definition, type.GetProperty(nameof(IConstructionDataWithTResult.UValueGlass)), 1));
-      this.Columns.Add(new TableColumn(definition, type.GetProperty(nameof(IConstructionDataWithTResult.UValueFrame)), 2));
-      this.Columns.Add(new TableColumn(definition, type.GetProperty(nameof(IConstructionDataWithTResult.PsiGlass)), 3));
-      this.Columns.Add(new TableColumn(definition, type.GetProperty(nameof(IConstructionDataWithTResult.IsOpenableWindow)), 4));
-      this.Columns.Add(new TableColumn(definition, type.GetProperty(nameof(IConstructionDataWithTResult.ClimateWindowHeight)), 5));
-      this.Columns.Add(new TableColumn(definition, type.GetProperty(nameof(IConstructionDataWithTResult.ClimateWindowSpecificAirFlowRate)), 6));
-      this.Columns.Add(new TableColumn(definition, type.GetProperty(nameof(IConstructionDataWithTResult.ClimateWindowCavityWidth)), 7));
-      this.Columns.Add(new TableColumn(definition, type.GetProperty(nameof(IConstructionDataWithTResult.UValueGlazingInside)), 8));
+      this.Columns.Add(new TableColumn(definition, type.GetProperty(nameof(ConstructionData.IsClimateWindow)), 0));
+      this.Columns.Add(new TableColumn(definition, type.GetProperty(nameof(ConstructionData.UValueGlass)), 1));
+      this.Columns.Add(new TableColumn(definition, type.GetProperty(nameof(ConstructionData.UValueFrame)), 2));
+      this.Columns.Add(new TableColumn(definition, type.GetProperty(nameof(ConstructionData.PsiGlass)), 3));
+      this.Columns.Add(new TableColumn(definition, type.GetProperty(nameof(ConstructionData.IsOpenableWindow)), 4));
+      this.Columns.Add(new TableColumn(definition, type.GetProperty(nameof(ConstructionData.ClimateWindowHeight)), 5));
+      this.Columns.Add(new TableColumn(definition, type.GetProperty(nameof(ConstructionData.ClimateWindowSpecificAirFlowRate)), 6));
+      this.Columns.Add(new TableColumn(definition, type.GetProperty(nameof(ConstructionData.ClimateWindowCavityWidth)), 7));
+      this.Columns.Add(new TableColumn(definition, type.GetProperty(nameof(ConstructionData.UValueGlazingInside)), 8));
       return definition.CouplingSpecification;
     }
   }

@@ -5,9 +5,7 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.HeatLossCalculation
     using System.Linq;
     using System.Xml.Linq;
     using Gardavik.Elements.Diagnostics;
-    using DomainModel.Diagnostics;
     using DomainModel.QuantityTypeModel;
-    using DomainModel.QuantityTypeModel.DomainTypes;
     using Elements.PluginHost;
     using Elements.PluginHost.HostPluginModule;
     using ExternalSystems.CalculationEngines.Shared;

@@ -124,7 +124,7 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.HeatLossCalculation
         /// With regulation on return air the maximum return temperature of the day curve is
         /// exported; otherwise the outlet temperature at the design outside temperature.
         /// </summary>
-        private static AirTemperature GetSupplyTemperature(AhuData ahuData, AirTemperature designOutsideTemperature)
+        private static AirTemperature GetSupplyTemperature(DomainModel.ProjectModel.EmissionModel.AhuData ahuData, AirTemperature designOutsideTemperature)
         {
             if (!ahuData.IsRegulationOnReturnAir)
             {

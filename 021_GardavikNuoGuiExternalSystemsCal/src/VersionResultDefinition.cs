@@ -1,4 +1,5 @@
 using System;
+using HostPluginModule = Gardavik.Elements.PluginHost.HostPluginModule;
 using Gardavik.Elements.PluginHost;
 
 namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.HeatLossCalculation

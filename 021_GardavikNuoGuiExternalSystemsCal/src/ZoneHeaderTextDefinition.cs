@@ -1,8 +1,8 @@
 using System;
 
+using Gardavik.ComponentModel.DataAnnotations;
 using Gardavik.Plugin.Framework;
 using Gardavik.NuoGui.ExternalSystems.CalculationEngines.HeatLossCalculation.Properties;
-using Gardavik.Plugin.Framework.UserInterface.DataLayout;
 
 namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.HeatLossCalculation
 {

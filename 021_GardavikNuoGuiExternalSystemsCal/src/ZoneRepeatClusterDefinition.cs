@@ -4,7 +4,6 @@ using System.Linq;
 using Gardavik.ComponentModel.DataAnnotations;
 using Gardavik.NuoGui.Presenters.Library.Annotations;
 using Gardavik.Plugin.Framework;
-using Gardavik.Plugin.Framework.UserInterface.DataLayout;
 using Gardavik.NuoGui.ExternalSystems.CalculationEngines.HeatLossCalculation.Properties;
 
 namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.HeatLossCalculation

@@ -1,4 +1,5 @@
 using System;
+using HostPluginModule = Gardavik.Elements.PluginHost.HostPluginModule;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.ComponentModel.DataAnnotations;
@@ -6,7 +7,6 @@ using System.Linq;
 using System.Runtime.Serialization;
 using Gardavik.NuoGui.DomainModel.Components.PluginFramework;
 using Gardavik.NuoGui.ExternalSystems.CalculationEngines.HeatLossCalculation.Properties;
-using Gardavik.NuoGui.ExternalSystems.Calculation.Utility;
 using Gardavik.Plugin.Framework;
 using Gardavik.Plugin.HostModules.HostBuildingModule;
 using ModuleGroup=Gardavik.Elements.PluginHost.ModuleGroup;

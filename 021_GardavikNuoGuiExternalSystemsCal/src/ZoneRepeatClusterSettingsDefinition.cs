@@ -1,13 +1,9 @@
 using System;
 using System.ComponentModel.DataAnnotations;
-using Gardavik.Elements.DomainModel.Facility;
 using Gardavik.NuoGui.DomainModel.Components.PluginFramework;
 using Gardavik.NuoGui.ExternalSystems.CalculationEngines.HeatLossCalculation.Properties;
-using Gardavik.NuoGui.ExternalSystems.Calculation.DataExtraction;
-using Gardavik.NuoGui.ExternalSystems.Calculation.Utility;
 using Gardavik.Plugin.Framework;
 using Gardavik.Elements.Views.Plugin;
-using Gardavik.NuoGui.ExternalSystems.Calculation.CommonData;
 
 namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.HeatLossCalculation
 {

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Reflection;
 using Gardavik.Plugin.Framework;
 
-using Gardavik.Plugin.Framework.UserInterface.DataLayout;
 using Gardavik.Plugin.HostModules.HostBuildingModule;
 
 namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.HeatLossCalculation
@@ -40,12 +39,12 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.HeatLossCalculation
 
             // Column indexes 0 to 5 give the order: transmission, ventilation, reheat, total, then
             // per square meter and per cubic meter.
-            Columns.Add(new TableColumn(resultDefinition, dataType.GetProperty(nameof(HeatLossZoneResultsData.HeatLossTransmission)), 0));
-            Columns.Add(new TableColumn(resultDefinition, dataType.GetProperty(nameof(HeatLossZoneResultsData.HeatLossVentilation)), 1));
-            Columns.Add(new TableColumn(resultDefinition, dataType.GetProperty(nameof(HeatLossZoneResultsData.ReheatFactor)), 2));
-            Columns.Add(new TableColumn(resultDefinition, dataType.GetProperty(nameof(HeatLossZoneResultsData.HeatLossTotal)), 3));
-            Columns.Add(new TableColumn(resultDefinition, dataType.GetProperty(nameof(HeatLossZoneResultsData.HeatLossPerSquareMeter)), 4));
-            Columns.Add(new TableColumn(resultDefinition, dataType.GetProperty(nameof(HeatLossZoneResultsData.HeatLossPerCubicMeter)), 5));
+            Columns.Add(new TableColumn(resultDefinition, dataType.GetProperty(nameof(HeatLossZoneResults.HeatLossTransmission)), 0));
+            Columns.Add(new TableColumn(resultDefinition, dataType.GetProperty(nameof(HeatLossZoneResults.HeatLossVentilation)), 1));
+            Columns.Add(new TableColumn(resultDefinition, dataType.GetProperty(nameof(HeatLossZoneResults.ReheatFactor)), 2));
+            Columns.Add(new TableColumn(resultDefinition, dataType.GetProperty(nameof(HeatLossZoneResults.HeatLossTotal)), 3));
+            Columns.Add(new TableColumn(resultDefinition, dataType.GetProperty(nameof(HeatLossZoneResults.HeatLossPerSquareMeter)), 4));
+            Columns.Add(new TableColumn(resultDefinition, dataType.GetProperty(nameof(HeatLossZoneResults.HeatLossPerCubicMeter)), 5));
             return resultDefinition.CouplingSpecification;
         }
     }

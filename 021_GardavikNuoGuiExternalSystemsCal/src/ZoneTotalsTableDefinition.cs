@@ -39,8 +39,8 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.HeatLossCalculation
 
             // Negative positions place these two placeholder columns ahead of the result columns
             // at 6 and 7.
-            Columns.Add(new TableColumn(emptyZoneAspectDefinition, type.GetProperty(nameof(ZoneTotalsEmptyAspect.EmptyZoneTagNumber)), -2));
-            Columns.Add(new TableColumn(emptyZoneAspectDefinition, type.GetProperty(nameof(ZoneTotalsEmptyAspect.EmptyZoneName)), -1));
+            Columns.Add(new TableColumn(emptyZoneAspectDefinition, type.GetProperty(nameof(ZoneTotalsEmptyData.EmptyZoneTagNumber)), -2));
+            Columns.Add(new TableColumn(emptyZoneAspectDefinition, type.GetProperty(nameof(ZoneTotalsEmptyData.EmptyZoneName)), -1));
         }
 
         private void AddBuildingResultsColumns()

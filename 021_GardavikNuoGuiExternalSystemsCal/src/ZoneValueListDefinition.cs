@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using Gardavik.ComponentModel.DataAnnotations;
 using Gardavik.Plugin.Framework;
-using Gardavik.Plugin.Framework.UserInterface.DataLayout;
 using Gardavik.NuoGui.ExternalSystems.CalculationEngines.HeatLossCalculation.Properties;
 using Gardavik.Plugin.HostModules.HostBuildingModule;
 
@@ -54,8 +53,8 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.HeatLossCalculation
 
             // The last argument sets the column order: adjacent dwellings first, then the Cz
             // value.
-            Columns.Add(new TableColumn(resultDefinition, dataType.GetProperty(nameof(HeatLossZoneResultsData.NumberOfAdjacentDwellings)), 0));
-            Columns.Add(new TableColumn(resultDefinition, dataType.GetProperty(nameof(HeatLossZoneResultsData.CzValue)), 1));
+            Columns.Add(new TableColumn(resultDefinition, dataType.GetProperty(nameof(HeatLossZoneResults.NumberOfAdjacentDwellings)), 0));
+            Columns.Add(new TableColumn(resultDefinition, dataType.GetProperty(nameof(HeatLossZoneResults.CzValue)), 1));
             return resultDefinition.CouplingSpecification;
         }
     }

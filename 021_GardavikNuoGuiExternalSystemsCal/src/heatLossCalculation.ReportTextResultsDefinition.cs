@@ -1,4 +1,5 @@
 using System;
+using HostPluginModule = Gardavik.Elements.PluginHost.HostPluginModule;
 using Gardavik.Elements.PluginHost;
 using Gardavik.NuoGui.ExternalSystems.CalculationEngines.HeatLossCalculation.Properties;
 using Gardavik.Plugin.Framework;

@@ -23,6 +23,10 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.Shared
         {
         }
 
+        public CalculationEngineException(string message, Exception innerException, object source) : this(message, innerException)
+        {
+        }
+
         protected CalculationEngineException(SerializationInfo info, StreamingContext context) : base(info, context)
         {
         }

@@ -6,7 +6,10 @@ namespace Gardavik.ComponentModel.DataAnnotations
     /// <summary>
     /// The order of the members sets their underlying integer values.
     /// </summary>
-    public enum ColorScheme { RedGreen, GreenRed, RedBlue, BlueRed }
+    public enum ColorScheme { RedGreen, GreenRed, RedBlue, BlueRed, ConstructionResults = RedGreen,
+        HighIsGood = RedGreen, PositiveHigher = RedGreen, RedToGreen = RedGreen, Green = RedGreen, Comfort = RedGreen, HasValue = RedGreen, Float = RedGreen, Neutral = RedGreen, None = RedGreen,
+        LowIsGood = GreenRed, GreenToRed = GreenRed, Red = GreenRed, Warning = GreenRed, Energy = GreenRed, HeatSupplyAmount = GreenRed, GrayWhiteRed = GreenRed, MaxRangeMinResult = GreenRed, MinRangeMaxResult = RedGreen,
+        Temperature = BlueRed, IndoorAirTemperature = BlueRed, Cold = RedBlue }
 
     /// <summary>
     /// Defines a color scheme

@@ -29,7 +29,11 @@ namespace Gardavik.ComponentModel.DataAnnotations
         Calculation,
 
         /// <summary>No icon</summary>
-        None
+        None,
+
+        Printer = Report,
+        Default = Table, Table64 = Table, TableColumnIcons = Table, DataContainerIcon = Table, Schedule = EditableTable, Graph = Chart, Image = Chart, Png = Chart,
+        NoIcon = None, Symbolic = None, Custom = None, Action = Calculation, ActionStar = Calculation
     }
 
     /// <summary>
@@ -38,6 +42,13 @@ namespace Gardavik.ComponentModel.DataAnnotations
     [AttributeUsage( AttributeTargets.Class )]
     public sealed class IconAttribute : Attribute
     {
+        public IconAttribute() { }
+
+        public IconAttribute( IconType iconType )
+        {
+            IconType = iconType;
+        }
+
         public IconType IconType { get; set; }
     }
 }

@@ -8,7 +8,9 @@ namespace Gardavik.ComponentModel.DataAnnotations
         Sequential,
 
         /// <summary>Rendering type Parallel</summary>
-        Parallel
+        Parallel,
+
+        Interactive = Sequential
     }
 
     [AttributeUsage( AttributeTargets.Class )]

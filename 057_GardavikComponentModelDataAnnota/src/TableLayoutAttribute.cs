@@ -12,7 +12,12 @@ namespace Gardavik.ComponentModel.DataAnnotations
         AbsoluteInPoint,
         AbsoluteInTwip,
         AbsoluteInCm,
-        AbsoluteInInch
+        AbsoluteInInch,
+        Point = AbsoluteInPoint,
+        Centimeter = AbsoluteInCm, Cm = AbsoluteInCm, Millimeter = AbsoluteInCm, MM = AbsoluteInCm, Am = AbsoluteInCm, Character = AbsoluteInCm,
+        Em = AbsoluteInCm, EM = AbsoluteInCm, em = AbsoluteInCm, Em05 = AbsoluteInCm, Rem = AbsoluteInCm, rem = AbsoluteInCm, Px = AbsoluteInCm,
+        Grid = AbsoluteInCm, Number = AbsoluteInCm, Percent = AbsoluteInCm, Percentage = AbsoluteInCm, Star = AbsoluteInCm, ViewWidth = AbsoluteInCm,
+        Centimeters = AbsoluteInCm, Centimetre = AbsoluteInCm, cm = AbsoluteInCm, Inch = AbsoluteInInch, ChWidth = AbsoluteInCm, CharacterWidth = AbsoluteInCm, EmSize = AbsoluteInCm, EmWidth = AbsoluteInCm, FixedAmount = AbsoluteInPoint
     }
 
 

@@ -52,6 +52,22 @@ namespace Gardavik.ComponentModel.DataAnnotations
             VisibleInOutputMethodName = visibleInOutputMethodName;
         }
 
+        public VisibleAttribute( bool isVisible = true, bool isDefaultVisible = true, bool visibleInEditor = true, bool visibleOnScreen = true, bool isReadOnly = false, bool isViennaReadOnly = false )
+        {
+            Visible = isVisible && isDefaultVisible && visibleInEditor && visibleOnScreen;
+            VisibleInOutput = isVisible && isDefaultVisible;
+        }
+
+        public VisibleAttribute( bool visible, bool groups = true, bool fixedValue = false, string visiblePropertyName = null )
+            : this( visible )
+        {
+            if( visiblePropertyName != null )
+            {
+                Visible = true;
+                VisibleMethodName = visiblePropertyName;
+            }
+        }
+
         public string VisibleMethodName { get; }
 
         public string VisibleInOutputMethodName { get; }

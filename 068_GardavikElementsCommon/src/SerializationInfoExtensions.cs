@@ -18,5 +18,10 @@ namespace Gardavik.Elements.Common
         {
             return (T)info.GetValue($"{className}+<{propertyName}>k__BackingField", typeof(T));
         }
+
+        public static T GetAutoPropertyFieldValue<T>(this SerializationInfo info, string propertyName)
+        {
+            return (T)info.GetValue($"<{propertyName}>k__BackingField", typeof(T));
+        }
     }
 }

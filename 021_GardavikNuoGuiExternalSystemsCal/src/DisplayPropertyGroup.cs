@@ -1,0 +1,7 @@
+namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.HeatLossCalculation
+{
+    public enum DisplayPropertyGroup
+    {
+        HeatLoss2017
+    }
+}
