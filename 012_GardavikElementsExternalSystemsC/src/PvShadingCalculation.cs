@@ -6,6 +6,7 @@ using log4net;
 using ShadingCalcClr;
 
 using Gardavik.Elements.PluginHost;
+using HostPluginModule = Gardavik.Elements.PluginHost.HostPluginModule;
 using Gardavik.NuoGui.ExternalSystems.CalculationEngines.Shared;
 using Gardavik.Plugin.Framework;
 

@@ -5,6 +5,7 @@ using System.Linq;
 using ShadingCalcClr;
 
 using Gardavik.Elements.PluginHost;
+using HostPluginModule = Gardavik.Elements.PluginHost.HostPluginModule;
 using Gardavik.NuoGui.DomainModel.GeometryModel;
 using Gardavik.NuoGui.DomainModel.Library.Attributes;
 using Gardavik.NuoGui.DomainModel.ProjectModel.ShadingModel;
@@ -144,7 +145,7 @@ namespace Gardavik.Elements.ExternalSystems.CalculationEngines.PvShadingCalculat
 		private void ExportBuildingPart(BuildingPartBase buildingPart)
 		{
 			var cellNative = buildingPart.GetAspectData<HostPluginModule.NativeBuildingPartData>(_calculationProcess);
-			var cellFaceObject = cellNative.GetFace();
+			var cellFaceObject = cellNative.GetFace(null);
 
 			// Building parts without a face cannot be modelled, so the whole export aborts.
 			if (cellFaceObject == null)

@@ -2,6 +2,7 @@ using System.Collections.Generic;
 using System.Diagnostics.CodeAnalysis;
 
 using Gardavik.Elements.PluginHost;
+using HostPluginModule = Gardavik.Elements.PluginHost.HostPluginModule;
 using Gardavik.NuoGui.DomainModel.GeometryModel;
 using Gardavik.NuoGui.ExternalSystems.CalculationEngines.Shared;
 

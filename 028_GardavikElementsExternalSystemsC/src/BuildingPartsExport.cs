@@ -6,6 +6,7 @@ using ShadingCalcClr;
 using Gardavik.Elements.Diagnostics;
 using Gardavik.Elements.ExternalSystems.Shared3D;
 using HostPluginModule = Gardavik.Elements.PluginHost.HostPluginModule;
+using AreaType = Gardavik.NuoGui.DomainModel.ProjectModel.BuildingPartModel.AreaType;
 using Gardavik.NuoGui.DomainModel.GeometryModel;
 using Gardavik.NuoGui.DomainModel.Library.Attributes;
 using Gardavik.NuoGui.DomainModel.ProjectModel.ArchitecturalModel;
@@ -105,7 +106,7 @@ namespace Gardavik.Elements.ExternalSystems.CalculationEngines.ShadingCalculatio
       if (_callingCalculationType == CalculationModuleType.BuildingSimulation)
       {
         if (nativeBuildingPartData.GetArea(_room,
-          AreaType.AreaOfWall, true) < MinimalAreaBuildingSimulation)
+          AreaType.CentreToCentreDimensions, true) < MinimalAreaBuildingSimulation)
         {
           return;
         }
@@ -150,7 +151,7 @@ namespace Gardavik.Elements.ExternalSystems.CalculationEngines.ShadingCalculatio
       {
         case BuildingPartExportType.Full:
           {
-            if (nativeBuildingPartData.GetArea(_room,AreaType.AreaOfWall,true) < 0)
+            if (nativeBuildingPartData.GetArea(_room,AreaType.CentreToCentreDimensions,true) < 0)
             {
               throw new ShadingCalculationExportException($"Bouwdeel '{buildingPart}' in ruimte '{_room}' heeft een negatieve netto oppervlakte");
             }
@@ -329,18 +330,18 @@ namespace Gardavik.Elements.ExternalSystems.CalculationEngines.ShadingCalculatio
       out Area grossGlazingArea, out Area grossFrameArea)
     {
       grossGlazingArea =
-        (Area) buildingPartData.DetermineGlazingArea(_room, AreaType.AreaOfWall, false);
+        (Area) buildingPartData.DetermineGlazingArea(_room, AreaType.CentreToCentreDimensions, false);
       grossFrameArea =
-        (Area) buildingPartData.DetermineFrameArea(_room, AreaType.AreaOfWall, false);
+        (Area) buildingPartData.DetermineFrameArea(_room, AreaType.CentreToCentreDimensions, false);
 
       var glazingValid = buildingPartData.AreGlazingAndFrameAreaValid(_room,
-        AreaType.AreaOfWall, false);
+        AreaType.CentreToCentreDimensions, false);
 
       if(!glazingValid)
       {
         // fallback for glass assumption of BS
         var grossOverallArea =
-          (Area)buildingPartData.GetArea(_room, AreaType.AreaOfWall, false);
+          (Area)buildingPartData.GetArea(_room, AreaType.CentreToCentreDimensions, false);
         // The fallback factor is the assumed frame percentage multiplied by 0.01, which turns a
         // percentage into a fraction.
         var frameFactorBs = (double)Frame.AssumedFramePercentageAfterError *

@@ -72,13 +72,7 @@ namespace Gardavik.Elements.ExternalSystems.CalculationEngines.ShadingCalculatio
         case CalculationModuleType.Unspecified:
         case CalculationModuleType.BuildingCooling:
         case CalculationModuleType.BuildingDevelopment:
-        case CalculationModuleType.BuildingEnvelope:
-        case CalculationModuleType.BuildingVentilation:
         case CalculationModuleType.BuildingHeating:
-        case CalculationModuleType.BuildingPhotovoltaic:
-        case CalculationModuleType.BuildingRosEx:
-        case CalculationModuleType.BuildingJaloe:
-        case CalculationModuleType.BuildingCluster:
         default:
           throw new ArgumentOutOfRangeException();
       }

@@ -2,7 +2,7 @@ using System.Collections.Generic;
 using PluginHost = Gardavik.Elements.PluginHost;
 using Gardavik.NuoGui.ExternalSystems.CalculationEngines.Shared;
 using Gardavik.NuoGui.DomainModel.GeometryModel;
-using static Gardavik.Elements.PluginHost.HostPluginModule;
+using Gardavik.Elements.PluginHost.HostPluginModule;
 
 namespace Gardavik.Elements.ExternalSystems.CalculationEngines.ShadingCalculation
 {

@@ -146,9 +146,9 @@ namespace Gardavik.NuoGui.Wizards.ClimateFileImport
             XElement climateFileData = xmlDoc.Descendants("ClimateFileData").Distinct().ToList().First();
 
             string strType = climateFileData.Element("StationType")?.Value;
-            // A missing or unknown station type becomes UNKNOWN instead of throwing. The match is
+            // A missing or unknown station type becomes Unknown instead of throwing. The match is
             // case-sensitive.
-            TypeOfStation = IsEnumDefined<StationType>(strType) ? ToEnum<StationType>(strType) : StationType.UNKNOWN;
+            TypeOfStation = IsEnumDefined<StationType>(strType) ? ToEnum<StationType>(strType) : StationType.Unknown;
 
             StationName = climateFileData.Element("Station")?.Value;
             StationScenario = climateFileData.Element("StationScenario")?.Value;

@@ -111,7 +111,7 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.FinancialCalculatio
 
 						// Non-habitable rooms get zero surface, so surface-based organisation and
 						// emission costs vanish for them, while construction costs still apply.
-						double surface = room.IsHabitable ? (double) room.GetFloorArea(AreaType.Gross) : 0.0;
+						double surface = room.IsHabitable(CurrentProject.CurrentVariant) ? (double) room.GetFloorArea(AreaType.ExternalDimensions, CurrentProject.CurrentVariant) : 0.0;
 
 						CalculateArchitecturalCosts(buildingResults, roomResults);
 						CalculateOrganisationCosts(buildingResults, roomResults, surface);
@@ -180,10 +180,10 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.FinancialCalculatio
 			}
 
 			AhuInvestmentCost ahuInvestmentCost = ahu.Data.Cost.InvestmentCost;
-			bool investmentIsBasedPerFlowRate = ahuInvestmentCost.Unit == AhuInvestmentCostUnit.FlowRate;
+			bool investmentIsBasedPerFlowRate = ahuInvestmentCost.Unit == AhuInvestmentCostUnit.EuroPerMeter3Hour;
 
 			AhuMaintenanceCost ahuMaintenanceCost = ahu.Data.Cost.MaintenanceCost;
-			bool maintananceIsBasedPerFlowRate = ahuMaintenanceCost.Unit == AhuMaintenanceCostUnit.FlowRate;
+			bool maintananceIsBasedPerFlowRate = ahuMaintenanceCost.Unit == AhuMaintenanceCostUnit.EuroPerMeter3HourYear;
 
 			// Flow-rate based costs are summed over the served rooms instead of being spread by
 			// area; GetTotalCost returns zero for the flow-rate unit, so only one of the two
@@ -218,7 +218,7 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.FinancialCalculatio
 			}
 		}
 
-		private static double GetSurfaceOfAhuInBuilding(Building building, LibraryItem<AhuData> ahu, out bool ahuIsUsed)
+		private double GetSurfaceOfAhuInBuilding(Building building, LibraryItem<AhuData> ahu, out bool ahuIsUsed)
 		{
 			double area = 0.0;
 			ahuIsUsed = false;
@@ -234,7 +234,7 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.FinancialCalculatio
 					    room.ActualEmission.AirHandlingUnit != null && room.ActualEmission.AirHandlingUnit.Data.Equals(ahu))
 					{
 						ahuIsUsed = true;
-						area += room.IsHabitable ? (double) room.GetFloorArea(AreaType.Gross) : 0.0;
+						area += room.IsHabitable(CurrentProject.CurrentVariant) ? (double) room.GetFloorArea(AreaType.ExternalDimensions, CurrentProject.CurrentVariant) : 0.0;
 					}
 				}
 			}
@@ -242,7 +242,7 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.FinancialCalculatio
 			return area;
 		}
 
-		private static double GetFlowRatesCosts(LibraryItem<AhuData> ahu, IEnumerable<Building> buildings, double costs)
+		private double GetFlowRatesCosts(LibraryItem<AhuData> ahu, IEnumerable<Building> buildings, double costs)
 		{
 			double flowRates = 0;
 
@@ -264,14 +264,14 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.FinancialCalculatio
 			return flowRates;
 		}
 
-		private static double GetFlowRatesCosts(Room room, double costs)
+		private double GetFlowRatesCosts(Room room, double costs)
 		{
 			AirFlowRateInMeter3PerHour qVanPersonen;
-			Room.VentilationBalanceFlows resultPerUser = default(Room.VentilationBalanceFlows);
+			VentilationBalanceFlows resultPerUser;
 
 			try
 			{
-				room.DetermineActualFlowRatesVentilation(CalculationModuleType.VentilationPerUser, TimeOfDayType.Daytime, ref resultPerUser);
+				room.TryDetermineActualFlowRatesVentilation(CalculationModuleType.VentilationPerUser, TimeOfDayType.Day, CurrentProject.CurrentVariant, out resultPerUser);
 				qVanPersonen = resultPerUser.SupplyFlowRateMechanical;
 			}
 			catch (DomainModelException)
@@ -280,11 +280,11 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.FinancialCalculatio
 			}
 
 			AirFlowRateInMeter3PerHour qBuilding;
-			Room.VentilationBalanceFlows resultMinimum = default(Room.VentilationBalanceFlows);
+			VentilationBalanceFlows resultMinimum;
 
 			try
 			{
-				room.DetermineActualFlowRatesVentilation(CalculationModuleType.VentilationMinimum, TimeOfDayType.Daytime, ref resultMinimum);
+				room.TryDetermineActualFlowRatesVentilation(CalculationModuleType.VentilationMinimum, TimeOfDayType.Day, CurrentProject.CurrentVariant, out resultMinimum);
 				qBuilding = resultMinimum.SupplyFlowRateMechanical;
 			}
 			catch (DomainModelException)
@@ -350,7 +350,7 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.FinancialCalculatio
 			}
 		}
 
-		private static double GetSurfaceOfGeneratorInBuilding(Building building, Generator generator, out bool generatorIsUsed)
+		private double GetSurfaceOfGeneratorInBuilding(Building building, Generator generator, out bool generatorIsUsed)
 		{
 			double area = 0.0;
 			generatorIsUsed = false;
@@ -360,9 +360,9 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.FinancialCalculatio
 				foreach (Room room in building.Rooms)
 				{
 					// Unlike the other room loops, ActualEmission is dereferenced without a null
-					// check, and only ventilation nets are followed to their generators.
+					// check, and every net of the room is followed to its generators.
 					IEnumerable<LibraryItem<DistributionNetData>> net =
-						room.ActualEmission.GetAllNets(true, SystemType.VentilationMechanical);
+						room.ActualEmission.GetAllNets(SystemType.HeatingOrAndCooling);
 
 					IEnumerable<LibraryItem<GenerationData>> generationSystems =
 						net.Select(x => x.Data.Generation).Where(gen => gen != null);
@@ -372,7 +372,7 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.FinancialCalculatio
 					if (systemGenerators.Contains(generator))
 					{
 						generatorIsUsed = true;
-						area += room.IsHabitable ? (double) room.GetFloorArea(AreaType.Gross) : 0.0;
+						area += room.IsHabitable(CurrentProject.CurrentVariant) ? (double) room.GetFloorArea(AreaType.ExternalDimensions, CurrentProject.CurrentVariant) : 0.0;
 					}
 				}
 			}
@@ -380,14 +380,14 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.FinancialCalculatio
 			return area;
 		}
 
-		private static void CalculateArchitecturalCosts(FinancialBuildingResults buildingResults, FinancialRoomResults roomResults)
+		private void CalculateArchitecturalCosts(FinancialBuildingResults buildingResults, FinancialRoomResults roomResults)
 		{
 			Room room = roomResults.Object;
 			ResultCosts architecturalResults = roomResults.ArchitecturalCosts;
 
 			foreach (BuildingPart buildingPart in room.GetBuildingParts())
 			{
-				LibraryItem<ConstructionData> construction = buildingPart.GetActualConstruction();
+				LibraryItem<ConstructionData> construction = buildingPart.GetActualConstruction(CurrentProject.CurrentVariant);
 				if (construction != null)
 				{
 					ConstructionCost cost = construction.Data.Cost;
@@ -433,11 +433,11 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.FinancialCalculatio
 			}
 		}
 
-		private static void CalculateOrganisationCosts(FinancialBuildingResults buildingResults, 
+		private void CalculateOrganisationCosts(FinancialBuildingResults buildingResults, 
 			FinancialRoomResults roomResults, double surface)
 		{
 			Room room = roomResults.Object;
-			OrganisationData organisation = room.ActualOrganisation;
+			OrganisationData organisation = room.GetActualOrganization(CurrentProject.CurrentVariant);
 
 			CalculateOrganisationSeasonCosts(buildingResults, roomResults, surface, organisation.OrganisationIhg);
 		}
@@ -530,50 +530,50 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.FinancialCalculatio
 
 		private static double GetTotalCost(IhgInvestmentCost costObject, double surface)
 		{
-			return GetTotalCost(costObject.Cost, surface, costObject.Unit == IhgInvestmentCostUnit.OneTime);
+			return GetTotalCost(costObject.Cost, surface, costObject.Unit == IhgInvestmentCostUnit.EuroPerMeter2);
 		}
 
 		private static double GetTotalCost(IhgMaintenanceCost costObject, double surface)
 		{
-			return GetTotalCost(costObject.Cost, surface, costObject.Unit == IhgMaintenanceCostUnit.OneTimePerYear);
+			return GetTotalCost(costObject.Cost, surface, costObject.Unit == IhgMaintenanceCostUnit.EuroPerMeter2Year);
 		}
 
 		private static double GetTotalCost(EmissionDeviceMaintenanceCost costObject, double surface)
 		{
-			return GetTotalCost(costObject.Cost, surface, costObject.Unit == EmissionDeviceMaintenanceCostUnit.OneTimeYear);
+			return GetTotalCost(costObject.Cost, surface, costObject.Unit == EmissionDeviceMaintenanceCostUnit.EuroPerMeter2Year);
 		}
 
 		private static double GetTotalCost(EmissionDeviceInvestmentCost costObject, double surface)
 		{
-			return GetTotalCost(costObject.Cost, surface, costObject.Unit == EmissionDeviceInvestmentCostUnit.OneTime);
+			return GetTotalCost(costObject.Cost, surface, costObject.Unit == EmissionDeviceInvestmentCostUnit.EuroPerMeter2);
 		}
 
 		private static double GetTotalCost(GeneratorInvestmentCost costObject, double surface)
 		{
-			return GetTotalCost(costObject.Cost, surface, costObject.Unit == GeneratorInvestmentCostUnit.OneTime);
+			return GetTotalCost(costObject.Cost, surface, costObject.Unit == GeneratorInvestmentCostUnit.EuroPerMeter2);
 		}
 
 		private static double GetTotalCost(GeneratorMaintenanceCost costObject, double surface)
 		{
-			return GetTotalCost(costObject.Cost, surface, costObject.Unit == GeneratorMaintenanceCostUnit.OneTimePerYear);
+			return GetTotalCost(costObject.Cost, surface, costObject.Unit == GeneratorMaintenanceCostUnit.EuroPerMeter2Year);
 		}
 
 		private static double GetTotalCost(AhuInvestmentCost costObject, double surface)
 		{
-			if (costObject.Unit == AhuInvestmentCostUnit.FlowRate)
+			if (costObject.Unit == AhuInvestmentCostUnit.EuroPerMeter3Hour)
 			{
 				return 0;
 			}
-			return GetTotalCost(costObject.Cost, surface, costObject.Unit == AhuInvestmentCostUnit.OneTime);
+			return GetTotalCost(costObject.Cost, surface, costObject.Unit == AhuInvestmentCostUnit.EuroPerMeter2);
 		}
 
 		private static double GetTotalCost(AhuMaintenanceCost costObject, double surface)
 		{
-			if (costObject.Unit == AhuMaintenanceCostUnit.FlowRate)
+			if (costObject.Unit == AhuMaintenanceCostUnit.EuroPerMeter3HourYear)
 			{
 				return 0;
 			}
-			return GetTotalCost(costObject.Cost, surface, costObject.Unit == AhuMaintenanceCostUnit.OneTimeYear);
+			return GetTotalCost(costObject.Cost, surface, costObject.Unit == AhuMaintenanceCostUnit.EuroPerMeter2Year);
 		}
 
 		private void ResetResults()

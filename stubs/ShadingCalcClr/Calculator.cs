@@ -72,7 +72,7 @@ namespace ShadingCalcClr
                     var sun = SunDirection(suns[s]);
                     foreach (var face in EnvelopeFaces)
                     {
-                        var lit = V3.Dot(face.Normal, sun) > 0 ? face.Samples.Where(p => Unobstructed(face, p, sun)).ToList() : new List<V3>();
+                        var lit = V3.Dot(face.Normal, sun) > 1e-9 ? face.Samples.Where(p => Unobstructed(face, p, sun)).ToList() : new List<V3>();
                         if (lit.Count == 0)
                             continue;
                         fractions.AppendLine(Line(s + 1, suns[s].azimuth, suns[s].heightAngle, face.Number, (double)lit.Count / face.Samples.Count));
