@@ -20,6 +20,12 @@ namespace Gardavik.Plugin.Framework
         /// <summary>
         /// Define as plain text file
         /// </summary>
-        Txt
+        Txt,
+        Rtf,
+        RichText,
+        Placeholder,
+        Razor,
+        ROTMTemplate,
+        Scab
     }
 }

@@ -40,6 +40,10 @@ namespace Gardavik.Elements.PluginHost
         [NonSerialized]
         private string _name;
 
+        public const string TagNumberMemberName = nameof(TagNumber);
+        public const string NameMemberName = nameof(Name);
+        public const string SelectedMemberName = nameof(Selected);
+
         /// <summary>
         /// Initializes a new instance of the <see cref="DataContainerSelect" /> class.
         /// </summary>

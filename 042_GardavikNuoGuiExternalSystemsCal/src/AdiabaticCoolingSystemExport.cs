@@ -32,7 +32,7 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.BuildingSimulation
 		public void Export()
 		{
 			// The OxyCom file is only written for an AHU with OxyCom adiabatic cooling.
-			if (_ahu != null && _ahu.Data.HasAdiabaticCooling && _ahu.Data.AdiabaticCooling.Type == AdiabaticCoolingType.OxyCom)
+			if (_ahu != null && _ahu.Data.HasAdiabaticCooling && _ahu.Data.AdiabaticCooling.Type == AdiabaticCoolingType.OxycomDewPoint)
 			{
 				ExportOxycomSystem(); 
 			}
@@ -46,14 +46,14 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.BuildingSimulation
 		private void ExportOxycomSystem()
 		{
 			// The file content is a fixed text, not derived from the AHU data.
-			using (var altrnca = new StreamWriter(_modelExport.GetNameOfAltCaFile(addSubDir: true)))
+			using (var altrnca = new StreamWriter(_modelExport.GetNameOfAltCaFile(true, false)))
 			altrnca.WriteLine(AdiabaticCoolingSystem.altrnca);
 		}
 
 		// Export the alternative adiabatic cooling system data
 		private void ExportAlternativeSystem()
 		{
-			using (var altrnack = new FormattedWriter(_modelExport.GetNameOfAltAcFile(addSubDir: true)))
+			using (var altrnack = new FormattedWriter(_modelExport.GetNameOfAltAcFile(true, false)))
 			{
 				// A null AHU or one without adiabatic cooling falls back to
 				// AdiabaticCooling.DefaultEfficiency.

@@ -79,7 +79,7 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.BuildingSimulation
     private bool IsVisibleAtgClassType()
     {
       return AtgCalculationMethodologyType.HasValue &&
-             AtgCalculationMethodologyType.Value != Gardavik.NuoGui.DomainModel.ProjectModel.RoomRequirementsModel.AtgCalculationMethodologyType.NA2018;
+             AtgCalculationMethodologyType.Value != Gardavik.NuoGui.DomainModel.ProjectModel.RoomRequirementsModel.AtgCalculationMethodologyType.Netherlands2018;
     }
 
     private int? _numberOfHoursBelowClass;
@@ -164,7 +164,7 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.BuildingSimulation
     private bool IsVisibleCompliesToClass()
     {
       return AtgCalculationMethodologyType.HasValue &&
-             AtgCalculationMethodologyType.Value != Gardavik.NuoGui.DomainModel.ProjectModel.RoomRequirementsModel.AtgCalculationMethodologyType.NA2018;
+             AtgCalculationMethodologyType.Value != Gardavik.NuoGui.DomainModel.ProjectModel.RoomRequirementsModel.AtgCalculationMethodologyType.Netherlands2018;
     }
 
     [SuppressMessage("Microsoft.Performance", "CA1811:AvoidUncalledPrivateCode", Justification = "Is used by reflection")]

@@ -313,7 +313,7 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.BuildingSimulation
         {
             // A null SupplyFanControlType never equals an enum member, so an unset type hides this
             // field.
-            return SupplyFanControlType == FanControlType.AirFlowReduction;
+            return SupplyFanControlType == FanControlType.HighLowControl;
         }
 
         [Display(Name = nameof(PublicResources.MinimumRoomFlowReductionPercentageCaption), ResourceType = typeof(Properties.PublicResources))]
@@ -764,12 +764,12 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.BuildingSimulation
         }
 
         /// <summary>
-        /// Only the conditional bypass type shows the lower and upper outdoor temperature limits.
+        /// Only the outdoor temperature controlled bypass shows the lower and upper outdoor temperature limits.
         /// Any other type, or null, hides them.
         /// </summary>
         private bool HeatRecoveryBypassDataAreVisible()
         {
-            return HeatRecoveryBypassType == HeatRecoveryBypassBuildingSimulationType.Conditional;
+            return HeatRecoveryBypassType == HeatRecoveryBypassBuildingSimulationType.OutdoorTemperatureControlledBypass;
         }
 
         [Display(Name = nameof(PublicResources.HeatRecoveryBypassUpperOutdoorTemperatureCaption), ResourceType = typeof(Properties.PublicResources))]

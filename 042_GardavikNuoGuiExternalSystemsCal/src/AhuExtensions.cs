@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using Gardavik.Elements.PluginHost.HostPluginModule;
+using Gardavik.NuoGui.DomainModel.Library.Attributes;
 using Gardavik.NuoGui.DomainModel.ProjectModel;
 using Gardavik.NuoGui.DomainModel.ProjectModel.EmissionModel;
 using Gardavik.NuoGui.Presenters.Library.Annotations;
@@ -85,7 +86,7 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.BuildingSimulation
 			}
 			// A room whose flow rates cannot be determined contributes 0 rather than failing. Uses
 			// the emission module's flow balance.
-			return roomSystems.Sum(x => x.Room.GetAspectData<NativeRoomData>(calculationProcess).TryDetermineActualFlowRatesVentilation(CalculationModuleType.Emission, TimeOfDayType.Undefined, out var ventilationBalance) // use the emission flow
+			return roomSystems.Sum(x => x.Room.GetAspectData<NativeRoomData>(calculationProcess).TryDetermineActualFlowRatesVentilation(CalculationModuleType.Emission, TimeOfDayType.Day, out var ventilationBalance) // use the emission flow
 																																 ? ventilationBalance.SupplyFlowRateMechanical
 																																 : 0);
 		}
@@ -93,7 +94,7 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.BuildingSimulation
 		public static AirFlowRateInMeter3PerHour GetAggregatedExhaustFlowRateOfRooms(IEnumerable<HvacRoomSystem> roomSystems, CalculationProcessBase calculationProcess)
 		{
 			// Unlike the supply variant, a null collection is not checked here.
-			return roomSystems.Sum(x => x.Room.GetAspectData<NativeRoomData>(calculationProcess).TryDetermineActualFlowRatesVentilation(CalculationModuleType.Emission, TimeOfDayType.Undefined, out var ventilationBalance) // use the emission flow
+			return roomSystems.Sum(x => x.Room.GetAspectData<NativeRoomData>(calculationProcess).TryDetermineActualFlowRatesVentilation(CalculationModuleType.Emission, TimeOfDayType.Day, out var ventilationBalance) // use the emission flow
 																															   ? ventilationBalance.ExhaustFlowRateMechanical
 																															   : 0);
 		}

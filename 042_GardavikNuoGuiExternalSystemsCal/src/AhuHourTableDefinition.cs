@@ -38,19 +38,19 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.BuildingSimulation
     {
       var resultDefinition = _module.GetOrCreateResultDefinition(() => new AhuHourResultsDefinition(_module));
       var type = resultDefinition.DataType;
-      Columns.Add(new TableColumn(resultDefinition, type.GetProperty(nameof(AhuHourResults.OutsideAirTemperature)), 0));
-      Columns.Add(new TableColumn(resultDefinition, type.GetProperty(nameof(AhuHourResults.ReturnAirTemperature)), 1));
-      Columns.Add(new TableColumn(resultDefinition, type.GetProperty(nameof(AhuHourResults.SupplyAirTemperature)), 2));
-      Columns.Add(new TableColumn(resultDefinition, type.GetProperty(nameof(AhuHourResults.HeatSupplyTotal)), 3));
-      Columns.Add(new TableColumn(resultDefinition, type.GetProperty(nameof(AhuHourResults.ColdSupplyTotal)), 4));
-      Columns.Add(new TableColumn(resultDefinition, type.GetProperty(nameof(AhuHourResults.ColdSupplyLatent)), 5));
-      Columns.Add(new TableColumn(resultDefinition, type.GetProperty(nameof(AhuHourResults.FanEnergy)), 6));
-      Columns.Add(new TableColumn(resultDefinition, type.GetProperty(nameof(AhuHourResults.AbsoluteHumidityBeforeAhu)), 7));
-      Columns.Add(new TableColumn(resultDefinition, type.GetProperty(nameof(AhuHourResults.AbsoluteHumidityAfterAhu)), 8));
-      Columns.Add(new TableColumn(resultDefinition, type.GetProperty(nameof(AhuHourResults.HumidifierHeatSupplyTotal)), 9));
-      Columns.Add(new TableColumn(resultDefinition, type.GetProperty(nameof(AhuHourResults.DehumidifierHeatSupplyTotal)), 10));
-      Columns.Add(new TableColumn(resultDefinition, type.GetProperty(nameof(AhuHourResults.DehumidifierColdSupplyTotal)), 11));
-      Columns.Add(new TableColumn(resultDefinition, type.GetProperty(nameof(AhuHourResults.DehumidifierColdSupplyLatent)), 12));
+      Columns.Add(new TableColumn(resultDefinition, type.GetProperty(nameof(AhuHourData.OutsideAirTemperature)), 0));
+      Columns.Add(new TableColumn(resultDefinition, type.GetProperty(nameof(AhuHourData.ReturnAirTemperature)), 1));
+      Columns.Add(new TableColumn(resultDefinition, type.GetProperty(nameof(AhuHourData.SupplyAirTemperature)), 2));
+      Columns.Add(new TableColumn(resultDefinition, type.GetProperty(nameof(AhuHourData.HeatSupplyTotal)), 3));
+      Columns.Add(new TableColumn(resultDefinition, type.GetProperty(nameof(AhuHourData.ColdSupplyTotal)), 4));
+      Columns.Add(new TableColumn(resultDefinition, type.GetProperty(nameof(AhuHourData.ColdSupplyLatent)), 5));
+      Columns.Add(new TableColumn(resultDefinition, type.GetProperty(nameof(AhuHourData.FanEnergy)), 6));
+      Columns.Add(new TableColumn(resultDefinition, type.GetProperty(nameof(AhuHourData.AbsoluteHumidityBeforeAhu)), 7));
+      Columns.Add(new TableColumn(resultDefinition, type.GetProperty(nameof(AhuHourData.AbsoluteHumidityAfterAhu)), 8));
+      Columns.Add(new TableColumn(resultDefinition, type.GetProperty(nameof(AhuHourData.HumidifierHeatSupplyTotal)), 9));
+      Columns.Add(new TableColumn(resultDefinition, type.GetProperty(nameof(AhuHourData.DehumidifierHeatSupplyTotal)), 10));
+      Columns.Add(new TableColumn(resultDefinition, type.GetProperty(nameof(AhuHourData.DehumidifierColdSupplyTotal)), 11));
+      Columns.Add(new TableColumn(resultDefinition, type.GetProperty(nameof(AhuHourData.DehumidifierColdSupplyLatent)), 12));
       return resultDefinition.CouplingSpecification;
     }
 
@@ -70,7 +70,7 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.BuildingSimulation
     /// <summary>
     /// A new coupling specification is built on every read of this property.
     /// </summary>
-    public override CouplingSpecification DataContainerCouplingSpecification { get { return CouplingSpecificationFactory.CreateCouplingSpecification(CouplingLevel.Container); } }
+    public override CouplingSpecification DataContainerCouplingSpecification { get { return CouplingSpecificationFactory.CreateCouplingSpecification(CouplingLevel.None); } }
 
     /// <summary>
     /// Hour groups are not marked as relevant to calculation.
@@ -120,7 +120,7 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.BuildingSimulation
 
     public override string Caption => Resources.DayGroupsCaption;
 
-    public override CouplingSpecification DataContainerCouplingSpecification { get { return CouplingSpecificationFactory.CreateCouplingSpecification(CouplingLevel.Container); } }
+    public override CouplingSpecification DataContainerCouplingSpecification { get { return CouplingSpecificationFactory.CreateCouplingSpecification(CouplingLevel.None); } }
 
     public override bool CalculatedIsRelevant { get { return false; } }
 

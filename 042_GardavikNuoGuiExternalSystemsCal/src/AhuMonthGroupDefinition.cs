@@ -16,9 +16,9 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.BuildingSimulation
         public override string Caption => Properties.Resources.MonthGroupsCaption;
         public override Guid TypeId { get; } = new Guid("516109BA-367A-4838-97DF-237D19B24563");
         /// <summary>
-        /// Constant coupling: each group holds a single result set, not a time series.
+        /// No coupling: the group is not coupled to any data container.
         /// </summary>
-        public override CouplingSpecification DataContainerCouplingSpecification => CouplingSpecificationFactory.CreateCouplingSpecification(CouplingLevel.Constant);
+        public override CouplingSpecification DataContainerCouplingSpecification => CouplingSpecificationFactory.CreateCouplingSpecification(CouplingLevel.None);
         public override bool CalculatedIsRelevant => false;
 
         /// <summary>

@@ -47,21 +47,21 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.BuildingSimulation
             // property to the column.
             var monthResultsType = monthResultsDefinition.DataType;
             // add the columns
-            Columns.Add(new TableColumn(monthResultsDefinition, monthResultsType.GetProperty(nameof(AhuMonthResults.OutsideAirTemperature)), 0));
+            Columns.Add(new TableColumn(monthResultsDefinition, monthResultsType.GetProperty(nameof(AhuMonthData.OutsideAirTemperature)), 0));
             // The last argument is the column position; positions run 0 to 12 without gaps, so
             // inserting a column means renumbering the ones after it.
-            Columns.Add(new TableColumn(monthResultsDefinition, monthResultsType.GetProperty(nameof(AhuMonthResults.ReturnAirTemperature)), 1));
-            Columns.Add(new TableColumn(monthResultsDefinition, monthResultsType.GetProperty(nameof(AhuMonthResults.SupplyAirTemperature)), 2));
-            Columns.Add(new TableColumn(monthResultsDefinition, monthResultsType.GetProperty(nameof(AhuMonthResults.HeatSupplyTotal)), 3));
-            Columns.Add(new TableColumn(monthResultsDefinition, monthResultsType.GetProperty(nameof(AhuMonthResults.ColdSupplyTotal)), 4));
-            Columns.Add(new TableColumn(monthResultsDefinition, monthResultsType.GetProperty(nameof(AhuMonthResults.ColdSupplyLatent)), 5));
-            Columns.Add(new TableColumn(monthResultsDefinition, monthResultsType.GetProperty(nameof(AhuMonthResults.FanEnergy)), 6));
-            Columns.Add(new TableColumn(monthResultsDefinition, monthResultsType.GetProperty(nameof(AhuMonthResults.AbsoluteHumidityBeforeAhu)), 7));
-            Columns.Add(new TableColumn(monthResultsDefinition, monthResultsType.GetProperty(nameof(AhuMonthResults.AbsoluteHumidityAfterAhu)), 8));
-            Columns.Add(new TableColumn(monthResultsDefinition, monthResultsType.GetProperty(nameof(AhuMonthResults.HumidifierHeatSupplyTotal)), 9));
-            Columns.Add(new TableColumn(monthResultsDefinition, monthResultsType.GetProperty(nameof(AhuMonthResults.DehumidifierHeatSupplyTotal)), 10));
-            Columns.Add(new TableColumn(monthResultsDefinition, monthResultsType.GetProperty(nameof(AhuMonthResults.DehumidifierColdSupplyTotal)), 11));
-            Columns.Add(new TableColumn(monthResultsDefinition, monthResultsType.GetProperty(nameof(AhuMonthResults.DehumidifierColdSupplyLatent)), 12));
+            Columns.Add(new TableColumn(monthResultsDefinition, monthResultsType.GetProperty(nameof(AhuMonthData.ReturnAirTemperature)), 1));
+            Columns.Add(new TableColumn(monthResultsDefinition, monthResultsType.GetProperty(nameof(AhuMonthData.SupplyAirTemperature)), 2));
+            Columns.Add(new TableColumn(monthResultsDefinition, monthResultsType.GetProperty(nameof(AhuMonthData.HeatSupplyTotal)), 3));
+            Columns.Add(new TableColumn(monthResultsDefinition, monthResultsType.GetProperty(nameof(AhuMonthData.ColdSupplyTotal)), 4));
+            Columns.Add(new TableColumn(monthResultsDefinition, monthResultsType.GetProperty(nameof(AhuMonthData.ColdSupplyLatent)), 5));
+            Columns.Add(new TableColumn(monthResultsDefinition, monthResultsType.GetProperty(nameof(AhuMonthData.FanEnergy)), 6));
+            Columns.Add(new TableColumn(monthResultsDefinition, monthResultsType.GetProperty(nameof(AhuMonthData.AbsoluteHumidityBeforeAhu)), 7));
+            Columns.Add(new TableColumn(monthResultsDefinition, monthResultsType.GetProperty(nameof(AhuMonthData.AbsoluteHumidityAfterAhu)), 8));
+            Columns.Add(new TableColumn(monthResultsDefinition, monthResultsType.GetProperty(nameof(AhuMonthData.HumidifierHeatSupplyTotal)), 9));
+            Columns.Add(new TableColumn(monthResultsDefinition, monthResultsType.GetProperty(nameof(AhuMonthData.DehumidifierHeatSupplyTotal)), 10));
+            Columns.Add(new TableColumn(monthResultsDefinition, monthResultsType.GetProperty(nameof(AhuMonthData.DehumidifierColdSupplyTotal)), 11));
+            Columns.Add(new TableColumn(monthResultsDefinition, monthResultsType.GetProperty(nameof(AhuMonthData.DehumidifierColdSupplyLatent)), 12));
 
             return monthResultsDefinition.CouplingSpecification;
         }

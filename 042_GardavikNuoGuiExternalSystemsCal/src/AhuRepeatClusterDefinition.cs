@@ -32,7 +32,7 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.BuildingSimulation
 
             var loadDurationCurveAhuImageDefinition = new LoadDurationCurveAhuImageDefinition(module, imageSizeFactor1, imageSizeFactor2);
             var dailyGraphAhuImageDefinition = new DailyGraphAhuImageDefinition(module, imageSizeFactor1, imageSizeFactor2);
-            var clusterLayer = new ClusterLayer(ClusterLayerOrdering.VerticalWithFirstPageBreak);
+            var clusterLayer = new ClusterLayer(ClusterLayerOrdering.Column);
             clusterLayer.Items.Add(new ClusterContent(loadDurationCurveAhuImageDefinition));
             clusterLayer.Items.Add(new ClusterContent(dailyGraphAhuImageDefinition));
 

@@ -44,7 +44,7 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.BuildingSimulation
             }));
 
             // The value list comes before the curve-point table, setting their order on the page.
-            var clusterLayer = new ClusterLayer();
+            var clusterLayer = new ClusterLayer(ClusterLayerOrdering.Column);
             clusterLayer.Items.Add(new ClusterContent(ahuValueListDefinition));
             clusterLayer.Items.Add(new ClusterContent(ahuTemperatureCurvePointTableDefinition));
             ClusterItem = clusterLayer;

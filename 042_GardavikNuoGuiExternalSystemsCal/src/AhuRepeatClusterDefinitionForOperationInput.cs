@@ -6,6 +6,7 @@ using Gardavik.Elements.PluginHost;
 using Gardavik.NuoGui.ExternalSystems.CalculationEngines.BuildingSimulation.Properties;
 using Gardavik.NuoGui.Presenters.Library.Annotations;
 using Gardavik.Plugin.Framework;
+using HostPluginModule = Gardavik.Elements.PluginHost.HostPluginModule;
 
 namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.BuildingSimulation
 {
@@ -38,7 +39,7 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.BuildingSimulation
 					select x;
 			});
 			WeekDayAhuOperationExplanationTextDefinition definition = new WeekDayAhuOperationExplanationTextDefinition();
-			ClusterLayer clusterLayer = new ClusterLayer(ClusterLayerOrdering.HorizontalAdded);
+			ClusterLayer clusterLayer = new ClusterLayer(ClusterLayerOrdering.Row);
 			base.ClusterItem = clusterLayer;
 			clusterLayer.Items.Add(new ClusterContent(weekDayAhuOperationTableDefinition));
 			clusterLayer.Items.Add(new ClusterContent(definition));

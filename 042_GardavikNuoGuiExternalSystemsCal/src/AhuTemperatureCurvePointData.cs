@@ -3,7 +3,6 @@ using System.ComponentModel.DataAnnotations;
 using System.Runtime.Serialization;
 using Gardavik.Elements.Common;
 using Gardavik.ComponentModel.DataAnnotations;
-using Visible = Gardavik.ComponentModel.DataAnnotations.VisibleAttribute;
 
 namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.BuildingSimulation
 {

@@ -45,10 +45,10 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.BuildingSimulation
 			// uses one definition.
 			var ahuTemperatureCurvePointResultsDefinition = _module.GetOrCreateResultDefinition(() => new AhuTemperatureCurvePointResultsDefinition(_module));
 			var ahuTemperatureCurvePointResultsType = ahuTemperatureCurvePointResultsDefinition.DataType; 
-			Columns.Add(new TableColumn(ahuTemperatureCurvePointResultsDefinition, ahuTemperatureCurvePointResultsType.GetProperty(nameof(AhuTemperatureCurvePointResults.OutsideTemperatureDay)), 0));
-			Columns.Add(new TableColumn(ahuTemperatureCurvePointResultsDefinition, ahuTemperatureCurvePointResultsType.GetProperty(nameof(AhuTemperatureCurvePointResults.SupplyTemperatureDay)), 1));
-			Columns.Add(new TableColumn(ahuTemperatureCurvePointResultsDefinition, ahuTemperatureCurvePointResultsType.GetProperty(nameof(AhuTemperatureCurvePointResults.OutsideTemperatureNight)), 2));
-			Columns.Add(new TableColumn(ahuTemperatureCurvePointResultsDefinition, ahuTemperatureCurvePointResultsType.GetProperty(nameof(AhuTemperatureCurvePointResults.SupplyTemperatureNight)), 3));
+			Columns.Add(new TableColumn(ahuTemperatureCurvePointResultsDefinition, ahuTemperatureCurvePointResultsType.GetProperty(nameof(AhuTemperatureCurvePointData.OutsideTemperatureDay)), 0));
+			Columns.Add(new TableColumn(ahuTemperatureCurvePointResultsDefinition, ahuTemperatureCurvePointResultsType.GetProperty(nameof(AhuTemperatureCurvePointData.SupplyTemperatureDay)), 1));
+			Columns.Add(new TableColumn(ahuTemperatureCurvePointResultsDefinition, ahuTemperatureCurvePointResultsType.GetProperty(nameof(AhuTemperatureCurvePointData.OutsideTemperatureNight)), 2));
+			Columns.Add(new TableColumn(ahuTemperatureCurvePointResultsDefinition, ahuTemperatureCurvePointResultsType.GetProperty(nameof(AhuTemperatureCurvePointData.SupplyTemperatureNight)), 3));
 
 		    return ahuTemperatureCurvePointResultsDefinition.CouplingSpecification;
 		}

@@ -75,93 +75,93 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.BuildingSimulation
 			var ahuResultsType = ahuResultsDefinition.DataType;
 			// nameof ties each column to a property at compile time, so renaming a property in
 			// AhuResults breaks the build here rather than leaving GetProperty to return null.
-			Columns.Add(new TableColumn(ahuResultsDefinition, ahuResultsType.GetProperty(nameof(AhuResults.HasAirHandling)), 0));
+			Columns.Add(new TableColumn(ahuResultsDefinition, ahuResultsType.GetProperty(nameof(AhuData.HasAirHandling)), 0));
 
-			Columns.Add(new TableColumn(ahuResultsDefinition, ahuResultsType.GetProperty(nameof(AhuResults.AtmosphericPressure)), 1));
+			Columns.Add(new TableColumn(ahuResultsDefinition, ahuResultsType.GetProperty(nameof(AhuData.AtmosphericPressure)), 1));
 			// The third argument sets the row order. The "Empty" properties get half-step values
 			// such as 1.5 so they fall between sections as spacer rows; a new row can use a free
 			// value, like 46, without renumbering.
-			Columns.Add(new TableColumn(ahuResultsDefinition, ahuResultsType.GetProperty(nameof(AhuResults.EmptyBeforeMechanicalSupply)), 1.5));
+			Columns.Add(new TableColumn(ahuResultsDefinition, ahuResultsType.GetProperty(nameof(AhuData.EmptyBeforeMechanicalSupply)), 1.5));
 
-			Columns.Add(new TableColumn(ahuResultsDefinition, ahuResultsType.GetProperty(nameof(AhuResults.HasMechanicalSupply)), 2));
-			Columns.Add(new TableColumn(ahuResultsDefinition, ahuResultsType.GetProperty(nameof(AhuResults.SupplyFanTemperatureRise)), 3));
-			Columns.Add(new TableColumn(ahuResultsDefinition, ahuResultsType.GetProperty(nameof(AhuResults.MechanicalSupplyFlowRate)), 4));
-			Columns.Add(new TableColumn(ahuResultsDefinition, ahuResultsType.GetProperty(nameof(AhuResults.HasSupplyFanControl)), 5));
-			Columns.Add(new TableColumn(ahuResultsDefinition, ahuResultsType.GetProperty(nameof(AhuResults.SupplyFanControlType)), 6));
-			Columns.Add(new TableColumn(ahuResultsDefinition, ahuResultsType.GetProperty(nameof(AhuResults.AirFlowReductionPercentage)), 7));
-			Columns.Add(new TableColumn(ahuResultsDefinition, ahuResultsType.GetProperty(nameof(AhuResults.MinimumRoomFlowReductionPercentage)), 8));
-			Columns.Add(new TableColumn(ahuResultsDefinition, ahuResultsType.GetProperty(nameof(AhuResults.EmptyAfterMechanicalSupply)), 8.5));
+			Columns.Add(new TableColumn(ahuResultsDefinition, ahuResultsType.GetProperty(nameof(AhuData.HasMechanicalSupply)), 2));
+			Columns.Add(new TableColumn(ahuResultsDefinition, ahuResultsType.GetProperty(nameof(AhuData.SupplyFanTemperatureRise)), 3));
+			Columns.Add(new TableColumn(ahuResultsDefinition, ahuResultsType.GetProperty(nameof(AhuData.MechanicalSupplyFlowRate)), 4));
+			Columns.Add(new TableColumn(ahuResultsDefinition, ahuResultsType.GetProperty(nameof(AhuData.HasSupplyFanControl)), 5));
+			Columns.Add(new TableColumn(ahuResultsDefinition, ahuResultsType.GetProperty(nameof(AhuData.SupplyFanControlType)), 6));
+			Columns.Add(new TableColumn(ahuResultsDefinition, ahuResultsType.GetProperty(nameof(AhuData.AirFlowReductionPercentage)), 7));
+			Columns.Add(new TableColumn(ahuResultsDefinition, ahuResultsType.GetProperty(nameof(AhuData.MinimumRoomFlowReductionPercentage)), 8));
+			Columns.Add(new TableColumn(ahuResultsDefinition, ahuResultsType.GetProperty(nameof(AhuData.EmptyAfterMechanicalSupply)), 8.5));
 
-			Columns.Add(new TableColumn(ahuResultsDefinition, ahuResultsType.GetProperty(nameof(AhuResults.HasMechanicalExhaust)), 9));
-			Columns.Add(new TableColumn(ahuResultsDefinition, ahuResultsType.GetProperty(nameof(AhuResults.ExhaustFanTemperatureRise)), 10));
-			Columns.Add(new TableColumn(ahuResultsDefinition, ahuResultsType.GetProperty(nameof(AhuResults.MechanicalExhaustFlowRate)), 11));
-			Columns.Add(new TableColumn(ahuResultsDefinition, ahuResultsType.GetProperty(nameof(AhuResults.EmptyAfterMechanicalExhaust)), 11.5));
+			Columns.Add(new TableColumn(ahuResultsDefinition, ahuResultsType.GetProperty(nameof(AhuData.HasMechanicalExhaust)), 9));
+			Columns.Add(new TableColumn(ahuResultsDefinition, ahuResultsType.GetProperty(nameof(AhuData.ExhaustFanTemperatureRise)), 10));
+			Columns.Add(new TableColumn(ahuResultsDefinition, ahuResultsType.GetProperty(nameof(AhuData.MechanicalExhaustFlowRate)), 11));
+			Columns.Add(new TableColumn(ahuResultsDefinition, ahuResultsType.GetProperty(nameof(AhuData.EmptyAfterMechanicalExhaust)), 11.5));
 
-			Columns.Add(new TableColumn(ahuResultsDefinition, ahuResultsType.GetProperty(nameof(AhuResults.HasHeatingCoil)), 12));
-			Columns.Add(new TableColumn(ahuResultsDefinition, ahuResultsType.GetProperty(nameof(AhuResults.HeatingCoilDistributionNetName)), 12.5));
-			Columns.Add(new TableColumn(ahuResultsDefinition, ahuResultsType.GetProperty(nameof(AhuResults.HeatingCoilPower)), 13));
-			Columns.Add(new TableColumn(ahuResultsDefinition, ahuResultsType.GetProperty(nameof(AhuResults.HeatingCoilWaterSupplyTemperature)), 14));
-			Columns.Add(new TableColumn(ahuResultsDefinition, ahuResultsType.GetProperty(nameof(AhuResults.HeatingCoilWaterReturnTemperature)), 15));
-			Columns.Add(new TableColumn(ahuResultsDefinition, ahuResultsType.GetProperty(nameof(AhuResults.HeatingCoilAirInletTemperature)), 16));
-			Columns.Add(new TableColumn(ahuResultsDefinition, ahuResultsType.GetProperty(nameof(AhuResults.HeatingCoilAirOutletTemperature)), 17));
-			Columns.Add(new TableColumn(ahuResultsDefinition, ahuResultsType.GetProperty(nameof(AhuResults.EmptyAfterHeatingCoil)), 17.5));
+			Columns.Add(new TableColumn(ahuResultsDefinition, ahuResultsType.GetProperty(nameof(AhuData.HasHeatingCoil)), 12));
+			Columns.Add(new TableColumn(ahuResultsDefinition, ahuResultsType.GetProperty(nameof(AhuData.HeatingCoilDistributionNetName)), 12.5));
+			Columns.Add(new TableColumn(ahuResultsDefinition, ahuResultsType.GetProperty(nameof(AhuData.HeatingCoilPower)), 13));
+			Columns.Add(new TableColumn(ahuResultsDefinition, ahuResultsType.GetProperty(nameof(AhuData.HeatingCoilWaterSupplyTemperature)), 14));
+			Columns.Add(new TableColumn(ahuResultsDefinition, ahuResultsType.GetProperty(nameof(AhuData.HeatingCoilWaterReturnTemperature)), 15));
+			Columns.Add(new TableColumn(ahuResultsDefinition, ahuResultsType.GetProperty(nameof(AhuData.HeatingCoilAirInletTemperature)), 16));
+			Columns.Add(new TableColumn(ahuResultsDefinition, ahuResultsType.GetProperty(nameof(AhuData.HeatingCoilAirOutletTemperature)), 17));
+			Columns.Add(new TableColumn(ahuResultsDefinition, ahuResultsType.GetProperty(nameof(AhuData.EmptyAfterHeatingCoil)), 17.5));
 
-			Columns.Add(new TableColumn(ahuResultsDefinition, ahuResultsType.GetProperty(nameof(AhuResults.HasCoolingCoil)), 18));
-			Columns.Add(new TableColumn(ahuResultsDefinition, ahuResultsType.GetProperty(nameof(AhuResults.CoolingCoilDistributionNetName)), 18.5));
-			Columns.Add(new TableColumn(ahuResultsDefinition, ahuResultsType.GetProperty(nameof(AhuResults.CoolingCoilPower)), 19));
-			Columns.Add(new TableColumn(ahuResultsDefinition, ahuResultsType.GetProperty(nameof(AhuResults.CoolingCoilWaterSupplyTemperature)), 20));
-			Columns.Add(new TableColumn(ahuResultsDefinition, ahuResultsType.GetProperty(nameof(AhuResults.CoolingCoilWaterReturnTemperature)), 21));
-			Columns.Add(new TableColumn(ahuResultsDefinition, ahuResultsType.GetProperty(nameof(AhuResults.CoolingCoilAirInletTemperature)), 22));
-			Columns.Add(new TableColumn(ahuResultsDefinition, ahuResultsType.GetProperty(nameof(AhuResults.CoolingCoilAirInletRelativeHumidity)), 23));
-			Columns.Add(new TableColumn(ahuResultsDefinition, ahuResultsType.GetProperty(nameof(AhuResults.CoolingCoilAirOutletTemperature)), 24));
-			Columns.Add(new TableColumn(ahuResultsDefinition, ahuResultsType.GetProperty(nameof(AhuResults.CoolingCoilAirOutletRelativeHumidity)), 25));
-			Columns.Add(new TableColumn(ahuResultsDefinition, ahuResultsType.GetProperty(nameof(AhuResults.HasAdiabaticCooling)), 26));
-			Columns.Add(new TableColumn(ahuResultsDefinition, ahuResultsType.GetProperty(nameof(AhuResults.EmptyAfterCoolingCoil)), 26.5));
+			Columns.Add(new TableColumn(ahuResultsDefinition, ahuResultsType.GetProperty(nameof(AhuData.HasCoolingCoil)), 18));
+			Columns.Add(new TableColumn(ahuResultsDefinition, ahuResultsType.GetProperty(nameof(AhuData.CoolingCoilDistributionNetName)), 18.5));
+			Columns.Add(new TableColumn(ahuResultsDefinition, ahuResultsType.GetProperty(nameof(AhuData.CoolingCoilPower)), 19));
+			Columns.Add(new TableColumn(ahuResultsDefinition, ahuResultsType.GetProperty(nameof(AhuData.CoolingCoilWaterSupplyTemperature)), 20));
+			Columns.Add(new TableColumn(ahuResultsDefinition, ahuResultsType.GetProperty(nameof(AhuData.CoolingCoilWaterReturnTemperature)), 21));
+			Columns.Add(new TableColumn(ahuResultsDefinition, ahuResultsType.GetProperty(nameof(AhuData.CoolingCoilAirInletTemperature)), 22));
+			Columns.Add(new TableColumn(ahuResultsDefinition, ahuResultsType.GetProperty(nameof(AhuData.CoolingCoilAirInletRelativeHumidity)), 23));
+			Columns.Add(new TableColumn(ahuResultsDefinition, ahuResultsType.GetProperty(nameof(AhuData.CoolingCoilAirOutletTemperature)), 24));
+			Columns.Add(new TableColumn(ahuResultsDefinition, ahuResultsType.GetProperty(nameof(AhuData.CoolingCoilAirOutletRelativeHumidity)), 25));
+			Columns.Add(new TableColumn(ahuResultsDefinition, ahuResultsType.GetProperty(nameof(AhuData.HasAdiabaticCooling)), 26));
+			Columns.Add(new TableColumn(ahuResultsDefinition, ahuResultsType.GetProperty(nameof(AhuData.EmptyAfterCoolingCoil)), 26.5));
 
-			Columns.Add(new TableColumn(ahuResultsDefinition, ahuResultsType.GetProperty(nameof(AhuResults.HasHeatRecovery)), 27));
-			Columns.Add(new TableColumn(ahuResultsDefinition, ahuResultsType.GetProperty(nameof(AhuResults.HeatRecoveryType)), 28));
-			Columns.Add(new TableColumn(ahuResultsDefinition, ahuResultsType.GetProperty(nameof(AhuResults.HeatRecoveryEfficiency)), 29));
-			Columns.Add(new TableColumn(ahuResultsDefinition, ahuResultsType.GetProperty(nameof(AhuResults.HeatRecoveryHeatExchangeRate)), 30));
-			Columns.Add(new TableColumn(ahuResultsDefinition, ahuResultsType.GetProperty(nameof(AhuResults.HeatRecoveryBypassType)), 31));
-			Columns.Add(new TableColumn(ahuResultsDefinition, ahuResultsType.GetProperty(nameof(AhuResults.HeatRecoveryBypassLowerOutdoorTemperature)), 32));
-			Columns.Add(new TableColumn(ahuResultsDefinition, ahuResultsType.GetProperty(nameof(AhuResults.HeatRecoveryBypassUpperOutdoorTemperature)), 33));
-			Columns.Add(new TableColumn(ahuResultsDefinition, ahuResultsType.GetProperty(nameof(AhuResults.HasHumidityRecovery)), 34));
-			Columns.Add(new TableColumn(ahuResultsDefinition, ahuResultsType.GetProperty(nameof(AhuResults.HumidityRecoveryEfficiency)), 35));
-			Columns.Add(new TableColumn(ahuResultsDefinition, ahuResultsType.GetProperty(nameof(AhuResults.EmptyAfterHeatRecovery)), 35.5));
+			Columns.Add(new TableColumn(ahuResultsDefinition, ahuResultsType.GetProperty(nameof(AhuData.HasHeatRecovery)), 27));
+			Columns.Add(new TableColumn(ahuResultsDefinition, ahuResultsType.GetProperty(nameof(AhuData.HeatRecoveryType)), 28));
+			Columns.Add(new TableColumn(ahuResultsDefinition, ahuResultsType.GetProperty(nameof(AhuData.HeatRecoveryEfficiency)), 29));
+			Columns.Add(new TableColumn(ahuResultsDefinition, ahuResultsType.GetProperty(nameof(AhuData.HeatRecoveryHeatExchangeRate)), 30));
+			Columns.Add(new TableColumn(ahuResultsDefinition, ahuResultsType.GetProperty(nameof(AhuData.HeatRecoveryBypassType)), 31));
+			Columns.Add(new TableColumn(ahuResultsDefinition, ahuResultsType.GetProperty(nameof(AhuData.HeatRecoveryBypassLowerOutdoorTemperature)), 32));
+			Columns.Add(new TableColumn(ahuResultsDefinition, ahuResultsType.GetProperty(nameof(AhuData.HeatRecoveryBypassUpperOutdoorTemperature)), 33));
+			Columns.Add(new TableColumn(ahuResultsDefinition, ahuResultsType.GetProperty(nameof(AhuData.HasHumidityRecovery)), 34));
+			Columns.Add(new TableColumn(ahuResultsDefinition, ahuResultsType.GetProperty(nameof(AhuData.HumidityRecoveryEfficiency)), 35));
+			Columns.Add(new TableColumn(ahuResultsDefinition, ahuResultsType.GetProperty(nameof(AhuData.EmptyAfterHeatRecovery)), 35.5));
 
-			Columns.Add(new TableColumn(ahuResultsDefinition, ahuResultsType.GetProperty(nameof(AhuResults.HasRecirculation)), 36));
-			Columns.Add(new TableColumn(ahuResultsDefinition, ahuResultsType.GetProperty(nameof(AhuResults.RecirculationMinimumOutsideAirPercentage)), 37));
-			Columns.Add(new TableColumn(ahuResultsDefinition, ahuResultsType.GetProperty(nameof(AhuResults.RecirculationMaximumOutsideAirTemperature)), 38));
-			Columns.Add(new TableColumn(ahuResultsDefinition, ahuResultsType.GetProperty(nameof(AhuResults.EmptyAfterRecirculation)), 38.5));
+			Columns.Add(new TableColumn(ahuResultsDefinition, ahuResultsType.GetProperty(nameof(AhuData.HasRecirculation)), 36));
+			Columns.Add(new TableColumn(ahuResultsDefinition, ahuResultsType.GetProperty(nameof(AhuData.RecirculationMinimumOutsideAirPercentage)), 37));
+			Columns.Add(new TableColumn(ahuResultsDefinition, ahuResultsType.GetProperty(nameof(AhuData.RecirculationMaximumOutsideAirTemperature)), 38));
+			Columns.Add(new TableColumn(ahuResultsDefinition, ahuResultsType.GetProperty(nameof(AhuData.EmptyAfterRecirculation)), 38.5));
 
-			Columns.Add(new TableColumn(ahuResultsDefinition, ahuResultsType.GetProperty(nameof(AhuResults.HasHumidification)), 39));
-			Columns.Add(new TableColumn(ahuResultsDefinition, ahuResultsType.GetProperty(nameof(AhuResults.HumidificationType)), 40));
-			Columns.Add(new TableColumn(ahuResultsDefinition, ahuResultsType.GetProperty(nameof(AhuResults.HumidificationRelativeHumiditySetpoint)), 41));
-			Columns.Add(new TableColumn(ahuResultsDefinition, ahuResultsType.GetProperty(nameof(AhuResults.EmptyAfterHumidification)), 41.5));
+			Columns.Add(new TableColumn(ahuResultsDefinition, ahuResultsType.GetProperty(nameof(AhuData.HasHumidification)), 39));
+			Columns.Add(new TableColumn(ahuResultsDefinition, ahuResultsType.GetProperty(nameof(AhuData.HumidificationType)), 40));
+			Columns.Add(new TableColumn(ahuResultsDefinition, ahuResultsType.GetProperty(nameof(AhuData.HumidificationRelativeHumiditySetpoint)), 41));
+			Columns.Add(new TableColumn(ahuResultsDefinition, ahuResultsType.GetProperty(nameof(AhuData.EmptyAfterHumidification)), 41.5));
 
-			Columns.Add(new TableColumn(ahuResultsDefinition, ahuResultsType.GetProperty(nameof(AhuResults.HasDehumidification)), 42));
-			Columns.Add(new TableColumn(ahuResultsDefinition, ahuResultsType.GetProperty(nameof(AhuResults.DehumidificationRelativeHumiditySetpoint)), 43));
-			Columns.Add(new TableColumn(ahuResultsDefinition, ahuResultsType.GetProperty(nameof(AhuResults.EmptyAfterDehumidification)), 43.5));
+			Columns.Add(new TableColumn(ahuResultsDefinition, ahuResultsType.GetProperty(nameof(AhuData.HasDehumidification)), 42));
+			Columns.Add(new TableColumn(ahuResultsDefinition, ahuResultsType.GetProperty(nameof(AhuData.DehumidificationRelativeHumiditySetpoint)), 43));
+			Columns.Add(new TableColumn(ahuResultsDefinition, ahuResultsType.GetProperty(nameof(AhuData.EmptyAfterDehumidification)), 43.5));
 
-			Columns.Add(new TableColumn(ahuResultsDefinition, ahuResultsType.GetProperty(nameof(AhuResults.HasNightVentilation)), 44));
-			Columns.Add(new TableColumn(ahuResultsDefinition, ahuResultsType.GetProperty(nameof(AhuResults.NightVentilationControlRoomName)), 45));
-			Columns.Add(new TableColumn(ahuResultsDefinition, ahuResultsType.GetProperty(nameof(AhuResults.EmptyAfterNightVentilation)), 45.5));
+			Columns.Add(new TableColumn(ahuResultsDefinition, ahuResultsType.GetProperty(nameof(AhuData.HasNightVentilation)), 44));
+			Columns.Add(new TableColumn(ahuResultsDefinition, ahuResultsType.GetProperty(nameof(AhuData.NightVentilationControlRoomName)), 45));
+			Columns.Add(new TableColumn(ahuResultsDefinition, ahuResultsType.GetProperty(nameof(AhuData.EmptyAfterNightVentilation)), 45.5));
 
 			// Order 46 is unused, so the night cooling section starts at 47.
-			Columns.Add(new TableColumn(ahuResultsDefinition, ahuResultsType.GetProperty(nameof(AhuResults.HasNightCooling)), 47));
-			Columns.Add(new TableColumn(ahuResultsDefinition, ahuResultsType.GetProperty(nameof(AhuResults.HasNightCoolingChiller)), 48));
-			Columns.Add(new TableColumn(ahuResultsDefinition, ahuResultsType.GetProperty(nameof(AhuResults.IndoorTemperatureForNightCoolingOn)), 49));
-			Columns.Add(new TableColumn(ahuResultsDefinition, ahuResultsType.GetProperty(nameof(AhuResults.IndoorTemperatureForNightCoolingOff)), 50));
-			Columns.Add(new TableColumn(ahuResultsDefinition, ahuResultsType.GetProperty(nameof(AhuResults.DifferenceBetweenOutsideAndIndoorTemperatureForNightCooling)), 51));
-			Columns.Add(new TableColumn(ahuResultsDefinition, ahuResultsType.GetProperty(nameof(AhuResults.MinimumOutsideTemperatureForNightCooling)), 52));
-			Columns.Add(new TableColumn(ahuResultsDefinition, ahuResultsType.GetProperty(nameof(AhuResults.EmptyAfterNightCooling)), 52.5));
+			Columns.Add(new TableColumn(ahuResultsDefinition, ahuResultsType.GetProperty(nameof(AhuData.HasNightCooling)), 47));
+			Columns.Add(new TableColumn(ahuResultsDefinition, ahuResultsType.GetProperty(nameof(AhuData.HasNightCoolingChiller)), 48));
+			Columns.Add(new TableColumn(ahuResultsDefinition, ahuResultsType.GetProperty(nameof(AhuData.IndoorTemperatureForNightCoolingOn)), 49));
+			Columns.Add(new TableColumn(ahuResultsDefinition, ahuResultsType.GetProperty(nameof(AhuData.IndoorTemperatureForNightCoolingOff)), 50));
+			Columns.Add(new TableColumn(ahuResultsDefinition, ahuResultsType.GetProperty(nameof(AhuData.DifferenceBetweenOutsideAndIndoorTemperatureForNightCooling)), 51));
+			Columns.Add(new TableColumn(ahuResultsDefinition, ahuResultsType.GetProperty(nameof(AhuData.MinimumOutsideTemperatureForNightCooling)), 52));
+			Columns.Add(new TableColumn(ahuResultsDefinition, ahuResultsType.GetProperty(nameof(AhuData.EmptyAfterNightCooling)), 52.5));
 
-			Columns.Add(new TableColumn(ahuResultsDefinition, ahuResultsType.GetProperty(nameof(AhuResults.HasNightHeating)), 53));
-			Columns.Add(new TableColumn(ahuResultsDefinition, ahuResultsType.GetProperty(nameof(AhuResults.IndoorTemperatureForNightHeatingOn)), 54));
-			Columns.Add(new TableColumn(ahuResultsDefinition, ahuResultsType.GetProperty(nameof(AhuResults.IndoorTemperatureForNightHeatingOff)), 55));
-			Columns.Add(new TableColumn(ahuResultsDefinition, ahuResultsType.GetProperty(nameof(AhuResults.EmptyBeforeOutletAir)), 55.5));
+			Columns.Add(new TableColumn(ahuResultsDefinition, ahuResultsType.GetProperty(nameof(AhuData.HasNightHeating)), 53));
+			Columns.Add(new TableColumn(ahuResultsDefinition, ahuResultsType.GetProperty(nameof(AhuData.IndoorTemperatureForNightHeatingOn)), 54));
+			Columns.Add(new TableColumn(ahuResultsDefinition, ahuResultsType.GetProperty(nameof(AhuData.IndoorTemperatureForNightHeatingOff)), 55));
+			Columns.Add(new TableColumn(ahuResultsDefinition, ahuResultsType.GetProperty(nameof(AhuData.EmptyBeforeOutletAir)), 55.5));
 
-			Columns.Add(new TableColumn(ahuResultsDefinition, ahuResultsType.GetProperty(nameof(AhuResults.AhuOutletAirTemperatureType)), 56));
+			Columns.Add(new TableColumn(ahuResultsDefinition, ahuResultsType.GetProperty(nameof(AhuData.AhuOutletAirTemperatureType)), 56));
 
 			// Returned to the constructor, which stores it as this table's coupling.
 			return ahuResultsDefinition.CouplingSpecification;

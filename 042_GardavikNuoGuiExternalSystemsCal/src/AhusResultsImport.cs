@@ -13,6 +13,7 @@ using Gardavik.NuoGui.DomainModel.QuantityTypeModel;
 using Gardavik.NuoGui.ExternalSystems.CalculationEngines.BuildingSimulation.Properties;
 using Gardavik.NuoGui.ExternalSystems.CalculationEngines.Shared;
 using Gardavik.Plugin.Framework;
+using HostPluginModule = Gardavik.Elements.PluginHost.HostPluginModule;
 
 namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.BuildingSimulation
 {

@@ -35,7 +35,7 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.BuildingSimulation
         {
             // The replacer fills named macros in the existing parameter file, and Save writes the
             // result back. Both macros must be replaced before Save.
-            var fr = new FormattedReplacer(_modelExport.GetNameOfParamAllFile(true));
+            var fr = new FormattedReplacer(_modelExport.GetNameOfParamAllFile(true, false));
             ExportAllocationData(fr);
             fr.Save();
         }
@@ -88,37 +88,37 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.BuildingSimulation
             int maxl = _constructionsExport.MaxNumLayers;
             // Values marked "(fixed)" are constants. The others come from the project model, so
             // they change with the building.
-            fw.WriteCommentAndDataLine(leftAligned: true, 10, "!	MAXL	- Max. aantal lagen in een constructie", maxl);
-            fw.WriteCommentAndDataLine(leftAligned: true, 21, "!	MAXNOD	- Max. aantal knooppunten in een constructie (fixed)", 21);
+            fw.WriteCommentAndDataLine(true, 10, "!	MAXL	- Max. aantal lagen in een constructie", maxl);
+            fw.WriteCommentAndDataLine(true, 21, "!	MAXNOD	- Max. aantal knooppunten in een constructie (fixed)", 21);
             int maxmat = NumMatrices;
             fw.WriteCommentAndDataLine("!	MAXMAT	- Max. aantal matrices van constructies", maxmat);
-            fw.WriteCommentAndDataLine(leftAligned: true, 8, "!	MAXDMAT	- Max. aantal deelmatrices van constructies (fixed)", 8);
-            fw.WriteCommentAndDataLine(leftAligned: true, 4, "!	MAXWOC	- Max. aantal mogelijke convectieve warmteoverdrachtscoefficient (woc) (fixed)", 4);
+            fw.WriteCommentAndDataLine(true, 8, "!	MAXDMAT	- Max. aantal deelmatrices van constructies (fixed)", 8);
+            fw.WriteCommentAndDataLine(true, 4, "!	MAXWOC	- Max. aantal mogelijke convectieve warmteoverdrachtscoefficient (woc) (fixed)", 4);
 
 
             fw.WriteLine("!++>	Mbt bedrijfswijze en gebruikswijze:");
-            fw.WriteCommentAndDataLine(leftAligned: true, 2, "!	MAXBDF	- Max. aantal bedrijfswijzen (fixed)", 2);
-            fw.WriteCommentAndDataLine(leftAligned: true, 2, "!	MAXGBK	- Max. aantal gebruikswijzen (fixed)", 2);
+            fw.WriteCommentAndDataLine(true, 2, "!	MAXBDF	- Max. aantal bedrijfswijzen (fixed)", 2);
+            fw.WriteCommentAndDataLine(true, 2, "!	MAXGBK	- Max. aantal gebruikswijzen (fixed)", 2);
 
 
             fw.WriteLine("!++>	Mbt natuurlijke ventilatie:");
-            fw.WriteCommentAndDataLine(leftAligned: true, 4, "!	MAXSWD	- Max. spleten in wanddeel (fixed)", 4);
-            fw.WriteCommentAndDataLine(leftAligned: true, 4, "!	MAXSRM	- Max. spleten in te openen raamdeel (fixed)", 4);
+            fw.WriteCommentAndDataLine(true, 4, "!	MAXSWD	- Max. spleten in wanddeel (fixed)", 4);
+            fw.WriteCommentAndDataLine(true, 4, "!	MAXSRM	- Max. spleten in te openen raamdeel (fixed)", 4);
             // MAXS must equal MAXSWD + MAXSRM, here 4 + 4 = 8. Changing either of the two parts
             // requires updating this line too.
-            fw.WriteCommentAndDataLine(leftAligned: true, 8, "!	MAXS	- Max. spleten in wand met te openen raam (MAXS = MAXSWD + MAXSRM) (fixed)", 8);
-            fw.WriteCommentAndDataLine(leftAligned: true, 5, "!	MAXSTD	- Max. aantal te openen raamstanden (fixed)", 5);
+            fw.WriteCommentAndDataLine(true, 8, "!	MAXS	- Max. spleten in wand met te openen raam (MAXS = MAXSWD + MAXSRM) (fixed)", 8);
+            fw.WriteCommentAndDataLine(true, 5, "!	MAXSTD	- Max. aantal te openen raamstanden (fixed)", 5);
 
             fw.WriteLine("!++>	Mbt de installatie (distributie, opwekking):");
 
             // RoomSystems must not be empty, because Max throws InvalidOperationException on an
             // empty sequence.
             int maxLocalUnits = _systemTopology.RoomSystems.Max(x => x.Devices.Count);
-            fw.WriteCommentAndDataLine(leftAligned: true, 2, "!	MAXLUNT	- Max. aantal lokale units", maxLocalUnits);
+            fw.WriteCommentAndDataLine(true, 2, "!	MAXLUNT	- Max. aantal lokale units", maxLocalUnits);
             // One central unit is added to the largest local count. For example, 2 local devices
             // give MAXUNT = 3.
             int maxUnits = maxLocalUnits + 1;
-            fw.WriteCommentAndDataLine(leftAligned: true, 3, "!	MAXUNT	- Max. aantal leverende units (1 centraal + 2 lokaal)", maxUnits);
+            fw.WriteCommentAndDataLine(true, 3, "!	MAXUNT	- Max. aantal leverende units (1 centraal + 2 lokaal)", maxUnits);
 
             var ahus = _systemTopology.Ahus;
             fw.WriteCommentAndDataLine("!	MAXLBK	- Max. aantal LBK's", ahus.Count);
@@ -139,7 +139,7 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.BuildingSimulation
                 GetMaxNumCurvePoints(ahus) }.Max();
             // The value is raised to at least 1, so a project without nets or air handling units
             // still declares a non-empty curve array.
-            fw.WriteCommentAndDataLine(leftAligned: true, 6, "!	MAXSTK	- Max. aantal punten stooklijn", numPointsHeating < 1 ? 1 : numPointsHeating);
+            fw.WriteCommentAndDataLine(true, 6, "!	MAXSTK	- Max. aantal punten stooklijn", numPointsHeating < 1 ? 1 : numPointsHeating);
         }
 
         /// <summary>
@@ -197,8 +197,8 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.BuildingSimulation
             // The guard returns 0 for an empty collection instead of letting Max throw.
             if (distributionObjectsArray.Length > 0)
             {
-                maxNumWaterCurvePointsHeating = distributionObjectsArray.Max(distr => distr.Data.GetActualTemperatureCurve(TimeOfDayType.TemperatureDayHeating).SortedWaterTemperatureCurvePoints.Count);
-                maxNumWaterCurvePointsCooling = distributionObjectsArray.Max(distr => distr.Data.GetActualTemperatureCurve(TimeOfDayType.TemperatureDayCooling).SortedWaterTemperatureCurvePoints.Count);
+                maxNumWaterCurvePointsHeating = distributionObjectsArray.Max(distr => distr.Data.GetActualTemperatureCurve(TimeOfDayType.Day).SortedWaterTemperatureCurvePoints.Count);
+                maxNumWaterCurvePointsCooling = distributionObjectsArray.Max(distr => distr.Data.GetActualTemperatureCurve(TimeOfDayType.Day).SortedWaterTemperatureCurvePoints.Count);
             }
             return new[] { maxNumWaterCurvePointsHeating, maxNumWaterCurvePointsCooling }.Max();
         }
@@ -213,8 +213,8 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.BuildingSimulation
             // exception.
             if (ahusArray.Length > 0)
             {
-                maxNumCurvePointsHeating = ahusArray.Max(ahu => ahu.Data.GetActualTemperatureCurve(TimeOfDayType.TemperatureDayHeating).SortedAirTemperatureCurvePoints.Count);
-                maxNumCurvePointsCooling = ahusArray.Max(ahu => ahu.Data.GetActualTemperatureCurve(TimeOfDayType.TemperatureDayCooling).SortedAirTemperatureCurvePoints.Count);
+                maxNumCurvePointsHeating = ahusArray.Max(ahu => ahu.Data.GetActualTemperatureCurve(TimeOfDayType.Day).SortedAirTemperatureCurvePoints.Count);
+                maxNumCurvePointsCooling = ahusArray.Max(ahu => ahu.Data.GetActualTemperatureCurve(TimeOfDayType.Day).SortedAirTemperatureCurvePoints.Count);
             }
             return new[] { maxNumCurvePointsHeating, maxNumCurvePointsCooling }.Max();
         }
@@ -223,15 +223,15 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.BuildingSimulation
         {
             fw.WriteLine("!==>	Param60.i -Parameterwaarden - tbv VA114NUO");
             fw.WriteLine("!++>	Mbt het aantal stappen in bepaald tijdinterval:");
-            fw.WriteCommentAndDataLine(leftAligned: true, 6, "!	MAXMIN	- Aantal intervallen per uur (fixed)", 6);
-            fw.WriteCommentAndDataLine(leftAligned: true, 24, "!	MAXUUR	- Aantal uren per dag (fixed)", 24);
-            fw.WriteCommentAndDataLine(leftAligned: true, 31, "!	MAXDAG	- Aantal dagen per maand (fixed)", 31);
-            fw.WriteCommentAndDataLine(leftAligned: true, 12, "!	MAXPER	- Aantal maanden per jaar (fixed)", 12);
-            fw.WriteCommentAndDataLine(leftAligned: true, 1, "!	MAXJAR	- Aantal jaren totale rekenperiode (fixed)", 1);
+            fw.WriteCommentAndDataLine(true, 6, "!	MAXMIN	- Aantal intervallen per uur (fixed)", 6);
+            fw.WriteCommentAndDataLine(true, 24, "!	MAXUUR	- Aantal uren per dag (fixed)", 24);
+            fw.WriteCommentAndDataLine(true, 31, "!	MAXDAG	- Aantal dagen per maand (fixed)", 31);
+            fw.WriteCommentAndDataLine(true, 12, "!	MAXPER	- Aantal maanden per jaar (fixed)", 12);
+            fw.WriteCommentAndDataLine(true, 1, "!	MAXJAR	- Aantal jaren totale rekenperiode (fixed)", 1);
 
             fw.WriteLine("!++>	Maximaal aantal variabelen, waarvoor berekeningsresultaat wordt opgeslagen:");
-            fw.WriteCommentAndDataLine(leftAligned: true, 40, "!	MAXCEP	- Aantal centrale variabelen (fixed)", 40);
-            fw.WriteCommentAndDataLine(leftAligned: true, 60, "!	MAXLOP	- Aantal lokale variabelen (fixed)", 60);
+            fw.WriteCommentAndDataLine(true, 40, "!	MAXCEP	- Aantal centrale variabelen (fixed)", 40);
+            fw.WriteCommentAndDataLine(true, 60, "!	MAXLOP	- Aantal lokale variabelen (fixed)", 60);
         }
 
         private static void ExportParamAgg(FormattedWriter fw)
@@ -239,8 +239,8 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.BuildingSimulation
             fw.WriteLine("!==>	Paramagg.i-Parameterwaarden - tbv VA114NUO (tbv files aggregatie rekenresultaten)");
             fw.WriteLine("!++>	Parameterwaarden - tbv opslag resultaten in arrays en wegschrijven naar files:");
             // MAXSTAP equals 365 × 24 = 8760 hourly steps, matching MAXJAR = 1 year.
-            fw.WriteCommentAndDataLine(leftAligned: true, 8760, "!	MAXSTAP	- Max. aantal tijdstappen gehele rekenperiode (365*24) (fixed)", 8760);
-            fw.WriteCommentAndDataLine(leftAligned: true, 65, "!	MAXPAR	- Max. aantal parameters, waarvan resultaten worden opgeslagen (40-65) (fixed)", 65);
+            fw.WriteCommentAndDataLine(true, 8760, "!	MAXSTAP	- Max. aantal tijdstappen gehele rekenperiode (365*24) (fixed)", 8760);
+            fw.WriteCommentAndDataLine(true, 65, "!	MAXPAR	- Max. aantal parameters, waarvan resultaten worden opgeslagen (40-65) (fixed)", 65);
         }
 
 

@@ -5,6 +5,7 @@ using Gardavik.NuoGui.DomainModel.ProjectModel;
 using Gardavik.NuoGui.DomainModel.ProjectModel.RoomRequirementsModel;
 using Gardavik.NuoGui.ExternalSystems.CalculationEngines.BuildingSimulation.Atg;
 using Gardavik.NuoGui.Presenters.Library.DisplayControl.Atg;
+using AtgResources = Gardavik.NuoGui.ExternalSystems.CalculationEngines.BuildingSimulation.Atg.AtgResources;
 
 namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.BuildingSimulation
 {
@@ -18,13 +19,13 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.BuildingSimulation
         private static readonly AtgTemperatureClassType[,] AtgTemperatureClassTypePairs =
         {
             {
-                AtgTemperatureClassType.A2, AtgTemperatureClassType.A1
+                AtgTemperatureClassType.ClassAbHigh, AtgTemperatureClassType.ClassAbLow
             },
             {
-                AtgTemperatureClassType.B2, AtgTemperatureClassType.B1
+                AtgTemperatureClassType.ClassBcHigh, AtgTemperatureClassType.ClassBcLow
             },
             {
-                AtgTemperatureClassType.C2, AtgTemperatureClassType.C1
+                AtgTemperatureClassType.ClassCdHigh, AtgTemperatureClassType.ClassCdLow
             }
         };
 
@@ -52,12 +53,12 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.BuildingSimulation
         {
             // The checks run from the widest limit (C) inward, so the first match is the most
             // severe label. Reordering them would label a D case as B.
-            if (ti > GetInsideTemperature(teRef, AtgTemperatureClassType.C2, typeIsAlpha)) { return AtgResources.OverheatingD; }
-            if (ti > GetInsideTemperature(teRef, AtgTemperatureClassType.B2, typeIsAlpha)) { return AtgResources.OverheatingC; }
-            if (ti > GetInsideTemperature(teRef, AtgTemperatureClassType.A2, typeIsAlpha)) { return AtgResources.OverheatingB; }
-            if (ti < GetInsideTemperature(teRef, AtgTemperatureClassType.C1, typeIsAlpha)) { return AtgResources.UnderheatingD; }
-            if (ti < GetInsideTemperature(teRef, AtgTemperatureClassType.B1, typeIsAlpha)) { return AtgResources.UnderheatingC; }
-            if (ti < GetInsideTemperature(teRef, AtgTemperatureClassType.A1, typeIsAlpha)) { return AtgResources.UnderheatingB; }
+            if (ti > GetInsideTemperature(teRef, AtgTemperatureClassType.ClassCdHigh, typeIsAlpha)) { return AtgResources.OverheatingD; }
+            if (ti > GetInsideTemperature(teRef, AtgTemperatureClassType.ClassBcHigh, typeIsAlpha)) { return AtgResources.OverheatingC; }
+            if (ti > GetInsideTemperature(teRef, AtgTemperatureClassType.ClassAbHigh, typeIsAlpha)) { return AtgResources.OverheatingB; }
+            if (ti < GetInsideTemperature(teRef, AtgTemperatureClassType.ClassCdLow, typeIsAlpha)) { return AtgResources.UnderheatingD; }
+            if (ti < GetInsideTemperature(teRef, AtgTemperatureClassType.ClassBcLow, typeIsAlpha)) { return AtgResources.UnderheatingC; }
+            if (ti < GetInsideTemperature(teRef, AtgTemperatureClassType.ClassAbLow, typeIsAlpha)) { return AtgResources.UnderheatingB; }
             return AtgResources.None;
         }
 
@@ -164,9 +165,9 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.BuildingSimulation
                             temperatureClassType,
                             classType == AtgClassType.Alpha);
 
-                        if (temperatureClassType == AtgTemperatureClassType.A2 || 
-                            temperatureClassType == AtgTemperatureClassType.B2 || 
-                            temperatureClassType == AtgTemperatureClassType.C2)
+                        if (temperatureClassType == AtgTemperatureClassType.ClassAbHigh || 
+                            temperatureClassType == AtgTemperatureClassType.ClassBcHigh || 
+                            temperatureClassType == AtgTemperatureClassType.ClassCdHigh)
                         {
                             // The comparison is strict, so a temperature exactly on the limit is
                             // not counted as outside.

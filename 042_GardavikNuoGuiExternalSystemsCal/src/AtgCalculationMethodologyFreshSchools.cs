@@ -74,30 +74,30 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.BuildingSimulation
         {
             switch (temperatureClassType)
             {
-                case AtgTemperatureClassType.A2:
+                case AtgTemperatureClassType.ClassAbHigh:
                     // The alpha variant keeps rising past the second breakpoint, while beta caps
                     // it. The lower limits are the same in both variants.
                     return isAlpha 
                         ? GetInsideTemperature(teRef, BreakpointTeRefClassAHigh1, BreakpointTiClassAHigh1, SlopeClassAHigh) 
                         : GetInsideTemperature(teRef, BreakpointTeRefClassAHigh1, BreakpointTiClassAHigh1, SlopeClassAHigh, BreakpointTeRefClassAHighBeta2, BreakpointTiClassAHighBeta2);
 
-                case AtgTemperatureClassType.B2:
+                case AtgTemperatureClassType.ClassBcHigh:
                     return isAlpha 
                         ? GetInsideTemperature(teRef, BreakpointTeRefClassBHigh1, BreakpointTiClassBHigh1, SlopeClassBHigh) 
                         : GetInsideTemperature(teRef, BreakpointTeRefClassBHigh1, BreakpointTiClassBHigh1, SlopeClassBHigh, BreakpointTeRefClassBHighBeta2, BreakpointTiClassBHighBeta2);
 
-                case AtgTemperatureClassType.C2:
+                case AtgTemperatureClassType.ClassCdHigh:
                     return isAlpha
                         ? GetInsideTemperature(teRef, BreakpointTeRefClassCHigh1, BreakpointTiClassCHigh1, SlopeClassCHigh) 
                         : GetInsideTemperature(teRef, BreakpointTeRefClassCHigh1, BreakpointTiClassCHigh1, SlopeClassCHigh, BreakpointTeRefClassCHighBeta2, BreakpointTiClassCHighBeta2);
 
-                case AtgTemperatureClassType.A1:
+                case AtgTemperatureClassType.ClassAbLow:
                     return GetInsideTemperature(teRef, BreakpointTeRefClassALow1, BreakpointTiClassALow1, SlopeClassALow);
 
-                case AtgTemperatureClassType.B1:
+                case AtgTemperatureClassType.ClassBcLow:
                     return GetInsideTemperature(teRef, BreakpointTeRefClassBLow1, BreakpointTiClassBLow1, SlopeClassBLow);
 
-                case AtgTemperatureClassType.C1:
+                case AtgTemperatureClassType.ClassCdLow:
                     return GetInsideTemperature(teRef, BreakpointTeRefClassCLow1, BreakpointTiClassCLow1, SlopeClassCLow);
 
                 default:
@@ -136,27 +136,27 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.BuildingSimulation
         {
             switch (temperatureClassType)
             {
-                case AtgTemperatureClassType.A2:
+                case AtgTemperatureClassType.ClassAbHigh:
                     return GetTemperatureClassRegion(temperatureClassType, isAlpha: true, forHigh: true, teRefMin, teRefMax, tiMin: tiMin, tiMax: tiMax,
                         te1: BreakpointTeRefClassAHigh1, ti1: BreakpointTiClassAHigh1);
 
-                case AtgTemperatureClassType.B2:
+                case AtgTemperatureClassType.ClassBcHigh:
                     return GetTemperatureClassRegion(temperatureClassType, isAlpha: true, forHigh: true, teRefMin, teRefMax, tiMin: tiMin, tiMax: tiMax,
                         te1: BreakpointTeRefClassBHigh1, ti1: BreakpointTiClassBHigh1);
 
-                case AtgTemperatureClassType.C2:
+                case AtgTemperatureClassType.ClassCdHigh:
                     return GetTemperatureClassRegion(temperatureClassType, isAlpha: true, forHigh: true, teRefMin, teRefMax, tiMin: tiMin, tiMax: tiMax,
                         te1: BreakpointTeRefClassCHigh1, ti1: BreakpointTiClassCHigh1);
 
-                case AtgTemperatureClassType.A1:
+                case AtgTemperatureClassType.ClassAbLow:
                     return GetTemperatureClassRegion(temperatureClassType, isAlpha: true, forHigh: false, teRefMin, teRefMax, tiMin: tiMin, tiMax: tiMax,
                         te1: BreakpointTeRefClassALow1, ti1: BreakpointTiClassALow1);
 
-                case AtgTemperatureClassType.B1:
+                case AtgTemperatureClassType.ClassBcLow:
                     return GetTemperatureClassRegion(temperatureClassType, isAlpha: true, forHigh: false, teRefMin, teRefMax, tiMin: tiMin, tiMax: tiMax,
                         te1: BreakpointTeRefClassBLow1, ti1: BreakpointTiClassBLow1);
 
-                case AtgTemperatureClassType.C1:
+                case AtgTemperatureClassType.ClassCdLow:
                     return GetTemperatureClassRegion(temperatureClassType, isAlpha: true, forHigh: false, teRefMin, teRefMax, tiMin: tiMin, tiMax: tiMax,
                         te1: BreakpointTeRefClassCLow1, ti1: BreakpointTiClassCLow1);
 
@@ -170,27 +170,27 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.BuildingSimulation
         {
             switch (temperatureClassType)
             {
-                case AtgTemperatureClassType.A2:
+                case AtgTemperatureClassType.ClassAbHigh:
                     return GetTemperatureClassRegion(temperatureClassType, isAlpha: false, forHigh: true, teRefMin, teRefMax, tiMin: tiMin, tiMax: tiMax, te1: BreakpointTeRefClassAHigh1,
                         ti1: BreakpointTiClassAHigh1, te2: BreakpointTeRefClassAHighBeta2, ti2: BreakpointTiClassAHighBeta2);
 
-                case AtgTemperatureClassType.B2:
+                case AtgTemperatureClassType.ClassBcHigh:
                     return GetTemperatureClassRegion(temperatureClassType, isAlpha: false, forHigh: true, teRefMin, teRefMax, tiMin: tiMin, tiMax: tiMax, te1: BreakpointTeRefClassBHigh1,
                         ti1: BreakpointTiClassBHigh1, te2: BreakpointTeRefClassBHighBeta2, ti2: BreakpointTiClassBHighBeta2);
 
-                case AtgTemperatureClassType.C2:
+                case AtgTemperatureClassType.ClassCdHigh:
                     return GetTemperatureClassRegion(temperatureClassType, isAlpha: false, forHigh: true, teRefMin, teRefMax, tiMin: tiMin, tiMax: tiMax, te1: BreakpointTeRefClassCHigh1,
                         ti1: BreakpointTiClassCHigh1, te2: BreakpointTeRefClassCHighBeta2, ti2: BreakpointTiClassCHighBeta2);
 
-                case AtgTemperatureClassType.A1:
+                case AtgTemperatureClassType.ClassAbLow:
                     return GetTemperatureClassRegion(temperatureClassType, isAlpha: false, forHigh: false, teRefMin, teRefMax, tiMin: tiMin, tiMax: tiMax, te1: BreakpointTeRefClassALow1,
                         ti1: BreakpointTiClassALow1);
 
-                case AtgTemperatureClassType.B1:
+                case AtgTemperatureClassType.ClassBcLow:
                     return GetTemperatureClassRegion(temperatureClassType, isAlpha: false, forHigh: false, teRefMin, teRefMax, tiMin: tiMin, tiMax: tiMax, te1: BreakpointTeRefClassBLow1,
                         ti1: BreakpointTiClassBLow1);
 
-                case AtgTemperatureClassType.C1:
+                case AtgTemperatureClassType.ClassCdLow:
                     return GetTemperatureClassRegion(temperatureClassType, isAlpha: false, forHigh: false, teRefMin, teRefMax, tiMin: tiMin, tiMax: tiMax, te1: BreakpointTeRefClassCLow1,
                         ti1: BreakpointTiClassCLow1);
 

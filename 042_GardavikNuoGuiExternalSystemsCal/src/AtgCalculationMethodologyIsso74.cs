@@ -22,9 +22,9 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.BuildingSimulation
         {
             switch (temperatureClassType)
             {
-                case AtgTemperatureClassType.A2:
-                case AtgTemperatureClassType.B2:
-                case AtgTemperatureClassType.C2:
+                case AtgTemperatureClassType.ClassAbHigh:
+                case AtgTemperatureClassType.ClassBcHigh:
+                case AtgTemperatureClassType.ClassCdHigh:
                     // The fixed breakpoints are listed regardless of teRefMin and teRefMax, so if
                     // the range does not contain 10 and 16 the outline doubles back on itself.
                     return new List<KeyValuePair<double, double>>()
@@ -36,9 +36,9 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.BuildingSimulation
                         new KeyValuePair<double, double>(teRefMax, tiMax),
                         new KeyValuePair<double, double>(teRefMin, tiMax),
                     };
-                case AtgTemperatureClassType.A1:
-                case AtgTemperatureClassType.B1:
-                case AtgTemperatureClassType.C1:
+                case AtgTemperatureClassType.ClassAbLow:
+                case AtgTemperatureClassType.ClassBcLow:
+                case AtgTemperatureClassType.ClassCdLow:
                     return new List<KeyValuePair<double, double>>()
                     {
                         new KeyValuePair<double, double>(teRefMin, GetInsideTemperature(teRefMin, temperatureClassType, isAlpha)),
@@ -56,7 +56,7 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.BuildingSimulation
         {
             switch (temperatureClassType)
             {
-                case AtgTemperatureClassType.A2:
+                case AtgTemperatureClassType.ClassAbHigh:
                     // For example, at teRef 14, A2 gives 18.8 + 4.62 + 2 = 25.42. At 10 the flat
                     // value is 24 against a sloped value of 24.1, so the line steps slightly.
                     return teRef > BreakPointTeRef1 
@@ -65,32 +65,32 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.BuildingSimulation
                             : 26d
                         : 24d;
 
-                case AtgTemperatureClassType.B2:
+                case AtgTemperatureClassType.ClassBcHigh:
                     return teRef > BreakPointTeRef1 
                         ? isAlpha || teRef < BreakPointTeRef2 
                             ? 18.8 + 0.33 * teRef + 3 
                             : 27d 
                         : 25d;
 
-                case AtgTemperatureClassType.C2:
+                case AtgTemperatureClassType.ClassCdHigh:
                     return teRef > BreakPointTeRef1 
                         ? isAlpha || teRef < BreakPointTeRef2 
                             ? 18.8 + 0.33 * teRef + 4
                             : 28d 
                         : 26d;
 
-                case AtgTemperatureClassType.A1:
+                case AtgTemperatureClassType.ClassAbLow:
                     // Continuous at 10, since both branches give 20 there.
                     return teRef < BreakPointTeRef1 
                         ? 20d 
                         : 20d + 0.2 * (teRef - BreakPointTeRef1);
 
-                case AtgTemperatureClassType.B1:
+                case AtgTemperatureClassType.ClassBcLow:
                     return teRef < BreakPointTeRef1 
                         ? 19d 
                         : 19d + 0.2 * (teRef - BreakPointTeRef1);
 
-                case AtgTemperatureClassType.C1:
+                case AtgTemperatureClassType.ClassCdLow:
                     return teRef < BreakPointTeRef1 
                         ? 18d 
                         : 18d + 0.2 * (teRef - BreakPointTeRef1);

@@ -21,9 +21,9 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.BuildingSimulation
         {
             switch (temperatureClassType)
             {
-                case AtgTemperatureClassType.A2:
-                case AtgTemperatureClassType.B2:
-                case AtgTemperatureClassType.C2:
+                case AtgTemperatureClassType.ClassAbHigh:
+                case AtgTemperatureClassType.ClassBcHigh:
+                case AtgTemperatureClassType.ClassCdHigh:
                     return new List<KeyValuePair<double, double>>()
                     {
                         new KeyValuePair<double, double>(teRefMin, GetInsideTemperature(teRefMin, temperatureClassType, isAlpha)),
@@ -33,9 +33,9 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.BuildingSimulation
                         new KeyValuePair<double, double>(teRefMax, tiMax),
                         new KeyValuePair<double, double>(teRefMin, tiMax),
                     };
-                case AtgTemperatureClassType.A1:
-                case AtgTemperatureClassType.B1:
-                case AtgTemperatureClassType.C1:
+                case AtgTemperatureClassType.ClassAbLow:
+                case AtgTemperatureClassType.ClassBcLow:
+                case AtgTemperatureClassType.ClassCdLow:
                     return new List<KeyValuePair<double, double>>()
                     {
                         new KeyValuePair<double, double>(teRefMin, GetInsideTemperature(teRefMin, temperatureClassType, isAlpha)),
@@ -53,26 +53,26 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.BuildingSimulation
         {
             switch (temperatureClassType)
             {
-                case AtgTemperatureClassType.A2:
+                case AtgTemperatureClassType.ClassAbHigh:
                     // The step at 10: the flat value is 25.5, and just above 10 the sloped value
                     // is 20.8 + 3.3 = 24.1.
                     return teRef > BreakPointTeRef1 ? 20.8 + 0.33 * teRef : 25.5;
 
-                case AtgTemperatureClassType.B2:
+                case AtgTemperatureClassType.ClassBcHigh:
                     return teRef > BreakPointTeRef1 ? 21.8 + 0.33 * teRef : 26;
 
-                case AtgTemperatureClassType.C2:
+                case AtgTemperatureClassType.ClassCdHigh:
                     return teRef > BreakPointTeRef1 ? 22.8 + 0.33 * teRef : 27;
 
-                case AtgTemperatureClassType.A1:
+                case AtgTemperatureClassType.ClassAbLow:
                     // Lower limits switch at 15.01, not at 15. At 15.01 A1 becomes 16.8 + 4.95 ≈
                     // 21.75, a step up from 21.
                     return teRef < BreakPointTeRef4 ? 21 : 16.8 + 0.33 * teRef;
 
-                case AtgTemperatureClassType.B1:
+                case AtgTemperatureClassType.ClassBcLow:
                     return teRef < BreakPointTeRef4 ? 20 : 15.8 + 0.33 * teRef;
 
-                case AtgTemperatureClassType.C1:
+                case AtgTemperatureClassType.ClassCdLow:
                     return teRef < BreakPointTeRef4 ? 19 : 14.8 + 0.33 * teRef;
 
                 default:

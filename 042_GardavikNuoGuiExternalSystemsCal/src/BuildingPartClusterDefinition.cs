@@ -25,7 +25,7 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.BuildingSimulation
             BuildingPartTableDefinition buildingPartTableDefinition = new BuildingPartTableDefinition(module, allPartsFunc);
             TransparentPartTableDefinition transparentPartTableDefinition = new TransparentPartTableDefinition(module, windowPartsFunc);
 
-            ClusterLayer clusterLayer = new ClusterLayer(ClusterLayerOrdering.Barycenter);
+            ClusterLayer clusterLayer = new ClusterLayer(ClusterLayerOrdering.Column);
             clusterLayer.Items.Add(new ClusterContent(buildingPartTableDefinition));
             clusterLayer.Items.Add(new ClusterContent(transparentPartTableDefinition));
             this.ClusterItem = clusterLayer;

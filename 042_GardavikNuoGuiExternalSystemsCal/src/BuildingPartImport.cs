@@ -351,7 +351,7 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.BuildingSimulation
             {
                 Blinds blinds = transparentConstructionData.Blinds;
                 xmlParent.Add(new XElement("BlindControl", GetBlindsControl(blinds.BlindsControlType)));
-                bool isManualControl = blinds.BlindsControlType == BlindsControlType.Manual;
+                bool isManualControl = blinds.BlindsControlType == BlindsControlType.ManualControl;
 
                 // Switch levels come from the building's blinds control, day level written as
                 // LevelInside and night level as LevelOutside, choosing the manual or automatic
@@ -379,13 +379,13 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.BuildingSimulation
             {
                 switch (blindsPosition)
                 {
-                    case BlindsPosition.Internal:
+                    case BlindsPosition.InternalBlinds:
                         type = 1;
                         break;
-                    case BlindsPosition.External:
+                    case BlindsPosition.ExternalBlinds:
                         type = 2;
                         break;
-                    case BlindsPosition.Between:
+                    case BlindsPosition.BlindsBetweenPanes:
                         type = 3;
                         break;
                     default:
@@ -399,9 +399,9 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.BuildingSimulation
         {
             switch (blindsControlType)
             {
-                case BlindsControlType.Manual:
+                case BlindsControlType.ManualControl:
                     return 1;
-                case BlindsControlType.Automatic:
+                case BlindsControlType.AutomaticControl:
                     return 2;
                 default:
                     throw new ArgumentOutOfRangeException("blindsControlType");

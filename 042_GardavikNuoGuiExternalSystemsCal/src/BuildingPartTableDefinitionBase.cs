@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using Gardavik.ComponentModel.DataAnnotations;
 using Gardavik.Elements.PluginHost;
 using Gardavik.Plugin.Framework;
+using HostPluginModule = Gardavik.Elements.PluginHost.HostPluginModule;
 
 namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.BuildingSimulation
 {

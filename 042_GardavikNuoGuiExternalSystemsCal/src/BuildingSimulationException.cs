@@ -23,6 +23,11 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.BuildingSimulation
 		{
 		}
 
+		public BuildingSimulationException(string message, object source)
+			: base(message, source)
+		{
+		}
+
 		/// <summary>
 		/// Needed so the exception can be deserialized, matching the Serializable attribute.
 		/// </summary>

@@ -6,7 +6,6 @@ using System.Runtime.InteropServices;
 using Gardavik.ComponentModel.DataAnnotations;
 using Gardavik.Elements.Common;
 using Gardavik.Elements.Diagnostics;
-using Gardavik.Elements.ExternalSystems.CalculationEngines.Shared;
 using Gardavik.Elements.PluginHost;
 using Gardavik.NuoGui.DomainModel.Interfaces;
 using Gardavik.NuoGui.DomainModel.Library.Attributes;

@@ -1,7 +1,6 @@
 using System;
 using System.Runtime.Serialization;
 using Gardavik.Elements.Common;
-using Gardavik.NuoGui.DomainModel.TimeSeries;
 using Gardavik.NuoGui.ExternalSystems.CalculationEngines.Shared;
 
 namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.BuildingSimulation

@@ -33,7 +33,7 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.BuildingSimulation
         {
             // The file is opened by the path form of the file name, while the first header line
             // shows the form built with (false, true).
-            using (var fw = new FormattedWriter(_modelExport.GetNameOfJrdFile(true)))
+            using (var fw = new FormattedWriter(_modelExport.GetNameOfJrdFile(true, false)))
             {
                 fw.WriteLine("File {0} met info over elke dag van het jaar", _modelExport.GetNameOfJrdFile(false, true));
                 // These header lines are descriptive text for the engine's input file. The day

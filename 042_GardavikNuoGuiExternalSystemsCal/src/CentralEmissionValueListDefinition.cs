@@ -43,7 +43,7 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.BuildingSimulation
             // attaches.
             var emissionResultDefinition = _module.GetOrCreateResultDefinition<RoomInputResultsDefinition>();
 
-            PropertyInfo roomProp = emissionResultDefinition.DataType.GetProperty(nameof(RoomInputData.CentralEmission));
+            PropertyInfo roomProp = emissionResultDefinition.DataType.GetProperty(nameof(RoomData.CentralEmission));
             // The only column is central emission, at position 0.
             Columns.Add(new TableColumn(emissionResultDefinition, roomProp, 0));
             return emissionResultDefinition.CouplingSpecification;

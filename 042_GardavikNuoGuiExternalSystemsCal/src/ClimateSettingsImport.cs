@@ -1,7 +1,7 @@
 using System;
 using System.Xml.Linq;
 using System.Xml.XPath;
-using Gardavik.NuoGui.DomainModel.ProjectModel.EnviromentModel;
+using Gardavik.NuoGui.DomainModel.ProjectModel.EnvironmentModel;
 
 namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.BuildingSimulation
 {
@@ -52,7 +52,7 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.BuildingSimulation
 
         private void GetClimateData(out string climateName, out DateTime periodEnd)
         {
-            ClimateBuildingSimulation.ClimateSummary climateSummary = _climate.Summary;
+            ClimateSummary climateSummary = _climate.Summary;
 
             // A missing summary means no climate was chosen, reported as a
             // BuildingSimulationException instead of writing an empty climate name.

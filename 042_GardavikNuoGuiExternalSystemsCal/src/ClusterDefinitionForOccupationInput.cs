@@ -31,7 +31,7 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.BuildingSimulation
 					select x;
 			});
 			WeekDayOccupationExplanationTextDefinition definition = new WeekDayOccupationExplanationTextDefinition();
-			ClusterLayer clusterLayer = new ClusterLayer(ClusterLayerOrdering.HorizontalAdded);
+			ClusterLayer clusterLayer = new ClusterLayer(ClusterLayerOrdering.Row);
 			base.ClusterItem = clusterLayer;
 			// The explanation text comes before the table here, unlike the operation and
 			// counting-hours clusters.

@@ -91,8 +91,8 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.BuildingSimulation
 				Room = room,
 				CalculationMethodologyType = summerComfortRequirement.AtgCalculationMethodologyType,
 				ClassType = summerComfortRequirement.AtgClassType,
-				TemperatureType = AtgTemperatureType.Resulting,
-				PeriodType = AtgPeriodType.Calculation
+				TemperatureType = AtgTemperatureType.ComfortTemperature,
+				PeriodType = AtgPeriodType.TotalCalculatedPeriod
 			};
 		}
 

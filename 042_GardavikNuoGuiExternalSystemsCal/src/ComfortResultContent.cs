@@ -4,7 +4,7 @@ using Gardavik.NuoGui.DomainModel.ProjectModel.RoomRequirementsModel;
 using Gardavik.NuoGui.ExternalSystems.CalculationEngines.BuildingSimulation.Properties;
 using Gardavik.Elements.PluginHost;
 using Gardavik.Plugin.Framework;
-using Gardavik.Plugin.Framework.ProgressExtensions;
+using HostPluginModule = Gardavik.Elements.PluginHost.HostPluginModule;
 
 namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.BuildingSimulation
 {
@@ -62,7 +62,7 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.BuildingSimulation
             // Only a requirement of type Atg is evaluated; every other room still gets an empty
             // result, so later readers always find one for rooms that have detailed results.
             if (TryGetSummerComfort(room, out var summerComfortRequirement) &&
-                summerComfortRequirement.Type == SummerComfortRequirementType.Atg)
+                summerComfortRequirement.Type == SummerComfortRequirementType.AdaptiveTemperatureLimits)
             {
                 var hasPersonalInfluence = GetHasPersonalInfluence(room);
 
@@ -146,12 +146,12 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.BuildingSimulation
         {
             switch (classAToC)
             {
-                case AtgRequirementsClassAToCType.A:
-                    return AtgRequirementsClassAToDType.A;
-                case AtgRequirementsClassAToCType.B:
-                    return AtgRequirementsClassAToDType.B;
-                case AtgRequirementsClassAToCType.C:
-                    return AtgRequirementsClassAToDType.C;
+                case AtgRequirementsClassAToCType.ClassA:
+                    return AtgRequirementsClassAToDType.ClassA;
+                case AtgRequirementsClassAToCType.ClassB:
+                    return AtgRequirementsClassAToDType.ClassB;
+                case AtgRequirementsClassAToCType.ClassC:
+                    return AtgRequirementsClassAToDType.ClassC;
                 default:
                     // An undefined enum value ends the whole transfer with this exception.
                     throw new ArgumentOutOfRangeException(nameof(classAToC), classAToC, null);
@@ -202,7 +202,7 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.BuildingSimulation
             // result is forced to non compliant. A null result means no verdict and is left as it
             // is.
             if (calculationMethodology == AtgCalculationMethodologyType.Isso74 &&
-                requirementsClass == AtgRequirementsClassAToDType.A &&
+                requirementsClass == AtgRequirementsClassAToDType.ClassA &&
                 !hasPersonalInfluence)
             {
                 if (comfortResults.CompliesToClass != null)
@@ -224,12 +224,12 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.BuildingSimulation
                 case AtgCalculationMethodologyType.Isso74:
                     switch (requirementsClass)
                     {
-                        case AtgRequirementsClassAToDType.A:
-                        case AtgRequirementsClassAToDType.B:
+                        case AtgRequirementsClassAToDType.ClassA:
+                        case AtgRequirementsClassAToDType.ClassB:
                             return 0;
-                        case AtgRequirementsClassAToDType.C:
+                        case AtgRequirementsClassAToDType.ClassC:
                             return 1;
-                        case AtgRequirementsClassAToDType.D:
+                        case AtgRequirementsClassAToDType.ClassD:
                             return 2;
                         default:
                             throw new InvalidOperationException(string.Format(Resources.Exception_ValueNotHandledFormat, requirementsClass));
@@ -239,11 +239,11 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.BuildingSimulation
                 case AtgCalculationMethodologyType.FreshSchools2015:
                     switch (requirementsClass)
                     {
-                        case AtgRequirementsClassAToDType.A:
+                        case AtgRequirementsClassAToDType.ClassA:
                             return 0;
-                        case AtgRequirementsClassAToDType.B:
+                        case AtgRequirementsClassAToDType.ClassB:
                             return 1;
-                        case AtgRequirementsClassAToDType.C:
+                        case AtgRequirementsClassAToDType.ClassC:
                             return 2;
                         default:
                             throw new InvalidOperationException(string.Format(Resources.Exception_ValueNotHandledFormat, requirementsClass));

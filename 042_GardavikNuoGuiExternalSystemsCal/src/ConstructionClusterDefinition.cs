@@ -44,7 +44,7 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.BuildingSimulation
             var transparentRep =
                 new TransparentConstructionRepeatClusterDefinition(module, dataContainerContext => constructionsFunc.Invoke(dataContainerContext).Where(IsTransparent));
 
-            var clusterLayer = new ClusterLayer(ClusterLayerOrdering.Barycenter);
+            var clusterLayer = new ClusterLayer(ClusterLayerOrdering.Column);
             clusterLayer.Items.Add(new ClusterContent(transparentRep));
             clusterLayer.Items.Add(new ClusterContent(opConst));
             ClusterItem = clusterLayer;

@@ -39,8 +39,8 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.BuildingSimulation
                     module,
                     dataContainerContext => constructionsFunc(dataContainerContext).Where(x => !x.TryGetLayers(out _)));
 
-            // The layered listing is added first and so comes first in row-then-column order.
-            ClusterLayer layer = new ClusterLayer(ClusterLayerOrdering.RowThenColumn);
+            // The layered listing is added first and so comes first.
+            ClusterLayer layer = new ClusterLayer(ClusterLayerOrdering.Column);
             layer.Items.Add(new ClusterContent(layeredClusterDefinition));
             layer.Items.Add(new ClusterContent(standardClusterDefinition));
             this.ClusterItem = layer;

@@ -14,9 +14,9 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.BuildingSimulation
         /// </summary>
         public override Guid TypeId { get; } = new Guid("2064D158-8CFB-45C5-984A-6DC13121C200");
         /// <summary>
-        /// Results are coupled per address, so each address holds its own construction results.
+        /// Results are coupled per construction, so each construction holds its own results.
         /// </summary>
         public override CouplingSpecification CouplingSpecification { get; } =
-            CouplingSpecificationFactory.CreateCouplingSpecification(CouplingLevel.PerAddress);
+            CouplingSpecificationFactory.CreateCouplingSpecification(CouplingLevel.Construction);
     }
 }

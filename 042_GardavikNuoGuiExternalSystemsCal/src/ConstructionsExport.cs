@@ -12,6 +12,8 @@ using Gardavik.NuoGui.DomainModel.ProjectModel.BuildingControlModel;
 using Gardavik.NuoGui.ExternalSystems.CalculationEngines.Shared;
 using Gardavik.Plugin.Framework;
 using Gardavik.Plugin.HostModules.HostBuildingModule;
+using ConstructionData = Gardavik.NuoGui.DomainModel.ProjectModel.ArchitecturalModel.ConstructionData;
+using ConstructionType = Gardavik.NuoGui.DomainModel.ProjectModel.ArchitecturalModel.ConstructionType;
 
 namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.BuildingSimulation
 {
@@ -509,7 +511,7 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.BuildingSimulation
             // blinds use the automatic ones. The upper value comes from the day control and the
             // lower from the night control.
             bool activatesWithDirectHorizontalIrradiance =
-                blinds.BlindsControlType == BlindsControlType.Manual;
+                blinds.BlindsControlType == BlindsControlType.ManualControl;
 
             BlindsControlSettings controlDay = blindsControl.ControlDay;
             double upperTransitionValueForControlDay = activatesWithDirectHorizontalIrradiance
@@ -530,7 +532,7 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.BuildingSimulation
             // This line is written only for a non-climate window with blinds on the inside. In
             // every other case it is left out of the file entirely.
             if (!constructionData.IsClimateWindow && constructionData.HasBlinds &&
-                constructionData.Blinds.BlindsPosition == BlindsPosition.Inside)
+                constructionData.Blinds.BlindsPosition == BlindsPosition.InternalBlinds)
             {
                 fileWriter.WriteCommentAndDataLine("Hollandse klimaatgevel (0=nee, 1=ja)",
                     constructionData.IsDutchClimateFacade ? 1 : 0);
@@ -578,15 +580,15 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.BuildingSimulation
             {
                 case ConstructionType.Floor:
                     return 2; // vloer
-                case ConstructionType.Roof:
+                case ConstructionType.FlatRoof:
                     return 3; // dak
-                case ConstructionType.InclinedRoof:
+                case ConstructionType.SlopingRoof:
                     return 4; // hellend dak
                 case ConstructionType.Wall:
                     return 1; // wand
                 case ConstructionType.Panel:
                     return 5; // paneel
-                case ConstructionType.Glass:
+                case ConstructionType.Window:
                     return 6; // glas
                 case ConstructionType.Door:
                     return 8; // deur
@@ -632,11 +634,11 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.BuildingSimulation
         {
             switch (blindsPosition)
             {
-                case BlindsPosition.Outside:
+                case BlindsPosition.ExternalBlinds:
                     return 1;
-                case BlindsPosition.Between:
+                case BlindsPosition.BlindsBetweenPanes:
                     return 2;
-                case BlindsPosition.Inside:
+                case BlindsPosition.InternalBlinds:
                     return 3;
                 default:
                     throw new ArgumentOutOfRangeException(nameof(blindsPosition));
@@ -650,9 +652,9 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.BuildingSimulation
         {
             switch (controlType)
             {
-                case BlindsControlType.Manual:
+                case BlindsControlType.ManualControl:
                     return 1;
-                case BlindsControlType.Automatic:
+                case BlindsControlType.AutomaticControl:
                     return 2;
                 default:
                     throw new ArgumentOutOfRangeException(nameof(controlType));
@@ -666,9 +668,9 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.BuildingSimulation
         {
             switch (source)
             {
-                case VentilationSource.Outside:
+                case VentilationSource.OutsideAir:
                     return 1;
-                case VentilationSource.Inside:
+                case VentilationSource.InsideAir:
                     return 2;
                 default:
                     throw new ArgumentOutOfRangeException(nameof(source));
@@ -683,11 +685,11 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.BuildingSimulation
         {
             switch (sink)
             {
-                case VentilationSink.Outside:
+                case VentilationSink.OutsideAir:
                     return 1;
-                case VentilationSink.Inside:
+                case VentilationSink.InsideAir:
                     return 2;
-                case VentilationSink.Installation:
+                case VentilationSink.System:
                     return 3;
                 default:
                     throw new ArgumentOutOfRangeException(nameof(sink));

@@ -135,9 +135,9 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.BuildingSimulation
         {
             switch (blinds.BlindsControlType)
             {
-                case BlindsControlType.Manual:
+                case BlindsControlType.ManualControl:
                     return 1;
-                case BlindsControlType.Automatic:
+                case BlindsControlType.AutomaticControl:
                     return 2;
                 default:
                     throw new ArgumentOutOfRangeException();
@@ -150,11 +150,11 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.BuildingSimulation
             {
                 switch (blinds.BlindsPosition)
                 {
-                    case BlindsPosition.Internal:
+                    case BlindsPosition.InternalBlinds:
                         return 1;
-                    case BlindsPosition.External:
+                    case BlindsPosition.ExternalBlinds:
                         return 2;
-                    case BlindsPosition.Between:
+                    case BlindsPosition.BlindsBetweenPanes:
                         return 3;
                     default:
                         throw new ArgumentOutOfRangeException();

@@ -8,6 +8,7 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.BuildingSimulation
     using Gardavik.Elements.PluginHost;
     using Gardavik.NuoGui.DomainModel.ProjectModel.PluginFrameworkModel;
     using Gardavik.NuoGui.ExternalSystems.CalculationEngines.BuildingSimulation.Properties;
+    using Gardavik.NuoGui.Presenters.Library.Annotations;
     using Gardavik.NuoGui.Presenters.Library.DisplayControl.DailyGraph;
     using Gardavik.Plugin.Framework;
 
@@ -56,7 +57,7 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.BuildingSimulation
                 throw new ElementsException(message);
             }
 
-            settings.ExtendedLevel = ExtendedDailyGraphLevel.Ahu;
+            settings.ExtendedLevel = ExtendedDailyGraphLevel.AhuStandard;
             settings.Ahu = ahu;
             return settings;
         }

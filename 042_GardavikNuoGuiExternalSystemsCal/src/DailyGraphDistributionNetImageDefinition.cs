@@ -3,7 +3,6 @@ using Gardavik.ComponentModel.DataAnnotations;
 using Gardavik.Elements.Common;
 using Gardavik.NuoGui.DomainModel.ProjectModel.PluginFrameworkModel;
 using Gardavik.NuoGui.ExternalSystems.CalculationEngines.BuildingSimulation.Properties;
-using Gardavik.NuoGui.ExternalSystems.CalculationEngines.Shared.Ids;
 using Gardavik.NuoGui.Presenters.Library.DisplayControl.DailyGraph;
 using Gardavik.Plugin.Framework;
 
@@ -60,7 +59,7 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.BuildingSimulation
             {
                 throw new ElementsException(string.Format(Resources.CompleteSettings_DistributionNetNotFoundFormat, Caption));
             }
-            settings.ExtendedLevel = ExtendedDailyGraphLevel.System;
+            settings.ExtendedLevel = ExtendedDailyGraphLevel.DistributionNetStandard;
             settings.DistributionNet = distributionNet;
             return settings;
         }

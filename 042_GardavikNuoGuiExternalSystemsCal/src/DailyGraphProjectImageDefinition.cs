@@ -47,7 +47,7 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.BuildingSimulation
             DataContainerContext dataContainerContext)
         {
             // Only the level is set here; the other settings are passed through as they are.
-            settings.ExtendedLevel = ExtendedDailyGraphLevel.Project;
+            settings.ExtendedLevel = ExtendedDailyGraphLevel.Building;
             return settings;
         }
     }

@@ -43,7 +43,7 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.BuildingSimulation
         /// The settings definition is added to the module once per instance and must exist before
         /// the value list, which reads its caption and coupling.
         /// </summary>
-        public DailyGraphRoomImageDefinition([Annotations.NotNull] ModuleBase module, double relativeWidth, double aspectRatio)
+        public DailyGraphRoomImageDefinition([Presenters.Library.Annotations.NotNull] ModuleBase module, double relativeWidth, double aspectRatio)
             : base(relativeWidth, aspectRatio)
         {
             _settingsDefinition = new DailyGraphRoomSettingsDefinition(this);
@@ -71,7 +71,7 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.BuildingSimulation
                 throw new ElementsException(message);
             }
 
-            settings.ExtendedLevel = ExtendedDailyGraphLevel.Room;
+            settings.ExtendedLevel = ExtendedDailyGraphLevel.RoomStandard;
             settings.Room = room;
             return settings;
         }

@@ -18,7 +18,7 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.BuildingSimulation
         private readonly DailyGraphImageDefinition _dailyGraphImageDefinition;
         private DailyGraphDisplaySettings _settings;
 
-        protected DailyGraphSettingsDefinition([Annotations.NotNull] DailyGraphImageDefinition dailyGraphImageDefinition)
+        protected DailyGraphSettingsDefinition([Presenters.Library.Annotations.NotNull] DailyGraphImageDefinition dailyGraphImageDefinition)
         {
             _dailyGraphImageDefinition = dailyGraphImageDefinition;
         }

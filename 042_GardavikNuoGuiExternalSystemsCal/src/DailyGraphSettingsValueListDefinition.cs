@@ -20,7 +20,7 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.BuildingSimulation
         /// The caption and coupling are copied at construction, so the settings definition must be
         /// fully built, and not null, before this runs.
         /// </summary>
-        protected DailyGraphSettingsValueListDefinition([Annotations.NotNull] DailyGraphSettingsDefinition dailyGraphSettingsDefinition)
+        protected DailyGraphSettingsValueListDefinition([Presenters.Library.Annotations.NotNull] DailyGraphSettingsDefinition dailyGraphSettingsDefinition)
         {
             if (dailyGraphSettingsDefinition == null)
             {

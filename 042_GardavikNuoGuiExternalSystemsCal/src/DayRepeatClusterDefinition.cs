@@ -50,9 +50,9 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.BuildingSimulation
                     });
                 });
 
-            // Alphabetic ordering decides whether the room or the AHU section comes first, not the
+            // The room section comes before the AHU section, in the
             // order of the Add calls.
-            var clusterLayer = new ClusterLayer(ClusterLayerOrdering.Alphabetic);
+            var clusterLayer = new ClusterLayer(ClusterLayerOrdering.Column);
             {
                 clusterLayer.Items.Add(new ClusterContent(roomHourRepeatClusterDefinition));
                 clusterLayer.Items.Add(new ClusterContent(ahuHourRepeatClusterDefinition));

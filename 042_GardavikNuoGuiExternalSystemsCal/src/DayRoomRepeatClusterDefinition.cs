@@ -18,9 +18,9 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.BuildingSimulation
                 throw new ArgumentNullException(nameof(module));
             }
 
-            // Room rows are coupled at level three, unlike the AHU cluster, which couples to the
+            // Room rows are coupled at room level, unlike the AHU cluster, which couples to the
             // AHU group definition.
-            CouplingSpecification = CouplingSpecificationFactory.CreateCouplingSpecification(CouplingLevel.Three);
+            CouplingSpecification = CouplingSpecificationFactory.CreateCouplingSpecification(CouplingLevel.Room);
 
             // GetOrCreate caches the table definition on the module, so only the first caller's
             // filter lambda is ever used.

@@ -2,6 +2,7 @@ using System.Xml.Linq;
 using Gardavik.Elements.PluginHost;
 using Gardavik.NuoGui.ExternalSystems.CalculationEngines.Shared;
 using Gardavik.Plugin.Framework;
+using HostPluginModule = Gardavik.Elements.PluginHost.HostPluginModule;
 
 namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.BuildingSimulation
 {

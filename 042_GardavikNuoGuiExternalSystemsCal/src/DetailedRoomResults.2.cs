@@ -7,7 +7,6 @@ using Gardavik.Elements.Common;
 using Gardavik.Elements.Config;
 using Gardavik.Elements.Diagnostics;
 using Gardavik.NuoGui.DomainModel.QuantityTypeModel;
-using Gardavik.NuoGui.DomainModel.QuantityTypeModel.QuantityModel;
 using Gardavik.NuoGui.ExternalSystems.CalculationEngines.Shared;
 
 namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.BuildingSimulation
@@ -15,7 +14,6 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.BuildingSimulation
     /// <summary>
     /// Contains the detailed simulation results of a room over the simulation period.
     /// </summary>
-    [Serializable]
     [SuppressMessage("ReSharper", "PossibleInvalidOperationException", Justification = "Nullable value always has a value, since it is calculated when null.")]
     public partial class DetailedRoomResults : ResultsWithHelperBase, ISerializable
     {

@@ -2,16 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Runtime.Serialization;
 using Gardavik.Elements.Common;
-using Gardavik.NuoGui.Calculations.Extensions;
-using Gardavik.NuoGui.Calculations.Reporting.TransformationEngine;
-using Gardavik.NuoGui.Common.Util;
-using Gardavik.NuoGui.DetailCalculationModel;
-using Gardavik.NuoGui.DomainModel.DataFileModel;
-using Gardavik.NuoGui.DomainModel.QuantityModel;
-using Gardavik.NuoGui.DomainModel.QuantityTypeExtensionMethods;
 using Gardavik.NuoGui.DomainModel.QuantityTypeModel;
-using Gardavik.NuoGui.DomainModel.StructureModel;
-using Gardavik.NuoGui.Presentation.ReportEditors.PluginModuleComponents.ExternalSystemsCalculationEngines.Base;
 
 namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.BuildingSimulation
 {
@@ -144,7 +135,6 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.BuildingSimulation
         private CachedData<TimedData<HourlyRoomResults>> _timeWithMinimumCo2Concentration;
         private CachedData<TimedData<HourlyRoomResults>> _timeWithMinimumCo2ConcentrationForCountedHours;
         private CachedData<TimedData<HourlyRoomResults>> _timeWithMaximumCo2Concentration;
-        private CachedData<TimedData<HourlyRoomResults>> _timeWithMaximumCo2ConcentrationForCountedHours;
         private CachedData<TimedData<HourlyRoomResults>> _timeWithMinimumMechanicalSupplyVentilation;
         private CachedData<TimedData<HourlyRoomResults>> _timeWithMaximumMechanicalSupplyVentilation;
         private CachedData<TimedData<HourlyRoomResults>> _timeWithMinimumMechanicalExhaustVentilation;

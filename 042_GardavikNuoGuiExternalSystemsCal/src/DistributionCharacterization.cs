@@ -4,7 +4,6 @@ using Gardavik.NuoGui.DomainModel.ProjectModel.EmissionModel;
 using Gardavik.NuoGui.DomainModel.Aspects;
 using Gardavik.NuoGui.DomainModel.Library.DomainObject;
 using Gardavik.NuoGui.DomainModel.QuantityTypeModel;
-using EmissionPowerProperties = Gardavik.NuoGui.DomainModel.ProjectModel.EmissionModel.EmissionPower.EmissionPowerProperties;
 
 namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.BuildingSimulation
 {
@@ -16,7 +15,7 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.BuildingSimulation
     {
         private readonly DistributionExport _distributionExport;
 
-        public LibraryItem<DistributionNetData> Distribution { get; set; }
+        public LibraryItem<DomainModel.ProjectModel.EmissionModel.DistributionNetData> Distribution { get; set; }
         public bool HasCentralAhu { get; set; }
         /// <summary>
         /// These are indices into SystemExport.LocalDeviceTypes, so they stay valid only while that
@@ -32,7 +31,7 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.BuildingSimulation
 
         public bool IsHeating { get; set; }
 
-        public LibraryItem<AhuData> AssociatedCentralAhu
+        public LibraryItem<DomainModel.ProjectModel.EmissionModel.AhuData> AssociatedCentralAhu
         {
             get
             {

@@ -30,7 +30,7 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.BuildingSimulation
             // Full relative width of 1 with aspect ratio 2, so the graph is twice as wide as it is
             // high.
             var dailyGraph = new DailyGraphDistributionNetImageDefinition(module, 1, 2);
-            var cluster = new ClusterLayer(ClusterLayerOrdering.AlongX);
+            var cluster = new ClusterLayer(ClusterLayerOrdering.Row);
             cluster.Items.Add(new ClusterContent(dailyGraph));
             ClusterItem = cluster;
 

@@ -91,12 +91,12 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.BuildingSimulation
             catch (EndOfStreamException exception) when (time != null)
             {
                 var info = new FileInfo(_resultsFilePath);
-                throw new DiagnosticException(ErrorMessageBuildingSimulation.InputFile_Incomplete_ReachedEndBeforeReading, new object[] { time, info.Name }, info, exception);
+                throw new DiagnosticException(ErrorKey.BuildingSimulationResultFileIncomplete, new object[] { time, info.Name }, info, exception);
             }
             catch (Exception exception)
             {
                 var info = new FileInfo(_resultsFilePath);
-                throw new DiagnosticException(ErrorMessageBuildingSimulation.InputFile_ReadingError, new[] { info.Name }, info, exception);
+                throw new DiagnosticException(ErrorKey.ErrorReadingBuildingSimulationResultFile, new[] { info.Name }, info, exception);
             }
         }
 

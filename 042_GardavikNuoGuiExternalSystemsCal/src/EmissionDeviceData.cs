@@ -29,17 +29,17 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.BuildingSimulation
 
         private bool IsHeatingEmissionDevice
         {
-            get { return EmissionDeviceType == EmissionDeviceType.Heating || EmissionDeviceType == EmissionDeviceType.HeatingAndCooling; }
+            get { return EmissionDeviceType == EmissionDeviceType.Heating || EmissionDeviceType == EmissionDeviceType.HeatingAndCoolingSeparated || EmissionDeviceType == EmissionDeviceType.HeatingAndCoolingCombined; }
         }
 
         private bool IsCoolingEmissionDevice
         {
-            get { return EmissionDeviceType == EmissionDeviceType.Cooling || EmissionDeviceType == EmissionDeviceType.HeatingAndCooling; }
+            get { return EmissionDeviceType == EmissionDeviceType.Cooling || EmissionDeviceType == EmissionDeviceType.HeatingAndCoolingSeparated || EmissionDeviceType == EmissionDeviceType.HeatingAndCoolingCombined; }
         }
 
         private bool IsVavDevice
         {
-            get { return EmissionDeviceType == EmissionDeviceType.Vav; }
+            get { return EmissionDeviceType == EmissionDeviceType.VariableAirVolume; }
         }
         #endregion EmissionDeviceType
 
@@ -238,7 +238,7 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.BuildingSimulation
 
         private bool HasControlOnTemperature
         {
-            get { return EmissionControlType == EmissionControlType.Temperature || EmissionControlType == EmissionControlType.DefineTemperatureRiseAndOffset; }
+            get { return EmissionControlType == EmissionControlType.AirTemperature || EmissionControlType == EmissionControlType.ComfortTemperature; }
         }
 
         #endregion EmissionControlType
@@ -749,12 +749,12 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.BuildingSimulation
 
         private bool HasVavControlOnTemperature
         {
-            get { return VavControl == DomainModel.ProjectModel.EmissionModel.VavControl.Temperature || VavControl == DomainModel.ProjectModel.EmissionModel.VavControl.Combined; }
+            get { return VavControl == DomainModel.ProjectModel.EmissionModel.VavControl.Temperature || VavControl == DomainModel.ProjectModel.EmissionModel.VavControl.TemperatureAndCarbonDioxide; }
         }
 
         private bool HasVavControlOnCarbonDioxide
         {
-            get { return VavControl == DomainModel.ProjectModel.EmissionModel.VavControl.CarbonDioxide || VavControl == DomainModel.ProjectModel.EmissionModel.VavControl.Combined; }
+            get { return VavControl == DomainModel.ProjectModel.EmissionModel.VavControl.CarbonDioxide || VavControl == DomainModel.ProjectModel.EmissionModel.VavControl.TemperatureAndCarbonDioxide; }
         }
 
         #endregion Vav

@@ -27,7 +27,7 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.BuildingSimulation
             // the module share one instance.
             var emissionDeviceValueListDefinition = module.GetOrCreateTableDefinition(() => new EmissionDeviceValueListDefinition(module));
 
-            var clusterLayer = new ClusterLayer();
+            var clusterLayer = new ClusterLayer(ClusterLayerOrdering.Column);
             clusterLayer.Items.Add(new ClusterContent(emissionDeviceValueListDefinition));
             
             ClusterItem = clusterLayer;

@@ -5,7 +5,6 @@ using Gardavik.NuoGui.ExternalSystems.CalculationEngines.BuildingSimulation.Prop
 using Gardavik.ComponentModel.DataAnnotations;
 using Gardavik.Elements.DomainModel;
 using Gardavik.Plugin.Framework;
-using Gardavik.Plugin.Framework.Settings;
 
 namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.BuildingSimulation {
     /// <summary>
@@ -52,41 +51,41 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.BuildingSimulation 
             var type = definition.DataType;
             // The property is looked up by nameof, so renaming a results property keeps the
             // column; removing it fails to compile.
-            Columns.Add( new TableColumn( definition, type.GetProperty( nameof( EmissionDeviceResults.EnergyCarrier ) ), 2 ) );
-            Columns.Add( new TableColumn( definition, type.GetProperty( nameof( EmissionDeviceResults.EfficiencyTypeHeating ) ), 3 ) );
-            Columns.Add( new TableColumn( definition, type.GetProperty( nameof( EmissionDeviceResults.EfficiencyHeating ) ), 4 ) );
-            Columns.Add( new TableColumn( definition, type.GetProperty( nameof( EmissionDeviceResults.EfficiencyTypeCooling ) ), 5 ) );
-            Columns.Add( new TableColumn( definition, type.GetProperty( nameof( EmissionDeviceResults.EfficiencyCooling ) ), 6 ) );
+            Columns.Add( new TableColumn( definition, type.GetProperty( nameof( EmissionDeviceData.EnergyCarrier ) ), 2 ) );
+            Columns.Add( new TableColumn( definition, type.GetProperty( nameof( EmissionDeviceData.EfficiencyTypeHeating ) ), 3 ) );
+            Columns.Add( new TableColumn( definition, type.GetProperty( nameof( EmissionDeviceData.EfficiencyHeating ) ), 4 ) );
+            Columns.Add( new TableColumn( definition, type.GetProperty( nameof( EmissionDeviceData.EfficiencyTypeCooling ) ), 5 ) );
+            Columns.Add( new TableColumn( definition, type.GetProperty( nameof( EmissionDeviceData.EfficiencyCooling ) ), 6 ) );
             // Order 6.5 places this empty row between the cooling efficiency (6) and the heating
             // power (7), separating the efficiencies from the heating block.
-            Columns.Add( new TableColumn( definition, type.GetProperty( nameof( EmissionDeviceResults.EmptyBeforePowerHeating ) ), 6.5 ) );
-            Columns.Add( new TableColumn( definition, type.GetProperty( nameof( EmissionDeviceResults.PowerHeating ) ), 7 ) );
-            Columns.Add( new TableColumn( definition, type.GetProperty( nameof( EmissionDeviceResults.SpecificPowerHeating ) ), 8 ) );
-            Columns.Add( new TableColumn( definition, type.GetProperty( nameof( EmissionDeviceResults.WaterSupplyTemperatureHeating ) ), 9 ) );
-            Columns.Add( new TableColumn( definition, type.GetProperty( nameof( EmissionDeviceResults.WaterReturnTemperatureHeating ) ), 10 ) );
-            Columns.Add( new TableColumn( definition, type.GetProperty( nameof( EmissionDeviceResults.OutsideTemperatureHeating ) ), 11 ) );
-            Columns.Add( new TableColumn( definition, type.GetProperty( nameof( EmissionDeviceResults.DistributionNetNameHeating ) ), 12 ) );
-            Columns.Add( new TableColumn( definition, type.GetProperty( nameof( EmissionDeviceResults.TemperatureSetpointDayHeating ) ), 13 ) );
-            Columns.Add( new TableColumn( definition, type.GetProperty( nameof( EmissionDeviceResults.TemperatureSetpointNightHeating ) ), 14 ) );
+            Columns.Add( new TableColumn( definition, type.GetProperty( nameof( EmissionDeviceData.EmptyBeforePowerHeating ) ), 6.5 ) );
+            Columns.Add( new TableColumn( definition, type.GetProperty( nameof( EmissionDeviceData.PowerHeating ) ), 7 ) );
+            Columns.Add( new TableColumn( definition, type.GetProperty( nameof( EmissionDeviceData.SpecificPowerHeating ) ), 8 ) );
+            Columns.Add( new TableColumn( definition, type.GetProperty( nameof( EmissionDeviceData.WaterSupplyTemperatureHeating ) ), 9 ) );
+            Columns.Add( new TableColumn( definition, type.GetProperty( nameof( EmissionDeviceData.WaterReturnTemperatureHeating ) ), 10 ) );
+            Columns.Add( new TableColumn( definition, type.GetProperty( nameof( EmissionDeviceData.OutsideTemperatureHeating ) ), 11 ) );
+            Columns.Add( new TableColumn( definition, type.GetProperty( nameof( EmissionDeviceData.DistributionNetNameHeating ) ), 12 ) );
+            Columns.Add( new TableColumn( definition, type.GetProperty( nameof( EmissionDeviceData.TemperatureSetpointDayHeating ) ), 13 ) );
+            Columns.Add( new TableColumn( definition, type.GetProperty( nameof( EmissionDeviceData.TemperatureSetpointNightHeating ) ), 14 ) );
             // Fractional orders such as 14.2 and 14.3 slot rows in after 14 without renumbering
             // the rest.
-            Columns.Add( new TableColumn( definition, type.GetProperty( nameof( EmissionDeviceResults.TemperatureSetpointRiseDayHeating ) ), 14.2 ) );
-            Columns.Add( new TableColumn( definition, type.GetProperty( nameof( EmissionDeviceResults.TemperatureSetpointRiseNightHeating ) ), 14.3 ) );
+            Columns.Add( new TableColumn( definition, type.GetProperty( nameof( EmissionDeviceData.TemperatureSetpointRiseDayHeating ) ), 14.2 ) );
+            Columns.Add( new TableColumn( definition, type.GetProperty( nameof( EmissionDeviceData.TemperatureSetpointRiseNightHeating ) ), 14.3 ) );
             // Order 14.5 separates the heating block from the cooling block, which starts at 15.
-            Columns.Add( new TableColumn( definition, type.GetProperty( nameof( EmissionDeviceResults.EmptyBeforePowerCooling ) ), 14.5 ) );
-            Columns.Add( new TableColumn( definition, type.GetProperty( nameof( EmissionDeviceResults.PowerCooling ) ), 15 ) );
-            Columns.Add( new TableColumn( definition, type.GetProperty( nameof( EmissionDeviceResults.SpecificPowerCooling ) ), 16 ) );
-            Columns.Add( new TableColumn( definition, type.GetProperty( nameof( EmissionDeviceResults.WaterSupplyTemperatureCooling ) ), 17 ) );
-            Columns.Add( new TableColumn( definition, type.GetProperty( nameof( EmissionDeviceResults.WaterReturnTemperatureCooling ) ), 18 ) );
-            Columns.Add( new TableColumn( definition, type.GetProperty( nameof( EmissionDeviceResults.OutsideTemperatureCooling ) ), 19 ) );
-            Columns.Add( new TableColumn( definition, type.GetProperty( nameof( EmissionDeviceResults.DistributionNetNameCooling ) ), 20 ) );
-            Columns.Add( new TableColumn( definition, type.GetProperty( nameof( EmissionDeviceResults.TemperatureSetpointDayCooling ) ), 21 ) );
-            Columns.Add( new TableColumn( definition, type.GetProperty( nameof( EmissionDeviceResults.TemperatureSetpointNightCooling ) ), 22 ) );
-            Columns.Add( new TableColumn( definition, type.GetProperty( nameof( EmissionDeviceResults.TemperatureSetpointRiseDayCooling ) ), 22.2 ) );
-            Columns.Add( new TableColumn( definition, type.GetProperty( nameof( EmissionDeviceResults.TemperatureSetpointRiseNightCooling ) ), 22.3 ) );
-            Columns.Add( new TableColumn( definition, type.GetProperty( nameof( EmissionDeviceResults.VavControl ) ), 12.5 ) );
-            Columns.Add( new TableColumn( definition, type.GetProperty( nameof( EmissionDeviceResults.MaximumCarbonDioxideSetpointDay ) ), 23 ) );
-            Columns.Add( new TableColumn( definition, type.GetProperty( nameof( EmissionDeviceResults.MaximumCarbonDioxideSetpointNight ) ), 24 ) );
+            Columns.Add( new TableColumn( definition, type.GetProperty( nameof( EmissionDeviceData.EmptyBeforePowerCooling ) ), 14.5 ) );
+            Columns.Add( new TableColumn( definition, type.GetProperty( nameof( EmissionDeviceData.PowerCooling ) ), 15 ) );
+            Columns.Add( new TableColumn( definition, type.GetProperty( nameof( EmissionDeviceData.SpecificPowerCooling ) ), 16 ) );
+            Columns.Add( new TableColumn( definition, type.GetProperty( nameof( EmissionDeviceData.WaterSupplyTemperatureCooling ) ), 17 ) );
+            Columns.Add( new TableColumn( definition, type.GetProperty( nameof( EmissionDeviceData.WaterReturnTemperatureCooling ) ), 18 ) );
+            Columns.Add( new TableColumn( definition, type.GetProperty( nameof( EmissionDeviceData.OutsideTemperatureCooling ) ), 19 ) );
+            Columns.Add( new TableColumn( definition, type.GetProperty( nameof( EmissionDeviceData.DistributionNetNameCooling ) ), 20 ) );
+            Columns.Add( new TableColumn( definition, type.GetProperty( nameof( EmissionDeviceData.TemperatureSetpointDayCooling ) ), 21 ) );
+            Columns.Add( new TableColumn( definition, type.GetProperty( nameof( EmissionDeviceData.TemperatureSetpointNightCooling ) ), 22 ) );
+            Columns.Add( new TableColumn( definition, type.GetProperty( nameof( EmissionDeviceData.TemperatureSetpointRiseDayCooling ) ), 22.2 ) );
+            Columns.Add( new TableColumn( definition, type.GetProperty( nameof( EmissionDeviceData.TemperatureSetpointRiseNightCooling ) ), 22.3 ) );
+            Columns.Add( new TableColumn( definition, type.GetProperty( nameof( EmissionDeviceData.VavControl ) ), 12.5 ) );
+            Columns.Add( new TableColumn( definition, type.GetProperty( nameof( EmissionDeviceData.MaximumCarbonDioxideSetpointDay ) ), 23 ) );
+            Columns.Add( new TableColumn( definition, type.GetProperty( nameof( EmissionDeviceData.MaximumCarbonDioxideSetpointNight ) ), 24 ) );
 
             // The table couples at the level of the results definition, so it matches whatever
             // containers that definition couples to.

@@ -14,7 +14,7 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.BuildingSimulation
 		public EnergyStatisticsClusterDefinition(EnergyStatisticsBuildingTableDefinition buildingTableDefinition,
 			EnergyStatisticsAhuTableDefinition ahuTableDefinition, EnergyStatisticsRoomTableDefinition roomTableDefinition)
 		{
-			var topLayer = new ClusterLayer(ClusterLayerOrdering.VerticalFromTop);
+			var topLayer = new ClusterLayer(ClusterLayerOrdering.Column);
 			// The shares 0.2, 0.2 and 0.6 add up to 1, so the room table takes three times the
 			// height of each of the others.
 			topLayer.Items.Add(new ClusterContent(0.2, buildingTableDefinition));

@@ -35,12 +35,12 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.BuildingSimulation
             var definitionType = detailedRoomResultsDefinition.DataType;
             // Columns are resolved by member name through reflection; renaming a member on the
             // data type makes GetMethod or GetProperty return null here with no compile error.
-            Columns.Add(new TableColumn(detailedRoomResultsDefinition, definitionType.GetMethod("GetAggregatedLocalDevicesHeatSupply"), Order: 0));
-            Columns.Add(new TableColumn(detailedRoomResultsDefinition, definitionType.GetProperty("MaximumLocalDevicesHeatSupply"), Order: 1));
-            Columns.Add(new TableColumn(detailedRoomResultsDefinition, definitionType.GetProperty("TimeWithMaximumLocalDevicesHeatSupply"), Order: 2));
-            Columns.Add(new TableColumn(detailedRoomResultsDefinition, definitionType.GetMethod("GetAggregatedLocalDevicesColdSupply"), Order: 3));
-            Columns.Add(new TableColumn(detailedRoomResultsDefinition, definitionType.GetProperty("MaximumLocalDevicesColdSupply"), Order: 4));
-            Columns.Add(new TableColumn(detailedRoomResultsDefinition, definitionType.GetProperty("TimeWithMaximumLocalDevicesColdSupply"), Order: 5));
+            Columns.Add(new TableColumn(detailedRoomResultsDefinition, definitionType.GetMethod("GetAggregatedLocalDevicesHeatSupply"), 0));
+            Columns.Add(new TableColumn(detailedRoomResultsDefinition, definitionType.GetProperty("MaximumLocalDevicesHeatSupply"), 1));
+            Columns.Add(new TableColumn(detailedRoomResultsDefinition, definitionType.GetProperty("TimeWithMaximumLocalDevicesHeatSupply"), 2));
+            Columns.Add(new TableColumn(detailedRoomResultsDefinition, definitionType.GetMethod("GetAggregatedLocalDevicesColdSupply"), 3));
+            Columns.Add(new TableColumn(detailedRoomResultsDefinition, definitionType.GetProperty("MaximumLocalDevicesColdSupply"), 4));
+            Columns.Add(new TableColumn(detailedRoomResultsDefinition, definitionType.GetProperty("TimeWithMaximumLocalDevicesColdSupply"), 5));
             // Returned so the constructor can set the get-only CouplingSpecification, which can
             // only be assigned in the constructor.
             return detailedRoomResultsDefinition.CouplingSpecification;

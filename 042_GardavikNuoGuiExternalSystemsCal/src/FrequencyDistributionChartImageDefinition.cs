@@ -33,7 +33,7 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.BuildingSimulation
         /// because the value list copies its caption and coupling. Each instance registers one more
         /// entry.
         /// </summary>
-        public FrequencyDistributionChartImageDefinition([Annotations.NotNull] ModuleBase module, double relativeWidth, double aspectRatio)
+        public FrequencyDistributionChartImageDefinition([Presenters.Library.Annotations.NotNull] ModuleBase module, double relativeWidth, double aspectRatio)
             : base(relativeWidth)
         {
             _aspectRatio = aspectRatio;

@@ -19,7 +19,7 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.BuildingSimulation
     {
         public override Guid TypeId => new Guid("23D18575-C2B9-4D64-925F-D2B2AE660E9F");
 
-        public FrequencyDistributionChartSettingsValueListDefinition([Annotations.NotNull] FrequencyDistributionChartSettingsDefinition settingsDefinition)
+        public FrequencyDistributionChartSettingsValueListDefinition([Presenters.Library.Annotations.NotNull] FrequencyDistributionChartSettingsDefinition settingsDefinition)
         {
             // The caption and coupling are read from the settings definition, so a null argument
             // has to fail here rather than later.

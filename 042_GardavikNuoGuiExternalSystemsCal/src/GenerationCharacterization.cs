@@ -19,7 +19,7 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.BuildingSimulation
             DistributionIndices = new List<int>();
         }
 
-        public LibraryItem<GenerationData> Generation { get; set; }
+        public LibraryItem<DomainModel.ProjectModel.EmissionModel.GenerationData> Generation { get; set; }
         /// <summary>
         /// These are indices into the heating or cooling net array of the distribution export,
         /// chosen by IsHeating.

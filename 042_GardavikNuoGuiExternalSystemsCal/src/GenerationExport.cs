@@ -1,7 +1,5 @@
 using Gardavik.Elements.PluginHost.HostPluginModule;
 using Gardavik.NuoGui.DomainModel.ProjectModel.EmissionModel;
-using Gardavik.NuoGui.DomainModel.ProjectModel.GeometryModel;
-using Gardavik.NuoGui.DomainModel.ProjectModel.EnergyModel;
 using Gardavik.Plugin.Framework;
 using Gardavik.NuoGui.ExternalSystems.CalculationEngines.Shared;
 

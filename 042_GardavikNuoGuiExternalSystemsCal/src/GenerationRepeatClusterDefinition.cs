@@ -7,7 +7,9 @@ using Gardavik.NuoGui.Presenters.Library.Annotations;
 using Gardavik.NuoGui.DomainModel.ProjectModel.PluginFrameworkModel;
 using Gardavik.NuoGui.ExternalSystems.CalculationEngines.Shared;
 using Gardavik.Plugin.Framework;
-using Gardavik.Plugin.Framework.Utilities;
+using ClusterContent = Gardavik.Plugin.Framework.ClusterContent;
+using ClusterLayer = Gardavik.Plugin.Framework.ClusterLayer;
+using ClusterLayerOrdering = Gardavik.Plugin.Framework.ClusterLayerOrdering;
 
 namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.BuildingSimulation
 {
@@ -57,9 +59,9 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.BuildingSimulation
                 });
             });
 
-            // Horizontal ordering puts the generator cluster and the net table side by side; the
+            // Row ordering puts the generator cluster and the net table side by side; the
             // order of the adds below sets left and right.
-            var generatorLayer = new ClusterLayer(ClusterLayerOrdering.Horizontal);
+            var generatorLayer = new ClusterLayer(ClusterLayerOrdering.Row);
             generatorLayer.Items.Add(new ClusterContent(generatorEntireClusterDefinition));
             generatorLayer.Items.Add(new ClusterContent(distributionNetValueListDefinition));
             ClusterItem = generatorLayer;

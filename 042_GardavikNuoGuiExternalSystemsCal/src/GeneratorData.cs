@@ -82,12 +82,12 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.BuildingSimulation
             {
                 case ResultsEfficiencyType.PartLoad:
                     return Resources.PartLoadEfficiency;
-                case ResultsEfficiencyType.Average:
-                // Both averaged modes share one display text.
-                case ResultsEfficiencyType.OccupiedAverage:
+                case ResultsEfficiencyType.YearlyAveraged:
+                // The flat rate shares the yearly averaged display text.
+                case ResultsEfficiencyType.FlatRate:
                     return Resources.YearlyAveragedEfficiency;
                 default:
-                    // Any EfficiencyType besides PartLoad, Average and OccupiedAverage throws
+                    // Any EfficiencyType besides PartLoad, YearlyAveraged and FlatRate throws
                     // here, so adding a new enum member needs a matching case to be displayable.
                     throw new InvalidOperationException(string.Format(Resources.Exception_ValueNotHandledFormat, EfficiencyType));
             }

@@ -1,6 +1,5 @@
 using System;
 using Gardavik.Elements.PluginHost;
-using Gardavik.Elements.PluginHost.Definitions;
 using Gardavik.NuoGui.DomainModel;
 using Gardavik.NuoGui.DomainModel.ProjectModel.EmissionModel;
 using Gardavik.NuoGui.ExternalSystems.CalculationEngines.BuildingSimulation.Properties;
@@ -17,7 +16,7 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.BuildingSimulation 
         public override Guid TypeId { get; } = new Guid( "7ECF7E81-32DC-4778-A2AF-45DE907CFF4A" );
 
         public override string Caption => Resources.GeneratorGroupCaption;
-        public override CouplingSpecification DataContainerCouplingSpecification => CouplingSpecificationFactory.CreateCouplingSpecification( CouplingLevel.Data );
+        public override CouplingSpecification DataContainerCouplingSpecification => CouplingSpecificationFactory.CreateCouplingSpecification( CouplingLevel.None );
         /// <summary>
         /// Only input data are shown, so calculated values are not relevant for these groups.
         /// </summary>

@@ -9,6 +9,7 @@ using Gardavik.Elements.Diagnostics;
 using Gardavik.NuoGui.DomainModel.Library.Localization;
 using Gardavik.Plugin.Framework;
 using Gardavik.Elements.PluginHost;
+using HostPluginModule = Gardavik.Elements.PluginHost.HostPluginModule;
 
 namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.BuildingSimulation
 {
@@ -145,7 +146,7 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.BuildingSimulation
             // Any in-wall device is rejected, because wall data is not layered.
             if (inWall != null)
                 throw new DiagnosticException(ErrorKey.GenerateEmissionDeviceThermalActiveEnvelope,
-                    new object[] { Room, inWall, ResourceEnumConverter.ConvertToString(EmissionDeviceTypeHeatingAndCoolingSeparated.ThermalActiveWall) }, inWall); // Wall is not thermal active
+                    new object[] { Room, inWall, ResourceEnumConverter.ConvertToString(EmissionDeviceTypeHeating.WallHeating) }, inWall); // Wall is not thermal active
         }
 
         /// <summary>

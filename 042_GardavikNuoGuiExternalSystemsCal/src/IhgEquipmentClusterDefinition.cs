@@ -47,7 +47,7 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.BuildingSimulation
         });
 
       // ClusterItem mit obiger Abhängigkeiten zusammenbauen
-      var clusterItem = new ClusterLayer(ClusterLayerOrdering.Append);
+      var clusterItem = new ClusterLayer(ClusterLayerOrdering.Row);
       // Appended in this order: notice, value list, week-day table. The notice's visibility test
       // is the negation of the tables' test, so a room shows either the notice or the tables,
       // never both.

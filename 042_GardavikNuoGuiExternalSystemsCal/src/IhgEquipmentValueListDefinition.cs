@@ -55,11 +55,11 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.BuildingSimulation
       RoomInputResultsDefinition roomInputResultsDefinition = _module.GetOrCreateResultDefinition<RoomInputResultsDefinition>();
       Type roomInputResultsDataType = roomInputResultsDefinition.DataType;
       // The trailing integer runs 0, 0, 1, 2, 3 across these five columns.
-      Columns.Add(new TableColumn(roomInputResultsDefinition, roomInputResultsDataType.GetProperty(nameof(RoomInputData.IhgPowerEquipment)), 0));
-      Columns.Add(new TableColumn(roomInputResultsDefinition, roomInputResultsDataType.GetProperty(nameof(RoomInputData.IhgSpecificPowerEquipment)), 0));
-      Columns.Add(new TableColumn(roomInputResultsDefinition, roomInputResultsDataType.GetProperty(nameof(RoomInputData.IhgLatentFractionEquipment)), 1));
-      Columns.Add(new TableColumn(roomInputResultsDefinition, roomInputResultsDataType.GetProperty(nameof(RoomInputData.IhgSensibleFractionEquipment)), 2));
-      Columns.Add(new TableColumn(roomInputResultsDefinition, roomInputResultsDataType.GetProperty(nameof(RoomInputData.IhgConvectiveFractionEquipment)), 3));
+      Columns.Add(new TableColumn(roomInputResultsDefinition, roomInputResultsDataType.GetProperty(nameof(RoomData.IhgPowerEquipment)), 0));
+      Columns.Add(new TableColumn(roomInputResultsDefinition, roomInputResultsDataType.GetProperty(nameof(RoomData.IhgSpecificPowerEquipment)), 0));
+      Columns.Add(new TableColumn(roomInputResultsDefinition, roomInputResultsDataType.GetProperty(nameof(RoomData.IhgLatentFractionEquipment)), 1));
+      Columns.Add(new TableColumn(roomInputResultsDefinition, roomInputResultsDataType.GetProperty(nameof(RoomData.IhgSensibleFractionEquipment)), 2));
+      Columns.Add(new TableColumn(roomInputResultsDefinition, roomInputResultsDataType.GetProperty(nameof(RoomData.IhgConvectiveFractionEquipment)), 3));
       // The table couples through the room input definition's specification rather than one of its
       // own.
       return roomInputResultsDefinition.CouplingSpecification;

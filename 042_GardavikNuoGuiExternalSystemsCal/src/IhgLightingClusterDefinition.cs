@@ -47,7 +47,7 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.BuildingSimulation
         });
 
       // ClusterItem mit obiger Abhängigkeiten zusammenbauen
-      var clusterItem = new ClusterLayer(ClusterLayerOrdering.Append);
+      var clusterItem = new ClusterLayer(ClusterLayerOrdering.Row);
       // Append ordering renders the items in insertion order: notice, value list, week-day table.
       // The notice shows only when the room has no lighting power unit, and the two tables only
       // when it has one, so a room shows either the notice or both tables.

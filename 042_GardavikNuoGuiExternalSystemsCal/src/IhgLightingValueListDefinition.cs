@@ -48,35 +48,35 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.BuildingSimulation
             // Both power columns share position 0; the later entries take positions 1 to 6 in the
             // order listed.
             Columns.Add(new TableColumn(resultsDefinition,
-                roomDataType.GetProperty(nameof(RoomInputResults.IhgPowerLighting)),
+                roomDataType.GetProperty(nameof(RoomData.IhgPowerLighting)),
                 0d));
 
             Columns.Add(new TableColumn(resultsDefinition,
-                roomDataType.GetProperty(nameof(RoomInputResults.IhgSpecificPowerLighting)),
+                roomDataType.GetProperty(nameof(RoomData.IhgSpecificPowerLighting)),
                 0d));
 
             Columns.Add(new TableColumn(resultsDefinition,
-                roomDataType.GetProperty(nameof(RoomInputResults.LightingControlType)),
+                roomDataType.GetProperty(nameof(RoomData.LightingControlType)),
                 1d));
 
             Columns.Add(new TableColumn(resultsDefinition,
-                roomDataType.GetProperty(nameof(RoomInputResults.DaylightIntensityForLightingOn)),
+                roomDataType.GetProperty(nameof(RoomData.DaylightIntensityForLightingOn)),
                 2d));
 
             Columns.Add(new TableColumn(resultsDefinition,
-                roomDataType.GetProperty(nameof(RoomInputResults.DaylightIntensityForLightingOff)),
+                roomDataType.GetProperty(nameof(RoomData.DaylightIntensityForLightingOff)),
                 3d));
 
             Columns.Add(new TableColumn(resultsDefinition,
-                roomDataType.GetProperty(nameof(RoomInputResults.IhgLatentFractionLighting)),
+                roomDataType.GetProperty(nameof(RoomData.IhgLatentFractionLighting)),
                 4d));
 
             Columns.Add(new TableColumn(resultsDefinition,
-                roomDataType.GetProperty(nameof(RoomInputResults.IhgSensibleFractionLighting)),
+                roomDataType.GetProperty(nameof(RoomData.IhgSensibleFractionLighting)),
                 5d));
 
             Columns.Add(new TableColumn(resultsDefinition,
-                roomDataType.GetProperty(nameof(RoomInputResults.IhgConvectiveFractionLighting)),
+                roomDataType.GetProperty(nameof(RoomData.IhgConvectiveFractionLighting)),
                 6d));
 
             // The table adopts the results definition's coupling, so it appears wherever room

@@ -47,7 +47,7 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.BuildingSimulation
         });
 
       // ClusterItem mit obiger Abhängigkeiten zusammenbauen
-      var clusterItem = new ClusterLayer(ClusterLayerOrdering.Append);
+      var clusterItem = new ClusterLayer(ClusterLayerOrdering.Row);
       // Append keeps insertion order: notice, value list, week-day table. Which of these appear
       // depends on each item's own visibility test.
       clusterItem.Items.Add(new ClusterContent(ihgPersonsAbsentText));

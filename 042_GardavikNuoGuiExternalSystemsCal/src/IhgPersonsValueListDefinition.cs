@@ -55,16 +55,16 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.BuildingSimulation
       Type roomInputResultsDataType = roomInputResultsDefinition.DataType;
       // The trailing integer is 0 for the first five columns, then 1 to 5 for clothing
       // summer/winter, metabolism, latent and sensible fraction.
-      Columns.Add(new TableColumn(roomInputResultsDefinition, roomInputResultsDataType.GetProperty(nameof(RoomInputData.IhgPowerPersons)), 0));
-      Columns.Add(new TableColumn(roomInputResultsDefinition, roomInputResultsDataType.GetProperty(nameof(RoomInputData.IhgSpecificPowerPersons)), 0));
-      Columns.Add(new TableColumn(roomInputResultsDefinition, roomInputResultsDataType.GetProperty(nameof(RoomInputData.IhgNumberOfPersons)), 0));
-      Columns.Add(new TableColumn(roomInputResultsDefinition, roomInputResultsDataType.GetProperty(nameof(RoomInputData.IhgSpecificNumberOfPersons)), 0));
-      Columns.Add(new TableColumn(roomInputResultsDefinition, roomInputResultsDataType.GetProperty(nameof(RoomInputData.IhgAreaPerPerson)), 0));
-      Columns.Add(new TableColumn(roomInputResultsDefinition, roomInputResultsDataType.GetProperty(nameof(RoomInputData.CloValueSummer)), 1));
-      Columns.Add(new TableColumn(roomInputResultsDefinition, roomInputResultsDataType.GetProperty(nameof(RoomInputData.CloValueWinter)), 2));
-      Columns.Add(new TableColumn(roomInputResultsDefinition, roomInputResultsDataType.GetProperty(nameof(RoomInputData.MetabolismValue)), 3));
-      Columns.Add(new TableColumn(roomInputResultsDefinition, roomInputResultsDataType.GetProperty(nameof(RoomInputData.IhgLatentFractionPersons)), 4));
-      Columns.Add(new TableColumn(roomInputResultsDefinition, roomInputResultsDataType.GetProperty(nameof(RoomInputData.IhgSensibleFractionPersons)), 5));
+      Columns.Add(new TableColumn(roomInputResultsDefinition, roomInputResultsDataType.GetProperty(nameof(RoomData.IhgPowerPersons)), 0));
+      Columns.Add(new TableColumn(roomInputResultsDefinition, roomInputResultsDataType.GetProperty(nameof(RoomData.IhgSpecificPowerPersons)), 0));
+      Columns.Add(new TableColumn(roomInputResultsDefinition, roomInputResultsDataType.GetProperty(nameof(RoomData.IhgNumberOfPersons)), 0));
+      Columns.Add(new TableColumn(roomInputResultsDefinition, roomInputResultsDataType.GetProperty(nameof(RoomData.IhgSpecificNumberOfPersons)), 0));
+      Columns.Add(new TableColumn(roomInputResultsDefinition, roomInputResultsDataType.GetProperty(nameof(RoomData.IhgAreaPerPerson)), 0));
+      Columns.Add(new TableColumn(roomInputResultsDefinition, roomInputResultsDataType.GetProperty(nameof(RoomData.CloValueSummer)), 1));
+      Columns.Add(new TableColumn(roomInputResultsDefinition, roomInputResultsDataType.GetProperty(nameof(RoomData.CloValueWinter)), 2));
+      Columns.Add(new TableColumn(roomInputResultsDefinition, roomInputResultsDataType.GetProperty(nameof(RoomData.MetabolismValue)), 3));
+      Columns.Add(new TableColumn(roomInputResultsDefinition, roomInputResultsDataType.GetProperty(nameof(RoomData.IhgLatentFractionPersons)), 4));
+      Columns.Add(new TableColumn(roomInputResultsDefinition, roomInputResultsDataType.GetProperty(nameof(RoomData.IhgSensibleFractionPersons)), 5));
       // The table reuses the room input definition's coupling specification.
       return roomInputResultsDefinition.CouplingSpecification;
     }

@@ -62,23 +62,23 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.BuildingSimulation
             data.IhgPowerUnitPersons = powerUnit;
             switch (powerUnit)
             {
-                case IhgPowerPersonsUnit.NumberOfPersons:
+                case IhgPowerPersonsUnit.Persons:
                     data.IhgNumberOfPersons = power;
                     break;
 
-                case IhgPowerPersonsUnit.PersonsPer100CubicMetres:
+                case IhgPowerPersonsUnit.PersonsPerMeter2:
                     data.IhgSpecificNumberOfPersons = power;
                     break;
 
-                case IhgPowerPersonsUnit.SquareMetresPerPerson:
+                case IhgPowerPersonsUnit.Meter2PerPerson:
                     data.IhgAreaPerPerson = power;
                     break;
 
-                case IhgPowerPersonsUnit.Watts:
+                case IhgPowerPersonsUnit.Watt:
                     data.IhgPowerPersons = power;
                     break;
 
-                case IhgPowerPersonsUnit.WattsPerSquareMetre:
+                case IhgPowerPersonsUnit.WattPerMeter2:
                     data.IhgSpecificPowerPersons = power;
                     break;
 
@@ -111,15 +111,15 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.BuildingSimulation
             switch (enumValue)
             {
                 case 1:
-                    return IhgPowerPersonsUnit.Watts;
+                    return IhgPowerPersonsUnit.Watt;
                 case 2:
-                    return IhgPowerPersonsUnit.WattsPerSquareMetre;
+                    return IhgPowerPersonsUnit.WattPerMeter2;
                 case 3:
-                    return IhgPowerPersonsUnit.NumberOfPersons;
+                    return IhgPowerPersonsUnit.Persons;
                 case 4:
-                    return IhgPowerPersonsUnit.PersonsPer100CubicMetres;
+                    return IhgPowerPersonsUnit.PersonsPerMeter2;
                 case 5:
-                    return IhgPowerPersonsUnit.SquareMetresPerPerson;
+                    return IhgPowerPersonsUnit.Meter2PerPerson;
                 default:
                     throw new InvalidOperationException(string.Format(Resources.Exception_ValueNotHandledFormat, enumValue));
             }
@@ -138,11 +138,11 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.BuildingSimulation
             data.IhgPowerUnitEquipment = powerUnit;
             switch (powerUnit)
             {
-                case IhgPowerUnit.WattsPerSquareMetre:
+                case IhgPowerUnit.WattPerMeter2:
                     data.IhgSpecificPowerEquipment = power;
                     break;
 
-                case IhgPowerUnit.Watts:
+                case IhgPowerUnit.Watt:
                     data.IhgPowerEquipment = power;
                     break;
 
@@ -169,10 +169,10 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.BuildingSimulation
             {
                 case 1:
                     //Period and continued equipment power are in the simulator not distinguished anymore.
-                    return IhgPowerUnit.Watts;
+                    return IhgPowerUnit.Watt;
                 case 2:
                     //Period and continued equipment power are in the simulator not distinguished anymore.
-                    return IhgPowerUnit.WattsPerSquareMetre;
+                    return IhgPowerUnit.WattPerMeter2;
                 default:
                     throw new InvalidOperationException(string.Format(Resources.Exception_ValueNotHandledFormat, enumValue));
             }
@@ -191,11 +191,11 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.BuildingSimulation
             data.IhgPowerUnitLighting = powerUnit;
             switch (powerUnit)
             {
-                case IhgPowerUnit.WattsPerSquareMetre:
+                case IhgPowerUnit.WattPerMeter2:
                     data.IhgSpecificPowerLighting = power;
                     break;
 
-                case IhgPowerUnit.Watts:
+                case IhgPowerUnit.Watt:
                     data.IhgPowerLighting = power;
                     break;
 
@@ -210,15 +210,15 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.BuildingSimulation
             {
                 switch (controlType)
                 {
-                    case LightingControlType.Local:
-                    case LightingControlType.Network:
-                    case LightingControlType.DaylightSelectivity:
-                    case LightingControlType.None:
-                    case LightingControlType.ControlledByExternalSystem:
+                    case LightingControlType.ManualControl:
+                    case LightingControlType.CentralControl:
+                    case LightingControlType.SweepPulse:
+                    case LightingControlType.RoomControl:
+                    case LightingControlType.RoomAndFacadeControl:
                         return false;
 
-                    case LightingControlType.DaylightDependencyNoDimming:
-                    case LightingControlType.DaylightDependencyWithDimming:
+                    case LightingControlType.DaylightControl:
+                    case LightingControlType.SweepPulseAndDaylightControl:
                         return true;
 
                     default:
@@ -259,19 +259,19 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.BuildingSimulation
             switch (enumValue)
             {
                 case 1:
-                    return LightingControlType.Local;
+                    return LightingControlType.ManualControl;
                 case 2:
-                    return LightingControlType.Network;
+                    return LightingControlType.CentralControl;
                 case 3:
-                    return LightingControlType.DaylightSelectivity;
+                    return LightingControlType.SweepPulse;
                 case 4:
-                    return LightingControlType.DaylightDependencyNoDimming;
+                    return LightingControlType.DaylightControl;
                 case 5:
-                    return LightingControlType.DaylightDependencyWithDimming;
+                    return LightingControlType.SweepPulseAndDaylightControl;
                 case 6:
-                    return LightingControlType.None;
+                    return LightingControlType.RoomControl;
                 case 7:
-                    return LightingControlType.ControlledByExternalSystem;
+                    return LightingControlType.RoomAndFacadeControl;
                 default:
                     throw new InvalidOperationException(string.Format(Resources.Exception_ValueNotHandledFormat, enumValue));
             }

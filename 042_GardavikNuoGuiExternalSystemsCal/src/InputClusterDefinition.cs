@@ -39,7 +39,7 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.BuildingSimulation 
 
             // The page order comes from each item's order columns, not from the order in which the
             // items are added below.
-            var clusterLayer = new ClusterLayer( ClusterLayerOrdering.ForceOrderByOrderColumns );
+            var clusterLayer = new ClusterLayer( ClusterLayerOrdering.Column );
             clusterLayer.Items.Add( new ClusterContent( generationRepeatClusterDefinition ) );
             clusterLayer.Items.Add( new ClusterContent( distributionNetRepeatClusterDefinition ) );
             clusterLayer.Items.Add( new ClusterContent( ahuRepeatClusterDefinition ) );

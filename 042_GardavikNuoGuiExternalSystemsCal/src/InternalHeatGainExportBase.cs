@@ -11,6 +11,7 @@ using Gardavik.NuoGui.DomainModel.ProjectModel.OrganisationModel;
 using Gardavik.NuoGui.DomainModel.QuantityTypeModel;
 using Gardavik.NuoGui.ExternalSystems.CalculationEngines.Shared;
 using Gardavik.Plugin.Framework;
+using HostPluginModule = Gardavik.Elements.PluginHost.HostPluginModule;
 
 namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.BuildingSimulation
 {
@@ -214,9 +215,9 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.BuildingSimulation
         {
             switch(powerUnit)
             {
-                case IhgPowerUnit.W_per_m2:
+                case IhgPowerUnit.WattPerMeter2:
                     return 2;
-                case IhgPowerUnit.W:
+                case IhgPowerUnit.Watt:
                     return 1;
                 default:
                     throw new ArgumentOutOfRangeException(nameof(powerUnit), powerUnit, null);
@@ -271,15 +272,15 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.BuildingSimulation
         {
             switch(powerUnit)
             {
-                case IhgPowerPersonsUnit.person:
+                case IhgPowerPersonsUnit.Persons:
                     return 3;
-                case IhgPowerPersonsUnit.person_per_m2:
+                case IhgPowerPersonsUnit.PersonsPerMeter2:
                     return 4;
-                case IhgPowerPersonsUnit.m2_per_person:
+                case IhgPowerPersonsUnit.Meter2PerPerson:
                     return 5;
-                case IhgPowerPersonsUnit.W:
+                case IhgPowerPersonsUnit.Watt:
                     return 1;
-                case IhgPowerPersonsUnit.W_per_m2:
+                case IhgPowerPersonsUnit.WattPerMeter2:
                     return 2;
                 default:
                     throw new ArgumentOutOfRangeException(nameof(powerUnit), powerUnit, null);
@@ -324,13 +325,13 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.BuildingSimulation
             switch (lightingData.LightingControlType)
             {
                 case LightingControlType.DaylightControl:
-                case LightingControlType.DaylightControlGlareSafe:
+                case LightingControlType.SweepPulseAndDaylightControl:
                     return (0.5, (double)lightingData.DayLightControl.DayLightIntensityForLightingOn, (double)lightingData.DayLightControl.DayLightIntensityForLightingOff);
-                case LightingControlType.AlwaysOn:
-                case LightingControlType.AlwaysOnStandByControlled:
-                case LightingControlType.AlwaysOnPlusSweep:
-                case LightingControlType.AlwaysOnPlusSweepStandBy:
-                case LightingControlType.AlwaysOnPlusLegislation:
+                case LightingControlType.ManualControl:
+                case LightingControlType.CentralControl:
+                case LightingControlType.SweepPulse:
+                case LightingControlType.RoomControl:
+                case LightingControlType.RoomAndFacadeControl:
                     return (1, (double)DayLightControl.DayLightIntensityForLightingOnWhenAlwaysOn, (double)DayLightControl.DayLightIntensityForLightingOffWhenAlwaysOn);
                 default:
                     throw new InvalidOperationException(string.Format(CultureInfo.CurrentCulture, Properties.Resources.Exception_ValueNotHandledFormat, lightingData.LightingControlType));
@@ -339,25 +340,25 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.BuildingSimulation
 
         /// <summary>
         /// These numbers are the codes in the "Regeling" line of the file, so
-        /// AlwaysOnPlusSweepStandBy maps to 6 and not to the next number in sequence.
+        /// RoomControl maps to 6 and not to the next number in sequence.
         /// </summary>
         private static int GetLightingControlType(LightingControlType lightingControlType)
         {
             switch(lightingControlType)
             {
-                case LightingControlType.AlwaysOn:
+                case LightingControlType.ManualControl:
                     return 1;
-                case LightingControlType.AlwaysOnStandByControlled:
+                case LightingControlType.CentralControl:
                     return 2;
-                case LightingControlType.AlwaysOnPlusSweep:
+                case LightingControlType.SweepPulse:
                     return 3;
-                case LightingControlType.AlwaysOnPlusSweepStandBy:
+                case LightingControlType.RoomControl:
                     return 6;
                 case LightingControlType.DaylightControl:
                     return 4;
-                case LightingControlType.DaylightControlGlareSafe:
+                case LightingControlType.SweepPulseAndDaylightControl:
                     return 5;
-                case LightingControlType.AlwaysOnPlusLegislation:
+                case LightingControlType.RoomAndFacadeControl:
                     return 7;
                 default:
                     throw new ArgumentOutOfRangeException(nameof(lightingControlType));

@@ -1,11 +1,9 @@
 using System.Collections.Generic;
 using Gardavik.NuoGui.DomainModel.GeneralModel;
-using Gardavik.NuoGui.DomainModel.ProjectModel.EnergyModel;
 using Gardavik.NuoGui.DomainModel.ProjectModel.OrganisationModel;
 using Gardavik.NuoGui.DomainModel.ProjectModel.BuildingControlModel;
 using Gardavik.NuoGui.DomainModel.ProjectModel.VentilationModel;
 using Gardavik.NuoGui.DomainModel.ProjectModel.EmissionModel;
-using Gardavik.NuoGui.DomainModel.ProjectModel.GeometryModel;
 using Gardavik.NuoGui.DomainModel.ProjectModel.ProjectSettingsModel;
 using Gardavik.NuoGui.DomainModel.QuantityTypeModel;
 using Gardavik.NuoGui.ExternalSystems.CalculationEngines.Shared;
@@ -121,7 +119,7 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.BuildingSimulation
                                     Ihg = new IhgPower
                                           {
                                               Power = (double)specificInternalHeatGain,
-                                              Unit = IhgPowerUnit.POWER_IN_WATT_PER_METER2
+                                              Unit = IhgPowerUnit.WattPerMeter2
                                           }
                                 };
             return organizationGroup;
@@ -142,13 +140,13 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.BuildingSimulation
             ihgLighting.Data = new IhgLightingData
                                {
                                    HasLightingEquipmentExhaust = true,
-                                   LightingEquipmentExhaustAmountType = LightingEquipmentExhaustAmountType.Normal,
-                                   LightingEquipmentExhaustType = LightingEquipmentExhaustType.Both,
-                                   LightingControlType = LightingControlType.NoLightingControl,
+                                   LightingEquipmentExhaustAmountType = LightingEquipmentExhaustAmountType.FlowRate20Meter3PerHourPer100Watt,
+                                   LightingEquipmentExhaustType = LightingEquipmentExhaustType.ViaPlenum,
+                                   LightingControlType = LightingControlType.ManualControl,
                                    Ihg = new IhgPower
                                          {
                                              Power = (double)specificInternalHeatGain,
-                                             Unit = IhgPowerUnit.POWER_IN_WATT_PER_METER2
+                                             Unit = IhgPowerUnit.WattPerMeter2
                                          }
                                };
             return organizationGroup;
@@ -173,11 +171,11 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.BuildingSimulation
                                   Ihg = new IhgPowerPersons
                                         {
                                             Power = (double)specificInternalHeatGain,
-                                            Unit = IhgPowerPersonsUnit.POWER_IN_WATT_PER_METER2,
-                                            ActivityType = ActivityType.Seated_quietly,
+                                            Unit = IhgPowerPersonsUnit.WattPerMeter2,
+                                            ActivityType = ActivityType.Resting,
                                             ActivityValue = (MetValue)1.1,
-                                            CloTypeWinter = ClothingType.Sedentary,
-                                            CloTypeSummer = ClothingType.Sedentary
+                                            CloTypeWinter = ClothingType.IndoorWinterSuit,
+                                            CloTypeSummer = ClothingType.IndoorWinterSuit
                                         }
                               };
             return organizationGroup;

@@ -1,10 +1,8 @@
 using Gardavik.NuoGui.DomainModel.GeneralModel;
-using Gardavik.NuoGui.DomainModel.ProjectModel.EnergyModel;
 using Gardavik.NuoGui.DomainModel.ProjectModel.OrganisationModel;
 using Gardavik.NuoGui.DomainModel.ProjectModel.BuildingControlModel;
 using Gardavik.NuoGui.DomainModel.ProjectModel.VentilationModel;
 using Gardavik.NuoGui.DomainModel.ProjectModel.EmissionModel;
-using Gardavik.NuoGui.DomainModel.ProjectModel.GeometryModel;
 using Gardavik.NuoGui.DomainModel.ProjectModel.ProjectSettingsModel;
 using Gardavik.NuoGui.DomainModel.QuantityTypeModel;
 using Gardavik.NuoGui.ExternalSystems.CalculationEngines.Shared;

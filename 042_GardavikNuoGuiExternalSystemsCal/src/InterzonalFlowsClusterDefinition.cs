@@ -36,7 +36,7 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.BuildingSimulation
             }));
             var description = new InterzonalFlowsExplanationTextDefinition();
             // The table is added before the text, so vertical ordering puts the table first.
-            var vSortableLayer = new ClusterLayer(ClusterLayerOrdering.VerticalPosition); // create a layer that defines the data order
+            var vSortableLayer = new ClusterLayer(ClusterLayerOrdering.Column); // create a layer that defines the data order
             vSortableLayer.Items.Add(new ClusterContent(tabularView));
             vSortableLayer.Items.Add(new ClusterContent(description));
             ClusterItem = vSortableLayer;

@@ -1,7 +1,6 @@
 using System;
 using Gardavik.NuoGui.ExternalSystems.CalculationEngines.BuildingSimulation.Properties;
 using Gardavik.Plugin.Framework;
-using Gardavik.Plugin.HostModules.ResultPhase;
 
 namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.BuildingSimulation
 {
@@ -36,7 +35,7 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.BuildingSimulation
         {
             // Zone hours are summed. For example, 120 h and 80 h in two zones give a total of 200
             // h.
-            get { return KpiAggregationType.Total; }
+            get { return KpiAggregationType.Sum; }
         }
 
         /// <summary>
@@ -61,6 +60,6 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.BuildingSimulation
         /// Identifies this KPI type, so it must stay the same from one release to the next.
         /// </summary>
         public override Guid TypeId { get; } = new Guid("A110C143-3BBC-4D57-8578-B56AFE0F8038");
-        public override CouplingSpecification CouplingSpecification { get; } = CouplingSpecificationFactory.CreateCouplingSpecification(CouplingLevel.StaticZone);
+        public override CouplingSpecification CouplingSpecification { get; } = CouplingSpecificationFactory.CreateCouplingSpecification(CouplingLevel.Room);
     }
 }

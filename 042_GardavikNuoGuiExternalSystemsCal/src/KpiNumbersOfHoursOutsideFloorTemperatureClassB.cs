@@ -5,7 +5,6 @@ using Gardavik.ComponentModel.DataAnnotations;
 using Gardavik.Elements.Common;
 using Gardavik.NuoGui.ExternalSystems.CalculationEngines.BuildingSimulation.Properties;
 using Gardavik.Plugin.Framework;
-using Gardavik.Plugin.HostModules.ResultPhase;
 
 namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.BuildingSimulation
 {

@@ -1,7 +1,6 @@
 using System;
 using Gardavik.NuoGui.ExternalSystems.CalculationEngines.BuildingSimulation.Properties;
 using Gardavik.Plugin.Framework;
-using Gardavik.Plugin.HostModules.ResultPhase;
 
 namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.BuildingSimulation
 {
@@ -36,7 +35,7 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.BuildingSimulation
         {
             // Weighted zone hours are summed. For example, 100 h and 70 h in two zones give 170 h,
             // which is past the acceptable mark.
-            get { return KpiAggregationType.Total; }
+            get { return KpiAggregationType.Sum; }
         }
 
         /// <summary>
@@ -62,6 +61,6 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.BuildingSimulation
         /// Identifies this KPI type, so it must stay the same from one release to the next.
         /// </summary>
         public override Guid TypeId { get; } = new Guid("160AA5F5-EC18-4347-B302-7D77E9B4BBB8");
-        public override CouplingSpecification CouplingSpecification { get; } = CouplingSpecificationFactory.CreateCouplingSpecification(CouplingLevel.StaticZone);
+        public override CouplingSpecification CouplingSpecification { get; } = CouplingSpecificationFactory.CreateCouplingSpecification(CouplingLevel.Room);
     }
 }

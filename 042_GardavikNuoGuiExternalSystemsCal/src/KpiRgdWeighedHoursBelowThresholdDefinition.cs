@@ -1,7 +1,4 @@
 using System;
-using Gardavik.Elements.ExternalSystems.CalculationEngines.Shared.Buildings;
-using Gardavik.NuoGui.ExternalSystems.CalculationEngines.BuildingSimulation.Kpis.Building;
-using Gardavik.NuoGui.ExternalSystems.CalculationEngines.BuildingSimulation.Kpis.Crafted;
 using Gardavik.Plugin.Framework;
 
 namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.BuildingSimulation

@@ -22,7 +22,7 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.BuildingSimulation
         /// </summary>
         private readonly ConstructionHeaderTextDefinition _constructionHeaderTextDefinition;
         public override Guid TypeId { get; } = new Guid("C9235BCC-9689-4CBE-A27D-C832E61C415D");
-        public override CouplingSpecification CouplingSpecification { get; } = CouplingSpecificationFactory.CreateCouplingSpecification(CouplingLevel.System);
+        public override CouplingSpecification CouplingSpecification { get; } = CouplingSpecificationFactory.CreateCouplingSpecification(CouplingLevel.Construction);
 
         #region Constructors
 
@@ -45,7 +45,7 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.BuildingSimulation
 
             // The order in which items are added here is the order in which they are placed in the
             // layer.
-            ClusterLayer cluLay0 = new ClusterLayer(ClusterLayerOrdering.Barycenter);
+            ClusterLayer cluLay0 = new ClusterLayer(ClusterLayerOrdering.Column);
             ClusterItem = cluLay0;
             cluLay0.Items.Add(new ClusterContent(constructionLayerTableDefinition));
             cluLay0.Items.Add(new ClusterContent(pcmLayerTableDefinition));

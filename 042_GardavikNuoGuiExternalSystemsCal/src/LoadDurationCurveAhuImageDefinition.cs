@@ -1,7 +1,6 @@
 using System;
 using Gardavik.Elements.Common;
 using Gardavik.ComponentModel.DataAnnotations;
-using Gardavik.Elements.Diagnostics.Logging;
 using Gardavik.Plugin.Framework;
 using Gardavik.NuoGui.DomainModel.ProjectModel.PluginFrameworkModel;
 using Gardavik.NuoGui.Presenters.Library.DisplayControl.LoadCurve;

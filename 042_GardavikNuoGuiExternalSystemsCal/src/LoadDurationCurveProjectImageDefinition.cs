@@ -39,7 +39,7 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.BuildingSimulation
 		/// </summary>
 		protected override LoadCurveDisplaySettings CompleteSettings(LoadCurveDisplaySettings settings, DataContainerContext dataContainerContext)
 		{
-			settings.Level = ResultsLoadCurveLevelType.Project;
+			settings.Level = ResultsLoadCurveLevelType.Building;
 			return settings;
 		}
 	}

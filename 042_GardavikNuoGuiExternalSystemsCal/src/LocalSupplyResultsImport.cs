@@ -166,7 +166,7 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.BuildingSimulation
             switch (functionCode)
             {
                 case 0:
-                    return EmissionDeviceType.HeatingAndCooling;
+                    return EmissionDeviceType.HeatingAndCoolingCombined;
                 case 1:
                     return EmissionDeviceType.Heating;
                 case 2:
@@ -380,12 +380,12 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.BuildingSimulation
         {
             if (hasTemperatureControl)
             {
-                return hasCarbonDioxideControl ? VavControl.TemperatureAndCarbonDioxide : VavControl.TemperatureOnly;
+                return hasCarbonDioxideControl ? VavControl.TemperatureAndCarbonDioxide : VavControl.Temperature;
             }
 
             if (hasCarbonDioxideControl)
             {
-                return VavControl.CarbonDioxideOnly;
+                return VavControl.CarbonDioxide;
             }
 
             return null;

@@ -34,7 +34,7 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.BuildingSimulation
                 }));
             var description = new MechanicalUnbalanceExplanationTextDefinition();
             // Table first, then its explanation text.
-            var vSortableLayer = new ClusterLayer(ClusterLayerOrdering.VerticalPosition); // create a layer that defines the data order
+            var vSortableLayer = new ClusterLayer(ClusterLayerOrdering.Column); // create a layer that defines the data order
             vSortableLayer.Items.Add(new ClusterContent(tabularView));
             vSortableLayer.Items.Add(new ClusterContent(description));
             ClusterItem = vSortableLayer;

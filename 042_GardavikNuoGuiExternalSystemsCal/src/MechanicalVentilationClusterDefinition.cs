@@ -21,7 +21,7 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.BuildingSimulation
                 new MechanicalVentilationTableDefinition(module, roomsFunc));
             var description = new MechanicalVentilationExplanationTextDefinition();
             // The table is placed above its explanation text.
-            var vSortableLayer = new ClusterLayer(ClusterLayerOrdering.VerticalPosition); // create a layer that defines the data order
+            var vSortableLayer = new ClusterLayer(ClusterLayerOrdering.Column); // create a layer that defines the data order
             vSortableLayer.Items.Add(new ClusterContent(tabularView));
             vSortableLayer.Items.Add(new ClusterContent(description));
             ClusterItem = vSortableLayer;

@@ -70,7 +70,7 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.BuildingSimulation
             // Rows must stay in the order day, night/weekend, night, matching IBDF values 1, 2 and
             // 3.
             ExportMechanicalFlowRatesData(fw, TimeOfDayType.Day);
-            ExportMechanicalFlowRatesData(fw, TimeOfDayType.NightWeekend);
+            ExportMechanicalFlowRatesData(fw, TimeOfDayType.NightVentilation);
 
             fw.WriteLine("Debiet luchtinblaas bij nachtelijke koeling/verwarming");
             fw.WriteLine("IBDF\tTot. inblaas\tMin. verse lucht\tTot. onttrekking\tSep. afzuiging");
@@ -121,7 +121,7 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.BuildingSimulation
                     return true;
                 case VentilationSystemType.D:
                     return false;
-                case VentilationSystemType.E:
+                case VentilationSystemType.X:
                     throw new BuildingSimulationException(
                         "Ventilation system E cannot yet be handled. Please choose another ventilation system");
                 default:
@@ -184,7 +184,7 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.BuildingSimulation
             fw.WriteDataLine(_calculatedRooms.Select(
                 room => _uniqueNumbers.GetUniqueRoomNumber(room)).ToArray());
             ExportNetFlowRatesToOtherRoomsAndOutside(fw, TimeOfDayType.Day);
-            ExportNetFlowRatesToOtherRoomsAndOutside(fw, TimeOfDayType.NightWeekend);
+            ExportNetFlowRatesToOtherRoomsAndOutside(fw, TimeOfDayType.NightVentilation);
             ExportNetFlowRatesToOtherRoomsAndOutside(fw, TimeOfDayType.Night);
         }
 
@@ -273,7 +273,7 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.BuildingSimulation
             {
                 case TimeOfDayType.Day:
                     return 1;
-                case TimeOfDayType.NightWeekend:
+                case TimeOfDayType.NightVentilation:
                     return 2;
                 case TimeOfDayType.Night:
                     return 3;

@@ -19,5 +19,7 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.BuildingSimulation
         Generation,
 
         Construction,
+
+        Simple = Standard,
     }
 }

@@ -4,7 +4,6 @@ using System.Linq;
 
 using Gardavik.Plugin.Framework;
 
-using Gardavik.Elements.Common.Extensions;
 
 using Gardavik.NuoGui.ExternalSystems.CalculationEngines.Shared;
 

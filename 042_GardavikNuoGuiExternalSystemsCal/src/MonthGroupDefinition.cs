@@ -22,7 +22,7 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.BuildingSimulation
 
         public override CouplingSpecification DataContainerCouplingSpecification
         {
-            get { return CouplingSpecificationFactory.CreateCouplingSpecification(CouplingLevel.Local); }
+            get { return CouplingSpecificationFactory.CreateCouplingSpecification(CouplingLevel.None); }
         }
 
         public override bool CalculatedIsRelevant

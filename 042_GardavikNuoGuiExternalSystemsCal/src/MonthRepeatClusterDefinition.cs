@@ -79,7 +79,7 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.BuildingSimulation
              });
 
             // AsEntered keeps this order: rooms, then AHUs, then days.
-            var layer = new ClusterLayer(ClusterLayerOrdering.AsEntered);
+            var layer = new ClusterLayer(ClusterLayerOrdering.Column);
             layer.Items.Add(new ClusterContent(monthRoomClusterDefinition));
             layer.Items.Add(new ClusterContent(monthAhuClusterDefinition));
             layer.Items.Add(new ClusterContent(dayRepeatClusterDefinition));

@@ -26,7 +26,7 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.BuildingSimulation
 
             // Coupling is set before the cluster item, since the base may read it while building
             // the table below.
-            CouplingSpecification = CouplingSpecificationFactory.CreateCouplingSpecification(CouplingLevel.TupleVariable);
+            CouplingSpecification = CouplingSpecificationFactory.CreateCouplingSpecification(CouplingLevel.Room);
 
             // month - rooms_month - room_day - room_day_table
             var roomDayContentItem = new ClusterContent

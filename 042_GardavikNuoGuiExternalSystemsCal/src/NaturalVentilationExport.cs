@@ -62,7 +62,7 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.BuildingSimulation
         {
             var flowRateBs = _roomData.Ventilation.Infiltration.FlowRateBuildingSimulation;
 
-            if (flowRateBs.TypeForBuildingSimulation == InfiltrationTypeBuildingSimulation.Amount)
+            if (flowRateBs.TypeForBuildingSimulation == InfiltrationTypeBuildingSimulation.InfiltrationAmount)
             {
                 ExportInfiltrationAmount(fw, flowRateBs.FlowRate, naturalAirFlowRate);
             }

@@ -5,7 +5,6 @@ using Gardavik.NuoGui.ExternalSystems.CalculationEngines.BuildingSimulation.Prop
 using Gardavik.ComponentModel.DataAnnotations;
 using Gardavik.Elements.DomainModel;
 using Gardavik.Plugin.Framework;
-using Gardavik.Plugin.Framework.Settings;
 
 namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.BuildingSimulation {
     /// <summary>
@@ -33,10 +32,10 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.BuildingSimulation 
             var type = definition.DataType;
             // Orders 0 to 3 give each outside temperature directly before its matching supply
             // temperature.
-            Columns.Add( new TableColumn( definition, type.GetProperty( nameof( NetTemperatureCurvePointResults.OutsideTemperatureDay ) ), 0 ) );
-            Columns.Add( new TableColumn( definition, type.GetProperty( nameof( NetTemperatureCurvePointResults.SupplyTemperatureDay ) ), 1 ) );
-            Columns.Add( new TableColumn( definition, type.GetProperty( nameof( NetTemperatureCurvePointResults.OutsideTemperatureNight ) ), 2 ) );
-            Columns.Add( new TableColumn( definition, type.GetProperty( nameof( NetTemperatureCurvePointResults.SupplyTemperatureNight ) ), 3 ) );
+            Columns.Add( new TableColumn( definition, type.GetProperty( nameof( NetTemperatureCurvePointData.OutsideTemperatureDay ) ), 0 ) );
+            Columns.Add( new TableColumn( definition, type.GetProperty( nameof( NetTemperatureCurvePointData.SupplyTemperatureDay ) ), 1 ) );
+            Columns.Add( new TableColumn( definition, type.GetProperty( nameof( NetTemperatureCurvePointData.OutsideTemperatureNight ) ), 2 ) );
+            Columns.Add( new TableColumn( definition, type.GetProperty( nameof( NetTemperatureCurvePointData.SupplyTemperatureNight ) ), 3 ) );
             return definition.CouplingSpecification;
         }
         private readonly ModuleBase _module;

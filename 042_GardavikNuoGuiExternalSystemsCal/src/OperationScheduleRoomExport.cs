@@ -93,9 +93,9 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.BuildingSimulation
         {
             switch (mode)
             {
-                case OperationMode.Night:
+                case OperationMode.OnNight:
                     return 2 /* nachtbedrijf */;
-                case OperationMode.Day:
+                case OperationMode.OnDay:
                     return 1 /* dagbedrijf */;
                 case OperationMode.Off:
                     return 0 /* uit bedrijf */;

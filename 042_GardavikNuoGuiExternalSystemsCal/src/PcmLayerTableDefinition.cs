@@ -5,6 +5,7 @@ using Gardavik.ComponentModel.DataAnnotations;
 using Gardavik.Elements.PluginHost;
 using Gardavik.Plugin.Framework;
 using Gardavik.NuoGui.ExternalSystems.CalculationEngines.BuildingSimulation.Properties;
+using HostPluginModule = Gardavik.Elements.PluginHost.HostPluginModule;
 
 namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.BuildingSimulation
 {

@@ -63,10 +63,10 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.BuildingSimulation
 				throw new ElementsException(string.Format(Resources.CompleteSettings_RoomNotFoundFormat, Caption));
 			}
 
-			settings.Level = ResultsProductivityLevelType.Room;
+			settings.LevelType = ResultsProductivityLevelType.Room;
 			// Forces diagram drawing whatever graphics setting the user stored.
-			settings.GraphicsSetting = GraphicsSettingType.Draw_Diagram;
-			settings.Room = room;
+			settings.GraphicsSetting = GraphicsSettingType.Standard;
+			settings.UiRoom = room;
 			return settings;
 		}
 

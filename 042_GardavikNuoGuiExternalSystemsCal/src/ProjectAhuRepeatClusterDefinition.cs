@@ -31,7 +31,7 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.BuildingSimulation
             CouplingSpecification = CouplingSpecificationFactory.CreateCouplingSpecification(ahuDefinition);
 
             var ahuValueListDefinition = new ProjectAhuValueListDefinition(module);
-            var cluster = new ClusterLayer(ClusterLayerOrdering.AlongX);
+            var cluster = new ClusterLayer(ClusterLayerOrdering.Row);
             cluster.Items.Add(new ClusterContent(ahuValueListDefinition));
             ClusterItem = cluster;
 

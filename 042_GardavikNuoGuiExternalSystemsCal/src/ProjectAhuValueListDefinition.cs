@@ -48,9 +48,9 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.BuildingSimulation
             // the module in its constructor.
             var definition = _module.GetOrCreateResultDefinition<AhuResultsDefinition>(() => new AhuResultsDefinition(_module));
             var dataType = definition.DataType;
-            Columns.Add(new TableColumn(definition, dataType.GetProperty(nameof(AhuResults.HasAirHandling)), 0));
-            Columns.Add(new TableColumn(definition, dataType.GetProperty(nameof(AhuResults.IsVavSystem)), 1));
-            Columns.Add(new TableColumn(definition, dataType.GetProperty(nameof(AhuResults.HasMechanicalUnbalance)), 2));
+            Columns.Add(new TableColumn(definition, dataType.GetProperty(nameof(AhuData.HasAirHandling)), 0));
+            Columns.Add(new TableColumn(definition, dataType.GetProperty(nameof(AhuData.IsVavSystem)), 1));
+            Columns.Add(new TableColumn(definition, dataType.GetProperty(nameof(AhuData.HasMechanicalUnbalance)), 2));
             return definition.CouplingSpecification;
         }
     }

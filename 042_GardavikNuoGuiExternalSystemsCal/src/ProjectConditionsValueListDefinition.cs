@@ -36,15 +36,15 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.BuildingSimulation
         private CouplingSpecification AddProjectConditionsResultsColumns(ProjectConditionsResultsDefinition definition)
         {
             var dataType = definition.DataType;
-            Columns.Add(new TableColumn(definition, dataType.GetProperty(nameof(ProjectConditionsResults.GroundReflection)), 0));
-            Columns.Add(new TableColumn(definition, dataType.GetProperty(nameof(ProjectConditionsResults.ShadingByOwnBuilding)), 1));
-            Columns.Add(new TableColumn(definition, dataType.GetProperty(nameof(ProjectConditionsResults.ShadingByBuildingParts)), 2));
-            Columns.Add(new TableColumn(definition, dataType.GetProperty(nameof(ProjectConditionsResults.ShadingBySunkenWindows)), 3));
-            Columns.Add(new TableColumn(definition, dataType.GetProperty(nameof(ProjectConditionsResults.ShadingBySurroundingBuildings)), 4));
-            Columns.Add(new TableColumn(definition, dataType.GetProperty(nameof(ProjectConditionsResults.ShadingByOverhangs)), 5));
-            Columns.Add(new TableColumn(definition, dataType.GetProperty(nameof(ProjectConditionsResults.HasOpenableWindows)), 6));
-            Columns.Add(new TableColumn(definition, dataType.GetProperty(nameof(ProjectConditionsResults.IndoorTemperatureForOpeningWindowsDay)), 7));
-            Columns.Add(new TableColumn(definition, dataType.GetProperty(nameof(ProjectConditionsResults.IndoorTemperatureForOpeningWindowsNight)), 8));
+            Columns.Add(new TableColumn(definition, dataType.GetProperty(nameof(ProjectConditionsData.GroundReflection)), 0));
+            Columns.Add(new TableColumn(definition, dataType.GetProperty(nameof(ProjectConditionsData.ShadingByOwnBuilding)), 1));
+            Columns.Add(new TableColumn(definition, dataType.GetProperty(nameof(ProjectConditionsData.ShadingByBuildingParts)), 2));
+            Columns.Add(new TableColumn(definition, dataType.GetProperty(nameof(ProjectConditionsData.ShadingBySunkenWindows)), 3));
+            Columns.Add(new TableColumn(definition, dataType.GetProperty(nameof(ProjectConditionsData.ShadingBySurroundingBuildings)), 4));
+            Columns.Add(new TableColumn(definition, dataType.GetProperty(nameof(ProjectConditionsData.ShadingByOverhangs)), 5));
+            Columns.Add(new TableColumn(definition, dataType.GetProperty(nameof(ProjectConditionsData.HasOpenableWindows)), 6));
+            Columns.Add(new TableColumn(definition, dataType.GetProperty(nameof(ProjectConditionsData.IndoorTemperatureForOpeningWindowsDay)), 7));
+            Columns.Add(new TableColumn(definition, dataType.GetProperty(nameof(ProjectConditionsData.IndoorTemperatureForOpeningWindowsNight)), 8));
             return definition.CouplingSpecification;
         }
     }

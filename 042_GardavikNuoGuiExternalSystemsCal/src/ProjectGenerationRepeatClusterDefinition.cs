@@ -30,7 +30,7 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.BuildingSimulation
             // A new value list is built per cluster and registered below, so one instance is owned
             // by this cluster.
             var generationValueListDefinition = new ProjectGenerationValueListDefinition(module);
-            var cluster = new ClusterLayer(ClusterLayerOrdering.AlongX);
+            var cluster = new ClusterLayer(ClusterLayerOrdering.Row);
             cluster.Items.Add(new ClusterContent(generationValueListDefinition));
             ClusterItem = cluster;
 

@@ -110,13 +110,13 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.BuildingSimulation
             int environmentTypeValue;
             switch (environmentType)
             {
-                case EnvironmentType.Nabijgelegen:
+                case EnvironmentType.City:
                     environmentTypeValue = 1;
                     break;
-                case EnvironmentType.Omgeving1:
+                case EnvironmentType.Open:
                     environmentTypeValue = 2;
                     break;
-                case EnvironmentType.Omgeving2:
+                case EnvironmentType.Rough:
                     environmentTypeValue = 3;
                     break;
                 default:
@@ -133,13 +133,13 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.BuildingSimulation
             int shelterLevelValue;
             switch (shelterLevel)
             {
-                case ShelterLevel.Geen:
+                case ShelterLevel.Unsheltered:
                     shelterLevelValue = 1;
                     break;
-                case ShelterLevel.Licht:
+                case ShelterLevel.Normal:
                     shelterLevelValue = 2;
                     break;
-                case ShelterLevel.Sterk:
+                case ShelterLevel.Sheltered:
                     shelterLevelValue = 3;
                     break;
                 default:
@@ -184,7 +184,7 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.BuildingSimulation
                 .Select(room => room.GetAspectData<NativeRoomData>(_calculationProcess).Requirements.Requirements);
             // Only rooms with a summer comfort requirement of type Algemeen count toward the
             // limits.
-            var requirements = roomRequirementsModels.Where(r => r.HasSummerComfortRequirement).Select(r => r.SummerComfortRequirement).Where(req => req.Type == SummerComfortRequirementType.Algemeen).ToArray();
+            var requirements = roomRequirementsModels.Where(r => r.HasSummerComfortRequirement).Select(r => r.SummerComfortRequirement).Where(req => req.Type == SummerComfortRequirementType.TemperatureOverrun).ToArray();
 
             // Each limit takes its own minimum over all rooms, so the two limits may come from
             // different rooms. With no rooms that qualify, the defaults are used.

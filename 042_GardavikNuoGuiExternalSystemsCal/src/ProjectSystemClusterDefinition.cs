@@ -10,7 +10,7 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.BuildingSimulation
     {
         public ProjectSystemClusterDefinition(ModuleBase module, Func<DataContainerContext, IEnumerable<DataContainerBase>> generationsFunc, Func<DataContainerContext, IEnumerable<DataContainerBase>> ahusFunc)
         {
-            var cluster = new ClusterLayer(ClusterLayerOrdering.Normal);
+            var cluster = new ClusterLayer(ClusterLayerOrdering.Column);
             ClusterItem = cluster;
             // The order here is the order in the report: generation, then air handling units, then
             // the project system list.

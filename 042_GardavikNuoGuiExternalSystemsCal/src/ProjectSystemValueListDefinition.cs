@@ -34,7 +34,7 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.BuildingSimulation
         private CouplingSpecification AddProjectConditionsResultsColumns(ProjectConditionsResultsDefinition definition)
         {
             var dataType = definition.DataType;
-            Columns.Add(new TableColumn(definition, dataType.GetProperty(nameof(ProjectConditionsResults.HasLocalSystem)), 0));
+            Columns.Add(new TableColumn(definition, dataType.GetProperty(nameof(ProjectConditionsData.HasLocalSystem)), 0));
             return definition.CouplingSpecification;
         }
     }

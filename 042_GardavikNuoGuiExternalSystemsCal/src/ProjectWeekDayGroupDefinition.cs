@@ -17,7 +17,7 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.BuildingSimulation
 		/// <summary>
 		/// GroupDefinition is not coupled to any DataContainer
 		/// </summary>
-		public override CouplingSpecification DataContainerCouplingSpecification => CouplingSpecificationFactory.CreateCouplingSpecification(CouplingLevel.NoDataContainer);
+		public override CouplingSpecification DataContainerCouplingSpecification => CouplingSpecificationFactory.CreateCouplingSpecification(CouplingLevel.None);
 
 		public override bool CalculatedIsRelevant => false;
 

@@ -21,7 +21,7 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.BuildingSimulation
 		/// <summary>
 		/// Groups are coupled at the standard level, unlike the locked setpoint aspect.
 		/// </summary>
-		public override CouplingSpecification DataContainerCouplingSpecification => CouplingSpecificationFactory.CreateCouplingSpecification(CouplingLevel.Standard);
+		public override CouplingSpecification DataContainerCouplingSpecification => CouplingSpecificationFactory.CreateCouplingSpecification(CouplingLevel.None);
 
 		public override bool CalculatedIsRelevant => false;
 

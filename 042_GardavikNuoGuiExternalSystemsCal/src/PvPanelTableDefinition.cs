@@ -23,7 +23,7 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.BuildingSimulation
 
         /// <summary>
         /// Columns 0 to 5 show product data and mounting. Names are resolved by reflection, so they
-        /// must stay public members of PvPanelResultsData.
+        /// must stay public members of PvPanelData.
         /// </summary>
         private CouplingSpecification AddPvResultsColumns()
         {
@@ -32,12 +32,12 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.BuildingSimulation
             var pvPanelResultsDefinition = _module.GetOrCreateResultDefinition(() => new PvPanelResultsDefinition(_module));
             var type = pvPanelResultsDefinition.DataType;
 
-            Columns.Add(new TableColumn(pvPanelResultsDefinition, type.GetProperty(nameof(PvPanelResultsData.ProductName)), 0));
-            Columns.Add(new TableColumn(pvPanelResultsDefinition, type.GetProperty(nameof(PvPanelResultsData.PeakPower)), 1));
-            Columns.Add(new TableColumn(pvPanelResultsDefinition, type.GetProperty(nameof(PvPanelResultsData.Area)), 2));
-            Columns.Add(new TableColumn(pvPanelResultsDefinition, type.GetProperty(nameof(PvPanelResultsData.Orientation)), 3));
-            Columns.Add(new TableColumn(pvPanelResultsDefinition, type.GetProperty(nameof(PvPanelResultsData.Slope)), 4));
-            Columns.Add(new TableColumn(pvPanelResultsDefinition, type.GetProperty(nameof(PvPanelResultsData.VentilationType)), 5));
+            Columns.Add(new TableColumn(pvPanelResultsDefinition, type.GetProperty(nameof(PvPanelData.ProductName)), 0));
+            Columns.Add(new TableColumn(pvPanelResultsDefinition, type.GetProperty(nameof(PvPanelData.PeakPower)), 1));
+            Columns.Add(new TableColumn(pvPanelResultsDefinition, type.GetProperty(nameof(PvPanelData.Area)), 2));
+            Columns.Add(new TableColumn(pvPanelResultsDefinition, type.GetProperty(nameof(PvPanelData.Orientation)), 3));
+            Columns.Add(new TableColumn(pvPanelResultsDefinition, type.GetProperty(nameof(PvPanelData.Slope)), 4));
+            Columns.Add(new TableColumn(pvPanelResultsDefinition, type.GetProperty(nameof(PvPanelData.VentilationType)), 5));
 
             return pvPanelResultsDefinition.CouplingSpecification;
         }

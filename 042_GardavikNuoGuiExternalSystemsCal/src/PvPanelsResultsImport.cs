@@ -2,7 +2,6 @@ using System;
 using System.Xml.Linq;
 using Gardavik.NuoGui.DomainModel.ProjectModel;
 using Gardavik.NuoGui.DomainModel.ProjectModel.EmissionModel;
-using Gardavik.NuoGui.DomainModel.ProjectModel.Specification;
 using Gardavik.NuoGui.ExternalSystems.CalculationEngines.BuildingSimulation.Properties;
 using Gardavik.NuoGui.ExternalSystems.CalculationEngines.Shared;
 using Gardavik.Plugin.Framework;
@@ -75,11 +74,11 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.BuildingSimulation
 			switch (photoVoltaicVentilationType)
 			{
 				case 0:
-					return PhotoVoltaicVentilationType.WithAirGap;
+					return PhotoVoltaicVentilationType.StronglyVentilated;
 				case 1:
-					return PhotoVoltaicVentilationType.WithoutAirGapRoofMounted;
+					return PhotoVoltaicVentilationType.NotVentilated;
 				case 2:
-					return PhotoVoltaicVentilationType.WithoutAirGapNotRoofMounted;
+					return PhotoVoltaicVentilationType.ModeratelyVentilated;
 				// Any code other than 0, 1 or 2 stops the import instead of guessing a ventilation
 				// type.
 				default:

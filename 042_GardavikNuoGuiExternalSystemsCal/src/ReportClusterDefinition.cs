@@ -32,7 +32,7 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.BuildingSimulation
         {
             // The order of these Add calls is the order the sections appear in the printed report.
             // The layer ordering puts no page break before the first section.
-            var clusterLayer = new ClusterLayer(ClusterLayerOrdering.VerticalWithoutFirstPageBreak);
+            var clusterLayer = new ClusterLayer(ClusterLayerOrdering.Column);
             clusterLayer.Items.Add(new ClusterContent(projectClusterDefinition));
             clusterLayer.Items.Add(new ClusterContent(projectImagesDefinition));
             clusterLayer.Items.Add(new ClusterContent(floorPlanImagesDefinition));

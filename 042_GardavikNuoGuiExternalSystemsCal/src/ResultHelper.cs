@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using Gardavik.NuoGui.DomainModel.Library;
 using Gardavik.NuoGui.DomainModel.Library.DomainValueType;
-using Gardavik.NuoGui.DomainModel.Library.FundamentalValueTypes;
 using Gardavik.NuoGui.DomainModel.QuantityTypeModel;
 
 namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.BuildingSimulation

@@ -13,6 +13,7 @@ using Gardavik.Plugin.Framework;
 using Gardavik.NuoGui.ExternalSystems.CalculationEngines.BuildingSimulation.Properties;
 using Gardavik.Elements.PluginHost;
 using CalculationProgress = Gardavik.Plugin.Framework.CalculationProgress;
+using HostPluginModule = Gardavik.Elements.PluginHost.HostPluginModule;
 
 namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.BuildingSimulation
 {
@@ -31,6 +32,15 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.BuildingSimulation
         private readonly CalculationProcessBase _calculationProcess;
         private readonly string _resultsDir;
         private const string TextFileBaseName = "uitvoer";
+
+        internal struct ConstructionKey
+        {
+            public Gardavik.NuoGui.DomainModel.Aspects.LibraryItem<Gardavik.NuoGui.DomainModel.ProjectModel.ArchitecturalModel.ConstructionData> Construction { get; set; }
+            public Gardavik.NuoGui.DomainModel.ProjectModel.Building Building { get; set; }
+            public bool AdjacentToOutside { get; set; }
+            public bool IsReversed { get; set; }
+            public bool IsFrame { get; set; }
+        }
 
         private static Dictionary<int, BuildingSimulationErrorLoggerBase> CreateIdsWithErrorLogger()
         {

@@ -18,7 +18,7 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.BuildingSimulation
 
             // Unordered layer: the items are added as text, chart and value list, and that order
             // is the intended one to show.
-            var comfortLayer = new ClusterLayer(ClusterLayerOrdering.Unordered);
+            var comfortLayer = new ClusterLayer(ClusterLayerOrdering.Column);
             comfortLayer.Items.Add(new ClusterContent(comfortExplanationTextDefinition));
             comfortLayer.Items.Add(new ClusterContent(comfortChartImageDefinition));
             comfortLayer.Items.Add(new ClusterContent(comfortValueListDefinition));

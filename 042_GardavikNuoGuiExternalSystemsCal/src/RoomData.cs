@@ -318,7 +318,7 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.BuildingSimulation
         /// </summary>
         private bool IhgPowerPersonsIsVisible()
         {
-            return IhgPowerUnitPersons == IhgPowerPersonsUnit.PersonenWleistung;
+            return IhgPowerUnitPersons == IhgPowerPersonsUnit.Watt;
         }
 
         [Display(Name = "IhgPowerPersonsCaption", ResourceType = typeof(PublicResources))]
@@ -336,7 +336,7 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.BuildingSimulation
         /// </summary>
         private bool IhgSpecificPowerPersonsIsVisible()
         {
-            return IhgPowerUnitPersons == IhgPowerPersonsUnit.PersonenWmq;
+            return IhgPowerUnitPersons == IhgPowerPersonsUnit.WattPerMeter2;
         }
 
         [Display(Name = "IhgNumberOfPersonsCaption", ResourceType = typeof(PublicResources))]
@@ -354,7 +354,7 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.BuildingSimulation
         /// </summary>
         private bool IhgNumberOfPersonsIsVisible()
         {
-            return IhgPowerUnitPersons == IhgPowerPersonsUnit.PersonenProNfl;
+            return IhgPowerUnitPersons == IhgPowerPersonsUnit.PersonsPerMeter2;
         }
 
         [Display(Name = "IhgNumberOfPersonsCaption", ResourceType = typeof(PublicResources))]
@@ -373,7 +373,7 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.BuildingSimulation
         /// </summary>
         private bool IhgSpecificNumberOfPersonsIsVisible()
         {
-            return IhgPowerUnitPersons == IhgPowerPersonsUnit.PersonenProM2;
+            return IhgPowerUnitPersons == IhgPowerPersonsUnit.PersonsPerMeter2;
         }
 
         [Display(Name = "IhgAreaPerPersonCaption", ResourceType = typeof(PublicResources))]
@@ -392,7 +392,7 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.BuildingSimulation
         /// </summary>
         private bool IhgAreaPerPersonIsVisible()
         {
-            return IhgPowerUnitPersons == IhgPowerPersonsUnit.M2ProPerson;
+            return IhgPowerUnitPersons == IhgPowerPersonsUnit.Meter2PerPerson;
         }
 
         [Display(Name = "CloValueSummerCaption", ResourceType = typeof(PublicResources))]
@@ -499,7 +499,7 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.BuildingSimulation
         /// </summary>
         private bool IhgPowerEquipmentIsVisible()
         {
-            return IhgPowerUnitEquipment == IhgPowerUnit.Watts;
+            return IhgPowerUnitEquipment == IhgPowerUnit.Watt;
         }
 
         [Display(Name = "IhgPowerEquipmentCaption", ResourceType = typeof(PublicResources))]
@@ -514,7 +514,7 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.BuildingSimulation
 
         private bool IhgSpecificPowerEquipmentIsVisible()
         {
-            return IhgPowerUnitEquipment == IhgPowerUnit.SpecificWatts;
+            return IhgPowerUnitEquipment == IhgPowerUnit.Watt;
         }
 
         [Display(Name = "IhgLatentFractionEquipmentCaption", ResourceType = typeof(PublicResources))]
@@ -587,7 +587,7 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.BuildingSimulation
         /// </summary>
         private bool IhgPowerLightingIsVisible()
         {
-            return IhgPowerUnitLighting == IhgPowerUnit.Watts;
+            return IhgPowerUnitLighting == IhgPowerUnit.Watt;
         }
 
         [Display(Name = "IhgPowerLightingCaption", ResourceType = typeof(PublicResources))]
@@ -602,7 +602,7 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.BuildingSimulation
 
         private bool IhgSpecificPowerLightingIsVisible()
         {
-            return IhgPowerUnitLighting == IhgPowerUnit.SpecificWatts;
+            return IhgPowerUnitLighting == IhgPowerUnit.Watt;
         }
 
         [Display(Name = "LightingControlTypeCaption", ResourceType = typeof(PublicResources))]

@@ -3,7 +3,6 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.BuildingSimulation
     using System;
     using ComponentModel.DataAnnotations;
     using Elements.DomainModel;
-    using Elements.DomainModel.Reflection;
     using Elements.PluginHost.SimplifiedInput;
     using Plugin.Framework;
 
@@ -20,7 +19,7 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.BuildingSimulation
         /// Coupled per variant, so each variant of a room keeps its own emission power values.
         /// </summary>
         public override CouplingSpecification CouplingSpecification { get; } =
-            CouplingSpecificationFactory.CreateCouplingSpecification(CouplingLevel.Variant);
+            CouplingSpecificationFactory.CreateCouplingSpecification(CouplingLevel.Room);
 
         /// <summary>
         /// A concrete aspect, so each room gets its own data instance rather than sharing one

@@ -4,7 +4,6 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.BuildingSimulation
     using System.Reflection;
     using ComponentModel.DataAnnotations;
     using Elements.DomainModel;
-    using Elements.DomainModel.Reflection;
     using Plugin.Framework;
 
     /// <summary>

@@ -1,8 +1,5 @@
 using System;
 using Gardavik.ComponentModel.DataAnnotations;
-using Gardavik.NuoGui.DomainModel.ValueTypes;
-using Gardavik.NuoGui.DomainModel.ProjectModel.ProjectElementData;
-using Gardavik.NuoGui.DomainModel.ProjectModel.Specification;
 using Gardavik.NuoGui.ExternalSystems.CalculationEngines.BuildingSimulation.Properties;
 using Gardavik.Plugin.Framework;
 
@@ -20,7 +17,7 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.BuildingSimulation
 		public override Guid TypeId { get; } = new Guid("CEDF5198-CE2A-4D2F-A661-DEF1B1F2CADF");
 		public override bool IsTemplate => false;
 
-		public override CouplingSpecification CouplingSpecification { get; } = CouplingSpecificationFactory.CreateCouplingSpecification(CouplingLevel.Locked);
+		public override CouplingSpecification CouplingSpecification { get; } = CouplingSpecificationFactory.CreateCouplingSpecification(CouplingLevel.Room);
 
 		protected override RoomEmissionSetpointData CreateTypedAspectData()
 		{

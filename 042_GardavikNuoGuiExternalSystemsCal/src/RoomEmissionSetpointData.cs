@@ -16,9 +16,6 @@ using Gardavik.NuoGui.DomainModel.ProjectManagementModel;
 using Gardavik.NuoGui.DomainModel.ProjectModel;
 using Gardavik.NuoGui.DomainModel.ProjectModel.EmissionModel;
 using Gardavik.NuoGui.ExternalSystems.CalculationEngines.BuildingSimulation.Properties;
-using Gardavik.NuoGui.ExternalSystems.CalculationEngines.Shared.Attributes;
-using Gardavik.NuoGui.ExternalSystems.CalculationEngines.Shared.Components;
-using Gardavik.NuoGui.ExternalSystems.CalculationEngines.Shared.Components.SimplifiedInput.ReaderWriter.RoomData;
 using Gardavik.Plugin.Framework;
 using Boolean = System.Boolean;
 using Double = System.Double;
@@ -252,7 +249,7 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.BuildingSimulation
         {
             // The setpoint is always resolved in the room reporting calculation context for this
             // room and variant. The result is cast straight to double.
-            return (double)emissionSetpoint.GetSetPointTemperature(CalculationModuleType.RoomReporting, _room, forHeating, timeOfDay, _variant);
+            return (double)emissionSetpoint.GetSetPointTemperature(CalculationModuleType.BuildingSimulation, _room, forHeating, timeOfDay, _variant);
         }
 
         private bool HasEmissionSetpointValue(int deviceIndex, bool forHeating, TimeOfDayType timeOfDay)

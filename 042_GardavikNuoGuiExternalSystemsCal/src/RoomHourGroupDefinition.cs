@@ -16,7 +16,7 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.BuildingSimulation
         /// <summary>
         /// Level zero coupling keeps hour groups from being tied to any container level.
         /// </summary>
-        public override CouplingSpecification DataContainerCouplingSpecification => CouplingSpecificationFactory.CreateCouplingSpecification(CouplingLevel.Zero);
+        public override CouplingSpecification DataContainerCouplingSpecification => CouplingSpecificationFactory.CreateCouplingSpecification(CouplingLevel.None);
 
         public override bool CalculatedIsRelevant => false;
 

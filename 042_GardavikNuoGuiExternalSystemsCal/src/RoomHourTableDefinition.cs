@@ -41,18 +41,18 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.BuildingSimulation
 
             // Positions 0 to 11 set the column order; keep them unique and in sequence when adding
             // results.
-            Columns.Add(new TableColumn(resultsDefinition, roomHourDataType.GetProperty(nameof(RoomHourResults.OutsideAirTemperature)), 0));
-            Columns.Add(new TableColumn(resultsDefinition, roomHourDataType.GetProperty(nameof(RoomHourResults.IndoorAirTemperature)), 1));
-            Columns.Add(new TableColumn(resultsDefinition, roomHourDataType.GetProperty(nameof(RoomHourResults.ComfortTemperature)), 2));
-            Columns.Add(new TableColumn(resultsDefinition, roomHourDataType.GetProperty(nameof(RoomHourResults.SupplyAirTemperature)), 3));
-            Columns.Add(new TableColumn(resultsDefinition, roomHourDataType.GetProperty(nameof(RoomHourResults.SupplyAirHeatSupply)), 4));
-            Columns.Add(new TableColumn(resultsDefinition, roomHourDataType.GetProperty(nameof(RoomHourResults.LocalDevice1HeatSupply)), 5));
-            Columns.Add(new TableColumn(resultsDefinition, roomHourDataType.GetProperty(nameof(RoomHourResults.LocalDevice2HeatSupply)), 6));
-            Columns.Add(new TableColumn(resultsDefinition, roomHourDataType.GetProperty(nameof(RoomHourResults.SupplyAirColdSupply)), 7));
-            Columns.Add(new TableColumn(resultsDefinition, roomHourDataType.GetProperty(nameof(RoomHourResults.LocalDevice1ColdSupply)), 8));
-            Columns.Add(new TableColumn(resultsDefinition, roomHourDataType.GetProperty(nameof(RoomHourResults.LocalDevice2ColdSupply)), 9));
-            Columns.Add(new TableColumn(resultsDefinition, roomHourDataType.GetProperty(nameof(RoomHourResults.SolarGain)), 10));
-            Columns.Add(new TableColumn(resultsDefinition, roomHourDataType.GetProperty(nameof(RoomHourResults.InternalHeatGain)), 11));
+            Columns.Add(new TableColumn(resultsDefinition, roomHourDataType.GetProperty(nameof(RoomHourData.OutsideAirTemperature)), 0));
+            Columns.Add(new TableColumn(resultsDefinition, roomHourDataType.GetProperty(nameof(RoomHourData.IndoorAirTemperature)), 1));
+            Columns.Add(new TableColumn(resultsDefinition, roomHourDataType.GetProperty(nameof(RoomHourData.ComfortTemperature)), 2));
+            Columns.Add(new TableColumn(resultsDefinition, roomHourDataType.GetProperty(nameof(RoomHourData.SupplyAirTemperature)), 3));
+            Columns.Add(new TableColumn(resultsDefinition, roomHourDataType.GetProperty(nameof(RoomHourData.SupplyAirHeatSupply)), 4));
+            Columns.Add(new TableColumn(resultsDefinition, roomHourDataType.GetProperty(nameof(RoomHourData.LocalDevice1HeatSupply)), 5));
+            Columns.Add(new TableColumn(resultsDefinition, roomHourDataType.GetProperty(nameof(RoomHourData.LocalDevice2HeatSupply)), 6));
+            Columns.Add(new TableColumn(resultsDefinition, roomHourDataType.GetProperty(nameof(RoomHourData.SupplyAirColdSupply)), 7));
+            Columns.Add(new TableColumn(resultsDefinition, roomHourDataType.GetProperty(nameof(RoomHourData.LocalDevice1ColdSupply)), 8));
+            Columns.Add(new TableColumn(resultsDefinition, roomHourDataType.GetProperty(nameof(RoomHourData.LocalDevice2ColdSupply)), 9));
+            Columns.Add(new TableColumn(resultsDefinition, roomHourDataType.GetProperty(nameof(RoomHourData.SolarGain)), 10));
+            Columns.Add(new TableColumn(resultsDefinition, roomHourDataType.GetProperty(nameof(RoomHourData.InternalHeatGain)), 11));
 
             // The table takes on the results' coupling, so rows follow the room hour results'
             // levels.

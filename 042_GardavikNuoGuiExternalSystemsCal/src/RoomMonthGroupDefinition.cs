@@ -24,14 +24,14 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.BuildingSimulation
 
     /// <inheritdoc />
     /// <remarks>
-    ///    CouplingLevel.Nothing forces the DataContainerBase in a Group to be a stand alone entity whose lifetime is not coupled
+    ///    CouplingLevel.None forces the DataContainerBase in a Group to be a stand alone entity whose lifetime is not coupled
     ///    to the lifetime of the GroupBase containing it.
     /// </remarks>
     public override CouplingSpecification DataContainerCouplingSpecification
     {
       // Month containers are not tied to the group's lifetime, so removing a group does not remove
       // its data.
-      get { return CouplingSpecificationFactory.CreateCouplingSpecification(CouplingLevel.Nothing); }
+      get { return CouplingSpecificationFactory.CreateCouplingSpecification(CouplingLevel.None); }
     }
 
     /// <inheritdoc />

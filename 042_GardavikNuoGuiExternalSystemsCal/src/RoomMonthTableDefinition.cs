@@ -43,20 +43,20 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.BuildingSimulation
             var monthResultsDefinition = _module.GetOrCreateResultDefinition(() => new RoomMonthResultsDefinition(_module));
             var monthResultsType = monthResultsDefinition.DataType;
             // add the columns
-            Columns.Add(new TableColumn(monthResultsDefinition, monthResultsType.GetProperty(nameof(RoomMonthResults.SolarRadiationHorizontal)), 0));
+            Columns.Add(new TableColumn(monthResultsDefinition, monthResultsType.GetProperty(nameof(RoomMonthData.SolarRadiationHorizontal)), 0));
             // Positions must stay consecutive; adding a column in the middle means shifting every
             // later index by one.
-            Columns.Add(new TableColumn(monthResultsDefinition, monthResultsType.GetProperty(nameof(RoomMonthResults.OutsideAirTemperature)), 1));
-            Columns.Add(new TableColumn(monthResultsDefinition, monthResultsType.GetProperty(nameof(RoomMonthResults.MinimumIndoorAirTemperature)), 2));
-            Columns.Add(new TableColumn(monthResultsDefinition, monthResultsType.GetProperty(nameof(RoomMonthResults.MaximumIndoorAirTemperature)), 3));
-            Columns.Add(new TableColumn(monthResultsDefinition, monthResultsType.GetProperty(nameof(RoomMonthResults.SupplyAirHeatSupply)), 4));
-            Columns.Add(new TableColumn(monthResultsDefinition, monthResultsType.GetProperty(nameof(RoomMonthResults.LocalDevice1HeatSupply)), 5));
-            Columns.Add(new TableColumn(monthResultsDefinition, monthResultsType.GetProperty(nameof(RoomMonthResults.LocalDevice2HeatSupply)), 6));
-            Columns.Add(new TableColumn(monthResultsDefinition, monthResultsType.GetProperty(nameof(RoomMonthResults.SupplyAirColdSupply)), 7));
-            Columns.Add(new TableColumn(monthResultsDefinition, monthResultsType.GetProperty(nameof(RoomMonthResults.LocalDevice1ColdSupply)), 8));
-            Columns.Add(new TableColumn(monthResultsDefinition, monthResultsType.GetProperty(nameof(RoomMonthResults.LocalDevice2ColdSupply)), 9));
-            Columns.Add(new TableColumn(monthResultsDefinition, monthResultsType.GetProperty(nameof(RoomMonthResults.SolarGain)), 10));
-            Columns.Add(new TableColumn(monthResultsDefinition, monthResultsType.GetProperty(nameof(RoomMonthResults.InternalHeatGain)), 11));
+            Columns.Add(new TableColumn(monthResultsDefinition, monthResultsType.GetProperty(nameof(RoomMonthData.OutsideAirTemperature)), 1));
+            Columns.Add(new TableColumn(monthResultsDefinition, monthResultsType.GetProperty(nameof(RoomMonthData.MinimumIndoorAirTemperature)), 2));
+            Columns.Add(new TableColumn(monthResultsDefinition, monthResultsType.GetProperty(nameof(RoomMonthData.MaximumIndoorAirTemperature)), 3));
+            Columns.Add(new TableColumn(monthResultsDefinition, monthResultsType.GetProperty(nameof(RoomMonthData.SupplyAirHeatSupply)), 4));
+            Columns.Add(new TableColumn(monthResultsDefinition, monthResultsType.GetProperty(nameof(RoomMonthData.LocalDevice1HeatSupply)), 5));
+            Columns.Add(new TableColumn(monthResultsDefinition, monthResultsType.GetProperty(nameof(RoomMonthData.LocalDevice2HeatSupply)), 6));
+            Columns.Add(new TableColumn(monthResultsDefinition, monthResultsType.GetProperty(nameof(RoomMonthData.SupplyAirColdSupply)), 7));
+            Columns.Add(new TableColumn(monthResultsDefinition, monthResultsType.GetProperty(nameof(RoomMonthData.LocalDevice1ColdSupply)), 8));
+            Columns.Add(new TableColumn(monthResultsDefinition, monthResultsType.GetProperty(nameof(RoomMonthData.LocalDevice2ColdSupply)), 9));
+            Columns.Add(new TableColumn(monthResultsDefinition, monthResultsType.GetProperty(nameof(RoomMonthData.SolarGain)), 10));
+            Columns.Add(new TableColumn(monthResultsDefinition, monthResultsType.GetProperty(nameof(RoomMonthData.InternalHeatGain)), 11));
 
             return monthResultsDefinition.CouplingSpecification;
         }

@@ -15,7 +15,7 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.BuildingSimulation
         public override Guid TypeId { get; } = new Guid("D42E134F-1C4F-47C6-BB35-1DB35338D7D6");
         public override string Caption => Properties.Resources.RoomPairGroupCaption;
         public override CouplingSpecification DataContainerCouplingSpecification =>
-            CouplingSpecificationFactory.CreateCouplingSpecification(CouplingLevel.NoCoupling);
+            CouplingSpecificationFactory.CreateCouplingSpecification(CouplingLevel.None);
 
         public override bool CalculatedIsRelevant => false;
 

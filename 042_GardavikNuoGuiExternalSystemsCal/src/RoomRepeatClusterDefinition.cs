@@ -29,7 +29,7 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.BuildingSimulation
 
             // Coupled at building level, unlike the AHU cluster, which couples to its group
             // definition.
-            CouplingSpecification = CouplingSpecificationFactory.CreateCouplingSpecification(CouplingLevel.Building);
+            CouplingSpecification = CouplingSpecificationFactory.CreateCouplingSpecification(CouplingLevel.Room);
 
             _roomHeaderTextDefinition = new RoomHeaderTextDefinition();
 
@@ -46,7 +46,7 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.BuildingSimulation
             var dailyGraphRoomImageDefinition = new DailyGraphRoomImageDefinition(module, 1, 2);
             var buildingPartClusterDefinition = new BuildingPartClusterDefinition(module);
 
-            var clusterLayer = new ClusterLayer(ClusterLayerOrdering.VerticalWithFirstPageBreak);
+            var clusterLayer = new ClusterLayer(ClusterLayerOrdering.Column);
             // ClusterItem is assigned before the items are added. This works because the same
             // layer instance is then filled.
             ClusterItem = clusterLayer;

@@ -26,7 +26,7 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.BuildingSimulation
 			}
 			// The last context container must be a RoomBase for the group filter to resolve the
 			// current room.
-			CouplingSpecification = CouplingSpecificationFactory.CreateCouplingSpecification(CouplingLevel.DataContainers);
+			CouplingSpecification = CouplingSpecificationFactory.CreateCouplingSpecification(CouplingLevel.Room);
 			WeekDayRoomCountingHoursTableDefinition weekDayRoomCountingHoursTableDefinition = new WeekDayRoomCountingHoursTableDefinition(module.GetOrCreateResultDefinition(() => new WeekDayRoomCountingHoursResultsDefinition(module)), delegate(DataContainerContext dataContainerContext)
 			{
 				RoomWeekDayGroupDefinition groupDefinition = module.GetOrCreateGroupDefinition<RoomWeekDayGroupDefinition>();
@@ -38,7 +38,7 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.BuildingSimulation
 					select x;
 			});
 			WeekDayRoomCountingHoursExplanationTextDefinition definition = new WeekDayRoomCountingHoursExplanationTextDefinition();
-			ClusterLayer clusterLayer = new ClusterLayer(ClusterLayerOrdering.HorizontalAdded);
+			ClusterLayer clusterLayer = new ClusterLayer(ClusterLayerOrdering.Row);
 			base.ClusterItem = clusterLayer;
 			clusterLayer.Items.Add(new ClusterContent(weekDayRoomCountingHoursTableDefinition));
 			clusterLayer.Items.Add(new ClusterContent(definition));

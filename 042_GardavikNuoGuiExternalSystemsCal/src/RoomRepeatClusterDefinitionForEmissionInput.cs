@@ -26,7 +26,7 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.BuildingSimulation
             if (module == null) throw new ArgumentNullException(nameof(module));
 
             // Aspect coupling makes each repeated item a room seen through its aspect data.
-            CouplingSpecification = CouplingSpecificationFactory.CreateCouplingSpecification(CouplingLevel.Aspect);
+            CouplingSpecification = CouplingSpecificationFactory.CreateCouplingSpecification(CouplingLevel.Room);
 
             // Both value lists are module-wide singletons shared by every room page.
             var roomEmissionDefinition = module.GetOrCreateTableDefinition(() => new RoomEmissionValueListDefinition(module));
@@ -44,7 +44,7 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.BuildingSimulation
                     .Where(x => x.TryGetResultData(process, out EmissionDeviceData data) && data != null);
             });
 
-            var rootLayer = new ClusterLayer(ClusterLayerOrdering.Horizontal);
+            var rootLayer = new ClusterLayer(ClusterLayerOrdering.Row);
             // Set before items are added; the add order gives left-to-right placement.
             ClusterItem = rootLayer;
 

@@ -26,13 +26,13 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.BuildingSimulation
 				throw new ArgumentNullException(nameof(module));
 			}
 			// Coupled per data container, so each repeated room gets its own cluster instance.
-			CouplingSpecification = CouplingSpecificationFactory.CreateCouplingSpecification(CouplingLevel.DataContainers);
+			CouplingSpecification = CouplingSpecificationFactory.CreateCouplingSpecification(CouplingLevel.Room);
 			IhgPersonsClusterDefinition ihgPersonsClusterDefinition = new IhgPersonsClusterDefinition(module);
 			IhgEquipmentClusterDefinition ihgEquipmentClusterDefinition = new IhgEquipmentClusterDefinition(module);
 			IhgLightingClusterDefinition ihgLightingClusterDefinition = new IhgLightingClusterDefinition(module);
 			// Persons, equipment and lighting are laid out side by side in the order they are
 			// added.
-			ClusterLayer clusterLayer = new ClusterLayer(ClusterLayerOrdering.HorizontalAdded);
+			ClusterLayer clusterLayer = new ClusterLayer(ClusterLayerOrdering.Row);
 			base.ClusterItem = clusterLayer;
 			clusterLayer.Items.Add(new ClusterContent(ihgPersonsClusterDefinition));
 			clusterLayer.Items.Add(new ClusterContent(ihgEquipmentClusterDefinition));

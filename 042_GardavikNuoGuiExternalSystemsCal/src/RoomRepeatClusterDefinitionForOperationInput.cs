@@ -18,7 +18,7 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.BuildingSimulation
         {
             if (module == null) throw new ArgumentNullException(nameof(module));
 
-            CouplingSpecification = CouplingSpecificationFactory.CreateCouplingSpecification(CouplingLevel.ExternalSystem);
+            CouplingSpecification = CouplingSpecificationFactory.CreateCouplingSpecification(CouplingLevel.Room);
 
             // The result definition is fetched through GetOrCreate, so every room cluster reuses
             // the one instance the module holds.

@@ -15,6 +15,7 @@ using Gardavik.NuoGui.DomainModel.ProjectModel.OrganisationModel;
 using Gardavik.NuoGui.DomainModel.QuantityTypeModel;
 using Gardavik.NuoGui.DomainModel.ResultsModel.TempBuildingSimulationResults.Local;
 using Gardavik.NuoGui.ExternalSystems.CalculationEngines.Shared;
+using Room = Gardavik.NuoGui.DomainModel.ProjectModel.Room;
 using Gardavik.NuoGui.ExternalSystems.CalculationEngines.BuildingSimulation.Properties;
 
 namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.BuildingSimulation
@@ -101,37 +102,37 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.BuildingSimulation
 			int usageFunction;
 			switch (organisationData.UsageFunction)
 			{
-				case UsageFunction.Residence:
-				case UsageFunction.ResidenceGroup:
+				case UsageFunction.ResidentialFunction:
+				case UsageFunction.ResidentialFunctionForElderly:
 					usageFunction = 1;
 					break;
-				case UsageFunction.Office:
+				case UsageFunction.OfficeFunction:
 					usageFunction = 2;
 					break;
-				case UsageFunction.Education:
+				case UsageFunction.EducationFunction:
 					usageFunction = 7;
 					break;
-				case UsageFunction.Health:
-					usageFunction = organisationData.DetailedHealthCareFunction == DetailedHealthCareFunction.Accommodation
+				case UsageFunction.HealthCareFunction:
+					usageFunction = organisationData.DetailedHealthCareFunction == DetailedHealthCareFunction.BedriddenPatients
 						                ? 6
 						                : 5;
 					break;
-				case UsageFunction.Morgues:
+				case UsageFunction.DetentionFunction:
 					usageFunction = 15;
 					break;
-				case UsageFunction.Industry:
+				case UsageFunction.IndustrialFunction:
 					usageFunction = 8;
 					break;
-				case UsageFunction.Assembly:
+				case UsageFunction.AssemblyFunction:
 					switch (organisationData.DetailedAssemblyFunction)
 					{
-						case DetailedAssemblyFunction.ThirdMonument:
-						case DetailedAssemblyFunction.EventLocation:
-						case DetailedAssemblyFunction.ConferenceCongress:
-						case DetailedAssemblyFunction.Nightlife:
+						case DetailedAssemblyFunction.OtherSpace:
+						case DetailedAssemblyFunction.ChildCare:
+						case DetailedAssemblyFunction.AlcoholUse:
+						case DetailedAssemblyFunction.PollutingActivities:
 							usageFunction = 3;
 							break;
-						case DetailedAssemblyFunction.Sport:
+						case DetailedAssemblyFunction.WatchingSports:
 							usageFunction = 4;
 							break;
 						default:
@@ -140,28 +141,28 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.BuildingSimulation
 							throw new ArgumentOutOfRangeException();
 					}
 					break;
-				case UsageFunction.Sports:
-					usageFunction = organisationData.DetailedSportsFunction == DetailedSportsFunction.Accommodation
+				case UsageFunction.SportsFunction:
+					usageFunction = organisationData.DetailedSportsFunction == DetailedSportsFunction.OtherSpace
 						                ? 12
 						                : 11;
 					break;
-				case UsageFunction.TemporaryAccommodation:
+				case UsageFunction.TemporaryAccommodationFunction:
 					switch (organisationData.DetailedTemporaryAccommodationFunction)
 					{
-						case DetailedTemporaryAccommodationFunction.Cell:
+						case DetailedTemporaryAccommodationFunction.InTemporaryAccommodationBuilding:
 							usageFunction = 9;
 							break;
-						case DetailedTemporaryAccommodationFunction.ProttotypeCell:
+						case DetailedTemporaryAccommodationFunction.NotInTemporaryAccommodationBuilding:
 							usageFunction = 10;
 							break;
 						default:
 							throw new ArgumentOutOfRangeException();
 					}
 					break;
-				case UsageFunction.Retail:
+				case UsageFunction.RetailFunction:
 					usageFunction = 13;
 					break;
-				case UsageFunction.Lodging:
+				case UsageFunction.OtherFunction:
 					usageFunction = 14;
 					break;
 				default:
@@ -181,54 +182,54 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.BuildingSimulation
 		}
 
 		/// <summary>
-		/// Maps the room type to the report's number. Some types share a number, e.g. Medical and
-		/// Accommodation both give 3.
+		/// Maps the room type to the report's number. Some types share a number, e.g. Bathroom and
+		/// ToiletCompartment both give 3.
 		/// </summary>
 		private static int GetRoomType(RoomType roomType)
 		{
 			int internalRoomType;
 			switch (roomType)
 			{
-				case RoomType.Occupying: 
-				case RoomType.All:
+				case RoomType.HabitableSpace: 
+				case RoomType.HabitableSpaceWithCookingFacility:
 					internalRoomType = 1;
 					break;
-				case RoomType.Industry:
-				case RoomType.EventLocation:
+				case RoomType.ParkingOfMotorVehicles:
+				case RoomType.Sunspace:
 					internalRoomType = 2;
 					break;
-				case RoomType.Medical:
-				case RoomType.Accommodation:
+				case RoomType.Bathroom:
+				case RoomType.ToiletCompartment:
 					internalRoomType = 3;
 					break;
-				case RoomType.Education:	
+				case RoomType.HabitableRoom:	
 					internalRoomType = 7;
 					break;
-				case RoomType.Nightlife:
+				case RoomType.Elevator:
 					internalRoomType = 8;
 					break;
-				case RoomType.Restaurant:
+				case RoomType.Kitchen:
 					internalRoomType = 11;
 					break;
-				case RoomType.Office:
+				case RoomType.HabitableRoomWithCookingFacility:
 					internalRoomType = 12;
 					break;
-				case RoomType.Sports:
+				case RoomType.StronglyVentilatedSpace:
 					internalRoomType = 13;
 					break;
-				case RoomType.Misc:
+				case RoomType.Other:
 					internalRoomType = 4;
 					break;
-				case RoomType.Traffic:
+				case RoomType.CirculationRoom:
 					internalRoomType = 5;
 					break;
-				case RoomType.Storage:
+				case RoomType.WasteStorage:
 					internalRoomType = 6;
 					break;
-				case RoomType.Installations:
+				case RoomType.BuildingServicesRoom:
 					internalRoomType = 10;
 					break;
-				case RoomType.Residential:
+				case RoomType.LivingRoom:
 					internalRoomType = 9;
 					break;
 				default:

@@ -30,7 +30,7 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.BuildingSimulation
             var definitionType = detailedRoomResultsDefinition.DataType;
             // Member names are matched by reflection as plain strings, so they must stay in step
             // with the data type's method names.
-            Columns.Add(new TableColumn(detailedRoomResultsDefinition, definitionType.GetMethod("GetNumberOfAirTemperatureOverheatingHoursAbove25ForCountedHours"), Order: 0));
+            Columns.Add(new TableColumn(detailedRoomResultsDefinition, definitionType.GetMethod("GetNumberOfAirTemperatureOverheatingHoursAbove25ForCountedHours"), 0));
             Columns.Add(new TableColumn(detailedRoomResultsDefinition, definitionType.GetMethod("GetNumberOfAirTemperatureOverheatingHoursAbove28ForCountedHours"), Order: 1));
             Columns.Add(new TableColumn(detailedRoomResultsDefinition, definitionType.GetMethod("GetNumberOfComfortTemperatureOverheatingHoursAbove25ForCountedHours"), Order: 2));
             Columns.Add(new TableColumn(detailedRoomResultsDefinition, definitionType.GetMethod("GetNumberOfComfortTemperatureOverheatingHoursAbove28ForCountedHours"), Order: 3));

@@ -15,7 +15,7 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.BuildingSimulation
         /// <summary>
         /// Created once per definition instance and shared by the table definition that reads it.
         /// </summary>
-        public override CouplingSpecification CouplingSpecification { get; } = CouplingSpecificationFactory.CreateCouplingSpecification(CouplingLevel.SupportedInExchangeForHbes);
+        public override CouplingSpecification CouplingSpecification { get; } = CouplingSpecificationFactory.CreateCouplingSpecification(CouplingLevel.Room);
 
         public override bool IsTemplate => false;
 

@@ -199,11 +199,11 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.BuildingSimulation
             switch (operationModeAsInt)
             {
                 case 0:
-                    return OperationMode.Unoccupied;
+                    return OperationMode.Off;
                 case 1:
-                    return OperationMode.NoCooling;
+                    return OperationMode.Off;
                 case 2:
-                    return OperationMode.Occupied;
+                    return OperationMode.OnDay;
                 default:
                     throw new ArgumentOutOfRangeException(nameof(operationModeAsInt));
             }

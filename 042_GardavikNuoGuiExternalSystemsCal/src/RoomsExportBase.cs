@@ -155,50 +155,50 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.BuildingSimulation
         {
             switch (organizationData.UsageFunction)
             {
-                case UsageFunction.Assembly:
-                case UsageFunction.Meeting:
+                case UsageFunction.AssemblyFunction:
+                case UsageFunction.ResidentialFunctionForElderly:
                     return 1;
-                case UsageFunction.Cell:
+                case UsageFunction.DetentionFunction:
                     return 2;
                 case UsageFunction.IndustrialFunction:
                     return 7;
-                case UsageFunction.HealthCare:
-                    return organizationData.DetailedHealthCareFunction == DetailedHealthCareFunction.RestCare ? 6 : 5;
-                case UsageFunction.Lodging:
+                case UsageFunction.HealthCareFunction:
+                    return organizationData.DetailedHealthCareFunction == DetailedHealthCareFunction.BedriddenPatients ? 6 : 5;
+                case UsageFunction.ResidentialFunction:
                     return 15;
-                case UsageFunction.Office:
+                case UsageFunction.OfficeFunction:
                     return 8;
-                case UsageFunction.Education:
+                case UsageFunction.EducationFunction:
                     // Education codes depend on the detailed assembly function; any value other
                     // than the listed school types throws.
                     switch (organizationData.DetailedAssemblyFunction)
                     {
-                        case DetailedAssemblyFunction.PreSchool:
-                        case DetailedAssemblyFunction.SchoolElementary:
-                        case DetailedAssemblyFunction.SchoolHighGeneral:
-                        case DetailedAssemblyFunction.SchoolHighVocational:
+                        case DetailedAssemblyFunction.ChildCare:
+                        case DetailedAssemblyFunction.OtherSpace:
+                        case DetailedAssemblyFunction.AlcoholUse:
+                        case DetailedAssemblyFunction.PollutingActivities:
                             return 3;
-                        case DetailedAssemblyFunction.SchoolHighSecondChance:
+                        case DetailedAssemblyFunction.WatchingSports:
                             return 4;
                         default:
                             throw new ArgumentOutOfRangeException();
                     }
-                case UsageFunction.Sports:
-                    return organizationData.DetailedSportsFunction == DetailedSportsFunction.Swimming ? 12 : 11;
-                case UsageFunction.TemporaryAccommodation:
+                case UsageFunction.SportsFunction:
+                    return organizationData.DetailedSportsFunction == DetailedSportsFunction.SportsPractice ? 12 : 11;
+                case UsageFunction.TemporaryAccommodationFunction:
                     // Temporary accommodation must be Hotel or Hostel; anything else throws.
                     switch (organizationData.DetailedTemporaryAccommodationFunction)
                     {
-                        case DetailedTemporaryAccommodationFunction.Hotel:
+                        case DetailedTemporaryAccommodationFunction.InTemporaryAccommodationBuilding:
                             return 9;
-                        case DetailedTemporaryAccommodationFunction.Hostel:
+                        case DetailedTemporaryAccommodationFunction.NotInTemporaryAccommodationBuilding:
                             return 10;
                         default:
                             throw new ArgumentOutOfRangeException();
                     }
-                case UsageFunction.Shop:
+                case UsageFunction.RetailFunction:
                     return 13;
-                case UsageFunction.OtherUseFunction:
+                case UsageFunction.OtherFunction:
                     return 14;
                 default:
                     // Any usage function not listed here stops the export with an exception
@@ -215,38 +215,37 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.BuildingSimulation
         {
             switch (roomType)
             {
-                case RoomType.Hall:
-                case RoomType.Restaurant:
+                case RoomType.LivingRoom:
                     return 1;
-                case RoomType.Storage:
+                case RoomType.WasteStorage:
                 case RoomType.Bathroom:
-                case RoomType.Toilet:
-                case RoomType.TechnicalRoom:
+                case RoomType.ToiletCompartment:
+                case RoomType.BuildingServicesRoom:
                     return 2;
-                case RoomType.Access:
-                case RoomType.Corridor:
+                case RoomType.CirculationRoom:
+                case RoomType.CirculationRoomInApartmentBuilding:
                     return 3;
-                case RoomType.Office:
+                case RoomType.HabitableRoom:
                     return 7;
                 case RoomType.Kitchen:
                     return 8;
-                case RoomType.Guestroom:
+                case RoomType.HabitableSpace:
                     return 11;
-                case RoomType.PublicService:
+                case RoomType.HabitableSpaceWithCookingFacility:
                     return 13;
-                case RoomType.Kiosk:
+                case RoomType.MeterRoom:
                     return 12;
-                case RoomType.ShowRoom:
+                case RoomType.Sunspace:
                     return 17;
-                case RoomType.Classroom:
+                case RoomType.Elevator:
                     return 4;
-                case RoomType.Workroom:
+                case RoomType.StronglyVentilatedSpace:
                     return 5;
-                case RoomType.NetworkRoom:
+                case RoomType.ParkingOfMotorVehicles:
                     return 6;
-                case RoomType.Sports:
+                case RoomType.Other:
                     return 10;
-                case RoomType.Swimming:
+                case RoomType.HabitableRoomWithCookingFacility:
                     return 9;
                 default:
                     throw new ArgumentOutOfRangeException(nameof(roomType));

@@ -178,7 +178,7 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.BuildingSimulation
             return _calculatedRooms.SelectMany(x => x.GetMainBuildingParts())
                 .Where(x => x.IsEnvelopePart)
                 .Select(x => x.GetAspectData<NativeBuildingPartData>(_calculationProcess).Boundary)
-                .Where(x => x.Type == BoundaryConditionType.GroundFloorCoupling)
+                .Where(x => x.Type == BoundaryConditionType.Ground)
                 .Any(x => Math.Abs(x.GroundHeatConduction.GroundTemperature - groundTemperatureOverheatingRiskJuly) > Tolerance);
         }
 

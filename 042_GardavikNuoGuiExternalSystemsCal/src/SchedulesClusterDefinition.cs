@@ -30,7 +30,7 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.BuildingSimulation
 			RoomRepeatClusterDefinitionForCountingHoursInput definition4 = new RoomRepeatClusterDefinitionForCountingHoursInput(module, roomsFunc);
 			// Sections appear in insertion order: room operation, AHU operation, occupation,
 			// counting hours. Reordering the adds reorders the report.
-			ClusterLayer clusterLayer = new ClusterLayer(ClusterLayerOrdering.HorizontalAdded);
+			ClusterLayer clusterLayer = new ClusterLayer(ClusterLayerOrdering.Row);
 			clusterLayer.Items.Add(new ClusterContent(definition));
 			clusterLayer.Items.Add(new ClusterContent(definition2));
 			clusterLayer.Items.Add(new ClusterContent(definition3));

@@ -5,6 +5,7 @@ using Gardavik.Elements.PluginHost;
 using Gardavik.NuoGui.Presenters.Library.Annotations;
 using Gardavik.Plugin.Framework;
 using Gardavik.NuoGui.ExternalSystems.CalculationEngines.BuildingSimulation.Properties;
+using HostPluginModule = Gardavik.Elements.PluginHost.HostPluginModule;
 
 namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.BuildingSimulation
 {
@@ -35,7 +36,7 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.BuildingSimulation
       // Obtained through the module's get-or-create call, so clusters built with the same module
       // reuse one explanation list definition.
       var constructionExplanationValueListDefinition = module.GetOrCreateTableDefinition(() => new ConstructionExplanationValueListDefinition(module));
-      var cluster = new ClusterLayer(ClusterLayerOrdering.Horizontal);
+      var cluster = new ClusterLayer(ClusterLayerOrdering.Row);
       // The cluster is assigned before its items are filled; the items below decide the
       // left-to-right order shown.
       ClusterItem = cluster;
@@ -51,7 +52,7 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.BuildingSimulation
 
     public override string Caption => Resources.StandardConstructionRepeatClusterCaption;
 
-    public override CouplingSpecification CouplingSpecification { get; } = CouplingSpecificationFactory.CreateCouplingSpecification(CouplingLevel.Component);
+    public override CouplingSpecification CouplingSpecification { get; } = CouplingSpecificationFactory.CreateCouplingSpecification(CouplingLevel.Construction);
 
     /// <summary>
     /// Built once per cluster definition and handed out as the heading for every repeated

@@ -63,21 +63,21 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.BuildingSimulation
             switch (val)
             {
                 case 1:
-                    return EmissionControlType.None;
+                    return EmissionControlType.AirTemperature;
                 case 2:
-                    return EmissionControlType.Position;
+                    return EmissionControlType.ComfortTemperature;
                 case 3:
-                    return EmissionControlType.Waterflow;
+                    return EmissionControlType.AdaptiveTemperatureLimitsClassAForAlpha;
                 case 4:
-                    return EmissionControlType.Steamflow;
+                    return EmissionControlType.AdaptiveTemperatureLimitsClassBForAlpha;
                 case 5:
-                    return EmissionControlType.Multiflow;
+                    return EmissionControlType.AdaptiveTemperatureLimitsClassCForAlpha;
                 case 6:
-                    return EmissionControlType.HarmonOven;
+                    return EmissionControlType.AdaptiveTemperatureLimitsClassAForBeta;
                 case 7:
-                    return EmissionControlType.TemperatureOvenAir;
+                    return EmissionControlType.AdaptiveTemperatureLimitsClassBForBeta;
                 case 8:
-                    return EmissionControlType.Thermostatic;
+                    return EmissionControlType.AdaptiveTemperatureLimitsClassCForBeta;
                 default:
                     throw new System.InvalidOperationException(string.Format(Resources.Exception_ValueNotHandledFormat, val));
             }

@@ -176,7 +176,7 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.BuildingSimulation
                 _calculationProgress.ReportProgress( progressValueForExportAhu,
                                                      string.Format(
                                                          CultureInfo.CurrentCulture,
-                                                         BuildingSimulation.Properties.Resources.
+                                                         Properties.Resources.
                                                              BuildingSimulation_ProgressUpdate_ExportAhu, ++ahuId ) );
 
                 var exportAhu = ExportAhu( fw, ahu );
@@ -231,13 +231,13 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.BuildingSimulation
         {
             switch (fanControlType)
             {
-                case FanControlType.Manual:
+                case FanControlType.NoControl:
                     return false;
-                case FanControlType.ConstantPressure:
-                case FanControlType.VariablePressure:
-                case FanControlType.RoomFlowBased:
-                case FanControlType.ReductionRecirculation:
-                case FanControlType.VariablePressureAndRoomFlowBased:
+                case FanControlType.ThrottlingControl:
+                case FanControlType.InletVaneDamperControl:
+                case FanControlType.BladeAdjustmentControl:
+                case FanControlType.HighLowControl:
+                case FanControlType.FanSpeedControl:
                     return true;
                 default:
                     throw new ArgumentOutOfRangeException(nameof(fanControlType), fanControlType, null);
@@ -252,17 +252,17 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.BuildingSimulation
         {
             switch( fanControlType )
             {
-                case FanControlType.Manual:
+                case FanControlType.NoControl:
                     return 0;
-                case FanControlType.ConstantPressure:
+                case FanControlType.ThrottlingControl:
                     return 1;
-                case FanControlType.VariablePressure:
+                case FanControlType.InletVaneDamperControl:
                     return 2;
-                case FanControlType.RoomFlowBased:
+                case FanControlType.BladeAdjustmentControl:
                     return 3;
-                case FanControlType.ReductionRecirculation:
+                case FanControlType.HighLowControl:
                     return 4;
-                case FanControlType.VariablePressureAndRoomFlowBased:
+                case FanControlType.FanSpeedControl:
                     return 5;
                 default:
                     throw new ArgumentOutOfRangeException( nameof( fanControlType ), fanControlType, null );
@@ -278,13 +278,13 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.BuildingSimulation
             var fanControlType = ahu.Data.FansSystem.ControlType;
             switch( fanControlType )
             {
-                case FanControlType.Manual:
+                case FanControlType.NoControl:
                     return 1.0;
-                case FanControlType.ConstantPressure:
-                case FanControlType.VariablePressure:
-                case FanControlType.RoomFlowBased:
-                case FanControlType.ReductionRecirculation:
-                case FanControlType.VariablePressureAndRoomFlowBased:
+                case FanControlType.ThrottlingControl:
+                case FanControlType.InletVaneDamperControl:
+                case FanControlType.BladeAdjustmentControl:
+                case FanControlType.HighLowControl:
+                case FanControlType.FanSpeedControl:
                     return ahu.Data.FansSystem.HasFlowReductionControl ? ahu.Data.FansSystem.MinimumRoomFlowReductionPercentage / 100.0 : 1.0;
                 default:
                     throw new ArgumentOutOfRangeException( nameof( fanControlType ), fanControlType, null );
@@ -299,13 +299,13 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.BuildingSimulation
         {
             switch( ahu.Data.FansSystem.ControlType )
             {
-                case FanControlType.Manual:
-                case FanControlType.ConstantPressure:
-                case FanControlType.VariablePressure:
-                case FanControlType.RoomFlowBased:
-                case FanControlType.VariablePressureAndRoomFlowBased:
+                case FanControlType.NoControl:
+                case FanControlType.ThrottlingControl:
+                case FanControlType.InletVaneDamperControl:
+                case FanControlType.BladeAdjustmentControl:
+                case FanControlType.FanSpeedControl:
                     return 1;
-                case FanControlType.ReductionRecirculation:
+                case FanControlType.HighLowControl:
                     return ahu.Data.FansSystem.HasFlowReductionControl ? ahu.Data.FansSystem.AirFlowReductionPercentage / 100.0 : 1;
                 default:
                     throw new ArgumentOutOfRangeException();
@@ -396,12 +396,12 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.BuildingSimulation
 
                 // A cooler-based night cooling type needs mechanical supply air. Without it the
                 // user is warned and the export falls back to ventilation only.
-                if( settingNightCoolingType != NightCoolingType.VentilationOnly &&
+                if( settingNightCoolingType != NightCoolingType.OutsideAir &&
                     !ahu.Data.HasMechanicalAirSupply )
                 {
                     Logger.NotifyUserFormat( ErrorKey.Engine_bBS_NightCoolingTypeCanNotBeChosenIfNoSupplyAir,
                                              ResourceEnumConverter.ConvertToString( settingNightCoolingType ), ahu );
-                    settingNightCoolingType = NightCoolingType.VentilationOnly;
+                    settingNightCoolingType = NightCoolingType.OutsideAir;
                 }
 
                 DetermineNightCoolingTypes( settingNightCoolingType, out nightCoolingTypes[ 0 ], out nightCoolingTypes[ 1 ] );
@@ -424,15 +424,15 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.BuildingSimulation
         {
             switch( nightCoolingType )
             {
-                case NightCoolingType.VentilationOnly:
+                case NightCoolingType.OutsideAir:
                     byVentilation = 1;
                     byCooler = 0;
                     break;
-                case NightCoolingType.CoolerOnly:
+                case NightCoolingType.Chiller:
                     byVentilation = 0;
                     byCooler = 1;
                     break;
-                case NightCoolingType.VentilationAndCooler:
+                case NightCoolingType.OutsideAirAndChiller:
                     byVentilation = 1;
                     byCooler = 1;
                     break;
@@ -487,8 +487,8 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.BuildingSimulation
         {
             switch( adiabaticCoolingType )
             {
-                case AdiabaticCoolingType.BetweenCoolerAndFanOverrulingDewpointBalance:
-                case AdiabaticCoolingType.BetweenCooleAndFanfWithDewpointBalance:
+                case AdiabaticCoolingType.OxycomDewPoint:
+                case AdiabaticCoolingType.OutsideAirEfficiency:
                     positionType = 1;
                     secondaryAirType = 1;
                     break;
@@ -525,7 +525,7 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.BuildingSimulation
                                                    out var upperOutdoorTemperatureBypass );
 
                 fw.WriteLine("Mbt WTW-unit: type en effectiviteit bij definieerde condities");
-                if (ahu.Data.HeatRecovery.BypassBuildingSimulationType == HeatRecoveryBypassBuildingSimulationType.NotApplicable)
+                if (ahu.Data.HeatRecovery.BypassBuildingSimulationType == HeatRecoveryBypassBuildingSimulationType.NoBypass)
                 {
                     fw.WriteCommentAndDataLine( "IWWTYP", heatRecoveryType);
                 }
@@ -563,11 +563,11 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.BuildingSimulation
                 var heatRecovery = ahu.Data.HeatRecovery;
                 switch( heatRecovery.BypassBuildingSimulationType )
                 {
-                    case HeatRecoveryBypassBuildingSimulationType.DoubleByPassTuned:
+                    case HeatRecoveryBypassBuildingSimulationType.OutdoorTemperatureControlledBypass:
                         lowerOutdoorTemperatureBypass = heatRecovery.LowerOutdoorTemperatureBypass.Value;
                         upperOutdoorTemperatureBypass = heatRecovery.UpperOutdoorTemperatureBypass.Value;
                         break;
-                    case HeatRecoveryBypassBuildingSimulationType.Single:
+                    case HeatRecoveryBypassBuildingSimulationType.SupplyAirTemperatureControlledBypass:
                         lowerOutdoorTemperatureBypass = 22.0;
                         upperOutdoorTemperatureBypass = 22.0;
                         break;
@@ -576,32 +576,32 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.BuildingSimulation
         }
 
         /// <summary>
-        /// The order of these codes must match the IWWTYP values in the file: regenerative wheels 1
-        /// to 8 by size, loop heat pipe 9, cross flow 10.
+        /// The order of these codes must match the IWWTYP values in the file: types 1
+        /// to 8, heat pipe 9, cross flow 10.
         /// </summary>
         private static int GetHeatRecoveryType( HeatRecoveryType heatRecoveryType )
         {
             switch( heatRecoveryType )
             {
-                case HeatRecoveryType.Regenerative10:
+                case HeatRecoveryType.HeatPump:
                     return 1;
-                case HeatRecoveryType.Regenerative15:
+                case HeatRecoveryType.PlateHeatExchanger:
                     return 2;
-                case HeatRecoveryType.Regenerative20:
+                case HeatRecoveryType.TubeHeatExchanger:
                     return 3;
-                case HeatRecoveryType.Regenerative25:
+                case HeatRecoveryType.TwinCoilHeatExchanger:
                     return 4;
-                case HeatRecoveryType.Regenerative30:
+                case HeatRecoveryType.RotatingHeatExchanger:
                     return 5;
-                case HeatRecoveryType.Regenerative40:
+                case HeatRecoveryType.EnthalpyHeatExchanger:
                     return 6;
-                case HeatRecoveryType.Regenerative50:
+                case HeatRecoveryType.CounterFlowHeatExchangerAluminium:
                     return 7;
-                case HeatRecoveryType.Regenerative60:
+                case HeatRecoveryType.CounterFlowHeatExchangerPlastic:
                     return 8;
-                case HeatRecoveryType.LoopHeatPipe:
+                case HeatRecoveryType.HeatPipe:
                     return 9;
-                case HeatRecoveryType.CrossFlow:
+                case HeatRecoveryType.CrossFlowHeatExchanger:
                     return 10;
                 default:
                     throw new ArgumentOutOfRangeException( nameof( heatRecoveryType ) );
@@ -631,10 +631,10 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.BuildingSimulation
             fw.WriteLine( ahu.Data.IsRegulationOnReturnAir ? "1" : "0" );
 
             fw.WriteLine("Dag: inblaastemperatuur <-> buitenluchttemperatuur (Tamb)");
-            ExportTemperatureCurve( fw, ahu, TimeOfDayType.Daytime );
+            ExportTemperatureCurve( fw, ahu, TimeOfDayType.Day );
 
             fw.WriteLine("Nacht: inblaastemperatuur <-> buitenluchttemperatuur (Tamb)");
-            ExportTemperatureCurve( fw, ahu, TimeOfDayType.Nighttime );
+            ExportTemperatureCurve( fw, ahu, TimeOfDayType.Night );
         }
 
         /// <summary>
@@ -709,13 +709,13 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.BuildingSimulation
         {
             switch( humidificationType )
             {
-                case HumidificationType.Steam:
+                case HumidificationType.ElectricityDrivenSteamVaporizer:
                     return 1;
-                case HumidificationType.Spray:
+                case HumidificationType.AdiabaticHumidifier:
                     return 2;
-                case HumidificationType.InfraRedLight:
+                case HumidificationType.GasDrivenSteamVaporizer:
                     return 3;
-                case HumidificationType.OpenWater:
+                case HumidificationType.UltrasonicHumidifier:
                     return 4;
                 default:
                     throw new ArgumentOutOfRangeException( nameof( humidificationType ) );
@@ -726,9 +726,9 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.BuildingSimulation
         {
             switch( adiabaticCoolingType )
             {
-                case AdiabaticCoolingType.BetweenCoolerAndFanOverrulingDewpointBalance:
+                case AdiabaticCoolingType.OxycomDewPoint:
                     return 1;
-                case AdiabaticCoolingType.BetweenCooleAndFanfWithDewpointBalance:
+                case AdiabaticCoolingType.OutsideAirEfficiency:
                     return 2;
                 default:
                     throw new ArgumentOutOfRangeException( nameof( adiabaticCoolingType ) );
@@ -883,11 +883,11 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.BuildingSimulation
             {
                 switch( ahu.Data.HeatRecovery.BypassBuildingSimulationType )
                 {
-                    case HeatRecoveryBypassBuildingSimulationType.Single:
+                    case HeatRecoveryBypassBuildingSimulationType.SupplyAirTemperatureControlledBypass:
                         return -1;
-                    case HeatRecoveryBypassBuildingSimulationType.DoubleByPassTuned:
+                    case HeatRecoveryBypassBuildingSimulationType.OutdoorTemperatureControlledBypass:
                         return -1;
-                    case HeatRecoveryBypassBuildingSimulationType.NotApplicable:
+                    case HeatRecoveryBypassBuildingSimulationType.NoBypass:
                         return 1;
                 }
             }

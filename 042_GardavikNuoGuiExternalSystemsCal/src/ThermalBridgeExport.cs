@@ -69,13 +69,13 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.BuildingSimulation
         {
             switch (connectionType)
             {
-                case ConnectionType.External:
+                case ConnectionType.OutsideAir:
                     return 1;
-                case ConnectionType.Ground:
+                case ConnectionType.BasementOrFloor:
                     return 2;
-                case ConnectionType.Attic:
+                case ConnectionType.CrawlSpace:
                     return 3;
-                case ConnectionType.Unheated:
+                case ConnectionType.UnheatedSpace:
                     return 4;
                 default:
                     throw new ArgumentOutOfRangeException("connectionType");

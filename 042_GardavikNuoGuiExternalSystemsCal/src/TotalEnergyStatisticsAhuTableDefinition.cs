@@ -34,12 +34,12 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.BuildingSimulation
             var definition = _module.GetOrCreateResultDefinition<DetailedAhuResultsDefinition>(() => new DetailedAhuResultsDefinition(_module));
             var type = definition.DataType;
 
-            Columns.Add(new TableColumn(definition, type.GetMethod(nameof(DetailedAhuResultsData.GetAggregatedHeatSupply)), 0));
-            Columns.Add(new TableColumn(definition, type.GetProperty(nameof(DetailedAhuResultsData.MaximumHeatSupply)), 1));
-            Columns.Add(new TableColumn(definition, type.GetProperty(nameof(DetailedAhuResultsData.TimeWithMaximumHeatSupply)), 2));
-            Columns.Add(new TableColumn(definition, type.GetMethod(nameof(DetailedAhuResultsData.GetAggregatedColdSupply)), 3));
-            Columns.Add(new TableColumn(definition, type.GetProperty(nameof(DetailedAhuResultsData.MaximumColdSupply)), 4));
-            Columns.Add(new TableColumn(definition, type.GetProperty(nameof(DetailedAhuResultsData.TimeWithMaximumColdSupply)), 5));
+            Columns.Add(new TableColumn(definition, type.GetMethod(nameof(DetailedAhuResults.GetAggregatedHeatSupply)), 0));
+            Columns.Add(new TableColumn(definition, type.GetProperty(nameof(DetailedAhuResults.MaximumHeatSupply)), 1));
+            Columns.Add(new TableColumn(definition, type.GetProperty(nameof(DetailedAhuResults.TimeWithMaximumHeatSupply)), 2));
+            Columns.Add(new TableColumn(definition, type.GetMethod(nameof(DetailedAhuResults.GetAggregatedColdSupply)), 3));
+            Columns.Add(new TableColumn(definition, type.GetProperty(nameof(DetailedAhuResults.MaximumColdSupply)), 4));
+            Columns.Add(new TableColumn(definition, type.GetProperty(nameof(DetailedAhuResults.TimeWithMaximumColdSupply)), 5));
 
             return definition.CouplingSpecification;
         }

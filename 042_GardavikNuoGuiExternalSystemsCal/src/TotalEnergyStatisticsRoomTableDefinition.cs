@@ -37,12 +37,12 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.BuildingSimulation
             var definition = _module.GetOrCreateResultDefinition<DetailedRoomResultsDefinition>();
             var type = definition.DataType;
 
-            Columns.Add(new TableColumn(definition, type.GetMethod(nameof(DetailedRoomResultsData.GetAggregatedLocalDevicesHeatSupply)), 0));
-            Columns.Add(new TableColumn(definition, type.GetProperty(nameof(DetailedRoomResultsData.MaximumLocalDevicesHeatSupply)), 1));
-            Columns.Add(new TableColumn(definition, type.GetProperty(nameof(DetailedRoomResultsData.TimeWithMaximumLocalDevicesHeatSupply)), 2));
-            Columns.Add(new TableColumn(definition, type.GetMethod(nameof(DetailedRoomResultsData.GetAggregatedLocalDevicesColdSupply)), 3));
-            Columns.Add(new TableColumn(definition, type.GetProperty(nameof(DetailedRoomResultsData.MaximumLocalDevicesColdSupply)), 4));
-            Columns.Add(new TableColumn(definition, type.GetProperty(nameof(DetailedRoomResultsData.TimeWithMaximumLocalDevicesColdSupply)), 5));
+            Columns.Add(new TableColumn(definition, type.GetMethod(nameof(DetailedRoomResults.GetAggregatedLocalDevicesHeatSupply)), 0));
+            Columns.Add(new TableColumn(definition, type.GetProperty(nameof(DetailedRoomResults.MaximumLocalDevicesHeatSupply)), 1));
+            Columns.Add(new TableColumn(definition, type.GetProperty(nameof(DetailedRoomResults.TimeWithMaximumLocalDevicesHeatSupply)), 2));
+            Columns.Add(new TableColumn(definition, type.GetMethod(nameof(DetailedRoomResults.GetAggregatedLocalDevicesColdSupply)), 3));
+            Columns.Add(new TableColumn(definition, type.GetProperty(nameof(DetailedRoomResults.MaximumLocalDevicesColdSupply)), 4));
+            Columns.Add(new TableColumn(definition, type.GetProperty(nameof(DetailedRoomResults.TimeWithMaximumLocalDevicesColdSupply)), 5));
 
             return definition.CouplingSpecification;
         }

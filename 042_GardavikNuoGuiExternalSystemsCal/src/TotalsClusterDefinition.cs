@@ -14,7 +14,7 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.BuildingSimulation
         public TotalsClusterDefinition(ModuleBase module, Func<DataContainerContext, IEnumerable<RoomBase>> roomsFunc,
             Func<DataContainerContext, IEnumerable<GroupBase>> ahusFunc)
         {
-            var cluster = new ClusterLayer(ClusterLayerOrdering.Normal);
+            var cluster = new ClusterLayer(ClusterLayerOrdering.Column);
             ClusterItem = cluster;
 
             // Room table definition
@@ -29,6 +29,6 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.BuildingSimulation
 
         public override Guid TypeId => new Guid("12146ED7-E156-438C-8B2A-B064BA6D062E");
 
-        public override string Caption => BuildingSimulation.Properties.Resources.TotalsCaption;
+        public override string Caption => Properties.Resources.TotalsCaption;
     }
 }

@@ -18,7 +18,7 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.BuildingSimulation
         {
             // Items are added in the order they should appear: rooms, then air handling units,
             // then the building.
-            var cluster = new ClusterLayer(ClusterLayerOrdering.Normal);
+            var cluster = new ClusterLayer(ClusterLayerOrdering.Column);
             ClusterItem = cluster;
 
             // Room table definition
@@ -46,6 +46,6 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.BuildingSimulation
         /// </summary>
         public override Guid TypeId => new Guid("7432E1A8-FCEA-43EA-AE95-9A95450B4263");
 
-        public override string Caption => BuildingSimulation.Properties.Resources.EnergyStatisticsCaption;
+        public override string Caption => Properties.Resources.EnergyStatisticsCaption;
     }
 }

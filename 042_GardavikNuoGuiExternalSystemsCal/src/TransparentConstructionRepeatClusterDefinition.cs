@@ -20,7 +20,7 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.BuildingSimulation
         /// coupled at system level.
         /// </summary>
         public override Guid TypeId { get; } = new Guid("21A122DE-D3C9-49A4-822A-4B2684949930");
-        public override CouplingSpecification CouplingSpecification { get; } = CouplingSpecificationFactory.CreateCouplingSpecification(CouplingLevel.System);
+        public override CouplingSpecification CouplingSpecification { get; } = CouplingSpecificationFactory.CreateCouplingSpecification(CouplingLevel.Construction);
 
         #region Constructors
 
@@ -41,7 +41,7 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.BuildingSimulation
 
             // ClusterItem is set before the items are added. The same layer object still receives
             // them, in this order.
-            ClusterLayer cluLay0 = new ClusterLayer(ClusterLayerOrdering.Barycenter);
+            ClusterLayer cluLay0 = new ClusterLayer(ClusterLayerOrdering.Column);
             ClusterItem = cluLay0;
             cluLay0.Items.Add(new ClusterContent(monLayCon));
             cluLay0.Items.Add(new ClusterContent(transparentConstructionInputTextDefinition));

@@ -4,6 +4,7 @@ using Gardavik.ComponentModel.DataAnnotations;
 using Gardavik.Elements.PluginHost;
 using Gardavik.Plugin.Framework;
 using LayoutAttribute = Gardavik.ComponentModel.DataAnnotations.LayoutAttribute;
+using HostPluginModule = Gardavik.Elements.PluginHost.HostPluginModule;
 
 namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.BuildingSimulation
 {

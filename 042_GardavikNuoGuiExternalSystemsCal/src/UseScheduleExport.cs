@@ -6,6 +6,7 @@ using log4net;
 using Gardavik.Elements.Diagnostics;
 using Gardavik.Elements.PluginHost;
 using Gardavik.Plugin.Framework;
+using HostPluginModule = Gardavik.Elements.PluginHost.HostPluginModule;
 
 namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.BuildingSimulation
 {
@@ -119,7 +120,7 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.BuildingSimulation
         /// </summary>
         private static int GetUse(OperationMode operationMode)
         {
-            return operationMode == OperationMode.On ? 1 : 0;
+            return operationMode == OperationMode.OnDay ? 1 : 0;
         }
     }
 }

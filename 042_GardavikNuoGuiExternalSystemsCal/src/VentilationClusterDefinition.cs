@@ -36,7 +36,7 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.BuildingSimulation
 
             // AsEntered keeps the order of the Add calls below, so this order is the printed
             // order.
-            var layer = new ClusterLayer(ClusterLayerOrdering.AsEntered);
+            var layer = new ClusterLayer(ClusterLayerOrdering.Column);
             layer.Items.Add(new ClusterContent(infiltrationTableDefinition));
             layer.Items.Add(new ClusterContent(ventilationOpenableWindowsClusterDefinition));
             layer.Items.Add(new ClusterContent(mechanicalVentilationClusterDefinition));

@@ -27,7 +27,7 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.BuildingSimulation
                     roomsFunc(context).Where(x => x.GetResultData<RoomData>(context.CalculationProcess)
                         .FlowRateVentilationOpenableWindowsAtWindSpeed0Night.HasValue)));
             var vSortableLayer =
-                new ClusterLayer(ClusterLayerOrdering.VerticalPosition); // create a layer that defines the data order
+                new ClusterLayer(ClusterLayerOrdering.Column); // create a layer that defines the data order
             vSortableLayer.Items.Add(new ClusterContent(tableViewDay));
             vSortableLayer.Items.Add(new ClusterContent(tableViewNight));
             ClusterItem = vSortableLayer;

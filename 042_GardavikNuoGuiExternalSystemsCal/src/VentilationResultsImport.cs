@@ -170,7 +170,7 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.BuildingSimulation
                     data.SupplyFlowRateMechanicalVentilationNight = supply;
                     data.ExhaustFlowRateMechanicalVentilationNight = exhaust;
                     break;
-                case TimeOfDayType.Conditional:
+                case TimeOfDayType.NightVentilation:
                     data.SupplyFlowRateMechanicalVentilationConditional = supply;
                     data.ExhaustFlowRateMechanicalVentilationConditional = exhaust;
                     break;
@@ -192,7 +192,7 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.BuildingSimulation
                 case 2:
                     return TimeOfDayType.Night;
                 case 3:
-                    return TimeOfDayType.Conditional;
+                    return TimeOfDayType.NightVentilation;
                 default:
                     throw new System.InvalidOperationException(string.Format(Resources.Exception_ValueNotHandledFormat, val));
             }

@@ -46,31 +46,31 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.BuildingSimulation
       Type definitionDataType = definition.DataType;
       // The trailing integer equals the column position: 0 for WeekDay, then n for ValueHour n.
       // For example, ValueHour13 gets 13 and ValueHour24 gets 24.
-      Columns.Add(new TableColumn(definition, definitionDataType.GetProperty(nameof(WeekDayIhgBaseData.WeekDay)), 0));
-      Columns.Add(new TableColumn(definition, definitionDataType.GetProperty(nameof(WeekDayIhgBaseData.ValueHour01)), 1));
-      Columns.Add(new TableColumn(definition, definitionDataType.GetProperty(nameof(WeekDayIhgBaseData.ValueHour02)), 2));
-      Columns.Add(new TableColumn(definition, definitionDataType.GetProperty(nameof(WeekDayIhgBaseData.ValueHour03)), 3));
-      Columns.Add(new TableColumn(definition, definitionDataType.GetProperty(nameof(WeekDayIhgBaseData.ValueHour04)), 4));
-      Columns.Add(new TableColumn(definition, definitionDataType.GetProperty(nameof(WeekDayIhgBaseData.ValueHour05)), 5));
-      Columns.Add(new TableColumn(definition, definitionDataType.GetProperty(nameof(WeekDayIhgBaseData.ValueHour06)), 6));
-      Columns.Add(new TableColumn(definition, definitionDataType.GetProperty(nameof(WeekDayIhgBaseData.ValueHour07)), 7));
-      Columns.Add(new TableColumn(definition, definitionDataType.GetProperty(nameof(WeekDayIhgBaseData.ValueHour08)), 8));
-      Columns.Add(new TableColumn(definition, definitionDataType.GetProperty(nameof(WeekDayIhgBaseData.ValueHour09)), 9));
-      Columns.Add(new TableColumn(definition, definitionDataType.GetProperty(nameof(WeekDayIhgBaseData.ValueHour10)), 10));
-      Columns.Add(new TableColumn(definition, definitionDataType.GetProperty(nameof(WeekDayIhgBaseData.ValueHour11)), 11));
-      Columns.Add(new TableColumn(definition, definitionDataType.GetProperty(nameof(WeekDayIhgBaseData.ValueHour12)), 12));
-      Columns.Add(new TableColumn(definition, definitionDataType.GetProperty(nameof(WeekDayIhgBaseData.ValueHour13)), 13));
-      Columns.Add(new TableColumn(definition, definitionDataType.GetProperty(nameof(WeekDayIhgBaseData.ValueHour14)), 14));
-      Columns.Add(new TableColumn(definition, definitionDataType.GetProperty(nameof(WeekDayIhgBaseData.ValueHour15)), 15));
-      Columns.Add(new TableColumn(definition, definitionDataType.GetProperty(nameof(WeekDayIhgBaseData.ValueHour16)), 16));
-      Columns.Add(new TableColumn(definition, definitionDataType.GetProperty(nameof(WeekDayIhgBaseData.ValueHour17)), 17));
-      Columns.Add(new TableColumn(definition, definitionDataType.GetProperty(nameof(WeekDayIhgBaseData.ValueHour18)), 18));
-      Columns.Add(new TableColumn(definition, definitionDataType.GetProperty(nameof(WeekDayIhgBaseData.ValueHour19)), 19));
-      Columns.Add(new TableColumn(definition, definitionDataType.GetProperty(nameof(WeekDayIhgBaseData.ValueHour20)), 20));
-      Columns.Add(new TableColumn(definition, definitionDataType.GetProperty(nameof(WeekDayIhgBaseData.ValueHour21)), 21));
-      Columns.Add(new TableColumn(definition, definitionDataType.GetProperty(nameof(WeekDayIhgBaseData.ValueHour22)), 22));
-      Columns.Add(new TableColumn(definition, definitionDataType.GetProperty(nameof(WeekDayIhgBaseData.ValueHour23)), 23));
-      Columns.Add(new TableColumn(definition, definitionDataType.GetProperty(nameof(WeekDayIhgBaseData.ValueHour24)), 24));
+      Columns.Add(new TableColumn(definition, definitionDataType.GetProperty(nameof(WeekDayDataBase.WeekDay)), 0));
+      Columns.Add(new TableColumn(definition, definitionDataType.GetProperty(nameof(WeekDayDataBase.ValueHour01)), 1));
+      Columns.Add(new TableColumn(definition, definitionDataType.GetProperty(nameof(WeekDayDataBase.ValueHour02)), 2));
+      Columns.Add(new TableColumn(definition, definitionDataType.GetProperty(nameof(WeekDayDataBase.ValueHour03)), 3));
+      Columns.Add(new TableColumn(definition, definitionDataType.GetProperty(nameof(WeekDayDataBase.ValueHour04)), 4));
+      Columns.Add(new TableColumn(definition, definitionDataType.GetProperty(nameof(WeekDayDataBase.ValueHour05)), 5));
+      Columns.Add(new TableColumn(definition, definitionDataType.GetProperty(nameof(WeekDayDataBase.ValueHour06)), 6));
+      Columns.Add(new TableColumn(definition, definitionDataType.GetProperty(nameof(WeekDayDataBase.ValueHour07)), 7));
+      Columns.Add(new TableColumn(definition, definitionDataType.GetProperty(nameof(WeekDayDataBase.ValueHour08)), 8));
+      Columns.Add(new TableColumn(definition, definitionDataType.GetProperty(nameof(WeekDayDataBase.ValueHour09)), 9));
+      Columns.Add(new TableColumn(definition, definitionDataType.GetProperty(nameof(WeekDayDataBase.ValueHour10)), 10));
+      Columns.Add(new TableColumn(definition, definitionDataType.GetProperty(nameof(WeekDayDataBase.ValueHour11)), 11));
+      Columns.Add(new TableColumn(definition, definitionDataType.GetProperty(nameof(WeekDayDataBase.ValueHour12)), 12));
+      Columns.Add(new TableColumn(definition, definitionDataType.GetProperty(nameof(WeekDayDataBase.ValueHour13)), 13));
+      Columns.Add(new TableColumn(definition, definitionDataType.GetProperty(nameof(WeekDayDataBase.ValueHour14)), 14));
+      Columns.Add(new TableColumn(definition, definitionDataType.GetProperty(nameof(WeekDayDataBase.ValueHour15)), 15));
+      Columns.Add(new TableColumn(definition, definitionDataType.GetProperty(nameof(WeekDayDataBase.ValueHour16)), 16));
+      Columns.Add(new TableColumn(definition, definitionDataType.GetProperty(nameof(WeekDayDataBase.ValueHour17)), 17));
+      Columns.Add(new TableColumn(definition, definitionDataType.GetProperty(nameof(WeekDayDataBase.ValueHour18)), 18));
+      Columns.Add(new TableColumn(definition, definitionDataType.GetProperty(nameof(WeekDayDataBase.ValueHour19)), 19));
+      Columns.Add(new TableColumn(definition, definitionDataType.GetProperty(nameof(WeekDayDataBase.ValueHour20)), 20));
+      Columns.Add(new TableColumn(definition, definitionDataType.GetProperty(nameof(WeekDayDataBase.ValueHour21)), 21));
+      Columns.Add(new TableColumn(definition, definitionDataType.GetProperty(nameof(WeekDayDataBase.ValueHour22)), 22));
+      Columns.Add(new TableColumn(definition, definitionDataType.GetProperty(nameof(WeekDayDataBase.ValueHour23)), 23));
+      Columns.Add(new TableColumn(definition, definitionDataType.GetProperty(nameof(WeekDayDataBase.ValueHour24)), 24));
       // The table couples through the supplied result definition's specification, so the rows must
       // be containers that definition applies to.
       return definition.CouplingSpecification;

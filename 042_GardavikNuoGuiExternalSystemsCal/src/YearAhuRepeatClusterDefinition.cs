@@ -5,6 +5,7 @@ using Gardavik.ComponentModel.DataAnnotations;
 using Gardavik.Elements.PluginHost;
 using Gardavik.Plugin.Framework;
 using Gardavik.NuoGui.Presenters.Library.Annotations;
+using HostPluginModule = Gardavik.Elements.PluginHost.HostPluginModule;
 #pragma warning disable CS0618
 
 namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.BuildingSimulation

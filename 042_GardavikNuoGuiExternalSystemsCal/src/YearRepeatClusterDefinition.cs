@@ -53,7 +53,7 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.BuildingSimulation
 
             // Order of the items sets the output order per year: room tables, then AHU tables,
             // then the month cluster.
-            var layer = new ClusterLayer(ClusterLayerOrdering.ContentBeforeSubClusters);
+            var layer = new ClusterLayer(ClusterLayerOrdering.Column);
             layer.Items.Add(new ClusterContent(roomRepeatClusterDefinition));
             layer.Items.Add(new ClusterContent(ahuRepeatClusterDefinition));
             layer.Items.Add(new ClusterContent(monthRepeatClusterDefinition));

@@ -27,7 +27,7 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.BuildingSimulation
 
             // Unlike the AHU cluster, coupling here is fixed at day level instead of following a
             // group definition.
-            CouplingSpecification = CouplingSpecificationFactory.CreateCouplingSpecification(CouplingLevel.Day);
+            CouplingSpecification = CouplingSpecificationFactory.CreateCouplingSpecification(CouplingLevel.Room);
 
             ClusterItem = new ClusterContent(
                 module.GetOrCreateTableDefinition(() => 

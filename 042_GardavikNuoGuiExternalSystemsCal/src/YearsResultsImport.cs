@@ -4,6 +4,7 @@ using Gardavik.NuoGui.ExternalSystems.CalculationEngines.BuildingSimulation.Prop
 using Gardavik.NuoGui.ExternalSystems.CalculationEngines.Shared;
 using Gardavik.Plugin.Framework;
 using static Gardavik.NuoGui.ExternalSystems.CalculationEngines.Shared.XNodeExtensions;
+using HostPluginModule = Gardavik.Elements.PluginHost.HostPluginModule;
 
 namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.BuildingSimulation
 {

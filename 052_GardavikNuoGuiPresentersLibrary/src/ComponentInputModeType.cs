@@ -14,6 +14,7 @@ namespace Gardavik.NuoGui.Presenters.Library
         Edit,
         View,
         ReadOnly,
-        UserOverrides
+        UserOverrides,
+        Legacy
     }
 }

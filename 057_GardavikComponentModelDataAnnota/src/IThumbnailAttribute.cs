@@ -33,7 +33,8 @@ namespace Gardavik.ComponentModel.DataAnnotations
 
         Printer = Report,
         Default = Table, Table64 = Table, TableColumnIcons = Table, DataContainerIcon = Table, Schedule = EditableTable, Graph = Chart, Image = Chart, Png = Chart,
-        NoIcon = None, Symbolic = None, Custom = None, Action = Calculation, ActionStar = Calculation
+        NoIcon = None, Symbolic = None, Custom = None, Action = Calculation, ActionStar = Calculation,
+        ChartStackedBar = Chart, Export = Report, RichText = Report
     }
 
     /// <summary>

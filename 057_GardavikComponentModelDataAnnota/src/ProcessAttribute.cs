@@ -10,6 +10,8 @@ namespace Gardavik.ComponentModel.DataAnnotations
         /// <summary>Rendering type Parallel</summary>
         Parallel,
 
+        PlaceholderReport,
+
         Interactive = Sequential
     }
 

@@ -14,5 +14,10 @@ namespace Gardavik.Elements.Common
         /// Whether the program runs its extra diagnostic checks.
         /// </summary>
         public static bool IsDiagnosticModeEnabled { get; set; }
+
+        /// <summary>
+        /// Whether the plug-in framework's views (modules, aspects, groups) may be used; on by default.
+        /// </summary>
+        public static bool IsFrameworkEnabled { get; set; } = true;
     }
 }

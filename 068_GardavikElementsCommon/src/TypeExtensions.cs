@@ -42,6 +42,12 @@ namespace Gardavik.Elements.Common
             return type.IsValueType && Nullable.GetUnderlyingType(type) == null ? typeof(Nullable<>).MakeGenericType(type) : type;
         }
 
+        public static bool TryUnwrapNullableType(this Type type, out Type underlyingType)
+        {
+            underlyingType = Nullable.GetUnderlyingType(type);
+            return underlyingType != null;
+        }
+
         public static Type GetNonNullableVersion(this Type type)
         {
             return Nullable.GetUnderlyingType(type) ?? type;

@@ -19,13 +19,13 @@ namespace Gardavik.Elements.PluginHost.HostPluginModule
         /// <param name="atStart">True to look at the start, false to look at the end.</param>
         /// <param name="position">The position of the page break, if found.</param>
         /// <returns>True if a page break was found.</returns>
-        public abstract bool TryGetPageBreak(bool atStart, out (int, int, int) position);
+        public abstract bool TryGetPageBreak(bool atStart, out (int SectionIndex, int BlockIndex, int InlineIndex) position);
 
         /// <summary>
         /// Removes the page break at the specified position.
         /// </summary>
         /// <param name="position">The position of the page break.</param>
-        public abstract void RemovePageBreak((int, int, int) position);
+        public abstract void RemovePageBreak((int SectionIndex, int BlockIndex, int InlineIndex) position);
 
         /// <summary>
         /// Appends the specified document part to this document part.

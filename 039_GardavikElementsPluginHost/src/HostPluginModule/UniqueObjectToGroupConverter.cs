@@ -36,11 +36,34 @@ namespace Gardavik.Elements.PluginHost
     }
 
     /// <summary>
+    /// As above, for a group below parent groups: the tag holds the object's id followed by the parents' ids.
+    /// </summary>
+    public virtual GroupBase GetOrCreateGroup(ModuleBase module, int uniqueNumber, IUniqueNumbers uniqueNumbers, params Guid[] parentObjectIds)
+    {
+      return GetOrCreateGroup(module, _getUniqueObject(uniqueNumber, uniqueNumbers), uniqueNumber.ToString(CultureInfo.InvariantCulture), parentObjectIds);
+    }
+
+    public virtual GroupBase GetOrCreateGroup(ModuleBase module, T uniqueObject, params Guid[] parentObjectIds)
+    {
+      return GetOrCreateGroup(module, uniqueObject, uniqueObject.ToString(), parentObjectIds);
+    }
+
+    private GroupBase GetOrCreateGroup(ModuleBase module, T uniqueObject, string name, Guid[] parentObjectIds)
+    {
+      string tag = new[] { uniqueObject.ObjectId }.Concat(parentObjectIds).ToArray().CreateTag();
+      lock (module.Host.Groups)
+      {
+        GroupBase group = module.Host.Groups.SingleOrDefault(x => x.GroupDefinitionId == _groupDefinition.TypeId && x.Tag == tag);
+        return group ?? module.Host.CreateGroup(_groupDefinition, name, null, tag, Enumerable.Empty<DataContainerBase>());
+      }
+    }
+
+    /// <summary>
     /// Finds among the objects the one the group stands for (null when none), paired with the group.
     /// </summary>
     public virtual Tuple<T, GroupBase> GetUniqueObject(GroupBase group, IEnumerable<T> uniqueObjects)
     {
-      T uniqueObject = uniqueObjects.FirstOrDefault(x => x.ObjectId.ToString() == group.Tag);
+      T uniqueObject = uniqueObjects.FirstOrDefault(x => x.ObjectId == group.Tag.ParseTag()[0]);
       return Tuple.Create(uniqueObject, group);
     }
   }

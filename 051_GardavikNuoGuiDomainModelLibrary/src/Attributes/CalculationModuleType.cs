@@ -174,6 +174,14 @@ namespace Gardavik.NuoGui.DomainModel.Library.Attributes
         PvPanelCalculation = All,
         PvCalculationModule = All,
         VentilationPerUser = Ventilation,
-        VentilationMinimum = Ventilation
+        VentilationMinimum = Ventilation,
+        ExceedanceFrequency = CoolingNeedCalculation,
+        AirTemperature = HeatLossCalculation,
+        CoolingSupply = EpgCalculation,
+        BuildingSimulationForOpticalComfort = All,
+        SolarSimulation = None,
+        UvgCalculation = All,
+        Umax = All,
+        ModuleType_4_CoolingNeed = CoolingNeedCalculation
     }
 }

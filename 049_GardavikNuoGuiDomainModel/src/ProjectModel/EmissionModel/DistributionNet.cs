@@ -18,5 +18,12 @@ namespace Gardavik.NuoGui.DomainModel.ProjectModel.EmissionModel
 	[TypeName(Name = "DistributionNet", ResourceType = typeof(PublicResources))]
 	public class DistributionNet : LibraryItem<DistributionNetData>
 	{
+		/// <summary>
+		/// A group stands for this net when its tag starts with the net's object id; ids of parent groups may follow, separated by ';'.
+		/// </summary>
+		public virtual bool IsAssociatedToGroup(PluginFrameworkModel.Group group)
+		{
+			return group?.Tag != null && group.Tag.Split(';')[0] == ObjectId.ToString();
+		}
 	}
 }

@@ -35,7 +35,14 @@ namespace Gardavik.NuoGui.Presenters.Library.DisplayControl.Atg
 
         ClassAbLow,
         ClassBcLow,
-        ClassCdLow
+        ClassCdLow,
+
+        Atg1,
+        Atg2,
+        Atg3,
+        Atg4,
+        Atg5,
+        Atg6
     }
 
     #endregion

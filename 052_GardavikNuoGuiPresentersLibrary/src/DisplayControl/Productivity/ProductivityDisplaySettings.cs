@@ -1,8 +1,11 @@
 using Gardavik.NuoGui.DomainModel.ProjectModel;
+using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.ComponentModel.DataAnnotations;
 using Gardavik.Elements.DomainModel;
 using Gardavik.NuoGui.Presenters.Library.DisplayControl;
+using Gardavik.NuoGui.Presenters.Library.DisplayControl.DailyGraph;
 
 namespace Gardavik.NuoGui.Presenters.Library.DisplayControl.Productivity
 {
@@ -67,7 +70,7 @@ namespace Gardavik.NuoGui.Presenters.Library.DisplayControl.Productivity
     /// <summary>
     /// Settings of the productivity chart.
     /// </summary>
-    public class ProductivityDisplaySettings : DisplaySettingsBase
+    public class ProductivityDisplaySettings : DisplaySettingsBase, IEquatable<ProductivityDisplaySettings>, ICloneable
     {
         #region Properties
 
@@ -82,6 +85,7 @@ namespace Gardavik.NuoGui.Presenters.Library.DisplayControl.Productivity
         /// </summary>
         public List<ResultsProductivityDataType?> DataTypes { get; set; }
         public ResultsProductivityLevelType LevelType { get; set; }
+        public GraphicsSettingType GraphicsSetting { get; set; }
 
         /// <summary>
         /// Gets or sets the user interface selected room.
@@ -100,5 +104,31 @@ namespace Gardavik.NuoGui.Presenters.Library.DisplayControl.Productivity
         public Building UiBuilding { get; set; }
 
         #endregion
+
+        /// <summary>
+        /// The selected room and building are left out, as they are chosen at run time.
+        /// </summary>
+        public bool Equals(ProductivityDisplaySettings other)
+        {
+            return other != null && Equals(Period, other.Period) && PeriodType == other.PeriodType && LevelType == other.LevelType &&
+                   GraphicsSetting == other.GraphicsSetting && (DataTypes ?? new List<ResultsProductivityDataType?>()).SequenceEqual(other.DataTypes ?? new List<ResultsProductivityDataType?>());
+        }
+
+        public override bool Equals(object obj)
+        {
+            return Equals(obj as ProductivityDisplaySettings);
+        }
+
+        public override int GetHashCode()
+        {
+            return ((int)PeriodType * 397 ^ (int)LevelType) * 397 ^ (int)GraphicsSetting;
+        }
+
+        public object Clone()
+        {
+            var clone = (ProductivityDisplaySettings)MemberwiseClone();
+            clone.DataTypes = DataTypes == null ? null : new List<ResultsProductivityDataType?>(DataTypes);
+            return clone;
+        }
     }
 }

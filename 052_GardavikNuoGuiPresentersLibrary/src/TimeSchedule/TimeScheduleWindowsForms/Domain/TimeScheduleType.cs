@@ -8,6 +8,8 @@ namespace Gardavik.NuoGui.Presenters.Library.TimeSchedule.TimeScheduleWindowsFor
     {
         Operation = 0,
         Percentage = 1,
-        State = 2
+        State = 2,
+        Sensitivity = Percentage,
+        Plant = State
     }
 }

@@ -1,6 +1,6 @@
 #define CODE_ANALYSIS
 
-namespace Gardavik.IxleTor.ExternalSystems.CalculationEngines.BuildingSimulation {
+namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.BuildingSimulation {
 
     using System;
     using System.Collections.Generic;
@@ -39,6 +39,8 @@ namespace Gardavik.IxleTor.ExternalSystems.CalculationEngines.BuildingSimulation
         /// for version 3 or later.
         /// </summary>
         private const int LatestVersion = 3;
+        private const string Format0 = "0";
+        private const string Format0Point00 = "0.00";
         private static readonly ILog Logger = LogManager.GetLogger(typeof(DetailedCentralSystemResults));
         private readonly int _version;
         /// <summary>
@@ -519,7 +521,7 @@ namespace Gardavik.IxleTor.ExternalSystems.CalculationEngines.BuildingSimulation
             {
                 // Hourly values are in Wh, and their sum is scaled to kWh. For example, hours of
                 // 1500 Wh and 2500 Wh add up to 4000 Wh, which gives 4 kWh.
-                _aggregatedHeatSupplyCentral = (EnergyInKiloWattHour)(HourlyResults.Sum(res => (double)res.Value.HeatSupplyCentral) * EnergyInWattHour.ToKiloWattHourFactor);
+                _aggregatedHeatSupplyCentral = (EnergyInKiloWattHour)(HourlyResults.Sum(res => (double)res.Value.HeatSupplyCentral) * EnergyInKiloWattHour.FromWattHourToKiloWattHour);
             }
 
             // The value has always been set just above when it was null. This is the case the
@@ -641,7 +643,7 @@ namespace Gardavik.IxleTor.ExternalSystems.CalculationEngines.BuildingSimulation
         {
             if (_aggregatedHeatSupplyLocal.HasValue == false)
             {
-                _aggregatedHeatSupplyLocal = (EnergyInKiloWattHour)(HourlyResults.Sum(res => (double)res.Value.HeatSupplyLocal) * EnergyInWattHour.ToKiloWattHourFactor);
+                _aggregatedHeatSupplyLocal = (EnergyInKiloWattHour)(HourlyResults.Sum(res => (double)res.Value.HeatSupplyLocal) * EnergyInKiloWattHour.FromWattHourToKiloWattHour);
             }
 
             return _aggregatedHeatSupplyLocal.Value;
@@ -817,7 +819,7 @@ namespace Gardavik.IxleTor.ExternalSystems.CalculationEngines.BuildingSimulation
             {
                 // Only hours flagged IsDuringUse are counted. With no such hours the sum is 0, so
                 // the cached value is 0 kWh rather than null.
-                _aggregatedHeatSupplyTotalDuringUse = (EnergyInKiloWattHour)(HourlyResults.Where(res => res.Value.IsDuringUse).Sum(res => (double)GetHeatSupplyTotal(res.Value)) * EnergyInWattHour.ToKiloWattHourFactor);
+                _aggregatedHeatSupplyTotalDuringUse = (EnergyInKiloWattHour)(HourlyResults.Where(res => res.Value.IsDuringUse).Sum(res => (double)GetHeatSupplyTotal(res.Value)) * EnergyInKiloWattHour.FromWattHourToKiloWattHour);
             }
 
             return _aggregatedHeatSupplyTotalDuringUse.Value;
@@ -888,7 +890,7 @@ namespace Gardavik.IxleTor.ExternalSystems.CalculationEngines.BuildingSimulation
         {
             if (_aggregatedColdSupplyCentral.HasValue == false)
             {
-                _aggregatedColdSupplyCentral = (EnergyInKiloWattHour)(HourlyResults.Sum(res => (double)res.Value.ColdSupplyCentral) * EnergyInWattHour.ToKiloWattHourFactor);
+                _aggregatedColdSupplyCentral = (EnergyInKiloWattHour)(HourlyResults.Sum(res => (double)res.Value.ColdSupplyCentral) * EnergyInKiloWattHour.FromWattHourToKiloWattHour);
             }
 
             return _aggregatedColdSupplyCentral.Value;
@@ -1005,7 +1007,7 @@ namespace Gardavik.IxleTor.ExternalSystems.CalculationEngines.BuildingSimulation
         {
             if (_aggregatedColdSupplyLocal.HasValue == false)
             {
-                _aggregatedColdSupplyLocal = (EnergyInKiloWattHour)(HourlyResults.Sum(res => (double)res.Value.ColdSupplyLocal) * EnergyInWattHour.ToKiloWattHourFactor);
+                _aggregatedColdSupplyLocal = (EnergyInKiloWattHour)(HourlyResults.Sum(res => (double)res.Value.ColdSupplyLocal) * EnergyInKiloWattHour.FromWattHourToKiloWattHour);
             }
 
             return _aggregatedColdSupplyLocal.Value;
@@ -1176,7 +1178,7 @@ namespace Gardavik.IxleTor.ExternalSystems.CalculationEngines.BuildingSimulation
             {
                 // Only hours flagged IsDuringUse are counted, and each hour's central and local
                 // cold supply are added before scaling to kWh.
-                _aggregatedColdSupplyTotalDuringUse = (EnergyInKiloWattHour)(HourlyResults.Where(res => res.Value.IsDuringUse).Sum(res => (double)GetColdSupplyTotal(res.Value)) * EnergyInWattHour.ToKiloWattHourFactor);
+                _aggregatedColdSupplyTotalDuringUse = (EnergyInKiloWattHour)(HourlyResults.Where(res => res.Value.IsDuringUse).Sum(res => (double)GetColdSupplyTotal(res.Value)) * EnergyInKiloWattHour.FromWattHourToKiloWattHour);
             }
 
             return _aggregatedColdSupplyTotalDuringUse.Value;
@@ -1244,7 +1246,7 @@ namespace Gardavik.IxleTor.ExternalSystems.CalculationEngines.BuildingSimulation
             {
                 // This sums GetWaste for every hour and scales it to kWh. GetSupply uses
                 // GetSignedWaste instead, so the two figures need not agree.
-                _aggregatedWaste = (EnergyInKiloWattHour)(HourlyResults.Values.Sum(res => (double)res.GetWaste()) * EnergyInWattHour.ToKiloWattHourFactor);
+                _aggregatedWaste = (EnergyInKiloWattHour)(HourlyResults.Values.Sum(res => (double)res.GetWaste()) * EnergyInKiloWattHour.FromWattHourToKiloWattHour);
             }
 
             return _aggregatedWaste.Value;
@@ -1260,7 +1262,7 @@ namespace Gardavik.IxleTor.ExternalSystems.CalculationEngines.BuildingSimulation
             {
                 // This is restricted to hours flagged IsDuringUse. It is cached separately from
                 // the all-hours waste.
-                _aggregatedWasteDuringUse = (EnergyInKiloWattHour)(HourlyResults.Values.Where(res => res.IsDuringUse).Sum(res => (double)res.GetWaste()) * EnergyInWattHour.ToKiloWattHourFactor);
+                _aggregatedWasteDuringUse = (EnergyInKiloWattHour)(HourlyResults.Values.Where(res => res.IsDuringUse).Sum(res => (double)res.GetWaste()) * EnergyInKiloWattHour.FromWattHourToKiloWattHour);
             }
 
             return _aggregatedWasteDuringUse.Value;
