@@ -9,7 +9,7 @@ namespace Gardavik.Elements.Views
         /// <summary>
         /// Interpolates linearly from colorLow at 0 to colorHigh at 1; factors outside 0..1 throw.
         /// </summary>
-        public static HslColor DetermineGradientFrame(double factor, HslColor colorLow, HslColor colorHigh)
+        public static HslColor DetermineGradientFrame(this double factor, HslColor colorLow, HslColor colorHigh)
         {
             if (colorLow == null)
             {

@@ -629,6 +629,15 @@ namespace Gardavik.Plugin.Framework
         }
 
         /// <summary>
+        /// Gets the specified <see cref="SettingsDefinitionBase"/> from the module or creates it, so
+        /// definitions that ask for the same settings type share one instance.
+        /// </summary>
+        public virtual T GetOrCreateSettingsDefinition<T>() where T : SettingsDefinitionBase, new()
+        {
+            return GetOrCreate(SettingsDefinitions, () => new T());
+        }
+
+        /// <summary>
         /// The lookup goes by exact assignability to T, so an existing subclass of T is returned
         /// instead of creating a new one.
         /// </summary>

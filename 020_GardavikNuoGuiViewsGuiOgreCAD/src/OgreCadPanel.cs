@@ -594,7 +594,7 @@ namespace Gardavik.NuoGui.Views.GuiOgreCAD
         {
             // This must be paired with UnsubscribeFromExternalEvents. Both are reached only when
             // FullyInitialised is true, so each subscription is made and removed once.
-            ModuleInfoContainer.LicensedAndActiveModules.CollectionChanged += LicensedAndActiveModulesOnCollectionChanged;
+            ((INotifyCollectionChanged)ModuleInfoContainer.LicensedAndActiveModules).CollectionChanged += LicensedAndActiveModulesOnCollectionChanged;
 
             ServiceLocator.Container.Resolve<EventAggregator>().GetEvent<Elements.Operations.CurrentVariantChangedEvent>()
                 .Subscribe(OnCurrentVariantChangedEvent);
@@ -602,7 +602,7 @@ namespace Gardavik.NuoGui.Views.GuiOgreCAD
 
         private void UnsubscribeFromExternalEvents()
         {
-            ModuleInfoContainer.LicensedAndActiveModules.CollectionChanged -=
+            ((INotifyCollectionChanged)ModuleInfoContainer.LicensedAndActiveModules).CollectionChanged -=
                 LicensedAndActiveModulesOnCollectionChanged;
 
             ServiceLocator.Container.Resolve<EventAggregator>().GetEvent<Gardavik.Elements.Operations.CurrentVariantChangedEvent>()
@@ -890,6 +890,22 @@ namespace Gardavik.NuoGui.Views.GuiOgreCAD
         public IntPtr getHandle()
         {
             return OgreContentPanel.Handle;
+        }
+
+        public void log(string message, LogMessageType type)
+        {
+            switch (type)
+            {
+                case LogMessageType.LogMessageTypeCritical:
+                    Logger.ErrorFormat(message, this);
+                    break;
+                case LogMessageType.LogMessageTypeWarning:
+                    Logger.WarnFormat(message, this);
+                    break;
+                case LogMessageType.LogMessageTypeInfo:
+                    Logger.InfoFormat(message, this);
+                    break;
+            }
         }
 
         public Gardavik.Elements.Presenters.Plugin.ILegendProvider LegendProvider { get; set; }

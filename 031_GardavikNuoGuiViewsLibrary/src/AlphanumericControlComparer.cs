@@ -4,6 +4,7 @@ using System.Collections.Generic;
 using System.Globalization;
 using Infragistics.Win.UltraWinGrid;
 using Gardavik.Elements.Views;
+using Gardavik.Elements.Common;
 
 namespace Gardavik.NuoGui.Views.Library
 {

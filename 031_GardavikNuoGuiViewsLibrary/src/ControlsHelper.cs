@@ -123,6 +123,13 @@ namespace Gardavik.NuoGui.Views.Library
             comboBox.ValueMember = "Key";
         }
 
+        private static void BindLocalizedEnumToControl(ListControl control, Type type)
+        {
+            control.DataSource = ResourceEnumConverter.GetValues(type);
+            control.DisplayMember = "Value";
+            control.ValueMember = "Key";
+        }
+
         public static void AddBindings(Control control, object dataSource, string dataMember, bool dataIsList, System.ComponentModel.CancelEventHandler validateEvent)
         {
             control.Validating += validateEvent;
@@ -303,7 +310,7 @@ namespace Gardavik.NuoGui.Views.Library
             return b ? DefaultableBoolean.True : DefaultableBoolean.False;
         }
 
-        public static string ConvertLocalizedEnum(object property)
+        public static string ConvertLocalizedEnum(this object property)
         {
             // Returns an empty string when the converter does not accept the value.
             if (!TypeDescriptor.GetConverter(property).IsValid(property))

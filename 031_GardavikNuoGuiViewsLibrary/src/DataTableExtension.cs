@@ -5,6 +5,7 @@ using System.Diagnostics.CodeAnalysis;
 using System.Windows.Forms;
 using log4net;
 using Gardavik.Elements.Diagnostics;
+using Gardavik.Plugin.Common.Internal;
 
 namespace Gardavik.NuoGui.Views.Library
 {

@@ -32,7 +32,7 @@ namespace Gardavik.NuoGui.Views.Library
         /// <returns>The path of the saved file.</returns>
         public static string SaveToExcelFile(this UltraGrid ultraGrid)
         {
-            return SaveToExcelFile(ultraGrid, UltraGridExtensionResources.DefaultWorkSheet1Name, null);
+            return SaveToExcelFile(ultraGrid, UltraGridExtensionResources.DefaultWorkSheet1Name, (bool?)null);
         }
 
         /// <summary>
@@ -43,7 +43,7 @@ namespace Gardavik.NuoGui.Views.Library
         /// <returns>The path of the saved file.</returns>
         public static string SaveToExcelFile(this UltraGrid ultraGrid, string worksheetName)
         {
-            return SaveToExcelFile(ultraGrid, worksheetName, null);
+            return SaveToExcelFile(ultraGrid, worksheetName, (bool?)null);
         }
 
         /// <summary>

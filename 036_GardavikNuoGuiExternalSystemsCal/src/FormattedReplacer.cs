@@ -162,5 +162,16 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.Shared
 				Buffer.Replace(matchWord, dataText.ToString());
 			}
 		}
+
+		/// <summary>
+		/// Several values replace the macro as one data line, separated as WriteData separates them.
+		/// </summary>
+		public void ReplaceMacro(string macroName, params object[] macroValues)
+		{
+			if (Buffer != null)
+			{
+				Buffer.Replace(GetMacro(macroName), WriteData(macroValues).ToString());
+			}
+		}
 	}
 }

@@ -280,7 +280,7 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.Shared
         /// <summary>
         /// Parse given dateText using given dateFormat. If the parsing fails, a <see cref="System.FormatException"/> will be thrown.
         /// </summary>
-        public static DateTime ParseToDate(string dateText, string dateFormat)
+        public static DateTime ParseToDate(this string dateText, string dateFormat)
         {
             // The text must match dateFormat exactly; a mismatch throws FormatException rather
             // than notifying the user.

@@ -590,11 +590,11 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.BuildingSimulation
         }
 
         /// <summary>
-        /// True only when the operation mode is Used. Every other mode counts as outside use.
+        /// True only when the operation mode is OnDay. Every other mode counts as outside use.
         /// </summary>
         public bool GetIsDuringUse()
         {
-            return _operationMode == OperationMode.Used;
+            return _operationMode == OperationMode.OnDay;
         }
 
         #endregion

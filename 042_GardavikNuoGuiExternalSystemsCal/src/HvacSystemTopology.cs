@@ -241,13 +241,13 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.BuildingSimulation
         public AirFlowRateInMeter3PerHour GetAggregatedSupplyFlowRate(Ahu ahu)
         {
             var calculatedCoupledRooms = this.GetCalculatedCoupledRooms(ahu);
-            return calculatedCoupledRooms.GetAggregatedSupplyFlowRateOfRooms(this._calculationProcess);
+            return AhuExtensions.GetAggregatedSupplyFlowRateOfRooms(calculatedCoupledRooms, this._calculationProcess);
         }
 
         public AirFlowRateInMeter3PerHour GetAggregatedExhaustFlowRate(Ahu ahu)
         {
             var calculatedCoupledRooms = this.GetCalculatedCoupledRooms(ahu);
-            return calculatedCoupledRooms.GetAggregatedExhaustFlowRateOfRooms(this._calculationProcess);
+            return AhuExtensions.GetAggregatedExhaustFlowRateOfRooms(calculatedCoupledRooms, this._calculationProcess);
         }
 
         private WaterTemperature? GetAggregatedSupplyTemperatureOfCoupledAhus(DistributionNet net, bool forHeating)

@@ -158,7 +158,7 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.BuildingSimulation
 
                     switch (group.IhgType)
                     {
-                        case IhgType.Equipment:
+                        case IhgType.IhgEquipment:
                             IhgEquipmentData ihgEquipmentData = group.IhgEquipment == null ? null :  group.IhgEquipment.Data;
                             if (ihgEquipmentData != null)
                             {
@@ -169,7 +169,7 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.BuildingSimulation
                                 logger.Warn(string.Format("Room '{0}' has a group with missing equipment data.", CurrentRoom.Name));
                             }
                             break;
-                        case IhgType.Lighting:
+                        case IhgType.IhgLighting:
                             IhgLightingData ihgLightingData = group.IhgLighting == null ? null : group.IhgLighting.Data;
                             if (ihgLightingData != null)
                             {
@@ -180,7 +180,7 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.BuildingSimulation
                                 logger.Warn(string.Format("Room '{0}' has a group with missing lighting data.", CurrentRoom.Name));
                             }
                             break;
-                        case IhgType.Persons:
+                        case IhgType.IhgPersons:
                             IhgPersonsData ihgPersonsData = group.IhgPersons == null ? null : group.IhgPersons.Data;
                             if (ihgPersonsData != null)
                             {
@@ -276,8 +276,8 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.BuildingSimulation
             switch (lightingData.LightingControlType) 
             {
                    
-                case LightingControlType.DaylightControl:
-                case LightingControlType.SweepPulseAndDaylightControl:
+                case LightingControlType.LcmanualOnWithDaylightControl:
+                case LightingControlType.LcmanualOnWithDaylightControlAndWithDimming:
                     // With daylight control half of the lighting power counts as always on, and
                     // the lux thresholds come from the group's daylight control data.
                     lightingAlwaysOnFraction = 0.5;
@@ -286,11 +286,11 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.BuildingSimulation
                     lightingLuxLevelOff = (double) dayLightControl.DayLightIntensityForLightingOff;
                     break;
 
-                case LightingControlType.ManualControl:
-                case LightingControlType.CentralControl:
-                case LightingControlType.SweepPulse:
-                case LightingControlType.RoomControl:
-                case LightingControlType.RoomAndFacadeControl:
+                case LightingControlType.LcmanualOff:
+                case LightingControlType.LcmanualOn:
+                case LightingControlType.LcmanualOnWithPresenceSensitiveOn:
+                case LightingControlType.LcpresenceSensitiveAndOff:
+                case LightingControlType.LcpresenceSensitiveAndOffWithDaylight:
                     // Every other control type is written as full intensity with the always-on
                     // thresholds, so their daylight settings are ignored here.
                     lightingAlwaysOnFraction = 1.0;

@@ -4,6 +4,7 @@ using Gardavik.NuoGui.DomainModel.ProjectModel;
 using Gardavik.NuoGui.DomainModel.ProjectModel.EmissionModel;
 using Gardavik.NuoGui.DomainModel.QuantityTypeModel;
 using log4net;
+using EmissionPowerProperties = Gardavik.NuoGui.DomainModel.ProjectModel.EmissionModel.EmissionPower.EmissionPowerProperties;
 
 namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.BuildingSimulation
 {

@@ -230,7 +230,7 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.BuildingSimulation
                     return ResultsEmissionDeviceType.Radiator;
                 case EmissionDeviceType.Cooling:
                     return ResultsEmissionDeviceType.ChilledCeiling;
-                case EmissionDeviceType.HeatingAndCooling:
+                case EmissionDeviceType.HeatingAndCoolingCombined:
                     return ResultsEmissionDeviceType.FourPipeClimateCeiling;
                 default:
                     throw new InvalidOperationException(string.Format(Resources.Exception_ValueNotHandledFormat, emissionDeviceType));

@@ -70,11 +70,11 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.BuildingSimulation
             // Rows must stay in the order day, night/weekend, night, matching IBDF values 1, 2 and
             // 3.
             ExportMechanicalFlowRatesData(fw, TimeOfDayType.Day);
-            ExportMechanicalFlowRatesData(fw, TimeOfDayType.NightVentilation);
+            ExportMechanicalFlowRatesData(fw, TimeOfDayType.Night);
 
             fw.WriteLine("Debiet luchtinblaas bij nachtelijke koeling/verwarming");
             fw.WriteLine("IBDF\tTot. inblaas\tMin. verse lucht\tTot. onttrekking\tSep. afzuiging");
-            ExportMechanicalFlowRatesData(fw, TimeOfDayType.Night);
+            ExportMechanicalFlowRatesData(fw, TimeOfDayType.NightVentilation);
         }
 
         private void ExportMechanicalFlowRatesData(FormattedWriter fw, TimeOfDayType timeOfDayType)
@@ -184,8 +184,8 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.BuildingSimulation
             fw.WriteDataLine(_calculatedRooms.Select(
                 room => _uniqueNumbers.GetUniqueRoomNumber(room)).ToArray());
             ExportNetFlowRatesToOtherRoomsAndOutside(fw, TimeOfDayType.Day);
-            ExportNetFlowRatesToOtherRoomsAndOutside(fw, TimeOfDayType.NightVentilation);
             ExportNetFlowRatesToOtherRoomsAndOutside(fw, TimeOfDayType.Night);
+            ExportNetFlowRatesToOtherRoomsAndOutside(fw, TimeOfDayType.NightVentilation);
         }
 
         private void ExportNetFlowRatesToOtherRoomsAndOutside(FormattedWriter fw, TimeOfDayType timeOfDayType)
@@ -273,9 +273,9 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.BuildingSimulation
             {
                 case TimeOfDayType.Day:
                     return 1;
-                case TimeOfDayType.NightVentilation:
-                    return 2;
                 case TimeOfDayType.Night:
+                    return 2;
+                case TimeOfDayType.NightVentilation:
                     return 3;
                 default:
                     throw new ArgumentOutOfRangeException("timeOfDayType");

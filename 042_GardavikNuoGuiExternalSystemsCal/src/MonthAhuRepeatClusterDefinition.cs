@@ -29,7 +29,7 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.BuildingSimulation
             CouplingSpecification = CouplingSpecificationFactory.CreateCouplingSpecification(ahuGroupDefinition);
             // Fetched through the module, so this factory only runs when no AHU day table exists
             // yet and the first one built is reused.
-            var clusterContent = new ClusterContent(model: module.GetOrCreateTableDefinition<AhuDayTableDefinition>(() =>
+            var clusterContent = new ClusterContent(definition: module.GetOrCreateTableDefinition<AhuDayTableDefinition>(() =>
                         new AhuDayTableDefinition(
                             module,
                             dataContainerContext =>

@@ -7,6 +7,7 @@ using Gardavik.NuoGui.DomainModel.QuantityTypeModel;
 using Gardavik.NuoGui.ExternalSystems.CalculationEngines.Shared;
 using Gardavik.Plugin.Framework;
 using Gardavik.Elements.Diagnostics;
+using VolumeType = Gardavik.NuoGui.DomainModel.ProjectModel.VolumeType;
 
 namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.BuildingSimulation
 {
@@ -78,7 +79,7 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.BuildingSimulation
         {
             var coefficients = _roomData.GetFlowRatePolynomialCoefficientsForUnitOnePerHour(flowRate);
 
-            var volume = _roomData.GetVolume(VolumeType.Inside);
+            var volume = _roomData.GetVolume(VolumeType.VentilationDimensions);
             // A zero volume would make the m3/h to 1/h conversion below divide by zero, so it is
             // reported as a diagnostic for this room.
             if (Math.Abs(volume) < VolumePrecision)

@@ -7,7 +7,7 @@ using Gardavik.Elements.Config;
 using Gardavik.Elements.Common;
 using Gardavik.NuoGui.DomainModel.ProjectManagementModel;
 using Gardavik.NuoGui.ExternalSystems.CalculationEngines.Shared;
-using Gardavik.NuoGui.ExternalSystems.CalculationEngines.Shared.Properties;
+using Gardavik.NuoGui.ExternalSystems.CalculationEngines.BuildingSimulation.Properties;
 using Gardavik.Plugin.Framework;
 
 namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.BuildingSimulation

@@ -4,7 +4,7 @@ using System.Xml.XPath;
 using Gardavik.Elements.Common;
 using Gardavik.Elements.Config;
 using Gardavik.NuoGui.DomainModel.ProjectManagementModel;
-using Gardavik.NuoGui.ExternalSystems.CalculationEngines.Shared.Properties;
+using Gardavik.NuoGui.ExternalSystems.CalculationEngines.BuildingSimulation.Properties;
 
 namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.BuildingSimulation {
 	/// <summary>

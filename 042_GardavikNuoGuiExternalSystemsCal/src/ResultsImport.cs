@@ -33,15 +33,6 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.BuildingSimulation
         private readonly string _resultsDir;
         private const string TextFileBaseName = "uitvoer";
 
-        internal struct ConstructionKey
-        {
-            public Gardavik.NuoGui.DomainModel.Aspects.LibraryItem<Gardavik.NuoGui.DomainModel.ProjectModel.ArchitecturalModel.ConstructionData> Construction { get; set; }
-            public Gardavik.NuoGui.DomainModel.ProjectModel.Building Building { get; set; }
-            public bool AdjacentToOutside { get; set; }
-            public bool IsReversed { get; set; }
-            public bool IsFrame { get; set; }
-        }
-
         private static Dictionary<int, BuildingSimulationErrorLoggerBase> CreateIdsWithErrorLogger()
         {
             return new BuildingSimulationErrorLoggersFactory().Create().ToDictionary(x => x.EngineErrorId);

@@ -7,7 +7,6 @@ using Gardavik.NuoGui.DomainModel.QuantityTypeModel;
 using Gardavik.NuoGui.DomainModel.ResultsModel.TempBuildingSimulationResults.Central;
 using Gardavik.NuoGui.DomainModel.ResultsModel.TempBuildingSimulationResults.Local;
 using Gardavik.NuoGui.ExternalSystems.CalculationEngines.Shared;
-using Room = Gardavik.NuoGui.DomainModel.ProjectModel.Room;
 
 namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.BuildingSimulation {
 	/// <summary>

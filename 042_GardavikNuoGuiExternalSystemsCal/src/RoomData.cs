@@ -514,7 +514,7 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.BuildingSimulation
 
         private bool IhgSpecificPowerEquipmentIsVisible()
         {
-            return IhgPowerUnitEquipment == IhgPowerUnit.Watt;
+            return IhgPowerUnitEquipment == IhgPowerUnit.WattPerMeter2;
         }
 
         [Display(Name = "IhgLatentFractionEquipmentCaption", ResourceType = typeof(PublicResources))]
@@ -602,7 +602,7 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.BuildingSimulation
 
         private bool IhgSpecificPowerLightingIsVisible()
         {
-            return IhgPowerUnitLighting == IhgPowerUnit.Watt;
+            return IhgPowerUnitLighting == IhgPowerUnit.WattPerMeter2;
         }
 
         [Display(Name = "LightingControlTypeCaption", ResourceType = typeof(PublicResources))]

@@ -18,6 +18,7 @@ using Gardavik.NuoGui.DomainModel.ProjectModel.BuildingPartModel;
 using Gardavik.NuoGui.DomainModel.ProjectModel.EmissionModel;
 using Gardavik.Plugin.Framework;
 using Resources = Gardavik.NuoGui.ExternalSystems.CalculationEngines.BuildingSimulation.Properties.Resources;
+using AreaType = Gardavik.NuoGui.DomainModel.ProjectModel.BuildingPartModel.AreaType;
 
 namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.BuildingSimulation
 {
@@ -356,6 +357,14 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.BuildingSimulation
         /// Returns false when the device index is not present in the variant or the device has no
         /// power for the requested mode.
         /// </summary>
+        private static bool TryGetEmissionPower(EmissionDevice emissionDevice, bool forHeating, out EmissionPower emissionPower)
+        {
+            emissionPower = forHeating
+                ? (emissionDevice.IsHeatingDevice ? emissionDevice.PowerHeating : null)
+                : (emissionDevice.IsCoolingDevice ? (EmissionPower)emissionDevice.PowerCooling : null);
+            return emissionPower != null;
+        }
+
         private bool TryGetEmissionPower(int deviceIndex, bool forHeating, out EmissionPower emissionPower)
         {
             emissionPower = null;
@@ -713,7 +722,7 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.BuildingSimulation
         public Double FloorArea
         {
             // Gross floor area of the room in the bound variant; requires Init to have run.
-            get { return _room.GetFloorArea(AreaType.GrossFloor, _variant); }
+            get { return _room.GetFloorArea(AreaType.InternalDimensionsBelowPlenum, _variant); }
         }
         #endregion
 

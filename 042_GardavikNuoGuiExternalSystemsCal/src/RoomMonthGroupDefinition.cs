@@ -63,7 +63,7 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.BuildingSimulation
     /// <returns>
     /// A tuple containing the year GUID and room GUID encoded in the tag.
     /// </returns>
-    public static (Guid, Guid) ParseTag(string tag)
+    public static (Guid Year, Guid Room) ParseTag(string tag)
     {
       // The tag must hold at least two GUIDs in year then room order, or the indexing below
       // throws.

@@ -44,7 +44,7 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.BuildingSimulation
 
             // The table is added before the explanation text, and this order is the order in which
             // they appear under each room.
-            var reportClusterLayer = new ClusterLayer();
+            var reportClusterLayer = new ClusterLayer(ClusterLayerOrdering.Column);
             ClusterItem = reportClusterLayer;
             reportClusterLayer.Items.Add(new ClusterContent(weekDayRoomOperationTableDefinition));
             reportClusterLayer.Items.Add(new ClusterContent(weekDayRoomOperationExplanationTextDefinition));

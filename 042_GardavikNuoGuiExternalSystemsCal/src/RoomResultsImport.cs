@@ -15,7 +15,6 @@ using Gardavik.NuoGui.DomainModel.ProjectModel.OrganisationModel;
 using Gardavik.NuoGui.DomainModel.QuantityTypeModel;
 using Gardavik.NuoGui.DomainModel.ResultsModel.TempBuildingSimulationResults.Local;
 using Gardavik.NuoGui.ExternalSystems.CalculationEngines.Shared;
-using Room = Gardavik.NuoGui.DomainModel.ProjectModel.Room;
 using Gardavik.NuoGui.ExternalSystems.CalculationEngines.BuildingSimulation.Properties;
 
 namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.BuildingSimulation
@@ -102,37 +101,37 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.BuildingSimulation
 			int usageFunction;
 			switch (organisationData.UsageFunction)
 			{
-				case UsageFunction.ResidentialFunction:
-				case UsageFunction.ResidentialFunctionForElderly:
+				case UsageFunction.Residence:
+				case UsageFunction.ResidenceGroup:
 					usageFunction = 1;
 					break;
-				case UsageFunction.OfficeFunction:
+				case UsageFunction.Office:
 					usageFunction = 2;
 					break;
-				case UsageFunction.EducationFunction:
+				case UsageFunction.Education:
 					usageFunction = 7;
 					break;
-				case UsageFunction.HealthCareFunction:
-					usageFunction = organisationData.DetailedHealthCareFunction == DetailedHealthCareFunction.BedriddenPatients
+				case UsageFunction.Health:
+					usageFunction = organisationData.DetailedHealthCareFunction == DetailedHealthCareFunction.Accommodation
 						                ? 6
 						                : 5;
 					break;
-				case UsageFunction.DetentionFunction:
+				case UsageFunction.Morgues:
 					usageFunction = 15;
 					break;
-				case UsageFunction.IndustrialFunction:
+				case UsageFunction.Industry:
 					usageFunction = 8;
 					break;
-				case UsageFunction.AssemblyFunction:
+				case UsageFunction.Assembly:
 					switch (organisationData.DetailedAssemblyFunction)
 					{
-						case DetailedAssemblyFunction.OtherSpace:
-						case DetailedAssemblyFunction.ChildCare:
-						case DetailedAssemblyFunction.AlcoholUse:
-						case DetailedAssemblyFunction.PollutingActivities:
+						case DetailedAssemblyFunction.ThirdMonument:
+						case DetailedAssemblyFunction.EventLocation:
+						case DetailedAssemblyFunction.ConferenceCongress:
+						case DetailedAssemblyFunction.Nightlife:
 							usageFunction = 3;
 							break;
-						case DetailedAssemblyFunction.WatchingSports:
+						case DetailedAssemblyFunction.Sport:
 							usageFunction = 4;
 							break;
 						default:
@@ -141,28 +140,28 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.BuildingSimulation
 							throw new ArgumentOutOfRangeException();
 					}
 					break;
-				case UsageFunction.SportsFunction:
-					usageFunction = organisationData.DetailedSportsFunction == DetailedSportsFunction.OtherSpace
+				case UsageFunction.Sports:
+					usageFunction = organisationData.DetailedSportsFunction == DetailedSportsFunction.Accommodation
 						                ? 12
 						                : 11;
 					break;
-				case UsageFunction.TemporaryAccommodationFunction:
+				case UsageFunction.TemporaryAccommodation:
 					switch (organisationData.DetailedTemporaryAccommodationFunction)
 					{
-						case DetailedTemporaryAccommodationFunction.InTemporaryAccommodationBuilding:
+						case DetailedTemporaryAccommodationFunction.Cell:
 							usageFunction = 9;
 							break;
-						case DetailedTemporaryAccommodationFunction.NotInTemporaryAccommodationBuilding:
+						case DetailedTemporaryAccommodationFunction.ProttotypeCell:
 							usageFunction = 10;
 							break;
 						default:
 							throw new ArgumentOutOfRangeException();
 					}
 					break;
-				case UsageFunction.RetailFunction:
+				case UsageFunction.Retail:
 					usageFunction = 13;
 					break;
-				case UsageFunction.OtherFunction:
+				case UsageFunction.Lodging:
 					usageFunction = 14;
 					break;
 				default:
@@ -182,54 +181,54 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.BuildingSimulation
 		}
 
 		/// <summary>
-		/// Maps the room type to the report's number. Some types share a number, e.g. Bathroom and
-		/// ToiletCompartment both give 3.
+		/// Maps the room type to the report's number. Some types share a number, e.g. Medical and
+		/// Accommodation both give 3.
 		/// </summary>
 		private static int GetRoomType(RoomType roomType)
 		{
 			int internalRoomType;
 			switch (roomType)
 			{
-				case RoomType.HabitableSpace: 
-				case RoomType.HabitableSpaceWithCookingFacility:
+				case RoomType.Occupying: 
+				case RoomType.All:
 					internalRoomType = 1;
 					break;
-				case RoomType.ParkingOfMotorVehicles:
-				case RoomType.Sunspace:
+				case RoomType.Industry:
+				case RoomType.EventLocation:
 					internalRoomType = 2;
 					break;
-				case RoomType.Bathroom:
-				case RoomType.ToiletCompartment:
+				case RoomType.Medical:
+				case RoomType.Accommodation:
 					internalRoomType = 3;
 					break;
-				case RoomType.HabitableRoom:	
+				case RoomType.Education:	
 					internalRoomType = 7;
 					break;
-				case RoomType.Elevator:
+				case RoomType.Nightlife:
 					internalRoomType = 8;
 					break;
-				case RoomType.Kitchen:
+				case RoomType.Restaurant:
 					internalRoomType = 11;
 					break;
-				case RoomType.HabitableRoomWithCookingFacility:
+				case RoomType.Office:
 					internalRoomType = 12;
 					break;
-				case RoomType.StronglyVentilatedSpace:
+				case RoomType.Sports:
 					internalRoomType = 13;
 					break;
-				case RoomType.Other:
+				case RoomType.Misc:
 					internalRoomType = 4;
 					break;
-				case RoomType.CirculationRoom:
+				case RoomType.Traffic:
 					internalRoomType = 5;
 					break;
-				case RoomType.WasteStorage:
+				case RoomType.Storage:
 					internalRoomType = 6;
 					break;
-				case RoomType.BuildingServicesRoom:
+				case RoomType.Installations:
 					internalRoomType = 10;
 					break;
-				case RoomType.LivingRoom:
+				case RoomType.Residential:
 					internalRoomType = 9;
 					break;
 				default:

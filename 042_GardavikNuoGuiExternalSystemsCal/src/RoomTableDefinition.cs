@@ -31,13 +31,13 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.BuildingSimulation
             // Member names are matched by reflection as plain strings, so they must stay in step
             // with the data type's method names.
             Columns.Add(new TableColumn(detailedRoomResultsDefinition, definitionType.GetMethod("GetNumberOfAirTemperatureOverheatingHoursAbove25ForCountedHours"), 0));
-            Columns.Add(new TableColumn(detailedRoomResultsDefinition, definitionType.GetMethod("GetNumberOfAirTemperatureOverheatingHoursAbove28ForCountedHours"), Order: 1));
-            Columns.Add(new TableColumn(detailedRoomResultsDefinition, definitionType.GetMethod("GetNumberOfComfortTemperatureOverheatingHoursAbove25ForCountedHours"), Order: 2));
-            Columns.Add(new TableColumn(detailedRoomResultsDefinition, definitionType.GetMethod("GetNumberOfComfortTemperatureOverheatingHoursAbove28ForCountedHours"), Order: 3));
+            Columns.Add(new TableColumn(detailedRoomResultsDefinition, definitionType.GetMethod("GetNumberOfAirTemperatureOverheatingHoursAbove28ForCountedHours"), 1));
+            Columns.Add(new TableColumn(detailedRoomResultsDefinition, definitionType.GetMethod("GetNumberOfComfortTemperatureOverheatingHoursAbove25ForCountedHours"), 2));
+            Columns.Add(new TableColumn(detailedRoomResultsDefinition, definitionType.GetMethod("GetNumberOfComfortTemperatureOverheatingHoursAbove28ForCountedHours"), 3));
             // Orders 4 to 7 are left free for the room results columns, so these two land last at
             // 8 and 9.
-            Columns.Add(new TableColumn(detailedRoomResultsDefinition, definitionType.GetMethod("GetAggregatedLocalDevicesHeatSupply"), Order: 8));
-            Columns.Add(new TableColumn(detailedRoomResultsDefinition, definitionType.GetMethod("GetAggregatedLocalDevicesColdSupply"), Order: 9));
+            Columns.Add(new TableColumn(detailedRoomResultsDefinition, definitionType.GetMethod("GetAggregatedLocalDevicesHeatSupply"), 8));
+            Columns.Add(new TableColumn(detailedRoomResultsDefinition, definitionType.GetMethod("GetAggregatedLocalDevicesColdSupply"), 9));
             return detailedRoomResultsDefinition.CouplingSpecification;
         }
 
@@ -51,10 +51,10 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.BuildingSimulation
             var definitionType = roomResultsDefinition.DataType;
             // Looked up with GetProperty, unlike the detailed columns above, so these must stay
             // properties on the room results type.
-            Columns.Add(new TableColumn(roomResultsDefinition, definitionType.GetProperty("RgdWeighedHoursAboveThreshold"), Order: 4));
-            Columns.Add(new TableColumn(roomResultsDefinition, definitionType.GetProperty("RgdWeighedHoursBelowThreshold"), Order: 5));
-            Columns.Add(new TableColumn(roomResultsDefinition, definitionType.GetProperty("NumberOfHoursWithPmvAbove05"), Order: 6));
-            Columns.Add(new TableColumn(roomResultsDefinition, definitionType.GetProperty("NumberOfHoursWithPmvBelow05"), Order: 7));
+            Columns.Add(new TableColumn(roomResultsDefinition, definitionType.GetProperty("RgdWeighedHoursAboveThreshold"), 4));
+            Columns.Add(new TableColumn(roomResultsDefinition, definitionType.GetProperty("RgdWeighedHoursBelowThreshold"), 5));
+            Columns.Add(new TableColumn(roomResultsDefinition, definitionType.GetProperty("NumberOfHoursWithPmvAbove05"), 6));
+            Columns.Add(new TableColumn(roomResultsDefinition, definitionType.GetProperty("NumberOfHoursWithPmvBelow05"), 7));
         }
     }
 }

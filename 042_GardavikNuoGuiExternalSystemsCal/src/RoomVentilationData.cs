@@ -16,6 +16,8 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.BuildingSimulation
     using NuoGui.DomainModel.ProjectModel.VentilationModel;
     using Plugin.Framework;
     using ComponentModel.DataAnnotations;
+    using AreaType = Gardavik.NuoGui.DomainModel.ProjectModel.BuildingPartModel.AreaType;
+    using VolumeType = Gardavik.NuoGui.DomainModel.ProjectModel.VolumeType;
 
     /// <summary>
     /// Per-room ventilation flow rates. Values come from the room's ventilation model until the
@@ -182,20 +184,20 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.BuildingSimulation
         {
             switch (FlowRateUnit)
             {
-                case FlowRateUnit.LitersPerSecond:
+                case FlowRateUnit.DeciMeter3PerSec:
                     return MaskInput3P2D;
-                case FlowRateUnit.CubicMetersPerHour:
-                case FlowRateUnit.LitersPerSecondPerM2Area:
-                case FlowRateUnit.ChangeRatePerHour:
-                case FlowRateUnit.LitersPerSecondPerPerson:
-                case FlowRateUnit.LitersPerSecondPerM2Floor:
-                case FlowRateUnit.LitersPerSecondPerRoomVolume:
+                case FlowRateUnit.Meter3PerHour:
+                case FlowRateUnit.DeciMeter3PerSecPerMeter2Facade:
+                case FlowRateUnit.PerHour:
+                case FlowRateUnit.Meter3PerHourPerPerson:
+                case FlowRateUnit.DeciMeter3PerSecPerMeter2Floor:
+                case FlowRateUnit.DeciMeter3PerSecPerMeter2Envelope:
                     return MaskInput5P3D;
-                case FlowRateUnit.SpecificFlow:
-                case FlowRateUnit.SpecificFlowPerM2Area:
-                case FlowRateUnit.SpecificFlowPerPerson:
-                case FlowRateUnit.SpecificFlowPerM2Floor:
-                case FlowRateUnit.SpecificFlowPerRoomVolume:
+                case FlowRateUnit.Meter3PerSec:
+                case FlowRateUnit.Meter3PerSecPerMeter2Facade:
+                case FlowRateUnit.Meter3PerSecPerPerson:
+                case FlowRateUnit.Meter3PerSecPerMeter2Floor:
+                case FlowRateUnit.Meter3PerSecPerMeter2Envelope:
                     return MaskInput2P6D;
                 default:
                     throw new InvalidOperationException(string.Format(Properties.Resources.Exception_ValueNotHandledFormat, FlowRateUnit));
@@ -215,20 +217,20 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.BuildingSimulation
         {
             switch (FlowRateUnit)
             {
-                case FlowRateUnit.LitersPerSecond:
+                case FlowRateUnit.DeciMeter3PerSec:
                     return Max3P2D;
-                case FlowRateUnit.CubicMetersPerHour:
-                case FlowRateUnit.LitersPerSecondPerM2Area:
-                case FlowRateUnit.ChangeRatePerHour:
-                case FlowRateUnit.LitersPerSecondPerPerson:
-                case FlowRateUnit.LitersPerSecondPerM2Floor:
-                case FlowRateUnit.LitersPerSecondPerRoomVolume:
+                case FlowRateUnit.Meter3PerHour:
+                case FlowRateUnit.DeciMeter3PerSecPerMeter2Facade:
+                case FlowRateUnit.PerHour:
+                case FlowRateUnit.Meter3PerHourPerPerson:
+                case FlowRateUnit.DeciMeter3PerSecPerMeter2Floor:
+                case FlowRateUnit.DeciMeter3PerSecPerMeter2Envelope:
                     return Max5P3D;
-                case FlowRateUnit.SpecificFlow:
-                case FlowRateUnit.SpecificFlowPerM2Area:
-                case FlowRateUnit.SpecificFlowPerPerson:
-                case FlowRateUnit.SpecificFlowPerM2Floor:
-                case FlowRateUnit.SpecificFlowPerRoomVolume:
+                case FlowRateUnit.Meter3PerSec:
+                case FlowRateUnit.Meter3PerSecPerMeter2Facade:
+                case FlowRateUnit.Meter3PerSecPerPerson:
+                case FlowRateUnit.Meter3PerSecPerMeter2Floor:
+                case FlowRateUnit.Meter3PerSecPerMeter2Envelope:
                     return Max2P6D;
                 default:
                     throw new InvalidOperationException(string.Format(Properties.Resources.Exception_ValueNotHandledFormat, FlowRateUnit));
@@ -307,19 +309,19 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.BuildingSimulation
 
         [Visible(false, false)]
         [Optional]
-        public double RoomVolume => _room.GetVolume(VolumeType.Effective, _variant);
+        public double RoomVolume => _room.GetVolume(VolumeType.VentilationDimensions, _variant);
 
         [Visible(false, false)]
         [Optional]
-        public double FacadeArea => _room.GetEnvelopeWallArea(CalculationModuleType.BuildingSimulation, AreaType.Effective, _variant);
+        public double FacadeArea => _room.GetEnvelopeWallArea(CalculationModuleType.BuildingSimulation, AreaType.FacadeDimensions, _variant);
 
         [Visible(false, false)]
         [Optional]
-        public double EnvelopeArea => _room.GetEnvelopeArea(CalculationModuleType.BuildingSimulation, AreaType.Effective, _variant);
+        public double EnvelopeArea => _room.GetEnvelopeArea(CalculationModuleType.BuildingSimulation, AreaType.ExternalDimensions, _variant);
 
         [Visible(false, false)]
         [Optional]
-        public double FloorArea => _room.GetFloorArea(AreaType.Effective, _variant);
+        public double FloorArea => _room.GetFloorArea(AreaType.VentilationDimensions, _variant);
 
         [Visible(false, false)]
         [Optional]

@@ -139,7 +139,7 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.BuildingSimulation
         {
             var mixedRoomData = GetMixedRoomData();
             var roomNumber = _uniqueNumbers.GetUniqueRoomNumber(room);
-            var formattedReplacer = new FormattedReplacer(_modelExport.GetNameOfVtrRoomFile(roomNumber, isIncluded: true, isTemplate: false));
+            var formattedReplacer = new FormattedReplacer(_modelExport.GetNameOfVtrRoomFile(roomNumber, withFullPath: true, capitalized: false));
             var organizationData = roomData.Organization;
             formattedReplacer.ReplaceMacro("UsageFunction", GetUsageFunction(organizationData));
             formattedReplacer.ReplaceMacro("RoomType", GetRoomType(organizationData.RoomType));

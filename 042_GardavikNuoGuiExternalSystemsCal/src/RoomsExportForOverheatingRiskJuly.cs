@@ -9,6 +9,7 @@ using Gardavik.NuoGui.DomainModel.QuantityTypeModel;
 using Gardavik.NuoGui.ExternalSystems.CalculationEngines.Shared;
 using Gardavik.Plugin.Framework;
 using log4net;
+using AreaType = Gardavik.NuoGui.DomainModel.ProjectModel.BuildingPartModel.AreaType;
 
 namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.BuildingSimulation
 {
@@ -158,7 +159,7 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.BuildingSimulation
 
         private bool FloorAreaExceeds(double area)
         {
-            return _calculatedRoomsData.Any(x => x.GetFloorArea(AreaType.GrossInternal) > area);
+            return _calculatedRoomsData.Any(x => x.GetFloorArea(AreaType.InternalDimensionsBelowPlenum) > area);
         }
 
         private void CheckGroundTemperature()

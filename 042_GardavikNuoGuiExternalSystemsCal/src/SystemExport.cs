@@ -69,12 +69,12 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.BuildingSimulation
             _hvacSystemTopology.Validate();
 
             var checksum = 0;
-            var file = _modelExport.GetNameOfTchFile( isFileNameWithExtension: true, isIncludedInFile: false );
+            var file = _modelExport.GetNameOfTchFile( withFullPath: true, capitalized: false );
             bool ahuExported;
             using( var fw = new FormattedWriter( file ) )
             {
                 fw.WriteLine(
-                    $"File {_modelExport.GetNameOfTchFile( isFileNameWithExtension: false, isIncludedInFile: true )} met centrale info m.b.t. de installatie" );
+                    $"File {_modelExport.GetNameOfTchFile( withFullPath: false, capitalized: true )} met centrale info m.b.t. de installatie" );
                 var exportCentralSystemResult = ExportCentralSystem( fw );
                 var isSuccessful = exportCentralSystemResult.IsSuccessful;
                 ahuExported = exportCentralSystemResult.AhuExported;
@@ -354,7 +354,7 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.BuildingSimulation
 
             if (useSupplyFans ? ahu.Data.HasMechanicalAirSupply : ahu.Data.HasMechanicalAirExhaust)
             {
-                var fans = useSupplyFans ? ahu.Data.FansSystem.SupplyFans : ahu.Data.FansSystem.ReturnFans;
+                Fans fans = useSupplyFans ? ahu.Data.FansSystem.SupplyFans : ahu.Data.FansSystem.ReturnFans;
                 double temperatureRise;
                 // The overheating calculation ignores the user's temperature rise, uses the fixed
                 // value and tells the user so.

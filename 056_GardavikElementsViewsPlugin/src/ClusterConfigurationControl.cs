@@ -48,7 +48,7 @@ namespace Gardavik.Elements.Views.Plugin
 
         #region ClusterControlBase Members
 
-        public override ActivationType ActivationType => ActivationType.Configuration;
+        public override ActivationType ActivationType => ActivationType.ClusterConfiguration;
 
         public override Elements.PluginHost.IFrameworkItem FrameworkItem => _item;
 

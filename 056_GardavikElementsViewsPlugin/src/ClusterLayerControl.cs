@@ -45,10 +45,10 @@ namespace Gardavik.Elements.Views.Plugin
 			DockStyle splitterDockStyle;
 			switch (ordering) {
 				// Vertical ordering stacks items top to bottom, so the head docks to the top edge.
-				case ClusterLayerOrdering.OrderVertical:
+				case ClusterLayerOrdering.Row:
 					splitterDockStyle = DockStyle.Top;
 					break;
-				case ClusterLayerOrdering.OrderHorizontal:
+				case ClusterLayerOrdering.Column:
 					splitterDockStyle = DockStyle.Left;
 					break;
 				default:

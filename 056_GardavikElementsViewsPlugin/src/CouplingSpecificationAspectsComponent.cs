@@ -16,7 +16,6 @@ using Gardavik.Elements.Views.Mvp;
 using Gardavik.Elements.Views.Plugin.Properties;
 using Gardavik.NuoGui.DomainModel.Components.PluginFramework;
 using Gardavik.NuoGui.DomainModel.ProjectModel.PluginFrameworkModel;
-using Gardavik.NuoGui.DomainObjects.Library;
 using Gardavik.NuoGui.Presenters.Library.Annotations;
 using Gardavik.Elements.PluginHost;
 using Gardavik.Plugin.Framework;

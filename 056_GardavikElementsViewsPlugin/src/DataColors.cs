@@ -25,8 +25,8 @@ namespace Gardavik.Elements.Views.Plugin
         /// </summary>
         public static Dictionary<ColorScheme, DataColorScheme> ColorSchemes { get; } = new Dictionary<ColorScheme, DataColorScheme>
                                                                                        {
-                                                                                           { ColorScheme.Normal, CreateSchemeRedGreen() },
-                                                                                           { ColorScheme.ColorBlind, CreateSchemeGreenRed() },
+                                                                                           { ColorScheme.RedGreen, CreateSchemeRedGreen() },
+                                                                                           { ColorScheme.GreenRed, CreateSchemeGreenRed() },
                                                                                            { ColorScheme.RedBlue, CreateSchemeRedBlue() },
                                                                                            { ColorScheme.BlueRed, CreateSchemeBlueRed() }
                                                                                        };

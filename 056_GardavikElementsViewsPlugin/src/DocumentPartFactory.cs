@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Linq;
-using System.Windows.Media;
 using GemBox.Document;
 using GemBox.Document.MailMerging;
 using Gardavik.Elements.PluginHost;

@@ -14,6 +14,7 @@ using Gardavik.Elements.Operations;
 using Gardavik.Elements.Presenters.Plugin;
 using Gardavik.Elements.PluginHost;
 using Gardavik.Elements.Views.Plugin.Properties;
+using Resources = Gardavik.Elements.Views.Plugin.Properties.Resources;
 using Gardavik.NuoGui.DomainModel.Interfaces;
 using Gardavik.NuoGui.DomainModel.Library.UndoRedo;
 using Gardavik.NuoGui.DomainModel.ProjectModel.PluginFrameworkModel;
@@ -47,7 +48,7 @@ namespace Gardavik.Elements.Views.Plugin
             DataTypeFactoryForSingleDataDefinition dataTypeFactory = new DataTypeFactoryForSingleDataDefinition(memberFilter, groupDefinitionFilter.Definitions, dataDefinitionFilter, sourceToTargetConverter);
             IProjectManager projectManager = ServiceLocator.Container.Resolve<IProjectManager>();
             UndoRedoArea undoRedoArea = ServiceLocator.Container.Resolve<UndoRedoArea>();
-            IOutputTableConfiguratorPresenterFactory outputTableConfiguratorPresenterFactory = new OutputTableConfiguratorPresenterFactory();
+            OutputTableConfiguratorPresenterFactory outputTableConfiguratorPresenterFactory = new OutputTableConfiguratorPresenterFactory();
             EventAggregator eventAggregator = ServiceLocator.Container.Resolve<EventAggregator>();
             FrameworkItemFilter frameworkItemFilter = ServiceLocator.Container.Resolve<FrameworkItemFilter>();
             TableConfigurationFactory tableConfigurationFactory = new TableConfigurationFactory(undoRedoArea);
@@ -76,7 +77,7 @@ namespace Gardavik.Elements.Views.Plugin
         /// <inheritdoc />
         public override ActivationType ActivationType
         {
-            get { return ActivationType.EditableTable; }
+            get { return ActivationType.EditableTableDefinition; }
         }
 
         /// <inheritdoc />

@@ -109,20 +109,20 @@ namespace Gardavik.Elements.Views.Plugin
             // instead of drawing with a wrong type.
             switch (item.FlowType)
             {
-                case FlowType.FlowTypeUnspecified:
-                    return OgreCAD.ClrTypes.FlowType.FlowTypeUnspecified;
-                case FlowType.FlowTypeFat:
-                    return OgreCAD.ClrTypes.FlowType.FlowTypeFat;
-                case FlowType.FlowTypeFascia:
-                    return OgreCAD.ClrTypes.FlowType.FlowTypeFascia;
-                case FlowType.FlowTypeGland:
-                    return OgreCAD.ClrTypes.FlowType.FlowTypeGland;
-                case FlowType.FlowTypeMuscle:
-                    return OgreCAD.ClrTypes.FlowType.FlowTypeMuscle;
-                case FlowType.FlowTypeSkin:
-                    return OgreCAD.ClrTypes.FlowType.FlowTypeSkin;
-                case FlowType.FlowTypeCable:
-                    return OgreCAD.ClrTypes.FlowType.FlowTypeCable;
+                case FlowType.UnidirectionalSource:
+                    return OgreCAD.ClrTypes.FlowType.UnidirectionalSource;
+                case FlowType.UnidirectionalSink:
+                    return OgreCAD.ClrTypes.FlowType.UnidirectionalSink;
+                case FlowType.Bidirectional:
+                    return OgreCAD.ClrTypes.FlowType.Bidirectional;
+                case FlowType.UnidirectionalSourceWithBeginAccent:
+                    return OgreCAD.ClrTypes.FlowType.UnidirectionalSourceWithBeginAccent;
+                case FlowType.UnidirectionalSourceWithEndAccent:
+                    return OgreCAD.ClrTypes.FlowType.UnidirectionalSourceWithEndAccent;
+                case FlowType.UnidirectionalSinkWithBeginAccent:
+                    return OgreCAD.ClrTypes.FlowType.UnidirectionalSinkWithBeginAccent;
+                case FlowType.UnidirectionalSinkWithEndAccent:
+                    return OgreCAD.ClrTypes.FlowType.UnidirectionalSinkWithEndAccent;
                 default:
                     throw new InvalidOperationException(string.Format(CultureInfo.CurrentCulture, Resources.Exception_ValueNotHandled, item.FlowType));
             }

@@ -6,6 +6,8 @@ using Infragistics.Win;
 using Infragistics.Win.UltraWinGrid;
 using Gardavik.Elements.Presenters.Plugin;
 using Gardavik.Elements.Views.Plugin.Properties;
+using Resources = Gardavik.Elements.Views.Plugin.Properties.Resources;
+using ColumnStyle = Infragistics.Win.UltraWinGrid.ColumnStyle;
 using Gardavik.NuoGui.DomainModel.ProjectModel.PluginFrameworkModel;
 using Gardavik.NuoGui.Views.Library;
 using Gardavik.NuoGui.Views.Library.List;

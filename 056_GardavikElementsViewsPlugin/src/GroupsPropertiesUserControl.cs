@@ -5,7 +5,6 @@ using System.ComponentModel;
 using System.Diagnostics.CodeAnalysis;
 using System.Linq;
 using System.Windows.Forms;
-using System.Windows.Forms.Integration;
 using Gardavik.Elements.Common;
 using Gardavik.Elements.Operations;
 using Gardavik.Elements.PluginHost;
@@ -56,7 +55,7 @@ namespace Gardavik.Elements.Views.Plugin
                 var groupSlotContainer = ServiceLocator.Container.Resolve<GroupSlotContainer>();
                 var projectManager = ServiceLocator.Container.Resolve<IProjectManager>();
                 var groupFactory = new GroupFactory();
-                var moduleInfos = ServiceLocator.Container.Resolve<PluginHost.PluginModuleInfoContainer>().LicensedAndActiveModules;
+                var moduleInfos = ServiceLocator.Container.Resolve<PluginHost.PluginModuleInfoContainer>();
                 var aspectDefinitions = ServiceLocator.Container.Resolve<AspectDefinitionFilter>().Definitions;
                 Presenter = new GroupsPropertiesPresenter(this, groupSlotContainer, projectManager, groupFactory, moduleInfos, aspectDefinitions);
             }
@@ -100,7 +99,7 @@ namespace Gardavik.Elements.Views.Plugin
             base.Dispose(disposing);
         }
 
-        protected new GroupsPropertiesPresenter Presenter { get => (GroupsPropertiesPresenter)base.Presenter; }
+        protected new GroupsPropertiesPresenter Presenter { get => (GroupsPropertiesPresenter)base.Presenter; set => base.Presenter = value; }
 
         public GroupDefinitionBase Definition
         {
@@ -135,7 +134,7 @@ namespace Gardavik.Elements.Views.Plugin
             _grdGroups.EditColumnIsVisible = isVisible;
         }
 
-        public NuoGui.DomainModel.ProjectModel.PluginFrameworkModel.ActivationType ActivationType => NuoGui.DomainModel.ProjectModel.PluginFrameworkModel.ActivationType.PropertiesGroups;
+        public NuoGui.DomainModel.ProjectModel.PluginFrameworkModel.ActivationType ActivationType => NuoGui.DomainModel.ProjectModel.PluginFrameworkModel.ActivationType.Groups;
 
         public PluginHost.IFrameworkItem FrameworkItem => _item;
 
@@ -262,6 +261,20 @@ namespace Gardavik.Elements.Views.Plugin
             // Assumes each grid row is bound to a Group.
             var group = (Group)e.Cell.Row.ListObject;
             ShowGroupForm((UltraGrid)sender, group);
+        }
+
+        /// <summary>
+        /// Shows the group with its aspects in a dialog owned by the grid's form.
+        /// </summary>
+        private static void ShowGroupForm(UltraGrid grid, Group group)
+        {
+            using (var form = new Form { Text = group.Name, StartPosition = FormStartPosition.CenterParent, Size = new System.Drawing.Size(640, 480) })
+            {
+                var groupControl = new GroupUserControl { Dock = DockStyle.Fill };
+                form.Controls.Add(groupControl);
+                groupControl.SetGroup(group);
+                form.ShowDialog(GetParentForm(grid));
+            }
         }
 
         /// <summary>

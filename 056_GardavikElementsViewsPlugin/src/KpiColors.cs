@@ -98,14 +98,14 @@ namespace Gardavik.Elements.Views.Plugin
         public static readonly Color MarkAcceptableColor = Color.FromArgb(255, 255, 192, 0);
         public static readonly Color MarkExcellentColor = Color.FromArgb(255, 0, 176, 80);
 
-        public static readonly System.Windows.Media.Color PerformanceMarkColor = System.Windows.Media.Color.FromArgb(0xFF, 0x00, 0x00, 0x00);
-        public static readonly System.Windows.Media.Color PerformanceMarkUnknownColor = System.Windows.Media.Color.FromArgb(0xFF, 0xEC, 0xEC, 0xED);
-        public static readonly System.Windows.Media.Color PerformanceMarkCompareToUnknownColor = System.Windows.Media.Color.FromArgb(0xFF, 0xC5, 0xC6, 0xC8);
-        public static readonly System.Windows.Media.Color PerformanceMarkCompareToColor = System.Windows.Media.Color.FromArgb(0xFF, 0x58, 0x58, 0x5A);
-        public static readonly System.Windows.Media.Color PerformanceMarkExcellent = System.Windows.Media.Color.FromArgb(0xFF, 0x00, 0x66, 0x00);
-        public static readonly System.Windows.Media.Color PerformanceMarkGood = System.Windows.Media.Color.FromArgb(0xFF, 0x33, 0x99, 0x33);
-        public static readonly System.Windows.Media.Color PerformanceMarkAverage = System.Windows.Media.Color.FromArgb(0xFF, 0x99, 0xCC, 0x33);
-        public static readonly System.Windows.Media.Color PerformanceMarkBad = System.Windows.Media.Color.FromArgb(0xFF, 0xFF, 0x99, 0x33);
-        public static readonly System.Windows.Media.Color PerformanceMarkVeryBad = System.Windows.Media.Color.FromArgb(0xFF, 0xFF, 0x00, 0x00);
+        public static System.Windows.Media.Color PerformanceMarkColor => System.Windows.Media.Color.FromArgb(0xFF, 0x00, 0x00, 0x00);
+        public static System.Windows.Media.Color PerformanceMarkUnknownColor => System.Windows.Media.Color.FromArgb(0xFF, 0xEC, 0xEC, 0xED);
+        public static System.Windows.Media.Color PerformanceMarkCompareToUnknownColor => System.Windows.Media.Color.FromArgb(0xFF, 0xC5, 0xC6, 0xC8);
+        public static System.Windows.Media.Color PerformanceMarkCompareToColor => System.Windows.Media.Color.FromArgb(0xFF, 0x58, 0x58, 0x5A);
+        public static System.Windows.Media.Color PerformanceMarkExcellent => System.Windows.Media.Color.FromArgb(0xFF, 0x00, 0x66, 0x00);
+        public static System.Windows.Media.Color PerformanceMarkGood => System.Windows.Media.Color.FromArgb(0xFF, 0x33, 0x99, 0x33);
+        public static System.Windows.Media.Color PerformanceMarkAverage => System.Windows.Media.Color.FromArgb(0xFF, 0x99, 0xCC, 0x33);
+        public static System.Windows.Media.Color PerformanceMarkBad => System.Windows.Media.Color.FromArgb(0xFF, 0xFF, 0x99, 0x33);
+        public static System.Windows.Media.Color PerformanceMarkVeryBad => System.Windows.Media.Color.FromArgb(0xFF, 0xFF, 0x00, 0x00);
     }
 }

@@ -41,11 +41,11 @@ namespace Gardavik.Elements.Views.Plugin
             // members set above.
             var layouts = Enum.GetValues(typeof(KpiDashboardLayout)).Cast<Enum>().ToDictionary(y => y, x => x.GetDisplayName());
             // Unknown is not offered as a choice to the user.
-            layouts.Remove(KpiDashboardLayout.Unknown);
+            layouts.Remove(KpiDashboardLayout.None);
 
             this.layoutSelectorUltraComboEditor.DataSource = new BindingSource(layouts, null);
 
-            this.layoutSelectorUltraComboEditor.Value = KpiDashboardLayout.OneByTwo;
+            this.layoutSelectorUltraComboEditor.Value = KpiDashboardLayout.Performance;
         }
 
         private void LayoutSelectorUltraComboEditorSelectionChanged(object sender, EventArgs e)

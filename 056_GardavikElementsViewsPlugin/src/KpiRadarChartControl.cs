@@ -121,7 +121,7 @@ namespace Gardavik.Elements.Views.Plugin
 
             switch (level)
             {
-                case KpiAggregationLevel.Chapter:
+                case KpiAggregationLevel.Theme:
                     // In Chapter mode all entries share one theme, so the first one names the
                     // chart.
                     Label = viewData.Count > 0 ? viewData[0].Theme : string.Empty;
@@ -136,10 +136,10 @@ namespace Gardavik.Elements.Views.Plugin
             {
                 switch (level)
                 {
-                    case KpiAggregationLevel.Aggregated:
+                    case KpiAggregationLevel.Root:
                         DataSource.Add(entry.Theme, (float) entry.MarkValue, entry.KpiThemeResult, entry.KpiResult);
                         break;
-                    case KpiAggregationLevel.Chapter:
+                    case KpiAggregationLevel.Theme:
                         DataSource.Add(entry.Kpi, (float) entry.MarkValue, entry.KpiThemeResult, entry.KpiResult);
                         break;
                 }

@@ -51,7 +51,7 @@ namespace Gardavik.Elements.Views.Plugin
 
         public ChildViewType ChildViewType
         {
-            get { return ChildViewType.Node; }
+            get { return ChildViewType.AppliedAspect; }
         }
 
         public Guid TypeId

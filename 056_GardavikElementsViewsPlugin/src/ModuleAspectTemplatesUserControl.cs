@@ -6,9 +6,9 @@ using System.Windows.Forms;
 using Infragistics.Win.Misc;
 using Infragistics.Win.UltraWinGrid;
 using Gardavik.Elements.Presenters.Plugin;
-using Gardavik.Elements.Views.Library;
 using Gardavik.Elements.Views.Mvp;
 using Gardavik.Elements.Views.Plugin.Properties;
+using Resources = Gardavik.Elements.Views.Plugin.Properties.Resources;
 using Gardavik.NuoGui.DomainModel.Components.PluginFramework;
 using Gardavik.NuoGui.DomainModel.Interfaces;
 using Gardavik.NuoGui.DomainModel.ProjectModel.PluginFrameworkModel;
@@ -212,7 +212,7 @@ namespace Gardavik.Elements.Views.Plugin
 			var templates = Presenter.Templates;
 		    // Only an AspectTemplatesPayload can carry a template to select; any other payload
 		    // selects none.
-		    var templatesPayload = payload as AspectTemplatesPayload;
+		    var templatesPayload = payload as PluginHost.AspectTemplatesPayload;
 			SetBindingSourceTemplates(templates, templatesPayload != null ? templatesPayload.ActiveTemplate : null);
             
 		}

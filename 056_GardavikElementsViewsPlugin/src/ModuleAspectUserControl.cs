@@ -48,6 +48,10 @@ namespace Gardavik.Elements.Views.Plugin
 
 		#region Properties
 		
+		public AspectDefinitionBase AspectDefinition => Presenter?.AspectDefinition;
+
+		public ModuleAspect Aspect => Presenter?.Aspect;
+
 		public Control AspectControl {
 			get {
 				return _aspectControl;

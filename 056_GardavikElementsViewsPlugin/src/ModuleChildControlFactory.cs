@@ -21,29 +21,29 @@ namespace Gardavik.Elements.Views.Plugin
             // or it throws.
             switch (activationType)
             {
-                case ActivationType.ControlWorkFlow:
+                case ActivationType.Project:
                     return new ProjectDataControl();
                 case ActivationType.AspectTemplates:
                     return new ModuleAspectTemplatesUserControl();
-                case ActivationType.InputOutput:
+                case ActivationType.ControlReport:
                     return new ModuleControlReportUserControl();
-                case ActivationType.ReportTypes:
+                case ActivationType.FormattedReport:
                     return new FormattedReportUserControl();
                 case ActivationType.Groups:
                     return new GroupsPropertiesUserControl();
-                case ActivationType.OutputDefinition:
+                case ActivationType.TableDefinition:
                     return new OutputTableDefinitionControl();
-                case ActivationType.ClusterOutputDefinition:
+                case ActivationType.EditableTableDefinition:
                     return new EditableTableDefinitionControl();
-                case ActivationType.OutputConfiguration:
+                case ActivationType.TableConfiguration:
                     return new OutputTableConfigurationControl();
-                case ActivationType.Results:
+                case ActivationType.Column3DVisualization:
                     return new Column3DVisualizationControl();
-                case ActivationType.Flowmeter:
+                case ActivationType.FlowVisualization:
                     return new FlowVisualizationControl();
                 case ActivationType.ClusterDefinition:
                     return new ClusterDefinitionControl();
-                case ActivationType.ClusterOutputConfiguration:
+                case ActivationType.ClusterConfiguration:
                     return new ClusterConfigurationControl();
                 default:
                     // An unlisted activation type is rejected here instead of returning null, so

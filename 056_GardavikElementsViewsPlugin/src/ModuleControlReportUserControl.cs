@@ -28,7 +28,7 @@ namespace Gardavik.Elements.Views.Plugin
             {
                 var eventAggregator = Common.ServiceLocator.Container.Resolve<Common.EventAggregator>();
                 var changeEvent = eventAggregator.GetEvent<Operations.CurrentVariantChangedEvent>();
-                Presenter = new ModuleControlReportPresenter(this, changeEvent);
+                base.Presenter = new ModuleControlReportPresenter(this, changeEvent);
             }
         }
 

@@ -225,17 +225,17 @@ namespace Gardavik.Elements.Views.Plugin
         {
             // Placements is a flag set, so one tool can appear on the menu bar, the toolbar and a
             // popup menu at once.
-            if ((toolDefinition.Placements & ToolPlacement.MenuBar) == ToolPlacement.MenuBar)
+            if ((toolDefinition.Placements & ToolPlacements.MenuBar) == ToolPlacements.MenuBar)
             {
                 _menuToolbar.Tools.AddTool(toolDefinition.Key);
             }
 
-            if ((toolDefinition.Placements & ToolPlacement.Toolbar) == ToolPlacement.Toolbar)
+            if ((toolDefinition.Placements & ToolPlacements.ToolBar) == ToolPlacements.ToolBar)
             {
                 _mainToolbar.Tools.AddTool(toolDefinition.Key);
             }
 
-            if ((toolDefinition.Placements & ToolPlacement.Menu) == ToolPlacement.Menu)
+            if ((toolDefinition.Placements & ToolPlacements.PopupMenu) == ToolPlacements.PopupMenu)
             {
                 // The owner popup must already exist; otherwise, or if the owner is not a popup
                 // menu, the menu placement is skipped. Owners must therefore be added before their

@@ -65,7 +65,7 @@ namespace Gardavik.Elements.Views.Plugin
         {
             // Subscribes before the base initialization, so changes the presenter makes during it
             // reach the bar.
-            Presenter.NavigationTreeItems.CollectionChanged += NavigationTreeItemsOnCollectionChanged;
+            ((INotifyCollectionChanged)Presenter.NavigationTreeItems).CollectionChanged += NavigationTreeItemsOnCollectionChanged;
 
             base.Initialize();
 
@@ -205,7 +205,7 @@ namespace Gardavik.Elements.Views.Plugin
             {
                 case WorkflowStep.ProjectData:
                     return _explorerBar.Groups[ExplorerGroupKeyProjectData];
-                case WorkflowStep.Tools:
+                case WorkflowStep.Resources:
                     return _explorerBar.Groups[ExplorerGroupKeyResources];
                 case WorkflowStep.Templates:
                     return _explorerBar.Groups[ExplorerGroupKeyTemplates];
@@ -231,7 +231,7 @@ namespace Gardavik.Elements.Views.Plugin
                 if (_explorerBar != null)
                     _explorerBar.ActiveItemChanged -= ExplorerBarOnActiveItemChanged;
 
-                if (Presenter != null) Presenter.NavigationTreeItems.CollectionChanged -= NavigationTreeItemsOnCollectionChanged;
+                if (Presenter != null) ((INotifyCollectionChanged)Presenter.NavigationTreeItems).CollectionChanged -= NavigationTreeItemsOnCollectionChanged;
 
                 if (components != null)
                     components.Dispose();

@@ -7,7 +7,6 @@ using Gardavik.Elements.PluginHost;
 using Gardavik.NuoGui.DomainModel.Interfaces;
 using Gardavik.NuoGui.DomainModel.Library.UndoRedo;
 using Gardavik.NuoGui.DomainModel.ProjectModel.PluginFrameworkModel;
-using Gardavik.Presentation.MessageBox;
 using Gardavik.Elements.Presenters.Plugin;
 using Gardavik.Elements.Config;
 
@@ -71,7 +70,7 @@ namespace Gardavik.Elements.Views.Plugin
         /// </summary>
         public override ActivationType ActivationType
         {
-            get { return ActivationType.OutputTableConfiguration; }
+            get { return ActivationType.TableConfiguration; }
         }
 
         /// <summary>

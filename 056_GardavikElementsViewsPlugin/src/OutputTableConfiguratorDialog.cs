@@ -8,6 +8,7 @@ using Gardavik.Elements.Config;
 using Gardavik.Elements.PluginHost;
 using Gardavik.Elements.Presenters.Plugin;
 using Gardavik.Elements.Views.Plugin.Properties;
+using Resources = Gardavik.Elements.Views.Plugin.Properties.Resources;
 using Gardavik.NuoGui.Views.Library;
 using Gardavik.NuoGui.DomainModel.ProjectModel.PluginFrameworkModel;
 using Gardavik.Plugin.Framework;

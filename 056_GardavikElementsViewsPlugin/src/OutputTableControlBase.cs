@@ -615,11 +615,11 @@ namespace Gardavik.Elements.Views.Plugin
         {
             if (enabled)
             {
-                TableGridControl.StandardButtonEnabled |= StandardButton.Clone;
+                TableGridControl.StandardButtonEnabled |= StandardButton.Copy;
             }
             else
             {
-                TableGridControl.StandardButtonEnabled &= ~StandardButton.Clone;
+                TableGridControl.StandardButtonEnabled &= ~StandardButton.Copy;
             }
         }
 

@@ -34,7 +34,7 @@ namespace Gardavik.Elements.Views.Plugin
             DataTypeFactory dataTypeFactory = new DataTypeFactory(memberFilter, groupDefinitionFilter.Definitions, dataDefinitionFilter, sourceToTargetConverter);
             IProjectManager projectManager = ServiceLocator.Container.Resolve<IProjectManager>();
             UndoRedoArea undoRedoArea = ServiceLocator.Container.Resolve<UndoRedoArea>();
-            IOutputTableConfiguratorPresenterFactory outputTableConfiguratorPresenterFactory = new OutputTableConfiguratorPresenterFactory();
+            OutputTableConfiguratorPresenterFactory outputTableConfiguratorPresenterFactory = new OutputTableConfiguratorPresenterFactory();
             EventAggregator eventAggregator = ServiceLocator.Container.Resolve<EventAggregator>();
             FrameworkItemFilter frameworkItemFilter = ServiceLocator.Container.Resolve<FrameworkItemFilter>();
             var userSettings = ServiceLocator.Container.Resolve<Gardavik.Elements.Config.UserSettings>();

@@ -3,7 +3,6 @@ using System.Windows.Forms;
 using Gardavik.Elements.PluginHost;
 using Gardavik.NuoGui.DomainModel.ProjectModel.PluginFrameworkModel;
 using Gardavik.Plugin.Framework;
-using Gardavik.Presentation.MessageBox;
 using Gardavik.Elements.Presenters.Plugin;
 
 namespace Gardavik.Elements.Views.Plugin
@@ -42,7 +41,7 @@ namespace Gardavik.Elements.Views.Plugin
         /// </summary>
         public override ActivationType ActivationType
         {
-            get { return ActivationType.OutputTableDefinitions; }
+            get { return ActivationType.TableDefinition; }
         }
 
         /// <summary>

@@ -14,6 +14,7 @@ using Gardavik.Elements.Common;
 using Gardavik.Elements.Presenters.Plugin;
 using Gardavik.Elements.Views.Mvp;
 using Gardavik.Elements.Views.Plugin.Properties;
+using Resources = Gardavik.Elements.Views.Plugin.Properties.Resources;
 using Gardavik.NuoGui.Presenters.Library;
 using Gardavik.NuoGui.Views.Library;
 using Gardavik.NuoGui.Views.Library.List;

@@ -85,7 +85,7 @@ namespace Gardavik.Elements.Views.Plugin
             if (version != null)
             {
                 var resolver = new DataContainerFacade(version, null);
-                AppliedAspect = resolver.GetAppliedData(AspectDefinition);
+                AppliedAspect = (Gardavik.NuoGui.DomainModel.Components.PluginFramework.AppliedAspectBase)resolver.GetAppliedData(AspectDefinition);
             }
         }
     }

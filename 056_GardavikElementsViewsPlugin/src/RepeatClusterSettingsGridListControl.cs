@@ -4,6 +4,7 @@ namespace Gardavik.Elements.Views.Plugin
     using Gardavik.Elements.PluginHost;
     using Gardavik.Elements.PluginHost.HostPluginModule;
     using Gardavik.Elements.Views.Plugin.Properties;
+    using Resources = Gardavik.Elements.Views.Plugin.Properties.Resources;
     using Gardavik.NuoGui.DomainModel.ProjectModel.PluginFrameworkModel;
     using Gardavik.NuoGui.Presenters.Library;
     using Gardavik.NuoGui.Views.Library.List;
@@ -35,7 +36,7 @@ namespace Gardavik.Elements.Views.Plugin
             this.EditContent = true;
             this.RowSelectors = true;
             this.RowFilters = true;
-            this.StandardButtonVisible = Gardavik.NuoGui.Presenters.Library.StandardButton.Search | Gardavik.NuoGui.Presenters.Library.StandardButton.Excel;
+            this.StandardButtonVisible = Gardavik.NuoGui.Presenters.Library.StandardButton.Search | Gardavik.NuoGui.Presenters.Library.StandardButton.ExportToExcel;
             this.SearchColumnKey = "Name";
             this.CreateButtonToStandardToolbar(
                 RepeatClusterSettingsGridListControl.ToggleSelectKey,

@@ -65,9 +65,9 @@ namespace Gardavik.Elements.Views.Plugin
             this.repeatClusterSettingsGridListControl.RowFilters = true;
             this.repeatClusterSettingsGridListControl.RowSelectors = true;
             this.repeatClusterSettingsGridListControl.SearchColumnKey = "Name";
-            this.repeatClusterSettingsGridListControl.StandardButtonEnabled = Gardavik.NuoGui.Presenters.Library.StandardButton.Search | Gardavik.NuoGui.Presenters.Library.StandardButton.Excel | Gardavik.NuoGui.Presenters.Library.StandardButton.Create | Gardavik.NuoGui.Presenters.Library.StandardButton.Copy | Gardavik.NuoGui.Presenters.Library.StandardButton.Delete | Gardavik.NuoGui.Presenters.Library.StandardButton.Save;
+            this.repeatClusterSettingsGridListControl.StandardButtonEnabled = Gardavik.NuoGui.Presenters.Library.StandardButton.Search | Gardavik.NuoGui.Presenters.Library.StandardButton.ExportToExcel | Gardavik.NuoGui.Presenters.Library.StandardButton.New | Gardavik.NuoGui.Presenters.Library.StandardButton.Copy | Gardavik.NuoGui.Presenters.Library.StandardButton.Delete;
             this.repeatClusterSettingsGridListControl.StandardButtonHandlingExternally = Gardavik.NuoGui.Presenters.Library.StandardButton.None;
-            this.repeatClusterSettingsGridListControl.StandardButtonVisible = Gardavik.NuoGui.Presenters.Library.StandardButton.Search | Gardavik.NuoGui.Presenters.Library.StandardButton.Excel;
+            this.repeatClusterSettingsGridListControl.StandardButtonVisible = Gardavik.NuoGui.Presenters.Library.StandardButton.Search | Gardavik.NuoGui.Presenters.Library.StandardButton.ExportToExcel;
             // 
             // RepeatClusterSettingsView
             // 

@@ -8,7 +8,7 @@ namespace Gardavik.Elements.Common
         /// Two missing values are equal; a missing and a present value are not; two present values
         /// are equal when they differ by at most the tolerance.
         /// </summary>
-        public static bool Equals(double? first, double? second, double tolerance)
+        public static bool Equals(this double? first, double? second, double tolerance)
         {
             if (!first.HasValue || !second.HasValue)
             {

@@ -12,6 +12,14 @@ namespace Infragistics.Win.Layout
     public class GridBagConstraint
     {
         public FillType Fill { get; set; }
+
+        public int OriginX { get; set; }
+
+        public int OriginY { get; set; }
+
+        public int SpanX { get; set; } = 1;
+
+        public int SpanY { get; set; } = 1;
     }
 }
 
@@ -26,6 +34,10 @@ namespace Infragistics.Win.Misc
         private readonly Dictionary<Control, GridBagConstraint> _constraints = new Dictionary<Control, GridBagConstraint>();
 
         public void SetGridBagConstraint(Control control, GridBagConstraint constraint) => _constraints[control] = constraint;
+
+        public bool ExpandToFitHeight { get; set; }
+
+        public bool ExpandToFitWidth { get; set; }
 
         public void SetPreferredSize(Control control, Size size) => _preferredSizes[control] = size;
 

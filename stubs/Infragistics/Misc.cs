@@ -1,6 +1,8 @@
 // Stand-in for Infragistics.Win.Misc: panels, splitter and expandable group box over their Windows Forms counterparts.
+using System;
 using System.ComponentModel;
 using System.Drawing;
+using System.Linq;
 using System.Windows.Forms;
 
 namespace Infragistics.Win.Misc
@@ -14,12 +16,80 @@ namespace Infragistics.Win.Misc
         }
 
         /// <summary>The inner panel that holds the panel's child controls.</summary>
+        /// <summary>The panel's colours, applied when set and whenever they change.</summary>
+        public Appearance Appearance
+        {
+            get => _appearance ?? (Appearance = new Appearance());
+            set
+            {
+                _appearance = value;
+                if (value != null)
+                {
+                    value.Changed += (sender, e) => ApplyAppearance();
+                    ApplyAppearance();
+                }
+            }
+        }
+
+        private Appearance _appearance;
+
+        private void ApplyAppearance()
+        {
+            if (!_appearance.BackColor.IsEmpty) BackColor = _appearance.BackColor;
+            if (!_appearance.ForeColor.IsEmpty) ForeColor = _appearance.ForeColor;
+        }
+
         public Panel ClientArea { get; }
+    }
+
+    public class SplitterDragCompletedEventArgs : EventArgs
+    {
     }
 
     public class UltraSplitter : Splitter
     {
+        private bool _collapsed;
+
+        public event EventHandler CollapsedChanged;
+
+        public event EventHandler<SplitterDragCompletedEventArgs> SplitterDragCompleted;
+
         public int RestoreExtent { get; set; }
+
+        /// <summary>Hides the docked control that the splitter sizes, and shows it again when set back.</summary>
+        public bool Collapsed
+        {
+            get => _collapsed;
+            set
+            {
+                if (_collapsed == value)
+                    return;
+                _collapsed = value;
+                var target = SizedControl();
+                if (target != null)
+                    target.Visible = !value;
+                CollapsedChanged?.Invoke(this, EventArgs.Empty);
+            }
+        }
+
+        protected override void OnSplitterMoved(SplitterEventArgs sevent)
+        {
+            base.OnSplitterMoved(sevent);
+            SplitterDragCompleted?.Invoke(this, new SplitterDragCompletedEventArgs());
+        }
+
+        private Control SizedControl()
+        {
+            if (Parent == null)
+                return null;
+            var index = Parent.Controls.GetChildIndex(this);
+            for (var i = index + 1; i < Parent.Controls.Count; i++)
+            {
+                if (Parent.Controls[i].Dock == Dock)
+                    return Parent.Controls[i];
+            }
+            return null;
+        }
     }
 
     public class UltraExpandableGroupBox : GroupBox, ISupportInitialize
@@ -33,6 +103,9 @@ namespace Infragistics.Win.Misc
         }
 
         public bool ShowFocus { get; set; }
+
+        /// <summary>The panel inside the box that holds its controls.</summary>
+        public UltraExpandableGroupBoxPanel Panel => Controls.OfType<UltraExpandableGroupBoxPanel>().FirstOrDefault();
 
         public void BeginInit()
         {
@@ -52,6 +125,8 @@ namespace Infragistics.Win.Misc
     public partial class UltraLabel : Label
     {
         private Appearance _appearance;
+
+        public UIElementBorderStyle BorderStyleOuter { get; set; }
 
         /// <summary>Its fore and back colours show on the label, also when changed later.</summary>
         public Appearance Appearance
@@ -85,6 +160,12 @@ namespace Infragistics.Win.Misc
     {
         private Appearance _appearance;
 
+        public UIElementButtonStyle ButtonStyle
+        {
+            get => FlatStyle == FlatStyle.Flat ? UIElementButtonStyle.Flat : UIElementButtonStyle.Default;
+            set => FlatStyle = value == UIElementButtonStyle.Flat || value == UIElementButtonStyle.Borderless ? FlatStyle.Flat : FlatStyle.Standard;
+        }
+
         public Appearance Appearance
         {
             get => _appearance;
@@ -100,6 +181,17 @@ namespace Infragistics.Win.Misc
                     Image = image;
                 }
             }
+        }
+    }
+
+    public class UltraGroupBox : GroupBox, ISupportInitialize
+    {
+        public void BeginInit()
+        {
+        }
+
+        public void EndInit()
+        {
         }
     }
 }

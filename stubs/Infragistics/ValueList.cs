@@ -28,6 +28,9 @@ namespace Infragistics.Win
 
         public string ForceApplyResources { get; set; }
 
+        /// <summary>The object of a bound list that the item stands for.</summary>
+        public object ListObject { get; set; }
+
         public override string ToString() => DisplayText ?? DataValue?.ToString() ?? string.Empty;
     }
 

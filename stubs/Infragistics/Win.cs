@@ -11,7 +11,13 @@ namespace Infragistics.Win
 
     public enum DefaultableBoolean { Default, True, False }
 
-    public enum UIElementBorderStyle { Default, None, Dotted, Dashed, Solid, Inset, Raised, InsetSoft, RaisedSoft, Rounded1, Rounded4, TwoColor, WindowsVista }
+    public enum ToolTipImage { Default, None, Error, Info, Warning, Custom }
+
+    public enum UIElementButtonStyle { Default, Button, Button3D, Flat, Borderless, FlatBorderless, Office2003ToolbarButton, WindowsVistaButton }
+
+    public enum ButtonDisplayStyle { Always, Never, OnMouseEnter, OnMouseEnterOrFocus, OnRowActivate, OnCellActivate }
+
+    public enum UIElementBorderStyle { Default, None, Dotted, Dashed, Solid, Inset, Raised, InsetSoft, RaisedSoft, Etched, Rounded1, Rounded4, TwoColor, WindowsVista }
 
     public enum GradientStyle { Default, None, Vertical, Horizontal, BackwardDiagonal, ForwardDiagonal, Elliptical, Rectangular, Circular, VerticalBump, HorizontalBump, GlassTop37, GlassTop50 }
 
@@ -75,6 +81,18 @@ namespace Infragistics.Win
         public DefaultableBoolean Italic { get; set; }
 
         public DefaultableBoolean Underline { get; set; }
+
+        public DefaultableBoolean Strikeout { get; set; }
+
+        public string BoldAsString { get => Bold.ToString(); set => Bold = ParseBoolean(value); }
+
+        public string ItalicAsString { get => Italic.ToString(); set => Italic = ParseBoolean(value); }
+
+        public string UnderlineAsString { get => Underline.ToString(); set => Underline = ParseBoolean(value); }
+
+        public string StrikeoutAsString { get => Strikeout.ToString(); set => Strikeout = ParseBoolean(value); }
+
+        private static DefaultableBoolean ParseBoolean(string value) => Enum.TryParse(value, true, out DefaultableBoolean result) ? result : DefaultableBoolean.Default;
     }
 
     public interface IProvidesEmbeddableEditor

@@ -3,12 +3,12 @@ namespace OgreCAD.ClrTypes
 {
     public enum FlowType
     {
-        FlowTypeUnspecified,
-        FlowTypeFat,
-        FlowTypeFascia,
-        FlowTypeGland,
-        FlowTypeMuscle,
-        FlowTypeSkin,
-        FlowTypeCable
+        UnidirectionalSource,
+        UnidirectionalSink,
+        Bidirectional,
+        UnidirectionalSourceWithBeginAccent,
+        UnidirectionalSourceWithEndAccent,
+        UnidirectionalSinkWithBeginAccent,
+        UnidirectionalSinkWithEndAccent
     }
 }

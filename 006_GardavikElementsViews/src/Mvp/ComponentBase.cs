@@ -18,6 +18,11 @@ namespace Gardavik.Elements.Views.Mvp
 
         #endregion
 
+        /// <summary>
+        /// The name the designer gives the component.
+        /// </summary>
+        public string Name { get; set; }
+
         #region Constructor
 
         protected ComponentBase()

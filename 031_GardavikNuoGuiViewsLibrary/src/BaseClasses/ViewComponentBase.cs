@@ -48,7 +48,7 @@ namespace Gardavik.NuoGui.Views.Library.BaseClasses
             // In the designer the container is left uninitialised.
             if (!OperationInfoBase.IsInDesignMode)
             {
-                ViewControlContainer.Init();
+                ViewControlContainer.Init(null);
             }
         }
 

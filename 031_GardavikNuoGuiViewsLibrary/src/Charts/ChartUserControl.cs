@@ -9,6 +9,8 @@ using System.Windows.Forms;
 
 namespace Gardavik.NuoGui.Views.Library.Charts
 {
+	using ChartType = Infragistics.UltraChart.Shared.Styles.ChartType;
+
 	public partial class ChartUserControl : UserControl
 	{
 		private const double ZoomIncrement2D = 0.05D;

@@ -17,5 +17,7 @@ namespace Gardavik.NuoGui.Views.Library.ControlBinding
         Visible = 1,
 
         ReadOnly = 2,
+
+        None = Undefined,
     }
 }

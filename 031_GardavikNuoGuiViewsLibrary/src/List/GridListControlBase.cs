@@ -11,6 +11,7 @@ using Infragistics.Win;
 using Infragistics.Win.UltraWinEditors;
 using Infragistics.Win.UltraWinGrid;
 using Infragistics.Win.UltraWinToolbars;
+using ColumnStyle = Infragistics.Win.UltraWinGrid.ColumnStyle;
 using Gardavik.NuoGui.DomainModel.Library.DomainObject;
 using Gardavik.NuoGui.DomainModel.Library.UndoRedo;
 using Gardavik.NuoGui.Presenters.Library;
@@ -1056,7 +1057,7 @@ namespace Gardavik.NuoGui.Views.Library.List
             CreateButtonToToolbar(StandardToolbarKey, StandardButton.Delete.ToString(), GridListControlResources.Delete, imageList.Images["Delete.ico"], OnDeleteItemsRequested);
             CreateButtonToToolbar(StandardToolbarKey, StandardButton.ExportToExcel.ToString(), GridListControlResources.ExportToExcel, imageList.Images["table.ico"], OnExportToExcelRequested);
             CreateButtonToToolbar(StandardToolbarKey, StandardButton.Search.ToString(), GridListControlResources.Search, imageList.Images["Search1.ico"], OnSearchRequested, stateButton: true);
-            CreateButtonToToolbar(StandardToolbarKey, StandardButton.ClearFilter.ToString(), GridListControlResources.ClearFilter, imageList.Images["Filterempty.ico"], OnClearFilterRequested);
+            CreateButtonToToolbar(StandardToolbarKey, StandardButton.ClearFilters.ToString(), GridListControlResources.ClearFilter, imageList.Images["Filterempty.ico"], OnClearFilterRequested);
         }
 
         private void InitializeSearchToolbar()

@@ -10,6 +10,7 @@ namespace Gardavik.NuoGui.Views.Library.List
     using Infragistics.Win.UltraWinToolbars;
 
     using Gardavik.NuoGui.DomainModel.Library.Localization;
+    using Gardavik.NuoGui.Presenters.Library;
     using Gardavik.NuoGui.Presenters.Library.List;
     using Gardavik.NuoGui.Views.Library.ModelViewPresenter;
     using Infragistics.Excel;
@@ -42,6 +43,9 @@ namespace Gardavik.NuoGui.Views.Library.List
             grdList.AfterSelectChange += GrdListAfterSelectChange;
             grdList.AfterRowActivate  += GrdListOnAfterRowActivate;
             grdList.CellChange        += GrdListOnCellChange;
+            grdList.InitializeLayout  += (sender, e) => InitializeColumnHeader?.Invoke(this, new TemperatureGrid.UltraGridEventArgs(e.Layout.Bands[0]));
+            grdList.BeforeCellUpdate  += (sender, e) => BeforeCellUpdate?.Invoke(this, e);
+            grdList.AfterCellUpdate   += (sender, e) => AfterCellUpdate?.Invoke(this, e);
             IsBindingSourceHandlingChanges = true;
 
             Presenter = new GridListPresenter(this);
@@ -65,6 +69,12 @@ namespace Gardavik.NuoGui.Views.Library.List
         /// Event called when a cell of an unbound column changes value
         /// </summary>
         public event EventHandler<CellChangedEventArgs> UnboundCellChanged;
+
+        public event EventHandler<TemperatureGrid.UltraGridEventArgs> InitializeColumnHeader;
+
+        public event BeforeCellUpdateEventHandler BeforeCellUpdate;
+
+        public event EventHandler<CellEventArgs> AfterCellUpdate;
 
         #endregion
 

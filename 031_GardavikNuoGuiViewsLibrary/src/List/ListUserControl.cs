@@ -1,4 +1,5 @@
 using System;
+using System.Collections;
 using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
@@ -328,7 +329,7 @@ namespace Gardavik.NuoGui.Views.Library.List
                     // alphanumeric comparer.
                     if (column.Key == NameColumnKey || column.Key == NameWithDefaultColumnKey)
                     {
-                        column.Header.Caption = Resources.ListUserControl_Name;
+                        column.Header.Caption = Properties.Resources.ListUserControl_Name;
                         column.Header.VisiblePosition = 0;
                         column.SortIndicator = SortIndicator.Ascending;
                         column.SortComparer = comparer;

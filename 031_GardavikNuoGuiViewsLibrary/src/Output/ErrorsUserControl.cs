@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using Infragistics.Win.UltraWinDataSource;
 using Infragistics.Win.UltraWinGrid;
 using Infragistics.Win.UltraWinToolbars;
-using Gardavik.Common.Abstract;
 using Gardavik.NuoGui.Views.Library.EventArguments;
 
 namespace Gardavik.NuoGui.Views.Library.Output

@@ -20,5 +20,7 @@ namespace Gardavik.NuoGui.Views.Library.Results
         /// <c>true</c> if save table is allowed; otherwise, <c>false</c>.
         /// </value>
         bool SaveTableIsAllowed { get; set; }
+
+        ResultsInfo ResultsInfo { get; }
     }
 }

@@ -29,8 +29,8 @@ namespace Gardavik.NuoGui.Views.Library.TemperatureGrid
             temperatureListUserControlDay.InitializeColumnHeader += temperatureListUserControl_InitializeColumnHeader;
             temperatureListUserControlNight.InitializeColumnHeader += temperatureListUserControl_InitializeColumnHeader;
 
-            temperatureListUserControlDay.NewItem += temperatureListUserControlDay_NewItem;
-            temperatureListUserControlNight.NewItem += temperatureListUserControlNight_NewItem;
+            temperatureListUserControlDay.NewRowRequested += temperatureListUserControlDay_NewItem;
+            temperatureListUserControlNight.NewRowRequested += temperatureListUserControlNight_NewItem;
 
             temperatureListUserControlDay.BeforeCellUpdate += temperatureListUserControl_BeforeCellUpdate;
             temperatureListUserControlNight.BeforeCellUpdate += temperatureListUserControl_BeforeCellUpdate;

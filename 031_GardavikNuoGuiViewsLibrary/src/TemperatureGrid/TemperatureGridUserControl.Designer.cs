@@ -1,3 +1,5 @@
+using Gardavik.NuoGui.Views.Library.List;
+
 namespace Gardavik.NuoGui.Views.Library.TemperatureGrid
 {
 	partial class TemperatureGridUserControl
@@ -36,9 +38,9 @@ namespace Gardavik.NuoGui.Views.Library.TemperatureGrid
 			Infragistics.UltraChart.Resources.Appearance.GradientEffect gradientEffect2 = new Infragistics.UltraChart.Resources.Appearance.GradientEffect();
 			Infragistics.UltraChart.Resources.Appearance.ScatterChartAppearance scatterChartAppearance2 = new Infragistics.UltraChart.Resources.Appearance.ScatterChartAppearance();
 			this.tblMain = new Gardavik.NuoGui.Views.Library.InheritedControls.DoubleBufferedTableLayoutPanel();
-			this.temperatureListUserControlNight = new Gardavik.NuoGui.Views.Library.TemperatureGrid.GridListUserControl();
+			this.temperatureListUserControlNight = new GridListUserControl();
 			this.lblNightOperation = new Infragistics.Win.Misc.UltraLabel();
-			this.temperatureListUserControlDay = new Gardavik.NuoGui.Views.Library.TemperatureGrid.GridListUserControl();
+			this.temperatureListUserControlDay = new GridListUserControl();
 			this.lblDayOperation = new Infragistics.Win.Misc.UltraLabel();
 			this.lblTemperatures = new Infragistics.Win.Misc.UltraLabel();
 			this.lblDayOperationUnit = new Infragistics.Win.Misc.UltraLabel();

@@ -5,11 +5,11 @@ using Infragistics.Win.UltraWinEditors;
 using Gardavik.NuoGui.Views.Library.BaseClasses;
 using Gardavik.NuoGui.Views.Library.InheritedControls;
 using Gardavik.NuoGui.Views.Library.TemperatureGrid;
-using ISetBinding = Gardavik.NuoGui.Views.Library.TemperatureGrid.ISetBinding;
+using ISetBinding = Gardavik.NuoGui.Views.Library.ISetBinding;
 
 namespace Gardavik.NuoGui.Views.Library.TemperatureGrid
 {
-	public partial class TemperatureGridUserControl : ViewComponentBase, ISetBinding, IHighlight
+	public abstract partial class TemperatureGridUserControl : ViewComponentBase, ISetBinding, IHighlight
 	{
 		// Events
 		public event System.EventHandler TemperatureSelectionChanged;
@@ -129,6 +129,22 @@ namespace Gardavik.NuoGui.Views.Library.TemperatureGrid
 			chaNight.Axis.X.Labels.FontColor = XAxisColor;
 			chaNight.Axis.Y.Labels.FontColor = YAxisColor;
 		}
+
+		protected abstract System.Data.DataTable getTable(DayType dayType);
+
+		protected abstract System.Type getTemperatureType();
+
+		protected abstract double TemperatureDayXAxisRangeMin { get; }
+		protected abstract double TemperatureDayXAxisRangeMax { get; }
+		protected abstract double TemperatureDayYAxisRangeMin { get; }
+		protected abstract double TemperatureDayYAxisRangeMax { get; }
+		protected abstract double TemperatureNightXAxisRangeMin { get; }
+		protected abstract double TemperatureNightXAxisRangeMax { get; }
+		protected abstract double TemperatureNightYAxisRangeMin { get; }
+		protected abstract double TemperatureNightYAxisRangeMax { get; }
+
+		protected abstract Color XAxisColor { get; }
+		protected abstract Color YAxisColor { get; }
 
 		/// <summary>
 		/// Controls the visibility of default values for Day and Night operations.

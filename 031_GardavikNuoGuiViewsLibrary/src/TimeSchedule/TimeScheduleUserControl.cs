@@ -630,7 +630,7 @@ namespace Gardavik.NuoGui.Views.Library.TimeSchedule
             uctrlTimeScheduleLegend.SetValue((int)unePercentage.Value);
         }
 
-        private void UctrlTimeScheduleLegendValueClicked(object sender, ValueClickedEventHandlerArgs e)
+        private void UctrlTimeScheduleLegendValueClicked(object sender, ValueGrid.ValueClickedEventHandlerArgs e)
         {
             // Sets the editor value, whose ValueChanged handler moves the legend marker in turn,
             // so the legend and the editor stay in step.
@@ -749,7 +749,7 @@ namespace Gardavik.NuoGui.Views.Library.TimeSchedule
         private Infragistics.Win.UltraWinEditors.UltraPictureBox picStateOn;
         private UltraLabel lblStateOn;
         private Infragistics.Win.UltraWinEditors.UltraPictureBox picStateOff;
-        private TimeScheduleLegendUserControl uctrlTimeScheduleLegend;
+        private ValueGrid.ValueGridLegendaUserControl uctrlTimeScheduleLegend;
         private HelpProvider helpProvider1;
         private SelectOnTabNumericEditor unePercentage;
 
@@ -794,7 +794,7 @@ namespace Gardavik.NuoGui.Views.Library.TimeSchedule
             this._TimeScheduleUserControl_Toolbars_Dock_Area_Left = new UltraToolbarsDockArea();
             this._TimeScheduleUserControl_Toolbars_Dock_Area_Right = new UltraToolbarsDockArea();
             this.tblTimeSchedule = new TableLayoutPanelExtended();
-            this.uctrlTimeScheduleLegend = new TimeScheduleLegendUserControl();
+            this.uctrlTimeScheduleLegend = new ValueGrid.ValueGridLegendaUserControl();
             this.grdTimeSchedule = new UltraGrid();
             this.tblOperation = new TableLayoutPanelExtended();
             this.btnOffOperation = new UltraButton();

@@ -359,12 +359,6 @@ namespace Gardavik.NuoGui.Views.Library.ValueGrid
 
     }
 
-    public enum SelectAfterMouseUp
-    {
-        Selected,
-        NotSelected,
-        NoChange
-    }
 
 
 }

@@ -1,7 +1,6 @@
 using System;
 using System.ComponentModel;
 using System.Drawing;
-using Gardavik.NuoGui.Presentations.Library.OccupancyGrid;
 
 namespace Gardavik.NuoGui.Views.Library.ValueGrid
 {
@@ -43,7 +42,7 @@ namespace Gardavik.NuoGui.Views.Library.ValueGrid
                 case SelectionModeType.OnOff:
                     // In OnOff mode only 1 means on, and any other value shows as off.
                     return value == 1 ? ValueGridUserControlWeekResources.On : ValueGridUserControlWeekResources.Off;
-                case SelectionModeType.StandbyInoperationOff:
+                case SelectionModeType.StandbyInOperationOff:
                     switch (value)
                     {
                         case 1:

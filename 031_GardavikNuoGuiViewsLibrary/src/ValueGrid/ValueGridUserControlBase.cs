@@ -217,7 +217,7 @@ namespace Gardavik.NuoGui.Views.Library.ValueGrid
             {
                 if (cell.Y >= minY && cell.Y <= maxY
                     && cell.X >= minX && cell.X <= maxX)
-                    cell.SelectedAfterMouseUp = ( selected ? SelectAfterMouseUp.Selected : SelectAfterMouseUp.Deselected );
+                    cell.SelectedAfterMouseUp = ( selected ? SelectAfterMouseUp.Selected : SelectAfterMouseUp.NotSelected );
                 else
                     cell.SelectedAfterMouseUp = SelectAfterMouseUp.NoChange;
             }
@@ -243,7 +243,7 @@ namespace Gardavik.NuoGui.Views.Library.ValueGrid
                 var rectCell = new Rectangle( loc.X - 1, loc.Y - 1, cell.Width + 1, cell.Height + 1 );
 
                 if (rSelect.IntersectsWith(rectCell))
-                    cell.SelectedAfterMouseUp = ( selected ? SelectAfterMouseUp.Selected : SelectAfterMouseUp.Deselected );
+                    cell.SelectedAfterMouseUp = ( selected ? SelectAfterMouseUp.Selected : SelectAfterMouseUp.NotSelected );
                 else
                     cell.SelectedAfterMouseUp = SelectAfterMouseUp.NoChange;
 

@@ -2,7 +2,6 @@ using System;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using Gardavik.NuoGui.Presentations.Library.OccupancyGrid;
 
 namespace Gardavik.NuoGui.Views.Library.ValueGrid
 {
@@ -40,7 +39,7 @@ namespace Gardavik.NuoGui.Views.Library.ValueGrid
             {
                 case SelectionModeType.OnOff:
                     return value == 1 ? "On" : "Off";
-                case SelectionModeType.StandbyInoperationOff:
+                case SelectionModeType.StandbyInOperationOff:
                     switch (value)
                     {
                         case 1:

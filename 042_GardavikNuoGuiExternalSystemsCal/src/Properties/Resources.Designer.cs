@@ -53,6 +53,12 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.BuildingSimulation.
         /// <summary>
         ///   Looks up a localized string similar to Absent.
         /// </summary>
+        internal static string ProjectHasNotBeenSaved {
+            get {
+                return ResourceManager.GetString("ProjectHasNotBeenSaved", resourceCulture);
+            }
+        }
+        
         internal static string Absent {
             get {
                 return ResourceManager.GetString("Absent", resourceCulture);

@@ -34,6 +34,7 @@ namespace Gardavik.NuoGui.DomainModel.Library.Modules
         Educational,
         Student,
         Check,
+        Developer,
         NoLicense = No,
         PartnerLicense = Gardavik,
         TrialLicense = Demo,

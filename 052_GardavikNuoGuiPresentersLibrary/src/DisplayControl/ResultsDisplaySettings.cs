@@ -2,6 +2,7 @@ using System;
 using Gardavik.NuoGui.Presenters.Library.DisplayControl.Atg;
 using Gardavik.NuoGui.Presenters.Library.DisplayControl.DailyGraph;
 using Gardavik.NuoGui.Presenters.Library.DisplayControl.LoadCurve;
+using Gardavik.NuoGui.Presenters.Library.DisplayControl.Productivity;
 
 namespace Gardavik.NuoGui.Presenters.Library.DisplayControl
 {
@@ -15,6 +16,7 @@ namespace Gardavik.NuoGui.Presenters.Library.DisplayControl
             DailyGraphDisplaySettings = new DailyGraphDisplaySettings(this);
             LoadCurveDisplaySettings = new LoadCurveDisplaySettings();
             AtgDisplaySettings = new AtgDisplaySettings();
+            ProductivityDisplaySettings = new ProductivityDisplaySettings();
         }
 
         public DateTime? CalendarDate { get; set; }
@@ -24,5 +26,7 @@ namespace Gardavik.NuoGui.Presenters.Library.DisplayControl
         public LoadCurveDisplaySettings LoadCurveDisplaySettings { get; }
 
         public AtgDisplaySettings AtgDisplaySettings { get; }
+
+        public ProductivityDisplaySettings ProductivityDisplaySettings { get; }
     }
 }

@@ -192,8 +192,14 @@ namespace Infragistics.Documents.Excel
         /// <summary>Writes the workbook as an Excel XML spreadsheet: typed cells, bold font, size and fill per cell, column widths.</summary>
         public void Save(string fileName)
         {
+            using (var stream = System.IO.File.Create(fileName))
+                Save(stream);
+        }
+
+        public void Save(System.IO.Stream stream)
+        {
             var styles = new List<string>();
-            using (XmlWriter writer = XmlWriter.Create(fileName, new XmlWriterSettings { Indent = true }))
+            using (XmlWriter writer = XmlWriter.Create(stream, new XmlWriterSettings { Indent = true }))
             {
                 writer.WriteStartDocument();
                 writer.WriteProcessingInstruction("mso-application", "progid=\"Excel.Sheet\"");

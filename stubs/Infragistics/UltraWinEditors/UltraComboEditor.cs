@@ -25,7 +25,8 @@ namespace Infragistics.Win.UltraWinEditors
 
         public new ValueListItemsCollection Items => ValueList.ValueListItems;
 
-        public new ValueListItem SelectedItem => base.SelectedItem as ValueListItem;
+        /// <summary>The selected item; an item of a bound list comes wrapped, its object in ListObject.</summary>
+        public new ValueListItem SelectedItem => base.SelectedItem as ValueListItem ?? (base.SelectedItem == null ? null : new ValueListItem(DataSource == null ? base.SelectedItem : SelectedValue, GetItemText(base.SelectedItem)) { ListObject = base.SelectedItem });
 
         public new DropDownStyle DropDownStyle
         {
@@ -38,7 +39,24 @@ namespace Infragistics.Win.UltraWinEditors
         public object Value
         {
             get => SelectedItem?.DataValue;
-            set => SelectedIndex = Items.ToList().FindIndex(x => Equals(x.DataValue, value) || x.DataValue?.ToString() == value?.ToString());
+            set => SelectedIndex = DataSource != null ? FindBoundIndex(value) : Items.ToList().FindIndex(x => Equals(x.DataValue, value) || x.DataValue?.ToString() == value?.ToString());
+        }
+
+        private int FindBoundIndex(object value)
+        {
+            for (var i = 0; i < base.Items.Count; i++)
+            {
+                var itemValue = FilterItemOnProperty(base.Items[i], ValueMember);
+                if (Equals(itemValue, value) || (itemValue != null && itemValue.ToString() == value?.ToString())) return i;
+            }
+            return -1;
+        }
+
+        /// <summary>An index past the items selects nothing instead of throwing.</summary>
+        public new int SelectedIndex
+        {
+            get => base.SelectedIndex;
+            set => base.SelectedIndex = value < base.Items.Count ? value : -1;
         }
 
         public void BeginInit()
@@ -49,11 +67,41 @@ namespace Infragistics.Win.UltraWinEditors
         {
         }
 
+        private bool _connectingDataSource;
+
+        /// <summary>Connecting a data source selects its first item without a user's change, so no ValueChanged is raised then.</summary>
+        protected override void OnBindingContextChanged(EventArgs e)
+        {
+            _connectingDataSource = true;
+            try
+            {
+                base.OnBindingContextChanged(e);
+            }
+            finally
+            {
+                _connectingDataSource = false;
+            }
+        }
+
+        protected override void OnDataSourceChanged(EventArgs e)
+        {
+            _connectingDataSource = true;
+            try
+            {
+                base.OnDataSourceChanged(e);
+            }
+            finally
+            {
+                _connectingDataSource = false;
+            }
+        }
+
         protected override void OnSelectedIndexChanged(EventArgs e)
         {
             base.OnSelectedIndexChanged(e);
             SelectionChanged?.Invoke(this, EventArgs.Empty);
-            ValueChanged?.Invoke(this, EventArgs.Empty);
+            if (!_connectingDataSource)
+                ValueChanged?.Invoke(this, EventArgs.Empty);
         }
     }
 }

@@ -65,6 +65,11 @@ namespace Infragistics.Win.UltraWinEditors
 
 namespace Infragistics.Win.FormattedLinkLabel
 {
+    public class UltraFormattedLinkLabel : System.Windows.Forms.LinkLabel
+    {
+        public Appearance Appearance { get; set; }
+    }
+
     public enum UnderlineLink { Default, Always, WhenHovered, Never }
 
     public class FormattedTextEditInfo

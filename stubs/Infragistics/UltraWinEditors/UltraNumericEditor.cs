@@ -7,7 +7,7 @@ namespace Infragistics.Win.UltraWinEditors
 {
     public enum NumericType { Integer, Double, Decimal }
 
-    public class UltraNumericEditor : NumericUpDown
+    public partial class UltraNumericEditor : NumericUpDown
     {
         private string _maskInput;
 
@@ -18,6 +18,8 @@ namespace Infragistics.Win.UltraWinEditors
         }
 
         public NumericType NumericType { get; set; }
+
+        public void SelectAll() => Select(0, Text.Length);
 
         public new UIElementBorderStyle BorderStyle
         {

@@ -21,6 +21,26 @@ namespace Infragistics.Win.UltraWinEditors
 
         public new ValueListItemsCollection Items { get; } = new ValueListItemsCollection();
 
+        public int ItemSpacingVertical { get; set; }
+
+        public int ItemSpacingHorizontal { get; set; }
+
+        public System.Drawing.Point ItemOrigin { get; set; }
+
+        public new UIElementBorderStyle BorderStyle { get; set; }
+
+        public int CheckedIndex
+        {
+            get => SelectedIndex;
+            set => SelectedIndex = value;
+        }
+
+        public ValueListItem CheckedItem
+        {
+            get => base.SelectedItem as ValueListItem ?? (base.SelectedItem == null ? null : new ValueListItem(SelectedValue, GetItemText(base.SelectedItem)));
+            set => Value = value?.DataValue;
+        }
+
         public object Value
         {
             get => DataSource != null ? SelectedValue : (base.SelectedItem as ValueListItem)?.DataValue;
@@ -32,7 +52,7 @@ namespace Infragistics.Win.UltraWinEditors
                 }
                 else
                 {
-                    SelectedIndex = Items.ToList().FindIndex(x => Equals(x.DataValue, value));
+                    SelectedIndex = Items.ToList().FindIndex(x => Equals(x.DataValue, value) || (value != null && x.DataValue?.ToString() == value.ToString()));
                 }
             }
         }
@@ -45,10 +65,40 @@ namespace Infragistics.Win.UltraWinEditors
         {
         }
 
+        private bool _connectingDataSource;
+
+        /// <summary>Connecting a data source selects its first item without a user's change, so no ValueChanged is raised then.</summary>
+        protected override void OnBindingContextChanged(EventArgs e)
+        {
+            _connectingDataSource = true;
+            try
+            {
+                base.OnBindingContextChanged(e);
+            }
+            finally
+            {
+                _connectingDataSource = false;
+            }
+        }
+
+        protected override void OnDataSourceChanged(EventArgs e)
+        {
+            _connectingDataSource = true;
+            try
+            {
+                base.OnDataSourceChanged(e);
+            }
+            finally
+            {
+                _connectingDataSource = false;
+            }
+        }
+
         protected override void OnSelectedIndexChanged(EventArgs e)
         {
             base.OnSelectedIndexChanged(e);
-            ValueChanged?.Invoke(this, EventArgs.Empty);
+            if (!_connectingDataSource)
+                ValueChanged?.Invoke(this, EventArgs.Empty);
         }
     }
 }

@@ -5,7 +5,7 @@ using System.Linq;
 
 namespace Infragistics.Win.UltraWinGrid
 {
-    public class UltraGridChildBand
+    public partial class UltraGridChildBand
     {
         internal UltraGridChildBand(UltraGridBand band, RowsCollection rows)
         {
@@ -18,7 +18,7 @@ namespace Infragistics.Win.UltraWinGrid
         public RowsCollection Rows { get; }
     }
 
-    public class ChildBandsCollection : IEnumerable<UltraGridChildBand>
+    public partial class ChildBandsCollection : IEnumerable<UltraGridChildBand>
     {
         private readonly List<UltraGridChildBand> _bands = new List<UltraGridChildBand>();
 

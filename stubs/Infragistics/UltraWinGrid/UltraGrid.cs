@@ -241,7 +241,7 @@ namespace Infragistics.Win.UltraWinGrid
 
     public enum Activation { AllowEdit, ActivateOnly, NoEdit, Disabled }
 
-    public enum ColumnStyle { Default, Edit, EditButton, EditMask, DoublePositive, IntegerPositive, DoubleNonNegative, IntegerNonNegative, CheckBox, DropDown, DropDownList, DropDownValidate, Button, DropDownCalendar, Date, DateTime, Integer, Double, Currency }
+    public enum ColumnStyle { Default, Edit, EditButton, EditMask, DoublePositive, IntegerPositive, DoubleNonNegative, IntegerNonNegative, CheckBox, DropDown, DropDownList, DropDownValidate, Button, DropDownCalendar, Date, DateTime, Integer, Double, Currency, Image }
 
     public enum RefreshRow { FireInitializeRow, ReloadData, RefreshDisplay }
 

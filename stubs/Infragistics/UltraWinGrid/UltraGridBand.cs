@@ -64,6 +64,14 @@ namespace Infragistics.Win.UltraWinGrid
             return _grid.Wrap(column);
         }
 
+        /// <summary>Adds an unbound column at this position.</summary>
+        public UltraGridColumn Insert(int index, string key)
+        {
+            var column = new DataGridViewTextBoxColumn { Name = key, HeaderText = key };
+            _grid.Columns.Insert(Math.Min(index, _grid.Columns.Count), column);
+            return _grid.Wrap(column);
+        }
+
         public IEnumerator<UltraGridColumn> GetEnumerator() => _grid.Columns.Cast<DataGridViewColumn>().Select(_grid.Wrap).GetEnumerator();
 
         IEnumerator IEnumerable.GetEnumerator() => GetEnumerator();
@@ -113,7 +121,7 @@ namespace Infragistics.Win.UltraWinGrid
         {
             _grid = grid;
             GridColumn = column;
-            Header = new ColumnHeader(column);
+            Header = new ColumnHeader(column) { Column = this };
         }
 
         public UltraGridBand Band => _grid.DisplayLayout.Bands[0];
@@ -228,10 +236,29 @@ namespace Infragistics.Win.UltraWinGrid
         internal ColumnHeader(DataGridViewColumn column)
         {
             _column = column;
-            Appearance.Changed += (sender, e) => _column.HeaderCell.Style.ForeColor = Appearance.ForeColor;
+            Appearance = new Appearance();
         }
 
-        public Appearance Appearance { get; } = new Appearance();
+        private Appearance _appearance;
+
+        /// <summary>Its colours show on the header cell, also when changed later or when another appearance is set.</summary>
+        public Appearance Appearance
+        {
+            get => _appearance;
+            set
+            {
+                if (_appearance != null) _appearance.Changed -= AppearanceOnChanged;
+                _appearance = value ?? new Appearance();
+                _appearance.Changed += AppearanceOnChanged;
+                AppearanceOnChanged(this, EventArgs.Empty);
+            }
+        }
+
+        private void AppearanceOnChanged(object sender, EventArgs e)
+        {
+            _column.HeaderCell.Style.ForeColor = _appearance.ForeColor;
+            _column.HeaderCell.Style.BackColor = _appearance.BackColor;
+        }
 
         public string Caption
         {

@@ -136,8 +136,11 @@ namespace Infragistics.Win.UltraWinGrid
 
     public partial class Selected
     {
+        private readonly UltraGrid _grid;
+
         internal Selected(UltraGrid grid)
         {
+            _grid = grid;
             Rows = new SelectedRowsCollection(grid);
         }
 

@@ -1,10 +1,12 @@
 // Stand-in for the Infragistics tool tip manager: a Windows Forms ToolTip per control.
+using System;
 using System.ComponentModel;
+using System.Drawing;
 using System.Windows.Forms;
 
 namespace Infragistics.Win.UltraWinToolTip
 {
-    public enum ToolTipImage { Default, None, Error, Info, Warning, Custom }
+    public enum ToolTipDisplayStyle { Default, Standard, BalloonTip, Office2007, WindowsVista }
 
     public class UltraToolTipManager : Component
     {
@@ -19,6 +21,25 @@ namespace Infragistics.Win.UltraWinToolTip
 
         public UltraToolTipInfo GetUltraToolTip(Control control) => new UltraToolTipInfo(_toolTip, control);
 
+        public ToolTipDisplayStyle DisplayStyle { get; set; }
+
+        /// <summary>Gives the control the tip's text.</summary>
+        public void SetUltraToolTip(Control control, UltraToolTipInfo info)
+        {
+            _toolTip.ToolTipTitle = info.ToolTipTitle ?? string.Empty;
+            _toolTip.SetToolTip(control, info.ToolTipText);
+        }
+
+        /// <summary>Shows the control's tip now, at the given screen point.</summary>
+        public void ShowToolTip(Control control, Point screenPoint)
+        {
+            string text = _toolTip.GetToolTip(control);
+            if (!string.IsNullOrEmpty(text))
+            {
+                _toolTip.Show(text, control, control.PointToClient(screenPoint));
+            }
+        }
+
         protected override void Dispose(bool disposing)
         {
             if (disposing)
@@ -29,10 +50,23 @@ namespace Infragistics.Win.UltraWinToolTip
         }
     }
 
-    public class UltraToolTipInfo
+    public class UltraToolTipInfo : IDisposable
     {
         private readonly ToolTip _toolTip;
         private readonly Control _control;
+        private string _text;
+
+        public UltraToolTipInfo()
+        {
+        }
+
+        public UltraToolTipInfo(string toolTipText, ToolTipImage toolTipImage, string toolTipTitle, DefaultableBoolean enabled)
+        {
+            _text = toolTipText;
+            ToolTipImage = toolTipImage;
+            ToolTipTitle = toolTipTitle;
+            Enabled = enabled;
+        }
 
         internal UltraToolTipInfo(ToolTip toolTip, Control control)
         {
@@ -40,10 +74,19 @@ namespace Infragistics.Win.UltraWinToolTip
             _control = control;
         }
 
+        /// <summary>The tip of its control; a tip made on its own keeps its text until a manager gives it to a control.</summary>
         public string ToolTipText
         {
-            get => _toolTip.GetToolTip(_control);
-            set => _toolTip.SetToolTip(_control, value);
+            get => _toolTip == null ? _text : _toolTip.GetToolTip(_control);
+            set
+            {
+                _text = value;
+                _toolTip?.SetToolTip(_control, value);
+            }
+        }
+
+        public void Dispose()
+        {
         }
 
         public ToolTipImage ToolTipImage { get; set; }

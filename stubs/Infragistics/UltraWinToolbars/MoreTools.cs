@@ -10,7 +10,7 @@ namespace Infragistics.Win.UltraWinToolbars
     public enum RuntimeCustomizationOptions { None = 0, AllowAltClickToolDragging = 1, AllowCustomizeDialog = 2, AllowToolbarHiding = 4, All = 7 }
 
     /// <summary>A menu of the manager's tools; shown as a drop-down on a toolbar or as a control's context menu.</summary>
-    public class PopupMenuTool : ToolBase, IDisposable
+    public class PopupMenuTool : ToolBase
     {
         public PopupMenuTool(string key) : base(key)
         {
@@ -49,14 +49,10 @@ namespace Infragistics.Win.UltraWinToolbars
             SharedProps.Add(button);
             return button;
         }
-
-        public void Dispose()
-        {
-        }
     }
 
     /// <summary>A text box on a toolbar; each change of its text raises its own and the manager's ToolValueChanged.</summary>
-    public class TextBoxTool : ToolBase
+    public partial class TextBoxTool : ToolBase
     {
         private string _text = string.Empty;
         private ToolStripTextBox _textBox;
@@ -87,6 +83,7 @@ namespace Infragistics.Win.UltraWinToolbars
             _textBox = new ToolStripTextBox(Key) { Text = _text };
             if (SharedProps.Width > 0) _textBox.Width = SharedProps.Width;
             _textBox.TextChanged += (sender, e) => Text = _textBox.Text;
+            _textBox.KeyUp += (sender, e) => manager.OnToolKeyUp(this, e);
             SharedProps.Add(_textBox);
             return _textBox;
         }

@@ -59,7 +59,11 @@ namespace Infragistics.Win.UltraWinToolbars
 
         public StateButtonTool(string key, string optionSetKey) : base(key)
         {
+            OptionSetKey = optionSetKey;
         }
+
+        /// <summary>The option set whose tools are checked one at a time.</summary>
+        public string OptionSetKey { get; set; }
 
         /// <summary>Setting a new state raises the manager's ToolClick, as a click does.</summary>
         public bool Checked
@@ -70,12 +74,15 @@ namespace Infragistics.Win.UltraWinToolbars
                 if (_checked == value) return;
                 _checked = value;
                 if (_button != null) _button.Checked = value;
+                if (value) Manager?.UncheckOptionSetSiblings(this);
                 Manager?.OnToolClick(this);
             }
         }
 
         internal override ToolStripItem CreateItem(UltraToolbarsManager manager)
         {
+            Manager = manager;
+            manager.RegisterStateTool(this);
             _button = new ToolStripButton(SharedProps.Caption ?? Key) { Name = Key, Checked = _checked };
             object image = SharedProps.AppearancesSmall.Appearance?.Image;
             _button.Image = image as Image ?? (image is string imageKey && manager.ImageListSmall != null ? manager.ImageListSmall.Images[imageKey] : null);

@@ -182,3 +182,20 @@ namespace Infragistics.Win.UltraWinToolbars
         }
     }
 }
+
+namespace Infragistics.Win.UltraWinToolbars
+{
+    public class ListToolItem
+    {
+        public string Key { get; set; }
+
+        public string Text { get; set; }
+    }
+
+    public partial class ToolBase : System.IDisposable
+    {
+        public void Dispose()
+        {
+        }
+    }
+}

@@ -118,6 +118,10 @@ namespace Infragistics.Win.UltraWinToolbars
             ToolClick?.Invoke(this, args);
         }
 
+        public event ToolKeyEventHandler ToolKeyUp;
+
+        internal void OnToolKeyUp(ToolBase tool, KeyEventArgs e) => ToolKeyUp?.Invoke(this, new ToolKeyEventArgs(tool, e.KeyData));
+
         internal void OnToolValueChanged(ToolBase tool)
         {
             ToolValueChanged?.Invoke(this, new ToolEventArgs(tool));
@@ -214,6 +218,8 @@ namespace Infragistics.Win.UltraWinToolbars
 
         public bool IsStockToolbar { get; set; }
 
+        public bool IsMainMenuBar { get; set; }
+
         public ToolsCollection NonInheritedTools { get; } = new ToolsCollection();
     }
 
@@ -272,12 +278,31 @@ namespace Infragistics.Win.UltraWinToolbars
         public ToolBase Tool { get; }
     }
 
+    public delegate void ToolKeyEventHandler(object sender, ToolKeyEventArgs e);
+
+    public class ToolKeyEventArgs : KeyEventArgs
+    {
+        public ToolKeyEventArgs(ToolBase tool, Keys keyData) : base(keyData)
+        {
+            Tool = tool;
+        }
+
+        public ToolBase Tool { get; }
+    }
+
     public class ToolClickEventArgs : EventArgs
     {
         public ToolClickEventArgs(ToolBase tool)
         {
             Tool = tool;
         }
+
+        public ToolClickEventArgs(ToolBase tool, ListToolItem listToolItem) : this(tool)
+        {
+            ListToolItem = listToolItem;
+        }
+
+        public ListToolItem ListToolItem { get; }
 
         public ToolBase Tool { get; }
     }

@@ -21,6 +21,36 @@ namespace Infragistics.Win.UltraWinTree
 
     public delegate void AfterNodeChangedEventHandler(object sender, NodeEventArgs e);
 
+    public delegate void AfterNodeSelectEventHandler(object sender, SelectEventArgs e);
+
+    public enum SelectionBehavior { Default, SingleSelect, Block, ExtendedAutoDrag }
+
+    public class SelectedNodesCollection : List<UltraTreeNode>
+    {
+        internal UltraTree Owner { get; set; }
+
+        public UltraTreeNode GetItem(int index) => this[index];
+
+        /// <summary>Selects these nodes too, or only these when asked; the tree reports the new selection.</summary>
+        public void AddRange(IEnumerable<UltraTreeNode> nodes, bool clearExistingSelection)
+        {
+            if (clearExistingSelection)
+                Clear();
+            AddRange(nodes);
+            Owner?.RaiseAfterSelect(this);
+        }
+    }
+
+    public class SelectEventArgs : EventArgs
+    {
+        public SelectEventArgs(SelectedNodesCollection newSelections)
+        {
+            NewSelections = newSelections;
+        }
+
+        public SelectedNodesCollection NewSelections { get; }
+    }
+
     public class NodeEventArgs : EventArgs
     {
         public NodeEventArgs(UltraTreeNode node)
@@ -72,7 +102,21 @@ namespace Infragistics.Win.UltraWinTree
             Override.NodeAppearance.Changed += (sender, e) => ForeColor = Override.NodeAppearance.ForeColor;
         }
 
+        public UltraTreeNode() : this(null, null)
+        {
+        }
+
+        /// <summary>Collapses this node and every node below it.</summary>
+        public void CollapseAll() => Collapse(false);
+
         public string Key => Name;
+
+        /// <summary>The node's caption; a derived node may compute it, and it is shown when the node is added.</summary>
+        public new virtual string Text
+        {
+            get => base.Text;
+            set => base.Text = value;
+        }
 
         public new TreeNodesCollection Nodes { get; }
 
@@ -145,6 +189,12 @@ namespace Infragistics.Win.UltraWinTree
             return node;
         }
 
+        public void Add(UltraTreeNode node)
+        {
+            ((TreeNode)node).Text = node.Text;
+            _nodes.Add(node);
+        }
+
         public bool Exists(string key) => _nodes.ContainsKey(key);
 
         public bool Contains(UltraTreeNode node) => _nodes.Contains(node);
@@ -166,6 +216,7 @@ namespace Infragistics.Win.UltraWinTree
 
         public UltraTree()
         {
+            SelectedNodes = new SelectedNodesCollection { Owner = this };
             Nodes = new TreeNodesCollection(base.Nodes);
             HideSelection = false;
             CheckBoxes = true;
@@ -249,7 +300,28 @@ namespace Infragistics.Win.UltraWinTree
         {
             base.OnAfterSelect(e);
             AfterActivate?.Invoke(this, new NodeEventArgs(e.Node as UltraTreeNode));
+            var selections = new SelectedNodesCollection();
+            if (e.Node is UltraTreeNode selected)
+                selections.Add(selected);
+            SelectedNodes.Clear();
+            SelectedNodes.AddRange(selections);
+            AfterSelect?.Invoke(this, new SelectEventArgs(selections));
         }
+
+        internal void RaiseAfterSelect(SelectedNodesCollection selections)
+        {
+            var copy = new SelectedNodesCollection();
+            copy.AddRange(selections);
+            AfterSelect?.Invoke(this, new SelectEventArgs(copy));
+        }
+
+        public new event AfterNodeSelectEventHandler AfterSelect;
+
+        public SelectedNodesCollection SelectedNodes { get; }
+
+        public SelectionBehavior SelectionBehavior { get; set; }
+
+        public UltraTreeNode GetNodeFromPoint(Point point) => GetNodeAt(point) as UltraTreeNode;
 
         private void ApplyOverride()
         {

@@ -142,6 +142,8 @@ namespace WW.Math
         /// <summary>
         /// Transforms the point and drops its Z.
         /// </summary>
+        public Point2D TransformTo2D(Point2D p) => TransformTo2D(new Point3D(p.X, p.Y, 0));
+
         public Point2D TransformTo2D(Point3D p)
         {
             var t = Transform(p);

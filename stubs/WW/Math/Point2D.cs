@@ -14,6 +14,8 @@ namespace WW.Math
             Y = y;
         }
 
+        public static explicit operator Point3D(Point2D p) => new Point3D(p.X, p.Y, 0);
+
         public static Vector2D operator -(Point2D a, Point2D b)
         {
             return new Vector2D(a.X - b.X, a.Y - b.Y);

@@ -56,6 +56,8 @@ namespace WW.Math
             return new Vector2D(-a.X, -a.Y);
         }
 
+        public static Vector2D operator *(double f, Vector2D a) => a * f;
+
         public static Vector2D operator *(Vector2D a, double f)
         {
             return new Vector2D(a.X * f, a.Y * f);

@@ -3,5 +3,12 @@ namespace WW.Cad.Drawing
 {
     public class GraphicsConfig
     {
+        public static readonly GraphicsConfig BlackBackgroundCorrectForBackColor = new GraphicsConfig { BackColor = System.Drawing.Color.Black, CorrectColorForBackgroundColor = true };
+
+        public System.Drawing.Color BackColor { get; set; } = System.Drawing.Color.Black;
+
+        public bool CorrectColorForBackgroundColor { get; set; }
+
+        public bool DisplayLineWeight { get; set; }
     }
 }

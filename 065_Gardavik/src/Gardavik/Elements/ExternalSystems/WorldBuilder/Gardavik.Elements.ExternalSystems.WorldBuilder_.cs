@@ -284,6 +284,11 @@ namespace OgreCAD
   {
     private System.Collections.ObjectModel.Collection<Gardavik.NuoGui.DomainModel.GeometryModel.Cell> _list;
 
+    internal CellSelectionEventArgs(System.Collections.ObjectModel.Collection<Gardavik.NuoGui.DomainModel.GeometryModel.Cell> list)
+    {
+      _list = list;
+    }
+
     public System.Collections.ObjectModel.ReadOnlyCollection<Gardavik.NuoGui.DomainModel.GeometryModel.Cell> Cells
     {
       get
@@ -298,6 +303,11 @@ namespace OgreCAD
   public class FaceSelectionEventArgs : System.EventArgs
   {
     private System.Collections.ObjectModel.Collection<Gardavik.NuoGui.DomainModel.GeometryModel.CellFace> _list;
+
+    internal FaceSelectionEventArgs(System.Collections.ObjectModel.Collection<Gardavik.NuoGui.DomainModel.GeometryModel.CellFace> list)
+    {
+      _list = list;
+    }
 
     public System.Collections.ObjectModel.Collection<Gardavik.NuoGui.DomainModel.GeometryModel.CellFace> Faces
     {
@@ -326,6 +336,11 @@ namespace OgreCAD
   public class PvPanelSelectionEventArgs : System.EventArgs
   {
     private System.Collections.ObjectModel.Collection<Gardavik.NuoGui.DomainModel.GeometryModel.PvPanel> _list;
+
+    internal PvPanelSelectionEventArgs(System.Collections.ObjectModel.Collection<Gardavik.NuoGui.DomainModel.GeometryModel.PvPanel> list)
+    {
+      _list = list;
+    }
 
     public System.Collections.ObjectModel.ReadOnlyCollection<Gardavik.NuoGui.DomainModel.GeometryModel.PvPanel> PvPanels
     {

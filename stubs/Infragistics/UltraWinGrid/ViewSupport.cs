@@ -1,0 +1,203 @@
+// Stand-in for the Infragistics grid: column moving, row sizing, header tags and selection, drawing filters and the other view settings of its one band.
+using System;
+using System.Linq;
+using System.Windows.Forms;
+
+namespace Infragistics.Win
+{
+    public partial class Appearance
+    {
+        /// <summary>Sets the colours, gradient and image back to their defaults.</summary>
+        public void Reset()
+        {
+            BackColor2 = System.Drawing.Color.Empty;
+            BorderColor = System.Drawing.Color.Empty;
+            BackGradientStyle = GradientStyle.Default;
+            Image = null;
+            BackColor = System.Drawing.Color.Empty;
+            ForeColor = System.Drawing.Color.Empty;
+        }
+    }
+
+    /// <summary>The element of a grid cell that shows the cell's text; its context holds the cell.</summary>
+    public class EditorWithTextUIElement : UIElement
+    {
+        public EditorWithTextUIElement(UIElement parent, System.Drawing.Rectangle rect, Control control) : base(parent, rect, control)
+        {
+        }
+    }
+}
+
+namespace Infragistics.Win.UltraWinGrid
+{
+    public enum AllowColSwapping { Default, NotAllowed, WithinBand, WithinGroup }
+
+    public enum AllowColMoving { Default, NotAllowed, WithinBand, WithinGroup }
+
+    public enum RowSizing { Default, Fixed, Free, Sychronized, AutoFixed, AutoFree }
+
+    public enum SortDirection { None, Ascending, Descending }
+
+    public enum ViewStyle { SingleBand, MultiBand }
+
+    [Flags]
+    public enum AutoResizeColumnWidthOptions { IncludeCells = 1, IncludeHeader = 2, IncludeSummaryRows = 4, All = 7 }
+
+    public partial class UltraGridOverride
+    {
+        private AllowColMoving _allowColMoving;
+        private RowSizing _rowSizing;
+
+        public AllowColSwapping AllowColSwapping { get; set; }
+
+        public AllowColMoving AllowColMoving
+        {
+            get => _allowColMoving;
+            set
+            {
+                _allowColMoving = value;
+                _grid.AllowUserToOrderColumns = value != AllowColMoving.NotAllowed;
+            }
+        }
+
+        public RowSizing RowSizing
+        {
+            get => _rowSizing;
+            set
+            {
+                _rowSizing = value;
+                _grid.AutoSizeRowsMode = value == RowSizing.AutoFree || value == RowSizing.AutoFixed ? DataGridViewAutoSizeRowsMode.AllCells : DataGridViewAutoSizeRowsMode.None;
+                _grid.AllowUserToResizeRows = value != RowSizing.Fixed && value != RowSizing.AutoFixed;
+            }
+        }
+    }
+
+    public partial class UltraGridLayout
+    {
+        public ViewStyle ViewStyle { get; set; }
+
+        public void PerformAutoResizeColumns(bool sizeHiddenColumns, PerformAutoSizeType autoSizeType, AutoResizeColumnWidthOptions options)
+        {
+            var visibleOnly = autoSizeType != PerformAutoSizeType.AllRowsInBand;
+            var cells = (options & AutoResizeColumnWidthOptions.IncludeCells) != 0;
+            var header = (options & AutoResizeColumnWidthOptions.IncludeHeader) != 0;
+            var mode = !cells ? DataGridViewAutoSizeColumnsMode.ColumnHeader
+                : visibleOnly ? (header ? DataGridViewAutoSizeColumnsMode.DisplayedCells : DataGridViewAutoSizeColumnsMode.DisplayedCellsExceptHeader)
+                : (header ? DataGridViewAutoSizeColumnsMode.AllCells : DataGridViewAutoSizeColumnsMode.AllCellsExceptHeader);
+            _grid.AutoResizeColumns(mode);
+        }
+    }
+
+    public partial class BandsCollection
+    {
+        public UltraGridBand[] All => this.ToArray();
+    }
+
+    public partial class ColumnsCollection
+    {
+        public UltraGridColumn[] All => this.ToArray();
+    }
+
+    public partial class UltraGridBand
+    {
+        /// <summary>The column of the parent band that holds this band's rows; the one band shown has none.</summary>
+        public UltraGridColumn ParentColumn => null;
+
+        public bool Hidden
+        {
+            get => !_grid.Visible;
+            set => _grid.Visible = !value;
+        }
+    }
+
+    public partial class UltraGridColumn
+    {
+        public object Tag
+        {
+            get => GridColumn.Tag;
+            set => GridColumn.Tag = value;
+        }
+
+        public SortDirection InitialSortDirection { get; set; }
+
+        public DefaultableBoolean CellMultiLine
+        {
+            get => GridColumn.DefaultCellStyle.WrapMode == DataGridViewTriState.True ? DefaultableBoolean.True : DefaultableBoolean.Default;
+            set => GridColumn.DefaultCellStyle.WrapMode = value == DefaultableBoolean.True ? DataGridViewTriState.True : DataGridViewTriState.NotSet;
+        }
+    }
+
+    public partial class ColumnHeader
+    {
+        private bool _selected;
+
+        public UltraGridColumn Column { get; internal set; }
+
+        public object Tag
+        {
+            get => _column.HeaderCell.Tag;
+            set => _column.HeaderCell.Tag = value;
+        }
+
+        /// <summary>Whether the header is selected; a selected header shows highlighted.</summary>
+        public bool Selected
+        {
+            get => _selected;
+            set
+            {
+                _selected = value;
+                _column.HeaderCell.Style.Font = value && _column.DataGridView != null ? new System.Drawing.Font(_column.DataGridView.Font, System.Drawing.FontStyle.Bold) : null;
+            }
+        }
+    }
+
+    public partial class RowsCollection
+    {
+        /// <summary>Expands all rows; the one band shown has no child rows to open.</summary>
+        public void ExpandAll(bool recursive)
+        {
+        }
+    }
+
+    public partial class CellsCollection
+    {
+        public bool Exists(string key) => _grid.DisplayLayout.Bands[0].Columns.Exists(key);
+    }
+
+    public partial class UltraGrid
+    {
+        public IUIElementDrawFilter DrawFilter { get; set; }
+
+        /// <summary>Writes the cell being edited and the current row to the data source.</summary>
+        public void UpdateData()
+        {
+            EndEdit();
+            BindingContext?[DataSource, DataMember]?.EndCurrentEdit();
+        }
+
+        protected override void OnCellPainting(DataGridViewCellPaintingEventArgs e)
+        {
+            base.OnCellPainting(e);
+            if (DrawFilter == null || e.Handled || e.RowIndex < 0 || e.ColumnIndex < 0 || base.Rows[e.RowIndex].IsNewRow) return;
+
+            var element = new EditorWithTextUIElement(null, e.CellBounds, this);
+            element.SetContext(CellAt(e.RowIndex, e.ColumnIndex));
+            using (var brush = new System.Drawing.SolidBrush(e.CellStyle.ForeColor))
+            {
+                var drawParams = new UIElementDrawParams(element, e.Graphics, e.CellStyle.Font, brush);
+                var phases = DrawFilter.GetPhasesToFilter(ref drawParams);
+                if ((phases & DrawPhase.BeforeDrawElement) != 0 && DrawFilter.DrawElement(DrawPhase.BeforeDrawElement, ref drawParams))
+                {
+                    e.Handled = true;
+                    return;
+                }
+                if ((phases & DrawPhase.AfterDrawElement) != 0)
+                {
+                    e.Paint(e.ClipBounds, DataGridViewPaintParts.All);
+                    DrawFilter.DrawElement(DrawPhase.AfterDrawElement, ref drawParams);
+                    e.Handled = true;
+                }
+            }
+        }
+    }
+}

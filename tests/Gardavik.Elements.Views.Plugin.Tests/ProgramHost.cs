@@ -1,0 +1,117 @@
+using System;
+using System.Collections.Specialized;
+using System.IO;
+using Gardavik.Elements.Common;
+using Gardavik.Elements.Config;
+using Gardavik.Elements.Operations;
+using Gardavik.Elements.PluginHost;
+using Gardavik.NuoGui.DomainModel.GeometryModel;
+using Gardavik.NuoGui.DomainModel.Interfaces;
+using Gardavik.NuoGui.DomainModel.Interfaces.Modules;
+using Gardavik.NuoGui.DomainModel.Library.Modules;
+using Gardavik.NuoGui.DomainModel.Library.UndoRedo;
+using Gardavik.NuoGui.DomainModel.ProjectManagementModel;
+using Gardavik.NuoGui.DomainModel.ProjectModel;
+using Gardavik.Plugin.Host;
+using Moq;
+using Xunit;
+using ProjectManager = Gardavik.Elements.Operations.ProjectManager;
+using ProjectChangedEvent = Gardavik.Elements.Operations.ProjectChangedEvent;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace Gardavik.Elements.Views.Plugin.Tests
+{
+    /// <summary>
+    /// The program's start as the container initializer does it, with PluginMock1's module one licensed and active.
+    /// </summary>
+    public sealed class ProgramHost : IDisposable
+    {
+        public static readonly Guid ModuleOneId = new Guid("DE07EDDD-EB82-4F05-B630-FA3EFB72CD64");
+
+        public readonly EventAggregator Events = new EventAggregator();
+        public readonly UndoRedoArea Area = UndoRedoManager.Instance.CurrentArea;
+        public readonly ProjectManager ProjectManager;
+        public readonly PluginModuleInfoContainer Modules;
+        public readonly GroupDefinitionFilter GroupDefinitions;
+        private readonly string _pluginFolder = Path.Combine(Path.GetTempPath(), "GardavikViewsPlugin_" + Guid.NewGuid().ToString("N"));
+
+        public ProgramHost()
+        {
+            Directory.CreateDirectory(_pluginFolder);
+            File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Gardavik.Plugin.PluginMock1.dll"), Path.Combine(_pluginFolder, "Gardavik.Plugin.PluginMock1.dll"));
+            ServiceLocator.Container.ReleaseAll();
+            ServiceLocator.Container.Register(Events);
+            ServiceLocator.Container.Register(Area);
+            ServiceLocator.Container.Register(new ApplicationSettings(new NameValueCollection { { "PluginFolder", _pluginFolder } }));
+            Area.ClearHistory();
+            ProjectManager = new ProjectManager(Events);
+            ServiceLocator.Container.Register<IProjectManager>(ProjectManager);
+
+            var licenseProvider = new Mock<LicenseProvider>(new LicenseLoader(null));
+            licenseProvider.Setup(l => l.GetModuleLicenseType(ModuleOneId)).Returns(ModuleLicenseType.Full);
+            Modules = new PluginModuleInfoContainer(Events.GetEvent<ProjectChangedEvent>(), licenseProvider.Object, Area);
+            Modules.Init(Mock.Of<IHostModuleInfoProvider>(), Mock.Of<INativeModuleInfoProvider>(), new PluginInfoProvider());
+
+            GroupDefinitions = new GroupDefinitionFilter(Modules.LicensedAndActiveModules);
+            GroupDefinitions.Init();
+            var guard = new ProjectConsistencyGuard(Events.GetEvent<ProjectChangedEvent>(), GroupDefinitions);
+            guard.Init();
+            ServiceLocator.Container.Register<IProjectConsistencyGuard>(guard);
+            // The module data filters and templates, as the container initializer registers them for the views.
+            AspectDefinitions = new AspectDefinitionFilter(Modules.LicensedAndActiveModules);
+            AspectDefinitions.Init();
+            ServiceLocator.Container.Register(AspectDefinitions);
+            DataDefinitions = new DataDefinitionFilter(Modules.LicensedAndActiveModules);
+            DataDefinitions.Init();
+            ServiceLocator.Container.Register(DataDefinitions);
+            var templates = new AspectTemplateContainer(AspectDefinitions.Definitions, Events.GetEvent<ProjectChangedEvent>());
+            templates.Init();
+            ServiceLocator.Container.Register(templates);
+            ServiceLocator.Container.Register(new FrameworkItemFilter());
+            ProjectManager.CurrentProject = new Project { Name = "House" };
+            Modules.ActivateModule(ModuleOneId);
+        }
+
+        public readonly AspectDefinitionFilter AspectDefinitions;
+        public readonly DataDefinitionFilter DataDefinitions;
+
+        public ProjectVersion Version => ProjectManager.CurrentProjectVersion;
+
+        /// <summary>
+        /// A box-shaped room added to the geometry as the geometry wizard adds a rectangular room.
+        /// </summary>
+        public Room AddRoom(string name)
+        {
+            var geometry = Version.Geometry;
+            var cell = new Cell(geometry);
+            using (Area.Start("Geometry wizard"))
+            {
+                var a = new Vertex(geometry, 0, 0, 0);
+                var b = new Vertex(geometry, 0, 4, 0);
+                var c = new Vertex(geometry, 5, 4, 0);
+                var d = new Vertex(geometry, 5, 0, 0);
+                var e = new Vertex(geometry, 0, 0, 3);
+                var f = new Vertex(geometry, 5, 0, 3);
+                var g = new Vertex(geometry, 5, 4, 3);
+                var h = new Vertex(geometry, 0, 4, 3);
+                foreach (var face in new[] { new[] { a, b, c, d }, new[] { a, e, h, b }, new[] { b, h, g, c }, new[] { c, g, f, d }, new[] { d, f, e, a }, new[] { e, f, g, h } })
+                {
+                    cell.CreateMainFace(face);
+                }
+                geometry.AddCell(cell);
+                Area.Commit();
+            }
+            cell.Room.Name = name;
+            return cell.Room;
+        }
+
+        public void Dispose()
+        {
+            ProjectManager.CurrentProject = null;
+            Modules.Dispose();
+            ServiceLocator.Container.ReleaseAll();
+            Directory.Delete(_pluginFolder, true);
+        }
+    }
+}
