@@ -93,7 +93,7 @@ namespace Gardavik.NuoGui.Wizards.NewProject.WizardPages
             this.copyCentralLibraryToProjectUserControl1.Name = "copyCentralLibraryToProjectUserControl1";
             this.helpProvider1.SetShowHelp(this.copyCentralLibraryToProjectUserControl1, ((bool)(resources.GetObject("copyCentralLibraryToProjectUserControl1.ShowHelp"))));
             this.copyCentralLibraryToProjectUserControl1.TreeHeaderRight = "Projectbibliotheek";
-            this.copyCentralLibraryToProjectUserControl1.Type = CopyLibraryUserControlType.CentralToProject;
+            this.copyCentralLibraryToProjectUserControl1.Type = CopyLibraryUserControlType.FromLibraryToProject;
             // 
             // UctrlWizardStep3CentralLibrary
             // 

@@ -89,9 +89,9 @@ namespace Gardavik.NuoGui.Wizards.NewProject.WizardPages
                     return "House wizard";
                 case GeometryInput.UtilityWizard:
                     return "Utility wizard";
-                case GeometryInput.AutoCAD:
+                case GeometryInput.AutoCADImport:
                     return "AutoCAD import";
-                case GeometryInput.BIMimport:
+                case GeometryInput.IFCImport:
                     return BimImportKey;
                 default:
                     // An enum value without an option is a programming error, not user input.
@@ -110,9 +110,9 @@ namespace Gardavik.NuoGui.Wizards.NewProject.WizardPages
                 case "Utility wizard":
                     return GeometryInput.UtilityWizard;
                 case "AutoCAD import":
-                    return GeometryInput.AutoCAD;
+                    return GeometryInput.AutoCADImport;
                 case BimImportKey:
-                    return GeometryInput.BIMimport;
+                    return GeometryInput.IFCImport;
                 default:
                     throw new ArgumentOutOfRangeException("key");
             }

@@ -69,13 +69,11 @@ namespace Gardavik.NuoGui.Wizards.Utility.WizardPages
 			UtilityData uw = UtilityObject;
 
 			// If hallway wil be in center, the direction of the hallway won't be visisble.
-			lblHallwayLocation.Visible = uw.Shape != UtilityShape.Circle &&
-			                             (!uw.HallwayInCenter || uw.Shape != UtilityShape.Rectangle);
+			lblHallwayLocation.Visible = (!uw.HallwayInCenter || uw.Shape != UtilityShape.Rectangle);
 
-			// Circles never show a location; rectangles hide it once the hallway is centred, and
-			// other shapes show it regardless of HallwayInCenter.
-			uosHallwayLocation.Visible = uw.Shape != UtilityShape.Circle &&
-			                             (!uw.HallwayInCenter || uw.Shape != UtilityShape.Rectangle);
+			// Rectangles hide the location once the hallway is centred, and other shapes show it
+			// regardless of HallwayInCenter.
+			uosHallwayLocation.Visible = (!uw.HallwayInCenter || uw.Shape != UtilityShape.Rectangle);
 
 			chkHallwayInCenter.Visible = uw.Shape == UtilityShape.Rectangle;
 		}
@@ -102,14 +100,14 @@ namespace Gardavik.NuoGui.Wizards.Utility.WizardPages
 			bool formOk = uw.WidthHallway > 0 && uw.WidthHallway < uw.Width;
 
 			// Non-rectangular shapes must also fit the hallway within WidthA and WidthB, and
-			// trapezoids within WidthC as well.
+			// the shapes with a part C within WidthC as well.
 			if (uw.Shape != UtilityShape.Rectangle)
 			{
 				formOk &= uw.WidthHallway < UtilityObject.WidthA &&
 				          uw.WidthHallway < UtilityObject.WidthB;
 			}
 
-			if (uw.Shape == UtilityShape.TrapezoidLeft || uw.Shape == UtilityShape.TrapezoidRight)
+			if (uw.WidthCVisible)
 			{
 				formOk &= uw.WidthHallway < UtilityObject.WidthC;
 			}

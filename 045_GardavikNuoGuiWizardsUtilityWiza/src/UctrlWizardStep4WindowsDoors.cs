@@ -143,16 +143,16 @@ namespace Gardavik.NuoGui.Wizards.Utility.WizardPages
             bool areCorrent = true;
             if (wizData.WindowsFrontPresent)
             {
-                // Every type except Ratio validates the percentage field, and Ratio validates the
+                // Every type except Measurements validates the percentage field, and Measurements validates the
                 // per-meter field instead. This matches which editor UpdateControlsFront shows.
-                if (wizData.WindowsFrontInputType != Gardavik.NuoGui.Wizards.Library.WindowInputType.Ratio)
+                if (wizData.WindowsFrontInputType != Gardavik.NuoGui.Wizards.Library.WindowInputType.Measurements)
                     areCorrent &= Gardavik.NuoGui.Wizards.Library.Validation.ValidateInput(this.uneFrontPercentage, 0);
                 else
                     areCorrent &= Gardavik.NuoGui.Wizards.Library.Validation.ValidateInput(this.uneFrontPerMeter, 0);
 
-                // Width and height are required for every type except None, mirroring their
+                // Width and height are required for every type except Percentage, mirroring their
                 // visibility in UpdateControlsFront.
-                if (wizData.WindowsFrontInputType != Gardavik.NuoGui.Wizards.Library.WindowInputType.None)
+                if (wizData.WindowsFrontInputType != Gardavik.NuoGui.Wizards.Library.WindowInputType.Percentage)
                 {
                     areCorrent &= Gardavik.NuoGui.Wizards.Library.Validation.ValidateInput(this.uneFrontWidth, 0);
                     areCorrent &= Gardavik.NuoGui.Wizards.Library.Validation.ValidateInput(this.uneFrontHeight, 0);
@@ -172,12 +172,12 @@ namespace Gardavik.NuoGui.Wizards.Utility.WizardPages
             bool areCorrent = true;
             if (wizData.WindowsLeftPresent)
             {
-                if (wizData.WindowsLeftInputType != Gardavik.NuoGui.Wizards.Library.WindowInputType.Ratio)
+                if (wizData.WindowsLeftInputType != Gardavik.NuoGui.Wizards.Library.WindowInputType.Measurements)
                     areCorrent &= Gardavik.NuoGui.Wizards.Library.Validation.ValidateInput(this.uneLeftPercentage, 0);
                 else
                     areCorrent &= Gardavik.NuoGui.Wizards.Library.Validation.ValidateInput(this.uneLeftPerMeter, 0);
 
-                if (wizData.WindowsLeftInputType != Gardavik.NuoGui.Wizards.Library.WindowInputType.None)
+                if (wizData.WindowsLeftInputType != Gardavik.NuoGui.Wizards.Library.WindowInputType.Percentage)
                 {
                     areCorrent &= Gardavik.NuoGui.Wizards.Library.Validation.ValidateInput(this.uneLeftWidth, 0);
                     areCorrent &= Gardavik.NuoGui.Wizards.Library.Validation.ValidateInput(this.uneLeftHeight, 0);
@@ -197,12 +197,12 @@ namespace Gardavik.NuoGui.Wizards.Utility.WizardPages
             bool areCorrent = true;
             if (wizData.WindowsRearPresent)
             {
-                if (wizData.WindowsRearInputType != Gardavik.NuoGui.Wizards.Library.WindowInputType.Ratio)
+                if (wizData.WindowsRearInputType != Gardavik.NuoGui.Wizards.Library.WindowInputType.Measurements)
                     areCorrent &= Gardavik.NuoGui.Wizards.Library.Validation.ValidateInput(this.uneRearPercentage, 0);
                 else
                     areCorrent &= Gardavik.NuoGui.Wizards.Library.Validation.ValidateInput(this.uneRearPerMeter, 0);
 
-                if (wizData.WindowsRearInputType != Gardavik.NuoGui.Wizards.Library.WindowInputType.None)
+                if (wizData.WindowsRearInputType != Gardavik.NuoGui.Wizards.Library.WindowInputType.Percentage)
                 {
                     areCorrent &= Gardavik.NuoGui.Wizards.Library.Validation.ValidateInput(this.uneRearWidth, 0);
                     areCorrent &= Gardavik.NuoGui.Wizards.Library.Validation.ValidateInput(this.uneRearHeight, 0);
@@ -222,12 +222,12 @@ namespace Gardavik.NuoGui.Wizards.Utility.WizardPages
             bool areCorrent = true;
             if (wizData.WindowsRightPresent)
             {
-                if (wizData.WindowsRightInputType != Gardavik.NuoGui.Wizards.Library.WindowInputType.Ratio)
+                if (wizData.WindowsRightInputType != Gardavik.NuoGui.Wizards.Library.WindowInputType.Measurements)
                     areCorrent &= Gardavik.NuoGui.Wizards.Library.Validation.ValidateInput(this.uneRightPercentage, 0);
                 else
                     areCorrent &= Gardavik.NuoGui.Wizards.Library.Validation.ValidateInput(this.uneRightPerMeter, 0);
 
-                if (wizData.WindowsRightInputType != Gardavik.NuoGui.Wizards.Library.WindowInputType.None)
+                if (wizData.WindowsRightInputType != Gardavik.NuoGui.Wizards.Library.WindowInputType.Percentage)
                 {
                     areCorrent &= Gardavik.NuoGui.Wizards.Library.Validation.ValidateInput(this.uneRightWidth, 0);
                     areCorrent &= Gardavik.NuoGui.Wizards.Library.Validation.ValidateInput(this.uneRightHeight, 0);
@@ -292,8 +292,8 @@ namespace Gardavik.NuoGui.Wizards.Utility.WizardPages
 
         /// <summary>
         /// Shows only the front window editors that apply to the chosen input type: the percentage
-        /// editor unless Ratio, width and height unless None, and the per-meter editor and unit
-        /// labels only for Ratio. Everything is hidden when the windows checkbox is cleared.
+        /// editor unless Measurements, width and height unless Percentage, and the per-meter editor and unit
+        /// labels only for Measurements. Everything is hidden when the windows checkbox is cleared.
         /// </summary>
         private void UpdateControlsFront()
         {
@@ -301,26 +301,26 @@ namespace Gardavik.NuoGui.Wizards.Utility.WizardPages
             bool isVisible = this.chkWindowsFront.Checked;
             this.cmbFrontInput.Visible = isVisible;
 
-            this.uneFrontPercentage.Visible = isVisible && (type != Gardavik.NuoGui.Wizards.Library.WindowInputType.Ratio);
-            this.lblFrontPercentage.Visible = isVisible && (type != Gardavik.NuoGui.Wizards.Library.WindowInputType.Ratio);
+            this.uneFrontPercentage.Visible = isVisible && (type != Gardavik.NuoGui.Wizards.Library.WindowInputType.Measurements);
+            this.lblFrontPercentage.Visible = isVisible && (type != Gardavik.NuoGui.Wizards.Library.WindowInputType.Measurements);
 
-            this.uneFrontWidth.Visible = isVisible && (type != Gardavik.NuoGui.Wizards.Library.WindowInputType.None);
-            this.lblFrontX.Visible = isVisible && (type != Gardavik.NuoGui.Wizards.Library.WindowInputType.None);
-            // The separator between width and height reads "x" for Ratio and ":" for every other
+            this.uneFrontWidth.Visible = isVisible && (type != Gardavik.NuoGui.Wizards.Library.WindowInputType.Percentage);
+            this.lblFrontX.Visible = isVisible && (type != Gardavik.NuoGui.Wizards.Library.WindowInputType.Percentage);
+            // The separator between width and height reads "x" for Measurements and ":" for every other
             // type.
-            this.lblFrontX.Text = (type == Gardavik.NuoGui.Wizards.Library.WindowInputType.Ratio) ? "x" : ":";
+            this.lblFrontX.Text = (type == Gardavik.NuoGui.Wizards.Library.WindowInputType.Measurements) ? "x" : ":";
 
-            this.uneFrontHeight.Visible = isVisible && (type != Gardavik.NuoGui.Wizards.Library.WindowInputType.None);
+            this.uneFrontHeight.Visible = isVisible && (type != Gardavik.NuoGui.Wizards.Library.WindowInputType.Percentage);
 
-            this.lblFrontM2.Visible = isVisible && (type == Gardavik.NuoGui.Wizards.Library.WindowInputType.Ratio);
+            this.lblFrontM2.Visible = isVisible && (type == Gardavik.NuoGui.Wizards.Library.WindowInputType.Measurements);
 
-            this.uneFrontPerMeter.Visible = isVisible && (type == Gardavik.NuoGui.Wizards.Library.WindowInputType.Ratio);
-            this.lblFrontMeter.Visible = isVisible && (type == Gardavik.NuoGui.Wizards.Library.WindowInputType.Ratio);
+            this.uneFrontPerMeter.Visible = isVisible && (type == Gardavik.NuoGui.Wizards.Library.WindowInputType.Measurements);
+            this.lblFrontMeter.Visible = isVisible && (type == Gardavik.NuoGui.Wizards.Library.WindowInputType.Measurements);
 
             // doors
-            isVisible = !UtilityObject.WindowsFrontPresent || (UtilityObject.WindowsFrontInputType != Gardavik.NuoGui.Wizards.Library.WindowInputType.None);
+            isVisible = !UtilityObject.WindowsFrontPresent || (UtilityObject.WindowsFrontInputType != Gardavik.NuoGui.Wizards.Library.WindowInputType.Percentage);
 
-            // The door checkbox stays visible unless windows are present with input type None. The
+            // The door checkbox stays visible unless windows are present with input type Percentage. The
             // size editors also need DoorsFrontPresent. Both flags come from the stored data, so
             // this must run after SetHouseProperties.
             this.chkDoorsFront.Visible = isVisible;
@@ -340,22 +340,22 @@ namespace Gardavik.NuoGui.Wizards.Utility.WizardPages
             bool isVisible = this.chkWindowsLeft.Checked;
             this.cmbLeftInput.Visible = isVisible;
 
-            this.uneLeftPercentage.Visible = isVisible && (type != Gardavik.NuoGui.Wizards.Library.WindowInputType.Ratio);
-            this.lblLeftPercentage.Visible = isVisible && (type != Gardavik.NuoGui.Wizards.Library.WindowInputType.Ratio);
+            this.uneLeftPercentage.Visible = isVisible && (type != Gardavik.NuoGui.Wizards.Library.WindowInputType.Measurements);
+            this.lblLeftPercentage.Visible = isVisible && (type != Gardavik.NuoGui.Wizards.Library.WindowInputType.Measurements);
 
-            this.uneLeftWidth.Visible = isVisible && (type != Gardavik.NuoGui.Wizards.Library.WindowInputType.None);
-            this.lblLeftX.Visible = isVisible && (type != Gardavik.NuoGui.Wizards.Library.WindowInputType.None);
-            this.lblLeftX.Text = (type == Gardavik.NuoGui.Wizards.Library.WindowInputType.Ratio) ? "x" : ":";
+            this.uneLeftWidth.Visible = isVisible && (type != Gardavik.NuoGui.Wizards.Library.WindowInputType.Percentage);
+            this.lblLeftX.Visible = isVisible && (type != Gardavik.NuoGui.Wizards.Library.WindowInputType.Percentage);
+            this.lblLeftX.Text = (type == Gardavik.NuoGui.Wizards.Library.WindowInputType.Measurements) ? "x" : ":";
 
-            this.uneLeftHeight.Visible = isVisible && (type != Gardavik.NuoGui.Wizards.Library.WindowInputType.None);
+            this.uneLeftHeight.Visible = isVisible && (type != Gardavik.NuoGui.Wizards.Library.WindowInputType.Percentage);
 
-            this.lblLeftM2.Visible = isVisible && (type == Gardavik.NuoGui.Wizards.Library.WindowInputType.Ratio);
+            this.lblLeftM2.Visible = isVisible && (type == Gardavik.NuoGui.Wizards.Library.WindowInputType.Measurements);
 
-            this.uneLeftPerMeter.Visible = isVisible && (type == Gardavik.NuoGui.Wizards.Library.WindowInputType.Ratio);
-            this.lblLeftMeter.Visible = isVisible && (type == Gardavik.NuoGui.Wizards.Library.WindowInputType.Ratio);
+            this.uneLeftPerMeter.Visible = isVisible && (type == Gardavik.NuoGui.Wizards.Library.WindowInputType.Measurements);
+            this.lblLeftMeter.Visible = isVisible && (type == Gardavik.NuoGui.Wizards.Library.WindowInputType.Measurements);
 
             // doors
-            isVisible = !UtilityObject.WindowsLeftPresent || (UtilityObject.WindowsLeftInputType != Gardavik.NuoGui.Wizards.Library.WindowInputType.None);
+            isVisible = !UtilityObject.WindowsLeftPresent || (UtilityObject.WindowsLeftInputType != Gardavik.NuoGui.Wizards.Library.WindowInputType.Percentage);
 
             this.chkDoorsLeft.Visible = isVisible;
             isVisible &= UtilityObject.DoorsLeftPresent;
@@ -374,22 +374,22 @@ namespace Gardavik.NuoGui.Wizards.Utility.WizardPages
             bool isVisible = this.chkWindowsRear.Checked;
             this.cmbRearInput.Visible = isVisible;
 
-            this.uneRearPercentage.Visible = isVisible && (type != Gardavik.NuoGui.Wizards.Library.WindowInputType.Ratio);
-            this.lblRearPercentage.Visible = isVisible && (type != Gardavik.NuoGui.Wizards.Library.WindowInputType.Ratio);
+            this.uneRearPercentage.Visible = isVisible && (type != Gardavik.NuoGui.Wizards.Library.WindowInputType.Measurements);
+            this.lblRearPercentage.Visible = isVisible && (type != Gardavik.NuoGui.Wizards.Library.WindowInputType.Measurements);
 
-            this.uneRearWidth.Visible = isVisible && (type != Gardavik.NuoGui.Wizards.Library.WindowInputType.None);
-            this.lblRearX.Visible = isVisible && (type != Gardavik.NuoGui.Wizards.Library.WindowInputType.None);
-            this.lblRearX.Text = (type == Gardavik.NuoGui.Wizards.Library.WindowInputType.Ratio) ? "x" : ":";
+            this.uneRearWidth.Visible = isVisible && (type != Gardavik.NuoGui.Wizards.Library.WindowInputType.Percentage);
+            this.lblRearX.Visible = isVisible && (type != Gardavik.NuoGui.Wizards.Library.WindowInputType.Percentage);
+            this.lblRearX.Text = (type == Gardavik.NuoGui.Wizards.Library.WindowInputType.Measurements) ? "x" : ":";
 
-            this.uneRearHeight.Visible = isVisible && (type != Gardavik.NuoGui.Wizards.Library.WindowInputType.None);
+            this.uneRearHeight.Visible = isVisible && (type != Gardavik.NuoGui.Wizards.Library.WindowInputType.Percentage);
 
-            this.lblRearM2.Visible = isVisible && (type == Gardavik.NuoGui.Wizards.Library.WindowInputType.Ratio);
+            this.lblRearM2.Visible = isVisible && (type == Gardavik.NuoGui.Wizards.Library.WindowInputType.Measurements);
 
-            this.uneRearPerMeter.Visible = isVisible && (type == Gardavik.NuoGui.Wizards.Library.WindowInputType.Ratio);
-            this.lblRearMeter.Visible = isVisible && (type == Gardavik.NuoGui.Wizards.Library.WindowInputType.Ratio);
+            this.uneRearPerMeter.Visible = isVisible && (type == Gardavik.NuoGui.Wizards.Library.WindowInputType.Measurements);
+            this.lblRearMeter.Visible = isVisible && (type == Gardavik.NuoGui.Wizards.Library.WindowInputType.Measurements);
 
             // doors
-            isVisible = !UtilityObject.WindowsRearPresent || (UtilityObject.WindowsRearInputType != Gardavik.NuoGui.Wizards.Library.WindowInputType.None);
+            isVisible = !UtilityObject.WindowsRearPresent || (UtilityObject.WindowsRearInputType != Gardavik.NuoGui.Wizards.Library.WindowInputType.Percentage);
 
             this.chkDoorsRear.Visible = isVisible;
             isVisible &= UtilityObject.DoorsRearPresent;
@@ -408,22 +408,22 @@ namespace Gardavik.NuoGui.Wizards.Utility.WizardPages
             bool isVisible = this.chkWindowsRight.Checked;
             this.cmbRightInput.Visible = isVisible;
 
-            this.uneRightPercentage.Visible = isVisible && (type != Gardavik.NuoGui.Wizards.Library.WindowInputType.Ratio);
-            this.lblRightPercentage.Visible = isVisible && (type != Gardavik.NuoGui.Wizards.Library.WindowInputType.Ratio);
+            this.uneRightPercentage.Visible = isVisible && (type != Gardavik.NuoGui.Wizards.Library.WindowInputType.Measurements);
+            this.lblRightPercentage.Visible = isVisible && (type != Gardavik.NuoGui.Wizards.Library.WindowInputType.Measurements);
 
-            this.uneRightWidth.Visible = isVisible && (type != Gardavik.NuoGui.Wizards.Library.WindowInputType.None);
-            this.lblRightX.Visible = isVisible && (type != Gardavik.NuoGui.Wizards.Library.WindowInputType.None);
-            this.lblRightX.Text = (type == Gardavik.NuoGui.Wizards.Library.WindowInputType.Ratio) ? "x" : ":";
+            this.uneRightWidth.Visible = isVisible && (type != Gardavik.NuoGui.Wizards.Library.WindowInputType.Percentage);
+            this.lblRightX.Visible = isVisible && (type != Gardavik.NuoGui.Wizards.Library.WindowInputType.Percentage);
+            this.lblRightX.Text = (type == Gardavik.NuoGui.Wizards.Library.WindowInputType.Measurements) ? "x" : ":";
 
-            this.uneRightHeight.Visible = isVisible && (type != Gardavik.NuoGui.Wizards.Library.WindowInputType.None);
+            this.uneRightHeight.Visible = isVisible && (type != Gardavik.NuoGui.Wizards.Library.WindowInputType.Percentage);
 
-            this.lblRightM2.Visible = isVisible && (type == Gardavik.NuoGui.Wizards.Library.WindowInputType.Ratio);
+            this.lblRightM2.Visible = isVisible && (type == Gardavik.NuoGui.Wizards.Library.WindowInputType.Measurements);
 
-            this.uneRightPerMeter.Visible = isVisible && (type == Gardavik.NuoGui.Wizards.Library.WindowInputType.Ratio);
-            this.lblRightMeter.Visible = isVisible && (type == Gardavik.NuoGui.Wizards.Library.WindowInputType.Ratio);
+            this.uneRightPerMeter.Visible = isVisible && (type == Gardavik.NuoGui.Wizards.Library.WindowInputType.Measurements);
+            this.lblRightMeter.Visible = isVisible && (type == Gardavik.NuoGui.Wizards.Library.WindowInputType.Measurements);
 
             // doors
-            isVisible = !UtilityObject.WindowsRightPresent || (UtilityObject.WindowsRightInputType != Gardavik.NuoGui.Wizards.Library.WindowInputType.None);
+            isVisible = !UtilityObject.WindowsRightPresent || (UtilityObject.WindowsRightInputType != Gardavik.NuoGui.Wizards.Library.WindowInputType.Percentage);
 
             this.chkDoorsRight.Visible = isVisible;
             isVisible &= UtilityObject.DoorsRightPresent;

@@ -54,14 +54,14 @@ namespace Gardavik.NuoGui.Wizards.Utility.WizardPages
         private void DetermineTemplateVisibility()
         {
             // Room requirements
-            bool roomRequirementsAdvisor = ModuleIsLicensedAndUsed(Gardavik.NuoGui.DomainModel.Library.Attributes.CalculationModuleType.RoomRequirementsAdvisor);
-            bool organizationAdvisor = ModuleIsLicensedAndUsed(Gardavik.NuoGui.DomainModel.Library.Attributes.CalculationModuleType.OrganizationAdvisor);
-            bool ventilationAdvisor = ModuleIsLicensedAndUsed(Gardavik.NuoGui.DomainModel.Library.Attributes.CalculationModuleType.VentilationAdvisor);
+            bool roomRequirementsAdvisor = ModuleIsLicensedAndUsed(Gardavik.NuoGui.DomainModel.Library.Attributes.CalculationModuleType.Basic);
+            bool organizationAdvisor = ModuleIsLicensedAndUsed(Gardavik.NuoGui.DomainModel.Library.Attributes.CalculationModuleType.Basic);
+            bool ventilationAdvisor = ModuleIsLicensedAndUsed(Gardavik.NuoGui.DomainModel.Library.Attributes.CalculationModuleType.Basic);
 
             // Exposed data
-            bool architecturalExposedData = ExposedDataIsUsed(Gardavik.NuoGui.DomainModel.Library.Attributes.ExposedDataType.Architectural);
-            bool ventilationExposedData = ExposedDataIsUsed(Gardavik.NuoGui.DomainModel.Library.Attributes.ExposedDataType.Ventilation);
-            bool organizationExposedData = ExposedDataIsUsed(Gardavik.NuoGui.DomainModel.Library.Attributes.ExposedDataType.Organisation);
+            bool architecturalExposedData = ExposedDataIsUsed(Gardavik.NuoGui.DomainModel.Library.Attributes.ExposedDataType.Building);
+            bool ventilationExposedData = ExposedDataIsUsed(Gardavik.NuoGui.DomainModel.Library.Attributes.ExposedDataType.RoomVentilation);
+            bool organizationExposedData = ExposedDataIsUsed(Gardavik.NuoGui.DomainModel.Library.Attributes.ExposedDataType.RoomOrganization);
             bool emissionExposedData = ExposedDataIsUsed(Gardavik.NuoGui.DomainModel.Library.Attributes.ExposedDataType.Emission);
 
             // Any one of the three advisors makes every section but EmissionDHW visible. Without

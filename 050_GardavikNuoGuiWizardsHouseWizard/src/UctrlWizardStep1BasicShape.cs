@@ -69,28 +69,28 @@ namespace Gardavik.NuoGui.Wizards.House.WizardPages
         {
             #region Straight side
             var roofType = (RoofType)cmbRoofType.Value;
-            // A straight side is chosen only for single-slope and single-gable roofs.
-            bool visible = (roofType == RoofType.SingleSlope || roofType == RoofType.SingleGable);
+            // A straight side is chosen only for single slanting and three-sided slanting roofs.
+            bool visible = (roofType == RoofType.SingleSlantingRoof || roofType == RoofType.ThreeSidedSlantingRoof);
             lblStraightSide.Visible = visible;
             cmbStraightSide.Visible = visible;
             #endregion
 
             #region Ridge direction
-            visible = (roofType == RoofType.DoubleGable || roofType == RoofType.DoubleSlope);
+            visible = (roofType == RoofType.DoubleSlantingRoof || roofType == RoofType.AsymmetricalSlantingRoof);
             chkRidgeInLengthDirection.Visible = visible;
             #endregion
 
             #region Ridge height
             // Flat roofs have no ridge. Double-slope roofs use Height1, Height2 and the ridge
             // distance instead of one ridge height.
-            visible = (roofType != RoofType.Flat && roofType != RoofType.DoubleSlope);
+            visible = (roofType != RoofType.FlatRoof && roofType != RoofType.AsymmetricalSlantingRoof);
             lblRidgeHeight.Visible = visible;
             uneRidgeHeight.Visible = visible;
             lblRidgeHeightUnit.Visible = visible;
             #endregion
 
             #region Height1 and Height2
-            visible = (roofType == RoofType.DoubleSlope);
+            visible = (roofType == RoofType.AsymmetricalSlantingRoof);
             lblHeight1.Visible = visible;
             uneHeight1.Visible = visible;
             lblHeight1Unit.Visible = visible;
@@ -100,7 +100,7 @@ namespace Gardavik.NuoGui.Wizards.House.WizardPages
             #endregion
 
             #region Distance to ridge
-            visible = (roofType == RoofType.DoubleSlope);
+            visible = (roofType == RoofType.AsymmetricalSlantingRoof);
             lblDistanceToRidge.Visible = visible;
             uneDistanceToRidge.Visible = visible;
             lblDistanceToRidgeUnit.Visible = visible;
@@ -161,7 +161,7 @@ namespace Gardavik.NuoGui.Wizards.House.WizardPages
             // Nothing chosen counts as one storey, and no roof type counts as flat, so validation
             // can still run before the lists are set.
             int numberOfStoreys = (uosStoreys.Value != null) ? int.Parse(uosStoreys.Value.ToString()) : 1;
-            RoofType roofType = (cmbRoofType.Value != null) ? (RoofType) cmbRoofType.Value : RoofType.Flat;
+            RoofType roofType = (cmbRoofType.Value != null) ? (RoofType) cmbRoofType.Value : RoofType.FlatRoof;
 
             double maxHeight = (double) uneHeight.Value;
             double maxHeight1 = (double) uneHeight1.Value;
@@ -173,7 +173,7 @@ namespace Gardavik.NuoGui.Wizards.House.WizardPages
 
             switch (roofType)
             {
-                case RoofType.Flat:
+                case RoofType.FlatRoof:
                         // first storey validation
                     if (numberOfStoreys > 1)
                     {
@@ -182,7 +182,7 @@ namespace Gardavik.NuoGui.Wizards.House.WizardPages
                         ok &= Validation.ValidateInput(this.uneHeightFirstStorey, 0, maxHeight);
                     }
                     break;
-                case RoofType.DoubleSlope:
+                case RoofType.AsymmetricalSlantingRoof:
                         // height 1 & 2
                     ok &= Validation.ValidateInput(uneHeight1, 0, maxHeight, numberOfStoreys == 1, true);
                     ok &= Validation.ValidateInput(uneHeight2, 0, maxHeight, numberOfStoreys == 1, true);

@@ -128,7 +128,7 @@ namespace Gardavik.NuoGui.Wizards.House.WizardPages
 
         /// <summary>
         /// Maps a combo value to a side type. Any text other than "Dormer" or "Window", including
-        /// "", gives NoDormer.
+        /// "", gives Default.
         /// </summary>
         private static RoofSideType StringToRoofSideType(string roof)
         {
@@ -137,14 +137,14 @@ namespace Gardavik.NuoGui.Wizards.House.WizardPages
                 case "Dormer":
                     return RoofSideType.Dormer;
                 case "Window":
-                    return RoofSideType.DormerWindow;
+                    return RoofSideType.Window;
                 default:
-                    return RoofSideType.NoDormer;
+                    return RoofSideType.Default;
             }
         }
 
         /// <summary>
-        /// Inverse of StringToRoofSideType. NoDormer and any other value give "", the data value of
+        /// Inverse of StringToRoofSideType. Default and any other value give "", the data value of
         /// each combo's empty item.
         /// </summary>
         private static string RoofSideTypeToString(RoofSideType roof)
@@ -153,7 +153,7 @@ namespace Gardavik.NuoGui.Wizards.House.WizardPages
             {
                 case RoofSideType.Dormer:
                     return "Dormer";
-                case RoofSideType.DormerWindow:
+                case RoofSideType.Window:
                     return "Window";
                 default:
                     return "";
@@ -186,16 +186,16 @@ namespace Gardavik.NuoGui.Wizards.House.WizardPages
             // A side holds at most one of the two flags. Both are set from the same combo value,
             // so choosing "Dormer" also clears the window flag.
             HouseObject.DormerFront = (roof == RoofSideType.Dormer);
-            HouseObject.DormerWindowFront = (roof == RoofSideType.DormerWindow);
+            HouseObject.DormerWindowFront = (roof == RoofSideType.Window);
             roof = StringToRoofSideType(cmbRoofRearType.Value.ToString());
             HouseObject.DormerRear = (roof == RoofSideType.Dormer);
-            HouseObject.DormerWindowRear = (roof == RoofSideType.DormerWindow);
+            HouseObject.DormerWindowRear = (roof == RoofSideType.Window);
             roof = StringToRoofSideType(cmbRoofLeftType.Value.ToString());
             HouseObject.DormerLeft = (roof == RoofSideType.Dormer);
-            HouseObject.DormerWindowLeft = (roof == RoofSideType.DormerWindow);
+            HouseObject.DormerWindowLeft = (roof == RoofSideType.Window);
             roof = StringToRoofSideType(cmbRoofRightType.Value.ToString());
             HouseObject.DormerRight = (roof == RoofSideType.Dormer);
-            HouseObject.DormerWindowRight = (roof == RoofSideType.DormerWindow);
+            HouseObject.DormerWindowRight = (roof == RoofSideType.Window);
 
             HouseObject.ExtensionRoofHLocation = (HorizontalLocation)uosExtensionRoofPosition.CheckedItem.DataValue;
             HouseObject.ExtensionRoofVLocation = (VerticalLocation)uosExtensionRoofFrontRear.CheckedItem.DataValue;
@@ -261,7 +261,7 @@ namespace Gardavik.NuoGui.Wizards.House.WizardPages
                 retVal &= Validation.ValidateInput(uneDormerFrontWidth, 0, (depth > 0) ? HouseObject.Width : 0, false, true);
                 retVal &= Validation.ValidateInput(uneDormerFrontHeight, 0, depth, false, true);
             }
-            else if (StringToRoofSideType(cmbRoofFrontType.Value.ToString()) == RoofSideType.DormerWindow)
+            else if (StringToRoofSideType(cmbRoofFrontType.Value.ToString()) == RoofSideType.Window)
             {
                 length = HouseObject.CalcMaxWindowLength(Side.Front, (double)uneDormerWindowFrontWidth.Value);
                 lblDormerWindowFrontLengthUnit.Text = $"meter (max.: {Math.Round(length, 2).ToString("F2")}m)";
@@ -278,7 +278,7 @@ namespace Gardavik.NuoGui.Wizards.House.WizardPages
                 retVal &= Validation.ValidateInput(uneDormerRearWidth, 0, (depth > 0) ? HouseObject.Width : 0, false, true);
                 retVal &= Validation.ValidateInput(uneDormerRearHeight, 0, depth, false, true);
             }
-            else if (StringToRoofSideType(cmbRoofRearType.Value.ToString()) == RoofSideType.DormerWindow)
+            else if (StringToRoofSideType(cmbRoofRearType.Value.ToString()) == RoofSideType.Window)
             {
                 length = HouseObject.CalcMaxWindowLength(Side.Rear, (double)uneDormerWindowRearWidth.Value);
                 lblDormerWindowRearLengthUnit.Text = $"meter (max.: {Math.Round(length, 2).ToString("F2")}m)";
@@ -297,7 +297,7 @@ namespace Gardavik.NuoGui.Wizards.House.WizardPages
                 retVal &= Validation.ValidateInput(uneDormerLeftWidth, 0, (depth  > 0) ? HouseObject.Depth : 0, false, true);
                 retVal &= Validation.ValidateInput(uneDormerLeftHeight, 0, depth, false, true);
             }
-            else if (StringToRoofSideType(cmbRoofLeftType.Value.ToString()) == RoofSideType.DormerWindow)
+            else if (StringToRoofSideType(cmbRoofLeftType.Value.ToString()) == RoofSideType.Window)
             {
                 length = HouseObject.CalcMaxWindowLength(Side.Left, (double)uneDormerWindowLeftWidth.Value);
                 lblDormerWindowLeftLengthUnit.Text = $"meter (max.: {Math.Round(length, 2).ToString("F2")}m)";
@@ -314,7 +314,7 @@ namespace Gardavik.NuoGui.Wizards.House.WizardPages
                 retVal &= Validation.ValidateInput(uneDormerRightWidth, 0, (depth > 0) ? HouseObject.Depth : 0, false, true);
                 retVal &= Validation.ValidateInput(uneDormerRightHeight, 0, depth, false, true);
             }
-            else if (StringToRoofSideType(cmbRoofRightType.Value.ToString()) == RoofSideType.DormerWindow)
+            else if (StringToRoofSideType(cmbRoofRightType.Value.ToString()) == RoofSideType.Window)
             {
                 length = HouseObject.CalcMaxWindowLength(Side.Right, (double) uneDormerWindowRightWidth.Value);
                 lblDormerWindowRightLengthUnit.Text = $"meter (max.: {Math.Round(length, 2).ToString("F2")}m)";
@@ -335,11 +335,11 @@ namespace Gardavik.NuoGui.Wizards.House.WizardPages
             
             chkExtensionRoof.Checked = HouseObject.ExtensionRoof;
             // A house with both flags set shows as "Dormer", because the dormer flag is tested
-            // first. NoDormer maps to "", which matches the empty first item of each combo.
-            cmbRoofFrontType.Value = RoofSideTypeToString(HouseObject.DormerFront ? RoofSideType.Dormer : HouseObject.DormerWindowFront ? RoofSideType.DormerWindow : RoofSideType.NoDormer);
-            cmbRoofRearType.Value = RoofSideTypeToString(HouseObject.DormerRear ? RoofSideType.Dormer : HouseObject.DormerWindowRear ? RoofSideType.DormerWindow : RoofSideType.NoDormer);
-            cmbRoofLeftType.Value = RoofSideTypeToString(HouseObject.DormerLeft ? RoofSideType.Dormer : HouseObject.DormerWindowLeft ? RoofSideType.DormerWindow : RoofSideType.NoDormer);
-            cmbRoofRightType.Value = RoofSideTypeToString(HouseObject.DormerRight ? RoofSideType.Dormer : HouseObject.DormerWindowRight ? RoofSideType.DormerWindow : RoofSideType.NoDormer);
+            // first. Default maps to "", which matches the empty first item of each combo.
+            cmbRoofFrontType.Value = RoofSideTypeToString(HouseObject.DormerFront ? RoofSideType.Dormer : HouseObject.DormerWindowFront ? RoofSideType.Window : RoofSideType.Default);
+            cmbRoofRearType.Value = RoofSideTypeToString(HouseObject.DormerRear ? RoofSideType.Dormer : HouseObject.DormerWindowRear ? RoofSideType.Window : RoofSideType.Default);
+            cmbRoofLeftType.Value = RoofSideTypeToString(HouseObject.DormerLeft ? RoofSideType.Dormer : HouseObject.DormerWindowLeft ? RoofSideType.Window : RoofSideType.Default);
+            cmbRoofRightType.Value = RoofSideTypeToString(HouseObject.DormerRight ? RoofSideType.Dormer : HouseObject.DormerWindowRight ? RoofSideType.Window : RoofSideType.Default);
             // Every item is compared, so if several items match, the last one wins. If none match,
             // the selection made in the constructor stays in place.
             foreach (Infragistics.Win.ValueListItem item in uosExtensionRoofPosition.Items)
@@ -412,7 +412,7 @@ namespace Gardavik.NuoGui.Wizards.House.WizardPages
             // checkbox never stays checked.
             chkExtensionRoof.Checked &= chkExtensionRoof.Enabled;
 
-            // A side whose dormers are not allowed is reset to "", which maps to NoDormer. Setting
+            // A side whose dormers are not allowed is reset to "", which maps to Default. Setting
             // the value fires comboEditor_ValueChanged, which stores that change into the house.
             if (!cmbRoofFrontType.Enabled)
                 cmbRoofFrontType.Value = "";
@@ -437,7 +437,7 @@ namespace Gardavik.NuoGui.Wizards.House.WizardPages
             uneExtensionRoofHeight.Visible = chkExtensionRoof.Checked;
             lblExtensionRoofHeightUnit.Visible = chkExtensionRoof.Checked;
 
-            // A null combo value is treated like "" so that it maps to NoDormer.
+            // A null combo value is treated like "" so that it maps to Default.
             RoofSideType roof = StringToRoofSideType(cmbRoofFrontType.Value != null ? cmbRoofFrontType.Value.ToString() : "");
             lblDormerFrontWidth.Visible = (roof == RoofSideType.Dormer);
             uneDormerFrontWidth.Visible = (roof == RoofSideType.Dormer);
@@ -446,12 +446,12 @@ namespace Gardavik.NuoGui.Wizards.House.WizardPages
             uneDormerFrontHeight.Visible = (roof == RoofSideType.Dormer);
             lblDormerFrontHeightUnit.Visible = (roof == RoofSideType.Dormer);
             
-            lblDormerWindowFrontLength.Visible = (roof == RoofSideType.DormerWindow);
-            uneDormerWindowFrontLength.Visible = (roof == RoofSideType.DormerWindow);
-            lblDormerWindowFrontLengthUnit.Visible = (roof == RoofSideType.DormerWindow);
-            lblDormerWindowFrontWidth.Visible = (roof == RoofSideType.DormerWindow);
-            uneDormerWindowFrontWidth.Visible = (roof == RoofSideType.DormerWindow);
-            lblDormerWindowFrontWidthUnit.Visible = (roof == RoofSideType.DormerWindow);
+            lblDormerWindowFrontLength.Visible = (roof == RoofSideType.Window);
+            uneDormerWindowFrontLength.Visible = (roof == RoofSideType.Window);
+            lblDormerWindowFrontLengthUnit.Visible = (roof == RoofSideType.Window);
+            lblDormerWindowFrontWidth.Visible = (roof == RoofSideType.Window);
+            uneDormerWindowFrontWidth.Visible = (roof == RoofSideType.Window);
+            lblDormerWindowFrontWidthUnit.Visible = (roof == RoofSideType.Window);
 
             roof = StringToRoofSideType(cmbRoofRearType.Value != null ? cmbRoofRearType.Value.ToString() : "");
             lblDormerRearWidth.Visible = (roof == RoofSideType.Dormer);
@@ -460,12 +460,12 @@ namespace Gardavik.NuoGui.Wizards.House.WizardPages
             lblDormerRearHeight.Visible = (roof == RoofSideType.Dormer);
             uneDormerRearHeight.Visible = (roof == RoofSideType.Dormer);
             lblDormerRearHeightUnit.Visible = (roof == RoofSideType.Dormer);
-            lblDormerWindowRearLength.Visible = (roof == RoofSideType.DormerWindow);
-            uneDormerWindowRearLength.Visible = (roof == RoofSideType.DormerWindow);
-            lblDormerWindowRearLengthUnit.Visible = (roof == RoofSideType.DormerWindow);
-            lblDormerWindowRearWidth.Visible = (roof == RoofSideType.DormerWindow);
-            uneDormerWindowRearWidth.Visible = (roof == RoofSideType.DormerWindow);
-            lblDormerWindowRearWidthUnit.Visible = (roof == RoofSideType.DormerWindow);
+            lblDormerWindowRearLength.Visible = (roof == RoofSideType.Window);
+            uneDormerWindowRearLength.Visible = (roof == RoofSideType.Window);
+            lblDormerWindowRearLengthUnit.Visible = (roof == RoofSideType.Window);
+            lblDormerWindowRearWidth.Visible = (roof == RoofSideType.Window);
+            uneDormerWindowRearWidth.Visible = (roof == RoofSideType.Window);
+            lblDormerWindowRearWidthUnit.Visible = (roof == RoofSideType.Window);
 
             roof = StringToRoofSideType(cmbRoofLeftType.Value != null ? cmbRoofLeftType.Value.ToString() : "");
             lblDormerLeftWidth.Visible = (roof == RoofSideType.Dormer);
@@ -474,12 +474,12 @@ namespace Gardavik.NuoGui.Wizards.House.WizardPages
             lblDormerLeftHeight.Visible = (roof == RoofSideType.Dormer);
             uneDormerLeftHeight.Visible = (roof == RoofSideType.Dormer);
             lblDormerLeftHeightUnit.Visible = (roof == RoofSideType.Dormer);
-            lblDormerWindowLeftLength.Visible = (roof == RoofSideType.DormerWindow);
-            uneDormerWindowLeftLength.Visible = (roof == RoofSideType.DormerWindow);
-            lblDormerWindowLeftLengthUnit.Visible = (roof == RoofSideType.DormerWindow);
-            lblDormerWindowLeftWidth.Visible = (roof == RoofSideType.DormerWindow);
-            uneDormerWindowLeftWidth.Visible = (roof == RoofSideType.DormerWindow);
-            lblDormerWindowLeftWidthUnit.Visible = (roof == RoofSideType.DormerWindow);
+            lblDormerWindowLeftLength.Visible = (roof == RoofSideType.Window);
+            uneDormerWindowLeftLength.Visible = (roof == RoofSideType.Window);
+            lblDormerWindowLeftLengthUnit.Visible = (roof == RoofSideType.Window);
+            lblDormerWindowLeftWidth.Visible = (roof == RoofSideType.Window);
+            uneDormerWindowLeftWidth.Visible = (roof == RoofSideType.Window);
+            lblDormerWindowLeftWidthUnit.Visible = (roof == RoofSideType.Window);
 
             roof = StringToRoofSideType(cmbRoofRightType.Value != null ? cmbRoofRightType.Value.ToString() : "");
             lblDormerRightWidth.Visible = (roof == RoofSideType.Dormer);
@@ -488,19 +488,19 @@ namespace Gardavik.NuoGui.Wizards.House.WizardPages
             lblDormerRightHeight.Visible = (roof == RoofSideType.Dormer);
             uneDormerRightHeight.Visible = (roof == RoofSideType.Dormer);
             lblDormerRightHeightUnit.Visible = (roof == RoofSideType.Dormer);
-            lblDormerWindowRightLength.Visible = (roof == RoofSideType.DormerWindow);
-            uneDormerWindowRightLength.Visible = (roof == RoofSideType.DormerWindow);
-            lblDormerWindowRightLengthUnit.Visible = (roof == RoofSideType.DormerWindow);
-            lblDormerWindowRightWidth.Visible = (roof == RoofSideType.DormerWindow);
-            uneDormerWindowRightWidth.Visible = (roof == RoofSideType.DormerWindow);
-            lblDormerWindowRightWidthUnit.Visible = (roof == RoofSideType.DormerWindow);
+            lblDormerWindowRightLength.Visible = (roof == RoofSideType.Window);
+            uneDormerWindowRightLength.Visible = (roof == RoofSideType.Window);
+            lblDormerWindowRightLengthUnit.Visible = (roof == RoofSideType.Window);
+            lblDormerWindowRightWidth.Visible = (roof == RoofSideType.Window);
+            uneDormerWindowRightWidth.Visible = (roof == RoofSideType.Window);
+            lblDormerWindowRightWidthUnit.Visible = (roof == RoofSideType.Window);
 
-            // The floor option appears only on a gable roof, for a side that has a dormer (not a
+            // The floor option appears only on an asymmetrical slanting roof, for a side that has a dormer (not a
             // dormer window). The ridge must lie across that side: front and rear need a ridge
             // that is not in the length direction, left and right need one that is. The
             // first-storey height must also equal that side's height, using Height1 for front and
             // left and Height2 for rear and right.
-            bool showFloor = (HouseObject.RoofType == RoofType.GableRoof);
+            bool showFloor = (HouseObject.RoofType == RoofType.AsymmetricalSlantingRoof);
             bool frontDouble = showFloor && HouseObject.DormerFront && !HouseObject.RidgeInLengthDirection && (HouseObject.HeightFirstStorey == HouseObject.Height1);
             bool rearDouble = showFloor && HouseObject.DormerRear && !HouseObject.RidgeInLengthDirection && (HouseObject.HeightFirstStorey == HouseObject.Height2);
             bool leftDouble = showFloor && HouseObject.DormerLeft && HouseObject.RidgeInLengthDirection && (HouseObject.HeightFirstStorey == HouseObject.Height1);

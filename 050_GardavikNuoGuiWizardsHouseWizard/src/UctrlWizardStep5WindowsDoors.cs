@@ -163,7 +163,7 @@ namespace Gardavik.NuoGui.Wizards.House.WizardPages
 			if (house.WindowsFrontPresent)
 			{
 				// Specifics
-				if (house.WindowsFrontInputType != WindowInputType.WidthPercentage)
+				if (house.WindowsFrontInputType != WindowInputType.Measurements)
 					formOk &= Validation.ValidateInput(uneFrontPercentage, 0);
 				else
 					formOk &= Validation.ValidateInput(uneFrontPerMeter, 0);
@@ -172,7 +172,7 @@ namespace Gardavik.NuoGui.Wizards.House.WizardPages
 				if (house.WindowsFrontInputType != WindowInputType.Percentage)
 				{
 					// Width and height are required for every type except Percentage. So
-					// WidthPercentage needs width, height and per-metre count, and Percentage
+					// Measurements needs width, height and per-metre count, and Percentage
 					// needs only the percentage.
 					formOk &= Validation.ValidateInput(uneFrontWidth, 0);
 					formOk &= Validation.ValidateInput(uneFrontHeight, 0);
@@ -189,7 +189,7 @@ namespace Gardavik.NuoGui.Wizards.House.WizardPages
 
 			if (house.WindowsLeftPresent)
 			{
-				if (house.WindowsLeftInputType != WindowInputType.WidthPercentage)
+				if (house.WindowsLeftInputType != WindowInputType.Measurements)
 					formOk &= Validation.ValidateInput(uneLeftPercentage, 0);
 				else
 					formOk &= Validation.ValidateInput(uneLeftPerMeter, 0);
@@ -211,7 +211,7 @@ namespace Gardavik.NuoGui.Wizards.House.WizardPages
 
 			if (house.WindowsRearPresent)
 			{
-				if (house.WindowsRearInputType != WindowInputType.WidthPercentage)
+				if (house.WindowsRearInputType != WindowInputType.Measurements)
 					formOk &= Validation.ValidateInput(uneRearPercentage, 0);
 				else
 					formOk &= Validation.ValidateInput(uneRearPerMeter, 0);
@@ -233,7 +233,7 @@ namespace Gardavik.NuoGui.Wizards.House.WizardPages
 
 			if (house.WindowsRightPresent)
 			{
-				if (house.WindowsRightInputType != WindowInputType.WidthPercentage)
+				if (house.WindowsRightInputType != WindowInputType.Measurements)
 					formOk &= Validation.ValidateInput(uneRightPercentage, 0);
 				else
 					formOk &= Validation.ValidateInput(uneRightPerMeter, 0);
@@ -318,17 +318,17 @@ namespace Gardavik.NuoGui.Wizards.House.WizardPages
 			cmbFrontInput.Visible = hasWindows;
 			// These visibility rules must match the validation rules in UpdateFormOkNorth. A
 			// hidden field is never validated, and a visible required field always is.
-			uneFrontPercentage.Visible = hasWindows && inputType != WindowInputType.WidthPercentage;
-			lblFrontPercentage.Visible = hasWindows && inputType != WindowInputType.WidthPercentage;
+			uneFrontPercentage.Visible = hasWindows && inputType != WindowInputType.Measurements;
+			lblFrontPercentage.Visible = hasWindows && inputType != WindowInputType.Measurements;
 			uneFrontWidth.Visible = hasWindows && inputType != WindowInputType.Percentage;
 			lblFrontX.Visible = hasWindows && inputType != WindowInputType.Percentage;
-			// The separator reads "x" between width and height only for WidthPercentage. In the
+			// The separator reads "x" between width and height only for Measurements. In the
 			// other visible case it reads ":".
-			lblFrontX.Text = inputType == WindowInputType.WidthPercentage ? "x" : ":";
+			lblFrontX.Text = inputType == WindowInputType.Measurements ? "x" : ":";
 			uneFrontHeight.Visible = hasWindows && inputType != WindowInputType.Percentage;
-			lblFrontM2.Visible = hasWindows && inputType == WindowInputType.WidthPercentage;
-			uneFrontPerMeter.Visible = hasWindows && inputType == WindowInputType.WidthPercentage;
-			lblFrontMeter.Visible = hasWindows && inputType == WindowInputType.WidthPercentage;
+			lblFrontM2.Visible = hasWindows && inputType == WindowInputType.Measurements;
+			uneFrontPerMeter.Visible = hasWindows && inputType == WindowInputType.Measurements;
+			lblFrontMeter.Visible = hasWindows && inputType == WindowInputType.Measurements;
 
 			// Doors
 			hasWindows = !HouseObject.WindowsFrontPresent || HouseObject.WindowsFrontInputType != WindowInputType.Percentage;
@@ -349,15 +349,15 @@ namespace Gardavik.NuoGui.Wizards.House.WizardPages
 
 			// Windows
 			cmbLeftInput.Visible = hasWindows;
-			uneLeftPercentage.Visible = hasWindows && inputType != WindowInputType.WidthPercentage;
-			lblLeftPercentage.Visible = hasWindows && inputType != WindowInputType.WidthPercentage;
+			uneLeftPercentage.Visible = hasWindows && inputType != WindowInputType.Measurements;
+			lblLeftPercentage.Visible = hasWindows && inputType != WindowInputType.Measurements;
 			uneLeftWidth.Visible = hasWindows && inputType != WindowInputType.Percentage;
 			lblLeftX.Visible = hasWindows && inputType != WindowInputType.Percentage;
-			lblLeftX.Text = inputType == WindowInputType.WidthPercentage ? "x" : ":";
+			lblLeftX.Text = inputType == WindowInputType.Measurements ? "x" : ":";
 			uneLeftHeight.Visible = hasWindows && inputType != WindowInputType.Percentage;
-			lblLeftM2.Visible = hasWindows && inputType == WindowInputType.WidthPercentage;
-			uneLeftPerMeter.Visible = hasWindows && inputType == WindowInputType.WidthPercentage;
-			lblLeftMeter.Visible = hasWindows && inputType == WindowInputType.WidthPercentage;
+			lblLeftM2.Visible = hasWindows && inputType == WindowInputType.Measurements;
+			uneLeftPerMeter.Visible = hasWindows && inputType == WindowInputType.Measurements;
+			lblLeftMeter.Visible = hasWindows && inputType == WindowInputType.Measurements;
 
 			// Doors
 			hasWindows = !HouseObject.WindowsLeftPresent || HouseObject.WindowsLeftInputType != WindowInputType.Percentage;
@@ -376,15 +376,15 @@ namespace Gardavik.NuoGui.Wizards.House.WizardPages
 
 			// Windows
 			cmbRearInput.Visible = hasWindows;
-			uneRearPercentage.Visible = hasWindows && inputType != WindowInputType.WidthPercentage;
-			lblRearPercentage.Visible = hasWindows && inputType != WindowInputType.WidthPercentage;
+			uneRearPercentage.Visible = hasWindows && inputType != WindowInputType.Measurements;
+			lblRearPercentage.Visible = hasWindows && inputType != WindowInputType.Measurements;
 			uneRearWidth.Visible = hasWindows && inputType != WindowInputType.Percentage;
 			lblRearX.Visible = hasWindows && inputType != WindowInputType.Percentage;
-			lblRearX.Text = inputType == WindowInputType.WidthPercentage ? "x" : ":";
+			lblRearX.Text = inputType == WindowInputType.Measurements ? "x" : ":";
 			uneRearHeight.Visible = hasWindows && inputType != WindowInputType.Percentage;
-			lblRearM2.Visible = hasWindows && inputType == WindowInputType.WidthPercentage;
-			uneRearPerMeter.Visible = hasWindows && inputType == WindowInputType.WidthPercentage;
-			lblRearMeter.Visible = hasWindows && inputType == WindowInputType.WidthPercentage;
+			lblRearM2.Visible = hasWindows && inputType == WindowInputType.Measurements;
+			uneRearPerMeter.Visible = hasWindows && inputType == WindowInputType.Measurements;
+			lblRearMeter.Visible = hasWindows && inputType == WindowInputType.Measurements;
 
 			// Doors
 			hasWindows = !HouseObject.WindowsRearPresent || HouseObject.WindowsRearInputType != WindowInputType.Percentage;
@@ -403,15 +403,15 @@ namespace Gardavik.NuoGui.Wizards.House.WizardPages
 
 			// Windows
 			cmbRightInput.Visible = hasWindows;
-			uneRightPercentage.Visible = hasWindows && inputType != WindowInputType.WidthPercentage;
-			lblRightPercentage.Visible = hasWindows && inputType != WindowInputType.WidthPercentage;
+			uneRightPercentage.Visible = hasWindows && inputType != WindowInputType.Measurements;
+			lblRightPercentage.Visible = hasWindows && inputType != WindowInputType.Measurements;
 			uneRightWidth.Visible = hasWindows && inputType != WindowInputType.Percentage;
 			lblRightX.Visible = hasWindows && inputType != WindowInputType.Percentage;
-			lblRightX.Text = inputType == WindowInputType.WidthPercentage ? "x" : ":";
+			lblRightX.Text = inputType == WindowInputType.Measurements ? "x" : ":";
 			uneRightHeight.Visible = hasWindows && inputType != WindowInputType.Percentage;
-			lblRightM2.Visible = hasWindows && inputType == WindowInputType.WidthPercentage;
-			uneRightPerMeter.Visible = hasWindows && inputType == WindowInputType.WidthPercentage;
-			lblRightMeter.Visible = hasWindows && inputType == WindowInputType.WidthPercentage;
+			lblRightM2.Visible = hasWindows && inputType == WindowInputType.Measurements;
+			uneRightPerMeter.Visible = hasWindows && inputType == WindowInputType.Measurements;
+			lblRightMeter.Visible = hasWindows && inputType == WindowInputType.Measurements;
 
 			// Doors
 			hasWindows = !HouseObject.WindowsRightPresent || HouseObject.WindowsRightInputType != WindowInputType.Percentage;

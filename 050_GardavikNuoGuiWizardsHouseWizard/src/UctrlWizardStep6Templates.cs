@@ -12,7 +12,6 @@ using Gardavik.NuoGui.DomainModel.Components.PluginFramework;
 using Gardavik.NuoGui.DomainModel.Interfaces;
 using Gardavik.NuoGui.DomainModel.Library;
 using Gardavik.NuoGui.DomainModel.Library.Attributes;
-using Gardavik.NuoGui.DomainModel.Library.Services;
 using Gardavik.NuoGui.DomainModel.ProjectModel;
 using Gardavik.NuoGui.Views.Library;
 using Gardavik.NuoGui.Wizards.House.Properties;
@@ -67,13 +66,13 @@ namespace Gardavik.NuoGui.Wizards.House.WizardPages
         /// </summary>
         private void DetermineTemplateVisibility()
         {
-            bool roomRequirements = ModuleIsLicensedAndUsed(CalculationModuleType.RoomRequirements);
-            bool organisation = ModuleIsLicensedAndUsed(CalculationModuleType.Organisation);
-            bool architectural = ModuleIsLicensedAndUsed(CalculationModuleType.Architectural);
-            bool ventilationControl = ExposedDataIsUsed(ExposedDataType.VentilationControl);
-            bool natVentExternalClimate = ExposedDataIsUsed(ExposedDataType.NatVentExternalClimate);
-            bool venturaCoolingDistribution = ExposedDataIsUsed(ExposedDataType.VenturaCoolingDistribution);
-            bool heatingDistributionSystemHeat = ExposedDataIsUsed(ExposedDataType.HeatingDistributionSystemHeat);
+            bool roomRequirements = ModuleIsLicensedAndUsed(CalculationModuleType.Basic);
+            bool organisation = ModuleIsLicensedAndUsed(CalculationModuleType.Basic);
+            bool architectural = ModuleIsLicensedAndUsed(CalculationModuleType.Basic);
+            bool ventilationControl = ExposedDataIsUsed(ExposedDataType.RoomVentilation);
+            bool natVentExternalClimate = ExposedDataIsUsed(ExposedDataType.BuildingPartVentilation);
+            bool venturaCoolingDistribution = ExposedDataIsUsed(ExposedDataType.RoomOrganization);
+            bool heatingDistributionSystemHeat = ExposedDataIsUsed(ExposedDataType.RoomEmission);
             bool hasAnyModuleLicenseAndUsed = roomRequirements || organisation || architectural;
 
             // Room requirements show whenever any of the three native modules is licensed and
@@ -132,32 +131,32 @@ namespace Gardavik.NuoGui.Wizards.House.WizardPages
             // overwrites the value already held in HouseData.
             if (_roomRequirementsVisible)
             {
-                HouseObject.RoomRequirementsTemplate = (RoomRequirementsModel.RoomRequirementsTemplate)cmbRoomRequirementsTemplates.Value;
+                HouseObject.RoomRequirementsTemplate = (DomainModel.ProjectModel.RoomRequirementsModel.RoomRequirementsTemplate)cmbRoomRequirementsTemplates.Value;
             }
 
             if (_organizationVisible)
             {
-                HouseObject.OrganisationTemplate = (OrganisationModel.OrganizationTemplate)cmbOrganizationTemplates.Value;
+                HouseObject.OrganisationTemplate = (DomainModel.ProjectModel.OrganisationModel.OrganizationTemplate)cmbOrganizationTemplates.Value;
             }
 
             if (_architecturalVisible)
             {
-                HouseObject.ArchitecturalTemplate = (ArchitecturalModel.ArchitecturalTemplate)cmbArchitecturalTemplates.Value;
+                HouseObject.ArchitecturalTemplate = (DomainModel.ProjectModel.ArchitecturalModel.ArchitecturalTemplate)cmbArchitecturalTemplates.Value;
             }
 
             if (_ventilationVisible)
             {
-                HouseObject.VentilationTemplate = (VentilationModel.VentilationTemplate)cmbVentilationTemplates.Value;
+                HouseObject.VentilationTemplate = (DomainModel.ProjectModel.VentilationModel.VentilationTemplate)cmbVentilationTemplates.Value;
             }
 
             if (_emissionVisible)
             {
-                HouseObject.EmissionTemplate = (EmissionModel.EmissionTemplate)cmbEmissionTemplates.Value;
+                HouseObject.EmissionTemplate = (DomainModel.ProjectModel.EmissionModel.EmissionTemplate)cmbEmissionTemplates.Value;
             }
 
             if (_emissionDhwVisible)
             {
-                HouseObject.EmissionDhwTemplate = (EmissionModel.EmissionDhwTemplate)cmbEmissionDhwTemplates.Value;
+                HouseObject.EmissionDhwTemplate = (DomainModel.ProjectModel.EmissionModel.EmissionDhwTemplate)cmbEmissionDhwTemplates.Value;
             }
 
             // The dictionary is rebuilt from the combos on every save, so Previous and Next both
@@ -234,7 +233,7 @@ namespace Gardavik.NuoGui.Wizards.House.WizardPages
         #endregion
 
 
-        private ProjectManagementModel.ProjectVersion CurrentProjectVersion
+        private DomainModel.ProjectManagementModel.ProjectVersion CurrentProjectVersion
         {
             get { return ServiceLocator.Container.Resolve<IProjectManager>().CurrentProjectVersion; }
         }
@@ -295,7 +294,7 @@ namespace Gardavik.NuoGui.Wizards.House.WizardPages
         /// </summary>
         private static IEnumerable<AspectDefinitionBase> GetAspectDefinitions()
         {
-            return ServiceLocator.Container.Resolve<AspectDefinitionFilter>().Definitions.Where(x => x.IsTemplate && x.CouplingSpecification.CouplingLevel == CouplingLevel.Module).ToList();
+            return ServiceLocator.Container.Resolve<AspectDefinitionFilter>().Definitions.Where(x => x.IsTemplate && x.CouplingSpecification.CouplingLevel == CouplingLevel.Project).ToList();
         }
     
         /// <summary>

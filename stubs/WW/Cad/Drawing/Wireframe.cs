@@ -11,7 +11,7 @@ namespace WW.Cad.Drawing
     {
         private const int ArcSegments = 36;
 
-        internal static IEnumerable<IList<Point3D>> Of(DxfModel model) => model == null ? Enumerable.Empty<IList<Point3D>>() : model.Entities.Where(x => x.Visible).SelectMany(x => Of(x, Matrix4D.Identity));
+        internal static IEnumerable<IList<Point3D>> Of(DxfModel model) => model == null ? Enumerable.Empty<IList<Point3D>>() : model.Entities.Where(x => x.Visible && (x.Layer == null || x.Layer.Enabled)).SelectMany(x => Of(x, Matrix4D.Identity));
 
         internal static IEnumerable<IList<Point3D>> Of(DxfEntity entity, Matrix4D transform)
         {

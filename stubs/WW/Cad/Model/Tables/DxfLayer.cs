@@ -12,6 +12,9 @@ namespace WW.Cad.Model.Tables
 
         public string Name { get; set; }
 
+        /// <summary>A layer that is off shows none of its entities.</summary>
+        public bool Enabled { get; set; } = true;
+
         public DxfModel Model { get; internal set; }
     }
 
