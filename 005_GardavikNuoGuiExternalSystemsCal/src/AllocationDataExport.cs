@@ -50,9 +50,9 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.GeometryExportCalcu
 
         public void Export()
         {
-            using (var fw = new FormattedWriter(_modelExport.GetNameOfParamAllFile(forCalculation: true, forEip: false)))
+            using (var fw = new FormattedWriter(_modelExport.GetNameOfParamAllFile(true, false)))
             {
-                fw.WriteLine("!\t{0} - Parameterwaarden behoefte en systeem", _modelExport.GetNameOfParamAllFile(forCalculation: false, forEip: true));
+                fw.WriteLine("!\t{0} - Parameterwaarden behoefte en systeem", _modelExport.GetNameOfParamAllFile(false, true));
 
                 int numRooms = _calculatedRooms.Count();
                 int numBuildingPartsInCalculatedRooms = _buildingPartCountPerRoom.Sum();
@@ -151,7 +151,7 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.GeometryExportCalcu
                     // Only glazed windows bordering outside air or ground count; each one needs a
                     // beam in MAXSB.
                     return (partData.IsAdjacentToOutsideAir(_callingCalculationType) || partData.IsAdjacentToGround) &&
-                           construction.ConstructionType == ConstructionType.ExternalGlazedWindow;
+                           construction.ConstructionType == ConstructionType.Window;
                 })
                 .Count();
             fw.WriteCommentAndDataLine("!\tMAXSB\t- Max. aantal straalbundels (MAXSB = #buitenramen)", numBuildingPartsInCalculatedRoomsWithWindow < 1 ? 1 : numBuildingPartsInCalculatedRoomsWithWindow);

@@ -17,6 +17,7 @@ using Gardavik.NuoGui.ExternalSystems.CalculationEngines.Shared;
 using Gardavik.Plugin.Framework;
 using Gardavik.Plugin.HostModules.HostBuildingModule;
 using AreaType = Gardavik.NuoGui.DomainModel.ProjectModel.BuildingPartModel.AreaType;
+using ConstructionType = Gardavik.Plugin.Framework.ConstructionType;
 
 namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.GeometryExportCalculation
 {
@@ -72,7 +73,7 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.GeometryExportCalcu
 		{
 			// Only building simulation drops parts. A part whose net area is below 0.01 m2 gets no
 			// line in any of the three files and is not counted in numSurfaces.
-			bool result = (double)buildingPart.GetArea(Gardavik.Plugin.Framework.AreaType.Net, _calculationProcess, true) >= MinimalAreaBuildingSimulation;
+			bool result = (double)buildingPart.GetArea(Gardavik.Plugin.Framework.AreaType.CentreToCentreDimensions, _calculationProcess, true) >= MinimalAreaBuildingSimulation;
 			if (!result) { LogExtension.NotifyUserFormat(Logger, ErrorKey.BuildingPartAreaTooSmallForBuildingSimulation, buildingPart, MinimalAreaBuildingSimulation); }
 			return result;
 		}
@@ -219,15 +220,13 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.GeometryExportCalcu
 			{
 				switch (constructionType)
 				{
-					case ConstructionType.ExternalWall:
-					case ConstructionType.InternalWall:
-					case ConstructionType.ExternalFloor:
-					case ConstructionType.InternalFloor:
-					case ConstructionType.Roof:
+					case ConstructionType.Wall:
+					case ConstructionType.Floor:
+					case ConstructionType.FlatRoof:
+					case ConstructionType.SlopingRoof:
+					case ConstructionType.Panel:
+					case ConstructionType.Door:
 						result = 1;
-						break;
-					case ConstructionType.SunkenWindow:
-						result = 2;
 						break;
 					case ConstructionType.Window:
 						result = 3;
@@ -269,10 +268,10 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.GeometryExportCalcu
 			switch (buildingPartExportType)
 			{
 				case BuildingPartExportType.Full:
-					area = (Area)buildingPartData.GetArea(_room, AreaType.Net, false);
+					area = (Area)buildingPartData.GetArea(_room, AreaType.CentreToCentreDimensions, false);
 					// The export writes the area from the false variant, but rejects the part when
 					// the true variant is negative.
-					if ((double)(Area)buildingPartData.GetArea(_room, AreaType.Net, true) < 0) { throw new GeometryExportCalculationException($"Bouwdeel '{buildingPart}' in ruimte '{_room}' heeft een negatieve netto oppervlakte"); }
+					if ((double)(Area)buildingPartData.GetArea(_room, AreaType.CentreToCentreDimensions, true) < 0) { throw new GeometryExportCalculationException($"Bouwdeel '{buildingPart}' in ruimte '{_room}' heeft een negatieve netto oppervlakte"); }
 					break;
 				case BuildingPartExportType.Glazing:
 					DetermineGlazingAndFrameArea(buildingPartData, out grossGlazingArea, out grossFrameArea);
@@ -327,13 +326,13 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.GeometryExportCalcu
 		{
 			// When AreGlazingAndFrameAreaValid is true, the areas from DetermineGlazingArea and
 			// DetermineFrameArea are used unchanged.
-			grossGlazingArea = (Area)buildingPartData.DetermineGlazingArea(_room, AreaType.Net, false);
-			grossFrameArea = (Area)buildingPartData.DetermineFrameArea(_room, AreaType.Net, false);
+			grossGlazingArea = (Area)buildingPartData.DetermineGlazingArea(_room, AreaType.CentreToCentreDimensions, false);
+			grossFrameArea = (Area)buildingPartData.DetermineFrameArea(_room, AreaType.CentreToCentreDimensions, false);
 
-			bool valid = buildingPartData.AreGlazingAndFrameAreaValid(_room, AreaType.Net, false);
+			bool valid = buildingPartData.AreGlazingAndFrameAreaValid(_room, AreaType.CentreToCentreDimensions, false);
 			if (!valid)
 			{
-				Area totalArea = (Area)buildingPartData.GetArea(_room, AreaType.Net, false);
+				Area totalArea = (Area)buildingPartData.GetArea(_room, AreaType.CentreToCentreDimensions, false);
 				// Multiplying by 0.01 turns the assumed frame percentage into a fraction. For
 				// example, 30 gives 0.3, so the glazing becomes 70 % of the total net area.
 				double percentage = (double)Frame.AssumedFramePercentageAfterError * MinimalAreaBuildingSimulation;
@@ -410,7 +409,7 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.GeometryExportCalcu
 				Vector3D shrinkedVector = shrinkedVectors[index++];
 				// Shrunk glazing points are added to the vertex export. Full and frame surfaces
 				// only refer to vertices numbered elsewhere.
-				_verticesExport.AddVertex(gardavikVertexNumberGlazing, shrinkedVector.X, shrinkedVector.Y, shrinkedVector.Z);
+				_verticesExport.AddVertex(gardavikVertexNumberGlazing, new[] { shrinkedVector.X, shrinkedVector.Y, shrinkedVector.Z });
 			}
 
 			return rdaVertexIndex;
@@ -460,32 +459,24 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.GeometryExportCalcu
 			{
 				switch (boundaryConditions.Type)
 				{
-					case BoundaryConditionType.BCAdiabatic:
+					case BoundaryConditionType.IdenticalRoom:
+					case BoundaryConditionType.OtherBuilding:
 						variantNumber = 0;
 						break;
-					case BoundaryConditionType.BCCoolrustigBK:
-						variantNumber = 0;
-						// These conditions are written as adiabatic, with a warning for the
-						// calling calculation.
-						LogWarning(buildingPart, ErrorKey.BuildingPartHasNoneCoolingNeedBoundaryCondition, ErrorKey.BuildingPartHasNoneBuildingSimulationBoundaryCondition);
-						break;
-					case BoundaryConditionType.BCBuddeBoven:
-						variantNumber = 0;
-						LogWarning(buildingPart, ErrorKey.BuildingPartHasBudBoveCoolingNeedBoundaryCondition, ErrorKey.BuildingPartHasBudBoveBuildingSimulationBoundaryCondition);
-						break;
-					case BoundaryConditionType.BCBuddeBeneden:
-					case BoundaryConditionType.BCBuddeRand:
-					case BoundaryConditionType.BCBuddeSouth:
+					case BoundaryConditionType.OutsideAir:
+					case BoundaryConditionType.StronglyVentilatedSpace:
+					case BoundaryConditionType.Water:
 						variantNumber = 2;
 						break;
-					case BoundaryConditionType.BCTemper:
-					case BoundaryConditionType.BCTemperature:
+					case BoundaryConditionType.UnconditionedSpace:
+					case BoundaryConditionType.CrawlSpace:
+					case BoundaryConditionType.UserDefined:
 						variantNumber = 4;
 						// The summer day temperature is written in tenths of a degree and
 						// truncated toward zero. For example, 18.57 °C becomes 185.
 						roomNumberOrTemperature = (int)((double)boundaryConditions.BoundaryTemperaturesSummer.TemperatureDay * 10); // Tenths of degrees celcius
 						break;
-					case BoundaryConditionType.BCSpecific:
+					case BoundaryConditionType.Ground:
 						variantNumber = 3;
 						if (boundaryConditions.GroundHeatConduction == null) { throw new GeometryExportCalculationException("Ground-coupling properties of building part '" + buildingPart.Name + "' not specified"); }
 						

@@ -355,7 +355,7 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.GeometryExportCalcu
         /// <summary>
         /// This property contains the directory for the engine to be run.
         /// </summary>
-        private string EngineDirectory => this._engineDirectory ?? (this._engineDirectory = ServiceLocator.Container.Resolve<ApplicationSettings>().GeometryExportCalculationEngineFolder.GetAbsolutePath());
+        private string EngineDirectory => this._engineDirectory ?? (this._engineDirectory = OperationInfoBase.GetAbsolutePath(ServiceLocator.Container.Resolve<ApplicationSettings>().GeometryExportCalculationEngineFolder));
 
         /// <summary>
         /// Test if the engine is present, if so run it.

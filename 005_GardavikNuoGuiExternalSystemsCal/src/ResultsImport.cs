@@ -50,12 +50,12 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.GeometryExportCalcu
         {
             // The name is upper-cased and joined to the full path, so the path given to the
             // constructor is upper-cased too. This relies on a file system that ignores case.
-            var outputControlFilePath = GetNameOfControlFile(true, true);
+            var outputControlFilePath = GetNameOfControlFile(true, false);
             var result = File.Exists(outputControlFilePath);
             // The two progress steps report fractions 0.99 and 0.01, which add up to one whole
             // unit of progress.
             CalculationProgress.ReportProgress(0.99, Resources.ResultsImport_Errors);
-            var outputMessageFilePath = GetNameOfMeldingFile(true, true);
+            var outputMessageFilePath = GetNameOfMeldingFile(true, false);
             if (File.Exists(outputMessageFilePath))
             {
                 ImportErrors(LoadErrorFile(outputMessageFilePath));    

@@ -10,6 +10,7 @@ using Gardavik.NuoGui.DomainModel.GeometryModel;
 using Gardavik.NuoGui.DomainModel.ProjectModel;
 using Gardavik.NuoGui.ExternalSystems.CalculationEngines.GeometryExportCalculation.Properties;
 using log4net;
+using VolumeType = Gardavik.NuoGui.DomainModel.ProjectModel.VolumeType;
 
 namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.GeometryExportCalculation
 {
@@ -123,7 +124,7 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.GeometryExportCalcu
 
                 writer.WriteCommentAndDataLine("Inhoud (m3)",
                     room.GetAspectData<NativeRoomData>(_calculationProcess)
-                        .GetVolume(VolumeType.RoomAreas));
+                        .GetVolume(VolumeType.CentreToCentreDimensions));
 
                 // These values are macros that are filled in later by FormattedReplacer, not
                 // values from this room.

@@ -18,6 +18,7 @@ using Gardavik.Plugin.HostModules.HostBuildingModule;
 using BuildingGroup = Gardavik.Plugin.Framework.GroupBase;
 using BuildingPart = Gardavik.Plugin.Framework.BuildingPartBase;
 using Module = Gardavik.Plugin.Framework.ModuleBase;
+using AreaType = Gardavik.NuoGui.DomainModel.ProjectModel.BuildingPartModel.AreaType;
 
 
 namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.GeometryExportCalculation
@@ -337,7 +338,7 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.GeometryExportCalcu
             int                     buildingPartIndex)
         {
             var aspectData   = buildingPart.GetAspectData<NativeBuildingPartData>(_calculationProcess);
-            var area         = aspectData.GetArea(null, AreaType.Default, true);
+            var area         = aspectData.GetArea(null, AreaType.CentreToCentreDimensions, true);
             var face         = aspectData.GetFace(null);
             // A part without a face has no corners to reference, so the export stops here instead
             // of writing an incomplete row.

@@ -57,8 +57,8 @@ namespace Gardavik.Elements.ExternalSystems.CalculationEngines.ShadingCalculatio
     }
 
     /// <summary>
-    /// Only building simulation is supported. Every other calculation type throws
-    /// ArgumentOutOfRangeException.
+    /// Building simulation and cooling need (latitude 0, as the geometry export writes it for the
+    /// cooling need) are supported. Every other calculation type throws ArgumentOutOfRangeException.
     /// </summary>
     public double GetLatitude()
     {
@@ -69,8 +69,11 @@ namespace Gardavik.Elements.ExternalSystems.CalculationEngines.ShadingCalculatio
           latitude = LatitudeForBuildingSimulation;
           break;
 
+        case CalculationModuleType.CoolingNeedCalculation:
+          latitude = 0;
+          break;
+
         case CalculationModuleType.Unspecified:
-        case CalculationModuleType.BuildingCooling:
         case CalculationModuleType.BuildingDevelopment:
         case CalculationModuleType.BuildingHeating:
         default:

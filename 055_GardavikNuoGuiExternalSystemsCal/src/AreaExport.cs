@@ -12,6 +12,10 @@ using Gardavik.NuoGui.DomainModel.ProjectModel.RoomRequirementsModel;
 using Gardavik.NuoGui.ExternalSystems.CalculationEngines.Shared;
 using Gardavik.Plugin.Framework;
 using BoundaryConditions = Gardavik.NuoGui.DomainModel.ProjectModel.BuildingPartModel.BoundaryConditions;
+using ConstructionType = Gardavik.NuoGui.DomainModel.ProjectModel.ArchitecturalModel.ConstructionType;
+using ConstructionData = Gardavik.NuoGui.DomainModel.ProjectModel.ArchitecturalModel.ConstructionData;
+using AreaType = Gardavik.NuoGui.DomainModel.ProjectModel.BuildingPartModel.AreaType;
+using BuildingPartType = Gardavik.Plugin.Framework.BuildingPartType;
 
 namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.CoolingNeedCalculation
 {
@@ -70,8 +74,8 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.CoolingNeedCalculat
 					parentPartNumber);
 			// Both areas are scaled by the same fraction, so a glazing export keeps the exterior
 			// and interior areas in proportion.
-			double areaOutside = _buildingPartData.GetArea(_room, AreaType.Exterior) * areaFraction;
-			double areaInside = _buildingPartData.GetArea(_room, AreaType.Interior) * areaFraction;
+			double areaOutside = _buildingPartData.GetArea(_room, AreaType.ExternalDimensions, false) * areaFraction;
+			double areaInside = _buildingPartData.GetArea(_room, AreaType.InternalDimensionsBelowPlenum, false) * areaFraction;
 
 			// A negative area means the part cannot be exported for this room; null is returned
 			// instead of an element and no exception is thrown.
@@ -86,11 +90,11 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.CoolingNeedCalculat
 			{
 				NativeBuildingPartData mainBuildingPart =
 					_buildingPartData.MainBuildingPart.GetAspectData<NativeBuildingPartData>(_calculationProcess);
-				if (mainBuildingPart.GetArea(_room, AreaType.Interior) < 0)
+				if (mainBuildingPart.GetArea(_room, AreaType.InternalDimensionsBelowPlenum, false) < 0)
 				{
 					return null;
 				}
-				if (mainBuildingPart.GetArea(_room, AreaType.Exterior) < 0)
+				if (mainBuildingPart.GetArea(_room, AreaType.ExternalDimensions, false) < 0)
 				{
 					return null;
 				}
@@ -145,11 +149,11 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.CoolingNeedCalculat
 
 			// Passing true checks the area left over after the sub-parts are subtracted; a
 			// negative result is only logged and does not stop the export.
-			if (_buildingPartData.GetArea(_room, AreaType.Exterior, true) < 0)
+			if (_buildingPartData.GetArea(_room, AreaType.ExternalDimensions, true) < 0)
 			{
 				Logger.Error($"Bouwdeel '{_buildingPart}' in ruimte '{_room}' heeft deelvlakken met een gezamenlijke buitenoppervlakte groter dan de buitenoppervlakte van het bouwdeel zelf");
 			}
-			if (_buildingPartData.GetArea(_room, AreaType.Interior, true) < 0)
+			if (_buildingPartData.GetArea(_room, AreaType.InternalDimensionsBelowPlenum, true) < 0)
 			{
 				Logger.Error($"Bouwdeel '{_buildingPart}' in ruimte '{_room}' heeft deelvlakken met een gezamenlijke binnenoppervlakte groter dan de binnenoppervlakte van het bouwdeel zelf");
 			}
@@ -199,10 +203,10 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.CoolingNeedCalculat
 					case AreaExportType.Glazing:
 						buildingPartType = GetBuildingPartType(constructionData.Type, false);
 						double frameFraction;
-						if (_buildingPartData.AreGlazingAndFrameAreaValid(_room, AreaType.Exterior))
+						if (_buildingPartData.AreGlazingAndFrameAreaValid(_room, AreaType.ExternalDimensions, false))
 						{
-							double glazingArea = _buildingPartData.DetermineGlazingArea(_room, AreaType.Exterior);
-							double frameArea = _buildingPartData.DetermineFrameArea(_room, AreaType.Exterior);
+							double glazingArea = _buildingPartData.DetermineGlazingArea(_room, AreaType.ExternalDimensions, false);
+							double frameArea = _buildingPartData.DetermineFrameArea(_room, AreaType.ExternalDimensions, false);
 
 							// This is the glazing fraction measured within the frame area, and the
 							// glazing share is one minus it. For example, frame area 2.0 and
@@ -282,8 +286,8 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.CoolingNeedCalculat
 				{
 					adjacentType = 5;
 					temperatureOnOtherSide = neighborRoomData.GetDesignTemperature(CalculationModuleType.ModuleType_4_CoolingNeed,
-						SeasonType.SummerSeason,
-						TimeOfDayType.Undefined);
+						SeasonType.Summer,
+						TimeOfDayType.Day);
 				}
 				else
 				{
@@ -299,26 +303,15 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.CoolingNeedCalculat
 				}
 				switch (boundaryConditions.Type)
 				{
-					case BoundaryConditionType.Exterior:
+					case BoundaryConditionType.OutsideAir:
 						adjacentType = 1;
-						break;
-					case BoundaryConditionType.AtticExterior:
-						adjacentType = 1;
-						// Attic boundaries are exported as outside, and the user is notified that
-						// they cannot be calculated.
-						Logger.NotifyUser(ErrorKey.AtticExteriorAreaCanNotBeCalculated, _buildingPart);
 						break;
 
-					case BoundaryConditionType.AtticInterior:
-						adjacentType = 1;
-						Logger.NotifyUser(ErrorKey.AtticInteriorAreaCanNotBeCalculated, _buildingPart);
-						break;
-
-					case BoundaryConditionType.GardavikIsolation:
+					case BoundaryConditionType.IdenticalRoom:
 						adjacentType = 4;
 						break;
 
-					case BoundaryConditionType.ThisDesign:
+					case BoundaryConditionType.OtherBuilding:
 						adjacentType = 5;
 						break;
 
@@ -331,7 +324,8 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.CoolingNeedCalculat
 						}
 						break;
 
-					case BoundaryConditionType.Outdoors:
+					case BoundaryConditionType.Water:
+					case BoundaryConditionType.UserDefined:
 						adjacentType = 6;
 						if (boundaryConditions.BoundaryTemperaturesSummer != null)
 						{
@@ -339,14 +333,9 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.CoolingNeedCalculat
 						}
 						break;
 
-					case BoundaryConditionType.ActualData:
-						adjacentType = 3;
-						temperatureOnOtherSide = RoomDesignConditions.GetDefaultDesignTemperatureSummer(true,
-							RoomType.NotUsingDefaultValue_DeterminingFunction,
-							UsageFunction.NotUsingDefaultValue_DetermninginFunction);
-						break;
-
-					case BoundaryConditionType.UnheatedZone:
+					case BoundaryConditionType.UnconditionedSpace:
+					case BoundaryConditionType.CrawlSpace:
+					case BoundaryConditionType.StronglyVentilatedSpace:
 						adjacentType = 3;
 						if (boundaryConditions.BoundaryTemperaturesSummer != null)
 						{
@@ -371,7 +360,7 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.CoolingNeedCalculat
 			int situation;
 			switch (buildingPart.BuildingPartType)
 			{
-				case BuildingPartType.Ceiling:
+				case BuildingPartType.Floor:
 					if (buildingPartData.IsCeiling(room))
 					{
 						situation = 5;
@@ -385,17 +374,15 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.CoolingNeedCalculat
 						situation = 2;
 					}
 					break;
-				case BuildingPartType.FlatOrTiltedCeiling:
+				case BuildingPartType.FlatRoof:
+				case BuildingPartType.SlopingRoof:
 					situation = 5;
 					break;
-				case BuildingPartType.Floor:
-					situation = 4;
-					break;
 				case BuildingPartType.Wall:
+				case BuildingPartType.Panel:
 					situation = 1;
 					break;
-				case BuildingPartType.ExteriorDoor:
-				case BuildingPartType.FrenchDoor:
+				case BuildingPartType.Door:
 				case BuildingPartType.Window:
 					// The recursion ends at a main part or at a non-opening part type.
 					situation = buildingPartData.IsMainPart ? 1 : GetSituation(room, buildingPartData.ParentBuildingPart);

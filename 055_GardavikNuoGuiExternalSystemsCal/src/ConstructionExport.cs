@@ -3,6 +3,7 @@ using System.Xml.Linq;
 using Gardavik.NuoGui.DomainModel.ProjectModel.ArchitecturalModel;
 using Gardavik.NuoGui.ExternalSystems.CalculationEngines.Shared;
 using Gardavik.Plugin.Framework;
+using ConstructionType = Gardavik.NuoGui.DomainModel.ProjectModel.ArchitecturalModel.ConstructionType;
 
 namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.CoolingNeedCalculation
 {
@@ -25,7 +26,7 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.CoolingNeedCalculat
          // Numbers and names come from the shared UniqueNumbers instance. The same construction
          // therefore keeps the same number wherever it is referenced.
          _constructionNumber = _uniqueNumbers.GetUniqueConstructionNumber(_construction);
-         _constructionName = _uniqueNumbers.GetUniqueConstructionName(_construction).CleanText();
+         _constructionName = FormattedWriter.CleanText(_uniqueNumbers.GetUniqueConstructionName(_construction));
       }
 
       /// <summary>
@@ -44,7 +45,7 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.CoolingNeedCalculat
          var isTransparent = _constructionData.IsTransparent;
          // A framed window exports its frame as a separate construction. The glazing gets its own
          // unique name here so the two descriptions differ.
-         var description = isTransparent && _constructionData.TransparentConstructionData.HasFrame ? _uniqueNumbers.GetUniqueGlazingConstructionName(_construction).CleanText() : _constructionName;
+         var description = isTransparent && _constructionData.TransparentConstructionData.HasFrame ? FormattedWriter.CleanText(_uniqueNumbers.GetUniqueGlazingConstructionName(_construction)) : _constructionName;
          constructionElement.Add(new XElement("Description", description));
 
          // Type
@@ -60,26 +61,24 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.CoolingNeedCalculat
       }
 
       /// <summary>
-      /// Only ConstructionTransparent depends on isFrame. Every other type maps to the same code
+      /// Only Window depends on isFrame. Every other type maps to the same code
       /// either way, and an unknown type throws.
       /// </summary>
       internal static int GetConstructionType(ConstructionType constructionType, bool isFrame)
       {
          switch (constructionType)
          {
-            case ConstructionType.ConstructionConvective:
-            case ConstructionType.ConstructionRoof:
-            case ConstructionType.ConstructionVertical:
-            case ConstructionType.ConstructionGround:
+            case ConstructionType.Wall:
+            case ConstructionType.FlatRoof:
+            case ConstructionType.SlopingRoof:
+            case ConstructionType.Floor:
+            case ConstructionType.Panel:
+            case ConstructionType.Door:
                return 1;
-            case ConstructionType.ConstructionPartition:
-               return 5;
-            case ConstructionType.ConstructionTransparent:
+            case ConstructionType.Window:
                if (!isFrame)
                   return 2; // transparent
                return 4; // frame
-            case ConstructionType.ConstructionInternalMass:
-               return 3; // internal mass
             default:
                throw new ArgumentOutOfRangeException(nameof(constructionType));
          }
@@ -170,7 +169,7 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.CoolingNeedCalculat
             materialElement.SetAttributeValue("order", sortNumber);
 
             // Description
-            materialElement.Add(new XElement("Description", material.Name.CleanText()));
+            materialElement.Add(new XElement("Description", FormattedWriter.CleanText(material.Name)));
 
             // Material type
             var hasHeatConductivity = data.HasHeatConductivity;
@@ -217,11 +216,11 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.CoolingNeedCalculat
       {
          switch (coveringType)
          {
-            case CoveringType.Wet:
+            case CoveringType.Stony:
                return 1;
-            case CoveringType.Dry:
+            case CoveringType.StonyWithInsulationCovering:
                return 2;
-            case CoveringType.LightWeight:
+            case CoveringType.NotStony:
                return 3;
             default:
                throw new ArgumentOutOfRangeException(nameof(coveringType));
@@ -305,7 +304,7 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.CoolingNeedCalculat
          element.Add(new XElement("BlindsSwitch", GetBlindsControlType(blinds.BlindsControlType)));
 
          // The convection factor is only written for blinds between glazings.
-         if (blinds.BlindsPosition == BlindsPosition.PositionBetweenGlazings)
+         if (blinds.BlindsPosition == BlindsPosition.BlindsBetweenPanes)
          {
             element.Add(new XElement("CFValueBlinds", blinds.ConvectionFactorLighting));
          }
@@ -318,11 +317,11 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.CoolingNeedCalculat
       {
          switch (blindsPosition)
          {
-            case BlindsPosition.PositionInside:
+            case BlindsPosition.InternalBlinds:
                return 1;
-            case BlindsPosition.PositionOutside:
+            case BlindsPosition.ExternalBlinds:
                return 2;
-            case BlindsPosition.PositionBetweenGlazings:
+            case BlindsPosition.BlindsBetweenPanes:
                return 3;
             default:
                throw new ArgumentOutOfRangeException(nameof(blindsPosition));
@@ -352,7 +351,7 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.CoolingNeedCalculat
 
          // Description
          var name = _uniqueNumbers.GetUniqueFrameConstructionName(_construction);
-         frameConstructionElement.Add(new XElement("Description", name.CleanText()));
+         frameConstructionElement.Add(new XElement("Description", FormattedWriter.CleanText(name)));
 
          // Type
          frameConstructionElement.Add(new XElement("Type", GetConstructionType(_constructionData.Type, true)));

@@ -373,18 +373,22 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.CoolingNeedCalculat
             }
 
             // 0 is success; each known negative code maps to its own user message, and any other
-            // code is reported as unknown.
+            // code is reported as unknown. Where exit codes are one byte, -1, -2 and -3 arrive as
+            // 255, 254 and 253.
             switch (_runCalculationEngine.ExitCode)
             {
                 case 0:
                     return true;
                 case -1:
+                case 255:
                     Logger.NotifyUser(ErrorKey.CoolingNeedCalculation_CalculationEngineError);
                     return false;
                 case -2:
+                case 254:
                     Logger.NotifyUser(ErrorKey.CoolingNeedCalculation_InputFileError);
                     return false;
                 case -3:
+                case 253:
                     Logger.NotifyUser(ErrorKey.CoolingNeedCalculation_OutputFileError);
                     return false;
                 default:

@@ -12,7 +12,7 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.CoolingNeedCalculat
     public class CoolingNeedRoomResultsDefinition : ResultDefinition<CoolingNeedRoomResults>
     {
         public override Guid TypeId { get; } = new Guid("21CC5EAD-E543-4F88-9954-3291282DCB10");
-        public override CouplingSpecification CouplingSpecification { get; } = CouplingSpecificationFactory.CreateCouplingSpecification(CouplingLevel.Zone);
+        public override CouplingSpecification CouplingSpecification { get; } = CouplingSpecificationFactory.CreateCouplingSpecification(CouplingLevel.Room);
         public override string Caption => Resources.Caption_CoolingNeedRoomLevel;
     }
     public class CoolingNeedBuildingResultsDefinition : ResultDefinition<CoolingNeedBuildingResults>

@@ -82,7 +82,7 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.CoolingNeedCalculat
 
                     switch (group.IhgType)
                     {
-                        case IhgType.IhgEquipment:
+                        case IhgType.Equipment:
                             var equipment = group.IhgEquipment;
                             if (equipment != null)
                             {
@@ -94,7 +94,7 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.CoolingNeedCalculat
                             }
 
                             break;
-                        case IhgType.IhgLighting:
+                        case IhgType.Lighting:
                             var lighting = group.IhgLighting;
                             if (lighting != null)
                             {
@@ -106,7 +106,7 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.CoolingNeedCalculat
                             }
 
                             break;
-                        case IhgType.IhgPersons:
+                        case IhgType.Persons:
                             var persons = group.IhgPersons;
                             if (persons != null)
                             {
@@ -138,7 +138,7 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.CoolingNeedCalculat
             // Level 2 together with Unit 2 (watts) means power is given as an absolute value for
             // the room, not per area.
             section.Add(new XElement("Level", 2));
-            var unit = GetPowerUnit(IhgPowerUnit.Watts);
+            var unit = GetPowerUnit(IhgPowerUnit.Watt);
             section.Add(new XElement("Unit", unit));
 
             section.Add(new XElement("Identical", 1));
@@ -164,16 +164,16 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.CoolingNeedCalculat
             int typeExhaust;
             switch (exhaustAmountType)
             {
-                case LightingEquipmentExhaustAmountType.Specified:
+                case LightingEquipmentExhaustAmountType.FlowRate20Meter3PerHourPer100Watt:
                     typeExhaust = 1;
                     break;
-                case LightingEquipmentExhaustAmountType.FromEquipment:
+                case LightingEquipmentExhaustAmountType.FlowRate30Meter3PerHourPer100Watt:
                     typeExhaust = 2;
                     break;
-                case LightingEquipmentExhaustAmountType.Ventilation:
+                case LightingEquipmentExhaustAmountType.FlowRate50Meter3PerHourPer100Watt:
                     typeExhaust = 3;
                     break;
-                case LightingEquipmentExhaustAmountType.Maximum:
+                case LightingEquipmentExhaustAmountType.FlowRate100Meter3PerHourPer100Watt:
                     typeExhaust = 4;
                     break;
                 default:
@@ -195,13 +195,13 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.CoolingNeedCalculat
             {
                 switch (lightingData.LightingEquipmentExhaustType)
                 {
-                    case LightingEquipmentExhaustType.ExhaustDuct:
+                    case LightingEquipmentExhaustType.ViaInsulatedDuct:
                         typeExhaust = 2;
                         break;
-                    case LightingEquipmentExhaustType.ReturnDuct:
+                    case LightingEquipmentExhaustType.ViaUnInsulatedDuct:
                         typeExhaust = 4;
                         break;
-                    case LightingEquipmentExhaustType.ExhaustRoomAir:
+                    case LightingEquipmentExhaustType.ViaPlenum:
                         typeExhaust = 3;
                         break;
                     default:
@@ -217,13 +217,13 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.CoolingNeedCalculat
             int number;
             switch (lightingEquipmentPosition)
             {
-                case LightingEquipmentPosition.Surface:
+                case LightingEquipmentPosition.BuiltOn:
                     number = 1;
                     break;
-                case LightingEquipmentPosition.Recessed:
+                case LightingEquipmentPosition.BuiltIn:
                     number = 2;
                     break;
-                case LightingEquipmentPosition.SuspendedFree:
+                case LightingEquipmentPosition.Hanging:
                     number = 3;
                     break;
                 default:
@@ -245,7 +245,7 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.CoolingNeedCalculat
                 // This unit is written to the engine as sensible and latent watts with the
                 // sensible fraction, not as its own unit code 1; power is converted to watts
                 // first.
-                case IhgPowerPersonsUnit.AreaPerPersonWithSensibleFractionWatts:
+                case IhgPowerPersonsUnit.WattPerMeter2:
                     // If conversion fails the user is notified and 0 W is exported instead of
                     // aborting the export.
                     if (!_roomData.TryGetPowerInWatt(personsData.Ihg, out var watts))
@@ -254,19 +254,19 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.CoolingNeedCalculat
                         watts = 0;
                     }
 
-                    var wattsUnit = GetPowerPersonsUnit(IhgPowerPersonsUnit.SensibleAndLatentWatts);
+                    var wattsUnit = GetPowerPersonsUnit(IhgPowerPersonsUnit.Watt);
                     section.Add(new XElement("Unit", wattsUnit));
                     section.Add(new XElement("Power", watts));
                     section.Add(new XElement("Sensible", personsData.SensibleFraction.Value));
                     break;
-                case IhgPowerPersonsUnit.SensibleAndLatentWatts:
+                case IhgPowerPersonsUnit.Watt:
                     if (!_roomData.TryGetPowerInWatt(personsData.Ihg, out var wattsSensibleLatent))
                     {
                         Logger.NotifyUserFormat(_room, ErrorKey.InternalHeatGains, _room.ToString());
                         wattsSensibleLatent = 0;
                     }
 
-                    var wattsSensibleLatentUnit = GetPowerPersonsUnit(IhgPowerPersonsUnit.SensibleAndLatentWatts);
+                    var wattsSensibleLatentUnit = GetPowerPersonsUnit(IhgPowerPersonsUnit.Watt);
                     section.Add(new XElement("Unit", wattsSensibleLatentUnit));
                     section.Add(new XElement("Power", wattsSensibleLatent));
                     section.Add(new XElement("Sensible", personsData.SensibleFraction.Value));
@@ -280,7 +280,7 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.CoolingNeedCalculat
                     break;
                 // Area-based occupancy is converted to an absolute person count and sent as the
                 // Persons unit, because GetPowerPersonsUnit rejects the area-based units.
-                case IhgPowerPersonsUnit.AreaPerPerson:
+                case IhgPowerPersonsUnit.Meter2PerPerson:
                     var areaPerPersonUnit = GetPowerPersonsUnit(IhgPowerPersonsUnit.Persons);
                     section.Add(new XElement("Unit", areaPerPersonUnit));
                     // For example, an internal heat gain area of 50 m² with 10 m² per person gives
@@ -289,7 +289,7 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.CoolingNeedCalculat
                     section.Add(new XElement("Activity", GetActivityType(personsData.Ihg.ActivityValue)));
                     section.Add(new XElement("CloValueSummer", GetCloValue(personsData.Ihg.CloValueSummer)));
                     break;
-                case IhgPowerPersonsUnit.PersonsPerArea:
+                case IhgPowerPersonsUnit.PersonsPerMeter2:
                     var personsPerAreaUnit = GetPowerPersonsUnit(IhgPowerPersonsUnit.Persons);
                     section.Add(new XElement("Unit", personsPerAreaUnit));
                     section.Add(new XElement("Identical", GetNumberOfPersonsFromPersonPerArea(personsData.Ihg.Power)));
@@ -337,20 +337,19 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.CoolingNeedCalculat
             // every code above it.
             var activityTypes = new[]
             {
-                ((double)IhgPowerPersons.GetMetabolismPerPersonBasedOnActivity(ActivityType.Sleeping), ActivityType.Sleeping),
-                ((double)IhgPowerPersons.GetMetabolismPerPersonBasedOnActivity(ActivityType.ActiveDancing), ActivityType.ActiveDancing),
-                ((double)IhgPowerPersons.GetMetabolismPerPersonBasedOnActivity(ActivityType.StillStanding), ActivityType.StillStanding),
-                ((double)IhgPowerPersons.GetMetabolismPerPersonBasedOnActivity(ActivityType.StandingReadingOrSpeaking), ActivityType.StandingReadingOrSpeaking),
-                ((double)IhgPowerPersons.GetMetabolismPerPersonBasedOnActivity(ActivityType.LightManualWork), ActivityType.LightManualWork),
-                ((double)IhgPowerPersons.GetMetabolismPerPersonBasedOnActivity(ActivityType.NormalOffice), ActivityType.NormalOffice),
-                ((double)IhgPowerPersons.GetMetabolismPerPersonBasedOnActivity(ActivityType.MediumManualWork), ActivityType.MediumManualWork),
-                ((double)IhgPowerPersons.GetMetabolismPerPersonBasedOnActivity(ActivityType.HeavyManualWork), ActivityType.HeavyManualWork),
+                ((double)IhgPowerPersons.GetMetabolismPerPersonBasedOnActivity(ActivityType.Resting), ActivityType.Resting),
+                ((double)IhgPowerPersons.GetMetabolismPerPersonBasedOnActivity(ActivityType.ActiveSports), ActivityType.ActiveSports),
+                ((double)IhgPowerPersons.GetMetabolismPerPersonBasedOnActivity(ActivityType.Typing), ActivityType.Typing),
+                ((double)IhgPowerPersons.GetMetabolismPerPersonBasedOnActivity(ActivityType.LightActiveSittingWork), ActivityType.LightActiveSittingWork),
+                ((double)IhgPowerPersons.GetMetabolismPerPersonBasedOnActivity(ActivityType.SittingDeskWork), ActivityType.SittingDeskWork),
+                ((double)IhgPowerPersons.GetMetabolismPerPersonBasedOnActivity(ActivityType.LightActiveStandingWork), ActivityType.LightActiveStandingWork),
+                ((double)IhgPowerPersons.GetMetabolismPerPersonBasedOnActivity(ActivityType.HeavySports), ActivityType.HeavySports),
             }
             .OrderBy(x => x.Item1)
             .ToArray();
 
             var type = 1;
-            var activityType = ActivityType.Sleeping;
+            var activityType = ActivityType.Resting;
             for (var i = 0; i < activityTypes.Length; i++)
             {
                 type = i + 1;
@@ -399,7 +398,7 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.CoolingNeedCalculat
 
             section.Add(new XElement("Description", equipmentDataName));
             section.Add(new XElement("Level", 2));
-            var unit = GetPowerUnit(IhgPowerUnit.Watts);
+            var unit = GetPowerUnit(IhgPowerUnit.Watt);
             section.Add(new XElement("Unit", unit));
             section.Add(new XElement("Identical", 1));
             var power = _roomData.GetPowerInWatt(equipmentData.Ihg);
@@ -466,10 +465,10 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.CoolingNeedCalculat
             int unit;
             switch (powerUnit)
             {
-                case IhgPowerUnit.WattsPerSquareMeter:
+                case IhgPowerUnit.WattPerMeter2:
                     unit = 1;
                     break;
-                case IhgPowerUnit.Watts:
+                case IhgPowerUnit.Watt:
                     unit = 2;
                     break;
                 default:
@@ -488,17 +487,17 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.CoolingNeedCalculat
             int unit;
             switch (powerUnit)
             {
-                case IhgPowerPersonsUnit.AreaPerPersonWithSensibleFractionWatts:
+                case IhgPowerPersonsUnit.WattPerMeter2:
                     unit = 1;
                     break;
-                case IhgPowerPersonsUnit.SensibleAndLatentWatts:
+                case IhgPowerPersonsUnit.Watt:
                     unit = 2;
                     break;
                 case IhgPowerPersonsUnit.Persons:
                     unit = 3;
                     break;
-                case IhgPowerPersonsUnit.AreaPerPerson:
-                case IhgPowerPersonsUnit.PersonsPerArea:
+                case IhgPowerPersonsUnit.Meter2PerPerson:
+                case IhgPowerPersonsUnit.PersonsPerMeter2:
                     throw new CoolingNeedCalculationException("Power persons unit m2/person and persons/m2 is not yet supported for CoolingNeedCalculation");
                 default:
                     throw new ArgumentOutOfRangeException(nameof(powerUnit));

@@ -1,5 +1,6 @@
 using System.Xml.Linq;
 using Gardavik.Elements.PluginHost;
+using HostPluginModule = Gardavik.Elements.PluginHost.HostPluginModule;
 using Gardavik.NuoGui.DomainModel.ProjectModel;
 using Gardavik.NuoGui.DomainModel.ProjectModel.EnvironmentModel;
 

@@ -457,7 +457,7 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.CoolingNeedCalculat
         /// under it.
         /// </summary>
         public override Guid TypeId { get; } = new Guid("B9031BE2-8D1F-4A55-8C8C-6CCA8BF3600A");
-        public override CouplingSpecification CouplingSpecification { get; } = CouplingSpecificationFactory.CreateCouplingSpecification(CouplingLevel.Zone);
+        public override CouplingSpecification CouplingSpecification { get; } = CouplingSpecificationFactory.CreateCouplingSpecification(CouplingLevel.Room);
 
         public override string Caption => Resources.CoolingNeedPerArea;
         public override string Theme => Resources.Installation;

@@ -339,7 +339,7 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.CoolingNeedCalculat
 
         private void ReadErrorMessages()
         {
-            var filename = Path.Combine(_engineDirectory, ErrorMessagesSubPath);
+            var filename = Path.Combine(_engineDirectory, ErrorMessagesSubPath.Replace('\\', Path.DirectorySeparatorChar));
             // A missing catalogue file throws on the first error lookup, so this only happens when
             // the error file contains at least one Error.
             if (!File.Exists(filename))

@@ -1,6 +1,10 @@
 using System;
 using System.Xml.Linq;
 using Gardavik.Elements.PluginHost;
+using HostPluginModule = Gardavik.Elements.PluginHost.HostPluginModule;
+using HostBuildingModule = Gardavik.Plugin.HostModules.HostBuildingModule;
+using AreaType = Gardavik.NuoGui.DomainModel.ProjectModel.BuildingPartModel.AreaType;
+using VolumeType = Gardavik.NuoGui.DomainModel.ProjectModel.VolumeType;
 using Gardavik.NuoGui.DomainModel.Library.Attributes;
 using Gardavik.NuoGui.DomainModel.ProjectModel;
 using Gardavik.NuoGui.DomainModel.ProjectModel.BuildingPartModel;
@@ -44,8 +48,8 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.CoolingNeedCalculat
             var number = _uniqueNumbers.GetUniqueRoomNumber(_room);
 
             roomElement.Add(new XElement("Number", number));
-            roomElement.Add(new XElement("SNumber", _room.RoomNumber.CleanText()));
-            roomElement.Add(new XElement("Description", _room.Name.CleanText()));
+            roomElement.Add(new XElement("SNumber", FormattedWriter.CleanText(_room.RoomNumber)));
+            roomElement.Add(new XElement("Description", FormattedWriter.CleanText(_room.Name)));
 
             var organizationData = this.GetOrganizationData();
             var roomType = organizationData.roomType;
@@ -74,10 +78,10 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.CoolingNeedCalculat
             roomElement.Add(new XElement("PermittedTemperatureRise", permittedTemperatureRise));
             roomElement.Add(new XElement("MoistureInside", moistureInside));
 
-            var floorArea = _roomData.GetFloorArea(AreaType.HeatCalculation);
+            var floorArea = _roomData.GetFloorArea(AreaType.InternalDimensionsBelowPlenum);
             roomElement.Add(new XElement("FloorArea", floorArea));
 
-            var volume = _roomData.GetVolume(VolumeType.HeatCalculation);
+            var volume = _roomData.GetVolume(VolumeType.InternalDimensionsBelowPlenum);
             roomElement.Add(new XElement("Volume", volume));
 
             double infiltrationFlowRate;
@@ -156,11 +160,11 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.CoolingNeedCalculat
 
             switch (flowRateCoolingNeed.TypeForCoolingNeed)
             {
-                case InfiltrationTypeCoolingNeed.Default:
+                case InfiltrationTypeCoolingNeed.NoInfiltration:
                     infiltrationFlowRate = 0.0;
                     infiltrationFlowRateUnit = VentilationExport.GetFlowRateUnit(GetDefaultInfiltrationUnit(buildingFunction));
                     break;
-                case InfiltrationTypeCoolingNeed.UserDefined:
+                case InfiltrationTypeCoolingNeed.InfiltrationAmount:
                     var userDefinedFlowRate = flowRateCoolingNeed.FlowRate;
                     infiltrationFlowRate = userDefinedFlowRate.FlowRate;
                     infiltrationFlowRateUnit = VentilationExport.GetFlowRateUnit(userDefinedFlowRate.Unit);
@@ -178,11 +182,11 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.CoolingNeedCalculat
         {
             switch (buildingFunction)
             {
-                case UsageFunction.Residence:
-                case UsageFunction.MedicalFunction:
-                    return FlowRateUnit.InfiltrationVolumePerFaceLength;
+                case UsageFunction.ResidentialFunction:
+                case UsageFunction.HealthCareFunction:
+                    return FlowRateUnit.DeciMeter3PerSecPerMeter2Facade;
                 default:
-                    return FlowRateUnit.VolumePerTimePerArea;
+                    return FlowRateUnit.DeciMeter3PerSecPerMeter2Floor;
             }
         }
 
@@ -207,7 +211,7 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.CoolingNeedCalculat
         private (RoomType roomType, UsageFunction buildingFunction) GetOrganizationData()
         {
             var roomType = RoomType.LivingRoom;
-            var buildingFunction = UsageFunction.Unknown;
+            var buildingFunction = UsageFunction.OtherFunction;
 
             var organisationData = _roomData.Organization;
             if (organisationData != null)
@@ -228,35 +232,29 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.CoolingNeedCalculat
             switch (roomType)
             {
                 case RoomType.LivingRoom:
-                case RoomType.Bedroom:
+                case RoomType.HabitableRoom:
+                case RoomType.HabitableSpace:
+                case RoomType.HabitableRoomWithCookingFacility:
+                case RoomType.HabitableSpaceWithCookingFacility:
                     return 1;
                 case RoomType.Kitchen:
-                case RoomType.Laundry:
-                case RoomType.BathroomWC:
-                case RoomType.TechnicalRoom:
+                case RoomType.Bathroom:
+                case RoomType.BuildingServicesRoom:
                     return 2;
-                case RoomType.Attic:
-                case RoomType.Cellar:
+                case RoomType.Sunspace:
+                case RoomType.StronglyVentilatedSpace:
                     return 3;
-                case RoomType.ConferenceRoom:
-                    return 7;
-                case RoomType.Sanitation:
+                case RoomType.ToiletCompartment:
                     return 8;
-                case RoomType.Storage:
+                case RoomType.WasteStorage:
+                case RoomType.MeterRoom:
+                case RoomType.ParkingOfMotorVehicles:
                     return 11;
-                case RoomType.Building:
+                case RoomType.Other:
                     return 12;
-                case RoomType.Hall:
-                    return 13;
-                case RoomType.Board:
-                    return 4;
-                case RoomType.SeminarRoom:
-                    return 5;
-                case RoomType.RestaurantBrasserie:
-                    return 6;
-                case RoomType.Waiting:
-                    return 10;
-                case RoomType.Traffic:
+                case RoomType.CirculationRoom:
+                case RoomType.CirculationRoomInApartmentBuilding:
+                case RoomType.Elevator:
                     return 9;
                 default:
                     throw new ArgumentOutOfRangeException(nameof(roomType));

@@ -11,7 +11,7 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.CoolingNeedCalculat
             BuildingTableDefinition buildingTableDefinition,
             RoomTableDefinition roomTableDefinition)
         {
-            var clusterLayer = new ClusterLayer();
+            var clusterLayer = new ClusterLayer(ClusterLayerOrdering.Column);
             // The two tables share the layer in a 0.2 to 0.8 ratio, which adds up to the whole
             // layer.
             clusterLayer.Items.Add(new ClusterContent(0.2, buildingTableDefinition));

@@ -59,30 +59,16 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.CoolingNeedCalculat
         {
             switch (flowRateUnit)
             {
-                case FlowRateUnit.VolumePerTime:
+                case FlowRateUnit.DeciMeter3PerSec:
                     return 3;
-                case FlowRateUnit.VolumePerTimePerArea:
+                case FlowRateUnit.DeciMeter3PerSecPerMeter2Floor:
                     return 7;
-                case FlowRateUnit.VolumePerTimePerPerson:
-                    return 6;
-                case FlowRateUnit.SpecificInfiltrationVolume:
+                case FlowRateUnit.DeciMeter3PerSecPerMeter2Envelope:
                     return 9;
-                case FlowRateUnit.InfiltrationVolumePerFaceLength:
-                    return 8;
-                case FlowRateUnit.FacadeGap:
-                    return 5;
-                case FlowRateUnit.VolumePerTimePerFloorAreaFunctional:
-                    return 4;
-                case FlowRateUnit.SpecificInfiltrationVolumePerFaceArea:
+                case FlowRateUnit.DeciMeter3PerSecPerMeter2Facade:
                     return 10;
-                case FlowRateUnit.SpecificInfiltrationVolumePerFloorArea:
-                    return 11;
-                case FlowRateUnit.FacadeZone:
-                    return 1;
-                case FlowRateUnit.VolumePerTimePerVolume:
+                case FlowRateUnit.PerHour:
                     return 2;
-                case FlowRateUnit.VolumePerTimePerLength:
-                    return 13;
                 default:
                     throw new System.ArgumentOutOfRangeException(nameof(flowRateUnit));
             }
