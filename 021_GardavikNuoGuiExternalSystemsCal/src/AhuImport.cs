@@ -1,4 +1,4 @@
-using System;
+﻿using System;
 using System.Linq;
 using System.Xml.Linq;
 using Gardavik.Elements.PluginHost.HostPluginModule;
@@ -82,19 +82,19 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.HeatLossCalculation
 			switch (intValue)
 			{
 				case 1:
-					return VentilationSystemType.Extraction;
+					return VentilationSystemType.C;
 
 				case 2:
-					return VentilationSystemType.Supply;
+					return VentilationSystemType.B;
 
 				case 3:
-					return VentilationSystemType.SupplyAndExtraction;
+					return VentilationSystemType.D;
 
 				case 4:
-					return VentilationSystemType.SingleRoom;
+					return VentilationSystemType.X;
 
 				case 5:
-					return VentilationSystemType.Recirculation;
+					return VentilationSystemType.X;
 
 				default:
 					// Unknown ventilation type codes throw; Type is required, unlike the nullable
@@ -111,31 +111,31 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.HeatLossCalculation
 				// Heat recovery codes start at 0, unlike the ventilation type codes, which start
 				// at 1.
 				case 0:
-					return HeatRecoveryType.Cross;
+					return HeatRecoveryType.CrossFlowHeatExchanger;
 
 				case 1:
-					return HeatRecoveryType.Rotor;
+					return HeatRecoveryType.RotatingHeatExchanger;
 
 				case 2:
-					return HeatRecoveryType.Plate;
+					return HeatRecoveryType.PlateHeatExchanger;
 
 				case 3:
 					return HeatRecoveryType.HeatPipe;
 
 				case 4:
-					return HeatRecoveryType.Counter;
+					return HeatRecoveryType.CounterFlowHeatExchangerAluminium;
 
 				case 5:
-					return HeatRecoveryType.Cell;
+					return HeatRecoveryType.CounterFlowHeatExchangerPlastic;
 
 				case 6:
-					return HeatRecoveryType.Run;
+					return HeatRecoveryType.TwinCoilHeatExchanger;
 
 				case 7:
-					return HeatRecoveryType.Moist;
+					return HeatRecoveryType.EnthalpyHeatExchanger;
 
 				case 8:
-					return HeatRecoveryType.Pipe;
+					return HeatRecoveryType.TubeHeatExchanger;
 
 				default:
 					throw new InvalidOperationException(string.Format(Properties.Resources.Exception_UnhandledValueFormat, intValue));
@@ -153,16 +153,16 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.HeatLossCalculation
 					return FrostProtectionType.None;
 
 				case 1:
-					return FrostProtectionType.Bypass;
+					return FrostProtectionType.FanSpeedReduction;
 
 				case 2:
-					return FrostProtectionType.UReduction;
+					return FrostProtectionType.OutsideAirPreheating;
 
 				case 3:
-					return FrostProtectionType.PreHeater;
+					return FrostProtectionType.OutsideAirPreheatingByRecirculation;
 
 				case 4:
-					return FrostProtectionType.Rerun;
+					return FrostProtectionType.MixingWithIndoorAir;
 
 				default:
 					throw new InvalidOperationException(string.Format(Properties.Resources.Exception_UnhandledValueFormat, intValue));

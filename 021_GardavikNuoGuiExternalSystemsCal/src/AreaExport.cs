@@ -80,8 +80,8 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.HeatLossCalculation
             // type, and all other parts with the net area. The same choice is repeated for the
             // glazing split in GetBuildingPartTypeData.
             var areaType = _buildingPartData.IsAdjacentToOutsideAir(CalculationModuleType.HeatLoss) || _buildingPartData.IsAdjacentToGround
-                               ? AreaType.Refurbishments
-                               : AreaType.NetArea;
+                               ? AreaType.ExternalDimensions
+                               : AreaType.InternalDimensionsIncludingPlenum;
 
             // Exit if there is no area
             if (_buildingPartData.GetArea(_room, areaType, false) < 0)
@@ -171,8 +171,8 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.HeatLossCalculation
                     case AreaExportType.Glazing:
                         // Create the glazing area.
                         AreaType glazingAreaType = _buildingPartData.IsAdjacentToOutsideAir(CalculationModuleType.HeatLoss) || _buildingPartData.IsAdjacentToGround
-                            ? AreaType.Refurbishments
-                            : AreaType.NetArea;
+                            ? AreaType.ExternalDimensions
+                            : AreaType.InternalDimensionsIncludingPlenum;
                         // The glazing record gets the window area minus the frame share. Example:
                         // a frame fraction of 0.25 leaves an areaFraction of 0.75, so a 4.0 area
                         // is exported as 3.0.
@@ -243,7 +243,7 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.HeatLossCalculation
 
             // The outer surface is scaled by the same fraction as the net area, so glazing and
             // frame records together add up to the whole.
-            var outsideArea = _buildingPartData.GetArea(_room, AreaType.OuterSurface, false) * areaFraction;
+            var outsideArea = _buildingPartData.GetArea(_room, AreaType.ExternalDimensions, false) * areaFraction;
             element.Add(new XElement("OutsideArea", outsideArea));
 
             // The ground depth of the whole building is the base value, and a basement wall takes
@@ -268,7 +268,7 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.HeatLossCalculation
             int situation;
             switch (buildingPart.BuildingPartType)
             {
-                case BuildingPartType.Plane:
+                case BuildingPartType.FlatRoof: case BuildingPartType.SlopingRoof:
                     if (bpData.IsCeiling(room))
                         situation = 5;
                     else if (bpData.IsSlopingFloor(room))
@@ -279,15 +279,14 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.HeatLossCalculation
                 case BuildingPartType.Wall:
                     situation = 5;
                     break;
-                case BuildingPartType.FloorCeiling:
+                case BuildingPartType.Floor:
                     situation = 4;
                     break;
                 case BuildingPartType.Window:
                     situation = 1;
                     break;
-                case BuildingPartType.ResidualArea:
-                case BuildingPartType.AdditionalArea:
-                case BuildingPartType.VolumeObject:
+                case BuildingPartType.Panel:
+                case BuildingPartType.Door:
                     // Residual, additional and volume parts inherit the situation of their parent
                     // through recursion, and a main part counts as 1.
                     situation = bpData.IsMainPart ? 1 : GetSituation(room, bpData.ParentBuildingPart);
@@ -319,7 +318,7 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.HeatLossCalculation
                 case 5:
                     element.Add(new XElement("AdjacentBuilding", adjacentBuildingType));
                     // The average RC code is written only for the ISO 13790 method.
-                    if (_calculationMethod == HeatLossCalculationMethod.Iso13790)
+                    if (_calculationMethod == HeatLossCalculationMethod.Method2017)
                     {
                         element.Add(new XElement("AdjacentBuildingISSO51", adjacentAverageRcBuilding));
                     }
@@ -378,8 +377,8 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.HeatLossCalculation
             maxHeight = 0.0;
             CellFace relevantFace = _buildingPartData.GetFace(_room);
 
-            double minHeightAboveZeroPoint = relevantFace.FaceGeometryEngine.GetMinCoordinate(AbsoluteDirection.Z);
-            double maxHeightAboveZeroPoint = relevantFace.FaceGeometryEngine.GetMaxCoordinate(AbsoluteDirection.Z);
+            double minHeightAboveZeroPoint = relevantFace.FaceGeometryEngine.GetMinCoordinate(AbsoluteDirection.Vertical);
+            double maxHeightAboveZeroPoint = relevantFace.FaceGeometryEngine.GetMaxCoordinate(AbsoluteDirection.Vertical);
 
             // PositiveInfinity serves as a sentinel, so the first floor found always sets the
             // minimum.
@@ -389,7 +388,7 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.HeatLossCalculation
                 NativeBuildingPartData bpData = bp.GetAspectData<NativeBuildingPartData>(_calculationProcess);
                 if (bpData.IsFloor(_room))
                 {
-                    double floorZ = bpData.GetFace(_room).FaceGeometryEngine.GetMinCoordinate(AbsoluteDirection.Z);
+                    double floorZ = bpData.GetFace(_room).FaceGeometryEngine.GetMinCoordinate(AbsoluteDirection.Vertical);
                     if (floorZ < floorHeight)
                         floorHeight = floorZ;
                 }
@@ -430,7 +429,7 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.HeatLossCalculation
             adjacentBuildingType = 2;
             // No RC default can be left open, so Average is preset. It stays in effect whenever no
             // adjacent building overrides it.
-            adjacentAverageRcBuilding = GetAdjacentAverageRcBuilding(AverageRcBoundaryCondition.Average); // RC default value setting is not possible in PHPP, so we select one.
+            adjacentAverageRcBuilding = GetAdjacentAverageRcBuilding(AverageRcBoundaryCondition.BetweenFourAndSevenForOneBuilding); // RC default value setting is not possible in PHPP, so we select one.
             uEquiv = 1.3;
             adjacentUnheatedSpaceType = 1;
             adjacentCrawlSpaceVentilationRateType = 1;
@@ -468,48 +467,48 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.HeatLossCalculation
 
             switch (boundaryConditions.Type)
             {
-                case BoundaryConditionType.ExternalSurface:
+                case BoundaryConditionType.OutsideAir:
                     // 1 = External surface
                     adjacentType = 1;
                     break;
                 // Wind-free external surfaces and terrain are exported as ordinary external
                 // surfaces, and the user is notified that the distinction is dropped.
-                case BoundaryConditionType.ExternalSurfaceNoWind:
+                case BoundaryConditionType.StronglyVentilatedSpace:
                     adjacentType = 1;
                     Logger.NotifyUser(ErrorKey.BoundaryConExternalSurfaceNoWindNotExportedToCalc, _buildingPart);
                     break;
-                case BoundaryConditionType.Terrain:
+                case BoundaryConditionType.Water:
                     adjacentType = 1;
                     Logger.NotifyUser(ErrorKey.BoundaryConTerrainNotExportedToCalc, _buildingPart);
                     break;
-                case BoundaryConditionType.UnheatedBuilding:
+                case BoundaryConditionType.IdenticalRoom:
                     // 4 = Unheated room, no cooling demand
                     adjacentType = 4;
                     break;
-                case BoundaryConditionType.AdjacentBuilding:
+                case BoundaryConditionType.OtherBuilding:
                     // 5 = Adjacent building (ISSO or average RC value)
                     adjacentType = 5;
                     adjacentBuildingType = GetAdjacentBuildingType(boundaryConditions.AdjacentBuildingType);
                     adjacentAverageRcBuilding = GetAdjacentAverageRcBuilding(boundaryConditions.AdjacentAverageRcBuilding);
                     break;
-                case BoundaryConditionType.UnheatedRoom:
+                case BoundaryConditionType.UnconditionedSpace:
                     // 8 = Unheated room, allowing cooling demand
                     adjacentType = 8;
                     adjacentUnheatedSpaceType = GetAdjacentUnheatedSpaceType(boundaryConditions.AdjacentUnheatedSpaceType);
                     break;
-                case BoundaryConditionType.Basement:
+                case BoundaryConditionType.Ground:
                     // 7 = Equivalent U-value
                     adjacentType = 7;
                     // For a basement, the equivalent U-value of the floor on ground is used as the
                     // Uequiv field.
                     uEquiv = (double)boundaryConditions.GroundHeatConduction.EquivalentUFloorOnGround;
                     break;
-                case BoundaryConditionType.ClosedCrawlSpace:
+                case BoundaryConditionType.CrawlSpace:
                     // 6 = Crawl-space (ventilation)
                     adjacentType = 6;
                     adjacentCrawlSpaceVentilationRateType = GetAdjacentCrawlSpaceVentilationRateType(boundaryConditions.CrawlSpaceVentilationRateType);
                     break;
-                case BoundaryConditionType.ConstantTemperature:
+                case BoundaryConditionType.UserDefined:
                     // 3 = Constant temperature (on the other side)
                     adjacentType = 3;
                     // Only the winter day temperature is exported as the constant temperature on
@@ -533,46 +532,46 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.HeatLossCalculation
             int adjacentHeatedSpaceType;
             switch (unheatedSpaceType)
             {
-                case UnheatedSpaceType.ParkingGarage:
+                case UnheatedSpaceType.InternalSpace:
                     adjacentHeatedSpaceType = 1;
                     break;
-                case UnheatedSpaceType.StaircaseWithoutWindowsInOpen:
+                case UnheatedSpaceType.SpaceVentilatedWithOutsideAir:
                     adjacentHeatedSpaceType = 2;
                     break;
-                case UnheatedSpaceType.StaircaseWithWindowsInOpenToRoof:
+                case UnheatedSpaceType.AtticWithUninsulatedFloorAndInsulatedRoof:
                     adjacentHeatedSpaceType = 3;
                     break;
-                case UnheatedSpaceType.CommonEntryArea:
+                case UnheatedSpaceType.AtticWithUninsulatedFloorAndRoof:
                     adjacentHeatedSpaceType = 4;
                     break;
-                case UnheatedSpaceType.HeatedStaircase:
+                case UnheatedSpaceType.SpaceWithSingleFacadeWithoutDoor:
                     adjacentHeatedSpaceType = 5;
                     break;
-                case UnheatedSpaceType.IndoorSwimmingPool:
+                case UnheatedSpaceType.SpaceWithSingleFacadeWithDoor:
                     adjacentHeatedSpaceType = 6;
                     break;
-                case UnheatedSpaceType.HeatedGreenhouse:
+                case UnheatedSpaceType.SpaceWithTwoFacadesWithoutDoor:
                     adjacentHeatedSpaceType = 7;
                     break;
-                case UnheatedSpaceType.Garage:
+                case UnheatedSpaceType.SpaceWithTwoFacadesWithDoor:
                     adjacentHeatedSpaceType = 8;
                     break;
-                case UnheatedSpaceType.Conservatory:
+                case UnheatedSpaceType.SpaceWithThreeFacades:
                     adjacentHeatedSpaceType = 9;
                     break;
-                case UnheatedSpaceType.AtticOrLoft:
+                case UnheatedSpaceType.BasementWithFacadesWithoutWindowsAndDoors:
                     adjacentHeatedSpaceType = 10;
                     break;
-                case UnheatedSpaceType.Basement:
+                case UnheatedSpaceType.BasementWithFacadesWithWindowsAndOrDoors:
                     adjacentHeatedSpaceType = 11;
                     break;
-                case UnheatedSpaceType.Cellar:
+                case UnheatedSpaceType.SpaceWithHighInfiltrationRate:
                     adjacentHeatedSpaceType = 12;
                     break;
-                case UnheatedSpaceType.WebShop:
+                case UnheatedSpaceType.CirculationRoomOther:
                     adjacentHeatedSpaceType = 13;
                     break;
-                case UnheatedSpaceType.HeatedShop:
+                case UnheatedSpaceType.SpaceNotAccordingToBuildingDecree:
                     adjacentHeatedSpaceType = 14;
                     break;
                 default:
@@ -586,13 +585,13 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.HeatLossCalculation
             int adjacentCrawlSpaceVentilationRateType;
             switch (ventilationRateType)
             {
-                case VentilationRateType.None:
+                case VentilationRateType.Weak:
                     adjacentCrawlSpaceVentilationRateType = 1;
                     break;
-                case VentilationRateType.SmallToGood:
+                case VentilationRateType.Moderate:
                     adjacentCrawlSpaceVentilationRateType = 2;
                     break;
-                case VentilationRateType.NormalToBad:
+                case VentilationRateType.Strong:
                     adjacentCrawlSpaceVentilationRateType = 3;
                     break;
                 default:
@@ -606,19 +605,19 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.HeatLossCalculation
             int adjacentBuildingType;
             switch (buildingType)
             {
-                case BuildingType.Housing:
+                case BuildingType.RowDwelling:
                     adjacentBuildingType = 1;
                     break;
-                case BuildingType.Office:
+                case BuildingType.OfficeOrRetail:
                     adjacentBuildingType = 2;
                     break;
-                case BuildingType.ClassRoom:
+                case BuildingType.PiledBuilding:
                     adjacentBuildingType = 3;
                     break;
-                case BuildingType.Theater:
+                case BuildingType.LocalHeating:
                     adjacentBuildingType = 4;
                     break;
-                case BuildingType.Sport:
+                case BuildingType.FrostFreeBuilding:
                     adjacentBuildingType = 5;
                     break;
                 default:
@@ -631,21 +630,21 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.HeatLossCalculation
         {
             switch (averageRc)
             {
-                case AverageRcBoundaryCondition.Adiabatic:
+                case AverageRcBoundaryCondition.BelowTwoForOneBuilding:
                     return 1;
-                case AverageRcBoundaryCondition.HeavyConstruction:
+                case AverageRcBoundaryCondition.BetweenTwoAndFourForOneBuilding:
                     return 2;
-                case AverageRcBoundaryCondition.Average:
+                case AverageRcBoundaryCondition.BetweenFourAndSevenForOneBuilding:
                     return 3;
-                case AverageRcBoundaryCondition.Light1:
+                case AverageRcBoundaryCondition.AboveSevenForOneBuilding:
                     return 4;
-                case AverageRcBoundaryCondition.RC_08:
+                case AverageRcBoundaryCondition.BelowTwoForMultipleBuildings:
                     return 5;
-                case AverageRcBoundaryCondition.RC_16:
+                case AverageRcBoundaryCondition.BetweenTwoAndFourForMultipleBuildings:
                     return 6;
-                case AverageRcBoundaryCondition.RC_24:
+                case AverageRcBoundaryCondition.BetweenFourAndSevenForMultipleBuildings:
                     return 7;
-                case AverageRcBoundaryCondition.RC_32:
+                case AverageRcBoundaryCondition.AboveSevenForMultipleBuildings:
                     return 8;
                 default:
                     throw new ArgumentOutOfRangeException(nameof(averageRc), averageRc, null);
@@ -663,7 +662,7 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.HeatLossCalculation
             // The lowest height above ground among all main parts is taken. A negative minimum
             // means the building goes below ground. Example: −2.5 gives a depth of 2.5, and any
             // minimum of 0 or more gives 0.
-            double maximumBuildingHeightBelowGround = mainBuildingParts.Any() ? mainBuildingParts.Min(part => (double)part.GetHeightAboveGroundLevel(PositionIndication.Absolute)) : 0.0;
+            double maximumBuildingHeightBelowGround = mainBuildingParts.Any() ? mainBuildingParts.Min(part => (double)part.GetHeightAboveGroundLevel(PositionIndication.Minimum)) : 0.0;
             return maximumBuildingHeightBelowGround < 0 ? -maximumBuildingHeightBelowGround : 0;
         }
 
@@ -683,10 +682,10 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.HeatLossCalculation
             {
                 bpHeightBelowGround = maximumHeightBelowGround;
             }
-            else if (partData.IsAdjacentToGround && buildingPart.BuildingPartType == BuildingPartType.Plane)
+            else if (partData.IsAdjacentToGround && buildingPart.BuildingPartType == BuildingPartType.Floor)
             {
                 // Ground-adjacent planes use their own negated height above ground as their depth.
-                bpHeightBelowGround = -(double)buildingPart.GetHeightAboveGroundLevel(PositionIndication.Absolute);
+                bpHeightBelowGround = -(double)buildingPart.GetHeightAboveGroundLevel(PositionIndication.Minimum);
             }
             else
             {

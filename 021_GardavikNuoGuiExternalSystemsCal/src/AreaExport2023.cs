@@ -88,7 +88,7 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.HeatLossCalculation
     {
       // A missing construction stops the export with a diagnostic that names both the room and the
       // building part.
-      var construction = _buildingPart.GetConstruction(_calculationProcess) ?? throw new DiagnosticException(ErrorKey.MissingConstruction, _room, _buildingPart);
+      var construction = _buildingPart.GetConstruction(_calculationProcess) ?? throw new DiagnosticException(ErrorKey.MissingConstruction, new[] { _room }, _buildingPart);
       var constructionData = construction.GetAspectData<NativeConstructionData>(_calculationProcess).Data;
       var constructionType = constructionData.Type;
       var isClimateWindow = constructionData.IsTransparent && constructionData.TransparentConstructionData.IsClimateWindow;
@@ -157,15 +157,15 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.HeatLossCalculation
       // Parts bordering outside air or the ground are measured as facade area; all other parts use
       // the free inside area.
       var areaType = _buildingPartData.IsAdjacentToOutsideAir(CalculationModuleType.HeatLoss) || _buildingPartData.IsAdjacentToGround
-        ? AreaType.FacadeAreaWithoutParts
-        : AreaType.FreeInsideArea;
+        ? AreaType.FacadeDimensions
+        : AreaType.InternalDimensionsIncludingPlenum;
 
       if (!TryGetGrossArea(_buildingPartData, _room, areaType, out var grossArea))
       {
         return false;
       }
 
-      Area grossAreaOtherRoom = null;
+      Area grossAreaOtherRoom = default;
 
       // When the part borders another room, the gross area for that room must also be
       // non-negative, or the whole Area section is dropped.
@@ -198,7 +198,7 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.HeatLossCalculation
       }
 
       // Output: OutsideArea
-      var outSideArea = _buildingPartData.GetArea(_room, AreaType.FreeOutsideArea, false);
+      var outSideArea = _buildingPartData.GetArea(_room, AreaType.ExternalDimensions, false);
       element.Add(new XElement("OutsideArea", outSideArea));
 
       // Output: HeightInRoomT and HeightInRoomD
@@ -271,8 +271,8 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.HeatLossCalculation
       var maxHeightFromFloor = 0.0;
 
       var faceOfBuildingPart = _buildingPartData.GetFace(_room);
-      var minCoordinateFacePlane = faceOfBuildingPart.FaceGeometryEngine.GetMinCoordinate(AbsoluteDirection.Prm);
-      var highestCoordinate = faceOfBuildingPart.FaceGeometryEngine.GetMaxCoordinate(AbsoluteDirection.Prm);
+      var minCoordinateFacePlane = faceOfBuildingPart.FaceGeometryEngine.GetMinCoordinate(AbsoluteDirection.Vertical);
+      var highestCoordinate = faceOfBuildingPart.FaceGeometryEngine.GetMaxCoordinate(AbsoluteDirection.Vertical);
 
 
       var lowestFloorCoordinate = double.PositiveInfinity;
@@ -286,7 +286,7 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.HeatLossCalculation
 
       var floorFacesMinCoordinates =
         from floor in candidateFloorFaces
-        select floor.FaceGeometryEngine.GetMinCoordinate(AbsoluteDirection.Prm);
+        select floor.FaceGeometryEngine.GetMinCoordinate(AbsoluteDirection.Vertical);
 
       // Positive infinity is prepended so Min never runs on an empty sequence; if the room has no
       // floor faces the result stays infinity and both heights remain 0.
@@ -339,7 +339,7 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.HeatLossCalculation
       if (thisBuildingGroup != otherBuildingGroup)
       {
         // Building part is adjacent to another building part of another building group
-        element.Add(new XElement("Adjacent", GetBoundaryConditionType(BoundaryConditionType.AdjacentBuilding, _buildingPart)));
+        element.Add(new XElement("Adjacent", GetBoundaryConditionType(BoundaryConditionType.OtherBuilding, _buildingPart)));
 
         var buildingFunction = otherRoom.GetAspectData<NativeRoomData>(_calculationProcess).GetBuildingFunction();
 
@@ -351,7 +351,7 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.HeatLossCalculation
         {
           element.Add(new XElement("AdjacentBuildingUtility", GetAdjacentBuildingFunctionNonResidential(buildingFunction)));
 
-          if (buildingFunction == AdjacentBuildingFunction.Other)
+          if (buildingFunction == AdjacentBuildingFunction.OtherBuilding)
           {
             var number = GetAdjacentBuildingCountNonResidential(adjacentBuildingsCount);
             // The count is first turned into One or MoreThanOne and then into the written code, so
@@ -394,10 +394,10 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.HeatLossCalculation
       // and every year from 2014 on falls into the last.
       return yearOfConstruction switch
       {
-        < 1975 => AdjacentYearOfConstruction.YearOfConstruction_0_1960_1974,
-        < 1992 => AdjacentYearOfConstruction.YearOfConstruction_1_1975_1991,
-        < 2014 => AdjacentYearOfConstruction.YearOfConstruction_2_1992_2013,
-        _ => AdjacentYearOfConstruction.YearOfConstruction_3_2014_or_later
+        < 1975 => AdjacentYearOfConstruction.Before1975,
+        < 1992 => AdjacentYearOfConstruction.From1975To1992,
+        < 2014 => AdjacentYearOfConstruction.From1992To2014,
+        _ => AdjacentYearOfConstruction.From2014
       };
     }
 
@@ -405,11 +405,11 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.HeatLossCalculation
     {
       return yearOfConstruction switch
       {
-        AdjacentYearOfConstruction.YearOfConstruction_0_1960_1974 => 0,
-        AdjacentYearOfConstruction.YearOfConstruction_1_1975_1991 => 1,
-        AdjacentYearOfConstruction.YearOfConstruction_2_1992_2013 => 2,
-        AdjacentYearOfConstruction.YearOfConstruction_3_2014_or_later => 3,
-        AdjacentYearOfConstruction.Unknown => 4,
+        AdjacentYearOfConstruction.Before1975 => 0,
+        AdjacentYearOfConstruction.From1975To1992 => 1,
+        AdjacentYearOfConstruction.From1992To2014 => 2,
+        AdjacentYearOfConstruction.From2014 => 3,
+        AdjacentYearOfConstruction.PassiveHouse => 4,
         _ => throw new ArgumentOutOfRangeException(nameof(yearOfConstruction), yearOfConstruction, null)
       };
     }
@@ -459,7 +459,7 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.HeatLossCalculation
           {
             element.Add(new XElement("AdjacentBuildingUtility", GetAdjacentBuildingFunctionNonResidential(buildingFunction)));
 
-            if (buildingFunction == AdjacentBuildingFunction.Other)
+            if (buildingFunction == AdjacentBuildingFunction.OtherBuilding)
             {
               element.Add(new XElement("NumberAdjacentBuildingsUtility", GetAdjacentBuildingCountNonResidential(boundaryConditions.NumberOfAdjacentBuildings)));
               element.Add(new XElement("YearOfConstructionAdjacentBuildingUtility", GetAdjacentYearOfConstructionNonResidential(boundaryConditions.AdjacentYearOfConstruction)));
@@ -488,7 +488,7 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.HeatLossCalculation
           // diagnostic instead of writing a Zvalue.
           if (isWindowDoorOrPanel)
           {
-            throw new DiagnosticException(ErrorKey.WindowDoorPanelCannotBeInGroundContact, _room, _buildingPart);
+            throw new DiagnosticException(ErrorKey.WindowDoorPanelCannotBeInGroundContact, new[] { _room }, _buildingPart);
           }
 
           // Output:
@@ -528,34 +528,34 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.HeatLossCalculation
         case BoundaryConditionType.OutsideAir:
           return 1;
 
-        case BoundaryConditionType.LowRiseGarage:
+        case BoundaryConditionType.StronglyVentilatedSpace:
           // Low-rise garages and verandas are written as outside air (1) after notifying the user
           // that the type is not supported.
           Logger.NotifyUser(ErrorKey.BoundaryConditionTypeNotSupported, buildingPart);
 
           return 1;
 
-        case BoundaryConditionType.Verandanet:
+        case BoundaryConditionType.Water:
           Logger.NotifyUser(ErrorKey.BoundaryConditionTypeNotSupported, buildingPart);
 
           return 1;
 
-        case BoundaryConditionType.OtherRoomInSameBuilding:
+        case BoundaryConditionType.IdenticalRoom:
           return 4;
 
-        case BoundaryConditionType.AdjacentBuilding:
+        case BoundaryConditionType.OtherBuilding:
           return 5;
 
-        case BoundaryConditionType.UnheatedSpace:
+        case BoundaryConditionType.UnconditionedSpace:
           return 8;
 
-        case BoundaryConditionType.GroundContact:
+        case BoundaryConditionType.Ground:
           return 7;
 
-        case BoundaryConditionType.Crawlspace:
+        case BoundaryConditionType.CrawlSpace:
           return 6;
 
-        case BoundaryConditionType.TemperatureDifference:
+        case BoundaryConditionType.UserDefined:
           return 3;
 
         default:
@@ -572,42 +572,42 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.HeatLossCalculation
     {
       switch (unheatedSpaceType)
       {
-        case UnheatedSpaceType.AdjacentSpaceRoof1:
+        case UnheatedSpaceType.InternalSpace:
           return 8;
 
-        case UnheatedSpaceType.AdjacentSpaceRoof2:
+        case UnheatedSpaceType.SpaceVentilatedWithOutsideAir:
           return 9;
 
-        case UnheatedSpaceType.AdjacentSpaceAboveBelow:
+        case UnheatedSpaceType.AtticWithUninsulatedFloorAndInsulatedRoof:
           return 7;
 
-        case UnheatedSpaceType.AdjacentSpaceBelow:
+        case UnheatedSpaceType.AtticWithUninsulatedFloorAndRoof:
           return 6;
 
-        case UnheatedSpaceType.GeographicallyNorth:
+        case UnheatedSpaceType.SpaceWithSingleFacadeWithoutDoor:
           return 5;
 
-        case UnheatedSpaceType.Method5EnclosedGarage:
-        case UnheatedSpaceType.PartialIndoorSpace:
+        case UnheatedSpaceType.SpaceWithSingleFacadeWithDoor:
+        case UnheatedSpaceType.SpaceWithTwoFacadesWithoutDoor:
           return 1;
 
-        case UnheatedSpaceType.EnclosedGarage:
+        case UnheatedSpaceType.SpaceWithTwoFacadesWithDoor:
           return 2;
 
-        case UnheatedSpaceType.AdjacentSpaceRoof3:
+        case UnheatedSpaceType.SpaceWithThreeFacades:
           return 3;
 
-        case UnheatedSpaceType.EnclosedGarage2:
+        case UnheatedSpaceType.BasementWithFacadesWithoutWindowsAndDoors:
           return 4;
 
-        case UnheatedSpaceType.GeographicallyWest:
-        case UnheatedSpaceType.GeographicallySouth:
+        case UnheatedSpaceType.BasementWithFacadesWithWindowsAndOrDoors:
+        case UnheatedSpaceType.SpaceWithHighInfiltrationRate:
           return 10;
 
-        case UnheatedSpaceType.EnclosedGarage3:
+        case UnheatedSpaceType.CirculationRoomOther:
           return 2;
 
-        case UnheatedSpaceType.EnclosedGarage4:
+        case UnheatedSpaceType.SpaceNotAccordingToBuildingDecree:
           return 4;
 
         default:
@@ -624,9 +624,9 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.HeatLossCalculation
     {
       var unheatedSpaceType = crawlSpaceVentilationRateType switch
       {
-        VentilationRateType.Category_A1 => 11,
-        VentilationRateType.Category_A2 => 12,
-        VentilationRateType.Category_A3 => 13,
+        VentilationRateType.Weak => 11,
+        VentilationRateType.Moderate => 12,
+        VentilationRateType.Strong => 13,
         _ => throw new ArgumentOutOfRangeException(nameof(crawlSpaceVentilationRateType), crawlSpaceVentilationRateType, null)
       };
 
@@ -641,12 +641,12 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.HeatLossCalculation
     {
       switch (buildingFunction)
       {
-        case AdjacentBuildingFunction.Workshop:
+        case AdjacentBuildingFunction.ParkingOfMotorVehicles:
           return 1;
 
-        case AdjacentBuildingFunction.IndoorSwimmingPool:
-        case AdjacentBuildingFunction.Greenhouse:
-        case AdjacentBuildingFunction.Other:
+        case AdjacentBuildingFunction.FrostFreeBuilding:
+        case AdjacentBuildingFunction.ResidentialBuilding:
+        case AdjacentBuildingFunction.OtherBuilding:
           return 2;
 
         default:
@@ -662,16 +662,16 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.HeatLossCalculation
     {
       switch (buildingFunction)
       {
-        case AdjacentBuildingFunction.IndoorSwimmingPool:
+        case AdjacentBuildingFunction.FrostFreeBuilding:
           return 1;
 
-        case AdjacentBuildingFunction.Greenhouse:
+        case AdjacentBuildingFunction.ResidentialBuilding:
           return 2;
 
-        case AdjacentBuildingFunction.Workshop:
+        case AdjacentBuildingFunction.ParkingOfMotorVehicles:
           return 3;
 
-        case AdjacentBuildingFunction.Other:
+        case AdjacentBuildingFunction.OtherBuilding:
           return 4;
 
         default:
@@ -684,7 +684,7 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.HeatLossCalculation
       return numberOfAdjacentNonResidentialBuildings switch
       {
         1 => NumberOfAdjacentBuildings.One,
-        > 1 => NumberOfAdjacentBuildings.MoreThanOne,
+        > 1 => NumberOfAdjacentBuildings.TwoOrMore,
         _ => throw new ArgumentOutOfRangeException(nameof(numberOfAdjacentNonResidentialBuildings), numberOfAdjacentNonResidentialBuildings, null)
       };
     }
@@ -695,7 +695,7 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.HeatLossCalculation
       return numberOfAdjacentNonResidentialBuildings switch
       {
         NumberOfAdjacentBuildings.One => 1,
-        NumberOfAdjacentBuildings.MoreThanOne => 2,
+        NumberOfAdjacentBuildings.TwoOrMore => 2,
         _ => throw new ArgumentOutOfRangeException(nameof(numberOfAdjacentNonResidentialBuildings), numberOfAdjacentNonResidentialBuildings, null)
       };
     }
@@ -706,7 +706,7 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.HeatLossCalculation
 
       // Takes the lowest main part of the building group; with no parts the depth is 0.
       var minimumHeight = buildingParts.Any()
-        ? buildingParts.Min(part => (double) part.GetHeightAboveGroundLevel(PositionIndication.GroundLevel))
+        ? buildingParts.Min(part => (double) part.GetHeightAboveGroundLevel(PositionIndication.Minimum))
         : 0;
 
       // Only a part below ground level gives a depth; for example, a lowest height of -2.5 returns
@@ -733,7 +733,7 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.HeatLossCalculation
       {
         // Height above ground level is negative below ground, so negating it gives the depth; for
         // example, -1.2 gives 1.2.
-        result = -(double) buildingPart.GetHeightAboveGroundLevel(PositionIndication.GroundLevel);
+        result = -(double) buildingPart.GetHeightAboveGroundLevel(PositionIndication.Minimum);
       }
       else
       {

@@ -34,13 +34,13 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.HeatLossCalculation
             var buildingWithCollectiveSystemTotalsTableDefinition = new BuildingWithCollectiveSystemTotalsTableDefinition(module, dataContainerContext => GetBuildingComplexes(dataContainerContext));
             // The totals table is passed in so the collective table can expose it as its
             // aggregated row.
-            var buildingWithCollectiveSystemTableDefinition = new BuildingWithCollectiveSystemTableDefinition(module, x => GetBuildings(SystemIntegrationType.Central, x), buildingWithCollectiveSystemTotalsTableDefinition);
+            var buildingWithCollectiveSystemTableDefinition = new BuildingWithCollectiveSystemTableDefinition(module, x => GetBuildings(SystemIntegrationType.Collective, x), buildingWithCollectiveSystemTotalsTableDefinition);
             
             var buildingComplexCollectiveSystemValueListDefinition = new BuildingComplexCollectiveSystemValueListDefinition(module, dc => GetBuildingComplexes(dc));
             var buildingComplexVentilationValueListDefinition = new BuildingComplexVentilationValueListDefinition(module, x => GetBuildingComplexes(x));
 
             // Vertical ordering stacks the four tables in the order they are added here.
-            var clusterLayer = new ClusterLayer(ClusterLayerOrdering.Vertical);
+            var clusterLayer = new ClusterLayer(ClusterLayerOrdering.Row);
             clusterLayer.Items.Add(new ClusterContent(buildingWithIndividualSystemTableDefinition));
             clusterLayer.Items.Add(new ClusterContent(buildingWithCollectiveSystemTableDefinition));
             clusterLayer.Items.Add(new ClusterContent(buildingComplexCollectiveSystemValueListDefinition));

@@ -15,7 +15,7 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.HeatLossCalculation
         /// </summary>
         public override System.Guid TypeId { get; } = new System.Guid("E603F31A-D928-4569-8585-D75B4317EBD8");
 
-        public override CouplingSpecification CouplingSpecification { get; } = CouplingSpecificationFactory.CreateCouplingSpecification(CouplingLevel.Building);
+        public override CouplingSpecification CouplingSpecification { get; } = CouplingSpecificationFactory.CreateCouplingSpecification(CouplingLevel.Group);
 
         public BuildingConditionsResultsDefinition(ModuleBase module)
         {

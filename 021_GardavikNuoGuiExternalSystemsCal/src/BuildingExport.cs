@@ -153,7 +153,7 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.HeatLossCalculation
             foreach (var room in Rooms)
             {
                 var organizationData = room.GetAspectData<NativeRoomData>(_calculationProcess).Organization;
-                if (organizationData.UsageFunction == UsageFunction.OldPeople)
+                if (organizationData.UsageFunction == UsageFunction.ResidentialFunctionForElderly)
                 {
                     isElderlyHome = true;
                 }
@@ -164,24 +164,24 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.HeatLossCalculation
                 // non-residential one gives Mixed.
                 switch (residentialOrNonResidential)
                 {
-                    case ResidentialOrNonResidential.Unknown:
+                    case ResidentialOrNonResidential.Undefined:
                         residentialOrNonResidential = organizationData.IsResidential ? ResidentialOrNonResidential.Residential : ResidentialOrNonResidential.NonResidential;
                         break;
                     case ResidentialOrNonResidential.Residential:
                         if (organizationData.IsResidential == false)
                         {
-                            residentialOrNonResidential = ResidentialOrNonResidential.Mixed;
+                            residentialOrNonResidential = ResidentialOrNonResidential.Combination;
                         }
 
                         break;
                     case ResidentialOrNonResidential.NonResidential:
                         if (organizationData.IsResidential)
                         {
-                            residentialOrNonResidential = ResidentialOrNonResidential.Mixed;
+                            residentialOrNonResidential = ResidentialOrNonResidential.Combination;
                         }
 
                         break;
-                    case ResidentialOrNonResidential.Mixed:
+                    case ResidentialOrNonResidential.Combination:
                         break;
                     default:
                         throw new InvalidOperationException(string.Format(CultureInfo.CurrentCulture, Resources.Exception_UnhandledValueFormat, residentialOrNonResidential));
@@ -189,7 +189,7 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.HeatLossCalculation
 
                 // Once the result is Mixed and an elderly-home room has been seen, no later room
                 // can change either value, so the loop stops early.
-                if (residentialOrNonResidential == ResidentialOrNonResidential.Mixed && isElderlyHome)
+                if (residentialOrNonResidential == ResidentialOrNonResidential.Combination && isElderlyHome)
                 {
                     break;
                 }
@@ -210,7 +210,7 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.HeatLossCalculation
                     return 1;
                 case ResidentialOrNonResidential.NonResidential:
                     return 2;
-                case ResidentialOrNonResidential.Mixed:
+                case ResidentialOrNonResidential.Combination:
                     return 3;
             }
 
@@ -251,9 +251,9 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.HeatLossCalculation
         {
             switch (buildingDesignConditions.YearOfBuildingDecree)
             {
-                case YearOfBuildingDecreeType.Year2011:
+                case YearOfBuildingDecreeType.Year2003:
                     return 1;
-                case YearOfBuildingDecreeType.Year2015:
+                case YearOfBuildingDecreeType.Year2012:
                     return 2;
                 default:
                     throw new ArgumentOutOfRangeException(nameof(buildingDesignConditions), buildingDesignConditions, Resources.ArgumentOutOfRangeException_UnhandledValue);
@@ -276,7 +276,7 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.HeatLossCalculation
             }
 
             // The average Rc element is written only for the ISSO 51 method.
-            if (_calculationMethod == HeatLossCalculationMethod.Iso51)
+            if (_calculationMethod == HeatLossCalculationMethod.Method2017)
             {
                 var averageRc = _buildingData.SignOutProtocol.AverageRc;
                 element.Add(new XElement("AverageExternalRcISSO51", GetAverageRc(averageRc)));
@@ -291,13 +291,13 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.HeatLossCalculation
         {
             switch (averageRc)
             {
-                case AverageRcBuilding.VeryBadlyInsulated:
+                case AverageRcBuilding.BelowTwo:
                     return 4;
-                case AverageRcBuilding.BadlyInsulated:
+                case AverageRcBuilding.BetweenTwoAndFour:
                     return 3;
-                case AverageRcBuilding.PartlyInsulated:
+                case AverageRcBuilding.BetweenFourAndSeven:
                     return 2;
-                case AverageRcBuilding.WellInsulated:
+                case AverageRcBuilding.AboveSeven:
                     return 1;
                 default:
                     throw new ArgumentOutOfRangeException(nameof(averageRc), averageRc, null);
@@ -313,7 +313,7 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.HeatLossCalculation
         private bool TryGetGroundWaterLevel(out GroundWaterLevel groundWaterLevel)
         {
             var isSlabOnGround = false;
-            groundWaterLevel = GroundWaterLevel.BelowBuilding;
+            groundWaterLevel = GroundWaterLevel.OnFloorLevel;
 
             foreach (var room in Rooms)
             {
@@ -363,7 +363,7 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.HeatLossCalculation
 
             // An explicit single or multiple facade setting overrides the geometry. Only
             // MultipleFacades leaves the value derived from the room geometry in place.
-            if (_buildingDesignConditions.FacadeDistributionType != FacadeDistributionType.MultipleFacades)
+            if (_buildingDesignConditions.FacadeDistributionType != FacadeDistributionType.AccordingToGeometry)
             {
                 hasSingleOutsideWall = _buildingDesignConditions.FacadeDistributionType == FacadeDistributionType.SingleFacade;
             }
@@ -385,25 +385,25 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.HeatLossCalculation
             int code;
             switch (buildingStyle)
             {
-                case BuildingStyle.Row1:
+                case BuildingStyle.Detached:
                     code = 1;
                     break;
-                case BuildingStyle.Row2:
+                case BuildingStyle.SemiDetached:
                     code = 2;
                     break;
-                case BuildingStyle.Row3:
+                case BuildingStyle.RowHouse:
                     code = 3;
                     break;
-                case BuildingStyle.Row4:
+                case BuildingStyle.ApartmentTwoNeighbors:
                     code = 4;
                     break;
-                case BuildingStyle.Row5:
+                case BuildingStyle.ApartmentThreeNeighbors:
                     code = 5;
                     break;
-                case BuildingStyle.Row6:
+                case BuildingStyle.ApartmentFourOrMoreNeighbors:
                     code = 6;
                     break;
-                case BuildingStyle.Apartment:
+                case BuildingStyle.ApartmentBuilding:
                     code = GetApartmentBuildingStyle(zoneCountInBuilding);
                     break;
                 default:
@@ -427,16 +427,16 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.HeatLossCalculation
             int code;
             switch (certaintyClass)
             {
-                case CertaintyClass.Certain:
+                case CertaintyClass.ClassA:
                     code = 1;
                     break;
-                case CertaintyClass.UncertainColdBridges:
+                case CertaintyClass.ClassB:
                     code = 2;
                     break;
-                case CertaintyClass.UncertainAirtightness:
+                case CertaintyClass.ClassC:
                     code = 3;
                     break;
-                case CertaintyClass.UncertainBothCriteria:
+                case CertaintyClass.ClassD:
                     code = 4;
                     break;
                 default:
@@ -464,13 +464,13 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.HeatLossCalculation
             bool hasSeparatedHeatGeneration;
             // With Mixed heat generation, separation is decided from the rooms: more than one
             // distinct heating net counts as separated.
-            if (_buildingDesignConditions.HeatGenerationType == HeatGenerationType.Mixed)
+            if (_buildingDesignConditions.HeatGenerationType == HeatGenerationType.AccordingToEmission)
             {
                 hasSeparatedHeatGeneration = HasSeparatedHeatGeneration();
             }
             else
             {
-                hasSeparatedHeatGeneration = _buildingDesignConditions.HeatGenerationType == HeatGenerationType.Separated;
+                hasSeparatedHeatGeneration = _buildingDesignConditions.HeatGenerationType == HeatGenerationType.SeperatedHeatGenerators;
             }
 
             element.Add(new XElement("SeperatedHeatGeneration", GetIntFromBool(hasSeparatedHeatGeneration)));
@@ -483,15 +483,15 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.HeatLossCalculation
 
             switch (buildingShapeType)
             {
-                case BuildingShapeType.WithHood:
+                case BuildingShapeType.BuildingWithHood:
                     var buildingTypeRoofcap = GetBuildingWithHoodType(_buildingDesignConditions.BuildingWithHoodType);
                     element.Add(new XElement("BuildingTypeRoofcap", buildingTypeRoofcap));
                     break;
-                case BuildingShapeType.WithoutHood:
+                case BuildingShapeType.BuildingWithoutHood:
                     var buildingTypeFlat = GetBuildingWithoutHoodType(_buildingDesignConditions.BuildingWithoutHoodType);
                     element.Add(new XElement("BuildingTypeFlat", buildingTypeFlat));
                     break;
-                case BuildingShapeType.FacadeType:
+                case BuildingShapeType.MultiStoreyBuilding:
                     var facadeType = GetFacadeType(_buildingDesignConditions.FacadeType);
                     element.Add(new XElement("TypeOfFacade", facadeType));
                     break;
@@ -505,13 +505,13 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.HeatLossCalculation
             int code;
             switch (buildingShapeType)
             {
-                case BuildingShapeType.WithHood:
+                case BuildingShapeType.BuildingWithHood:
                     code = 1;
                     break;
-                case BuildingShapeType.WithoutHood:
+                case BuildingShapeType.BuildingWithoutHood:
                     code = 2;
                     break;
-                case BuildingShapeType.FacadeType:
+                case BuildingShapeType.MultiStoreyBuilding:
                     code = 3;
                     break;
                 default:
@@ -526,16 +526,16 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.HeatLossCalculation
             int code;
             switch (buildingType)
             {
-                case BuildingWithHoodType.HipRoof:
+                case BuildingWithHoodType.MiddleRow:
                     code = 1;
                     break;
-                case BuildingWithHoodType.SaddleRoof:
+                case BuildingWithHoodType.CornerRow:
                     code = 2;
                     break;
-                case BuildingWithHoodType.ButterflyRoof:
+                case BuildingWithHoodType.DetachedWithPointedRoof:
                     code = 3;
                     break;
-                case BuildingWithHoodType.ArchRoof:
+                case BuildingWithHoodType.DetachedWithSemiFlatRoof:
                     code = 4;
                     break;
                 default:
@@ -550,13 +550,13 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.HeatLossCalculation
             int code;
             switch (buildingType)
             {
-                case BuildingWithoutHoodType.Tower:
+                case BuildingWithoutHoodType.MiddleRow:
                     code = 1;
                     break;
-                case BuildingWithoutHoodType.IClassBuilding:
+                case BuildingWithoutHoodType.CornerRow:
                     code = 2;
                     break;
-                case BuildingWithoutHoodType.TClassBuilding:
+                case BuildingWithoutHoodType.Detached:
                     code = 3;
                     break;
                 default:
@@ -571,16 +571,16 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.HeatLossCalculation
             int code;
             switch (facadeType)
             {
-                case FacadeType.Portal:
+                case FacadeType.StandardFacade:
                     code = 1;
                     break;
-                case FacadeType.W:
+                case FacadeType.InternalGallery:
                     code = 2;
                     break;
-                case FacadeType.U:
+                case FacadeType.DoubleSkinFacadeWithInterruptedGap:
                     code = 3;
                     break;
-                case FacadeType.L:
+                case FacadeType.DoubleSkinFacadeWithContinuousGap:
                     code = 4;
                     break;
                 default:
@@ -633,7 +633,7 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.HeatLossCalculation
                     return 2;
                 case ThermalMassTypeBuilding.Heavy:
                     return 1;
-                case ThermalMassTypeBuilding.Other:
+                case ThermalMassTypeBuilding.VeryLight:
                     Logger.NotifyUserFormat(ErrorKey.AssumedValueForConversion,
                         Resources.ThermalMassTypeText,
                         ResourceEnumConverter.ConvertToString(thermalMassType),
@@ -653,21 +653,21 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.HeatLossCalculation
         {
             switch (buildingKind)
             {
-                case BuildingKind.Unknown:
+                case BuildingKind.NewBuildingWithMinimizedThermalBridges:
                     return 1;
-                case BuildingKind.BridgesInWalls:
+                case BuildingKind.NewBuilding:
                     return 2;
-                case BuildingKind.BridgesInCorners:
+                case BuildingKind.BuildingWithInsideInsulation:
                     return 3;
                 case BuildingKind.Other:
                     Logger.NotifyUserFormat(
                         ErrorKey.AssumedValueForConversion,
                         Resources.BuildingKindText,
                         ResourceEnumConverter.ConvertToString(buildingKind),
-                        ResourceEnumConverter.ConvertToString(BuildingKind.BridgesInWallsAndCorners));
+                        ResourceEnumConverter.ConvertToString(BuildingKind.SurchargesIncludedInUValue));
 
                     return 4;
-                case BuildingKind.BridgesInWallsAndCorners:
+                case BuildingKind.SurchargesIncludedInUValue:
                     return 4;
                 default:
                     throw new ArgumentOutOfRangeException(nameof(buildingKind), buildingKind, null);
@@ -751,14 +751,14 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.HeatLossCalculation
         {
             switch (averageRcBuilding)
             {
-                case AverageRcBuilding.VeryBadlyInsulated:
-                    return multipleBuildings ? AverageRcBoundaryCondition.VeryBadlyInsulatedWithMultipleSurroundingBuildings : AverageRcBoundaryCondition.VeryBadlyInsulated;
-                case AverageRcBuilding.BadlyInsulated:
-                    return multipleBuildings ? AverageRcBoundaryCondition.BadlyInsulatedWithMultipleSurroundingBuildings : AverageRcBoundaryCondition.BadlyInsulated;
-                case AverageRcBuilding.PartlyInsulated:
-                    return multipleBuildings ? AverageRcBoundaryCondition.PartlyInsulatedWithMultipleSurroundingBuildings : AverageRcBoundaryCondition.PartlyInsulated;
-                case AverageRcBuilding.WellInsulated:
-                    return multipleBuildings ? AverageRcBoundaryCondition.WellInsulatedWithMultipleSurroundingBuildings : AverageRcBoundaryCondition.WellInsulated;
+                case AverageRcBuilding.BelowTwo:
+                    return multipleBuildings ? AverageRcBoundaryCondition.BelowTwoForMultipleBuildings : AverageRcBoundaryCondition.BelowTwoForOneBuilding;
+                case AverageRcBuilding.BetweenTwoAndFour:
+                    return multipleBuildings ? AverageRcBoundaryCondition.BetweenTwoAndFourForMultipleBuildings : AverageRcBoundaryCondition.BetweenTwoAndFourForOneBuilding;
+                case AverageRcBuilding.BetweenFourAndSeven:
+                    return multipleBuildings ? AverageRcBoundaryCondition.BetweenFourAndSevenForMultipleBuildings : AverageRcBoundaryCondition.BetweenFourAndSevenForOneBuilding;
+                case AverageRcBuilding.AboveSeven:
+                    return multipleBuildings ? AverageRcBoundaryCondition.AboveSevenForMultipleBuildings : AverageRcBoundaryCondition.AboveSevenForOneBuilding;
                 default:
                     throw new ArgumentOutOfRangeException(nameof(averageRcBuilding), averageRcBuilding, null);
             }
@@ -797,21 +797,21 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.HeatLossCalculation
         }
 
         /// <summary>
-        /// The codes run in reverse order of the enum: BelowBuilding 3, InBuilding 2, NoWayToRise
-        /// 1.
+        /// The codes run in reverse order of the enum: OnFloorLevel 3, ToOneMeterBelowFloorLevel 2,
+        /// DeeperThanOneMeterBelowFloorLevel 1.
         /// </summary>
         private static int GetGroundWaterLevel(GroundWaterLevel groundWaterLevel)
         {
             int code;
             switch (groundWaterLevel)
             {
-                case GroundWaterLevel.BelowBuilding:
+                case GroundWaterLevel.OnFloorLevel:
                     code = 3;
                     break;
-                case GroundWaterLevel.InBuilding:
+                case GroundWaterLevel.ToOneMeterBelowFloorLevel:
                     code = 2;
                     break;
-                case GroundWaterLevel.NoWayToRise:
+                case GroundWaterLevel.DeeperThanOneMeterBelowFloorLevel:
                     code = 1;
                     break;
                 default:
@@ -842,7 +842,7 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.HeatLossCalculation
                 foreach (var buildingPart in room.GetBuildingParts())
                 {
                     if (!hasSingleOutsideWall ||
-                        !buildingPart.GetAspectData<NativeBuildingPartData>(_calculationProcess).IsInFacade(CalculationModuleType.ENV))
+                        !buildingPart.GetAspectData<NativeBuildingPartData>(_calculationProcess).IsInFacade(CalculationModuleType.HeatLossCalculation))
                     {
                         continue;
                     }
@@ -876,7 +876,7 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.HeatLossCalculation
 
         private IEnumerable<DistributionNet> GetDistributionNets(IEnumerable<RoomBase> rooms)
         {
-            return rooms.SelectMany(x => x.GetAspectData<NativeRoomData>(_calculationProcess).Emission.GetAllNets(SystemType.Heat)).Distinct();
+            return rooms.SelectMany(x => x.GetAspectData<NativeRoomData>(_calculationProcess).Emission.GetAllNets(SystemType.Heating)).Distinct();
         }
 
         /// <summary>

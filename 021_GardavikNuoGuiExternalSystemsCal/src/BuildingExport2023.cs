@@ -132,7 +132,7 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.HeatLossCalculation
         /// </summary>
         private (ResidentialOrNonResidential residentialOrNonResidential, bool isElderlyHome) GetAggregatedRoomOrganizationData()
         {
-            ResidentialOrNonResidential aggregatedResidentialOrNonResidential = ResidentialOrNonResidential.None;
+            ResidentialOrNonResidential aggregatedResidentialOrNonResidential = ResidentialOrNonResidential.Undefined;
             bool isElderlyHome = false;
 
             foreach (RoomBase room in Rooms)
@@ -140,14 +140,14 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.HeatLossCalculation
                 OrganisationData organisationData = room.GetAspectData<NativeRoomData>(_calculationProcess).Organization;
                 // One room with the healthcare-with-sleeping-facilities usage is enough to mark
                 // the whole building as an elderly home.
-                if (organisationData.UsageFunction == UsageFunction.HealthcareWithSleepingFacilities)
+                if (organisationData.UsageFunction == UsageFunction.HealthCareFunction)
                 {
                     isElderlyHome = true;
                 }
                 
                 switch (aggregatedResidentialOrNonResidential)
                 {
-                    case ResidentialOrNonResidential.None:
+                    case ResidentialOrNonResidential.Undefined:
                         aggregatedResidentialOrNonResidential = organisationData.IsResidential
                             ? ResidentialOrNonResidential.Residential
                             : ResidentialOrNonResidential.NonResidential;
@@ -155,18 +155,18 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.HeatLossCalculation
                     case ResidentialOrNonResidential.Residential:
                         if (!organisationData.IsResidential)
                         {
-                            aggregatedResidentialOrNonResidential = ResidentialOrNonResidential.Mixed;
+                            aggregatedResidentialOrNonResidential = ResidentialOrNonResidential.Combination;
                         }
 
                         break;
                     case ResidentialOrNonResidential.NonResidential:
                         if (organisationData.IsResidential)
                         {
-                            aggregatedResidentialOrNonResidential = ResidentialOrNonResidential.Mixed;
+                            aggregatedResidentialOrNonResidential = ResidentialOrNonResidential.Combination;
                         }
 
                         break;
-                    case ResidentialOrNonResidential.Mixed:
+                    case ResidentialOrNonResidential.Combination:
                         break;
                     default:
                         throw new InvalidOperationException(string.Format(CultureInfo.CurrentCulture,
@@ -175,7 +175,7 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.HeatLossCalculation
 
                 // Scanning stops early only when both results are final: Mixed cannot change, and
                 // the elderly flag is never cleared.
-                if (aggregatedResidentialOrNonResidential == ResidentialOrNonResidential.Mixed && isElderlyHome)
+                if (aggregatedResidentialOrNonResidential == ResidentialOrNonResidential.Combination && isElderlyHome)
                 {
                     break;
                 }
@@ -194,7 +194,7 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.HeatLossCalculation
             {
                 case ResidentialOrNonResidential.Residential: return 1;
                 case ResidentialOrNonResidential.NonResidential: return 2;
-                case ResidentialOrNonResidential.Mixed: return 3;
+                case ResidentialOrNonResidential.Combination: return 3;
                 default: throw new ArgumentOutOfRangeException(nameof(residentialOrNonResidential), residentialOrNonResidential, null);
             }
         }
@@ -235,11 +235,11 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.HeatLossCalculation
             {
                 foreach (BuildingPartBase buildingPart in room.GetMainBuildingParts())
                 {
-                    BoundaryConditions? boundaryConditions = buildingPart.GetAspectData<NativeBuildingPartData>(_calculationProcess).DetermineBoundary(room).boundaryCondition;
+                    BoundaryConditions? boundaryConditions = buildingPart.GetAspectData<NativeBuildingPartData>(_calculationProcess).DetermineBoundary(room).boundaryConditions;
                     // This is reassigned for every part, so the loops must break on the first
                     // match. Without the breaks, a later part without that boundary would reset it
                     // to false.
-                    isSlabOnGroundBuilding = boundaryConditions != null && boundaryConditions.Type == BoundaryConditionType.BunderingBoundary;
+                    isSlabOnGroundBuilding = boundaryConditions != null && boundaryConditions.Type == BoundaryConditionType.Ground;
                     if (isSlabOnGroundBuilding)
                     {
                         groundWaterLevel = boundaryConditions!.GroundHeatConduction.GroundWaterLevel;
@@ -309,9 +309,9 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.HeatLossCalculation
         {
             switch (_buildingDesignConditions.HeatGenerationType)
             {
-                case HeatGenerationType.ArcOfHeatAir:
+                case HeatGenerationType.AccordingToEmission:
                     return HasMultipleGenerationSystems();
-                case HeatGenerationType.Both:
+                case HeatGenerationType.SeperatedHeatGenerators:
                     return true;
             }
 
@@ -346,7 +346,7 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.HeatLossCalculation
 
             // TypeOfFacade is written only for multi-storey buildings, but Location is always
             // written, using the subtype that matches the shape type.
-            if (buildingShapeType == BuildingShapeType.MultipleStoreyBuilding)
+            if (buildingShapeType == BuildingShapeType.MultiStoreyBuilding)
             {
                 int facadeType = GetFacadeType(_buildingDesignConditions.FacadeType);
                 element.Add(new XElement("TypeOfFacade", facadeType));
@@ -370,7 +370,7 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.HeatLossCalculation
                     return GetLocationOfBuildingWithHood(buildingWithHoodType);
                 case BuildingShapeType.BuildingWithoutHood:
                     return GetLocationOfBuildingWithoutHood(buildingWithoutHoodType);
-                case BuildingShapeType.MultipleStoreyBuilding:
+                case BuildingShapeType.MultiStoreyBuilding:
                     return GetLocationOfMultiStoreyBuilding(multiStoreyBuildingType);
                 default:
                     throw new InvalidOperationException(string.Format(Resources.Exception_UnhandledValueFormat, buildingShapeType));
@@ -383,7 +383,7 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.HeatLossCalculation
             {
                 case BuildingShapeType.BuildingWithHood: return 1;
                 case BuildingShapeType.BuildingWithoutHood: return 2;
-                case BuildingShapeType.MultipleStoreyBuilding: return 3;
+                case BuildingShapeType.MultiStoreyBuilding: return 3;
                 default: throw new ArgumentOutOfRangeException(nameof(buildingShapeType));
             }
         }
@@ -393,16 +393,16 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.HeatLossCalculation
             int facadeTypeNumber;
             switch (facadeType)
             {
-                case FacadeType.LightFacade:
+                case FacadeType.StandardFacade:
                     facadeTypeNumber = 0;
                     break;
-                case FacadeType.SlightlyLightFacade:
+                case FacadeType.InternalGallery:
                     facadeTypeNumber = 1;
                     break;
-                case FacadeType.SlightlyHeavyFacade:
+                case FacadeType.DoubleSkinFacadeWithInterruptedGap:
                     facadeTypeNumber = 2;
                     break;
-                case FacadeType.HeavyFacade:
+                case FacadeType.DoubleSkinFacadeWithContinuousGap:
                     facadeTypeNumber = 3;
                     break;
                 default: throw new ArgumentOutOfRangeException(nameof(facadeType));
@@ -415,13 +415,13 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.HeatLossCalculation
         {
             switch (buildingType)
             {
-                case BuildingWithHoodType.BuildingWithHood1:
+                case BuildingWithHoodType.MiddleRow:
                     return 1;
-                case BuildingWithHoodType.BuildingWithHood2:
+                case BuildingWithHoodType.DetachedWithPointedRoof:
                     return 2;
-                case BuildingWithHoodType.BuildingWithHood3:
+                case BuildingWithHoodType.DetachedWithSemiFlatRoof:
                     return 3;
-                case BuildingWithHoodType.CornerBuilding:
+                case BuildingWithHoodType.CornerRow:
                     return 4;
                 default:
                     throw new ArgumentOutOfRangeException(nameof(buildingType), buildingType, null);
@@ -432,11 +432,11 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.HeatLossCalculation
         {
             switch (buildingType)
             {
-                case BuildingWithoutHoodType.BuildingWithoutHood1:
+                case BuildingWithoutHoodType.MiddleRow:
                     return 5;
-                case BuildingWithoutHoodType.BuildingWithoutHood2:
+                case BuildingWithoutHoodType.Detached:
                     return 6;
-                case BuildingWithoutHoodType.CornerBuilding:
+                case BuildingWithoutHoodType.CornerRow:
                     return 7;
                 default:
                     throw new ArgumentOutOfRangeException(nameof(buildingType), buildingType, null);
@@ -447,15 +447,15 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.HeatLossCalculation
         {
             switch (buildingType)
             {
-                case MultiStoreyBuildingType.MultipleStoreyBuilding0:
+                case MultiStoreyBuildingType.Standard:
                     return 8;
-                case MultiStoreyBuildingType.MultipleStoreyBuilding1:
+                case MultiStoreyBuildingType.StandardOnTopFloor:
                     return 9;
-                case MultiStoreyBuildingType.MultipleStoreyBuilding2:
+                case MultiStoreyBuildingType.CornerOnTopFloor:
                     return 10;
-                case MultiStoreyBuildingType.MultipleStoreyBuilding3:
+                case MultiStoreyBuildingType.WholeBuilding:
                     return 11;
-                case MultiStoreyBuildingType.CornerBuilding:
+                case MultiStoreyBuildingType.Corner:
                     return 12;
                 default:
                     throw new ArgumentOutOfRangeException(nameof(buildingType), buildingType, null);
@@ -497,8 +497,8 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.HeatLossCalculation
         {
             switch (thermalMassType)
             {
-                case ThermalMassTypeBuilding.VeryHeavy: return 3;
-                case ThermalMassTypeBuilding.Heavy: return 2;
+                case ThermalMassTypeBuilding.Heavy: return 3;
+                case ThermalMassTypeBuilding.Medium: return 2;
                 case ThermalMassTypeBuilding.Light: return 1;
                 case ThermalMassTypeBuilding.VeryLight: return 0;
                 default: throw new ArgumentOutOfRangeException(nameof(thermalMassType), thermalMassType, null);
@@ -509,11 +509,11 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.HeatLossCalculation
         {
             switch (buildingKind)
             {
-                case BuildingKind.HasThermalBridgeWithInsulation: return 1;
-                case BuildingKind.HasThermalBridge: return 2;
-                case BuildingKind.ExtraThermalBridgeInsulation: return 3;
-                case BuildingKind.NoThermalBridgeInsulation: return 0;
-                case BuildingKind.IntentionUnknow: return 4;
+                case BuildingKind.NewBuilding: return 1;
+                case BuildingKind.BuildingWithInsideInsulation: return 2;
+                case BuildingKind.SurchargesIncludedInUValue: return 3;
+                case BuildingKind.NewBuildingWithMinimizedThermalBridges: return 0;
+                case BuildingKind.Other: return 4;
                 default: throw new ArgumentOutOfRangeException(nameof(buildingKind), buildingKind, null);
             }
         }
@@ -532,13 +532,13 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.HeatLossCalculation
             // must then hold a value. The building-code method writes no value.
             switch (qv10Type)
             {
-                case Qv10Type.MeasuredValue:
+                case Qv10Type.Measured:
                     element.Add(new XElement("QV10Value", _buildingDesignConditions.MeasuredQv10.Value));
                     break;
-                case Qv10Type.SpecificValue:
+                case Qv10Type.Specific:
                     element.Add(new XElement("QV10Specific", _buildingDesignConditions.SpecificQv10.Value));
                     break;
-                case Qv10Type.CalculationBuildingCode:
+                case Qv10Type.FlatRate:
                     break;
                 default:
                     throw new InvalidOperationException(string.Format(Resources.Exception_UnhandledValueFormat, qv10Type));
@@ -549,9 +549,9 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.HeatLossCalculation
         {
             switch (qv10Type)
             {
-                case Qv10Type.CalculationBuildingCode: return 0;
-                case Qv10Type.MeasuredValue: return 1;
-                case Qv10Type.SpecificValue: return 2;
+                case Qv10Type.FlatRate: return 0;
+                case Qv10Type.Measured: return 1;
+                case Qv10Type.Specific: return 2;
                 default: throw new ArgumentOutOfRangeException(nameof(qv10Type), qv10Type, null);
             }
         }
@@ -571,7 +571,7 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.HeatLossCalculation
 
             // Usable area and the habitable areas are written only for a detailed calculation. The
             // habitable areas also need a residential or mixed use, as decided by IsResidential.
-            if (_calculationDetail == HeatLossCalculationDetail.Detailed)
+            if (_calculationDetail == HeatLossCalculationDetail.RoomLevel)
             {
                 element.Add(new XElement("UsableArea", _buildingData.UsageArea));
                 if (residentialOrNonResidential.IsResidential())
@@ -608,8 +608,8 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.HeatLossCalculation
 
             if (systemUses.Length > 1)
             {
-                Logger.NotifyUserFormat(ErrorKeys.HeatLossUsedWithDifferentSystemTypes, _buildingGroup);
-                return SystemIntegrationType.Combination;
+                Logger.NotifyUserFormat(ErrorKey.HeatLossUsedWithDifferentSystemTypes, _buildingGroup);
+                return SystemIntegrationType.Collective;
             }
 
             return systemUses.Length == 0 ? SystemIntegrationType.Individual : systemUses[0];
@@ -654,22 +654,15 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.HeatLossCalculation
         }
 
         /// <summary>
-        /// Automatic has no code of its own. The user is told, and it is written the same as
-        /// NotPresent, as 2. Present is written as 1.
+        /// Deeper than one meter below the floor is written as 2; a level up to one meter below the floor as 1.
         /// </summary>
         private static int GetGroundWaterLevel(GroundWaterLevel groundWaterLevel)
         {
             switch (groundWaterLevel)
             {
-                case GroundWaterLevel.Automatic:
-                    Logger.NotifyUserFormat(ErrorKeys.HeatLossGroundWaterlevelAutomaticNotSupported,
-                        Resources.GroundWaterLevelText,
-                        groundWaterLevel.ConvertToString(),
-                        GroundWaterLevel.NotPresent.ConvertToString());
+                case GroundWaterLevel.DeeperThanOneMeterBelowFloorLevel:
                     return 2;
-                case GroundWaterLevel.NotPresent:
-                    return 2;
-                case GroundWaterLevel.Present:
+                case GroundWaterLevel.OnFloorLevel: case GroundWaterLevel.ToOneMeterBelowFloorLevel:
                     return 1;
                 default:
                     throw new ArgumentOutOfRangeException(nameof(groundWaterLevel), groundWaterLevel,

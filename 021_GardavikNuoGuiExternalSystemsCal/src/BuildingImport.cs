@@ -66,7 +66,7 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.HeatLossCalculation
             // Only the ZBBasic level of detail reads the "Total" element into
             // HeatLossBuildingResults2023; at any other level that element is not read at all, and
             // no such result is stored for the building.
-            if (_calculationDetail == HeatLossCalculationDetail.ZBBasic)
+            if (_calculationDetail == HeatLossCalculationDetail.EnvelopeLevel)
             {
                 ImportTotal(buildingElement, buildingGroup);
             }
@@ -174,10 +174,10 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.HeatLossCalculation
         /// </summary>
         private static FacadeType GetFacadeType(string value) => int.Parse(value) switch
         {
-            0 => FacadeType.NoFacade,
-            1 => FacadeType.LightFacade,
-            2 => FacadeType.HeavyFacade,
-            3 => FacadeType.LightHeavyMixedFacade,
+            0 => FacadeType.StandardFacade,
+            1 => FacadeType.InternalGallery,
+            2 => FacadeType.DoubleSkinFacadeWithInterruptedGap,
+            3 => FacadeType.DoubleSkinFacadeWithContinuousGap,
             var other => throw new InvalidOperationException(
                 string.Format(Resources.Exception_UnhandledValueFormat, other))
         };
@@ -202,10 +202,10 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.HeatLossCalculation
 
         private static ThermalMassTypeBuilding GetThermalMassType(string value) => int.Parse(value) switch
         {
-            0 => ThermalMassTypeBuilding.NoRoom,
-            1 => ThermalMassTypeBuilding.LightTypeRoom,
-            2 => ThermalMassTypeBuilding.MiddleTypeRoom,
-            3 => ThermalMassTypeBuilding.HeavyTypeRoom,
+            0 => ThermalMassTypeBuilding.VeryLight,
+            1 => ThermalMassTypeBuilding.Light,
+            2 => ThermalMassTypeBuilding.Medium,
+            3 => ThermalMassTypeBuilding.Heavy,
             var other => throw new InvalidOperationException(
                 string.Format(Resources.Exception_UnhandledValueFormat, other))
         };
@@ -218,8 +218,8 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.HeatLossCalculation
         private static SystemIntegrationType? GetSystemUse(bool? hasIndividualSystem) => hasIndividualSystem switch
         {
             null => null,
-            true => SystemIntegrationType.Individually,
-            false => SystemIntegrationType.InCombination
+            true => SystemIntegrationType.Individual,
+            false => SystemIntegrationType.Collective
         };
 
         /// <summary>
@@ -228,29 +228,29 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.HeatLossCalculation
         /// </summary>
         private static BuildingKind GetBuildingKind(string value) => int.Parse(value) switch
         {
-            0 => BuildingKind.EcoDesignEquipment,
-            1 => BuildingKind.Designed,
-            2 => BuildingKind.Standard,
-            3 => BuildingKind.Inestimable,
-            4 => BuildingKind.Unknown,
+            0 => BuildingKind.NewBuildingWithMinimizedThermalBridges,
+            1 => BuildingKind.NewBuilding,
+            2 => BuildingKind.BuildingWithInsideInsulation,
+            3 => BuildingKind.SurchargesIncludedInUValue,
+            4 => BuildingKind.Other,
             var other => throw new InvalidOperationException(
                 string.Format(Resources.Exception_UnhandledValueFormat, other))
         };
 
         private static GroundWaterLevel GetGroundWaterLevel(string value) => int.Parse(value) switch
         {
-            1 => GroundWaterLevel.DeeperThanTwoMeters,
-            2 => GroundWaterLevel.ShallowerThanTwoMeters,
-            3 => GroundWaterLevel.SpecificGroundWaterLevel,
+            1 => GroundWaterLevel.DeeperThanOneMeterBelowFloorLevel,
+            2 => GroundWaterLevel.ToOneMeterBelowFloorLevel,
+            3 => GroundWaterLevel.OnFloorLevel,
             var other => throw new InvalidOperationException(
                 string.Format(Resources.Exception_UnhandledValueFormat, other))
         };
 
         private static Qv10Type GetQv10Type(string value) => int.Parse(value) switch
         {
-            0 => Qv10Type.Qv10PerSquareMeter,
-            1 => Qv10Type.Qv10PerCubicMeter,
-            2 => Qv10Type.Qv10PerSquareMeterCalculation,
+            0 => Qv10Type.FlatRate,
+            1 => Qv10Type.Measured,
+            2 => Qv10Type.Specific,
             var other => throw new InvalidOperationException(
                 string.Format(Resources.Exception_UnhandledValueFormat, other))
         };

@@ -51,7 +51,7 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.HeatLossCalculation
                     dataContainerContext,
                     filterFunc: x => PartIsTransparent(dataContainerContext, x));
 
-            var constructionBlock = new ClusterLayer(ClusterLayerOrdering.Vertical);
+            var constructionBlock = new ClusterLayer(ClusterLayerOrdering.Row);
             constructionBlock.Items.Add(new ClusterContent(opaqueTable));
             constructionBlock.Items.Add(new ClusterContent(windowTable));
             constructionBlock.Items.Add(new ClusterContent(totals));
@@ -82,7 +82,7 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.HeatLossCalculation
         {
             return buildingPartBase
                        .GetConstruction(dataContainerContext.CalculationProcess).ConstructionType ==
-                   ConstructionType.ArchitecturalOpening;
+                   ConstructionType.Window;
         }
     }
 }

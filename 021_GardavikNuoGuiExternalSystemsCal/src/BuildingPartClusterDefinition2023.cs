@@ -35,7 +35,7 @@ public class BuildingPartClusterDefinition2023 :ClusterDefinitionBase
 
         // Vertical ordering stacks opaque parts, then windows, then the totals row, in the order
         // the items are added.
-        var clusterLayer = new ClusterLayer(ClusterLayerOrdering.Vertical);
+        var clusterLayer = new ClusterLayer(ClusterLayerOrdering.Row);
         clusterLayer.Items.Add(new ClusterContent(opaquePartTableDefinition));
         clusterLayer.Items.Add(new ClusterContent(transparentPartTableDefinition));
         clusterLayer.Items.Add(new ClusterContent(buildingPartTotalsTableDefinition));

@@ -58,7 +58,7 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.HeatLossCalculation
 
       // Sections stack in this order inside each building: conditions, required power,
       // ventilation, room clusters, envelope parts, room results.
-      var clusterLayerRepeated = new ClusterLayer(ClusterLayerOrdering.Stacked);
+      var clusterLayerRepeated = new ClusterLayer(ClusterLayerOrdering.Row);
       clusterLayerRepeated.Items.Add(new ClusterContent(buildingConditionsList));
       clusterLayerRepeated.Items.Add(new ClusterContent(requiredPowerList));
       clusterLayerRepeated.Items.Add(new ClusterContent(buildingVentilationList));

@@ -39,9 +39,9 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.HeatLossCalculation
             export.Add(new XElement("Number", _uniqueNumbers.GetUniqueGroupNumber(_zoneGroup)));
             // CleanText with includeNewLine false keeps the tag number, name and description on a
             // single line in the XML values.
-            export.Add(new XElement("SNumber", FormattedWriter.CleanText(_zoneGroup.TagNumber, includeNewLine: false)));
-            export.Add(new XElement("Name", FormattedWriter.CleanText(_zoneGroup.Name, includeNewLine: false)));
-            export.Add(new XElement("Description", FormattedWriter.CleanText(_zoneGroup.Description, includeNewLine: false)));
+            export.Add(new XElement("SNumber", FormattedWriter.CleanText(_zoneGroup.TagNumber, false)));
+            export.Add(new XElement("Name", FormattedWriter.CleanText(_zoneGroup.Name, false)));
+            export.Add(new XElement("Description", FormattedWriter.CleanText(_zoneGroup.Description, false)));
 
             return export;
         }

@@ -48,7 +48,7 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.HeatLossCalculation
                     .Where(ConstructionIsTransparent),
                 constructionResultsDefinition);
 
-            var constructionBlock = new ClusterLayer(ClusterLayerOrdering.Vertical);
+            var constructionBlock = new ClusterLayer(ClusterLayerOrdering.Row);
             constructionBlock.Items.Add(new ClusterContent(opaqueTable));
             constructionBlock.Items.Add(new ClusterContent(transparentTable));
             ClusterItem = constructionBlock;
@@ -64,7 +64,7 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.HeatLossCalculation
         internal static bool ConstructionIsTransparent(
             ConstructionBase constructionBase)
         {
-            return constructionBase.ConstructionType == ConstructionType.ArchitecturalOpening;
+            return constructionBase.ConstructionType == ConstructionType.Window;
         }
     }
 }

@@ -35,7 +35,7 @@ public class ConstructionClusterDefinition2023: ClusterDefinitionBase
         var opaqueConstructionTableDefinition = new OpaqueConstructionTableDefinition2023(module, OpaqueConstructionsFunc);
         var transparentConstructionTableDefinition = new TransparentConstructionTableDefinition2023(module, WindowConstructionsFunc);
 
-        var clusterLayer = new ClusterLayer(ClusterLayerOrdering.Vertical);
+        var clusterLayer = new ClusterLayer(ClusterLayerOrdering.Row);
         clusterLayer.Items.Add(new ClusterContent(opaqueConstructionTableDefinition));
         clusterLayer.Items.Add(new ClusterContent(transparentConstructionTableDefinition));
 

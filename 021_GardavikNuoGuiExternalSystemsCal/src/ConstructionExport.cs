@@ -78,19 +78,19 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.HeatLossCalculation
 			int typeNr;
 			switch (constructionType)
 			{
-				case ConstructionType.OutdoorWall:
-				case ConstructionType.Roof:
-				case ConstructionType.FloorAndCeilingOnGround:
-				case ConstructionType.WallOnGround:
+				case ConstructionType.Wall:
+				case ConstructionType.FlatRoof: case ConstructionType.SlopingRoof:
+				case ConstructionType.Floor:
+				case ConstructionType.Panel:
 					typeNr = 1;
 					break;
 				case ConstructionType.Window:
 					typeNr = 5;
 					break;
-				case ConstructionType.InternalWallCeilingOrFloor:
+				case ConstructionType.Undefined:
 					typeNr = isFrame ? 4 : 2;
 					break;
-				case ConstructionType.InternalDoor:
+				case ConstructionType.Door:
 					typeNr = 3;
 					break;
 				default:
@@ -247,13 +247,13 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.HeatLossCalculation
 
 			switch (coveringType)
 			{
-				case CoveringType.NoExternalWall:
+				case CoveringType.Stony:
 					number = 1;
 					break;
-				case CoveringType.NoBorderingBuilding:
+				case CoveringType.StonyWithInsulationCovering:
 					number = 2;
 					break;
-				case CoveringType.InternalWall:
+				case CoveringType.NotStony:
 					number = 3;
 					break;
 				default:

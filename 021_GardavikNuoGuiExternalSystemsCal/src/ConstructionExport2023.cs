@@ -40,7 +40,7 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.HeatLossCalculation
             var constructionNumber = _uniqueNumbers.GetUniqueConstructionNumber(_construction);
             constructionElement.Add(new XElement("Id", constructionNumber));
 
-            var constructionName = _uniqueNumbers.GetUniqueConstructionName(_construction).CleanText();
+            var constructionName = FormattedWriter.CleanText(_uniqueNumbers.GetUniqueConstructionName(_construction));
             constructionElement.Add(new XElement("Description", constructionName));
 
             // Only transparent constructions can be climate windows; the IsTransparent check comes
@@ -75,12 +75,11 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.HeatLossCalculation
             var exportType = constructionType switch
             {
                 ConstructionType.Wall => 1,
-                ConstructionType.CeilingTop => 1,
-                ConstructionType.CeilingBottom => 1,
+                ConstructionType.FlatRoof => 1,
+                ConstructionType.SlopingRoof => 1,
                 ConstructionType.Floor => 1,
-                ConstructionType.DoorOrPanel => 4,
-                ConstructionType.TransparentConstruction => isClimateWindow ? 5 : 2,
-                ConstructionType.SkylightConstruction => 3,
+                ConstructionType.Door or ConstructionType.Panel => 4,
+                ConstructionType.Window => isClimateWindow ? 5 : 2,
                 _ => throw new ArgumentOutOfRangeException(nameof(constructionType), constructionType,
                     Resources.ArgumentOutOfRangeException_UnhandledValue)
             };
@@ -153,8 +152,8 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.HeatLossCalculation
                     constructionElement.Add(new XElement("TypePlane", planeType));
                     // Only ceilings carry total thickness and false-ceiling height, which come
                     // from the standard construction data.
-                    if (constructionType == ConstructionType.CeilingTop ||
-                        constructionType == ConstructionType.CeilingBottom)
+                    if (constructionType == ConstructionType.FlatRoof ||
+                        constructionType == ConstructionType.SlopingRoof)
                     {
                         var standardConstructionData =
                             opaqueConstructionData.StandardConstruction;
@@ -175,18 +174,18 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.HeatLossCalculation
                     case ConstructionType.Wall:
                         planeType = 1;
                         return true;
-                    case ConstructionType.CeilingTop:
+                    case ConstructionType.FlatRoof:
                         planeType = 2;
                         return true;
-                    case ConstructionType.CeilingBottom:
+                    case ConstructionType.SlopingRoof:
                         planeType = 3;
                         return true;
                     case ConstructionType.Floor:
                         planeType = 4;
                         return true;
-                    case ConstructionType.DoorOrPanel:
-                    case ConstructionType.TransparentConstruction:
-                    case ConstructionType.SkylightConstruction:
+                    case ConstructionType.Door:
+                    case ConstructionType.Panel:
+                    case ConstructionType.Window:
                         planeType = 0;
                         return false;
                     default:
@@ -223,7 +222,7 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.HeatLossCalculation
                 var materialElement = new XElement("Material");
                 materialElement.SetAttributeValue("order", sortNumber);
 
-                materialElement.Add(new XElement("Description", material.Name.CleanText()));
+                materialElement.Add(new XElement("Description", FormattedWriter.CleanText(material.Name)));
                 var hasHeatConductivity = materialData.HasHeatConductivity;
                 // Type 2 means Lambda holds a heat conductivity; type 1 means it holds a heat
                 // resistance instead.
@@ -271,9 +270,9 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.HeatLossCalculation
             // throws.
             var covering = coveringType switch
             {
-                CoveringType.None => 2,
-                CoveringType.Soil => 1,
-                CoveringType.Water => 1,
+                CoveringType.Stony => 2,
+                CoveringType.StonyWithInsulationCovering => 1,
+                CoveringType.NotStony => 1,
                 _ => throw new ArgumentOutOfRangeException(nameof(coveringType), coveringType,
                     Resources.ArgumentOutOfRangeException_UnhandledValue)
             };
@@ -312,19 +311,19 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.HeatLossCalculation
         }
 
         /// <summary>
-        /// Height codes run 0 to 4 in the enum order None, Neutral, one, two and three metres.
+        /// Height codes run 0 to 4 in the enum order, from one to three metres in steps of half a metre.
         /// </summary>
         private static int GetClimateWindowHeight(ClimateWindowHeight height)
         {
             switch (height)
             {
-                case ClimateWindowHeight.None:
-                    return 0;
-                case ClimateWindowHeight.Neutral:
-                    return 1;
                 case ClimateWindowHeight.OneMeter:
-                    return 2;
+                    return 0;
+                case ClimateWindowHeight.OnePointFiveMeters:
+                    return 1;
                 case ClimateWindowHeight.TwoMeters:
+                    return 2;
+                case ClimateWindowHeight.TwoPointFiveMeters:
                     return 3;
                 case ClimateWindowHeight.ThreeMeters:
                     return 4;
@@ -334,19 +333,19 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.HeatLossCalculation
         }
 
         /// <summary>
-        /// The codes run in reverse order of flow: High is 0 and None is 3.
+        /// The codes run in reverse order of flow: eighty is 0 and twenty is 3.
         /// </summary>
         private static int GetClimateWindowSpecificAirFlowRate(ClimateWindowAirFlowRate specificAirFlowRate)
         {
             switch (specificAirFlowRate)
             {
-                case ClimateWindowAirFlowRate.High:
+                case ClimateWindowAirFlowRate.EightyCubicMeterPerHourMeter:
                     return 0;
-                case ClimateWindowAirFlowRate.Medium:
+                case ClimateWindowAirFlowRate.SixtyCubicMeterPerHourMeter:
                     return 1;
-                case ClimateWindowAirFlowRate.Low:
+                case ClimateWindowAirFlowRate.FortyCubicMeterPerHourMeter:
                     return 2;
-                case ClimateWindowAirFlowRate.None:
+                case ClimateWindowAirFlowRate.TwentyCubicMeterPerHourMeter:
                     return 3;
                 default:
                     throw new ArgumentOutOfRangeException(nameof(specificAirFlowRate), specificAirFlowRate, null);

@@ -20,7 +20,7 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.HeatLossCalculation
 		private readonly ConstructionHeaderTextDefinition _constructionHeaderTextDefinition;
 
 		public sealed override CouplingSpecification CouplingSpecification { get; } =
-			CouplingSpecificationFactory.CreateCouplingSpecification(CouplingLevel.OwnData);
+			CouplingSpecificationFactory.CreateCouplingSpecification(CouplingLevel.Construction);
 
 		public ConstructionRepeatClusterDefinition(
 			[NotNull] HeatLossCalculationModule module,

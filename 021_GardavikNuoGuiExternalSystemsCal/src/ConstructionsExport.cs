@@ -34,7 +34,7 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.HeatLossCalculation
             // several rooms or parts is exported once, at the position of its first use in room
             // order.
             foreach (ConstructionBase construction in Rooms.SelectMany(room => room.GetBuildingParts())
-                                                              .Select(part => part.GetConstruction(_calculationProcess) ?? throw new DiagnosticException(GardavikCommonErrorKeys.TransferDataMissing, new[] { part }, part))
+                                                              .Select(part => part.GetConstruction(_calculationProcess) ?? throw new DiagnosticException(ErrorKey.MissingConstruction, new[] { part }, part))
                                                               .Distinct())
             {
                 var constructionExport = new ConstructionExport(_uniqueNumbers, construction, _calculationProcess);

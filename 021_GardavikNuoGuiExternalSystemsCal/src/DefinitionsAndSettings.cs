@@ -88,7 +88,7 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.HeatLossCalculation
             // This takes the last GroupBase on the context path as the building. The code assumes
             // such a group exists and that it has condition results for this calculation run.
             var buildingConditionsData = dataContainerContext.GetLastDataContainer<GroupBase>().GetResultData<BuildingConditionsData>(dataContainerContext.CalculationProcess);
-            return !buildingConditionsData.IsUnheated.GetValueOrDefault() && buildingConditionsData.SystemUse == SystemIntegrationType.Integrated;
+            return !buildingConditionsData.IsUnheated.GetValueOrDefault() && buildingConditionsData.SystemUse == SystemIntegrationType.Collective;
         }
     }
     
@@ -175,7 +175,7 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.HeatLossCalculation
             return new BuildingRepeatClusterSettings();
         }
 
-        protected override ContainerLevel ContainerLevel => ContainerLevel.BuildingLevel;
+        protected override ContainerLevel ContainerLevel => ContainerLevel.Group;
 
         /// <summary>
         /// Offers only building groups that are calculated, and only those with at least one

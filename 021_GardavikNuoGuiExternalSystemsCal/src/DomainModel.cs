@@ -418,7 +418,7 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.HeatLossCalculation
         /// Coupled by project, so one result of this KPI belongs to each project rather than to
         /// individual elements.
         /// </summary>
-        public override CouplingSpecification CouplingSpecification { get; } = CouplingSpecificationFactory.CreateCouplingSpecification(CouplingLevel.ByProject);
+        public override CouplingSpecification CouplingSpecification { get; } = CouplingSpecificationFactory.CreateCouplingSpecification(CouplingLevel.Project);
         public override string Caption => Properties.Resources.Caption_HeatLossPerArea;
         public override string Theme => Properties.Resources.Installation;
         public override double GetValue(object resultData) => GetValue((HeatLossPerAreaResults2023)resultData);
@@ -427,7 +427,7 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.HeatLossCalculation
         /// <summary>
         /// Marked Unknown, so this definition names no rule for combining values across projects.
         /// </summary>
-        public override KpiAggregationType AggregationType => KpiAggregationType.Unknown;
+        public override KpiAggregationType AggregationType => KpiAggregationType.Custom;
 
         /// <summary>
         /// Lower heat loss per square metre is better here: the excellent mark (150 W/m²) is below

@@ -24,7 +24,7 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.HeatLossCalculation
 
         public override CouplingSpecification DataContainerCouplingSpecification
         {
-            get { return CouplingSpecificationFactory.CreateCouplingSpecification(CouplingLevel.Physical); }
+            get { return CouplingSpecificationFactory.CreateCouplingSpecification(CouplingLevel.BuildingPart); }
         }
 
         public override bool CalculatedIsRelevant

@@ -51,7 +51,7 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.HeatLossCalculation
 
             // Despite the variable name, the layer orders its items horizontally; the items appear
             // in the order they are added below.
-            var verticalCluster = new ClusterLayer(ClusterLayerOrdering.Horizontal);
+            var verticalCluster = new ClusterLayer(ClusterLayerOrdering.Column);
             ClusterItem = verticalCluster;
 
             // Only the conditions list is shared through the module; the other lists are new

@@ -30,7 +30,7 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.HeatLossCalculation
       }
 
       // Cluster layer with the building part details table followed by the totals table
-      var clusterLayer = new ClusterLayer(ClusterLayerOrdering.Horizontal);
+      var clusterLayer = new ClusterLayer(ClusterLayerOrdering.Column);
       // A horizontal layer places the detail table and the totals table side by side, in the order
       // they are added.
       ClusterItem = clusterLayer;

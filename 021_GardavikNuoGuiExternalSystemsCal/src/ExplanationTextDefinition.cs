@@ -34,7 +34,7 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.HeatLossCalculation
         /// </summary>
         public override TextType TextType
         {
-            get { return TextType.Plain; }
+            get { return TextType.Txt; }
         }
 
         public override Guid TypeId { get; } = new Guid("57779E26-09FF-4D2C-9A1E-803A235D7A60");

@@ -30,7 +30,7 @@ public class ExplanationTextDefinition2023 : FormattedTextDefinitionBase
         return null;
     }
 
-    public override TextType TextType => TextType.Pdf;
+    public override TextType TextType => TextType.Docx;
 
     public override Guid TypeId { get; } = new("3E787230-E7B2-460D-BE48-159C1DF0A584");
 }

@@ -228,7 +228,7 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.HeatLossCalculation
         /// </summary>
         private static bool UseFlexibleReports => IsCalculationMethod2023 || ProjectSettings.EnableFlexibleReports;
 
-        private static bool IsCalculationMethod2023 => ProjectSettings.HeatLossCalculationSettings.CalculationMethod == HeatLossCalculationMethod.GardavikStandard2023;
+        private static bool IsCalculationMethod2023 => ProjectSettings.HeatLossCalculationSettings.CalculationMethod == HeatLossCalculationMethod.Method2023;
 
         #endregion
 

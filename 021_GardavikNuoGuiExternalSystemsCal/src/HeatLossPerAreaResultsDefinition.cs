@@ -34,7 +34,7 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.HeatLossCalculation
 
 		public override KpiAggregationType AggregationType
 		{
-			get { return KpiAggregationType.PerArea; }
+			get { return KpiAggregationType.Average; }
 		}
 
 		/// <summary>

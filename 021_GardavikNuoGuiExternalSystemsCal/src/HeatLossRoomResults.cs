@@ -667,8 +667,8 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.HeatLossCalculation
             // The conditions are checked left to right, and IsResidential reads the room through
             // UsageFunction. It is therefore reached only for natural ventilation under
             // NTA8800Or2012, and from that point the room must already have been set by Init.
-            if (VentilationSystemType != VentilationSystemType.Natural ||
-                CalculationMethod != HeatLossCalculationMethod.NTA8800Or2012 ||
+            if (VentilationSystemType != VentilationSystemType.A ||
+                CalculationMethod != HeatLossCalculationMethod.Method2012 ||
                 !IsResidential() ||
                 !HasDecentralExhaust)
             {
@@ -683,9 +683,9 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.HeatLossCalculation
         /// </summary>
         private bool IsResidential()
         {
-            return UsageFunction == UsageFunction.Residence ||
-                   UsageFunction == UsageFunction.Cell ||
-                   UsageFunction == UsageFunction.Other;
+            return UsageFunction == UsageFunction.ResidentialFunction ||
+                   UsageFunction == UsageFunction.DetentionFunction ||
+                   UsageFunction == UsageFunction.OtherFunction;
         }
 
         #endregion
@@ -843,7 +843,7 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.HeatLossCalculation
         /// </summary>
         private bool HeatRecoveryTypeIsVisible()
         {
-            if (CalculationMethod == HeatLossCalculationMethod.Isso2017)
+            if (CalculationMethod == HeatLossCalculationMethod.Method2017)
             {
                 if (HasHeatRecovery.HasValue)
                 {
@@ -878,7 +878,7 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.HeatLossCalculation
         {
             if (HeatRecoveryTypeIsVisible())
             {
-                if (HeatRecoveryType != Gardavik.NuoGui.DomainModel.ProjectModel.EmissionModel.HeatRecoveryType.None)
+                if (HeatRecoveryType != null)
                 {
                     return _heatRecoveryFrostProtectionType.HasValue;
                 }
@@ -903,11 +903,11 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.HeatLossCalculation
             switch (HeatRecoveryFrostProtectionType.Value)
             {
                 case FrostProtectionType.None:
-                case FrostProtectionType.InsideAirPreheating:
+                case FrostProtectionType.MixingWithIndoorAir:
                     return text;
                 case FrostProtectionType.OutsideAirPreheating:
-                case FrostProtectionType.Anti_frosting_nearby:
-                case FrostProtectionType.Anti_frosting_nearby_and_OutsideAirPreheating:
+                case FrostProtectionType.FanSpeedReduction:
+                case FrostProtectionType.OutsideAirPreheatingByRecirculation:
                     return Resources.FrostProtectionTypeOutsideAirPreheating;
                 default:
                     throw new ArgumentOutOfRangeException();
@@ -1068,11 +1068,11 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.HeatLossCalculation
         /// </summary>
         private bool IsMethod2012AndBuildingDecree2003()
         {
-            if (CalculationMethod == HeatLossCalculationMethod.NTA8800Or2012)
+            if (CalculationMethod == HeatLossCalculationMethod.Method2012)
             {
                 if (ComplianceToBuildingDecree.HasValue)
                 {
-                    return ComplianceToBuildingDecree.Value == YearOfBuildingDecreeType.Period2003;
+                    return ComplianceToBuildingDecree.Value == YearOfBuildingDecreeType.Year2003;
                 }
             }
 

@@ -93,7 +93,7 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.HeatLossCalculation
         {
             // The 2023 method exports the whole building complex with its calculation detail.
             // Other methods export one building only.
-            if (_calculationMethod == HeatLossCalculationMethod._2023)
+            if (_calculationMethod == HeatLossCalculationMethod.Method2023)
             {
                 var heatLossExport2023 = new HeatLossExport2023(_calculationProcess, calculationProgress, _checkCancelationFunc, _calculationMethod, _calculationDetail, _exportFilePath, _uniqueNumbers, _project, _buildingComplexGroup, _module);
 

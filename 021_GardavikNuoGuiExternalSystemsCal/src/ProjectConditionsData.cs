@@ -487,12 +487,11 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.HeatLossCalculation
 		private CertaintyClass? _certaintyClass;
 		
 		/// <summary>
-		/// This is hidden for non-residential types. It is also hidden for the Farm style. A null
-		/// style is not Farm, so it still shows.
+		/// This is hidden for non-residential types.
 		/// </summary>
 		private bool CertaintyClassIsVisible()
 		{
-			return IsResidential() && BuildingStyle != DomainModel.ProjectModel.BuildingRequirementsModel.BuildingStyle.Farm;
+			return IsResidential();
 		}
 
 		
@@ -516,7 +515,7 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.HeatLossCalculation
 		/// </summary>
 		private bool CzValueIsVisible()
 		{
-			return IsResidential() && BuildingStyle != DomainModel.ProjectModel.BuildingRequirementsModel.BuildingStyle.Farm;
+			return IsResidential();
 		}
 
 		
@@ -786,7 +785,7 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.HeatLossCalculation
 		/// </summary>
 		private bool BuildingWithHoodTypeIsVisible()
 		{
-			return InfiltrationDataAreVisible() && BuildingShapeType.HasValue && BuildingShapeType.Value == DomainModel.ProjectModel.BuildingRequirementsModel.BuildingShapeType.Hood;
+			return InfiltrationDataAreVisible() && BuildingShapeType.HasValue && BuildingShapeType.Value == DomainModel.ProjectModel.BuildingRequirementsModel.BuildingShapeType.BuildingWithHood;
 		}
 
 		
@@ -806,7 +805,7 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.HeatLossCalculation
 		/// </summary>
 		private bool BuildingWithoutHoodTypeIsVisible()
 		{
-			return InfiltrationDataAreVisible() && BuildingShapeType.HasValue && BuildingShapeType.Value == DomainModel.ProjectModel.BuildingRequirementsModel.BuildingShapeType.NoHood;
+			return InfiltrationDataAreVisible() && BuildingShapeType.HasValue && BuildingShapeType.Value == DomainModel.ProjectModel.BuildingRequirementsModel.BuildingShapeType.BuildingWithoutHood;
 		}
 
 
@@ -828,7 +827,7 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.HeatLossCalculation
 		/// </summary>
 		private bool FacadeTypeIsVisible()
 		{
-			 return InfiltrationDataAreVisible() && BuildingShapeType.HasValue && BuildingShapeType.Value == DomainModel.ProjectModel.BuildingRequirementsModel.BuildingShapeType.MultiStorey; 
+			 return InfiltrationDataAreVisible() && BuildingShapeType.HasValue && BuildingShapeType.Value == DomainModel.ProjectModel.BuildingRequirementsModel.BuildingShapeType.MultiStoreyBuilding; 
 		}
 
 		
@@ -1023,7 +1022,7 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.HeatLossCalculation
 		/// </summary>
 		internal bool CalculationMethodIs2017()
 		{
-			return CalculationMethod == HeatLossCalculationMethod.Y2017;
+			return CalculationMethod == HeatLossCalculationMethod.Method2017;
 		}
 		
 		/// <summary>

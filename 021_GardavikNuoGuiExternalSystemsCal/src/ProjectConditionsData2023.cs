@@ -94,7 +94,7 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.HeatLossCalculation
         public HeatLossCalculationMethod CalculationMethod
         {
             // Always EN 12831-1; this value is not stored, so it cannot differ between projects.
-            get { return HeatLossCalculationMethod.En12831_1; }
+            get { return HeatLossCalculationMethod.Method2023; }
         }
 
         [Display(Name = "CalculationDetailCaption", ResourceType = typeof(Properties.PublicResources))]

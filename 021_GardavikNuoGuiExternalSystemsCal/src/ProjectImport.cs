@@ -148,7 +148,7 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.HeatLossCalculation
                 case 2:
                     return ThermalMassType.Light;
                 case 3:
-                    return ThermalMassType.LightMedium;
+                    return ThermalMassType.Medium;
                 default:
                     throw new InvalidOperationException(string.Format(Properties.Resources.Exception_UnhandledValueFormat, intValue));
             }
@@ -190,11 +190,11 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.HeatLossCalculation
             switch (intValue)
             {
                 case 1:
-                    return YearOfBuildingDecreeType.No;
+                    return YearOfBuildingDecreeType.Year2003;
                 default:
-                    // Any code other than 1, including unknown ones, maps to From18 instead of
+                    // Any code other than 1, including unknown ones, maps to Year2012 instead of
                     // throwing.
-                    return YearOfBuildingDecreeType.From18;
+                    return YearOfBuildingDecreeType.Year2012;
             }
         }
 
@@ -204,17 +204,17 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.HeatLossCalculation
             switch (intValue)
             {
                 case 1:
-                    return BuildingStyle.BeforeWar;
+                    return BuildingStyle.Detached;
                 case 2:
-                    return BuildingStyle.FiftiesAndSixties;
+                    return BuildingStyle.SemiDetached;
                 case 3:
-                    return BuildingStyle.SeventiesEighties;
+                    return BuildingStyle.RowHouse;
                 case 4:
-                    return BuildingStyle.NinetiessAndVmbo;
+                    return BuildingStyle.ApartmentTwoNeighbors;
                 case 5:
-                    return BuildingStyle.TwentyFirstCenturyWithVmbo;
+                    return BuildingStyle.ApartmentThreeNeighbors;
                 case 6:
-                    return BuildingStyle.TwentyFirstCenturyRoc;
+                    return BuildingStyle.ApartmentFourOrMoreNeighbors;
                 default:
                     throw new InvalidOperationException(string.Format(Properties.Resources.Exception_UnhandledValueFormat, intValue));
             }
@@ -226,13 +226,13 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.HeatLossCalculation
             switch (intValue)
             {
                 case 1:
-                    return CertaintyClass.Global;
+                    return CertaintyClass.ClassA;
                 case 2:
-                    return CertaintyClass.SpecifiedInSections;
+                    return CertaintyClass.ClassB;
                 case 3:
-                    return CertaintyClass.Detailed;
+                    return CertaintyClass.ClassC;
                 case 4:
-                    return CertaintyClass.FinelySpecified;
+                    return CertaintyClass.ClassD;
                 default:
                     throw new InvalidOperationException(string.Format(Properties.Resources.Exception_UnhandledValueFormat, intValue));
             }
@@ -244,13 +244,13 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.HeatLossCalculation
             switch (intValue)
             {
                 case 1:
-                    return BuildingKind.BeforeOrJustAfterPublicationAfter1994;
+                    return BuildingKind.NewBuildingWithMinimizedThermalBridges;
                 case 2:
-                    return BuildingKind.NotDefined;
+                    return BuildingKind.NewBuilding;
                 case 3:
-                    return BuildingKind.SeeList;
+                    return BuildingKind.BuildingWithInsideInsulation;
                 case 4:
-                    return BuildingKind.Calculated;
+                    return BuildingKind.Other;
                 default:
                     throw new InvalidOperationException(string.Format(Properties.Resources.Exception_UnhandledValueFormat, intValue));
             }
@@ -262,11 +262,11 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.HeatLossCalculation
             switch (intValue)
             {
                 case 1:
-                    return BuildingShapeType.SingleLayer;
+                    return BuildingShapeType.BuildingWithHood;
                 case 2:
-                    return BuildingShapeType.Layered;
+                    return BuildingShapeType.BuildingWithoutHood;
                 case 3:
-                    return BuildingShapeType.Patio;
+                    return BuildingShapeType.MultiStoreyBuilding;
                 default:
                     throw new InvalidOperationException(string.Format(Properties.Resources.Exception_UnhandledValueFormat, intValue));
             }
@@ -278,13 +278,13 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.HeatLossCalculation
             switch (intValue)
             {
                 case 1:
-                    return BuildingWithHoodType.ExtrusionPatio;
+                    return BuildingWithHoodType.MiddleRow;
                 case 2:
-                    return BuildingWithHoodType.HoodingSinglePoint;
+                    return BuildingWithHoodType.CornerRow;
                 case 3:
-                    return BuildingWithHoodType.LightRoof;
+                    return BuildingWithHoodType.DetachedWithPointedRoof;
                 case 4:
-                    return BuildingWithHoodType.RoofColdWithCorrection;
+                    return BuildingWithHoodType.DetachedWithSemiFlatRoof;
                 default:
                     throw new InvalidOperationException(string.Format(Properties.Resources.Exception_UnhandledValueFormat, intValue));
             }
@@ -296,11 +296,11 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.HeatLossCalculation
             switch (intValue)
             {
                 case 1:
-                    return BuildingWithoutHoodType.DoubleLayered;
+                    return BuildingWithoutHoodType.MiddleRow;
                 case 2:
-                    return BuildingWithoutHoodType.SingleLayered;
+                    return BuildingWithoutHoodType.CornerRow;
                 case 3:
-                    return BuildingWithoutHoodType.FlatRoofColdWithoutCorrection;
+                    return BuildingWithoutHoodType.Detached;
                 default:
                     throw new InvalidOperationException(string.Format(Properties.Resources.Exception_UnhandledValueFormat, intValue));
             }
@@ -312,13 +312,13 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.HeatLossCalculation
             switch (intValue)
             {
                 case 1:
-                    return FacadeType.VerticalPart;
+                    return FacadeType.StandardFacade;
                 case 2:
-                    return FacadeType.RoofOrTopFloorPart;
+                    return FacadeType.InternalGallery;
                 case 3:
-                    return FacadeType.RoofOrTopFloorAsWell;
+                    return FacadeType.DoubleSkinFacadeWithInterruptedGap;
                 case 4:
-                    return FacadeType.FacadeAndRoof;
+                    return FacadeType.DoubleSkinFacadeWithContinuousGap;
                 default:
                     throw new InvalidOperationException(string.Format(Properties.Resources.Exception_UnhandledValueFormat, intValue));
             }
@@ -344,11 +344,11 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.HeatLossCalculation
             switch (intValue)
             {
                 case 1:
-                    return GroundWaterLevel.Low;
+                    return GroundWaterLevel.DeeperThanOneMeterBelowFloorLevel;
                 case 2:
-                    return GroundWaterLevel.Average;
+                    return GroundWaterLevel.ToOneMeterBelowFloorLevel;
                 case 3:
-                    return GroundWaterLevel.High;
+                    return GroundWaterLevel.OnFloorLevel;
                 default:
                     throw new InvalidOperationException(string.Format(Properties.Resources.Exception_UnhandledValueFormat, intValue));
             }
@@ -559,10 +559,10 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.HeatLossCalculation
             switch (intValue)
             {
                 case 1:
-                    return FacadeDistributionType.NotApplied;
+                    return FacadeDistributionType.AccordingToGeometry;
                 default:
-                    // Any code other than 1 maps to Applied.
-                    return FacadeDistributionType.Applied;
+                    // Any code other than 1 maps to OppositeFacades.
+                    return FacadeDistributionType.OppositeFacades;
             }
         }
 
@@ -680,13 +680,13 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.HeatLossCalculation
             {
                 switch (densityUnit)
                 {
-                    case PersonDensityUnit.AbsolutePerSession:
+                    case PersonDensityUnit.Persons:
                         roomResults.NumberOfPersons = personDensity;
                         break;
-                    case PersonDensityUnit.PerSquareMeter:
+                    case PersonDensityUnit.PersonsPerMeter2:
                         roomResults.NumberOfPersonsPerSquareMeter = personDensity;
                         break;
-                    case PersonDensityUnit.SquareMeterPerPerson:
+                    case PersonDensityUnit.Meter2PerPerson:
                         roomResults.SquareMeterPerPerson = personDensity;
                         break;
                     default:
@@ -756,23 +756,23 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.HeatLossCalculation
                 case 0:
                     return null;
                 case 1:
-                    return HeatRecoveryType.Rotor;
+                    return HeatRecoveryType.RotatingHeatExchanger;
                 case 2:
-                    return HeatRecoveryType.Cross;
+                    return HeatRecoveryType.CrossFlowHeatExchanger;
                 case 3:
-                    return HeatRecoveryType.CounterCurrent;
+                    return HeatRecoveryType.CounterFlowHeatExchangerAluminium;
                 case 4:
-                    return HeatRecoveryType.Stove;
+                    return HeatRecoveryType.HeatPipe;
                 case 5:
-                    return HeatRecoveryType.Plate;
+                    return HeatRecoveryType.PlateHeatExchanger;
                 case 6:
-                    return HeatRecoveryType.RecirculationCoil;
+                    return HeatRecoveryType.TwinCoilHeatExchanger;
                 case 7:
                     return HeatRecoveryType.HeatPump;
                 case 8:
-                    return HeatRecoveryType.OtherNonCondensing;
+                    return HeatRecoveryType.TubeHeatExchanger;
                 case 9:
-                    return HeatRecoveryType.Condensing;
+                    return HeatRecoveryType.EnthalpyHeatExchanger;
                 default:
                     throw new InvalidOperationException(string.Format(Properties.Resources.Exception_UnhandledValueFormat, intValue));
             }
@@ -784,11 +784,11 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.HeatLossCalculation
             switch (intValue)
             {
                 case 0:
-                    return FrostProtectionType.ElectricalResistance;
+                    return FrostProtectionType.OutsideAirPreheating;
                 case 1:
-                    return FrostProtectionType.Reheating;
+                    return FrostProtectionType.OutsideAirPreheatingByRecirculation;
                 case 2:
-                    return FrostProtectionType.BypassHeatExchanger;
+                    return FrostProtectionType.MixingWithIndoorAir;
                 default:
                     throw new InvalidOperationException(string.Format(Properties.Resources.Exception_UnhandledValueFormat, intValue));
             }
@@ -803,15 +803,15 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.HeatLossCalculation
                 case 0:
                     return null;
                 case 1:
-                    return OccupancyLevel.Class0;
+                    return OccupancyLevel.B1;
                 case 2:
-                    return OccupancyLevel.ClassA;
+                    return OccupancyLevel.B2;
                 case 3:
-                    return OccupancyLevel.ClassB;
+                    return OccupancyLevel.B3;
                 case 4:
-                    return OccupancyLevel.ClassC;
+                    return OccupancyLevel.B4;
                 case 5:
-                    return OccupancyLevel.ClassD;
+                    return OccupancyLevel.B5;
                 default:
                     throw new InvalidOperationException(string.Format(Properties.Resources.Exception_UnhandledValueFormat, intValue));
             }
@@ -823,11 +823,11 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.HeatLossCalculation
             switch (intValue)
             {
                 case 1:
-                    return PersonDensityUnit.AbsolutePerSession;
+                    return PersonDensityUnit.Persons;
                 case 2:
-                    return PersonDensityUnit.PerSquareMeter;
+                    return PersonDensityUnit.PersonsPerMeter2;
                 case 3:
-                    return PersonDensityUnit.SquareMeterPerPerson;
+                    return PersonDensityUnit.Meter2PerPerson;
                 default:
                     throw new InvalidOperationException(string.Format(Properties.Resources.Exception_UnhandledValueFormat, intValue));
             }
@@ -844,11 +844,11 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.HeatLossCalculation
                     case 1:
                         return MultiStoreyZoneType.TopFloor;
                     case 2:
-                        return MultiStoreyZoneType.MiddleFloor;
+                        return MultiStoreyZoneType.IntermediateFloor;
                     case 3:
-                        return MultiStoreyZoneType.Base;
+                        return MultiStoreyZoneType.GroundFloor;
                     case 4:
-                        return MultiStoreyZoneType.SingleStorey;
+                        return MultiStoreyZoneType.WholeBuilding;
                     default:
                         throw new InvalidOperationException(string.Format(Properties.Resources.Exception_UnhandledValueFormat, intValue));
                 }
@@ -858,7 +858,7 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.HeatLossCalculation
             switch (intValue)
             {
                 case 1:
-                    return MultiStoreyZoneType.NotTopFloor;
+                    return MultiStoreyZoneType.Standard;
                 default:
                     throw new InvalidOperationException(string.Format(Properties.Resources.Exception_UnhandledValueFormat, intValue));
             }
@@ -1024,7 +1024,7 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.HeatLossCalculation
 
                 // A null operation mode also counts as not continuous, so the non-continuous
                 // fields are still read.
-                if (operationMode != (ReheatOperationMode?)ReheatOperationMode.Continuously)
+                if (operationMode != (ReheatOperationMode?)ReheatOperationMode.Continuous)
                 {
                     ImportNonContinuousReheatRoomResults(reheatRoomResults, roomElement, reheatElement);
                 }
@@ -1050,9 +1050,9 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.HeatLossCalculation
             ControlMode? controlMode = reheatElement.GetNullableValue("./ControlMode", GetControlMode);
             reheatRoomResults.ControlMode = controlMode;
 
-            // Area control mode stops here, so percentage, area and night setback fields stay
+            // Adaptive control mode stops here, so percentage, area and night setback fields stay
             // unset.
-            if (controlMode == ControlMode.Area)
+            if (controlMode == ControlMode.Adaptive)
             {
                 return;
             }
@@ -1076,8 +1076,8 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.HeatLossCalculation
             var ventilationSystemType = roomElement.GetValue("./VentilationSystem", GetVentilationSystem);
             // A night setback reduction is read only for systems other than no equipment and
             // exhaust.
-            if (ventilationSystemType != VentilationSystemType.NoEquipment &&
-                ventilationSystemType != VentilationSystemType.Exhaust)
+            if (ventilationSystemType != VentilationSystemType.A &&
+                ventilationSystemType != VentilationSystemType.B)
             {
                 var reheatReductionNightSetback = reheatElement.GetNullableDouble("./ReductionNightSetback");
                 // Only values above 0.1 are stored, and they are stored negated, e.g. 2.5 becomes
@@ -1163,9 +1163,9 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.HeatLossCalculation
             switch (intValue)
             {
                 case 1:
-                    return ReheatOperationMode.Continuously;
+                    return ReheatOperationMode.Continuous;
                 case 2:
-                    return ReheatOperationMode.Nonstop;
+                    return ReheatOperationMode.NightSetback;
                 default:
                     throw new InvalidOperationException(string.Format(Properties.Resources.Exception_UnhandledValueFormat, intValue));
             }
@@ -1177,11 +1177,11 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.HeatLossCalculation
             switch (intValue)
             {
                 case 1:
-                    return ControlMode.Default;
+                    return ControlMode.PerRoom;
                 case 2:
-                    return ControlMode.Percentage;
+                    return ControlMode.RoomThermostat;
                 case 3:
-                    return ControlMode.Area;
+                    return ControlMode.Adaptive;
                 default:
                     throw new InvalidOperationException(string.Format(Properties.Resources.Exception_UnhandledValueFormat, intValue));
             }
@@ -1193,15 +1193,15 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.HeatLossCalculation
             switch (intValue)
             {
                 case 1:
-                    return VentilationSystemType.NoEquipment;
+                    return VentilationSystemType.A;
                 case 2:
-                    return VentilationSystemType.Exhaust;
+                    return VentilationSystemType.B;
                 case 3:
-                    return VentilationSystemType.PositiveTorsionedByAir;
+                    return VentilationSystemType.C;
                 case 4:
-                    return VentilationSystemType.Balanced;
+                    return VentilationSystemType.D;
                 case 5:
-                    return VentilationSystemType.Equipped;
+                    return VentilationSystemType.X;
                 default:
                     throw new InvalidOperationException(string.Format(Properties.Resources.Exception_UnhandledValueFormat, intValue));
             }
@@ -1216,9 +1216,9 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.HeatLossCalculation
                 case 0:
                     return null;
                 case 1:
-                    return ReheatTypeMethod2017.Tabulated;
+                    return ReheatTypeMethod2017.WizardNonResidentialBuilding;
                 case 2:
-                    return ReheatTypeMethod2017.Calculated;
+                    return ReheatTypeMethod2017.WizardResidentialBuilding;
                 default:
                     throw new InvalidOperationException(string.Format(Properties.Resources.Exception_UnhandledValueFormat, intValue));
             }
@@ -1230,15 +1230,15 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.HeatLossCalculation
             switch (intValue)
             {
                 case 1:
-                    return NightSetbackTypeResidential.Degrees5To8;
+                    return NightSetbackTypeResidential.OneKelvin;
                 case 2:
-                    return NightSetbackTypeResidential.Degrees1To4;
+                    return NightSetbackTypeResidential.OneAndAHalfKelvin;
                 case 3:
-                    return NightSetbackTypeResidential.DegreesLessThan1;
+                    return NightSetbackTypeResidential.TwoKelvin;
                 case 4:
-                    return NightSetbackTypeResidential.BuildingCooling;
+                    return NightSetbackTypeResidential.TwoAndAHalfKelvin;
                 case 5:
-                    return NightSetbackTypeResidential.ContinuouslyLowerDesignTemperature;
+                    return NightSetbackTypeResidential.ThreeKelvin;
                 default:
                     throw new InvalidOperationException(string.Format(Properties.Resources.Exception_UnhandledValueFormat, intValue));
             }
@@ -1250,15 +1250,15 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.HeatLossCalculation
             switch (intValue)
             {
                 case 1:
-                    return ReheatTimeTypeResidential.LengthOfStayUpTo3Hours;
+                    return ReheatTimeTypeResidential.HalfHour;
                 case 2:
-                    return ReheatTimeTypeResidential.LengthOfStayMoreThan3Hours;
+                    return ReheatTimeTypeResidential.OneHour;
                 case 3:
-                    return ReheatTimeTypeResidential.DuringTheNight;
+                    return ReheatTimeTypeResidential.TwoHours;
                 case 4:
-                    return ReheatTimeTypeResidential.InstallationCanNotBeSwitchedOff;
+                    return ReheatTimeTypeResidential.ThreeHours;
                 case 5:
-                    return ReheatTimeTypeResidential.BuildingCooling;
+                    return ReheatTimeTypeResidential.FourHours;
                 default:
                     throw new InvalidOperationException(string.Format(Properties.Resources.Exception_UnhandledValueFormat, intValue));
             }
@@ -1270,9 +1270,9 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.HeatLossCalculation
             switch (intValue)
             {
                 case 1:
-                    return ReheatCoolingType.Nightcooling;
+                    return ReheatCoolingType.LimitedCooling;
                 case 2:
-                    return ReheatCoolingType.SummerCase;
+                    return ReheatCoolingType.FreeCooling;
                 default:
                     throw new InvalidOperationException(string.Format(Properties.Resources.Exception_UnhandledValueFormat, intValue));
             }
@@ -1284,9 +1284,9 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.HeatLossCalculation
             switch (intValue)
             {
                 case 1:
-                    return AirChangeType.ThreeTimesNormal;
+                    return AirChangeType.Low;
                 case 2:
-                    return AirChangeType.TenTimesNormal;
+                    return AirChangeType.High;
                 default:
                     throw new InvalidOperationException(string.Format(Properties.Resources.Exception_UnhandledValueFormat, intValue));
             }
@@ -1298,11 +1298,11 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.HeatLossCalculation
             switch (intValue)
             {
                 case 1:
-                    return NightSetbackTypeNonResidentialFree.NightInterruption30OrMore;
+                    return NightSetbackTypeNonResidentialFree.EightHours;
                 case 2:
-                    return NightSetbackTypeNonResidentialFree.NightInterruption10To25Or40To50;
+                    return NightSetbackTypeNonResidentialFree.FourteenHours;
                 case 3:
-                    return NightSetbackTypeNonResidentialFree.NightInterruption10To25;
+                    return NightSetbackTypeNonResidentialFree.SixtyTwoHours;
                 default:
                     throw new InvalidOperationException(string.Format(Properties.Resources.Exception_UnhandledValueFormat, intValue));
             }
@@ -1314,19 +1314,19 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.HeatLossCalculation
             switch (intValue)
             {
                 case 1:
-                    return ReheatTimeTypeNonResidentialFree.WorkdaysUpTo50;
+                    return ReheatTimeTypeNonResidentialFree.HalfHour;
                 case 2:
-                    return ReheatTimeTypeNonResidentialFree.WorkdaysOverFiftyZeroPercentAttendance;
+                    return ReheatTimeTypeNonResidentialFree.OneHour;
                 case 3:
-                    return ReheatTimeTypeNonResidentialFree.WorkdaysOverFiftyFivePercentAttendance;
+                    return ReheatTimeTypeNonResidentialFree.TwoHours;
                 case 4:
-                    return ReheatTimeTypeNonResidentialFree.WorkdaysOverFiftyWithAttendanceAbove85Percent;
+                    return ReheatTimeTypeNonResidentialFree.ThreeHours;
                 case 5:
-                    return ReheatTimeTypeNonResidentialFree.PerWeekAndUpToFiftyPercentAttendance;
+                    return ReheatTimeTypeNonResidentialFree.FourHours;
                 case 6:
-                    return ReheatTimeTypeNonResidentialFree.PerWeekAndOverFiftyPercentAttendance;
+                    return ReheatTimeTypeNonResidentialFree.SixHours;
                 case 7:
-                    return ReheatTimeTypeNonResidentialFree.RisingTemperatureLowerBuildingThermalMass;
+                    return ReheatTimeTypeNonResidentialFree.TwelveHours;
                 default:
                     throw new InvalidOperationException(string.Format(Properties.Resources.Exception_UnhandledValueFormat, intValue));
             }
@@ -1338,15 +1338,15 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.HeatLossCalculation
             switch (intValue)
             {
                 case 1:
-                    return NightSetbackTypeNonResidentialLimited.NightInterruption30OrMore;
+                    return NightSetbackTypeNonResidentialLimited.OneKelvin;
                 case 2:
-                    return NightSetbackTypeNonResidentialLimited.NightInterruption10To40;
+                    return NightSetbackTypeNonResidentialLimited.TwoKelvin;
                 case 3:
-                    return NightSetbackTypeNonResidentialLimited.NightInterruption10To20;
+                    return NightSetbackTypeNonResidentialLimited.ThreeKelvin;
                 case 4:
-                    return NightSetbackTypeNonResidentialLimited.NightInterruption0To10;
+                    return NightSetbackTypeNonResidentialLimited.FourKelvin;
                 case 5:
-                    return NightSetbackTypeNonResidentialLimited.NoNightInterruption;
+                    return NightSetbackTypeNonResidentialLimited.FiveKelvin;
                 default:
                     throw new InvalidOperationException(string.Format(Properties.Resources.Exception_UnhandledValueFormat, intValue));
             }
@@ -1563,13 +1563,13 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.HeatLossCalculation
             switch (constructionType)
             {
                 case 1:
-                    return (ConstructionType.OpaqueFacade, false);
+                    return (ConstructionType.Wall, false);
 
                 case 2:
                     return (ConstructionType.Window, false);
 
                 case 3:
-                    return (ConstructionType.TransparentRoof, false);
+                    return (ConstructionType.FlatRoof, false);
 
                 case 4:
                     return (ConstructionType.Window, true);

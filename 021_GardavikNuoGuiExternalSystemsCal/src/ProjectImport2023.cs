@@ -55,10 +55,10 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.HeatLossCalculation
 			switch (intValue)
 			{
 				case 1:
-					return HeatLossCalculationDetail.Basic;
+					return HeatLossCalculationDetail.EnvelopeLevel;
 
 				case 2:
-					return HeatLossCalculationDetail.Extended;
+					return HeatLossCalculationDetail.RoomLevel;
 
 				default:
 					throw new InvalidOperationException(string.Format(Properties.Resources.Exception_UnhandledValueFormat, intValue));
@@ -75,7 +75,7 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.HeatLossCalculation
 					return UValueWindowCalculationType.Detailed;
 
 				case 1:
-					return UValueWindowCalculationType.SimpleChoice;
+					return UValueWindowCalculationType.FlatRate;
 
 				default:
 					throw new InvalidOperationException(string.Format(Properties.Resources.Exception_UnhandledValueFormat, intValue));

@@ -33,7 +33,7 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.HeatLossCalculation
             var projectSettings = new XElement("ProjectSettings");
             // VersionPublications is left out for the 2023 method. For any other method it is
             // mapped by GetCalculationMethod, which throws for values it does not know.
-            if (_calculationMethod != HeatLossCalculationMethod._2023)
+            if (_calculationMethod != HeatLossCalculationMethod.Method2023)
             {
                 projectSettings.Add(new XElement("VersionPublications", GetCalculationMethod(_calculationMethod)));
             }
@@ -56,9 +56,9 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.HeatLossCalculation
         {
             switch (calculationMethod)
             {
-                case HeatLossCalculationMethod._2003:
+                case HeatLossCalculationMethod.Method2017:
                     return 1;
-                case HeatLossCalculationMethod._NBN_B_062_001:
+                case HeatLossCalculationMethod.Method2012:
                     return 0;
                 default:
                     throw new ArgumentOutOfRangeException(nameof(calculationMethod), calculationMethod, null);

@@ -35,9 +35,9 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.HeatLossCalculation
 		{
 			switch(detail)
 			{
-				case HeatLossCalculationDetail.Quick:
+				case HeatLossCalculationDetail.EnvelopeLevel:
 					return 1;
-				case HeatLossCalculationDetail.Elaborate:
+				case HeatLossCalculationDetail.RoomLevel:
 					return 2;
 				default:
 					throw new ArgumentOutOfRangeException(nameof(detail), detail, null);
@@ -52,9 +52,9 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.HeatLossCalculation
 		{
 			switch(uValueWindowCalculationType)
 			{
-				case UValueWindowCalculationType.UseWindowCompleteUValue:
+				case UValueWindowCalculationType.Detailed:
 					return 0;
-				case UValueWindowCalculationType.UseGlassAndFrameUValue:
+				case UValueWindowCalculationType.FlatRate:
 					return 1;
 				default:
 					throw new ArgumentOutOfRangeException(nameof(uValueWindowCalculationType));

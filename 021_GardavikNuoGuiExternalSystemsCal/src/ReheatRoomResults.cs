@@ -300,7 +300,7 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.HeatLossCalculation
 		{
 			// The control mode appears only under a visible intermittent operation mode, so hiding
 			// the operation mode hides it too.
-			return OperationModeIsVisible() && OperationMode == ReheatOperationMode.IntermittentOperation && ControlMode.HasValue;
+			return OperationModeIsVisible() && OperationMode == ReheatOperationMode.NightSetback && ControlMode.HasValue;
 		}
 		#endregion
 
@@ -341,7 +341,7 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.HeatLossCalculation
 		{
 			// Residential settings appear only under the residential method, and only once they
 			// hold a value.
-			return ReheatMethod == ReheatTypeMethod2017.Residential && NightSetbackTypeResidential.HasValue;
+			return ReheatMethod == ReheatTypeMethod2017.WizardResidentialBuilding && NightSetbackTypeResidential.HasValue;
 		}
 
 		[Display(Name = "ReheatTimeTypeCaption", GroupName = "HeatLoss2017Residential", ResourceType = typeof(PublicResources))]
@@ -362,7 +362,7 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.HeatLossCalculation
 
 		private bool ReheatTimeTypeResidentialIsVisible()
 		{
-			return ReheatMethod == ReheatTypeMethod2017.Residential && ReheatTimeTypeResidential.HasValue;
+			return ReheatMethod == ReheatTypeMethod2017.WizardResidentialBuilding && ReheatTimeTypeResidential.HasValue;
 		}
 		#endregion
 
@@ -385,7 +385,7 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.HeatLossCalculation
 		private bool CoolingTypeIsVisible()
 		{
 			// Cooling type and air change type appear only under the standard method.
-			return ReheatMethod == ReheatTypeMethod2017.Standard && CoolingType.HasValue;
+			return ReheatMethod == ReheatTypeMethod2017.WizardNonResidentialBuilding && CoolingType.HasValue;
 		}
 
 		[Display(Name = "AirChangeTypeCaption", ResourceType = typeof(PublicResources))]
@@ -406,7 +406,7 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.HeatLossCalculation
 
 		private bool AirChangeTypeIsVisible()
 		{
-			return ReheatMethod == ReheatTypeMethod2017.Standard && AirChangeType.HasValue;
+			return ReheatMethod == ReheatTypeMethod2017.WizardNonResidentialBuilding && AirChangeType.HasValue;
 		}
 
 		#region Air change = 1	
@@ -433,9 +433,9 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.HeatLossCalculation
 		/// </summary>
 		private bool NightSetbackTypeNonResidentialFreeIsVisible()
 		{
-			return ReheatMethod == ReheatTypeMethod2017.Standard
+			return ReheatMethod == ReheatTypeMethod2017.WizardNonResidentialBuilding
 				&& CoolingTypeIsVisible()
-				&& CoolingType == ReheatCoolingType.AirChangeRateEqualsOne
+				&& CoolingType == ReheatCoolingType.LimitedCooling
 				&& NightSetbackTypeNonResidentialFree.HasValue;
 		}	
 
@@ -457,9 +457,9 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.HeatLossCalculation
 
 		private bool ReheatTimeTypeNonResidentialFreeIsVisible()
 		{
-			return ReheatMethod == ReheatTypeMethod2017.Standard
+			return ReheatMethod == ReheatTypeMethod2017.WizardNonResidentialBuilding
 				&& CoolingTypeIsVisible()
-				&& CoolingType == ReheatCoolingType.AirChangeRateEqualsOne
+				&& CoolingType == ReheatCoolingType.LimitedCooling
 				&& ReheatTimeTypeNonResidentialFree.HasValue;
 		}
 		#endregion
@@ -488,9 +488,9 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.HeatLossCalculation
 		/// </summary>
 		private bool NightSetbackTypeNonResidentialLimitedIsVisible()
 		{
-			return ReheatMethod == ReheatTypeMethod2017.Standard
+			return ReheatMethod == ReheatTypeMethod2017.WizardNonResidentialBuilding
 				&& CoolingTypeIsVisible()
-				&& CoolingType == ReheatCoolingType.AirChangeRateBetweenOneAndThree
+				&& CoolingType == ReheatCoolingType.FreeCooling
 				&& NightSetbackTypeNonResidentialLimited.HasValue;
 		}		
 
@@ -516,9 +516,9 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.HeatLossCalculation
 
 		private bool ReheatTimeTypeNonResidentialLimitedIsVisible()
 		{
-			return ReheatMethod == ReheatTypeMethod2017.Standard
+			return ReheatMethod == ReheatTypeMethod2017.WizardNonResidentialBuilding
 				&& CoolingTypeIsVisible()
-				&& CoolingType == ReheatCoolingType.AirChangeRateBetweenOneAndThree
+				&& CoolingType == ReheatCoolingType.FreeCooling
 				&& ReheatTimeTypeNonResidentialLimited.HasValue;
 		}
 

@@ -30,7 +30,7 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.HeatLossCalculation
 			// the explanation text. The Descending ordering decides how the layer arranges them,
 			// so changing either the insertion order or the ordering mode changes the order of the
 			// report.
-			var reportLayer = new ClusterLayer(ClusterLayerOrdering.Descending);
+			var reportLayer = new ClusterLayer(ClusterLayerOrdering.Column);
 			reportLayer.Items.Add(new ClusterContent(projectClusterDefinition));
 			reportLayer.Items.Add(new ClusterContent(projectImagesDefinition));
 			reportLayer.Items.Add(new ClusterContent(floorPlanImagesDefinition));

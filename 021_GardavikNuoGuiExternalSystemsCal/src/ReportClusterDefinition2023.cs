@@ -27,7 +27,7 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.HeatLossCalculation
             // The order of the Add calls is the order of the report: project, images, floor plans,
             // buildings, air handling units, constructions, then principal, consultant and
             // explanation text. Changing the order moves sections in the output.
-            var layer = new ClusterLayer(ClusterLayerOrdering.Vertical);
+            var layer = new ClusterLayer(ClusterLayerOrdering.Column);
             layer.Items.Add(new ClusterContent(projectClusterDefinition));
             layer.Items.Add(new ClusterContent(projectImagesDefinition));
             layer.Items.Add(new ClusterContent(floorPlanImagesDefinition));

@@ -109,7 +109,7 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.HeatLossCalculation
 
             // Import order for the 2023 method is project, building complex, buildings, rooms when
             // calculating per room, and then air handling units.
-            if (_calculationMethod == HeatLossCalculationMethod._2023)
+            if (_calculationMethod == HeatLossCalculationMethod.Method2023)
             {
                 var heatLossElement = xmlDocument.Element("HeatLoss");
 
@@ -122,7 +122,7 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.HeatLossCalculation
                 var buildingImport = new BuildingImport(_calculationProcess, module, _calculationDetail, _uniqueNumbers);
                 buildingImport.Import(heatLossElement);
 
-                if (_calculationDetail == HeatLossCalculationDetail.PerRoom)
+                if (_calculationDetail == HeatLossCalculationDetail.RoomLevel)
                 {
                     var roomImport = new RoomImport(_calculationProcess, _uniqueNumbers);
                     roomImport.Import(heatLossElement);

@@ -173,22 +173,22 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.HeatLossCalculation
 			element.Add(new XElement("SystemNr", 0));
 			if (_residentialOrNonResidential.IsResidential())
 			{
-				// Within residential projects the element is 1 for the Residential usage function
+				// Within residential projects the element is 1 for the elderly residential function
 				// and 0 otherwise.
-				bool isElderlyHome = _organization.UsageFunction == UsageFunction.Residential;
+				bool isElderlyHome = _organization.UsageFunction == UsageFunction.ResidentialFunctionForElderly;
 				element.Add(new XElement("ElderlyHome", isElderlyHome ? 1 : 0));
 			}
 			bool isHabitable = _organization.IsHabitable;
-			bool isCookingArea = _organization.RoomType == RoomType.CuisineL || _organization.RoomType == RoomType.CuisineS || _organization.RoomType == RoomType.LivingCuisineL;
+			bool isCookingArea = _organization.RoomType == RoomType.Kitchen || _organization.RoomType == RoomType.HabitableSpaceWithCookingFacility || _organization.RoomType == RoomType.HabitableRoomWithCookingFacility;
 			if (isHabitable)
 			{
 				element.Add(new XElement("Cooker", isCookingArea ? 1 : 0));
 			}
 
-			bool isCirculationArea = _organization.RoomType == RoomType.Circulation;
-			// Plain Circulation is written as 1 and CirculationCommon as 0. Other room types get
-			// no element.
-			bool isCirculationAreaThatCanBeCommon = _organization.RoomType == RoomType.CirculationCommon || isCirculationArea;
+			bool isCirculationArea = _organization.RoomType == RoomType.CirculationRoom;
+			// A plain circulation room is written as 1 and one in an apartment building as 0.
+			// Other room types get no element.
+			bool isCirculationAreaThatCanBeCommon = _organization.RoomType == RoomType.CirculationRoomInApartmentBuilding || isCirculationArea;
 			if (_residentialOrNonResidential.IsResidential() && isCirculationAreaThatCanBeCommon)
 			{	
 				element.Add(new XElement("CommonCirculationArea", isCirculationArea ? 1 : 0));
@@ -226,28 +226,28 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.HeatLossCalculation
 			int roomFunction;
 			switch (_organization.UsageFunction)
 			{
-				case UsageFunction.Retail:
+				case UsageFunction.RetailFunction:
 					roomFunction = GetDetailedRetailFunction(_organization.DetailedRetailFunction);
 					break;
-				case UsageFunction.Assembly:
+				case UsageFunction.AssemblyFunction:
 					roomFunction = GetDetailedAssemblyFunction(_organization.DetailedAssemblyFunction);
 					break;
-				case UsageFunction.Detention:
+				case UsageFunction.DetentionFunction:
 					roomFunction = GetDetailedDetentionFunction(_organization.DetailedDetentionFunction);
 					break;
-				case UsageFunction.HealthCare:
+				case UsageFunction.HealthCareFunction:
 					roomFunction = GetDetailedHealthCareFunction(_organization.DetailedHealthCareFunction);
 					break;
-				case UsageFunction.TemporaryAccommodation:
+				case UsageFunction.TemporaryAccommodationFunction:
 					roomFunction = GetDetailedTemporaryAccommodationFunction(_organization.DetailedTemporaryAccommodationFunction);
 					break;
-				case UsageFunction.Education:
+				case UsageFunction.EducationFunction:
 					roomFunction = GetDetailedEducationFunction(_organization.DetailedEducationFunction);
 					break;
-				case UsageFunction.Sports:
+				case UsageFunction.SportsFunction:
 					roomFunction = GetDetailedSportsFunction(_organization.DetailedSportsFunction);
 					break;
-				case UsageFunction.Industry:
+				case UsageFunction.IndustrialFunction:
 					roomFunction = GetDetailedIndustryFunction(_organization.DetailedIndustryFunction);
 					break;
 				default:
@@ -303,13 +303,13 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.HeatLossCalculation
 		{
 			switch (facadeDistributionType)
 			{
-				case RoomFacadeDistributionType.NorthWestEast:
+				case RoomFacadeDistributionType.AccordingToGeometry:
 					return 0;
-				case RoomFacadeDistributionType.SouthNorthWest:
+				case RoomFacadeDistributionType.SingleFacade:
 					return 1;
-				case RoomFacadeDistributionType.SouthEastWest:
+				case RoomFacadeDistributionType.OppositeFacades:
 					return 2;
-				case RoomFacadeDistributionType.SouthWestEast:
+				case RoomFacadeDistributionType.Other:
 					return 3;
 				default:
 					throw new ArgumentOutOfRangeException(nameof(facadeDistributionType), facadeDistributionType, null);
@@ -361,7 +361,7 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.HeatLossCalculation
 
 				element.Add(new XElement("AmbitionFactor", ambitionFactor));
 			}
-			else if (ventilationAirSupplySource != VentilationSupplySource.ExternalSource)
+			else if (ventilationAirSupplySource != VentilationSupplySource.UserDefined)
 			{
 				element.Add(new XElement("VentilationFlowRate", ventilationFlowRate));
 				element.Add(new XElement("UnitVentilationFlowRate", VentilationExport.GetFlowRateUnit(ventilationFlowRateUnit)));
@@ -371,13 +371,13 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.HeatLossCalculation
 				AddDetailedVentilationFlows(element);
 			}
 
-			// Only systems B, E and ES have a mechanical part. These require an AHU, and
+			// Only systems B, D and X have a mechanical part. These require an AHU, and
 			// AddMechanicalVentilation throws without one.
 			switch (ventilationSystem)
 			{
 				case VentilationSystemType.B:
-				case VentilationSystemType.E:
-				case VentilationSystemType.ES:
+				case VentilationSystemType.D:
+				case VentilationSystemType.X:
 					AddMechanicalVentilation(element, hasVentilationNightSetback);
 					break;
 			}
@@ -409,7 +409,7 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.HeatLossCalculation
 			}
 			else
 			{
-				hasAirCirculationReductionFactor = ventilation2020.CirculationRateMethod2017 != CirculationRateMethod2017.MethodNEN51652020;
+				hasAirCirculationReductionFactor = ventilation2020.CirculationRateMethod2017 != CirculationRateMethod2017.CalculatedReductionFactor;
 				airCirculationReductionFactor = hasAirCirculationReductionFactor
 					? ventilation2020.AirCirculationReductionFactorMethod2017
 					: double.NaN;
@@ -420,7 +420,7 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.HeatLossCalculation
 
 		/// <summary>
 		/// Only informs the user; it never changes the export. Applies only when ventilation is not
-		/// per the decree. E and ES need no check, and an unknown system type throws.
+		/// per the decree. D and X need no check, and an unknown system type throws.
 		/// </summary>
 		private void CheckVentilation(bool ventilationIsAccordingToBuildingDecree, bool specifiesSupplyFlow)
 		{
@@ -428,8 +428,8 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.HeatLossCalculation
 			{
 				switch (_emission.VentilationSystemType)
 				{
-					case VentilationSystemType.E:
-					case VentilationSystemType.ES:
+					case VentilationSystemType.D:
+					case VentilationSystemType.X:
 						break;
 
 					case VentilationSystemType.A:
@@ -508,12 +508,12 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.HeatLossCalculation
 		}
 
 		/// <summary>
-		/// For ES, heat recovery counts only if the emission also has decentral heat recovery. For
+		/// For X, heat recovery counts only if the emission also has decentral heat recovery. For
 		/// the other systems the AHU flag alone decides.
 		/// </summary>
 		private bool GetHasHeatRecovery(DomainModel.ProjectModel.EmissionModel.AhuData ahuData)
 		{
-			return ahuData.HasHeatRecovery && (ahuData.VentilationSystemType != VentilationSystemType.ES || _emission.HasDecentralHeatRecovery);
+			return ahuData.HasHeatRecovery && (ahuData.VentilationSystemType != VentilationSystemType.X || _emission.HasDecentralHeatRecovery);
 		}
 
 		private static int GetHeatRecoveryType(HeatRecoveryType heatRecoveryType)
@@ -521,33 +521,23 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.HeatLossCalculation
 			int foo;
 			switch (heatRecoveryType)
 			{
-				case HeatRecoveryType.Rotating:
+				case HeatRecoveryType.RotatingHeatExchanger:
+				case HeatRecoveryType.EnthalpyHeatExchanger:
 					foo = 1;
 					break;
-				case HeatRecoveryType.Crossflow:
-				case HeatRecoveryType.CrossflowSpecial:
+				case HeatRecoveryType.CrossFlowHeatExchanger:
+				case HeatRecoveryType.PlateHeatExchanger:
+				case HeatRecoveryType.TubeHeatExchanger:
 					foo = 2;
 					break;
-				case HeatRecoveryType.Counterflow:
+				case HeatRecoveryType.CounterFlowHeatExchangerAluminium:
+				case HeatRecoveryType.CounterFlowHeatExchangerPlastic:
 					foo = 3;
 					break;
-				case HeatRecoveryType.Runaround:
+				case HeatRecoveryType.TwinCoilHeatExchanger:
+				case HeatRecoveryType.HeatPipe:
+				case HeatRecoveryType.HeatPump:
 					foo = 4;
-					break;
-				case HeatRecoveryType.SplitCoilAfterFan:
-					foo = 5;
-					break;
-				case HeatRecoveryType.SplitCoilBeforeFan:
-					foo = 6;
-					break;
-				case HeatRecoveryType.SplitCoilBeforeFanFactor2:
-					foo = 7;
-					break;
-				case HeatRecoveryType.SplitCoilBeforeFanFactor3:
-					foo = 8;
-					break;
-				case HeatRecoveryType.SplitCoilBeforeFanPartialLoad:
-					foo = 9;
 					break;
 				default:
 					throw new ArgumentOutOfRangeException(nameof(heatRecoveryType));
@@ -564,12 +554,12 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.HeatLossCalculation
 				case FrostProtectionType.None:
 					foo = 0;
 					break;
-				case FrostProtectionType.TwoStep:
+				case FrostProtectionType.FanSpeedReduction:
 					foo = 1;
 					break;
-				case FrostProtectionType.By:
-				case FrostProtectionType.DX:
-				case FrostProtectionType.DXVSD:
+				case FrostProtectionType.OutsideAirPreheating:
+				case FrostProtectionType.OutsideAirPreheatingByRecirculation:
+				case FrostProtectionType.MixingWithIndoorAir:
 					foo = 2;
 					break;
 				default:
@@ -632,26 +622,26 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.HeatLossCalculation
 		/// </summary>
 		private void AddGeometricalData(XElement element)
 		{
-			double netHeight = _roomData.GetMaxHeight(LengthType.Net);
+			double netHeight = _roomData.GetMaxHeight(LengthType.InternalDimensionsIncludingPlenum);
 			element.Add(new XElement("NetHeight", netHeight));
-			double netHeightFalseCeiling = _roomData.GetMaxHeight(LengthType.NetFalseCeiling);
+			double netHeightFalseCeiling = _roomData.GetMaxHeight(LengthType.InternalDimensionsBelowPlenum);
 
 			if (Math.Abs(netHeight - netHeightFalseCeiling) > Tolerance)
 			{
 				element.Add(new XElement("NetHeightFalseCeiling", netHeightFalseCeiling));
 			}
 
-			var netArea = _roomData.GetFloorArea(AreaType.Net);
+			var netArea = _roomData.GetFloorArea(AreaType.InternalDimensionsIncludingPlenum);
 			element.Add(new XElement("NetArea", netArea));
-			var netEmittingVolume = _roomData.GetVolume(VolumeType.Net);
+			var netEmittingVolume = _roomData.GetVolume(VolumeType.InternalDimensionsIncludingPlenum);
 			element.Add(new XElement("NetVolume", netEmittingVolume));
-			var nen2580NetArea = _roomData.GetFloorArea(AreaType.NetNEN2580);
+			var nen2580NetArea = _roomData.GetFloorArea(AreaType.InternalDimensionsBelowPlenum);
 			if (Math.Abs(netArea - nen2580NetArea) > Tolerance)
 			{
 				element.Add(new XElement("NetAreaNEN2580", nen2580NetArea));
 			}
 
-			double nen2580NetVolume = _roomData.GetVolume(VolumeType.NetNEN2580);
+			double nen2580NetVolume = _roomData.GetVolume(VolumeType.InternalDimensionsBelowPlenum);
 			if (Math.Abs(netEmittingVolume - nen2580NetVolume) > Tolerance)
 			{
 				element.Add(new XElement("NetVolumeNEN2580", nen2580NetVolume));
@@ -669,19 +659,19 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.HeatLossCalculation
 			var reheatOperationMode = reheat.OperationMode;
 			element.Add(new XElement("OperationSchedule", GetOperationMode(reheatOperationMode))); // Reheat only if OperationSchedule = 2
 
-			if (reheatOperationMode == ReheatOperationMode.Automatic)
+			if (reheatOperationMode == ReheatOperationMode.NightSetback)
 			{
 				var (controlMode, _, roomWithThermostat) = _roomData.GetControlMode(_projectData);
 
 				// A central programmable thermostat needs a thermostat room to point to. Without
 				// one, the user is told and the export falls back to manual control, so no
 				// RoomNumber is written.
-				if (controlMode == ControlMode.CentralProgrammableThermostat)
+				if (controlMode == ControlMode.RoomThermostat)
 				{
 					if (roomWithThermostat == null)
 					{
 						Logger.NotifyUserFormat(_emission, ErrorKey.InformationReport_NoRoomCPT, _room);
-						controlMode = ControlMode.Manually;
+						controlMode = ControlMode.PerRoom;
 					}
 					else
 					{
@@ -724,7 +714,7 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.HeatLossCalculation
 				case ReheatOperationMode.Continuous:
 					mode = 1;
 					break;
-				case ReheatOperationMode.Automatic:
+				case ReheatOperationMode.NightSetback:
 					mode = 2;
 					break;
 				default:
@@ -761,9 +751,9 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.HeatLossCalculation
 			var reheatType = specificReheat.Type;
 			element.Add(new XElement("MethodReheatFactor", GetMethodReheatFactor(reheatType)));
 
-			// A specific factor is written only for the SpecificReheatFactor type. The other types
+			// A specific factor is written only for the UserDefined type. The other types
 			// let the engine derive it.
-			if (reheatType == ReheatTypeMethod2017.SpecificReheatFactor)
+			if (reheatType == ReheatTypeMethod2017.UserDefined)
 			{
 				double reheatFactor = specificReheat.ReheatFactor;
 				element.Add(new XElement("SpecificReheatFactor", reheatFactor));
@@ -793,13 +783,13 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.HeatLossCalculation
 			int foo;
 			switch (reheatType)
 			{
-				case ReheatTypeMethod2017.SpecificReheatFactor:
+				case ReheatTypeMethod2017.UserDefined:
 					foo = 0;
 					break;
-				case ReheatTypeMethod2017.DetailedMethod5165:
+				case ReheatTypeMethod2017.WizardNonResidentialBuilding:
 					foo = 1;
 					break;
-				case ReheatTypeMethod2017.NoSedentaryHeating:
+				case ReheatTypeMethod2017.WizardResidentialBuilding:
 					foo = 2;
 					break;
 				default:
@@ -814,19 +804,19 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.HeatLossCalculation
 			int foo;
 			switch (nightSetbackType)
 			{
-				case NightSetbackTypeResidential.Setback1:
+				case NightSetbackTypeResidential.OneKelvin:
 					foo = 1;
 					break;
-				case NightSetbackTypeResidential.Setback2:
+				case NightSetbackTypeResidential.OneAndAHalfKelvin:
 					foo = 2;
 					break;
-				case NightSetbackTypeResidential.Setback3:
+				case NightSetbackTypeResidential.TwoKelvin:
 					foo = 3;
 					break;
-				case NightSetbackTypeResidential.Setback4:
+				case NightSetbackTypeResidential.TwoAndAHalfKelvin:
 					foo = 4;
 					break;
-				case NightSetbackTypeResidential.Setback5:
+				case NightSetbackTypeResidential.ThreeKelvin:
 					foo = 5;
 					break;
 				default:
@@ -841,19 +831,19 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.HeatLossCalculation
 			int foo;
 			switch (reheatTimeType)
 			{
-				case ReheatTimeTypeResidential.Reheattime1:
+				case ReheatTimeTypeResidential.HalfHour:
 					foo = 1;
 					break;
-				case ReheatTimeTypeResidential.Reheattime2:
+				case ReheatTimeTypeResidential.OneHour:
 					foo = 2;
 					break;
-				case ReheatTimeTypeResidential.Reheattime3:
+				case ReheatTimeTypeResidential.TwoHours:
 					foo = 3;
 					break;
-				case ReheatTimeTypeResidential.Reheattime4:
+				case ReheatTimeTypeResidential.ThreeHours:
 					foo = 4;
 					break;
-				case ReheatTimeTypeResidential.Reheattime5:
+				case ReheatTimeTypeResidential.FourHours:
 					foo = 5;
 					break;
 				default:
@@ -868,10 +858,10 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.HeatLossCalculation
 			int foo;
 			switch (coolingType)
 			{
-				case ReheatCoolingType.TableNEN:
+				case ReheatCoolingType.FreeCooling:
 					foo = 2;
 					break;
-				case ReheatCoolingType.CitPro:
+				case ReheatCoolingType.LimitedCooling:
 					foo = 1;
 					break;
 				default:
@@ -886,25 +876,25 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.HeatLossCalculation
 			int foo;
 			switch (reheatTimeType)
 			{
-				case ReheatTimeTypeNonResidentialFree.Type2h:
+				case ReheatTimeTypeNonResidentialFree.HalfHour:
 					foo = 1;
 					break;
-				case ReheatTimeTypeNonResidentialFree.Type3h:
+				case ReheatTimeTypeNonResidentialFree.OneHour:
 					foo = 2;
 					break;
-				case ReheatTimeTypeNonResidentialFree.Type4h:
+				case ReheatTimeTypeNonResidentialFree.TwoHours:
 					foo = 3;
 					break;
-				case ReheatTimeTypeNonResidentialFree.Type5h:
+				case ReheatTimeTypeNonResidentialFree.ThreeHours:
 					foo = 4;
 					break;
-				case ReheatTimeTypeNonResidentialFree.Type6h:
+				case ReheatTimeTypeNonResidentialFree.FourHours:
 					foo = 5;
 					break;
-				case ReheatTimeTypeNonResidentialFree.Type7h:
+				case ReheatTimeTypeNonResidentialFree.SixHours:
 					foo = 6;
 					break;
-				case ReheatTimeTypeNonResidentialFree.Type8h:
+				case ReheatTimeTypeNonResidentialFree.TwelveHours:
 					foo = 7;
 					break;
 				default:
@@ -919,13 +909,13 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.HeatLossCalculation
 			int foo;
 			switch (nightSetbackType)
 			{
-				case NightSetbackTypeNonResidentialFree.Type1h:
+				case NightSetbackTypeNonResidentialFree.EightHours:
 					foo = 1;
 					break;
-				case NightSetbackTypeNonResidentialFree.Type2h:
+				case NightSetbackTypeNonResidentialFree.FourteenHours:
 					foo = 2;
 					break;
-				case NightSetbackTypeNonResidentialFree.Type3h:
+				case NightSetbackTypeNonResidentialFree.SixtyTwoHours:
 					foo = 3;
 					break;
 				default:
@@ -958,19 +948,19 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.HeatLossCalculation
 			int foo;
 			switch (nightSetbackType)
 			{
-				case NightSetbackTypeNonResidentialLimited.Type2h:
+				case NightSetbackTypeNonResidentialLimited.OneKelvin:
 					foo = 1;
 					break;
-				case NightSetbackTypeNonResidentialLimited.Type4h:
+				case NightSetbackTypeNonResidentialLimited.TwoKelvin:
 					foo = 2;
 					break;
-				case NightSetbackTypeNonResidentialLimited.Type6h:
+				case NightSetbackTypeNonResidentialLimited.ThreeKelvin:
 					foo = 3;
 					break;
-				case NightSetbackTypeNonResidentialLimited.Type8h:
+				case NightSetbackTypeNonResidentialLimited.FourKelvin:
 					foo = 4;
 					break;
-				case NightSetbackTypeNonResidentialLimited.Type10h:
+				case NightSetbackTypeNonResidentialLimited.FiveKelvin:
 					foo = 5;
 					break;
 				default:
@@ -991,23 +981,19 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.HeatLossCalculation
 		}
 
 		/// <summary>
-		/// The engine order is not the enum order. Bottom is 3 and Center is 2.
+		/// Only the storey matters to the engine: 2 below the top floor and 4 on the top floor.
 		/// </summary>
 		private static int GetResidentialPosition(ResidentialPosition residentialPosition)
 		{
 			int foo;
 			switch (residentialPosition)
 			{
-				case ResidentialPosition.Basement:
-					foo = 1;
-					break;
-				case ResidentialPosition.Bottom:
-					foo = 3;
-					break;
-				case ResidentialPosition.Center:
+				case ResidentialPosition.InBetweenPosition:
+				case ResidentialPosition.CornerPosition:
 					foo = 2;
 					break;
-				case ResidentialPosition.Top:
+				case ResidentialPosition.InBetweenPositionOnTopFloor:
+				case ResidentialPosition.CornerPositionOnTopFloor:
 					foo = 4;
 					break;
 				default:
@@ -1067,11 +1053,11 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.HeatLossCalculation
 		{
 			switch (level)
 			{
-				case OccupancyLevel.A: return 1;
-				case OccupancyLevel.B: return 2;
-				case OccupancyLevel.C: return 3;
-				case OccupancyLevel.D: return 4;
-				case OccupancyLevel.E: return 5;
+				case OccupancyLevel.B1: return 1;
+				case OccupancyLevel.B2: return 2;
+				case OccupancyLevel.B3: return 3;
+				case OccupancyLevel.B4: return 4;
+				case OccupancyLevel.B5: return 5;
 				default:
 					throw new ArgumentOutOfRangeException(nameof(level), level, CalculationEngines.HeatLossCalculation.Properties.Resources.ArgumentOutOfRangeException_UnhandledValue);
 			}
@@ -1081,9 +1067,9 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.HeatLossCalculation
 		{
 			switch (controlMode)
 			{
-				case ControlMode.Manually: return 1;
-				case ControlMode.CentralProgrammableThermostat: return 2;
-				case ControlMode.Local: return 3;
+				case ControlMode.PerRoom: return 1;
+				case ControlMode.RoomThermostat: return 2;
+				case ControlMode.Adaptive: return 3;
 				default:
 					throw new ArgumentOutOfRangeException(nameof(controlMode), controlMode, CalculationEngines.HeatLossCalculation.Properties.Resources.ArgumentOutOfRangeException_UnhandledValue);
 			}
@@ -1133,7 +1119,7 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.HeatLossCalculation
 					qv10 = infiltration.Qv10.Value;
 					infiltrationFlowRate = 0;
 					break;
-				case InfiltrationTypeHeatLoss.FlowRate:
+				case InfiltrationTypeHeatLoss.InfiltrationAmount:
 					hasQv10 = false;
 					isMaxQv10 = false;
 					qv10 = 0;
@@ -1156,7 +1142,7 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.HeatLossCalculation
 		}
 
 		/// <summary>
-		/// buildingFunction 1 (not specified or residential) defaults to m3/h per m2. Every other
+		/// buildingFunction 1 (not specified or residential) defaults to m3/s per m2. Every other
 		/// function defaults to dm3/s per m2.
 		/// </summary>
 		private static FlowRateUnit GetDefaultInfiltrationUnit(int buildingFunction)
@@ -1164,11 +1150,11 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.HeatLossCalculation
 			FlowRateUnit result;
 			if (buildingFunction == 1) // Not specified 
 			{
-				result = FlowRateUnit.m3PerHm2;
+				result = FlowRateUnit.Meter3PerSecPerMeter2Floor;
 			}
 			else
 			{
-				result = FlowRateUnit.DmPerSm2;
+				result = FlowRateUnit.DeciMeter3PerSecPerMeter2Floor;
 			}
 
 			return result;
@@ -1187,7 +1173,7 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.HeatLossCalculation
 			// written only where the caller needs them.
 			ambitionFactor = 1.0;
 			ventilationFlowRate = 0.0;
-			ventilationFlowRateUnit = FlowRateUnit.Dm3PerS;
+			ventilationFlowRateUnit = FlowRateUnit.DeciMeter3PerSec;
 
 			var ventilation2020 = _ventilation.Ventilation;
 			specifiesSupplyFlow = ventilation2020.SpecifiesSupplyFlow;
@@ -1195,11 +1181,11 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.HeatLossCalculation
 			var supplySource = ventilation2020.SupplySource;
 			ventilationAirSupplySource = supplySource;
 
-			bool hasCentralVentilation = _roomData.TryGetCentralVentilation(CalculationModuleType.ResidentialVentFlowRate, TimeOfDayType.Day, out var centralVentilationFlow);
+			bool hasCentralVentilation = _roomData.TryGetCentralVentilation(CalculationModuleType.HeatLoss, TimeOfDayType.Day, out var centralVentilationFlow);
 			ventilationIsAccordingToBuildingDecree = !hasCentralVentilation;
 			if (hasCentralVentilation)
 			{
-				if (supplySource == VentilationSupplySource.ExternalSource)
+				if (supplySource == VentilationSupplySource.UserDefined)
 				{
 					return;
 				}
@@ -1210,21 +1196,21 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.HeatLossCalculation
 				return;
 			}
 
-			if (supplySource == VentilationSupplySource.ExternalSource)
+			if (supplySource == VentilationSupplySource.UserDefined)
 			{
-				throw new DiagnosticException(ErrorKey.Export_CentralVentilation_NotPresent, _room, _ventilation);
+				throw new DiagnosticException(ErrorKey.Export_CentralVentilation_NotPresent, new[] { _room }, _ventilation);
 			}
 
-			ambitionFactor = ventilation2020.GetAmbitionFactor(CalculationModuleType.ResidentialVentFlowRate);
+			ambitionFactor = ventilation2020.GetAmbitionFactor(CalculationModuleType.HeatLoss);
 		}
 
 		private static int GetVentilationAirSupplySource(VentilationSupplySource ventilationSupplySource)
 		{
 			switch (ventilationSupplySource)
 			{
-				case VentilationSupplySource.OwnRoom: return 1;
-				case VentilationSupplySource.AdjacentSpace: return 2;
-				case VentilationSupplySource.ExternalSource: return 4;
+				case VentilationSupplySource.AutomaticallyDetermined: return 1;
+				case VentilationSupplySource.AccordingToSystemType: return 2;
+				case VentilationSupplySource.UserDefined: return 4;
 				default:
 					throw new ArgumentOutOfRangeException(nameof(ventilationSupplySource), ventilationSupplySource, CalculationEngines.HeatLossCalculation.Properties.Resources.ArgumentOutOfRangeException_UnhandledValue);
 			}
@@ -1232,7 +1218,7 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.HeatLossCalculation
 
 		private void GetRoomRequirementsData(out bool hasStandardDesignTemperature, out double designTemperature)
 		{
-			designTemperature = _roomData.GetDesignTemperature(CalculationModuleType.ResidentialVentFlowRate, SeasonType.Winter, TimeOfDayType.Day);
+			designTemperature = _roomData.GetDesignTemperature(CalculationModuleType.HeatLoss, SeasonType.Winter, TimeOfDayType.Day);
 
 			var designTemperatures = _roomDesignConditions.DesignTemperaturesWinter;
 			hasStandardDesignTemperature = designTemperatures.HasDefaultTemperature;
@@ -1269,8 +1255,8 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.HeatLossCalculation
 				case VentilationSystemType.A: return 1;
 				case VentilationSystemType.C: return 2;
 				case VentilationSystemType.B: return 3;
-				case VentilationSystemType.E: return 4;
-				case VentilationSystemType.ES: return 5;
+				case VentilationSystemType.D: return 4;
+				case VentilationSystemType.X: return 5;
 				default:
 					throw new ArgumentOutOfRangeException(nameof(ventilationSystemType), ventilationSystemType, CalculationEngines.HeatLossCalculation.Properties.Resources.ArgumentOutOfRangeException_UnhandledValue);
 			}
@@ -1392,7 +1378,7 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.HeatLossCalculation
 
 			// Floor-type devices combine with what came before them. After nothing (1) the code
 			// becomes 6. After a high (2) or low (3) temperature radiator it becomes 7 or 8, and
-			// after conduction floor (11) it becomes 9. Those last three are final. For any other
+			// after wall heating (11) it becomes 9. Those last three are final. For any other
 			// prior code, the prior code is kept.
 			int GetHeatingSystemForFloorHeating()
 			{
@@ -1429,7 +1415,7 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.HeatLossCalculation
 			var subtype = device.SubtypeHeating;
 			switch (subtype)
 			{
-				case EmissionDeviceTypeHeating.CirculatedHotWater:
+				case EmissionDeviceTypeHeating.Radiator:
 					switch (currentHeatingSystem)
 					{
 						case 1:
@@ -1454,9 +1440,7 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.HeatLossCalculation
 					}
 					break;
 
-				case EmissionDeviceTypeHeating.HotAirC:
-				case EmissionDeviceTypeHeating.IRH:
-				case EmissionDeviceTypeHeating.IRC:
+				case EmissionDeviceTypeHeating.LocalAirHeating:
 					if (currentHeatingSystem == 1)
 					{
 						heatingSystem = device.IsLowTemperature ? 5 : 4;
@@ -1464,24 +1448,24 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.HeatLossCalculation
 					}
 					break;
 
-				case EmissionDeviceTypeHeating.RadiantForHighSpaces:
+				case EmissionDeviceTypeHeating.RadiantHeaterForHighSpaces:
 					// When it is the first appliance: specific heating batches for high-rise rooms with high
 					// radiant fractions
 					if (currentHeatingSystem == 1)
 					{
 						switch (device.RadiantHeaterForHighSpacesType)
 						{
-							case RadiantHeaterForHighSpacesType.Gas:
+							case RadiantHeaterForHighSpacesType.RadiantHeatingTube:
 								heatingSystem = 14;
 								typeIsFinal = true;
 								break;
 
-							case RadiantHeaterForHighSpacesType.Electric:
+							case RadiantHeaterForHighSpacesType.OpenRadiantHeater:
 								heatingSystem = 15;
 								typeIsFinal = true;
 								break;
 
-							case RadiantHeaterForHighSpacesType.Generic:
+							case RadiantHeaterForHighSpacesType.IndirectlyHeatedRadiantPanel:
 								heatingSystem = 16;
 								typeIsFinal = true;
 								break;
@@ -1492,22 +1476,12 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.HeatLossCalculation
 					}
 					break;
 
-				case EmissionDeviceTypeHeating.DryResistanceFacade:
+				case EmissionDeviceTypeHeating.FloorHeating:
+				case EmissionDeviceTypeHeating.FloorHeatingBelow27:
 					heatingSystem = GetHeatingSystemForFloorHeating();
 					break;
 
-				// Skirting board is not supported by the engine. The user is told it is treated as
-				// a dry resistance facade, and it then takes the floor-type path.
-				case EmissionDeviceTypeHeating.ConductionSkirtingBoard:
-					Logger.NotifyUserFormat(device, ErrorKey.Format_EnumValueNotApplicable,
-						Properties.Resources.EmissionDeviceTypeText,
-						ResourceEnumConverter.ConvertToString(subtype),
-						ResourceEnumConverter.ConvertToString(EmissionDeviceTypeHeating.DryResistanceFacade));
-
-					heatingSystem = GetHeatingSystemForFloorHeating();
-					break;
-
-				case EmissionDeviceTypeHeating.GasCeiling:
+				case EmissionDeviceTypeHeating.HeatedCeiling:
 					if (currentHeatingSystem == 1)
 					{
 						// When it is the first appliance: large irradiation gas heating
@@ -1516,10 +1490,10 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.HeatLossCalculation
 					}
 					break;
 
-				case EmissionDeviceTypeHeating.ElectricResistance:
-				case EmissionDeviceTypeHeating.Electric:
-				case EmissionDeviceTypeHeating.ConductionGenericAppliance:
-				case EmissionDeviceTypeHeating.ElectricPanel:
+				case EmissionDeviceTypeHeating.LocalElectricHeating:
+				case EmissionDeviceTypeHeating.LocalGasHeating:
+				case EmissionDeviceTypeHeating.LocalOilHeating:
+				case EmissionDeviceTypeHeating.LocalBiomassDevice:
 					// When it is the first appliance: direct electric resistors
 					if (currentHeatingSystem == 1)
 					{
@@ -1528,8 +1502,8 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.HeatLossCalculation
 					}
 					break;
 
-				case EmissionDeviceTypeHeating.HighSpeedFans:
-				case EmissionDeviceTypeHeating.StratificationFans:
+				case EmissionDeviceTypeHeating.SingleSplitUnit:
+				case EmissionDeviceTypeHeating.MultiSplitUnit:
 					if (currentHeatingSystem == 1)
 					{
 						heatingSystem = 5;
@@ -1537,8 +1511,10 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.HeatLossCalculation
 					}
 					break;
 
-				case EmissionDeviceTypeHeating.FanCoilTwoTubes:
-				case EmissionDeviceTypeHeating.FanCoilFourTubes:
+				case EmissionDeviceTypeHeating.TwoPipeFancoilUnit:
+				case EmissionDeviceTypeHeating.TwoPipeInductionUnit:
+				case EmissionDeviceTypeHeating.ThermalActiveCeiling:
+				case EmissionDeviceTypeHeating.ThermalActiveFloor:
 					if (currentHeatingSystem == 1)
 					{
 						heatingSystem = 10;
@@ -1546,14 +1522,14 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.HeatLossCalculation
 					}
 					break;
 
-				case EmissionDeviceTypeHeating.ConductionFloor:
+				case EmissionDeviceTypeHeating.WallHeating:
 					switch (currentHeatingSystem)
 					{
 						case 1:
 							heatingSystem = 11;
 							break;
-						// Conduction floor after a floor-type device (6) gives the final code 9,
-						// the same code that floor-type after conduction floor (11) yields.
+						// Wall heating after a floor-type device (6) gives the final code 9,
+						// the same code that floor-type after wall heating (11) yields.
 						case 6:
 							// TABS is close to the structure (overheat effect), it's not like adding over heating effect of
 							// floor heating plus overheat effect of high temperature radiator: it's better to select first
@@ -1565,7 +1541,7 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.HeatLossCalculation
 					}
 					break;
 
-				case EmissionDeviceTypeHeating.Electromagnetic:
+				case EmissionDeviceTypeHeating.RadiantHeatingCeiling:
 					// When it is the first appliance: IH, MO-OG, MO-RW
 					if (currentHeatingSystem == 1)
 					{
@@ -1574,7 +1550,7 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.HeatLossCalculation
 					}
 					break;
 
-				case EmissionDeviceTypeHeating.CentralHeatSource:
+				case EmissionDeviceTypeHeating.RadiantHeatingPanel:
 					if (currentHeatingSystem == 1)
 					{
 						heatingSystem = 21;
@@ -1582,11 +1558,11 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.HeatLossCalculation
 					}
 					break;
 
-				// Gas unit heaters and gas infrared have no engine code of their own. They are
-				// exported as 17, the direct-electric code, and the user is told they count as a
-				// generic conduction appliance.
-				case EmissionDeviceTypeHeating.GasUnitHeater:
-				case EmissionDeviceTypeHeating.GasInfraRed:
+				// Infrared wall and ceiling heaters have no engine code of their own. They are
+				// exported as 17, the direct-electric code, and the user is told they count as
+				// local electric heating.
+				case EmissionDeviceTypeHeating.LocalInfraredHeatingWall:
+				case EmissionDeviceTypeHeating.LocalInfraredHeatingCeiling:
 					if (currentHeatingSystem == 1)
 					{
 						heatingSystem = 17;
@@ -1594,7 +1570,7 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.HeatLossCalculation
 						Logger.NotifyUserFormat(device, ErrorKey.Format_EnumValueNotApplicable,
 							Properties.Resources.EmissionDeviceTypeText,
 							ResourceEnumConverter.ConvertToString(subtype),
-							ResourceEnumConverter.ConvertToString(EmissionDeviceTypeHeating.ConductionGenericAppliance));
+							ResourceEnumConverter.ConvertToString(EmissionDeviceTypeHeating.LocalElectricHeating));
 					}
 					break;
 
@@ -1614,17 +1590,17 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.HeatLossCalculation
 		}
 
 		/// <summary>
-		/// Separated heating/cooling fan coils share codes with pure heating. Constant and variable
-		/// flow map to 5 or 4 by temperature level, and variable discharge maps to 18.
+		/// Separated heating/cooling units share codes with pure heating. Fan coil and induction
+		/// units map to 5 or 4 by temperature level, and the climate ceiling maps to 18.
 		/// </summary>
 		private static int GetLocalHeatingSystemHeatingAndCoolingSeparated(EmissionDevice device)
 		{
 			int foo;
 			switch (device.SubtypeHeatingAndCoolingSeparated)
 			{
-				case EmissionDeviceTypeHeatingAndCoolingSeparated.FanCoiledVariableDischarge: foo = 18; break;
-				case EmissionDeviceTypeHeatingAndCoolingSeparated.FanCoilConstantFlow:
-				case EmissionDeviceTypeHeatingAndCoolingSeparated.FanCoilVariableFlow: foo = device.IsLowTemperature ? 5 : 4; break;
+				case EmissionDeviceTypeHeatingAndCoolingSeparated.FourPipeClimateCeiling: foo = 18; break;
+				case EmissionDeviceTypeHeatingAndCoolingSeparated.FourPipeFancoilUnit:
+				case EmissionDeviceTypeHeatingAndCoolingSeparated.FourPipeInductionUnit: foo = device.IsLowTemperature ? 5 : 4; break;
 				default:
 					throw new InvalidOperationException(string.Format(System.Globalization.CultureInfo.CurrentCulture, Resources.Exception_UnhandledValueFormat, device.SubtypeHeatingAndCoolingSeparated));
 			}
@@ -1633,20 +1609,20 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.HeatLossCalculation
 		}
 
 		/// <summary>
-		/// The combined fan coils reuse the pure-heating codes: 10 for two or four tubes, and 5 or
-		/// 4 by temperature for three tubes.
+		/// The combined units reuse the pure-heating codes: 10 for thermally active structures, and
+		/// 5 or 4 by temperature for induction units.
 		/// </summary>
 		private static int GetLocalHeatingSystemHeatingAndCoolingCombined(EmissionDevice device)
 		{
 			int foo;
 			switch (device.SubtypeHeatingAndCoolingCombined)
 			{
-				case EmissionDeviceTypeHeatingAndCoolingCombined.ReversibleHeatPump: foo = 22; break;
-				case EmissionDeviceTypeHeatingAndCoolingCombined.FanCoilTwoTubes:
-				case EmissionDeviceTypeHeatingAndCoolingCombined.FanCoilFourTubes: foo = 10; break;
-				case EmissionDeviceTypeHeatingAndCoolingCombined.FanCoilThreeTubes: foo = device.IsLowTemperature ? 5 : 4; break;
-				case EmissionDeviceTypeHeatingAndCoolingCombined.HighSpeedFans:
-				case EmissionDeviceTypeHeatingAndCoolingCombined.StratificationFans: foo = 5; break;
+				case EmissionDeviceTypeHeatingAndCoolingCombined.HeatedAndChilledCeiling: foo = 22; break;
+				case EmissionDeviceTypeHeatingAndCoolingCombined.ThermalActiveCeiling:
+				case EmissionDeviceTypeHeatingAndCoolingCombined.ThermalActiveFloor: foo = 10; break;
+				case EmissionDeviceTypeHeatingAndCoolingCombined.TwoPipeInductionUnit: foo = device.IsLowTemperature ? 5 : 4; break;
+				case EmissionDeviceTypeHeatingAndCoolingCombined.SingleSplitUnit:
+				case EmissionDeviceTypeHeatingAndCoolingCombined.MultiSplitUnit: foo = 5; break;
 				default:
 					throw new InvalidOperationException(string.Format(System.Globalization.CultureInfo.CurrentCulture, Resources.Exception_UnhandledValueFormat, device.SubtypeHeatingAndCoolingCombined));
 			}
@@ -1659,8 +1635,8 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.HeatLossCalculation
 			int foo;
 			switch (detailedIndustryFunction)
 			{
-				case DetailedIndustryFunction.Industry: foo = 1; break; // Besturing gebouwinstallatie (=HVA) is algemeen (Industrie)
-				case DetailedIndustryFunction.Logistics: foo = 4; break; // Besturing gebouwinstallatie (=HVA) is algemeen (Logistieke functie)
+				case DetailedIndustryFunction.OtherSpace:
+				case DetailedIndustryFunction.PollutingActivities: foo = 1; break; // Besturing gebouwinstallatie (=HVA) is algemeen (Industrie)
 				default:
 					throw new ArgumentOutOfRangeException(nameof(detailedIndustryFunction), detailedIndustryFunction, CalculationEngines.HeatLossCalculation.Properties.Resources.ArgumentOutOfRangeException_UnhandledValue);
 			}
@@ -1673,10 +1649,10 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.HeatLossCalculation
 			int foo;
 			switch (detailedSportsFunction)
 			{
-				case DetailedSportsFunction.Sports: foo = 8; break;
-				case DetailedSportsFunction.CulturalOrReligious: foo = 8; break;
-				case DetailedSportsFunction.ConferenceOrTrade: foo = 4; break;
-				case DetailedSportsFunction.Other: foo = 1; break; // Besturing gebouwinstallatie (=HVA) is algemeen (overig)
+				case DetailedSportsFunction.SportsPractice: foo = 8; break;
+				case DetailedSportsFunction.SportsPracticeModeratelyHeated: foo = 8; break;
+				case DetailedSportsFunction.OtherSpace:
+				case DetailedSportsFunction.PollutingActivities: foo = 1; break; // Besturing gebouwinstallatie (=HVA) is algemeen (overig)
 				default:
 					throw new ArgumentOutOfRangeException(nameof(detailedSportsFunction), detailedSportsFunction, CalculationEngines.HeatLossCalculation.Properties.Resources.ArgumentOutOfRangeException_UnhandledValue);
 			}
@@ -1689,8 +1665,8 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.HeatLossCalculation
 			int foo;
 			switch (detailedEducationFunction)
 			{
-				case DetailedEducationFunction.Education: foo = 1; break; // Besturing gebouwinstallatie (=HVA) is algemeen (Onderwijsfunctie)
-				case DetailedEducationFunction.ConferenceOrTrade: foo = 4; break; // Besturing HVA is op conferentie en/of handelsfunctie
+				case DetailedEducationFunction.OtherSpace:
+				case DetailedEducationFunction.PollutingActivities: foo = 1; break; // Besturing gebouwinstallatie (=HVA) is algemeen (Onderwijsfunctie)
 				default:
 					throw new ArgumentOutOfRangeException(nameof(detailedEducationFunction), detailedEducationFunction, CalculationEngines.HeatLossCalculation.Properties.Resources.ArgumentOutOfRangeException_UnhandledValue);
 			}
@@ -1703,8 +1679,8 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.HeatLossCalculation
 			int foo;
 			switch (detailedTemporaryAccommodationFunction)
 			{
-				case DetailedTemporaryAccommodationFunction.Hotel: foo = 10; break; // Besturing gebouwinstallatie (=HVA) is afgestemd op hotelfunctie
-				case DetailedTemporaryAccommodationFunction.AccommodationTemporary: foo = 11; break; // Besturing gebouwinstallatie (=HVA) is afgestemd op logiesfunctie
+				case DetailedTemporaryAccommodationFunction.InTemporaryAccommodationBuilding: foo = 10; break; // Besturing gebouwinstallatie (=HVA) is afgestemd op hotelfunctie
+				case DetailedTemporaryAccommodationFunction.NotInTemporaryAccommodationBuilding: foo = 11; break; // Besturing gebouwinstallatie (=HVA) is afgestemd op logiesfunctie
 				default:
 					throw new ArgumentOutOfRangeException(nameof(detailedTemporaryAccommodationFunction), detailedTemporaryAccommodationFunction, CalculationEngines.HeatLossCalculation.Properties.Resources.ArgumentOutOfRangeException_UnhandledValue);
 			}
@@ -1717,10 +1693,10 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.HeatLossCalculation
 			int foo;
 			switch (detailedHealthCareFunction)
 			{
-				case DetailedHealthCareFunction.HealthCare: foo = 6; break; // Besturing gebouwinstallatie (=HVA) is afgestemd op Gezondheidszorgfunctie
-				case DetailedHealthCareFunction.Clinic: foo = 4; break; // Besturing HVA is op conferentie en/of handelsfunctie
-				case DetailedHealthCareFunction.Continuity: foo = 7; break; // Besturing gebouwinstallatie (=HVA) is afgestemd op Gezondheidszorgfunctie, Continuïteitszorgafdeling
-				case DetailedHealthCareFunction.Other: foo = 1; break; // Besturing gebouwinstallatie (=HVA) is algemeen (overig)
+				case DetailedHealthCareFunction.OtherSpace:
+				case DetailedHealthCareFunction.Visit: foo = 6; break; // Besturing gebouwinstallatie (=HVA) is afgestemd op Gezondheidszorgfunctie
+				case DetailedHealthCareFunction.BedriddenPatients: foo = 7; break; // Besturing gebouwinstallatie (=HVA) is afgestemd op Gezondheidszorgfunctie, Continuïteitszorgafdeling
+				case DetailedHealthCareFunction.PollutingActivities: foo = 1; break; // Besturing gebouwinstallatie (=HVA) is algemeen (overig)
 				default:
 					throw new ArgumentOutOfRangeException(nameof(detailedHealthCareFunction), detailedHealthCareFunction, CalculationEngines.HeatLossCalculation.Properties.Resources.ArgumentOutOfRangeException_UnhandledValue);
 			}
@@ -1733,13 +1709,13 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.HeatLossCalculation
 			int foo;
 			switch (detailedDetentionFunction)
 			{
-				case DetailedDetentionFunction.Normal: foo = 13; break;
-				case DetailedDetentionFunction.HighSecurity: foo = 14; break;
-				case DetailedDetentionFunction.Detention: foo = 15; break;
-				case DetailedDetentionFunction.Escort: foo = 16; break;
-				case DetailedDetentionFunction.Secure: foo = 17; break;
-				case DetailedDetentionFunction.Administrative: foo = 4; break;
-				case DetailedDetentionFunction.Other: foo = 1; break; // Besturing gebouwinstallatie (=HVA) is algemeen (overig)
+				case DetailedDetentionFunction.DayNightAccommodationWithToilet:
+				case DetailedDetentionFunction.DayNightAccommodationWithoutToilet: foo = 13; break;
+				case DetailedDetentionFunction.NonDayNightAccommodationWithToilet:
+				case DetailedDetentionFunction.NonDayNightAccommodationWithoutToilet: foo = 15; break;
+				case DetailedDetentionFunction.Visit: foo = 4; break;
+				case DetailedDetentionFunction.OtherSpace:
+				case DetailedDetentionFunction.PollutingActivities: foo = 1; break; // Besturing gebouwinstallatie (=HVA) is algemeen (overig)
 				default:
 					throw new ArgumentOutOfRangeException(nameof(detailedDetentionFunction), detailedDetentionFunction, CalculationEngines.HeatLossCalculation.Properties.Resources.ArgumentOutOfRangeException_UnhandledValue);
 			}
@@ -1752,11 +1728,11 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.HeatLossCalculation
 			int foo;
 			switch (detailedAssemblyFunction)
 			{
-				case DetailedAssemblyFunction.Assembly: foo = 3; break;
-				case DetailedAssemblyFunction.ConferenceOrTrade: foo = 4; break;
-				case DetailedAssemblyFunction.Sacred: foo = 5; break;
-				case DetailedAssemblyFunction.Other: foo = 1; break; // Besturing gebouwinstallatie (=HVA) is algemeen (overig)
-				case DetailedAssemblyFunction.Matinee: foo = 2; break;
+				case DetailedAssemblyFunction.WatchingSports: foo = 3; break;
+				case DetailedAssemblyFunction.AlcoholUse: foo = 4; break;
+				case DetailedAssemblyFunction.OtherSpace:
+				case DetailedAssemblyFunction.PollutingActivities: foo = 1; break; // Besturing gebouwinstallatie (=HVA) is algemeen (overig)
+				case DetailedAssemblyFunction.ChildCare: foo = 2; break;
 				default:
 					throw new ArgumentOutOfRangeException(nameof(detailedAssemblyFunction), detailedAssemblyFunction, Resources.ArgumentOutOfRangeException_UnhandledValue);
 			}
@@ -1769,13 +1745,11 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.HeatLossCalculation
 			int foo;
 			switch (detailedRetailFunction)
 			{
-				case DetailedRetailFunction.Retail:
+				case DetailedRetailFunction.SpaceForShoppingPublic:
 					foo = 9;
 					break; // Besturing gebouwinstallatie (=HVA) is afgestemd op detailhandelfunctie
-				case DetailedRetailFunction.ConferenceOrTrade:
-					foo = 4;
-					break; // Besturing gebouwinstallatie (=HVA) is algemeen (Detailhandel, conferentie- of handelsfunctie)
-				case DetailedRetailFunction.Other:
+				case DetailedRetailFunction.OtherSpace:
+				case DetailedRetailFunction.PollutingActivities:
 					foo = 1;
 					break; // Besturing gebouwinstallatie (=HVA) is algemeen (overig)
 				default:
@@ -1794,39 +1768,37 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.HeatLossCalculation
 			int buildingFunction;
 			switch (usageFunction)
 			{
-				case UsageFunction.NotSpecified:
-				case UsageFunction.Residential:
+				case UsageFunction.ResidentialFunction:
+				case UsageFunction.ResidentialFunctionForElderly:
+				case UsageFunction.OtherFunction:
 					buildingFunction = 1;
 					break;
-				case UsageFunction.Office:
+				case UsageFunction.OfficeFunction:
 					buildingFunction = 2;
 					break;
-				case UsageFunction.Education:
+				case UsageFunction.EducationFunction:
 					buildingFunction = 5;
 					break;
-				case UsageFunction.HealthCare:
+				case UsageFunction.HealthCareFunction:
 					buildingFunction = 4;
 					break;
-				case UsageFunction.TemporaryAccommodation:
+				case UsageFunction.TemporaryAccommodationFunction:
 					buildingFunction = 8;
 					break;
-				case UsageFunction.Retail:
+				case UsageFunction.RetailFunction:
 					buildingFunction = 7;
 					break;
-				case UsageFunction.Assembly:
+				case UsageFunction.AssemblyFunction:
 					buildingFunction = 3;
 					break;
-				case UsageFunction.Sports:
+				case UsageFunction.SportsFunction:
 					buildingFunction = 6;
 					break;
-				case UsageFunction.Detention:
+				case UsageFunction.DetentionFunction:
 					buildingFunction = 10;
 					break;
-				case UsageFunction.Industry:
+				case UsageFunction.IndustrialFunction:
 					buildingFunction = 9;
-					break;
-				case UsageFunction.Logistics:
-					buildingFunction = 11;
 					break;
 				default:
 					throw new ArgumentOutOfRangeException(nameof(usageFunction), usageFunction, CalculationEngines.HeatLossCalculation.Properties.Resources.ArgumentOutOfRangeException_UnhandledValue);
@@ -1836,44 +1808,40 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.HeatLossCalculation
 		}
 
 		/// <summary>
-		/// Several room types share a code. For example, all kitchens and utility rooms are 2, and
-		/// both circulation kinds are 3.
+		/// Several room types share a code. For example, kitchens and bathrooms are 2, and both
+		/// circulation kinds are 3.
 		/// </summary>
 		private static int GetRoomType(RoomType roomType)
 		{
 			switch (roomType)
 			{
-				case RoomType.Living:
-				case RoomType.LivingCuisineL:
+				case RoomType.LivingRoom:
+				case RoomType.HabitableSpace:
+				case RoomType.HabitableSpaceWithCookingFacility:
+				case RoomType.HabitableRoomWithCookingFacility:
 					return 1;
 				case RoomType.Bathroom:
-				case RoomType.CuisineL:
-				case RoomType.CuisineS:
-				case RoomType.WashingMachine:
+				case RoomType.Kitchen:
 					return 2;
-				case RoomType.CirculationCommon:
-				case RoomType.Circulation:
+				case RoomType.CirculationRoomInApartmentBuilding:
+				case RoomType.CirculationRoom:
+				case RoomType.Elevator:
 					return 3;
-				case RoomType.ToiletUpstairs:
-					return 7;
-				case RoomType.Storage:
+				case RoomType.WasteStorage:
+				case RoomType.MeterRoom:
+				case RoomType.BuildingServicesRoom:
 					return 8;
-				case RoomType.Enclosure:
+				case RoomType.Sunspace:
 					return 11;
-				case RoomType.Bedroom:
+				case RoomType.HabitableRoom:
 					return 12;
 				case RoomType.Other:
+				case RoomType.StronglyVentilatedSpace:
 					return 13;
-				case RoomType.Toilet:
+				case RoomType.ToiletCompartment:
 					return 4;
-				case RoomType.Office:
-					return 5;
-				case RoomType.Sanitation:
-					return 6;
-				case RoomType.Shelter:
+				case RoomType.ParkingOfMotorVehicles:
 					return 10;
-				case RoomType.Attic:
-					return 9;
 				default:
 					throw new ArgumentOutOfRangeException(nameof(roomType), roomType, CalculationEngines.HeatLossCalculation.Properties.Resources.ArgumentOutOfRangeException_UnhandledValue);
 			}
@@ -1883,9 +1851,9 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.HeatLossCalculation
 		{
 			switch (personDensityUnit)
 			{
-				case PersonDensityUnit.PersonPerRoom: return 1;
-				case PersonDensityUnit.PersonPerSm2: return 2;
-				case PersonDensityUnit.PersonPerHm2: return 3;
+				case PersonDensityUnit.Persons: return 1;
+				case PersonDensityUnit.PersonsPerMeter2: return 2;
+				case PersonDensityUnit.Meter2PerPerson: return 3;
 				default:
 					throw new ArgumentOutOfRangeException(nameof(personDensityUnit), personDensityUnit, CalculationEngines.HeatLossCalculation.Properties.Resources.ArgumentOutOfRangeException_UnhandledValue);
 			}

@@ -136,7 +136,7 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.HeatLossCalculation
 
             element.Add(new XElement("OutsideThermalEnvelope", GetIntFromBool(_organization.RoomIsOutsideThermalEnvelope)));
             // The ISSO 57 shell flag only exists in the NEN 12831 detail variant.
-            if (_calculationDetail == HeatLossCalculationDetail.Nen12831)
+            if (_calculationDetail == HeatLossCalculationDetail.RoomLevel)
             {
                 element.Add(new XElement("ShellCalculationAccordingIsso57", GetIntFromBool(_organization.RoomIsAccordingToIsso57)));
             }
@@ -144,44 +144,43 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.HeatLossCalculation
 
         /// <summary>
         /// Maps the building use to the engine code; the engine numbering differs from the enum
-        /// order, and Unknown stops the export.
+        /// order, and the residential functions stop the export.
         /// </summary>
         private static int GetUsageFunction(UsageFunction usageFunction)
         {
             int isBuilding;
             switch (usageFunction)
             {
-                case UsageFunction.Assembly:
+                case UsageFunction.AssemblyFunction:
                     isBuilding = 1;
                     break;
-                case UsageFunction.Office:
+                case UsageFunction.OfficeFunction:
                     isBuilding = 4;
                     break;
-                case UsageFunction.Industry:
+                case UsageFunction.IndustrialFunction:
                     isBuilding = 6;
                     break;
-                case UsageFunction.Library:
+                case UsageFunction.OtherFunction:
                     isBuilding = 10;
                     break;
-                case UsageFunction.Teaching:
+                case UsageFunction.EducationFunction:
                     isBuilding = 2;
                     break;
-                case UsageFunction.Care:
+                case UsageFunction.HealthCareFunction:
                     isBuilding = 3;
                     break;
-                case UsageFunction.Sport:
+                case UsageFunction.SportsFunction:
                     isBuilding = 5;
                     break;
-                case UsageFunction.Hotel:
+                case UsageFunction.TemporaryAccommodationFunction:
                     isBuilding = 7;
                     break;
-                case UsageFunction.Detention:
+                case UsageFunction.DetentionFunction:
                     isBuilding = 9;
                     break;
-                case UsageFunction.Retail:
+                case UsageFunction.RetailFunction:
                     isBuilding = 8;
                     break;
-                case UsageFunction.Unknown:
                 default:
                     throw new ArgumentOutOfRangeException(nameof(usageFunction), usageFunction, Resources.ArgumentOutOfRangeException_UnhandledValue);
             }
@@ -189,8 +188,8 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.HeatLossCalculation
         }
 
         /// <summary>
-        /// Only teaching, detention and care have detailed functions; every other use, including
-        /// unknown, gets the general code 8.
+        /// Only education, detention and health care have detailed functions; every other use
+        /// gets the general code 8.
         /// </summary>
         private static int GetRoomFunction(OrganisationData organization)
         {
@@ -199,17 +198,17 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.HeatLossCalculation
             {
                 // Teaching rooms are described by the detailed assembly function, so this case
                 // reads that field.
-                case UsageFunction.Teaching:
+                case UsageFunction.EducationFunction:
                     roomFunction = GetDetailedAssemblyFunction(organization.DetailedAssemblyFunction);
                     break;
-                case UsageFunction.Detention:
+                case UsageFunction.DetentionFunction:
                     roomFunction = GetDetailedDetentionFunction(organization.DetailedDetentionFunction);
                     break;
-                case UsageFunction.Care:
+                case UsageFunction.HealthCareFunction:
                     roomFunction = GetDetailedHealthCareFunction(organization.DetailedHealthCareFunction);
                     break;
-                case UsageFunction.Office:
-                case UsageFunction.Retail:
+                case UsageFunction.OfficeFunction:
+                case UsageFunction.RetailFunction:
                 default:
                     roomFunction = 8;
                     break;
@@ -223,13 +222,12 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.HeatLossCalculation
             int function;
             switch (detailedHealthCareFunction)
             {
-                // Unknown is exported like the general care codes and does not throw.
-                case DetailedHealthCareFunction.Unknown:
-                case DetailedHealthCareFunction.Ravel:
-                case DetailedHealthCareFunction.Health:
+                case DetailedHealthCareFunction.OtherSpace:
+                case DetailedHealthCareFunction.PollutingActivities:
+                case DetailedHealthCareFunction.BedriddenPatients:
                     function = 7;
                     break;
-                case DetailedHealthCareFunction.Day:
+                case DetailedHealthCareFunction.Visit:
                     function = 6;
                     break;
                 default:
@@ -243,18 +241,17 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.HeatLossCalculation
             int function;
             switch (detailedDetentionFunction)
             {
-                case DetailedDetentionFunction.Court:
-                case DetailedDetentionFunction.Bureau:
-                case DetailedDetentionFunction.Detention:
-                case DetailedDetentionFunction.Other:
+                case DetailedDetentionFunction.OtherSpace:
+                case DetailedDetentionFunction.Visit:
+                case DetailedDetentionFunction.PollutingActivities:
                     function = 3;
                     break;
-                case DetailedDetentionFunction.Police:
+                case DetailedDetentionFunction.NonDayNightAccommodationWithToilet:
+                case DetailedDetentionFunction.NonDayNightAccommodationWithoutToilet:
                     function = 4;
                     break;
-                // Unknown is exported like a penitentiary, code 5, and does not throw.
-                case DetailedDetentionFunction.Unknown:
-                case DetailedDetentionFunction.Penitentiary:
+                case DetailedDetentionFunction.DayNightAccommodationWithToilet:
+                case DetailedDetentionFunction.DayNightAccommodationWithoutToilet:
                     function = 5;
                     break;
                 default:
@@ -268,15 +265,13 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.HeatLossCalculation
             int function;
             switch (detailedAssemblyFunction)
             {
-                case DetailedAssemblyFunction.University:
-                case DetailedAssemblyFunction.SecondaryEducational:
-                case DetailedAssemblyFunction.OtherEducational:
+                case DetailedAssemblyFunction.OtherSpace:
+                case DetailedAssemblyFunction.AlcoholUse:
+                case DetailedAssemblyFunction.PollutingActivities:
+                case DetailedAssemblyFunction.WatchingSports:
                     function = 2;
                     break;
-                case DetailedAssemblyFunction.PrimaryEducational:
-                    function = 1;
-                    break;
-                case DetailedAssemblyFunction.DayCare:
+                case DetailedAssemblyFunction.ChildCare:
                     function = 0;
                     break;
                 default:
@@ -287,47 +282,41 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.HeatLossCalculation
         }
 
         /// <summary>
-        /// Codes 9, 10 and 12 are never produced here; any room type not listed throws and stops
+        /// Codes 6, 9 to 16 are never produced here; any room type not listed throws and stops
         /// the export.
         /// </summary>
         private static int GetRoomType(RoomType roomType)
         {
             switch (roomType)
             {
-                case RoomType.Residential:
+                case RoomType.HabitableSpace:
+                case RoomType.HabitableSpaceWithCookingFacility:
+                case RoomType.HabitableRoom:
+                case RoomType.LivingRoom:
+                case RoomType.HabitableRoomWithCookingFacility:
+                case RoomType.Other:
                     return 1;
-                case RoomType.HeatRecoveryRoom:
+                case RoomType.BuildingServicesRoom:
+                case RoomType.MeterRoom:
                     return 2;
-                case RoomType.Basement:
-                case RoomType.AttachedBuilding:
+                case RoomType.Sunspace:
                     return 3;
-                case RoomType.CrawlSpace:
-                case RoomType.Attic:
+                case RoomType.StronglyVentilatedSpace:
                     return 4;
-                case RoomType.OutdoorSoil:
-                    return 6;
-                case RoomType.Roof:
-                    return 11;
-                case RoomType.Stair:
+                case RoomType.Elevator:
                     return 8;
-                case RoomType.Office:
-                    return 14;
-                case RoomType.Restroom:
+                case RoomType.ToiletCompartment:
+                case RoomType.Bathroom:
                     return 17;
                 case RoomType.Kitchen:
                     return 18;
-                case RoomType.StorageRoom:
+                case RoomType.WasteStorage:
                     return 19;
-                case RoomType.Corridor:
+                case RoomType.CirculationRoom:
+                case RoomType.CirculationRoomInApartmentBuilding:
                     return 7;
-                case RoomType.Garage:
+                case RoomType.ParkingOfMotorVehicles:
                     return 5;
-                case RoomType.DressingRoom:
-                    return 13;
-                case RoomType.SwimmingPoolBuilding:
-                    return 16;
-                case RoomType.SwimmingPoolLight:
-                    return 15;
                 default:
                     throw new ArgumentOutOfRangeException(nameof(roomType), roomType, Resources.ArgumentOutOfRangeException_UnhandledValue);
             }
@@ -345,18 +334,18 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.HeatLossCalculation
             var airCirculationReductionFactor = double.NaN;
             switch (circulationRateMethod2017)
             {
-                case CirculationRateMethod2017.None:
+                case CirculationRateMethod2017.CalculatedReductionFactor:
                     inputCirculationOption = 1; //No circulation
                     break;
-                case CirculationRateMethod2017.SensitiveFullyCentral:
-                case CirculationRateMethod2017.SensitiveFullyHall:
-                case CirculationRateMethod2017.SensitiveFullyLocal:
-                case CirculationRateMethod2017.SensitiveSemiCentral:
-                case CirculationRateMethod2017.SensitiveSemiHall:
-                case CirculationRateMethod2017.SensitiveSemiLocal:
+                case CirculationRateMethod2017.OnePerHour:
+                case CirculationRateMethod2017.ThreePerHour:
+                case CirculationRateMethod2017.FivePerHour:
+                case CirculationRateMethod2017.SevenPerHour:
+                case CirculationRateMethod2017.TenPerHour:
+                case CirculationRateMethod2017.FifteenPerHour:
                     inputCirculationOption = 2; //Circulation has rate
                     break;
-                case CirculationRateMethod2017.Reduction:
+                case CirculationRateMethod2017.UserDefinedReductionFactor:
                     inputCirculationOption = 0; //Circulation is reduced by percentage
                     airCirculationReductionFactor = (double)ventilation.AirCirculationReductionFactorMethod2017;
                     break;
@@ -371,20 +360,20 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.HeatLossCalculation
         {
             switch (circulationRate)
             {
-                case CirculationRateMethod2017.SensitiveFullyCentral:
+                case CirculationRateMethod2017.OnePerHour:
                     return 1;
-                case CirculationRateMethod2017.SensitiveFullyHall:
+                case CirculationRateMethod2017.ThreePerHour:
                     return 2;
-                case CirculationRateMethod2017.SensitiveFullyLocal:
+                case CirculationRateMethod2017.FivePerHour:
                     return 3;
-                case CirculationRateMethod2017.SensitiveSemiCentral:
+                case CirculationRateMethod2017.SevenPerHour:
                     return 4;
-                case CirculationRateMethod2017.SensitiveSemiHall:
+                case CirculationRateMethod2017.TenPerHour:
                     return 5;
-                case CirculationRateMethod2017.SensitiveSemiLocal:
+                case CirculationRateMethod2017.FifteenPerHour:
                     return 6;
-                case CirculationRateMethod2017.None:
-                case CirculationRateMethod2017.Reduction:
+                case CirculationRateMethod2017.CalculatedReductionFactor:
+                case CirculationRateMethod2017.UserDefinedReductionFactor:
                 default:
                     throw new ArgumentOutOfRangeException(nameof(circulationRate), circulationRate, null);
             }
@@ -421,17 +410,16 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.HeatLossCalculation
         {
             switch (activityType)
             {
-                case DesignTemperatureActivityType.Sedentary:
+                case DesignTemperatureActivityType.LowActivity:
                     return 0;
-                case DesignTemperatureActivityType.LightManual:
+                case DesignTemperatureActivityType.LowActivityWalking:
                     return 1;
-                case DesignTemperatureActivityType.HeavyPhysicalIndustry:
+                case DesignTemperatureActivityType.MediumActivity:
                     return 2;
-                case DesignTemperatureActivityType.Sport:
+                case DesignTemperatureActivityType.HighActivity:
                     return 3;
-                case DesignTemperatureActivityType.MachineOrSoil:
+                case DesignTemperatureActivityType.VeryHighActivity:
                     return 4;
-                case DesignTemperatureActivityType.Unknown:
                 default:
                     throw new ArgumentOutOfRangeException(nameof(activityType), activityType, null);
             }
@@ -449,7 +437,7 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.HeatLossCalculation
 
             element.Add(new XElement("VentilationSystemId", _uniqueNumbers.GetUniqueAhuNumber(airHandlingUnit)));
             // Decentralized heat recovery is only written for decentralized ventilation systems.
-            if (_roomData.VentilationSystemType == VentilationSystemType.Decentralized)
+            if (_roomData.VentilationSystemType == VentilationSystemType.X)
             {
                 element.Add(new XElement("DecentralizedHeatRecovery", GetIntFromBool(_emission.HasDecentralHeatRecovery)));
             }
@@ -469,17 +457,17 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.HeatLossCalculation
 
         private void AddGeometricalData(XElement element)
         {
-            var maxHeightNetFalseCeiling = _roomData.GetMaxHeight(LengthType.NetWithFalseCeiling);
+            var maxHeightNetFalseCeiling = _roomData.GetMaxHeight(LengthType.InternalDimensionsBelowPlenum);
             element.Add(new XElement("NetHeightfalseCeiling", maxHeightNetFalseCeiling));
-            var netFloorArea = _roomData.GetFloorArea(AreaType.Net);
+            var netFloorArea = _roomData.GetFloorArea(AreaType.InternalDimensionsIncludingPlenum);
             element.Add(new XElement("NetArea", netFloorArea));
-            var netVolume = _roomData.GetVolume(VolumeType.Net);
+            var netVolume = _roomData.GetVolume(VolumeType.InternalDimensionsIncludingPlenum);
             element.Add(new XElement("NetVolume", netVolume));
-            var floorAreaNen2580 = _roomData.GetFloorArea(AreaType.Nen2580);
+            var floorAreaNen2580 = _roomData.GetFloorArea(AreaType.InternalDimensionsBelowPlenum);
             element.Add(new XElement("NetAreaNEN2580", floorAreaNen2580));
-            var volumeNen2580 = _roomData.GetVolume(VolumeType.Nen2580);
+            var volumeNen2580 = _roomData.GetVolume(VolumeType.InternalDimensionsBelowPlenum);
             element.Add(new XElement("NetVolumeNEN2580", volumeNen2580));
-            var roomVolume = _roomData.GetVolume(VolumeType.Gross);
+            var roomVolume = _roomData.GetVolume(VolumeType.ExternalDimensions);
             element.Add(new XElement("GrossVolumeOfRoom", roomVolume));
         }
 
@@ -492,28 +480,28 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.HeatLossCalculation
             var isResidential = _organization.IsResidential;
             // Control mode and reheat method are only written for constant operation; with no
             // operation the engine gets only the schedule.
-            if (operationMode == ReheatOperationMode.Constant)
+            if (operationMode == ReheatOperationMode.NightSetback)
             {
                 var nativeProjectData = _project.GetAspectData<NativeProjectData>(_calculationProcess);
                 var (controlMode, distributionNet, roomWithThermostat) = _roomData.GetControlMode(nativeProjectData);
                 // The engine has no proportional thermostat for non-residential rooms, so the user
                 // is warned and the room is exported as having no thermostat.
-                if (!isResidential && controlMode == ControlMode.ProportionalThermostat)
+                if (!isResidential && controlMode == ControlMode.RoomThermostat)
                 {
                     // Only in NON-RESIDENTIAL
                     // Note: proportional thermostat is the same as no thermostat and we need to throw a non-blocking user notification
                     Logger.NotifyUserFormat(_emission, ErrorKey.Export_ControlModeProportionalThermostatInNonResidential, _room);
-                    controlMode = ControlMode.NoThermostat;
+                    controlMode = ControlMode.PerRoom;
                 }
 
                 // A proportional thermostat must point to the room that holds the thermostat;
                 // without that room the user is warned and the export falls back to no thermostat.
-                if (controlMode == ControlMode.ProportionalThermostat)
+                if (controlMode == ControlMode.RoomThermostat)
                 {
                     if (roomWithThermostat == null)
                     {
                         Logger.NotifyUserFormat(_emission, ErrorKey.Room_Calculation_HeatLoss_ControlModeThermostatWithoutRoomWithThermostat, _room);
-                        controlMode = ControlMode.NoThermostat; // This will throw some notification anyways
+                        controlMode = ControlMode.PerRoom; // This will throw some notification anyways
                     }
                     else
                     {
@@ -535,7 +523,7 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.HeatLossCalculation
                 element.Add(new XElement("ControlMode", GetControlMode(controlMode)));
 
                 // "Control mode" might have changed during besides checks, therefor use local variable controlMode here
-                if (controlMode == ControlMode.NoThermostat || controlMode == ControlMode.ProportionalThermostat)
+                if (controlMode == ControlMode.PerRoom || controlMode == ControlMode.RoomThermostat)
                 {
                     AddSpecificReheatDataMethod(element, reheat, isResidential);
                 }
@@ -558,10 +546,10 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.HeatLossCalculation
             int operationSchedule;
             switch (operationMode)
             {
-                case ReheatOperationMode.NoOperation:
+                case ReheatOperationMode.Continuous:
                     operationSchedule = 0; // No operation
                     break;
-                case ReheatOperationMode.Constant:
+                case ReheatOperationMode.NightSetback:
                     operationSchedule = 1; // Constant
                     break;
                 default: throw new InvalidOperationException(string.Format(Resources.Exception_UnhandledValueFormat, operationMode));
@@ -587,10 +575,10 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.HeatLossCalculation
 
             switch (reheatType)
             {
-                case ReheatTypeMethod2017.NonResidential:
+                case ReheatTypeMethod2017.WizardNonResidentialBuilding:
                     AddSpecificReheatDataNonResidential(element, method);
                     break;
-                case ReheatTypeMethod2017.Residential:
+                case ReheatTypeMethod2017.WizardResidentialBuilding:
                     AddSpecificReheatDataResidential(element, method);
                     break;
                 case ReheatTypeMethod2017.UserDefined:
@@ -618,13 +606,13 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.HeatLossCalculation
 
             switch (coolingType)
             {
-                case ReheatCoolingType.OnlyInUtilityPeriod:
+                case ReheatCoolingType.LimitedCooling:
                     // This setting is stored in the residential reheat time field and uses the
                     // residential code table, 1 to 5.
                     element.Add(new XElement("ReheatTimeLimitedUtility", GetReheatTimeTypeResidential(method.ReheatTimeTypeResidential))); // Yes, residential
                     element.Add(new XElement("DegreesSetbackLimitedUtility", GetNightSetbackTypeNonResidentialLimited(method.NightSetbackTypeNonResidentialLimited)));
                     break;
-                case ReheatCoolingType.FreeUtilityPeriod:
+                case ReheatCoolingType.FreeCooling:
                     element.Add(new XElement("ReheatTimeFreeUtility", GetReheatTimeTypeNonResidentialFree(method.ReheatTimeTypeNonResidentialFree)));
                     element.Add(new XElement("HoursSetbackFreeUtility", GetNightSetbackTypeNonResidentialFree(method.NightSetbackTypeNonResidentialFree)));
                     break;
@@ -654,9 +642,9 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.HeatLossCalculation
         {
             switch (reheatType)
             {
-                case ReheatTypeMethod2017.NonResidential:
+                case ReheatTypeMethod2017.WizardNonResidentialBuilding:
                     return 2; // Nonresidential
-                case ReheatTypeMethod2017.Residential:
+                case ReheatTypeMethod2017.WizardResidentialBuilding:
                     return 1; // Residential
                 case ReheatTypeMethod2017.UserDefined:
                     return 0; // User defined
@@ -670,15 +658,15 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.HeatLossCalculation
             switch (nightSetbackType)
             {
                 //NightSetbackTypeResidential
-                case NightSetbackTypeResidential._0_0:
+                case NightSetbackTypeResidential.OneKelvin:
                     return 1;
-                case NightSetbackTypeResidential._0_5:
+                case NightSetbackTypeResidential.OneAndAHalfKelvin:
                     return 2;
-                case NightSetbackTypeResidential._1_0:
+                case NightSetbackTypeResidential.TwoKelvin:
                     return 3;
-                case NightSetbackTypeResidential._2_0:
+                case NightSetbackTypeResidential.TwoAndAHalfKelvin:
                     return 4;
-                case NightSetbackTypeResidential._4_0:
+                case NightSetbackTypeResidential.ThreeKelvin:
                     return 5;
                 default:
                     throw new ArgumentOutOfRangeException(nameof(nightSetbackType), nightSetbackType, null);
@@ -690,15 +678,15 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.HeatLossCalculation
             //ReheatTimeTypeResidential
             switch (reheatTimeType)
             {
-                case ReheatTimeTypeResidential._1_5:
+                case ReheatTimeTypeResidential.HalfHour:
                     return 1;
-                case ReheatTimeTypeResidential._2_0:
+                case ReheatTimeTypeResidential.OneHour:
                     return 2;
-                case ReheatTimeTypeResidential._2_5:
+                case ReheatTimeTypeResidential.TwoHours:
                     return 3;
-                case ReheatTimeTypeResidential._3_0:
+                case ReheatTimeTypeResidential.ThreeHours:
                     return 4;
-                case ReheatTimeTypeResidential._3_5:
+                case ReheatTimeTypeResidential.FourHours:
                     return 5;
                 default:
                     throw new ArgumentOutOfRangeException(nameof(reheatTimeType), reheatTimeType, null);
@@ -714,9 +702,9 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.HeatLossCalculation
             //ReheatTypeMethod2017
             switch (coolingType)
             {
-                case ReheatCoolingType.OnlyInUtilityPeriod:
+                case ReheatCoolingType.LimitedCooling:
                     return 2; // Only during utility time
-                case ReheatCoolingType.FreeUtilityPeriod:
+                case ReheatCoolingType.FreeCooling:
                     return 1; // All day
                 default:
                     throw new ArgumentOutOfRangeException(nameof(coolingType), coolingType, null);
@@ -727,19 +715,19 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.HeatLossCalculation
         {
             switch (reheatTimeType)
             {
-                case ReheatTimeTypeNonResidentialFree._0_5:
+                case ReheatTimeTypeNonResidentialFree.HalfHour:
                     return 1;
-                case ReheatTimeTypeNonResidentialFree._1_0:
+                case ReheatTimeTypeNonResidentialFree.OneHour:
                     return 2;
-                case ReheatTimeTypeNonResidentialFree._2_0:
+                case ReheatTimeTypeNonResidentialFree.TwoHours:
                     return 3;
-                case ReheatTimeTypeNonResidentialFree._3_0:
+                case ReheatTimeTypeNonResidentialFree.ThreeHours:
                     return 4;
-                case ReheatTimeTypeNonResidentialFree._4_0:
+                case ReheatTimeTypeNonResidentialFree.FourHours:
                     return 5;
-                case ReheatTimeTypeNonResidentialFree._5_0:
+                case ReheatTimeTypeNonResidentialFree.SixHours:
                     return 6;
-                case ReheatTimeTypeNonResidentialFree._6_0:
+                case ReheatTimeTypeNonResidentialFree.TwelveHours:
                     return 7;
                 default:
                     throw new ArgumentOutOfRangeException(nameof(reheatTimeType), reheatTimeType, null);
@@ -751,11 +739,11 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.HeatLossCalculation
             //NightSetbackTypeNonResidential
             switch (nightSetbackType)
             {
-                case NightSetbackTypeNonResidentialFree._0_to_24:
+                case NightSetbackTypeNonResidentialFree.EightHours:
                     return 1;
-                case NightSetbackTypeNonResidentialFree._13_to_24:
+                case NightSetbackTypeNonResidentialFree.FourteenHours:
                     return 2;
-                case NightSetbackTypeNonResidentialFree._16_to_24:
+                case NightSetbackTypeNonResidentialFree.SixtyTwoHours:
                     return 3;
                 default:
                     throw new ArgumentOutOfRangeException(nameof(nightSetbackType), nightSetbackType, null);
@@ -766,9 +754,9 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.HeatLossCalculation
         {
             switch (airChangeType)
             {
-                case AirChangeType.Semi:
+                case AirChangeType.Low:
                     return 1;
-                case AirChangeType.Full:
+                case AirChangeType.High:
                     return 2;
                 default:
                     throw new ArgumentOutOfRangeException(nameof(airChangeType), airChangeType, null);
@@ -780,15 +768,15 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.HeatLossCalculation
             //NightSetbackTypeNonResidential
             switch (nightSetbackType)
             {
-                case NightSetbackTypeNonResidentialLimited._18_to_11:
+                case NightSetbackTypeNonResidentialLimited.OneKelvin:
                     return 1;
-                case NightSetbackTypeNonResidentialLimited._18_to_13:
+                case NightSetbackTypeNonResidentialLimited.TwoKelvin:
                     return 2;
-                case NightSetbackTypeNonResidentialLimited._18_to_16:
+                case NightSetbackTypeNonResidentialLimited.ThreeKelvin:
                     return 3;
-                case NightSetbackTypeNonResidentialLimited._16_to_18:
+                case NightSetbackTypeNonResidentialLimited.FourKelvin:
                     return 4;
-                case NightSetbackTypeNonResidentialLimited._16_to_20:
+                case NightSetbackTypeNonResidentialLimited.FiveKelvin:
                     return 5;
                 default:
                     throw new ArgumentOutOfRangeException(nameof(nightSetbackType), nightSetbackType, null);
@@ -824,13 +812,13 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.HeatLossCalculation
             int controlModeNativeApp;
             switch (controlMode)
             {
-                case ControlMode.NoThermostat:
+                case ControlMode.PerRoom:
                     controlModeNativeApp = 1; //Free
                     break;
-                case ControlMode.ProportionalThermostat:
+                case ControlMode.RoomThermostat:
                     controlModeNativeApp = 2; //Location thermostat
                     break;
-                case ControlMode.Others:
+                case ControlMode.Adaptive:
                     controlModeNativeApp = 3; //Specified percentages
                     break;
                 default:
@@ -855,11 +843,11 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.HeatLossCalculation
         {
             switch (personDensityUnit)
             {
-                case PersonDensityUnit.DesignPeopleNumber:
+                case PersonDensityUnit.Persons:
                     return 1;
-                case PersonDensityUnit.DesignPeopleNumberPerM2:
+                case PersonDensityUnit.PersonsPerMeter2:
                     return 2;
-                case PersonDensityUnit.DesignPeopleNumberPerRoom:
+                case PersonDensityUnit.Meter2PerPerson:
                     return 3;
                 default:
                     throw new ArgumentOutOfRangeException(nameof(personDensityUnit), personDensityUnit, Resources.ArgumentOutOfRangeException_UnhandledValue);
@@ -873,7 +861,7 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.HeatLossCalculation
         private bool TryGetUserDefinedDesignTemperature(out double designTemperature)
         {
 #pragma warning disable 618
-            designTemperature = _roomData.GetDesignTemperature(CalculationModuleType.Is2023, SeasonType.Winter, TimeOfDayType.Day);
+            designTemperature = _roomData.GetDesignTemperature(CalculationModuleType.HeatLoss, SeasonType.Winter, TimeOfDayType.Day);
 #pragma warning restore 618
             var hasUserDefinedTemperature = !_roomDesignConditions.DesignTemperaturesWinter.HasDefaultTemperature;
             return hasUserDefinedTemperature;
@@ -1055,8 +1043,11 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.HeatLossCalculation
                             break;
                     }
                     break;
-                case EmissionDeviceTypeHeating.ConvectorCeiling:
-                case EmissionDeviceTypeHeating.ConvectorCeilingFanDriven:
+                case EmissionDeviceTypeHeating.LocalAirHeating:
+                case EmissionDeviceTypeHeating.TwoPipeFancoilUnit:
+                case EmissionDeviceTypeHeating.TwoPipeInductionUnit:
+                case EmissionDeviceTypeHeating.SingleSplitUnit:
+                case EmissionDeviceTypeHeating.MultiSplitUnit:
                     if (currentHeatingSystem == 0)
                     {
                         heatingSystem = 5;
@@ -1064,9 +1055,8 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.HeatLossCalculation
                         typeIsFinal = true;
                     }
                     break;
-                case EmissionDeviceTypeHeating.CoolingCeiling:
-                case EmissionDeviceTypeHeating.CoolingCeilingFanDriven:
-                case EmissionDeviceTypeHeating.CoolingCeilingHumidity:
+                case EmissionDeviceTypeHeating.HeatedCeiling:
+                case EmissionDeviceTypeHeating.RadiantHeatingCeiling:
                     if (currentHeatingSystem == 0)
                     {
                         heatingSystem = 5;
@@ -1074,20 +1064,20 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.HeatLossCalculation
                         typeIsFinal = true;
                     }
                     break;
-                case EmissionDeviceTypeHeating.IndirectOrDirectGasfiredRadiator:
+                case EmissionDeviceTypeHeating.RadiantHeaterForHighSpaces:
                     if (currentHeatingSystem == 0)
                     {
                         switch (device.RadiantHeaterForHighSpacesType)
                         {
-                            case RadiantHeaterForHighSpacesType.UniformWinter:
+                            case RadiantHeaterForHighSpacesType.RadiantHeatingTube:
                                 heatingSystem = 3;
                                 heatingSystemIsso57 = 2;
                                 break;
-                            case RadiantHeaterForHighSpacesType.UniformAll:
+                            case RadiantHeaterForHighSpacesType.OpenRadiantHeater:
                                 heatingSystem = 3;
                                 heatingSystemIsso57 = 3;
                                 break;
-                            case RadiantHeaterForHighSpacesType.Supplementary:
+                            case RadiantHeaterForHighSpacesType.IndirectlyHeatedRadiantPanel:
                                 heatingSystem = 7;
                                 heatingSystemIsso57 = 4;
                                 break;
@@ -1097,15 +1087,18 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.HeatLossCalculation
                         typeIsFinal = true;
                     }
                     break;
-                case EmissionDeviceTypeHeating.HeatingBaseboard:
+                case EmissionDeviceTypeHeating.FloorHeating:
+                case EmissionDeviceTypeHeating.WallHeating:
                     heatingSystem = GetHeatingSystemForFloorHeating(false);
                     heatingSystemIsso57 = 5;
                     break;
-                case EmissionDeviceTypeHeating.HeatingFloorBelow27:
+                case EmissionDeviceTypeHeating.FloorHeatingBelow27:
                     heatingSystem = GetHeatingSystemForFloorHeating(true);
                     heatingSystemIsso57 = 5;
                     break;
-                case EmissionDeviceTypeHeating.Convector:
+                case EmissionDeviceTypeHeating.LocalElectricHeating:
+                case EmissionDeviceTypeHeating.LocalOilHeating:
+                case EmissionDeviceTypeHeating.LocalBiomassDevice:
                     if (currentHeatingSystem == 0)
                     {
                         heatingSystem = 7;
@@ -1113,20 +1106,8 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.HeatLossCalculation
                         typeIsFinal = true;
                     }
                     break;
-                case EmissionDeviceTypeHeating.Unknown:
-                case EmissionDeviceTypeHeating.Air:
-                case EmissionDeviceTypeHeating.AirWithHeatRecovery:
-                case EmissionDeviceTypeHeating.Other:
-                    // These devices creates a virtual heating system on their own, not for us.
-                    if (currentHeatingSystem == 0)
-                    {
-                        heatingSystem = 1;
-                        heatingSystemIsso57 = 8;
-                        typeIsFinal = true;
-                    }
-                    break;
-                case EmissionDeviceTypeHeating.RadiantBlueLightEconomical:
-                case EmissionDeviceTypeHeating.RadiantBlueLightPremium:
+                case EmissionDeviceTypeHeating.LocalInfraredHeatingWall:
+                case EmissionDeviceTypeHeating.LocalInfraredHeatingCeiling:
                     if (currentHeatingSystem == 0)
                     {
                         heatingSystem = 17;
@@ -1134,9 +1115,9 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.HeatLossCalculation
                         typeIsFinal = true;
                     }
                     break;
-                // Radiant gas works like the radiator: first it gives 8, and after floor heating
-                // it gives the combined code 14 and ends the search.
-                case EmissionDeviceTypeHeating.RadiantGas:
+                // Local gas heating works like the radiator: first it gives 8, and after floor
+                // heating it gives the combined code 14 and ends the search.
+                case EmissionDeviceTypeHeating.LocalGasHeating:
                     switch (currentHeatingSystem)
                     {
                         case 0:
@@ -1151,16 +1132,8 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.HeatLossCalculation
                             break;
                     }
                     break;
-                case EmissionDeviceTypeHeating.InfraredTubeRadiatorSingle:
-                case EmissionDeviceTypeHeating.InfraredTubeRadiatorDouble:
-                    if (currentHeatingSystem == 0)
-                    {
-                        heatingSystem = 7;
-                        heatingSystemIsso57 = 4;
-                        typeIsFinal = true;
-                    }
-                    break;
-                case EmissionDeviceTypeHeating.BuiltInCeilingOrFloor:
+                case EmissionDeviceTypeHeating.ThermalActiveCeiling:
+                case EmissionDeviceTypeHeating.ThermalActiveFloor:
                     if (currentHeatingSystem == 0)
                     {
                         heatingSystem = 3;
@@ -1168,7 +1141,7 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.HeatLossCalculation
                         typeIsFinal = true;
                     }
                     break;
-                case EmissionDeviceTypeHeating.HybridRadiantSystem:
+                case EmissionDeviceTypeHeating.RadiantHeatingPanel:
                     if (currentHeatingSystem == 0)
                     {
                         heatingSystem = 2;
@@ -1197,12 +1170,12 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.HeatLossCalculation
             int heatingSystem, heatingSystemIsso57;
             switch (device.SubtypeHeatingAndCoolingSeparated)
             {
-                case EmissionDeviceTypeHeatingAndCoolingSeparated.MechanicalCoolingElectricCool1:
+                case EmissionDeviceTypeHeatingAndCoolingSeparated.FourPipeClimateCeiling:
                     heatingSystem = 7;
                     heatingSystemIsso57 = 4;
                     break;
-                case EmissionDeviceTypeHeatingAndCoolingSeparated.MechanicalCoolingElectricHeatKochCooler:
-                case EmissionDeviceTypeHeatingAndCoolingSeparated.MechanicalCoolingElectricHeatStayCooler:
+                case EmissionDeviceTypeHeatingAndCoolingSeparated.FourPipeFancoilUnit:
+                case EmissionDeviceTypeHeatingAndCoolingSeparated.FourPipeInductionUnit:
                     heatingSystem = 5;
                     heatingSystemIsso57 = device.IsLowTemperature ? 7 : 6;
                     break;
@@ -1218,21 +1191,21 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.HeatLossCalculation
             int heatingSystem, heatingSystemIsso57;
             switch (device.SubtypeHeatingAndCoolingCombined)
             {
-                case EmissionDeviceTypeHeatingAndCoolingCombined.MechanicalCoolingElectricCoolers1:
-                case EmissionDeviceTypeHeatingAndCoolingCombined.MechanicalCoolingElectricCoolers2:
+                case EmissionDeviceTypeHeatingAndCoolingCombined.HeatedAndChilledCeiling:
                     heatingSystem = 7;
                     heatingSystemIsso57 = 4;
                     break;
-                case EmissionDeviceTypeHeatingAndCoolingCombined.MechanicalCoolingGasFiredCondensingBoilerOptimalControl24to70:
+                case EmissionDeviceTypeHeatingAndCoolingCombined.ThermalActiveCeiling:
+                case EmissionDeviceTypeHeatingAndCoolingCombined.ThermalActiveFloor:
                     heatingSystem = 12;
                     heatingSystemIsso57 = 5;
                     break;
-                case EmissionDeviceTypeHeatingAndCoolingCombined.MechanicalCoolingElectricHeatCombiCooler:
+                case EmissionDeviceTypeHeatingAndCoolingCombined.TwoPipeInductionUnit:
                     heatingSystem = 5;
                     heatingSystemIsso57 = device.IsLowTemperature ? 7 : 6;
                     break;
-                case EmissionDeviceTypeHeatingAndCoolingCombined.MechanicalCoolingEnergyReclaimingConvectionsCooler1:
-                case EmissionDeviceTypeHeatingAndCoolingCombined.MechanicalCoolingEnergyReclaimingConvectionsCooler2:
+                case EmissionDeviceTypeHeatingAndCoolingCombined.SingleSplitUnit:
+                case EmissionDeviceTypeHeatingAndCoolingCombined.MultiSplitUnit:
                     heatingSystem = 5;
                     heatingSystemIsso57 = 6;
                     break;

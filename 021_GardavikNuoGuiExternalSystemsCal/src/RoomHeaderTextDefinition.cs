@@ -37,7 +37,7 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.HeatLossCalculation
             return dataWrapper;
         }
 
-        public override TextType TextType => TextType.PlainText;
+        public override TextType TextType => TextType.Txt;
 
         private class DataWrapper
         {

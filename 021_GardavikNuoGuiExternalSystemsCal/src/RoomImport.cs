@@ -170,37 +170,37 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.HeatLossCalculation
             switch (roomType)
             {
                 case 1:
-                    return RoomType.Living;
+                    return RoomType.LivingRoom;
                 case 2:
-                    return RoomType.StudyRoom;
+                    return RoomType.HabitableRoom;
                 case 3:
-                    return RoomType.DorRoom;
+                    return RoomType.HabitableRoom;
                 case 4:
-                    return RoomType.TreatmentRoom;
+                    return RoomType.HabitableSpace;
                 case 6:
-                    return RoomType.Classroom;
+                    return RoomType.HabitableSpace;
                 case 11:
-                    return RoomType.NotResidential;
+                    return RoomType.HabitableSpace;
                 case 8:
-                    return RoomType.Office;
+                    return RoomType.HabitableSpace;
                 case 14:
-                    return RoomType.AssemblyHall;
+                    return RoomType.HabitableSpace;
                 case 17:
-                    return RoomType.GroupRoom;
+                    return RoomType.HabitableSpace;
                 case 18:
-                    return RoomType.SportsSpace;
+                    return RoomType.HabitableSpace;
                 case 19:
-                    return RoomType.OtherSpace;
+                    return RoomType.Other;
                 case 7:
-                    return RoomType.Worship;
+                    return RoomType.HabitableSpace;
                 case 5:
-                    return RoomType.CommonRoom;
+                    return RoomType.HabitableSpace;
                 case 13:
-                    return RoomType.StorageArea;
+                    return RoomType.Other;
                 case 16:
-                    return RoomType.UnusedSpace;
+                    return RoomType.Other;
                 case 15:
-                    return RoomType.NonCommonSpace;
+                    return RoomType.Other;
                 default:
                     throw new InvalidOperationException(
                         string.Format(global::Gardavik.NuoGui.ExternalSystems.CalculationEngines.HeatLossCalculation.Properties.Resources.Exception_UnhandledValueFormat, roomType));
@@ -268,25 +268,25 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.HeatLossCalculation
             switch (usageFunction)
             {
                 case 1:
-                    return UsageFunction.Assembly;
+                    return UsageFunction.AssemblyFunction;
                 case 2:
-                    return UsageFunction.Office;
+                    return UsageFunction.OfficeFunction;
                 case 3:
-                    return UsageFunction.Healthcare;
+                    return UsageFunction.HealthCareFunction;
                 case 4:
-                    return UsageFunction.Detention;
+                    return UsageFunction.DetentionFunction;
                 case 5:
-                    return UsageFunction.Industry;
+                    return UsageFunction.IndustrialFunction;
                 case 6:
-                    return UsageFunction.Education;
+                    return UsageFunction.EducationFunction;
                 case 7:
-                    return UsageFunction.GatheringGym;
+                    return UsageFunction.SportsFunction;
                 case 8:
-                    return UsageFunction.Sport;
+                    return UsageFunction.SportsFunction;
                 case 9:
-                    return UsageFunction.Shopping;
+                    return UsageFunction.RetailFunction;
                 case 10:
-                    return UsageFunction.StaticStorage;
+                    return UsageFunction.IndustrialFunction;
                 default:
                     throw new InvalidOperationException(
                         string.Format(global::Gardavik.NuoGui.ExternalSystems.CalculationEngines.HeatLossCalculation.Properties.Resources.Exception_UnhandledValueFormat, usageFunction));
@@ -473,15 +473,15 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.HeatLossCalculation
             switch (ventilationSystemType)
             {
                 case 1:
-                    return VentilationSystemType.SingleDuct;
+                    return VentilationSystemType.D;
                 case 2:
-                    return VentilationSystemType.MultizoneWithBox;
+                    return VentilationSystemType.D;
                 case 3:
-                    return VentilationSystemType.Dualduct;
+                    return VentilationSystemType.D;
                 case 4:
-                    return VentilationSystemType.SingleDuctWithBox;
+                    return VentilationSystemType.D;
                 case 5:
-                    return VentilationSystemType.LowInduction;
+                    return VentilationSystemType.D;
                 default:
                     throw new InvalidOperationException(
                         string.Format(global::Gardavik.NuoGui.ExternalSystems.CalculationEngines.HeatLossCalculation.Properties.Resources.Exception_UnhandledValueFormat, ventilationSystemType));
@@ -565,7 +565,7 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.HeatLossCalculation
             var operatingMode = reheatElement.GetValue("./OperationSchedule", GetOperationMode);
             reheatRoomResults.OperationMode = operatingMode;
 
-            if (operatingMode == ReheatOperationMode.NonContinuous)
+            if (operatingMode == ReheatOperationMode.NightSetback)
             {
                 ImportNonContinuousReheatRoomResults(reheatElement, reheatRoomResults);
             }
@@ -582,7 +582,7 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.HeatLossCalculation
                 case 0:
                     return ReheatOperationMode.Continuous;
                 case 1:
-                    return ReheatOperationMode.NonContinuous;
+                    return ReheatOperationMode.NightSetback;
                 default:
                     throw new InvalidOperationException(string.Format(global::Gardavik.NuoGui.ExternalSystems.CalculationEngines.HeatLossCalculation.Properties.Resources.Exception_UnhandledValueFormat, schedule));
             }
@@ -638,11 +638,11 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.HeatLossCalculation
             switch (controlMode)
             {
                 case 1:
-                    return ControlMode.Conventional;
+                    return ControlMode.PerRoom;
                 case 2:
                     return ControlMode.Adaptive;
                 case 3:
-                    return ControlMode.Advanced;
+                    return ControlMode.RoomThermostat;
                 default:
                     throw new InvalidOperationException(
                         string.Format(global::Gardavik.NuoGui.ExternalSystems.CalculationEngines.HeatLossCalculation.Properties.Resources.Exception_UnhandledValueFormat, controlMode));
@@ -658,15 +658,15 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.HeatLossCalculation
             switch (nightSetback)
             {
                 case 1:
-                    return NightSetbackTypeResidential.Degrees0To1;
+                    return NightSetbackTypeResidential.OneKelvin;
                 case 2:
-                    return NightSetbackTypeResidential.Degrees1To2;
+                    return NightSetbackTypeResidential.OneAndAHalfKelvin;
                 case 3:
-                    return NightSetbackTypeResidential.Degrees2To3;
+                    return NightSetbackTypeResidential.TwoKelvin;
                 case 4:
-                    return NightSetbackTypeResidential.Degrees3To4;
+                    return NightSetbackTypeResidential.TwoAndAHalfKelvin;
                 case 5:
-                    return NightSetbackTypeResidential.Degrees4To5;
+                    return NightSetbackTypeResidential.ThreeKelvin;
                 default:
                     throw new InvalidOperationException(
                         string.Format(global::Gardavik.NuoGui.ExternalSystems.CalculationEngines.HeatLossCalculation.Properties.Resources.Exception_UnhandledValueFormat, nightSetback));
@@ -682,15 +682,15 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.HeatLossCalculation
             switch (reheatTime)
             {
                 case 1:
-                    return ReheatTimeTypeResidential.Hours0To1;
+                    return ReheatTimeTypeResidential.HalfHour;
                 case 2:
-                    return ReheatTimeTypeResidential.Hours1To2;
+                    return ReheatTimeTypeResidential.OneHour;
                 case 3:
-                    return ReheatTimeTypeResidential.Hours2To3;
+                    return ReheatTimeTypeResidential.TwoHours;
                 case 4:
-                    return ReheatTimeTypeResidential.Hours3To4;
+                    return ReheatTimeTypeResidential.ThreeHours;
                 case 5:
-                    return ReheatTimeTypeResidential.Hours4To5;
+                    return ReheatTimeTypeResidential.FourHours;
                 default:
                     throw new InvalidOperationException(
                         string.Format(global::Gardavik.NuoGui.ExternalSystems.CalculationEngines.HeatLossCalculation.Properties.Resources.Exception_UnhandledValueFormat, reheatTime));

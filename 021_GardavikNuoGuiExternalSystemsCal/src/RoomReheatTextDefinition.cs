@@ -64,7 +64,7 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.HeatLossCalculation
 
         public override TextType TextType
         {
-            get { return TextType.Formatted; }
+            get { return TextType.RichText; }
         }
 
         private bool IsUnheatedSpace(DataContainerContext dataContainerContext)

@@ -44,7 +44,7 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.HeatLossCalculation
             var roomReheatValueListDefinition = new RoomReheatValueListDefinition(module, roomsFunc: RoomBasedRoomsFunc);
             var roomReheatAbsentTextDefinition = new RoomReheatAbsentTextDefinition();
             // The order of the items sets the order of the subsections within each room.
-            var roomSubClusterLayer = new ClusterLayer(ClusterLayerOrdering.Horizontal)
+            var roomSubClusterLayer = new ClusterLayer(ClusterLayerOrdering.Row)
             {
                 Items =
                 {
@@ -99,7 +99,7 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.HeatLossCalculation
         private static bool RoomRepeatClusterDefinitionIsVisible(DataContainerContext dataContainerContext)
         {
             var nativeProjectData = dataContainerContext.Path.OfType<ProjectBase>().Single().GetAspectData<NativeProjectData>(dataContainerContext.CalculationProcess);
-            return nativeProjectData.Settings.HeatLossCalculationSettings.CalculationDetail == HeatLossCalculationDetail.Simplified;
+            return nativeProjectData.Settings.HeatLossCalculationSettings.CalculationDetail == HeatLossCalculationDetail.RoomLevel;
         }
 
         /// <summary>

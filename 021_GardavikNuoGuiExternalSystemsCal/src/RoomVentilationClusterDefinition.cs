@@ -28,7 +28,7 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.HeatLossCalculation
 			var ventilationTextDefinition = new RoomVentilationLossTextDefinition2023( module );
 
 			// FirstToLast keeps the value list above the explanatory text.
-			var clusterLayer = new ClusterLayer( ClusterLayerOrdering.FirstToLast );
+			var clusterLayer = new ClusterLayer( ClusterLayerOrdering.Row );
 			clusterLayer.Items.Add( new ClusterContent( ventilationValueListDefinition ) );
 			clusterLayer.Items.Add( new ClusterContent( ventilationTextDefinition ) );
 

@@ -185,20 +185,20 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.HeatLossCalculation
         {
             switch (FlowRateUnit)
             {
-                case FlowRateUnit.m3PerHPerm2:
+                case DomainModel.ProjectModel.VentilationModel.FlowRateUnit.PerHour:
                     return MaskInput3P2D;
-                case FlowRateUnit.m3PerH:
-                case FlowRateUnit.ldPerS:
-                case FlowRateUnit.cfm:
-                case FlowRateUnit.cfH:
-                case FlowRateUnit.m3PerSPerPerson:
-                case FlowRateUnit.FTPerSPerPerson:
+                case DomainModel.ProjectModel.VentilationModel.FlowRateUnit.DeciMeter3PerSec:
+                case DomainModel.ProjectModel.VentilationModel.FlowRateUnit.Meter3PerSec:
+                case DomainModel.ProjectModel.VentilationModel.FlowRateUnit.Meter3PerHour:
+                case DomainModel.ProjectModel.VentilationModel.FlowRateUnit.Meter3PerSecPerPerson:
+                case DomainModel.ProjectModel.VentilationModel.FlowRateUnit.Meter3PerHourPerPerson:
                     return MaskInput5P3D;
-                case FlowRateUnit.m3PerSPerm2:
-                case FlowRateUnit.ldPerSPerm2:
-                case FlowRateUnit.FTPerSPerFT2:
-                case FlowRateUnit.cfmPerFT2:
-                case FlowRateUnit.cfPerHPerFT2:
+                case DomainModel.ProjectModel.VentilationModel.FlowRateUnit.DeciMeter3PerSecPerMeter2Floor:
+                case DomainModel.ProjectModel.VentilationModel.FlowRateUnit.Meter3PerSecPerMeter2Floor:
+                case DomainModel.ProjectModel.VentilationModel.FlowRateUnit.DeciMeter3PerSecPerMeter2Facade:
+                case DomainModel.ProjectModel.VentilationModel.FlowRateUnit.Meter3PerSecPerMeter2Facade:
+                case DomainModel.ProjectModel.VentilationModel.FlowRateUnit.DeciMeter3PerSecPerMeter2Envelope:
+                case DomainModel.ProjectModel.VentilationModel.FlowRateUnit.Meter3PerSecPerMeter2Envelope:
                     return MaskInput2P6D;
                 // With no unit there is no mask and the maximum is 0, so only 0 fits the 0..max
                 // range.
@@ -226,20 +226,20 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.HeatLossCalculation
         {
             switch (FlowRateUnit)
             {
-                case FlowRateUnit.m3PerHPerm2:
+                case DomainModel.ProjectModel.VentilationModel.FlowRateUnit.PerHour:
                     return Max3P2D;
-                case FlowRateUnit.m3PerH:
-                case FlowRateUnit.ldPerS:
-                case FlowRateUnit.cfm:
-                case FlowRateUnit.cfH:
-                case FlowRateUnit.m3PerSPerPerson:
-                case FlowRateUnit.FTPerSPerPerson:
+                case DomainModel.ProjectModel.VentilationModel.FlowRateUnit.DeciMeter3PerSec:
+                case DomainModel.ProjectModel.VentilationModel.FlowRateUnit.Meter3PerSec:
+                case DomainModel.ProjectModel.VentilationModel.FlowRateUnit.Meter3PerHour:
+                case DomainModel.ProjectModel.VentilationModel.FlowRateUnit.Meter3PerSecPerPerson:
+                case DomainModel.ProjectModel.VentilationModel.FlowRateUnit.Meter3PerHourPerPerson:
                     return Max5P3D;
-                case FlowRateUnit.m3PerSPerm2:
-                case FlowRateUnit.ldPerSPerm2:
-                case FlowRateUnit.FTPerSPerFT2:
-                case FlowRateUnit.cfmPerFT2:
-                case FlowRateUnit.cfPerHPerFT2:
+                case DomainModel.ProjectModel.VentilationModel.FlowRateUnit.DeciMeter3PerSecPerMeter2Floor:
+                case DomainModel.ProjectModel.VentilationModel.FlowRateUnit.Meter3PerSecPerMeter2Floor:
+                case DomainModel.ProjectModel.VentilationModel.FlowRateUnit.DeciMeter3PerSecPerMeter2Facade:
+                case DomainModel.ProjectModel.VentilationModel.FlowRateUnit.Meter3PerSecPerMeter2Facade:
+                case DomainModel.ProjectModel.VentilationModel.FlowRateUnit.DeciMeter3PerSecPerMeter2Envelope:
+                case DomainModel.ProjectModel.VentilationModel.FlowRateUnit.Meter3PerSecPerMeter2Envelope:
                     return Max2P6D;
                 case null:
                     return 0;
@@ -310,19 +310,19 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.HeatLossCalculation
 
         [Visible(false, false)]
         [CsvHelper.Configuration.Attributes.Optional]
-        public double RoomVolume => (double)_room.GetVolume(VolumeType.Actual, this._variant);
+        public double RoomVolume => (double)_room.GetVolume(VolumeType.VentilationDimensions, this._variant);
 
         [Visible(false, false)]
         [CsvHelper.Configuration.Attributes.Optional]
-        public double FacadeArea => (double)_room.GetEnvelopeWallArea(CalculationModuleType.HeatLoss, AreaType.Actual, _variant);
+        public double FacadeArea => (double)_room.GetEnvelopeWallArea(CalculationModuleType.HeatLoss, AreaType.VentilationDimensions, _variant);
 
         [Visible(false, false)]
         [CsvHelper.Configuration.Attributes.Optional]
-        public double EnvelopeArea => (double)_room.GetEnvelopeArea(CalculationModuleType.HeatLoss, AreaType.Actual, _variant);
+        public double EnvelopeArea => (double)_room.GetEnvelopeArea(CalculationModuleType.HeatLoss, AreaType.VentilationDimensions, _variant);
 
         [Visible(false, false)]
         [CsvHelper.Configuration.Attributes.Optional]
-        public double FloorArea => (double)_room.GetFloorArea(AreaType.Actual, _variant);
+        public double FloorArea => (double)_room.GetFloorArea(AreaType.VentilationDimensions, _variant);
 
         [Visible(false, false)] 
         [CsvHelper.Configuration.Attributes.Optional]
@@ -367,7 +367,7 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.HeatLossCalculation
             var changed = false;
             // Compares within 1e-6, so a tiny difference such as 1.0000001 against 1.0 is not
             // treated as a change.
-            if (other.TryGetFlowRate(out var flowRate) && !FlowRate.Equals(flowRate, Tolerance))
+            if (other.TryGetFlowRate(out var flowRate) && !NullableExtensions.Equals(FlowRate, flowRate, Tolerance))
             {
                 if (FlowRateDataAreEditable())
                 {

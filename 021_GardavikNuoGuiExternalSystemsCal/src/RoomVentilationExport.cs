@@ -63,7 +63,7 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.HeatLossCalculation
 			{
 				Logger.NotifyUserFormat(ErrorKey.ExportNoCargoVentilationFlow, _room);
 
-				ventilationSupplySource = VentilationSupplySource.OutdoorAir;
+				ventilationSupplySource = VentilationSupplySource.AutomaticallyDetermined;
 				TryGetVentilationFlows(ventilationSupplySource, out flowsElement);
 			}
 
@@ -80,10 +80,10 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.HeatLossCalculation
 		private VentilationSupplySource GetSupplySource()
 		{
 			VentilationSupplySource result = _ventilation.SupplySource;
-			if (result == VentilationSupplySource.CarefullyConnected)
+			if (result == VentilationSupplySource.UserDefined)
 			{
 				// Carefully connected ventilation requires actual flows to be specified.
-				if (_ventilation.FlowRatesHeatLoss.TypeForHeatLoss == VentilationAmountTypeHeatLoss.NoFlow)
+				if (_ventilation.FlowRatesHeatLoss.TypeForHeatLoss == VentilationAmountTypeHeatLoss.AccordingToBuildingDecree)
 				{
 					throw new DiagnosticException(ErrorKey.ExportNoDetailedVentilationFlow,
 						new[] { _room }, _ventilation);
@@ -99,11 +99,11 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.HeatLossCalculation
 		{
 			switch (ventilationSupplySource)
 			{
-				case VentilationSupplySource.OutdoorAir:
+				case VentilationSupplySource.AutomaticallyDetermined:
 					return 0;
-				case VentilationSupplySource.InternalAir:
+				case VentilationSupplySource.AccordingToSystemType:
 					return 1;
-				case VentilationSupplySource.CarefullyConnected:
+				case VentilationSupplySource.UserDefined:
 					return 2;
 				default:
 					throw new ArgumentOutOfRangeException(nameof(ventilationSupplySource), ventilationSupplySource, null);
@@ -126,8 +126,8 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.HeatLossCalculation
 
 		private bool VentilationInputIsDetailed(VentilationSupplySource ventilationSupplySource)
 		{
-			return _ventilation.FlowRatesHeatLoss.TypeForHeatLoss == VentilationAmountTypeHeatLoss.Detailed &&
-				ventilationSupplySource == VentilationSupplySource.CarefullyConnected;
+			return _ventilation.FlowRatesHeatLoss.TypeForHeatLoss == VentilationAmountTypeHeatLoss.UserDefined &&
+				ventilationSupplySource == VentilationSupplySource.UserDefined;
 		}
 
 		private XElement GetSimpleVentilationFlow()
@@ -142,7 +142,7 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.HeatLossCalculation
 			var flowRateType = _ventilation.FlowRatesHeatLoss.TypeForHeatLoss;
 			// For the ambition and no-flow types the entry is always written as supply. Only a
 			// Detailed type can turn it into an exhaust, through SpecifiesSupplyFlow.
-			bool isSupply = flowRateType != VentilationAmountTypeHeatLoss.Detailed || _ventilation.SpecifiesSupplyFlow;
+			bool isSupply = flowRateType != VentilationAmountTypeHeatLoss.UserDefined || _ventilation.SpecifiesSupplyFlow;
 			roomVentilationElement.Add(new XElement("SupplyOrExhaust", GetIntFromBool(!isSupply)));
 			roomVentilationElement.Add(new XElement("MethodFlowRate", GetFlowRateMethod(flowRateType)));
 			// The simple entry always writes code 3 for both Origin and ExhaustAirTo, whatever the
@@ -152,19 +152,19 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.HeatLossCalculation
 
 			switch (flowRateType)
 			{
-				case VentilationAmountTypeHeatLoss.UseAmbition:
+				case VentilationAmountTypeHeatLoss.MoreAmbitiousThanBuildingDecree:
 					roomVentilationElement.Add(new XElement("Factor", _ventilation.FlowRatesHeatLoss.AmbitionFactor.Value));
 					break;
-				case VentilationAmountTypeHeatLoss.Detailed:
+				case VentilationAmountTypeHeatLoss.UserDefined:
 					// The return value is ignored; if nothing is found, flowRateData stays at its
 					// default and that flow rate is exported.
-					_roomData.TryGetCentralVentilation(CalculationModuleType.HeatLoss, TimeOfDayType.Daytime,
-						ref flowRateData);
+					_roomData.TryGetCentralVentilation(CalculationModuleType.HeatLoss, TimeOfDayType.Day,
+						out flowRateData);
 					(double flowRate, FlowRateUnit unit) = GetFlowRate(flowRateData.FlowRate, _roomData);
 					roomVentilationElement.Add(new XElement("FlowRate", flowRate));
 					roomVentilationElement.Add(new XElement("UnitFlowRate", GetFlowRateUnit(unit)));
 					break;
-				case VentilationAmountTypeHeatLoss.NoFlow:
+				case VentilationAmountTypeHeatLoss.AccordingToBuildingDecree:
 					break;
 				default:
 					throw new ArgumentOutOfRangeException();
@@ -175,59 +175,48 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.HeatLossCalculation
 
 		/// <summary>
 		/// Units the engine accepts are passed through unchanged. The others are converted to m3/h
-		/// and tagged MeterPerHourFormatted, so the result always maps in GetFlowRateUnit.
+		/// and tagged Meter3PerHour, so the result always maps in GetFlowRateUnit.
 		/// </summary>
 		private static (double flowRate, FlowRateUnit unit) GetFlowRate(AirFlowRateValue flowRate, NativeRoomData roomData)
 		{
 			switch (flowRate.Unit)
 			{
-				case FlowRateUnit.Ach:
-				case FlowRateUnit.LiterPerSecond:
-				case FlowRateUnit.MeterPerHour:
-				case FlowRateUnit.MeterPerHourFormatted:
-				case FlowRateUnit.KilogramPerHourKilowatt:
-				case FlowRateUnit.MeterPerHourSquaredMeter:
+				case FlowRateUnit.PerHour:
+				case FlowRateUnit.DeciMeter3PerSec:
+				case FlowRateUnit.Meter3PerHour:
+				case FlowRateUnit.Meter3PerSec:
 					return (flowRate.FlowRate, flowRate.Unit);
-				case FlowRateUnit.MeterPerSecond:
-				case FlowRateUnit.LiterPerHour:
-				case FlowRateUnit.KgPerHour:
-				case FlowRateUnit.ExchangeRateFormatted:
-				case FlowRateUnit.LiterPerHourSquaredMeter:
-				case FlowRateUnit.GramPerSecond:
+				case FlowRateUnit.Meter3PerSecPerPerson:
+				case FlowRateUnit.Meter3PerHourPerPerson:
+				case FlowRateUnit.DeciMeter3PerSecPerMeter2Floor:
+				case FlowRateUnit.Meter3PerSecPerMeter2Floor:
+				case FlowRateUnit.DeciMeter3PerSecPerMeter2Facade:
+				case FlowRateUnit.Meter3PerSecPerMeter2Facade:
+				case FlowRateUnit.DeciMeter3PerSecPerMeter2Envelope:
+				case FlowRateUnit.Meter3PerSecPerMeter2Envelope:
 					return (roomData.ConvertAirFlowRateToMeter3PerHour(CalculationModuleType.HeatLoss, flowRate),
-						FlowRateUnit.MeterPerHourFormatted);
+						FlowRateUnit.Meter3PerHour);
 				default:
 					throw new ArgumentOutOfRangeException();
 			}
 		}
 
 		/// <summary>
-		/// Engine unit codes; 4 is never produced. Units the engine cannot take throw, so values
+		/// Engine unit codes; 1, 4, 5 and 7 are never produced. Units the engine cannot take throw, so values
 		/// must pass through GetFlowRate first.
 		/// </summary>
 		private static int GetFlowRateUnit(FlowRateUnit flowRateUnit)
 		{
 			switch (flowRateUnit)
 			{
-				case FlowRateUnit.LiterPerSecond:
+				case FlowRateUnit.DeciMeter3PerSec:
 					return 0;
-				case FlowRateUnit.KilogramPerHourKilowatt:
-					return 1;
-				case FlowRateUnit.MeterPerHourFormatted:
+				case FlowRateUnit.Meter3PerHour:
 					return 2;
-				case FlowRateUnit.Ach:
+				case FlowRateUnit.PerHour:
 					return 3;
-				case FlowRateUnit.MeterPerHour:
-					return 5;
-				case FlowRateUnit.MeterPerSecond:
+				case FlowRateUnit.Meter3PerSec:
 					return 6;
-				case FlowRateUnit.MeterPerHourSquaredMeter:
-					return 7;
-				case FlowRateUnit.LiterPerHourSquaredMeter:
-				case FlowRateUnit.ExchangeRateFormatted:
-				case FlowRateUnit.KgPerHour:
-				case FlowRateUnit.LiterPerHour:
-				case FlowRateUnit.GramPerSecond:
 				default:
 					throw new ArgumentOutOfRangeException(nameof(flowRateUnit), flowRateUnit, null);
 			}
@@ -237,11 +226,11 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.HeatLossCalculation
 		{
 			switch (flowRateType)
 			{
-				case VentilationAmountTypeHeatLoss.NoFlow:
+				case VentilationAmountTypeHeatLoss.AccordingToBuildingDecree:
 					return 1;
-				case VentilationAmountTypeHeatLoss.UseAmbition:
+				case VentilationAmountTypeHeatLoss.MoreAmbitiousThanBuildingDecree:
 					return 2;
-				case VentilationAmountTypeHeatLoss.Detailed:
+				case VentilationAmountTypeHeatLoss.UserDefined:
 					return 0;
 				default:
 					throw new ArgumentOutOfRangeException(nameof(flowRateType), flowRateType, null);
@@ -279,8 +268,8 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.HeatLossCalculation
 		private (bool found, VentilationSystemType ventilationSystemType) AddDetailedVentilationRoom(XElement element)
 		{
 			var flowRatesData = default(VentilationBalanceFlows);
-			_roomData.TryDetermineActualFlowRatesVentilation(CalculationModuleType.HeatLoss, TimeOfDayType.Daytime,
-				ref flowRatesData);
+			_roomData.TryDetermineActualFlowRatesVentilation(CalculationModuleType.HeatLoss, TimeOfDayType.Day,
+				out flowRatesData);
 			double supplyNatural = flowRatesData.SupplyFlowRateNatural.Value;
 			double supplyMechanical = flowRatesData.SupplyFlowRateMechanical.Value;
 			double exhaustNatural = flowRatesData.ExhaustFlowRateNatural.Value;
@@ -348,12 +337,12 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.HeatLossCalculation
 		{
 			switch (ventilationSystemType)
 			{
-				case VentilationSystemType.Balanced:
-				case VentilationSystemType.OpenFireplace:
+				case VentilationSystemType.D:
+				case VentilationSystemType.A:
 					return true;
-				case VentilationSystemType.BalancedHeatRecovery:
-				case VentilationSystemType.SupplyOnly:
-				case VentilationSystemType.ExhaustOnly:
+				case VentilationSystemType.X:
+				case VentilationSystemType.C:
+				case VentilationSystemType.B:
 					return false;
 				default:
 					throw new ArgumentOutOfRangeException();
@@ -367,9 +356,9 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.HeatLossCalculation
 
 			roomVentilationElement.Add(new XElement("Id", ++_number));
 			roomVentilationElement.Add(new XElement("SupplyOrExhaust", GetIntFromBool(!isSupply)));
-			roomVentilationElement.Add(new XElement("MethodFlowRate", GetFlowRateMethod(VentilationAmountTypeHeatLoss.Detailed)));
+			roomVentilationElement.Add(new XElement("MethodFlowRate", GetFlowRateMethod(VentilationAmountTypeHeatLoss.UserDefined)));
 			roomVentilationElement.Add(new XElement("FlowRate", airFlowRate));
-			roomVentilationElement.Add(new XElement("UnitFlowRate", GetFlowRateUnit(FlowRateUnit.MeterPerHourFormatted)));
+			roomVentilationElement.Add(new XElement("UnitFlowRate", GetFlowRateUnit(FlowRateUnit.Meter3PerHour)));
 			if (isSupply)
 			{
 				// Code 0 means to or from outside (natural), 1 means mechanical.
@@ -396,9 +385,9 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.HeatLossCalculation
 			// magnitude. For example, -20 gives an exhaust with FlowRate 20.
 			bool isSupply = flowRate > 0.0;
 			element.Add(new XElement("SupplyOrExhaust", GetIntFromBool(!isSupply)));
-			element.Add(new XElement("MethodFlowRate", GetFlowRateMethod(VentilationAmountTypeHeatLoss.Detailed)));
+			element.Add(new XElement("MethodFlowRate", GetFlowRateMethod(VentilationAmountTypeHeatLoss.UserDefined)));
 			element.Add(new XElement("FlowRate", isSupply ? flowRate : -flowRate));
-			element.Add(new XElement("UnitFlowRate", GetFlowRateUnit(FlowRateUnit.MeterPerHourFormatted)));
+			element.Add(new XElement("UnitFlowRate", GetFlowRateUnit(FlowRateUnit.Meter3PerHour)));
 			(int origin, RoomBase originRoom) = GetOrigin(buildingPart);
 			if (isSupply)
 			{
@@ -421,7 +410,7 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.HeatLossCalculation
 		private bool TryGetFlowRate(BuildingPartBase buildingPart, out double flowRate)
 		{
 			AirFlowRateValue flowRateValue = buildingPart.GetAspectData<NativeBuildingPartData>(_calculationProcess)
-				.DetermineNetSupplyFlowRate(_room, CalculationModuleType.HeatLoss, TimeOfDayType.Daytime);
+				.DetermineNetSupplyFlowRate(_room, CalculationModuleType.HeatLoss, TimeOfDayType.Day);
 			// The zero check runs on the value in its own unit, before conversion to m3/h.
 			if ((flowRateValue != null) && Math.Abs(flowRateValue.FlowRate) > MaxFlowRateConsideredZero)
 			{
@@ -452,28 +441,25 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.HeatLossCalculation
 				return (2, targetRoom);
 			}
 
-			// Only climate, adiabatic, room and constant boundaries map to an origin code. Every
+			// Only outside air, identical room and user-defined boundaries map to an origin code. Every
 			// other type aborts the export with a diagnostic naming the room and the part.
 			switch (boundaryConditions.Type)
 			{
-				case BoundaryConditionType.Climate:
+				case BoundaryConditionType.OutsideAir:
+				case BoundaryConditionType.StronglyVentilatedSpace:
 					return (0, null);
-				case BoundaryConditionType.Room:
+				case BoundaryConditionType.IdenticalRoom:
 					// With no target room, the room itself is exported as the origin room.
 					return (2, _room);
-				case BoundaryConditionType.RoomLevelBeyond:
+				case BoundaryConditionType.OtherBuilding:
 					throw new DiagnosticException(ErrorKey.ExportNoOriginRoomLevelBeyond, new object[] { _room, buildingPart }, buildingPart);
-				case BoundaryConditionType.ConnectedRoom:
-					throw new DiagnosticException(ErrorKey.ExportNoOriginRoomConnected, new object[] { _room, buildingPart }, buildingPart);
-				case BoundaryConditionType.Adiabatic:
-					return (0, null);
-				case BoundaryConditionType.Unheated:
+				case BoundaryConditionType.UnconditionedSpace:
+				case BoundaryConditionType.CrawlSpace:
 					throw new DiagnosticException(ErrorKey.ExportNoOriginRoomUnheated, new object[] { _room, buildingPart }, buildingPart);
-				case BoundaryConditionType.AdiabaticNonRetained:
-					throw new DiagnosticException(ErrorKey.ExportNoOriginRoomAdiabaticNonRetained, new object[] { _room, buildingPart }, buildingPart);
-				case BoundaryConditionType.Missing:
+				case BoundaryConditionType.Ground:
+				case BoundaryConditionType.Water:
 					throw new DiagnosticException(ErrorKey.ExportNoOriginRoomMissing, new object[] { _room, buildingPart }, buildingPart);
-				case BoundaryConditionType.Constant:
+				case BoundaryConditionType.UserDefined:
 					return (3, null);
 				default:
 					throw new InvalidOperationException(string.Format(CultureInfo.CurrentCulture,

@@ -22,7 +22,7 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.HeatLossCalculation
         /// </summary>
         public RoomsInBuildingClusterDefinition(HeatLossCalculationModule module, Func<DataContainerContext, IEnumerable<GroupBase>> buildingsFunc, Func<DataContainerContext, IEnumerable<RoomBase>> roomsFunc)
         {
-            var clusterLayer = new ClusterLayer(ClusterLayerOrdering.Horizontal);
+            var clusterLayer = new ClusterLayer(ClusterLayerOrdering.Row);
             ClusterItem = clusterLayer;
 
             var buildingValueListDefinition = new BuildingValueListDefinition(module, buildingsFunc);
@@ -42,7 +42,7 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.HeatLossCalculation
         private static bool RoomsInBuildingClusterDefinitionIsVisible(DataContainerContext dataContainerContext)
         {
             return ((ProjectBase)dataContainerContext.Path.OfType<ProjectBase>().Single()).GetAspectData<NativeProjectData>(dataContainerContext.CalculationProcess).Settings.HeatLossCalculationSettings
-                       .CalculationDetail == HeatLossCalculationDetail.Level0;
+                       .CalculationDetail == HeatLossCalculationDetail.EnvelopeLevel;
         }
     }
 

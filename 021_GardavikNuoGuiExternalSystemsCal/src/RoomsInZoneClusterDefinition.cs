@@ -20,7 +20,7 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.HeatLossCalculation
         /// </summary>
         public RoomsInZoneClusterDefinition(HeatLossCalculationModule module, Func<DataContainerContext, IEnumerable<GroupBase>> zonesFunc, Func<DataContainerContext, IEnumerable<RoomBase>> roomsFunc)
         {
-            var clusterLayer = new ClusterLayer(ClusterLayerOrdering.Horizontal);
+            var clusterLayer = new ClusterLayer(ClusterLayerOrdering.Row);
             ClusterItem = clusterLayer;
 
             var zoneValueListDefinition = new ZoneValueListDefinition(module, zonesFunc);
@@ -156,7 +156,7 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.HeatLossCalculation
         /// The coupling is at building-part level, so one empty data record belongs to each
         /// building part.
         /// </summary>
-        public override CouplingSpecification CouplingSpecification { get; } = CouplingSpecificationFactory.CreateCouplingSpecification(CouplingLevel.BuildingPartLevel);
+        public override CouplingSpecification CouplingSpecification { get; } = CouplingSpecificationFactory.CreateCouplingSpecification(CouplingLevel.BuildingPart);
 
         protected override TransparentPartEmptyData CreateTypedAspectData()
         {

@@ -1,4 +1,4 @@
-namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.HeatLossCalculation
+﻿namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.HeatLossCalculation
 {
     using System;
     using System.IO;
@@ -35,8 +35,7 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.HeatLossCalculation
         {
             var settings = new XElement("Settings");
 
-            // Type and AllRooms are only written for methods other than UserDefined.
-            if (_calculationMethod != HeatLossCalculationMethod.UserDefined)
+            // Type and AllRooms are written for every method.
             {
                 settings.Add(new XElement("Type", 2));
                 settings.Add(new XElement("AllRooms", 1)); // 1: true

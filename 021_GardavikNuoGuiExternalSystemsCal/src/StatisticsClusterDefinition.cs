@@ -12,7 +12,7 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.HeatLossCalculation
             BuildingTableDefinition buildingTableDefinition,
             RoomTableDefinition roomTableDefinition)
         {
-            var layer = new ClusterLayer(ClusterLayerOrdering.Horizontal);
+            var layer = new ClusterLayer(ClusterLayerOrdering.Row);
             // The building table takes 20% of the width and the room table 80%, placed side by
             // side.
             layer.Items.Add(new ClusterContent(0.2d, buildingTableDefinition));

@@ -23,7 +23,7 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.HeatLossCalculation
             const double buildingWeight = 0.3;
             const double roomWeight = 0.5;
 
-            var layer = new ClusterLayer(ClusterLayerOrdering.Horizontal);
+            var layer = new ClusterLayer(ClusterLayerOrdering.Row);
             // Items are added complex first, then building, then room.
             layer.Items.Add(new ClusterContent(buildingComplexWeight, buildingComplexTableDefinition));
             layer.Items.Add(new ClusterContent(buildingWeight, buildingTableDefinition));

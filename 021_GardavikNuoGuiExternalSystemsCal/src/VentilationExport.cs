@@ -135,7 +135,7 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.HeatLossCalculation
             {
                 var buildingPartData = _buildingPart.GetAspectData<NativeBuildingPartData>(_calculationProcess);
 
-                var flowRateValue = buildingPartData.DetermineNetSupplyFlowRate(_room, CalculationModuleType.ThermalLoad, TimeOfDayType.Daytime);
+                var flowRateValue = buildingPartData.DetermineNetSupplyFlowRate(_room, CalculationModuleType.ThermalLoad, TimeOfDayType.Day);
 
                 // Note: the flow rate for a building part is set as an absolute value in the export (without direction of the flow). The direction of the flow is defined by origin (e.g. outside or another room).
 
@@ -156,7 +156,7 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.HeatLossCalculation
 
                         // The flow was converted to m³/h just above, so the unit code always
                         // matches it.
-                        unit = GetFlowRateUnit(FlowRateUnit.CubicMeterPerHour);
+                        unit = GetFlowRateUnit(FlowRateUnit.Meter3PerHour);
 
                         var boundary = buildingPartData.DetermineBoundary(_room);
                         var boundaryConditions = boundary.Item1;
@@ -182,37 +182,35 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.HeatLossCalculation
                             switch (boundaryConditions.Type)
                             {
                                 // Boundary toward outside
-                                case BoundaryConditionType.Constant:
-                                case BoundaryConditionType.Winter:
+                                case BoundaryConditionType.OutsideAir:
+                                case BoundaryConditionType.StronglyVentilatedSpace:
                                     break;
 
                                 // Boundary toward another room
-                                case BoundaryConditionType.Room:
+                                case BoundaryConditionType.IdenticalRoom:
                                     origin = 3;
                                     // Here the room number is that of the current room, not a
                                     // neighbour, because no adjacent room was found.
                                     roomNumber = _uniqueNumbers.GetUniqueRoomNumber(_room);
                                     break;
 
-                                case BoundaryConditionType.AdjacentBuilding:
+                                case BoundaryConditionType.OtherBuilding:
                                     // Air from an adjacent building has no room in this export to
                                     // refer to, so it is reported as a building group mismatch.
                                     throw new DiagnosticException(ErrorKey.RoomsAndBuildingPartsHaveDifferentBuildingGroups, new object[] {_room, _buildingPart}, _buildingPart);
 
                                     // Boundaries below which are assumed to have two sides: inlet and outlet (input is not supported. The user has to set the vential flows in the emission level of the opposing side).
-                                case BoundaryConditionType.Floor:
+                                case BoundaryConditionType.CrawlSpace:
                                     throw new DiagnosticException(ErrorKey.FlowRateOnOppositeOfFloor, new object[] {_room, _buildingPart}, _buildingPart);
 
-                                case BoundaryConditionType.Ceiling:
-                                    throw new DiagnosticException(ErrorKey.FlowRateOnOppositeOfCeiling, new object[] {_room, _buildingPart}, _buildingPart);
-
-                                case BoundaryConditionType.FloorInContactWithAnotherBuildingPartTemperature:
+                                case BoundaryConditionType.UnconditionedSpace:
                                     throw new DiagnosticException(ErrorKey.FlowRateOnOppositeOfBuildingPart, new object[] {_room, _buildingPart}, _buildingPart);
 
-                                case BoundaryConditionType.FloorInContactWithSoil:
+                                case BoundaryConditionType.Ground:
+                                case BoundaryConditionType.Water:
                                     throw new DiagnosticException(ErrorKey.FlowRateOnOppositeOfSoilBuildingPart, new object[] {_room, _buildingPart}, _buildingPart);
 
-                                case BoundaryConditionType.SeasonRelatedFlows:
+                                case BoundaryConditionType.UserDefined:
                                     origin = 4;
                                     // Origin 4 takes the daytime winter boundary temperature as
                                     // the temperature of the supplied air.
@@ -253,7 +251,7 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.HeatLossCalculation
         {
             VentilationBalanceFlows actualFlows;
 
-            if (!_roomData.TryDetermineActualFlowRatesVentilation(CalculationModuleType.ThermalLoad, TimeOfDayType.Daytime, out actualFlows))
+            if (!_roomData.TryDetermineActualFlowRatesVentilation(CalculationModuleType.ThermalLoad, TimeOfDayType.Day, out actualFlows))
             {
                 // These zero values are placeholders required for the out parameters. The caller
                 // throws when this method returns false.
@@ -267,29 +265,29 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.HeatLossCalculation
 
             switch (ventilationSystemType)
             {
-                case VentilationSystemType.Natural:
-                case VentilationSystemType.Unknown:
-                    // Natural and Unknown systems export the natural supply flow with origin 1.
+                case VentilationSystemType.A:
+                    // Natural systems export the natural supply flow with origin 1.
                     flowRate = actualFlows.SupplyFlowRateNatural;
-                    unit = GetFlowRateUnit(FlowRateUnit.CubicMeterPerHour);
+                    unit = GetFlowRateUnit(FlowRateUnit.Meter3PerHour);
                     origin = 1;
                     break;
 
-                case VentilationSystemType.Mechanical:
-                case VentilationSystemType.MechanicalExhaust:
+                case VentilationSystemType.C:
+                case VentilationSystemType.D:
+                case VentilationSystemType.B:
                     // Mechanical and exhaust-only systems export the mechanical supply flow with
                     // origin 2.
                     flowRate = actualFlows.SupplyFlowRateMechanical;
-                    unit = GetFlowRateUnit(FlowRateUnit.CubicMeterPerHour);
+                    unit = GetFlowRateUnit(FlowRateUnit.Meter3PerHour);
                     origin = 2;
                     break;
 
-                case VentilationSystemType.DecentralMechanical:
+                case VentilationSystemType.X:
                 {
                     flowRate = actualFlows.SupplyFlowRateMechanical;
-                    unit = GetFlowRateUnit(FlowRateUnit.CubicMeterPerHour);
+                    unit = GetFlowRateUnit(FlowRateUnit.Meter3PerHour);
                     var decentralHeatRecoveryPresent = _roomData.Emission.HasDecentralHeatRecovery;
-                    // A decentral mechanical system counts as origin 2 only with heat recovery.
+                    // A decentral system counts as origin 2 only with heat recovery.
                     // Without it, its mechanical flow is exported as origin 1.
                     origin = decentralHeatRecoveryPresent
                                  ? 2
@@ -317,41 +315,11 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.HeatLossCalculation
 
             switch (flowRateUnit)
             {
-                case FlowRateUnit.CubicMeterPerSecond:
+                case FlowRateUnit.Meter3PerSec:
                     rateUnit = 3;
                     break;
-                case FlowRateUnit.CubicFeetPerHour:
-                    rateUnit = 7;
-                    break;
-                case FlowRateUnit.UsGallonPerHour:
-                    rateUnit = 6;
-                    break;
-                case FlowRateUnit.ImperialGallonPerHour:
-                    rateUnit = 9;
-                    break;
-                case FlowRateUnit.BritishThermalUnitPerHour:
-                    rateUnit = 8;
-                    break;
-                case FlowRateUnit.WattPerKelvin:
-                    rateUnit = 5;
-                    break;
-                case FlowRateUnit.KiloWattPerKelvin:
-                    rateUnit = 4;
-                    break;
-                case FlowRateUnit.BritishThermalUnitPerHourPerKelvin:
-                    rateUnit = 10;
-                    break;
-                case FlowRateUnit.KiloCalorriePerHourPerKelvin:
-                    rateUnit = 11;
-                    break;
-                case FlowRateUnit.CubicMeterPerHour:
+                case FlowRateUnit.Meter3PerHour:
                     rateUnit = 1;
-                    break;
-                case FlowRateUnit.CubicFeetPerSecond:
-                    rateUnit = 2;
-                    break;
-                case FlowRateUnit.UsGallonPerSecond:
-                    rateUnit = 13;
                     break;
                 default:
                     throw new ArgumentOutOfRangeException(nameof(flowRateUnit), flowRateUnit, Gardavik.NuoGui.ExternalSystems.CalculationEngines.HeatLossCalculation.Properties.Resources.ArgumentOutOfRangeException_UnhandledValue);

@@ -17,5 +17,5 @@ public class VentilationLossRoomResultsDefinition2023 : ResultDefinition<Ventila
 
     /// <inheritdoc />
     public override CouplingSpecification CouplingSpecification { get; } =
-        CouplingSpecificationFactory.CreateCouplingSpecification(CouplingLevel.Buildings);
+        CouplingSpecificationFactory.CreateCouplingSpecification(CouplingLevel.Room);
 }

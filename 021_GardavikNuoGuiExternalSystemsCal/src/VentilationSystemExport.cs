@@ -63,17 +63,14 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.HeatLossCalculation
                     var heatRecovery = ahuData.HeatRecovery;
                     var heatRecoveryType = GetHeatRecoveryType(heatRecovery.Type);
                     xVentilationSystem.Add(new XElement("TypeOfWTW", heatRecoveryType));
-                    // For this recovery type no frost protection elements are written at all, not
-                    // even FrostProtectionWTW with value 0.
-                    if (heatRecovery.Type != HeatRecoveryType.AireauRlt4VKPin1VKP)
                     {
                         var frostProtectionType = heatRecovery.FrostProtectionType;
                         xVentilationSystem.Add(new XElement("FrostProtectionWTW", GetFrostProtectionType(frostProtectionType)));
 
                         // Only these two frost protection modes carry a temperature after
                         // preheating; the other modes export the type alone.
-                        if (frostProtectionType == FrostProtectionType.BypassAndPreHeating ||
-                            frostProtectionType == FrostProtectionType.ReheatAfterHeatRecovery)
+                        if (frostProtectionType == FrostProtectionType.OutsideAirPreheating ||
+                            frostProtectionType == FrostProtectionType.OutsideAirPreheatingByRecirculation)
                         {
                             xVentilationSystem.Add(new XElement("TemperatureAfterPreheating", heatRecovery.TemperatureAfterPreheating.Value));
                         }
@@ -98,22 +95,22 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.HeatLossCalculation
         }
 
         /// <summary>
-        /// Maps the ventilation type to the engine's numeric code (Supply 1 through NaturalExhaust
-        /// 5); an unmapped value throws rather than writing an unknown code.
+        /// Maps the ventilation type to the engine's numeric code (C 1 through X 5); an unmapped
+        /// value throws rather than writing an unknown code.
         /// </summary>
         private static int GetVentilationSystem(VentilationSystemType ventilationSystemType)
         {
             switch (ventilationSystemType)
             {
-                case VentilationSystemType.Supply:
+                case VentilationSystemType.C:
                     return 1;
-                case VentilationSystemType.Exhaust:
+                case VentilationSystemType.B:
                     return 2;
-                case VentilationSystemType.ExhaustAndSupply:
+                case VentilationSystemType.D:
                     return 3;
-                case VentilationSystemType.NaturalSupply:
+                case VentilationSystemType.A:
                     return 4;
-                case VentilationSystemType.NaturalExhaust:
+                case VentilationSystemType.X:
                     return 5;
                 default:
                     throw new ArgumentOutOfRangeException(nameof(ventilationSystemType), ventilationSystemType, null);
@@ -128,38 +125,32 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.HeatLossCalculation
         {
             if (!ahuData.IsRegulationOnReturnAir)
             {
-                return ahuData.AirDistribution.DistributionTemperature.GetOutletTemperature(designOutsideTemperature);
+                return ahuData.AirDistribution.DistributionTemperature.GetOutletTemperature(designOutsideTemperature, DomainModel.ProjectModel.TimeOfDayType.Day);
             }
             return ahuData.AirDistribution.DistributionTemperature.GetMaxReturnTemperatureCurveDay;
         }
 
         /// <summary>
-        /// Plate and Counterflow share code 1, so the engine cannot tell them apart. NoRecovery
-        /// maps to 0 even though HeatRecovery is then written as 1 by the caller.
+        /// The plate, cross flow, tube and counter flow exchangers share code 1, so the engine
+        /// cannot tell them apart.
         /// </summary>
         private static int GetHeatRecoveryType(HeatRecoveryType heatRecoveryType)
         {
             switch (heatRecoveryType)
             {
-                case HeatRecoveryType.NoRecovery:
-                    return 0;
-                case HeatRecoveryType.Plate:
-                case HeatRecoveryType.Counterflow:
+                case HeatRecoveryType.PlateHeatExchanger:
+                case HeatRecoveryType.CrossFlowHeatExchanger:
+                case HeatRecoveryType.TubeHeatExchanger:
+                case HeatRecoveryType.CounterFlowHeatExchangerAluminium:
+                case HeatRecoveryType.CounterFlowHeatExchangerPlastic:
                     return 1;
-                case HeatRecoveryType.HeatExchangerLiquidLinkedPump:
+                case HeatRecoveryType.TwinCoilHeatExchanger:
+                case HeatRecoveryType.HeatPipe:
+                case HeatRecoveryType.HeatPump:
                     return 2;
-                case HeatRecoveryType.Rotary:
+                case HeatRecoveryType.RotatingHeatExchanger:
+                case HeatRecoveryType.EnthalpyHeatExchanger:
                     return 3;
-                case HeatRecoveryType.AireauRlt6VKP:
-                    return 4;
-                case HeatRecoveryType.AireauRlt1VKPin4VKP:
-                    return 5;
-                case HeatRecoveryType.AireauRlt4VKPin1VKP:
-                    return 6;
-                case HeatRecoveryType.AireauRlt7VKP:
-                    return 7;
-                case HeatRecoveryType.AireauRlt2VKPin7VKP:
-                    return 8;
                 default:
                     throw new ArgumentOutOfRangeException(nameof(heatRecoveryType), heatRecoveryType, null);
             }
@@ -172,15 +163,15 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.HeatLossCalculation
         {
             switch (frostProtectionType)
             {
-                case FrostProtectionType.NoFrostProtection:
+                case FrostProtectionType.None:
                     return 0;
-                case FrostProtectionType.ReducedSupplyAirCapacity:
+                case FrostProtectionType.FanSpeedReduction:
                     return 1;
-                case FrostProtectionType.BypassAndPreHeating:
+                case FrostProtectionType.OutsideAirPreheating:
                     return 2;
-                case FrostProtectionType.ReheatAfterHeatRecovery:
+                case FrostProtectionType.OutsideAirPreheatingByRecirculation:
                     return 3;
-                case FrostProtectionType.ReducedOutsideAirRate:
+                case FrostProtectionType.MixingWithIndoorAir:
                     return 4;
                 default:
                     throw new ArgumentOutOfRangeException(nameof(frostProtectionType), frostProtectionType, null);

@@ -41,7 +41,7 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.HeatLossCalculation
             return new ZoneRepeatClusterSettings();
         }
 
-        protected override ContainerLevel ContainerLevel => ContainerLevel.Zone;
+        protected override ContainerLevel ContainerLevel => ContainerLevel.Group;
 
         /// <summary>
         /// Offers only zones that are calculated themselves and hold at least one calculated room,

@@ -173,7 +173,7 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.HeatLossCalculation
     {
       if (GetHasFractionZAndResidential())
       {
-        if (FacadeDistributionType != Gardavik.NuoGui.DomainModel.ProjectModel.BuildingRequirementsModel.FacadeDistributionType.HomogeneouslyDistributed)
+        if (FacadeDistributionType != Gardavik.NuoGui.DomainModel.ProjectModel.BuildingRequirementsModel.FacadeDistributionType.AccordingToGeometry)
         {
           return true;
         }
@@ -948,12 +948,12 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.HeatLossCalculation
     /// </summary>
     internal bool CalculationMethodIs2017()
     {
-      return CalculationMethod == HeatLossCalculationMethod.AppendixF2017;
+      return CalculationMethod == HeatLossCalculationMethod.Method2017;
     }
 
     private bool CalculationMethodIs2012()
     {
-      return CalculationMethod == HeatLossCalculationMethod.RichtlinieBbl2012;
+      return CalculationMethod == HeatLossCalculationMethod.Method2012;
     }
 
     /// <summary>

@@ -191,17 +191,17 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.BuildingSimulation
             switch (xmlValue)
             {
                 case 0: // No_supply_air_system / No_extract_air_system
-                    return FanControlType.None;
+                    return FanControlType.NoControl;
                 case 1: // Constant_flow_supply_air_system / Constant_flow_extract_air_system
-                    return FanControlType.Constant;
+                    return FanControlType.NoControl;
                 case 2: // Pressure_control__Follow_supply_air_system / Constant_back_pressure_control__Follow_supply_air_system 
-                    return FanControlType.Pressure;
+                    return FanControlType.FanSpeedControl;
                 case 3: // CO2_control / Constant_back_pressure_control__CO2_control 
-                    return FanControlType.Carbondioxide;
+                    return FanControlType.FanSpeedControl;
                 case 4: // Dual_duct_volume_control / Constant_back_pressure_control__Dual_duct_volume_control 
-                    return FanControlType.DualDuct;
+                    return FanControlType.InletVaneDamperControl;
                 case 5: // Back_pressure_control__Follow_supply_air_system 
-                    return FanControlType.BackPressure;
+                    return FanControlType.ThrottlingControl;
                 default:
                     // Any code not listed here stops the import instead of being mapped to a
                     // default.
@@ -215,25 +215,25 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.BuildingSimulation
             switch (xmlValue)
             {
                 case 1: // CrossFlow_Plate_heat_exchanger
-                    return HeatRecoveryType.CrossFlow;
+                    return HeatRecoveryType.CrossFlowHeatExchanger;
                 case 2: // RotatingPhaseChangeMaterial
-                    return HeatRecoveryType.RotatingMaterial;
+                    return HeatRecoveryType.RotatingHeatExchanger;
                 case 3: // GlycolBasedHeatRecovery
-                    return HeatRecoveryType.Exhaust;
+                    return HeatRecoveryType.TwinCoilHeatExchanger;
                 case 4: // Brine_Heat_Pump_Cooling
-                    return HeatRecoveryType.HeatPumping;
+                    return HeatRecoveryType.HeatPump;
                 case 5: // CrossFlow_Plate_heat_exchange_hexagonal
-                    return HeatRecoveryType.CounterFlow;
+                    return HeatRecoveryType.CounterFlowHeatExchangerAluminium;
                 case 6: // Humidity_wheel
-                    return HeatRecoveryType.RotatingSensible;
+                    return HeatRecoveryType.RotatingHeatExchanger;
                 case 7: // RegenerativePhaseChangeMaterial
-                    return HeatRecoveryType.RegenerativeMaterial;
+                    return HeatRecoveryType.PlateHeatExchanger;
                 case 8: // EnthalpyRecoveryWheel
-                    return HeatRecoveryType.RotatingEnthalpy;
+                    return HeatRecoveryType.EnthalpyHeatExchanger;
                 case 9: // EnthalpyPlateHeatExchanger
-                    return HeatRecoveryType.CrossFlowEnthalpy;
+                    return HeatRecoveryType.EnthalpyHeatExchanger;
                 case 10: // FlowingPhaseChangeMaterial
-                    return HeatRecoveryType.ActiveMaterial;
+                    return HeatRecoveryType.HeatPipe;
                 default:
                     throw new InvalidOperationException(string.Format(Resources.Exception_ValueNotHandledFormat, xmlValue));
             }
@@ -245,23 +245,23 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.BuildingSimulation
             switch (xmlValue)
             {
                 case 0: // Constant_on
-                    return HeatRecoveryBypassBuildingSimulationType.Constant;
+                    return HeatRecoveryBypassBuildingSimulationType.NoBypass;
                 case 1: // Constant_off
-                    return HeatRecoveryBypassBuildingSimulationType.Off;
+                    return HeatRecoveryBypassBuildingSimulationType.NoBypass;
                 case -1: // Adaptive
                     // When either temperature is null, the difference is null and the comparison
-                    // below is false, so the type falls back to Constant. For example, with a
+                    // below is false, so the type falls back to the supply air temperature controlled bypass. For example, with a
                     // lower value of 12 and an upper value of 12.05, the difference is 0.05, which
-                    // is not above 0.1, so the result is Constant.
+                    // is not above 0.1, so the result is the supply air temperature controlled bypass.
                     var temperatureDifference = bypassUpperOutdoorTemperature - bypassLowerOutdoorTemperature;
                     var delta = 0.1;
                     if (temperatureDifference > delta)
                     {
-                        return HeatRecoveryBypassBuildingSimulationType.VariablePercentage;
+                        return HeatRecoveryBypassBuildingSimulationType.OutdoorTemperatureControlledBypass;
                     }
                     else // default is chosen as it is the most commonly occurring type
                     {
-                        return HeatRecoveryBypassBuildingSimulationType.Constant;
+                        return HeatRecoveryBypassBuildingSimulationType.SupplyAirTemperatureControlledBypass;
                     }
                 default:
                     throw new InvalidOperationException(string.Format(Resources.Exception_ValueNotHandledFormat, xmlValue));
@@ -278,13 +278,13 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.BuildingSimulation
                 case 0: // None
                     return null;
                 case 1: // Remote_humidifier
-                    return HumidificationType.Ideal;
+                    return HumidificationType.GasDrivenSteamVaporizer;
                 case 2: // Electric_humidifier
-                    return HumidificationType.Electric;
+                    return HumidificationType.ElectricityDrivenSteamVaporizer;
                 case 3: // Humidifier_as_far_as_possible
-                    return HumidificationType.Adiabatic;
+                    return HumidificationType.AdiabaticHumidifier;
                 case 4: // Own_capacity
-                    return HumidificationType.Default;
+                    return HumidificationType.UltrasonicHumidifier;
                 default:
                     throw new InvalidOperationException(string.Format(Resources.Exception_ValueNotHandledFormat, xmlValue));
             }
@@ -300,9 +300,9 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.BuildingSimulation
                 case 1: // Constant
                     return AhuOutletTemperatureType.Constant;
                 case 2: // Outside
-                    return AhuOutletTemperatureType.Outside;
+                    return AhuOutletTemperatureType.Curve;
                 case 3: // Extraction
-                    return AhuOutletTemperatureType.Extraction;
+                    return AhuOutletTemperatureType.ReturnCurve;
                 default:
                     throw new InvalidOperationException(string.Format(Resources.Exception_ValueNotHandledFormat, xmlValue));
             }

@@ -598,28 +598,27 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.BuildingSimulation
         }
 
         /// <summary>
-        /// Glazing type codes run from 0 to 7 in the order of the enum cases. Any other value
-        /// throws.
+        /// Glazing type codes run from 0 to 7: 0 single, 1 double, 2 triple, 3/5/7 the high
+        /// insulating kinds. A user defined glazing is written as double; its own values are exported
+        /// beside the code.
         /// </summary>
         private static int GetWindowType(WindowType windowType)
         {
             switch (windowType)
             {
-                case WindowType.Single:
+                case WindowType.SinglePaneGlazing:
                     return 0;
-                case WindowType.Double:
+                case WindowType.UserDefined:
+                case WindowType.SecondaryGlazing:
+                case WindowType.DoublePanedGlazing:
                     return 1;
-                case WindowType.Triple:
+                case WindowType.TriplePanedGlazing:
                     return 2;
-                case WindowType.TripleHighInsulating:
+                case WindowType.HighEfficiencyGlazing:
                     return 3;
-                case WindowType.Quadruple:
-                    return 4;
-                case WindowType.QuadrupleHighInsulating:
+                case WindowType.HighEfficiencyPlusGlazing:
                     return 5;
-                case WindowType.Quintuple:
-                    return 6;
-                case WindowType.QuintupleHighInsulating:
+                case WindowType.HighEfficiencyPlusPlusGlazing:
                     return 7;
                 default:
                     throw new ArgumentOutOfRangeException(nameof(windowType));

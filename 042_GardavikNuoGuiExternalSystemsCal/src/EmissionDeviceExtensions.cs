@@ -70,8 +70,8 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.BuildingSimulation
 		}
 
 		/// <summary>
-		/// Several heating subtypes share a code; for example both radiator kinds give 9 and
-		/// Ceiling, gas and oil heaters give 5. The code alone therefore does not identify the
+		/// Several heating subtypes share a code; for example the ceiling kinds, gas and oil
+		/// heaters give 5. The code alone therefore does not identify the
 		/// subtype.
 		/// </summary>
 		private static int GetDeviceTypeHeating(EmissionDevice device)
@@ -79,73 +79,69 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.BuildingSimulation
 			int deviceTypeValue;
 			switch (device.SubtypeHeating)
 			{
-				case EmissionDeviceTypeHeating.Ceiling:
+				case EmissionDeviceTypeHeating.RadiantHeatingCeiling:
+				case EmissionDeviceTypeHeating.RadiantHeatingPanel:
+				case EmissionDeviceTypeHeating.HeatedCeiling:
+				case EmissionDeviceTypeHeating.ThermalActiveCeiling:
 					deviceTypeValue = 5;
 					break;
 
-				case EmissionDeviceTypeHeating.RadiantFloor:
+				case EmissionDeviceTypeHeating.FloorHeatingBelow27:
 					deviceTypeValue = 7;
 					break;
 
-				case EmissionDeviceTypeHeating.Floor:
+				case EmissionDeviceTypeHeating.FloorHeating:
+				case EmissionDeviceTypeHeating.ThermalActiveFloor:
 					deviceTypeValue = 6;
 					break;
 
-				case EmissionDeviceTypeHeating.Skirting:
-					// Skirting has no code of its own, so it is exported as Floor (code 6) and the
+				case EmissionDeviceTypeHeating.WallHeating:
+					// Wall heating has no code of its own, so it is exported as floor heating (code 6) and the
 					// user is told which type it was replaced by.
-					Logger.NotifyUserFormat(device, ErrorKey.ei_EmissionDevice_TypeNotSupported, Resources.EmissionDeviceTypeText, ResourceEnumConverter.ConvertToString(device.SubtypeHeating), ResourceEnumConverter.ConvertToString(EmissionDeviceTypeHeating.Floor));
+					Logger.NotifyUserFormat(device, ErrorKey.ei_EmissionDevice_TypeNotSupported, Resources.EmissionDeviceTypeText, ResourceEnumConverter.ConvertToString(device.SubtypeHeating), ResourceEnumConverter.ConvertToString(EmissionDeviceTypeHeating.FloorHeating));
 					deviceTypeValue = 6;
 					break;
 
-				case EmissionDeviceTypeHeating.Fancoil:
+				case EmissionDeviceTypeHeating.TwoPipeFancoilUnit:
+				case EmissionDeviceTypeHeating.SingleSplitUnit:
+				case EmissionDeviceTypeHeating.MultiSplitUnit:
 					deviceTypeValue = 8;
 					break;
 
-				case EmissionDeviceTypeHeating.RadiatorHighTemperature:
+				case EmissionDeviceTypeHeating.Radiator:
 					deviceTypeValue = 9;
 					break;
 
-				case EmissionDeviceTypeHeating.RadiatorLowTemperature:
-					deviceTypeValue = 9;
-					break;
-
-				case EmissionDeviceTypeHeating.Convector:
+				case EmissionDeviceTypeHeating.LocalAirHeating:
+				case EmissionDeviceTypeHeating.TwoPipeInductionUnit:
 					deviceTypeValue = 3;
 					break;
 
-				case EmissionDeviceTypeHeating.ElectricRadiator:
+				case EmissionDeviceTypeHeating.LocalElectricHeating:
 					deviceTypeValue = 1;
 					break;
 
-				case EmissionDeviceTypeHeating.GasHeater:
-				case EmissionDeviceTypeHeating.OilHeater:
+				case EmissionDeviceTypeHeating.LocalGasHeating:
+				case EmissionDeviceTypeHeating.LocalOilHeating:
 					deviceTypeValue = 5;
-					// Gas and oil heaters are exported with the Ceiling code 5, and the warning
-					// names Ceiling as the substitute. Their position, convection fraction and
+					// Gas and oil heaters are exported with the ceiling code 5, and the warning
+					// names ceiling heating as the substitute. Their position, convection fraction and
 					// heat exchange are still taken from their own cases in the other methods, not
-					// from Ceiling.
-					Logger.NotifyUserFormat(device, ErrorKey.ei_EmissionDevice_TypeNotSupported, Resources.EmissionDeviceTypeText, ResourceEnumConverter.ConvertToString(device.SubtypeHeating), ResourceEnumConverter.ConvertToString(EmissionDeviceTypeHeating.Ceiling));
+					// from the ceiling kinds.
+					Logger.NotifyUserFormat(device, ErrorKey.ei_EmissionDevice_TypeNotSupported, Resources.EmissionDeviceTypeText, ResourceEnumConverter.ConvertToString(device.SubtypeHeating), ResourceEnumConverter.ConvertToString(EmissionDeviceTypeHeating.RadiantHeatingCeiling));
 					break;
 
-				// No warning is raised for these three, although they share code 11 with the
+				// No warning is raised for a biomass device, although it shares code 11 with the
 				// approximated types below.
-				case EmissionDeviceTypeHeating.NoHeating:
-				case EmissionDeviceTypeHeating.HeatingStove:
-				case EmissionDeviceTypeHeating.DistrictHeating:
+				case EmissionDeviceTypeHeating.LocalBiomassDevice:
 					deviceTypeValue = 11;
 					break;
 
-				case EmissionDeviceTypeHeating.InfraredTubularHeater:
-				case EmissionDeviceTypeHeating.InfraredCeramicHeater:
-				case EmissionDeviceTypeHeating.ElectricalHeater:
-				case EmissionDeviceTypeHeating.IrHeaterGasDark:
-				case EmissionDeviceTypeHeating.IrHeaterElectric:
-				case EmissionDeviceTypeHeating.FixedLampElectric:
-				case EmissionDeviceTypeHeating.FixedLampGas:
+				case EmissionDeviceTypeHeating.LocalInfraredHeatingWall:
+				case EmissionDeviceTypeHeating.RadiantHeaterForHighSpaces:
+				case EmissionDeviceTypeHeating.LocalInfraredHeatingCeiling:
 					deviceTypeValue = 11;
-					// These heaters all fall back to code 11, the same code as NoHeating, stove
-					// and district heating. The warning names electrical heating as the substitute
+					// These heaters all fall back to code 11, the same code as a biomass device. The warning names electrical heating as the substitute
 					// rather than an enum member.
 					Logger.NotifyUserFormat(device, ErrorKey.ei_EmissionDevice_TypeNotSupported, Resources.EmissionDeviceTypeText, ResourceEnumConverter.ConvertToString(device.SubtypeHeating), Resources.ElectricalHeatingText);
 					break;
@@ -158,42 +154,35 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.BuildingSimulation
 		}
 
 		/// <summary>
-		/// Unlike heating, no cooling subtype triggers a user warning; the three "no cooling" style
-		/// subtypes all give code 10.
+		/// Unlike heating, no cooling subtype triggers a user warning.
 		/// </summary>
 		private static int GetDeviceTypeCooling(EmissionDevice device)
 		{
 			int deviceTypeValue;
 			switch (device.SubtypeCooling)
 			{
-				case EmissionDeviceTypeCooling.CoolingCeiling:
+				case EmissionDeviceTypeCooling.ChilledCeiling:
+				case EmissionDeviceTypeCooling.ThermalActiveCeiling:
 					deviceTypeValue = 7;
 					break;
 
-				case EmissionDeviceTypeCooling.CoolingFloor:
+				case EmissionDeviceTypeCooling.FloorCooling:
+				case EmissionDeviceTypeCooling.ThermalActiveFloor:
 					deviceTypeValue = 6;
 					break;
 
-				case EmissionDeviceTypeCooling.Cooler:
+				case EmissionDeviceTypeCooling.TwoPipeInductionUnit:
 					deviceTypeValue = 3;
 					break;
 
-				case EmissionDeviceTypeCooling.AirConditioner:
+				case EmissionDeviceTypeCooling.DxCooling:
+				case EmissionDeviceTypeCooling.SingleSplitUnit:
+				case EmissionDeviceTypeCooling.MultiSplitUnit:
 					deviceTypeValue = 1;
 					break;
 
-				case EmissionDeviceTypeCooling.FancoilLowTemperature:
+				case EmissionDeviceTypeCooling.TwoPipeFancoilUnit:
 					deviceTypeValue = 9;
-					break;
-
-				case EmissionDeviceTypeCooling.FancoilHighTemperature:
-					deviceTypeValue = 9;
-					break;
-
-				case EmissionDeviceTypeCooling.NoCooling:
-				case EmissionDeviceTypeCooling.HealthCoolingSupply:
-				case EmissionDeviceTypeCooling.IndustryCooling:
-					deviceTypeValue = 10;
 					break;
 
 				default:
@@ -204,33 +193,26 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.BuildingSimulation
 		}
 
 		/// <summary>
-		/// NoHeatingAndCooling and NoCoolingWithAirConditioning both give code 12; Fancoil and
-		/// RoomAirConditioner share code 9.
+		/// Both split unit kinds share code 9.
 		/// </summary>
 		private static int GetDeviceTypeHeatingAndCoolingCombined(EmissionDevice device)
 		{
 			int deviceTypeValue;
 			switch (device.SubtypeHeatingAndCoolingCombined)
 			{
-				case EmissionDeviceTypeHeatingAndCoolingCombined.ClimateCeiling:
+				case EmissionDeviceTypeHeatingAndCoolingCombined.HeatedAndChilledCeiling:
+				case EmissionDeviceTypeHeatingAndCoolingCombined.ThermalActiveCeiling:
+				case EmissionDeviceTypeHeatingAndCoolingCombined.ThermalActiveFloor:
 					deviceTypeValue = 7;
 					break;
 
-				case EmissionDeviceTypeHeatingAndCoolingCombined.Fancoil:
+				case EmissionDeviceTypeHeatingAndCoolingCombined.SingleSplitUnit:
+				case EmissionDeviceTypeHeatingAndCoolingCombined.MultiSplitUnit:
 					deviceTypeValue = 9;
 					break;
 
-				case EmissionDeviceTypeHeatingAndCoolingCombined.RoomAirConditioner:
-					deviceTypeValue = 9;
-					break;
-
-				case EmissionDeviceTypeHeatingAndCoolingCombined.ActiveChilledBeam:
+				case EmissionDeviceTypeHeatingAndCoolingCombined.TwoPipeInductionUnit:
 					deviceTypeValue = 2;
-					break;
-
-				case EmissionDeviceTypeHeatingAndCoolingCombined.NoHeatingAndCooling:
-				case EmissionDeviceTypeHeatingAndCoolingCombined.NoCoolingWithAirConditioning:
-					deviceTypeValue = 12;
 					break;
 
 				default:
@@ -241,23 +223,17 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.BuildingSimulation
 		}
 
 		/// <summary>
-		/// Only three separated subtypes are accepted; any other value throws.
+		/// All three four-pipe subtypes give code 5; any other value throws.
 		/// </summary>
 		private static int GetDeviceTypeHeatingAndCoolingSeparated(EmissionDevice device)
 		{
 			int deviceTypeValue;
 			switch (device.SubtypeHeatingAndCoolingSeparated)
 			{
-				case EmissionDeviceTypeHeatingAndCoolingSeparated.Convector:
+				case EmissionDeviceTypeHeatingAndCoolingSeparated.FourPipeClimateCeiling:
+				case EmissionDeviceTypeHeatingAndCoolingSeparated.FourPipeFancoilUnit:
+				case EmissionDeviceTypeHeatingAndCoolingSeparated.FourPipeInductionUnit:
 					deviceTypeValue = 5;
-					break;
-
-				case EmissionDeviceTypeHeatingAndCoolingSeparated.ConvectorCoolingOnly:
-					deviceTypeValue = 4;
-					break;
-
-				case EmissionDeviceTypeHeatingAndCoolingSeparated.ConvectorHeatingOnly:
-					deviceTypeValue = 2;
 					break;
 
 				default:
@@ -339,44 +315,44 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.BuildingSimulation
 		}
 
 		/// <summary>
-		/// Ceiling and every free-standing or non-water heater give 1; floor-type emitters and
-		/// Fancoil give 2; only the two radiator kinds give 3.
+		/// The ceiling kinds and every free-standing or non-water heater give 1; floor-type emitters,
+		/// wall heating, fancoil and split units give 2; only the radiator gives 3.
 		/// </summary>
 		private static int GetDevicePositionHeating(EmissionDevice device)
 		{
 			int devicePositionValue;
 			switch (device.SubtypeHeating)
 			{
-				case EmissionDeviceTypeHeating.Ceiling:
+				case EmissionDeviceTypeHeating.RadiantHeatingCeiling:
+				case EmissionDeviceTypeHeating.RadiantHeatingPanel:
+				case EmissionDeviceTypeHeating.HeatedCeiling:
+				case EmissionDeviceTypeHeating.ThermalActiveCeiling:
 					devicePositionValue = 1;
 					break;
 
-				case EmissionDeviceTypeHeating.RadiantFloor:
-				case EmissionDeviceTypeHeating.Floor:
-				case EmissionDeviceTypeHeating.Skirting:
-				case EmissionDeviceTypeHeating.Fancoil:
+				case EmissionDeviceTypeHeating.FloorHeatingBelow27:
+				case EmissionDeviceTypeHeating.FloorHeating:
+				case EmissionDeviceTypeHeating.ThermalActiveFloor:
+				case EmissionDeviceTypeHeating.WallHeating:
+				case EmissionDeviceTypeHeating.TwoPipeFancoilUnit:
+				case EmissionDeviceTypeHeating.SingleSplitUnit:
+				case EmissionDeviceTypeHeating.MultiSplitUnit:
 					devicePositionValue = 2;
 					break;
 
-				case EmissionDeviceTypeHeating.RadiatorLowTemperature:
-				case EmissionDeviceTypeHeating.RadiatorHighTemperature:
+				case EmissionDeviceTypeHeating.Radiator:
 					devicePositionValue = 3;
 					break;
 
-				case EmissionDeviceTypeHeating.NoHeating:
-				case EmissionDeviceTypeHeating.InfraredTubularHeater:
-				case EmissionDeviceTypeHeating.InfraredCeramicHeater:
-				case EmissionDeviceTypeHeating.ElectricalHeater:
-				case EmissionDeviceTypeHeating.GasHeater:
-				case EmissionDeviceTypeHeating.OilHeater:
-				case EmissionDeviceTypeHeating.IrHeaterGasDark:
-				case EmissionDeviceTypeHeating.Convector:
-				case EmissionDeviceTypeHeating.ElectricRadiator:
-				case EmissionDeviceTypeHeating.HeatingStove:
-				case EmissionDeviceTypeHeating.DistrictHeating:
-				case EmissionDeviceTypeHeating.IrHeaterElectric:
-				case EmissionDeviceTypeHeating.FixedLampElectric:
-				case EmissionDeviceTypeHeating.FixedLampGas:
+				case EmissionDeviceTypeHeating.LocalInfraredHeatingWall:
+				case EmissionDeviceTypeHeating.LocalGasHeating:
+				case EmissionDeviceTypeHeating.LocalOilHeating:
+				case EmissionDeviceTypeHeating.RadiantHeaterForHighSpaces:
+				case EmissionDeviceTypeHeating.LocalAirHeating:
+				case EmissionDeviceTypeHeating.TwoPipeInductionUnit:
+				case EmissionDeviceTypeHeating.LocalElectricHeating:
+				case EmissionDeviceTypeHeating.LocalBiomassDevice:
+				case EmissionDeviceTypeHeating.LocalInfraredHeatingCeiling:
 					devicePositionValue = 1;
 					break;
 
@@ -388,7 +364,7 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.BuildingSimulation
 		}
 
 		/// <summary>
-		/// Both cooling surfaces give 2, both fancoil kinds give 3, and every other cooling subtype
+		/// Both cooling surfaces give 2, the fancoil unit gives 3, and every other cooling subtype
 		/// gives 1.
 		/// </summary>
 		private static int GetDevicePositionCooling(EmissionDevice device)
@@ -396,34 +372,28 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.BuildingSimulation
 			int devicePositionValue;
 			switch (device.SubtypeCooling)
 			{
-				case EmissionDeviceTypeCooling.CoolingCeiling:
+				case EmissionDeviceTypeCooling.ChilledCeiling:
+				case EmissionDeviceTypeCooling.ThermalActiveCeiling:
 					devicePositionValue = 2;
 					break;
 
-				case EmissionDeviceTypeCooling.CoolingFloor:
+				case EmissionDeviceTypeCooling.FloorCooling:
+				case EmissionDeviceTypeCooling.ThermalActiveFloor:
 					devicePositionValue = 2;
 					break;
 
-				case EmissionDeviceTypeCooling.Cooler:
+				case EmissionDeviceTypeCooling.TwoPipeInductionUnit:
 					devicePositionValue = 1;
 					break;
 
-				case EmissionDeviceTypeCooling.AirConditioner:
+				case EmissionDeviceTypeCooling.DxCooling:
+				case EmissionDeviceTypeCooling.SingleSplitUnit:
+				case EmissionDeviceTypeCooling.MultiSplitUnit:
 					devicePositionValue = 1;
 					break;
 
-				case EmissionDeviceTypeCooling.FancoilLowTemperature:
+				case EmissionDeviceTypeCooling.TwoPipeFancoilUnit:
 					devicePositionValue = 3;
-					break;
-
-				case EmissionDeviceTypeCooling.FancoilHighTemperature:
-					devicePositionValue = 3;
-					break;
-
-				case EmissionDeviceTypeCooling.NoCooling:
-				case EmissionDeviceTypeCooling.HealthCoolingSupply:
-				case EmissionDeviceTypeCooling.IndustryCooling:
-					devicePositionValue = 1;
 					break;
 
 				default:
@@ -438,21 +408,18 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.BuildingSimulation
 			int devicePositionValue;
 			switch (device.SubtypeHeatingAndCoolingCombined)
 			{
-				case EmissionDeviceTypeHeatingAndCoolingCombined.ClimateCeiling:
+				case EmissionDeviceTypeHeatingAndCoolingCombined.HeatedAndChilledCeiling:
+				case EmissionDeviceTypeHeatingAndCoolingCombined.ThermalActiveCeiling:
+				case EmissionDeviceTypeHeatingAndCoolingCombined.ThermalActiveFloor:
 					devicePositionValue = 2;
 					break;
 
-				case EmissionDeviceTypeHeatingAndCoolingCombined.RoomAirConditioner:
+				case EmissionDeviceTypeHeatingAndCoolingCombined.SingleSplitUnit:
+				case EmissionDeviceTypeHeatingAndCoolingCombined.MultiSplitUnit:
 					devicePositionValue = 3;
 					break;
 
-				case EmissionDeviceTypeHeatingAndCoolingCombined.Fancoil:
-					devicePositionValue = 3;
-					break;
-
-				case EmissionDeviceTypeHeatingAndCoolingCombined.ActiveChilledBeam:
-				case EmissionDeviceTypeHeatingAndCoolingCombined.NoCoolingWithAirConditioning:
-				case EmissionDeviceTypeHeatingAndCoolingCombined.NoHeatingAndCooling:
+				case EmissionDeviceTypeHeatingAndCoolingCombined.TwoPipeInductionUnit:
 					devicePositionValue = 1;
 					break;
 
@@ -506,53 +473,48 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.BuildingSimulation
 			double convectionFractionValue;
 			switch (device.SubtypeHeating)
 			{
-				case EmissionDeviceTypeHeating.Ceiling:
+				case EmissionDeviceTypeHeating.RadiantHeatingCeiling:
+				case EmissionDeviceTypeHeating.RadiantHeatingPanel:
+				case EmissionDeviceTypeHeating.HeatedCeiling:
+				case EmissionDeviceTypeHeating.ThermalActiveCeiling:
 					// Ceiling heating keeps the user-entered fraction instead of a fixed value.
 					convectionFractionValue = device.ConvectionFraction;
 					break;
 
-				case EmissionDeviceTypeHeating.RadiantFloor:
-				case EmissionDeviceTypeHeating.RadiatorHighTemperature:
-				case EmissionDeviceTypeHeating.RadiatorLowTemperature:
-				case EmissionDeviceTypeHeating.Floor:
-				case EmissionDeviceTypeHeating.Skirting:
-				case EmissionDeviceTypeHeating.Fancoil:
+				case EmissionDeviceTypeHeating.FloorHeatingBelow27:
+				case EmissionDeviceTypeHeating.Radiator:
+				case EmissionDeviceTypeHeating.FloorHeating:
+				case EmissionDeviceTypeHeating.ThermalActiveFloor:
+				case EmissionDeviceTypeHeating.WallHeating:
+				case EmissionDeviceTypeHeating.TwoPipeFancoilUnit:
+				case EmissionDeviceTypeHeating.SingleSplitUnit:
+				case EmissionDeviceTypeHeating.MultiSplitUnit:
 					convectionFractionValue = ConvectionFractionNoConvection;
 					break;
 
-				case EmissionDeviceTypeHeating.Convector:
+				case EmissionDeviceTypeHeating.LocalAirHeating:
+				case EmissionDeviceTypeHeating.TwoPipeInductionUnit:
 					convectionFractionValue = ConvectionFractionOnlyConvection;
 					break;
 
-				case EmissionDeviceTypeHeating.ElectricRadiator:
+				case EmissionDeviceTypeHeating.LocalElectricHeating:
 					convectionFractionValue = ConvectionFractionOnlyConvection;
 					break;
 
-				case EmissionDeviceTypeHeating.GasHeater:
-				case EmissionDeviceTypeHeating.OilHeater:
-				case EmissionDeviceTypeHeating.IrHeaterGasDark:
+				case EmissionDeviceTypeHeating.LocalGasHeating:
+				case EmissionDeviceTypeHeating.LocalOilHeating:
+				case EmissionDeviceTypeHeating.RadiantHeaterForHighSpaces:
 					convectionFractionValue = ConvectionFractionNoConvection;
 					break;
 
-				case EmissionDeviceTypeHeating.NoHeating:
-				case EmissionDeviceTypeHeating.FixedLampElectric:
-				case EmissionDeviceTypeHeating.FixedLampGas:
-					// These subtypes also pass through the device's own fraction, so NoHeating is
-					// not forced to any fixed value.
-					convectionFractionValue = device.ConvectionFraction;
-					break;
-
-				case EmissionDeviceTypeHeating.InfraredTubularHeater:
-				case EmissionDeviceTypeHeating.InfraredCeramicHeater:
-				case EmissionDeviceTypeHeating.IrHeaterElectric:
+				case EmissionDeviceTypeHeating.LocalInfraredHeatingWall:
+				case EmissionDeviceTypeHeating.LocalInfraredHeatingCeiling:
 					// Infrared heaters use a fixed share of 0.7, the only fixed value between the
 					// two constants.
 					convectionFractionValue = 0.7;
 					break;
 
-				case EmissionDeviceTypeHeating.ElectricalHeater:
-				case EmissionDeviceTypeHeating.HeatingStove:
-				case EmissionDeviceTypeHeating.DistrictHeating:
+				case EmissionDeviceTypeHeating.LocalBiomassDevice:
 					convectionFractionValue = ConvectionFractionOnlyConvection;
 					break;
 
@@ -568,28 +530,25 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.BuildingSimulation
 			double convectionFractionValue;
 			switch (device.SubtypeCooling)
 			{
-				case EmissionDeviceTypeCooling.CoolingCeiling:
-				case EmissionDeviceTypeCooling.CoolingFloor:
+				case EmissionDeviceTypeCooling.ChilledCeiling:
+				case EmissionDeviceTypeCooling.ThermalActiveCeiling:
+				case EmissionDeviceTypeCooling.FloorCooling:
+				case EmissionDeviceTypeCooling.ThermalActiveFloor:
 					convectionFractionValue = ConvectionFractionNoConvection;
 					break;
 
-				case EmissionDeviceTypeCooling.Cooler:
+				case EmissionDeviceTypeCooling.TwoPipeInductionUnit:
 					convectionFractionValue = ConvectionFractionOnlyConvection;
 					break;
 
-				case EmissionDeviceTypeCooling.AirConditioner:
+				case EmissionDeviceTypeCooling.DxCooling:
+				case EmissionDeviceTypeCooling.SingleSplitUnit:
+				case EmissionDeviceTypeCooling.MultiSplitUnit:
 					convectionFractionValue = ConvectionFractionOnlyConvection;
 					break;
 
-				case EmissionDeviceTypeCooling.FancoilHighTemperature:
-				case EmissionDeviceTypeCooling.FancoilLowTemperature:
+				case EmissionDeviceTypeCooling.TwoPipeFancoilUnit:
 					convectionFractionValue = ConvectionFractionNoConvection;
-					break;
-
-				case EmissionDeviceTypeCooling.NoCooling:
-				case EmissionDeviceTypeCooling.HealthCoolingSupply:
-				case EmissionDeviceTypeCooling.IndustryCooling:
-					convectionFractionValue = ConvectionFractionOnlyConvection;
 					break;
 
 				default:
@@ -604,15 +563,11 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.BuildingSimulation
 			double convectionFractionValue;
 			switch (device.SubtypeHeatingAndCoolingSeparated)
 			{
-				case EmissionDeviceTypeHeatingAndCoolingSeparated.Convector:
-					// Only the combined-role Convector keeps the user's fraction; the single-role
-					// convectors are forced to fully convective.
+				case EmissionDeviceTypeHeatingAndCoolingSeparated.FourPipeClimateCeiling:
+				case EmissionDeviceTypeHeatingAndCoolingSeparated.FourPipeFancoilUnit:
+				case EmissionDeviceTypeHeatingAndCoolingSeparated.FourPipeInductionUnit:
+					// Four-pipe devices keep the user's fraction.
 					convectionFractionValue = device.ConvectionFraction;
-					break;
-
-				case EmissionDeviceTypeHeatingAndCoolingSeparated.ConvectorCoolingOnly:
-				case EmissionDeviceTypeHeatingAndCoolingSeparated.ConvectorHeatingOnly:
-					convectionFractionValue = ConvectionFractionOnlyConvection;
 					break;
 
 				default:
@@ -627,15 +582,15 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.BuildingSimulation
 			double convectionFractionValue;
 			switch (device.SubtypeHeatingAndCoolingCombined)
 			{
-				case EmissionDeviceTypeHeatingAndCoolingCombined.ClimateCeiling:
-				case EmissionDeviceTypeHeatingAndCoolingCombined.RoomAirConditioner:
-				case EmissionDeviceTypeHeatingAndCoolingCombined.Fancoil:
+				case EmissionDeviceTypeHeatingAndCoolingCombined.HeatedAndChilledCeiling:
+				case EmissionDeviceTypeHeatingAndCoolingCombined.ThermalActiveCeiling:
+				case EmissionDeviceTypeHeatingAndCoolingCombined.ThermalActiveFloor:
+				case EmissionDeviceTypeHeatingAndCoolingCombined.SingleSplitUnit:
+				case EmissionDeviceTypeHeatingAndCoolingCombined.MultiSplitUnit:
 					convectionFractionValue = ConvectionFractionNoConvection;
 					break;
 
-				case EmissionDeviceTypeHeatingAndCoolingCombined.ActiveChilledBeam:
-				case EmissionDeviceTypeHeatingAndCoolingCombined.NoHeatingAndCooling:
-				case EmissionDeviceTypeHeatingAndCoolingCombined.NoCoolingWithAirConditioning:
+				case EmissionDeviceTypeHeatingAndCoolingCombined.TwoPipeInductionUnit:
 					convectionFractionValue = ConvectionFractionOnlyConvection;
 					break;
 
@@ -685,41 +640,41 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.BuildingSimulation
 
 		/// <summary>
 		/// Ceiling heating uses the free-standing value even though the cooling and combined
-		/// ceiling types use the in-construction value. GasHeater is grouped with the built-in
-		/// emitters, while OilHeater is treated as free-standing.
+		/// ceiling types use the in-construction value. Local gas heating is grouped with the built-in
+		/// emitters, while local oil heating is treated as free-standing.
 		/// </summary>
 		private static double GetInternalHeatExchangeHeating(EmissionDevice device)
 		{
 			double internalHeatExchangeValue;
 			switch (device.SubtypeHeating)
 			{
-				case EmissionDeviceTypeHeating.Ceiling:
+				case EmissionDeviceTypeHeating.RadiantHeatingCeiling:
+				case EmissionDeviceTypeHeating.RadiantHeatingPanel:
+				case EmissionDeviceTypeHeating.HeatedCeiling:
+				case EmissionDeviceTypeHeating.ThermalActiveCeiling:
 					internalHeatExchangeValue = InternalHeatExchangeFreeStanding;
 					break;
 
-				case EmissionDeviceTypeHeating.Floor:
-				case EmissionDeviceTypeHeating.RadiantFloor:
-				case EmissionDeviceTypeHeating.RadiatorHighTemperature:
-				case EmissionDeviceTypeHeating.RadiatorLowTemperature:
-				case EmissionDeviceTypeHeating.Skirting:
-				case EmissionDeviceTypeHeating.GasHeater:
-				case EmissionDeviceTypeHeating.Fancoil:
+				case EmissionDeviceTypeHeating.FloorHeating:
+				case EmissionDeviceTypeHeating.ThermalActiveFloor:
+				case EmissionDeviceTypeHeating.FloorHeatingBelow27:
+				case EmissionDeviceTypeHeating.Radiator:
+				case EmissionDeviceTypeHeating.WallHeating:
+				case EmissionDeviceTypeHeating.LocalGasHeating:
+				case EmissionDeviceTypeHeating.TwoPipeFancoilUnit:
+				case EmissionDeviceTypeHeating.SingleSplitUnit:
+				case EmissionDeviceTypeHeating.MultiSplitUnit:
 					internalHeatExchangeValue = InternalHeatExchangeInConstruction;
 					break;
 
-				case EmissionDeviceTypeHeating.NoHeating:
-				case EmissionDeviceTypeHeating.InfraredTubularHeater:
-				case EmissionDeviceTypeHeating.InfraredCeramicHeater:
-				case EmissionDeviceTypeHeating.ElectricalHeater:
-				case EmissionDeviceTypeHeating.OilHeater:
-				case EmissionDeviceTypeHeating.IrHeaterGasDark:
-				case EmissionDeviceTypeHeating.Convector:
-				case EmissionDeviceTypeHeating.ElectricRadiator:
-				case EmissionDeviceTypeHeating.HeatingStove:
-				case EmissionDeviceTypeHeating.DistrictHeating:
-				case EmissionDeviceTypeHeating.IrHeaterElectric:
-				case EmissionDeviceTypeHeating.FixedLampElectric:
-				case EmissionDeviceTypeHeating.FixedLampGas:
+				case EmissionDeviceTypeHeating.LocalInfraredHeatingWall:
+				case EmissionDeviceTypeHeating.LocalOilHeating:
+				case EmissionDeviceTypeHeating.RadiantHeaterForHighSpaces:
+				case EmissionDeviceTypeHeating.LocalAirHeating:
+				case EmissionDeviceTypeHeating.TwoPipeInductionUnit:
+				case EmissionDeviceTypeHeating.LocalElectricHeating:
+				case EmissionDeviceTypeHeating.LocalBiomassDevice:
+				case EmissionDeviceTypeHeating.LocalInfraredHeatingCeiling:
 					internalHeatExchangeValue = InternalHeatExchangeFreeStanding;
 					break;
 
@@ -735,25 +690,22 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.BuildingSimulation
 			double internalHeatExchangeValue;
 			switch (device.SubtypeCooling)
 			{
-				case EmissionDeviceTypeCooling.CoolingCeiling:
-				case EmissionDeviceTypeCooling.CoolingFloor:
+				case EmissionDeviceTypeCooling.ChilledCeiling:
+				case EmissionDeviceTypeCooling.ThermalActiveCeiling:
+				case EmissionDeviceTypeCooling.FloorCooling:
+				case EmissionDeviceTypeCooling.ThermalActiveFloor:
 					internalHeatExchangeValue = InternalHeatExchangeInConstruction;
 					break;
 
-				case EmissionDeviceTypeCooling.Cooler:
-				case EmissionDeviceTypeCooling.AirConditioner:
+				case EmissionDeviceTypeCooling.TwoPipeInductionUnit:
+				case EmissionDeviceTypeCooling.DxCooling:
+				case EmissionDeviceTypeCooling.SingleSplitUnit:
+				case EmissionDeviceTypeCooling.MultiSplitUnit:
 					internalHeatExchangeValue = InternalHeatExchangeFreeStanding;
 					break;
 
-				case EmissionDeviceTypeCooling.FancoilHighTemperature:
-				case EmissionDeviceTypeCooling.FancoilLowTemperature:
+				case EmissionDeviceTypeCooling.TwoPipeFancoilUnit:
 					internalHeatExchangeValue = InternalHeatExchangeInConstruction;
-					break;
-
-				case EmissionDeviceTypeCooling.NoCooling:
-				case EmissionDeviceTypeCooling.HealthCoolingSupply:
-				case EmissionDeviceTypeCooling.IndustryCooling:
-					internalHeatExchangeValue = InternalHeatExchangeFreeStanding;
 					break;
 
 				default:
@@ -768,15 +720,15 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.BuildingSimulation
 			double internalHeatExchangeValue;
 			switch (device.SubtypeHeatingAndCoolingCombined)
 			{
-				case EmissionDeviceTypeHeatingAndCoolingCombined.ClimateCeiling:
-				case EmissionDeviceTypeHeatingAndCoolingCombined.RoomAirConditioner:
-				case EmissionDeviceTypeHeatingAndCoolingCombined.Fancoil:
+				case EmissionDeviceTypeHeatingAndCoolingCombined.HeatedAndChilledCeiling:
+				case EmissionDeviceTypeHeatingAndCoolingCombined.ThermalActiveCeiling:
+				case EmissionDeviceTypeHeatingAndCoolingCombined.ThermalActiveFloor:
+				case EmissionDeviceTypeHeatingAndCoolingCombined.SingleSplitUnit:
+				case EmissionDeviceTypeHeatingAndCoolingCombined.MultiSplitUnit:
 					internalHeatExchangeValue = InternalHeatExchangeInConstruction;
 					break;
 
-				case EmissionDeviceTypeHeatingAndCoolingCombined.ActiveChilledBeam:
-				case EmissionDeviceTypeHeatingAndCoolingCombined.NoHeatingAndCooling:
-				case EmissionDeviceTypeHeatingAndCoolingCombined.NoCoolingWithAirConditioning:
+				case EmissionDeviceTypeHeatingAndCoolingCombined.TwoPipeInductionUnit:
 					internalHeatExchangeValue = InternalHeatExchangeFreeStanding;
 					break;
 

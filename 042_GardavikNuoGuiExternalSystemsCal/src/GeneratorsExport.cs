@@ -150,12 +150,12 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.BuildingSimulation
 			{
 				if (generator.IsOnlyRoomHeatingDevice)
 				{
-					minimumPartLoad = generator.HeatGeneratorData.GetHasModulatingPowerControl(CalculationModuleType.EuropeanStandards);
+					minimumPartLoad = generator.HeatGeneratorData.GetHasModulatingPowerControl(CalculationModuleType.BuildingSimulation);
 					lowerLimitPowerModulationFraction = (double) generator.HeatGeneratorData.LowerLimitPowerModulationFraction;
 				}
 				else if (generator.IsCombiDevice)
 				{
-					minimumPartLoad = generator.CombiHeatGeneratorData.GetHasModulatingPowerControl(CalculationModuleType.EuropeanStandards);
+					minimumPartLoad = generator.CombiHeatGeneratorData.GetHasModulatingPowerControl(CalculationModuleType.BuildingSimulation);
 					lowerLimitPowerModulationFraction = (double) generator.CombiHeatGeneratorData.LowerLimitPowerModulationFraction;
 				}
 			}
@@ -173,12 +173,12 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.BuildingSimulation
 		private static int GetEfficiencyType(Generator generator)
 		{
 			int effType;
-			if (generator.Power.GetHasPartLoadEfficiency(CalculationModuleType.EuropeanStandards))
+			if (generator.Power.GetHasPartLoadEfficiency(CalculationModuleType.BuildingSimulation))
 			{
 				effType = 3;
 			}
 			else if (generator.IsChpGenerator && generator.ChpData.HasUserDefinedConversionNumbers
-					 || generator.Power.GetHasUserDefinedEfficiency(CalculationModuleType.EuropeanStandards))
+					 || generator.Power.GetHasUserDefinedEfficiency(CalculationModuleType.BuildingSimulation))
 			{
 				effType = 2;
 			}
@@ -274,11 +274,13 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.BuildingSimulation
 		{
 			switch (boilerType)
 			{
-				case BoilerType.None: return 1;
-				case BoilerType.CondensingBoiler: return 2;
-				case BoilerType.HighEffBoiler100: return 3;
-				case BoilerType.HighEffBoiler104: return 4;
-				case BoilerType.HighEffBoiler107: return 5;
+				case BoilerType.ConventionalEfficiency:
+				case BoilerType.BiomassHandBurned:
+				case BoilerType.BiomassAutomaticallyBurned: return 1;
+				case BoilerType.ImprovedEfficiency: return 2;
+				case BoilerType.HighEfficiency100: return 3;
+				case BoilerType.HighEfficiency104: return 4;
+				case BoilerType.HighEfficiency107: return 5;
 				default:
 					throw new ArgumentOutOfRangeException("boilerType", boilerType, null);
 			}
@@ -288,11 +290,11 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.BuildingSimulation
 		{
 			switch (generatorLocation)
 			{
-				case GeneratorLocation.Outdoors: return 3;
-				case GeneratorLocation.TechnicalSpace: return 2;
-				case GeneratorLocation.HoldSpace:
-				case GeneratorLocation.CrawlSpace:
-				case GeneratorLocation.Attic: return 1;
+				case GeneratorLocation.AgainstBuilding:
+				case GeneratorLocation.InsideParcel:
+				case GeneratorLocation.OutsideParcel: return 3;
+				case GeneratorLocation.InsideZone: return 2;
+				case GeneratorLocation.InsideBuilding: return 1;
 				default:
 					throw new ArgumentOutOfRangeException("generatorLocation", generatorLocation, null);
 			}
@@ -302,9 +304,9 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.BuildingSimulation
 		{
 			switch (heatPumpType)
 			{
-				case HeatPumpType.Electric:
-				case HeatPumpType.MotorDrivenEngine: return 1;
-				case HeatPumpType.AbsorptionType: return 2;
+				case HeatPumpType.ElectricalHeatPump:
+				case HeatPumpType.GasHeatPump: return 1;
+				case HeatPumpType.GasAbsorptionHeatPump: return 2;
 				default:
 					throw new ArgumentOutOfRangeException("heatPumpType", heatPumpType, null);
 			}
@@ -315,10 +317,10 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.BuildingSimulation
 			switch (heatPumpSource)
 			{
 				case HeatPumpSource.OutsideAir:
-				case HeatPumpSource.Groundwater:
-				case HeatPumpSource.Other: return 3;
+				case HeatPumpSource.GroundWater:
+				case HeatPumpSource.SurfaceWater: return 3;
 				case HeatPumpSource.ReturnAir: return 1;
-				case HeatPumpSource.Brine: return 2;
+				case HeatPumpSource.Ground: return 2;
 				default:
 					throw new ArgumentOutOfRangeException("heatPumpSource", heatPumpSource, null);
 			}
@@ -328,13 +330,13 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.BuildingSimulation
 		{
 			switch (compressorType)
 			{
-				case CompressorType.PistonCompressor: return 1;
-				case CompressorType.PistonStepCompressor: return 2;
-				case CompressorType.ScrollCompressor: return 3;
-				case CompressorType.ScrewCompressor: return 4;
-				case CompressorType.OilFreeScrewCompressor: return 5;
-				case CompressorType.RotationCompressor: return 6;
-				case CompressorType.CentrifugalCompressor: return 7;
+				case CompressorType.PistonCompressorOnOffControl: return 1;
+				case CompressorType.PistonCompressorStepControl: return 2;
+				case CompressorType.ScrollCompressorOnOffControl:
+				case CompressorType.ScrollCompressorStepControl:
+				case CompressorType.ScrollCompressorSpeedControl: return 3;
+				case CompressorType.ScrewCompressorSpeedControl: return 4;
+				case CompressorType.CentrifugalCompressorSpeedControl: return 7;
 				default:
 					throw new ArgumentOutOfRangeException("compressorType", compressorType, null);
 			}
@@ -344,11 +346,11 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.BuildingSimulation
 		{
 			switch (coldSource)
 			{
-				case ChillerColdSource.None: return 1;
+				case ChillerColdSource.NotSpecified: return 1;
 				case ChillerColdSource.DryCooler: return 2;
-				case ChillerColdSource.WateredCooler: return 3;
-				case ChillerColdSource.GroundHeatExchanger: return 4;
-				case ChillerColdSource.AquiferSystem: return 5;
+				case ChillerColdSource.EvaporationCondensor:
+				case ChillerColdSource.CoolingTower: return 3;
+				case ChillerColdSource.LowTemperatureColdSource: return 4;
 				default:
 					throw new ArgumentOutOfRangeException("coldSource", coldSource, null);
 			}
@@ -417,16 +419,11 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.BuildingSimulation
 					return 1;
 				case HeatGeneratorType.HeatPump:
 					return 2;
-				// A missing subtype is reported to the user, then exported as code 1, so the
-				// export still completes.
-				case HeatGeneratorType.None:
-					Logger.NotifyUserFormat(ErrorKey.EsBsGeneratorWithNoneSubtypeSelectNotExported, centralGenerator);
-					return 1;
-				case HeatGeneratorType.WarmWaterBoiler:
-					return 4;
-				case HeatGeneratorType.ElectricBoiler:
+				case HeatGeneratorType.ElectricGenerator:
 					return 5;
-				case HeatGeneratorType.FreeSource:
+				case HeatGeneratorType.ExternalHeatSource:
+				case HeatGeneratorType.CombinedHeatPower:
+				case HeatGeneratorType.SolarEnergySystem:
 					return 3;
 				default: throw new InvalidOperationException(string.Format(CultureInfo.InvariantCulture, Resources.Exception_ValueNotHandledFormat, heatGeneratorType));
 			}
@@ -435,7 +432,7 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.BuildingSimulation
 		private static int GetGeneratorTypeCombi(Generator centralGenerator)
 		{
 			// Combi generators are mapped through the individual or collective subtype, chosen by
-			// how the system is used. Each has its own None fallback.
+			// how the system is used.
 			var combiType = centralGenerator.GenerationData.SystemUse;
 			switch (combiType)
 			{
@@ -452,18 +449,13 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.BuildingSimulation
 			var combiGeneratorTypeCollective = centralGenerator.CombiHeatGeneratorData.SubtypeCollective;
 			switch (combiGeneratorTypeCollective)
 			{
-				case CombiHeatGeneratorTypeCollective.Boiler: //0
+				case CombiHeatGeneratorTypeCollective.GasBoiler: //0
 					return 1;
-				// As with the room-heating case, a missing subtype is reported to the user and
-				// then written as code 1.
-				case CombiHeatGeneratorTypeCollective.None:
-					Logger.NotifyUserFormat(ErrorKey.EsBsGeneratorWithNoneSubtypeSelectNotExported, centralGenerator);
-					return 1;
-				case CombiHeatGeneratorTypeCollective.WarmWaterBoiler:
-					return 5;
 				case CombiHeatGeneratorTypeCollective.HeatPump:
 					return 2;
-				case CombiHeatGeneratorTypeCollective.FreeSource:
+				case CombiHeatGeneratorTypeCollective.ExternalHeatSource:
+				case CombiHeatGeneratorTypeCollective.CombinedHeatPower:
+				case CombiHeatGeneratorTypeCollective.SolarSystem:
 					return 3;
 				default: throw new InvalidOperationException(string.Format(CultureInfo.InvariantCulture, Resources.Exception_ValueNotHandledFormat, combiGeneratorTypeCollective));
 			}
@@ -474,16 +466,13 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.BuildingSimulation
 			var combiGeneratorTypeIndividual = centralGenerator.CombiHeatGeneratorData.SubtypeIndividual;
 			switch (combiGeneratorTypeIndividual)
 			{
-				case CombiHeatGeneratorTypeIndividual.Boiler: //0
+				case CombiHeatGeneratorTypeIndividual.GasCombiBoiler: //0
 					return 1;
-				case CombiHeatGeneratorTypeIndividual.None:
-					Logger.NotifyUserFormat(ErrorKey.EsBsGeneratorWithNoneSubtypeSelectNotExported, centralGenerator);
-					return 1;
-				case CombiHeatGeneratorTypeIndividual.WarmWaterBoiler:
-					return 5;
-				case CombiHeatGeneratorTypeIndividual.HeatPump:
+				case CombiHeatGeneratorTypeIndividual.CombiHeatPump:
 					return 2;
-				case CombiHeatGeneratorTypeIndividual.FreeSource:
+				case CombiHeatGeneratorTypeIndividual.ExternalHeatSource:
+				case CombiHeatGeneratorTypeIndividual.CombinedHeatPower:
+				case CombiHeatGeneratorTypeIndividual.SolarCombiSystem:
 					return 3;
 				default: throw new InvalidOperationException(string.Format(CultureInfo.InvariantCulture, Resources.Exception_ValueNotHandledFormat, combiGeneratorTypeIndividual));
 			}
@@ -511,9 +500,9 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.BuildingSimulation
 			{
 				case ColdGeneratorType.CompressionChiller: return 1;
 				case ColdGeneratorType.AbsorptionChiller: return 2;
-				case ColdGeneratorType.ColdAccumulator: return 3;
-				case ColdGeneratorType.SurfaceWaterCooler: return 4;
-				case ColdGeneratorType.FreeSource: return 5;
+				case ColdGeneratorType.ColdStorage: return 3;
+				case ColdGeneratorType.DewPointCooling: return 4;
+				case ColdGeneratorType.ExternalColdSource: return 5;
 				default: throw new InvalidOperationException(string.Format(CultureInfo.InvariantCulture, Resources.Exception_ValueNotHandledFormat, coldGeneratorType));
 			}
 		}
@@ -522,9 +511,9 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.BuildingSimulation
 		{
 			switch (drivingSourceAbsorptionChiller)
 			{
-				case DrivingSourceAbsorptionChiller.GasMotor: return 1;
-				case DrivingSourceAbsorptionChiller.HeatDelivery: return 2;
-				case DrivingSourceAbsorptionChiller.CHP: return 3;
+				case DrivingSourceAbsorptionChiller.Gas: return 1;
+				case DrivingSourceAbsorptionChiller.ExternalHeat: return 2;
+				case DrivingSourceAbsorptionChiller.CombinedHeatPower: return 3;
 				default:
 					throw new ArgumentOutOfRangeException("drivingSourceAbsorptionChiller");
 			}
@@ -544,7 +533,7 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.BuildingSimulation
 			if (generator.ColdGeneratorData.Subtype == ColdGeneratorType.AbsorptionChiller)
 			{
 				var drivingSourceAbsorptionChiller = generator.ColdGeneratorData.AbsorptionChillerData.DrivingSource;
-				if (drivingSourceAbsorptionChiller == DrivingSourceAbsorptionChiller.CHP)
+				if (drivingSourceAbsorptionChiller == DrivingSourceAbsorptionChiller.CombinedHeatPower)
 				{
 					return EnergyCarrier.Gas;
 				}
@@ -553,22 +542,23 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.BuildingSimulation
 		}
 
 		/// <summary>
-		/// Gas and district gas share code 2. Wood and both kinds of biomass share code 5, so code
-		/// 4 is never produced here. Any other carrier throws.
+		/// All kinds of biomass share code 5, so code 4 is never produced here. Wind is written as
+		/// electricity and solar as heat.
 		/// </summary>
 		internal static int GetGeneratorEnergyCarrier(EnergyCarrier energyCarrier)
 		{
 			switch (energyCarrier)
 			{
-				case EnergyCarrier.Electricity: return 1;
-				case EnergyCarrier.Gas:
-				case EnergyCarrier.DistrictGas: return 2;
-				case EnergyCarrier.FuelOil: return 3;
-				case EnergyCarrier.Wood:
-				case EnergyCarrier.SolidBiomass:
-				case EnergyCarrier.LiquidBiomass: return 5;
-				case EnergyCarrier.DistrictHeating: return 6;
-				case EnergyCarrier.DistrictCold: return 7;
+				case EnergyCarrier.Electricity:
+				case EnergyCarrier.Wind: return 1;
+				case EnergyCarrier.Gas: return 2;
+				case EnergyCarrier.Oil: return 3;
+				case EnergyCarrier.BiomassActivityDecree:
+				case EnergyCarrier.BiomassAnnexO:
+				case EnergyCarrier.BiomassOther: return 5;
+				case EnergyCarrier.Heat:
+				case EnergyCarrier.Solar: return 6;
+				case EnergyCarrier.Cold: return 7;
 				default: throw new ArgumentOutOfRangeException("energyCarrier");
 			}
 		}

@@ -128,11 +128,11 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.BuildingSimulation
                 case 2:
                     return HeatGeneratorType.HeatPump;
                 case 3:
-                    return HeatGeneratorType.DistrictHeating;
+                    return HeatGeneratorType.ExternalHeatSource;
                 case 4:
-                    return HeatGeneratorType.HeatExchanger;
+                    return HeatGeneratorType.ExternalHeatSource;
                 case 5:
-                    return HeatGeneratorType.Recovery;
+                    return HeatGeneratorType.ExternalHeatSource;
                 default:
                     throw new InvalidOperationException(string.Format(Resources.Exception_ValueNotHandledFormat, typeValue));
             }
@@ -144,15 +144,15 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.BuildingSimulation
             switch (typeValue)
             {
                 case 1:
-                    return BoilerType.ConventionalCondensing;
+                    return BoilerType.HighEfficiency100;
                 case 2:
-                    return BoilerType.ConventionalNominal;
+                    return BoilerType.ConventionalEfficiency;
                 case 3:
-                    return BoilerType.ConventionalLowTemperature;
+                    return BoilerType.ImprovedEfficiency;
                 case 4:
-                    return BoilerType.AirHeater;
+                    return BoilerType.ConventionalEfficiency;
                 case 5:
-                    return BoilerType.Electric;
+                    return BoilerType.ConventionalEfficiency;
                 default:
                     throw new InvalidOperationException(string.Format(Resources.Exception_ValueNotHandledFormat, typeValue));
             }
@@ -239,8 +239,7 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.BuildingSimulation
         }
 
         /// <summary>
-        /// Codes 1 to 7. Code 2 is Absorption, which also appears as heat pump type 2 but in a
-        /// separate enum.
+        /// Codes 1 to 7, numbered like the compressor codes of the export.
         /// </summary>
         private static CompressorType GetCompressorType(string value)
         {
@@ -248,19 +247,19 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.BuildingSimulation
             switch (typeValue)
             {
                 case 1:
-                    return CompressorType.Piston;
+                    return CompressorType.PistonCompressorOnOffControl;
                 case 2:
-                    return CompressorType.Absorption;
+                    return CompressorType.PistonCompressorStepControl;
                 case 3:
-                    return CompressorType.Scroll;
+                    return CompressorType.ScrollCompressorOnOffControl;
                 case 4:
-                    return CompressorType.Screws;
+                    return CompressorType.ScrewCompressorSpeedControl;
                 case 5:
-                    return CompressorType.SingleCentrifugal;
+                    return CompressorType.CentrifugalCompressorSpeedControl;
                 case 6:
-                    return CompressorType.DoubleCentrifugal;
+                    return CompressorType.CentrifugalCompressorSpeedControl;
                 case 7:
-                    return CompressorType.TripleCentrifugal;
+                    return CompressorType.CentrifugalCompressorSpeedControl;
                 default:
                     throw new InvalidOperationException(string.Format(Resources.Exception_ValueNotHandledFormat, typeValue));
             }
@@ -294,8 +293,7 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.BuildingSimulation
         }
 
         /// <summary>
-        /// Numbered like GetHeatGeneratorType. Codes 1 to 3 differ between the two, while 4
-        /// (HeatExchanger) and 5 (Recovery) have the same names.
+        /// Numbered like GetHeatGeneratorType: codes 3 to 5 are all external sources.
         /// </summary>
         private static ColdGeneratorType GetColdGeneratorType(string value)
         {
@@ -303,15 +301,15 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.BuildingSimulation
             switch (typeValue)
             {
                 case 1:
-                    return ColdGeneratorType.Chiller;
+                    return ColdGeneratorType.CompressionChiller;
                 case 2:
-                    return ColdGeneratorType.CoolHeatPump;
+                    return ColdGeneratorType.CompressionChiller;
                 case 3:
-                    return ColdGeneratorType.DistrictCooling;
+                    return ColdGeneratorType.ExternalColdSource;
                 case 4:
-                    return ColdGeneratorType.HeatExchanger;
+                    return ColdGeneratorType.ExternalColdSource;
                 case 5:
-                    return ColdGeneratorType.Recovery;
+                    return ColdGeneratorType.ExternalColdSource;
                 default:
                     throw new InvalidOperationException(string.Format(Resources.Exception_ValueNotHandledFormat, typeValue));
             }

@@ -61,9 +61,9 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.BuildingSimulation
             _calculationProgress.ReportProgress(0, string.Join(" ", new[] { Resources.BuildingSimulation_ProgressUpdate_Begin, Resources.ResultsImport_Results, Resources.BuildingSimulation_ProgressUpdate_Import }));
 
             // The control file decides whether a result import is tried at all. Without it,
-            // TryImport returns false but still reports the end progress. The path is upper-cased,
-            // which works on the case-insensitive Windows file system the .NET Framework runs on.
-            var ok = File.Exists(GetNameOfControlFile(true, true));
+            // TryImport returns false but still reports the end progress. The path keeps the case
+            // the engine writes, so it is found on case-sensitive file systems too.
+            var ok = File.Exists(GetNameOfControlFile(true, false));
             if (ok)
             {
                 // Any exception while mapping, including a missing XML element or a missing result
@@ -98,8 +98,8 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.BuildingSimulation
             // XmlReport are set on this same instance afterwards.
             module.Host.Project.SetResultData(report, _calculationProcess);
            
-            var nameOfAFile = GetNameOfAFile(true, true);
-            var nameOfBFile = GetNameOfBFile(true, true);
+            var nameOfAFile = GetNameOfAFile(true, false);
+            var nameOfBFile = GetNameOfBFile(true, false);
             var contentA = File.Exists(nameOfAFile) ? File.ReadAllText(nameOfAFile) : null;
             var contentB = File.Exists(nameOfBFile) ? File.ReadAllText(nameOfBFile) : null;
             // The text report is built only when both the A and B files exist. Their contents are
@@ -108,7 +108,7 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.BuildingSimulation
             
             report.Report = ParseRawContent(combined);
 
-            var xmlReportFileName = GetNameOfXmlFile(true, true);
+            var xmlReportFileName = GetNameOfXmlFile(true, false);
             var xmlDoc = CreateBaseXmlReport(xmlReportFileName);
             var outputOfInputElement = xmlDoc.GetChildElement("./BuildingSimulation/OutputOfInput");
 
@@ -418,7 +418,7 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.BuildingSimulation
         private void ImportErrors()
         {
             // The message file is optional. Without it, nothing is logged.
-            var errorFilePath = GetNameOfMessageFile(true, true);
+            var errorFilePath = GetNameOfMessageFile(true, false);
             if (File.Exists(errorFilePath))
             {
                 var messages = LoadErrorFile(errorFilePath);

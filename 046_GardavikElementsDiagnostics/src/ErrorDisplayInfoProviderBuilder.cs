@@ -795,6 +795,7 @@ namespace Gardavik.Elements.Diagnostics
             Add(ErrorKey.Event000739, Error, Project, Notify);
             Add(ErrorKey.Event000740, Error, Project, Notify);
             Add(ErrorKey.Event000741, Warning, Project, Notify);
+            Add(ErrorKey.Event000742, Warning, HeatLossCalculation, Notify);
         }
 
         /// <summary>

@@ -726,6 +726,7 @@ namespace Gardavik.Elements.Diagnostics
         Event000739 = 739,
         Event000740 = 740,
         Event000741 = 741,
+        Event000742 = 742,
 
         Info_ProjectUpgraded = Event000001,
         Error_CentralLibraryIsNotUpToDate = Event000002,
@@ -1407,5 +1408,6 @@ namespace Gardavik.Elements.Diagnostics
         TemperatureCurveWithUnequalLenghtsExceptionKey = Event000739,
         Ventilation_NonStandardDoesNotUseAmbitionFactor = Event000740,
         DuplicateSortNumber = Event000741,
+        HeatLossUsedWithDifferentSystemTypes = Event000742,
     }
 }

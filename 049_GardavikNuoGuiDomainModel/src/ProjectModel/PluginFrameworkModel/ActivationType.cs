@@ -23,5 +23,6 @@ namespace Gardavik.NuoGui.DomainModel.ProjectModel.PluginFrameworkModel
         ClusterConfiguration,
         Action,
         Project,
+        Cad,
     }
 }
