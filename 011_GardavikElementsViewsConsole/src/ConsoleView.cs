@@ -15,6 +15,7 @@ using Gardavik.NuoGui.DomainModel.GeometryModel;
 using Gardavik.NuoGui.DomainModel.Interfaces;
 using Gardavik.NuoGui.DomainModel.Library.DomainObject;
 using DataExchangeClr;
+using JetBrains.Annotations;
 
 namespace Gardavik.Elements.Views.Console
 {
@@ -72,7 +73,7 @@ namespace Gardavik.Elements.Views.Console
         {
             ValidateNonDisposedState();
 
-            ShowMessage(@"Running project '" + projectPath + @"'", ProblemLevel.Information);
+            ShowMessage(@"Running project '" + projectPath + @"'", ProblemLevel.Info);
 
             if (_presenter.OpenProject(projectPath) != null)
             {
@@ -86,7 +87,7 @@ namespace Gardavik.Elements.Views.Console
                 // from the presenter's current calculation state.
                 _presenter.CloseProject();
 
-                ShowMessage(@"End of running project '" + projectPath + @"'", ProblemLevel.Information);
+                ShowMessage(@"End of running project '" + projectPath + @"'", ProblemLevel.Info);
             }
             else
             {
@@ -119,7 +120,7 @@ namespace Gardavik.Elements.Views.Console
                             var resultFilePath = Path.Combine(path, conHeatLossPrefix + projectNameWithoutExtension);
                             _presenter.CopyResultFilesHeatLoss(resultFilePath);
 
-                            ShowMessage(@"Results of heat-loss calculation for project '" + projectPath + @"' stored in '" + resultFilePath + @"'", ProblemLevel.Information);
+                            ShowMessage(@"Results of heat-loss calculation for project '" + projectPath + @"' stored in '" + resultFilePath + @"'", ProblemLevel.Info);
                         }
                         else
                         {
@@ -157,7 +158,7 @@ namespace Gardavik.Elements.Views.Console
                             var resultFilePath = Path.Combine(path, conCoolingNeedPrefix + projectNameWithoutExtension);
                             _presenter.CopyResultFilesCoolingNeed(resultFilePath);
 
-                            ShowMessage(@"Results of cooling-need calculation for project '" + projectPath + @"' stored in '" + resultFilePath + @"'", ProblemLevel.Information);
+                            ShowMessage(@"Results of cooling-need calculation for project '" + projectPath + @"' stored in '" + resultFilePath + @"'", ProblemLevel.Info);
                         }
                         else
                         {
@@ -195,7 +196,7 @@ namespace Gardavik.Elements.Views.Console
                             var resultFilePath = Path.Combine(path, conBuildingSimulationPrefix + projectNameWithoutExtension);
                             _presenter.CopyResultFilesBuildingSimulation(resultFilePath);
 
-                            ShowMessage(@"Results of building simulation for project '" + projectPath + @"' stored in '" + resultFilePath + @"'", ProblemLevel.Information);
+                            ShowMessage(@"Results of building simulation for project '" + projectPath + @"' stored in '" + resultFilePath + @"'", ProblemLevel.Info);
                         }
                         else
                         {
@@ -216,28 +217,28 @@ namespace Gardavik.Elements.Views.Console
 
         public void ShowMessage(string message, ProblemLevel problemLevel)
         {
-            ShowMessage(message, problemLevel, AttentionLevel.Normal);
+            ShowMessage(message, problemLevel, AttentionLevel.Notify);
         }
 
         /// <summary>
-        /// DiagnosticOnly messages are dropped unless diagnostic mode is on; UserInteraction waits
+        /// Diagnose messages are dropped unless diagnostic mode is on; Alert waits
         /// for Enter only in diagnostic mode, so unattended runs never block on input.
         /// </summary>
         public void ShowMessage(string message, ProblemLevel problemLevel, AttentionLevel attentionLevel)
         {
             switch (attentionLevel)
             {
-                case AttentionLevel.DiagnosticOnly:
+                case AttentionLevel.Diagnose:
                     if (FeatureSwitch.IsDiagnosticModeEnabled)
                     {
                         WriteToConsole(message, problemLevel);
                     }
                     break;
-                case AttentionLevel.Normal:
-                case AttentionLevel.MayContinue:
+                case AttentionLevel.Notify:
+                case AttentionLevel.Log:
                     WriteToConsole(message, problemLevel);
                     break;
-                case AttentionLevel.UserInteraction:
+                case AttentionLevel.Alert:
                     WriteToConsole(message, problemLevel);
                     if (FeatureSwitch.IsDiagnosticModeEnabled)
                     {
@@ -245,9 +246,9 @@ namespace Gardavik.Elements.Views.Console
                         System.Console.ReadLine();
                     }
                     break;
-                // None is tolerated silently in normal mode and rejected in diagnostic mode, so
+                // Unknown is tolerated silently in normal mode and rejected in diagnostic mode, so
                 // callers passing it surface during development only.
-                case AttentionLevel.None:
+                case AttentionLevel.Unknown:
                     if (FeatureSwitch.IsDiagnosticModeEnabled)
                     {
                         throw new ArgumentOutOfRangeException("attentionLevel", attentionLevel, Resources.Exception_EnumNotHandled);
@@ -260,7 +261,7 @@ namespace Gardavik.Elements.Views.Console
         }
 
         /// <summary>
-        /// ProblemLevel.None writes nothing in normal mode, since no colour is chosen and the write
+        /// ProblemLevel.Unknown writes nothing in normal mode, since no colour is chosen and the write
         /// is skipped.
         /// </summary>
         private static void WriteToConsole(string message, ProblemLevel level)
@@ -269,7 +270,7 @@ namespace Gardavik.Elements.Views.Console
 
             switch (level)
             {
-                case ProblemLevel.Information:
+                case ProblemLevel.Info:
                     color = ConsoleColor.Cyan;
                     break;
                 case ProblemLevel.Warning:
@@ -278,7 +279,7 @@ namespace Gardavik.Elements.Views.Console
                 case ProblemLevel.Error:
                     color = ConsoleColor.Red;
                     break;
-                case ProblemLevel.None:
+                case ProblemLevel.Unknown:
                     if (FeatureSwitch.IsDiagnosticModeEnabled)
                     {
                         throw new ArgumentOutOfRangeException("level", level, Resources.Exception_EnumNotHandled);
@@ -320,7 +321,7 @@ namespace Gardavik.Elements.Views.Console
         {
             ValidateNonDisposedState();
 
-            ShowMessage(string.Format(Resources.Importing_project___0, parameters.ImportFilename), ProblemLevel.Information);
+            ShowMessage(string.Format(Resources.Importing_project___0, parameters.ImportFilename), ProblemLevel.Info);
 
             bool imported;
             var extension = Path.GetExtension(parameters.ImportFilename);
@@ -347,7 +348,7 @@ namespace Gardavik.Elements.Views.Console
 
             if (imported)
             {
-                ShowMessage(string.Format(Resources._succes), ProblemLevel.Information);
+                ShowMessage(string.Format(Resources._succes), ProblemLevel.Info);
             }
             else
             {
@@ -461,7 +462,7 @@ namespace Gardavik.Elements.Views.Console
         /// </summary>
         public void Export([NotNull] InputParameters parameters)
         {
-            ShowMessage(string.Format(Resources.Exporting_project_0, Path.GetFullPath(parameters.ExportFilename)), ProblemLevel.Information);
+            ShowMessage(string.Format(Resources.Exporting_project_0, Path.GetFullPath(parameters.ExportFilename)), ProblemLevel.Info);
 
             var result = false;
             var extension = Path.GetExtension(parameters.ExportFilename);
@@ -477,10 +478,10 @@ namespace Gardavik.Elements.Views.Console
                 case ".dwg":
                     // DXF, DWG and IFC exports only print a notice, leave the result false, and so
                     // end with the failure message.
-                    ShowMessage(string.Format(Resources.Exporting_to_0_is_not_implemented, extension), ProblemLevel.Information);
+                    ShowMessage(string.Format(Resources.Exporting_to_0_is_not_implemented, extension), ProblemLevel.Info);
                     break;
                 case ".ifc":
-                    ShowMessage(string.Format(Resources.Exporting_to_0_is_not_implemented, extension), ProblemLevel.Information);
+                    ShowMessage(string.Format(Resources.Exporting_to_0_is_not_implemented, extension), ProblemLevel.Info);
                     break;
                 default:
                     // The world builder is prepared the same way as for a data-exchange import
@@ -501,7 +502,7 @@ namespace Gardavik.Elements.Views.Console
 
             if (result)
             {
-                ShowMessage(string.Format(Resources._succes), ProblemLevel.Information);
+                ShowMessage(string.Format(Resources._succes), ProblemLevel.Info);
             }
             else
             {

@@ -2,6 +2,7 @@ using log4net.Appender;
 using log4net.Core;
 using log4net.Layout;
 using System;
+using Gardavik.Elements.Diagnostics;
 using Gardavik.Elements.Presenters.Console;
 
 namespace Gardavik.Elements.Views.Console
@@ -40,7 +41,7 @@ namespace Gardavik.Elements.Views.Console
             // Uses the raw message object, so no layout formatting is applied.
             var msg = loggingEvent.MessageObject.ToString();
             // Requires SetConsoleView to have attached a view before the first event.
-            _view.ShowMessage(msg);
+            _view.ShowMessage(msg, loggingEvent.Level.ToProblemLevel(), loggingEvent.Level.ToAttentionLevel());
         }
     }
 }

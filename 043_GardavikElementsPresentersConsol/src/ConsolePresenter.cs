@@ -227,15 +227,15 @@ namespace Gardavik.Elements.Presenters.Console
                     {
                         // An equal version leaves nothing to report; the project is still cleared
                         // below.
-                        case (VersionValidationResult.ProjectVersionEqualsApplicationVersion):
+                        case (VersionValidationResult.NoMisMatch):
                             break;
-                        case (VersionValidationResult.ProjectVersionOlderThanApplicationVersion):
+                        case (VersionValidationResult.NoLongerSupported):
                             string e = string.Format("De versie van bestand '{0}', {1}, is te oud om te kunnen converteren. Neem contact op met Gardavik wanneer u dit bestand toch wilt kunnen openen", fileName, ex.DatabaseVersion);
-                            _view.ShowMessage(e, ProblemLevel.Error, AttentionLevel.High);
+                            _view.ShowMessage(e, ProblemLevel.Error, AttentionLevel.Alert);
                             break;
-                        case (VersionValidationResult.ProjectVersionNewerThanApplicationVersion):
+                        case (VersionValidationResult.NewerThanCurrent):
                             string s = string.Format("De versie van bestand '{0}', {1}, is nieuwer dan de applicatie ondersteunt. Controleer of u werkt met de laatste versie", fileName, ex.DatabaseVersion);
-                            _view.ShowMessage(s, ProblemLevel.Warning, AttentionLevel.High);
+                            _view.ShowMessage(s, ProblemLevel.Warning, AttentionLevel.Alert);
                             break;
                         default:
                             // An unknown comparison result escapes this method, because the catch
@@ -247,19 +247,19 @@ namespace Gardavik.Elements.Presenters.Console
                 catch (ProjectUpgradeException ex)
                 {
                     string msg = "Tijdens het converteren van bestand '" + fileName + "' is het volgende probleem opgetreden:" + ex.Message;
-                    _view.ShowMessage(msg, ProblemLevel.Error, AttentionLevel.High);
+                    _view.ShowMessage(msg, ProblemLevel.Error, AttentionLevel.Alert);
                     CurrentProject = null;
                 }
                 catch (ProjectSaveException)
                 {
                     string msg = "Upgrade van bestand '" + fileName + "' naar de laatste versie is niet mogelijk omdat het bestand schrijfbeveiligd is. Hef eerst de schrijfbeveiliging op voordat u het bestand opent";
-                    _view.ShowMessage(msg, ProblemLevel.Warning, AttentionLevel.High);
+                    _view.ShowMessage(msg, ProblemLevel.Warning, AttentionLevel.Alert);
                     CurrentProject = null;
                 }
                 catch (Exception)
                 {
                     string msg = "Bestand '" + fileName + "' is geen geldig projectbestand";
-                    _view.ShowMessage(msg, ProblemLevel.Error, AttentionLevel.High);
+                    _view.ShowMessage(msg, ProblemLevel.Error, AttentionLevel.Alert);
                     CurrentProject = null;
                 }
 
