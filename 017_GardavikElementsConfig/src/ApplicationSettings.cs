@@ -278,6 +278,15 @@ namespace Gardavik.Elements.Config
             }
         }
 
+        public virtual string EpgCalculationEngineFolder
+        {
+            get
+            {
+                string fileName = GetValue("EpgCalculationEngineFolder");
+                return ExpandFileOrFolderName(fileName);
+            }
+        }
+
         public virtual string PluginFolder
         {
             get
@@ -477,6 +486,7 @@ namespace Gardavik.Elements.Config
         public const string CoolingNeedCalculationEngineFolder = "CoolingNeedCalculationEngineFolder";
         public const string GeometryExportCalculationEngineFolder = "GeometryExportCalculationEngineFolder";
         public const string BuildingSimulationEngineFolder = "BuildingSimulationEngineFolder";
+        public const string EpgCalculationEngineFolder = "EpgCalculationEngineFolder";
         public const string PluginFolder = "PluginFolder";
         public const string LinkToBagWeb = "LinkToBagWeb";
         public const string GardavikWebsiteProductElements = "GardavikWebsiteProductElements";

@@ -31,7 +31,7 @@ namespace Gardavik.Elements.ExternalSystems.CalculationEngines.EpgCalculation
       Calculation = ParentExport.ParentExport.Calculation;
       CurrentProject = Calculation.CurrentProject;
       Building = Calculation.CalculatedBuilding;
-      BuildingDesignConditions = Building.ActualBuildingRequirements.Conditions;
+      BuildingDesignConditions = Building.GetActualBuildingRequirements(Calculation.CurrentProject.CurrentVariant).Conditions;
       ProjectSettings = CurrentProject.Settings;
       // Rooms is kept as the enumerable it came from and is enumerated again on each use. Zones,
       // unheated spaces and sunspaces are materialized with ToList, so every pass over them sees
@@ -237,7 +237,7 @@ namespace Gardavik.Elements.ExternalSystems.CalculationEngines.EpgCalculation
         if (IsApartmentBuilding)
         {
           // apartment building
-          int numberOfApartments = Building.NumberOfApartments;
+          int numberOfApartments = Building.NumberOfApartments(Calculation.CurrentProject.CurrentVariant);
           buildingSection.Add(new XElement("NumberOfResidence", numberOfApartments));
         }
 
@@ -772,7 +772,7 @@ namespace Gardavik.Elements.ExternalSystems.CalculationEngines.EpgCalculation
       IEnumerable<LibraryItem<ConstructionData>> constructions =
         allBuildingParts.Select(part =>
           {
-            LibraryItem<ConstructionData> construction = part.GetActualConstruction();
+            LibraryItem<ConstructionData> construction = part.GetActualConstruction(Calculation.CurrentProject.CurrentVariant);
             if ( construction == null )
             {
               throw new EpgCalculationException(string.Format(EpgCalculationResources.BuildingPartWithoutConstruction, part), this);
@@ -818,12 +818,12 @@ namespace Gardavik.Elements.ExternalSystems.CalculationEngines.EpgCalculation
             // never from 1 to 2 or from 2 to 1.
             case 0:
               {
-                buildingType = room.IsResidential ? 1 : 2;
+                buildingType = room.IsResidential(Calculation.CurrentProject.CurrentVariant) ? 1 : 2;
                 break;
               }
             case 1:
               {
-                if (!room.IsResidential)
+                if (!room.IsResidential(Calculation.CurrentProject.CurrentVariant))
                 {
                   buildingType = 3;
                 }
@@ -831,7 +831,7 @@ namespace Gardavik.Elements.ExternalSystems.CalculationEngines.EpgCalculation
               }
             case 2:
               {
-                if (room.IsResidential)
+                if (room.IsResidential(Calculation.CurrentProject.CurrentVariant))
                 {
                   buildingType = 3;
                 }

@@ -2,6 +2,7 @@ using System;
 using System.Xml.Linq;
 using Gardavik.Elements.ExternalSystems.CalculationEngines.EpgCalculation.EpgModel;
 using Gardavik.NuoGui.DomainModel;
+using Gardavik.NuoGui.DomainModel.Library.Attributes;
 using Gardavik.NuoGui.DomainModel.Aspects;
 using Gardavik.NuoGui.DomainModel.GeometryModel;
 using Gardavik.NuoGui.DomainModel.ProjectModel;
@@ -56,7 +57,7 @@ namespace Gardavik.Elements.ExternalSystems.CalculationEngines.EpgCalculation
             Space = parentExport.Space;
             BuildingPart = buildingPart;
 
-            var construction = buildingPart.GetActualConstruction();
+            var construction = buildingPart.GetActualConstruction(Calculation.CurrentProject.CurrentVariant);
             // A part without a construction cannot be exported, so this is checked at construction
             // time and every later method can rely on it.
             if (construction == null)
@@ -95,7 +96,7 @@ namespace Gardavik.Elements.ExternalSystems.CalculationEngines.EpgCalculation
             GetBuildingPartTypeData(buildingPartExportType, out buildingPartNumber, out buildingPartName, out type, out areaFraction, out frameFraction, out constructionNumber, out parentPartNumber);
 
             // Get the building part, and possibly modify it with area fraction for windows
-            var areaType = BuildingPart.IsAdjacentToOutsideAir || BuildingPart.IsAdjacentToGround
+            var areaType = BuildingPart.IsAdjacentToOutsideAir(CalculationModuleType.EpgCalculation, Calculation.CurrentProject.CurrentVariant) || BuildingPart.IsAdjacentToGround(Calculation.CurrentProject.CurrentVariant)
                                           ? AreaType.NettoArea
                                           : AreaType.BruttoAreaFinished;
             var area = (double)BuildingPartExtensionsForEpg.GetArea(BuildingPart, Space, areaType, false) * areaFraction;
@@ -148,7 +149,7 @@ namespace Gardavik.Elements.ExternalSystems.CalculationEngines.EpgCalculation
             if ((double)areaInFinishedLayer < 0)
                 Logger.WarnFormat(EpgCalculationResources.BuildingPartAreaSmallerThanChildArea, BuildingPart, Space);
 
-            var heightAboveGroundLevel = (double)BuildingPart.GetHeightAboveGroundLevel(PositionIndication.MiddlePlane);
+            var heightAboveGroundLevel = (double)BuildingPart.GetHeightAboveGroundLevel(PositionIndication.Average);
             int adjacentType, adjacentSpaceNumber;
             double crawlSpaceHeight;
             bool isInsideBorderZone;
@@ -184,7 +185,7 @@ namespace Gardavik.Elements.ExternalSystems.CalculationEngines.EpgCalculation
 
             // Only parts bordering outside air receive shading elements; AddShadingElements throws
             // when the data it needs is missing.
-            if (BuildingPart.IsAdjacentToOutsideAir)
+            if (BuildingPart.IsAdjacentToOutsideAir(CalculationModuleType.EpgCalculation, Calculation.CurrentProject.CurrentVariant))
             {
                 AddShadingElements(xBuildingPart);
             }
@@ -224,7 +225,7 @@ namespace Gardavik.Elements.ExternalSystems.CalculationEngines.EpgCalculation
                     var createBasedOn = BuildingPart;
                     // In the other flat-rate modes, factors are written only when the user entered
                     // them; otherwise no shading factors appear.
-                    if (createBasedOn != null && createBasedOn.HasUserDefinedShadingData && createBasedOn.IsAdjacentToOutsideAir)
+                    if (createBasedOn != null && createBasedOn.HasUserDefinedShadingData && createBasedOn.IsAdjacentToOutsideAir(CalculationModuleType.EpgCalculation, Calculation.CurrentProject.CurrentVariant))
                     {
                         buildingPartElement.Add(new XElement("SchaduwReductieFactorWarmte", createBasedOn.ShadingData.ShadingReductionFactorHeating.Value));
                         buildingPartElement.Add(new XElement("SchaduwReductieFactorKoude", createBasedOn.ShadingData.ShadingReductionFactorCooling.Value));
@@ -325,7 +326,7 @@ namespace Gardavik.Elements.ExternalSystems.CalculationEngines.EpgCalculation
             double frameFraction;
 
             Area glazingArea, frameArea;
-            var areaType = BuildingPart.IsAdjacentToOutsideAir || BuildingPart.IsAdjacentToGround
+            var areaType = BuildingPart.IsAdjacentToOutsideAir(CalculationModuleType.EpgCalculation, Calculation.CurrentProject.CurrentVariant) || BuildingPart.IsAdjacentToGround(Calculation.CurrentProject.CurrentVariant)
                                ? AreaType.NettoArea
                                : AreaType.BruttoAreaFinished;
             if (BuildingPartExtensionsForEpg.DetermineGlazingAndFrameArea(BuildingPart, Space, areaType, false, out glazingArea, out frameArea))

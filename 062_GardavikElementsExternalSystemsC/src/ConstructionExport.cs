@@ -222,7 +222,7 @@ namespace Gardavik.Elements.ExternalSystems.CalculationEngines.EpgCalculation
 
             // Only movable blinds in the external position count here. Internal blinds leave
             // Blinds at 0 and write no HandBediening element.
-            bool hasBlinds = transparentData.HasBlinds && transparentData.Blinds.BlindsPosition == BlindsPosition.External;
+            bool hasBlinds = transparentData.HasBlinds && transparentData.Blinds.BlindsPosition == BlindsPosition.ExternalBlinds;
             var inUseExternalBlinds = 0;
             if (hasBlinds)
             {
@@ -327,9 +327,9 @@ namespace Gardavik.Elements.ExternalSystems.CalculationEngines.EpgCalculation
         {
             switch (blinds.BlindsControlType)
             {
-                case BlindsControlType.ControlledOnSun:
+                case BlindsControlType.AutomaticControl:
                     return 1;
-                case BlindsControlType.ManuallyControlled:
+                case BlindsControlType.ManualControl:
                     return 0;
                 default:
                     throw new ArgumentOutOfRangeException();

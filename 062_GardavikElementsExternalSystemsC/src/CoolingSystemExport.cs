@@ -22,9 +22,9 @@ namespace Gardavik.Elements.ExternalSystems.CalculationEngines.EpgCalculation
             // references to this system elsewhere in the export.
             CoolingSystemNumber = Calculation.Support.GetUniqueEpgCoolingSystemNumber(CoolingSystem);
 
-            IsResidential = Calculation.Support.CalculatedBuilding.IsResidential;
-            IsNonResidential = Calculation.Support.CalculatedBuilding.IsNonResidential;
-            IsExistingBuilding = Calculation.Support.CalculatedBuilding.IsExisting;
+            IsResidential = Calculation.Support.CalculatedBuilding.IsResidential(Calculation.CurrentProject.CurrentVariant);
+            IsNonResidential = Calculation.Support.CalculatedBuilding.IsNonResidential(Calculation.CurrentProject.CurrentVariant);
+            IsExistingBuilding = Calculation.Support.CalculatedBuilding.IsExisting(Calculation.CurrentProject.CurrentVariant);
         }
 
         public BuildingExport ParentExport { get; private set; }
@@ -269,7 +269,7 @@ namespace Gardavik.Elements.ExternalSystems.CalculationEngines.EpgCalculation
             // Gas-engine details are written only for gas-fired chillers. The build year is added
             // only for existing buildings, so new-building exports never contain BouwjaarGasmotor
             // for compression chillers.
-            if (drivingSource == DrivingSourceCompressionChiller.GasFired)
+            if (drivingSource == DrivingSourceCompressionChiller.GasMotor)
             {
                 if (IsExistingBuilding)
                 {
@@ -324,10 +324,10 @@ namespace Gardavik.Elements.ExternalSystems.CalculationEngines.EpgCalculation
             int drivingSourceValue;
             switch (drivingSourceCompressionChiller)
             {
-                case DrivingSourceCompressionChiller.GasFired:
+                case DrivingSourceCompressionChiller.GasMotor:
                     drivingSourceValue = 2;
                     break;
-                case DrivingSourceCompressionChiller.Electric:
+                case DrivingSourceCompressionChiller.Electricity:
                     drivingSourceValue = 1;
                     break;
                 default:
@@ -404,7 +404,7 @@ namespace Gardavik.Elements.ExternalSystems.CalculationEngines.EpgCalculation
         private static int GetGeneratorType(EmissionDevice localGenerator)
         {
             int type;
-            LocalColdGeneratorType localGeneratorType = localGenerator.ColdGeneratorType;
+            LocalColdGeneratorType localGeneratorType = localGenerator.GetColdGeneratorType();
             if (localGeneratorType == LocalColdGeneratorType.SplitUnit)
                 type = 5;
             else
@@ -551,50 +551,48 @@ namespace Gardavik.Elements.ExternalSystems.CalculationEngines.EpgCalculation
             {
                 EmissionDevice emissionDevice = supplySystem.EmissionDevice;
 
-                // Several device kinds share a code. For example, fan convectors and displacement
-                // cooling both give 10, and floor cooling, air-ground exchange and heated/cooled
-                // floors and ceilings all give 5. Heating-only device types throw.
+                // Several device kinds share a code. For example, fancoil and combined split units
+                // both give 10, and floor cooling and heated/cooled floors and ceilings all give 5.
+                // Heating-only device types throw.
                 switch (emissionDevice.Type)
                 {
-                    case EmissionDeviceType.LocalCooling:
+                    case EmissionDeviceType.Cooling:
                         switch (emissionDevice.SubtypeCooling)
                         {
-                            case EmissionDeviceTypeCooling.DisplaceSpaceCooling:
+                            case EmissionDeviceTypeCooling.TwoPipeFancoilUnit:
                                 type = 10;
                                 break;
-                            case EmissionDeviceTypeCooling.RadiantCeiling:
+                            case EmissionDeviceTypeCooling.ChilledCeiling:
                                 type = 4;
                                 break;
-                            case EmissionDeviceTypeCooling.SteelPanels:
+                            case EmissionDeviceTypeCooling.DxCooling:
+                            case EmissionDeviceTypeCooling.SingleSplitUnit:
+                            case EmissionDeviceTypeCooling.MultiSplitUnit:
                                 type = 1;
                                 break;
-                            case EmissionDeviceTypeCooling.ConcreteSlabTempering:
+                            case EmissionDeviceTypeCooling.ThermalActiveCeiling:
+                            case EmissionDeviceTypeCooling.ThermalActiveFloor:
                                 type = 8;
                                 break;
                             case EmissionDeviceTypeCooling.FloorCooling:
-                            case EmissionDeviceTypeCooling.AirgroundHeatExchanging:
                                 type = 5;
                                 break;
-                            case EmissionDeviceTypeCooling.ChilledBeamNaturalCirculation:
-                                type = 2;
-                                break;
-                            case EmissionDeviceTypeCooling.ChilledBeamForcedCirculation:
+                            case EmissionDeviceTypeCooling.TwoPipeInductionUnit:
                                 type = 3;
                                 break;
                             default:
                                 throw new ArgumentOutOfRangeException();
                         }
                         break;
-                    case EmissionDeviceType.LocalHeatingAndCoolingSeparated:
+                    case EmissionDeviceType.HeatingAndCoolingSeparated:
                         switch (emissionDevice.SubtypeHeatingAndCoolingSeparated)
                         {
-                            // Airconditioning shares code 1 with steel panels, and split units use
-                            // 7 here, unlike the generator type code 5 used for split-unit
-                            // generators.
-                            case EmissionDeviceTypeHeatingAndCoolingSeparated.Airconditioning:
+                            // Four-pipe fancoil and induction units share code 1 with DX cooling.
+                            case EmissionDeviceTypeHeatingAndCoolingSeparated.FourPipeFancoilUnit:
+                            case EmissionDeviceTypeHeatingAndCoolingSeparated.FourPipeInductionUnit:
                                 type = 1;
                                 break;
-                            case EmissionDeviceTypeHeatingAndCoolingSeparated.SplitUnit:
+                            case EmissionDeviceTypeHeatingAndCoolingSeparated.FourPipeClimateCeiling:
                                 type = 7;
                                 break;
                             default:
@@ -604,28 +602,24 @@ namespace Gardavik.Elements.ExternalSystems.CalculationEngines.EpgCalculation
                     case EmissionDeviceType.HeatingAndCoolingCombined:
                         switch (emissionDevice.SubtypeHeatingAndCoolingCombined)
                         {
-                            case EmissionDeviceTypeHeatingAndCoolingCombined.Fanconvectors:
+                            case EmissionDeviceTypeHeatingAndCoolingCombined.SingleSplitUnit:
+                            case EmissionDeviceTypeHeatingAndCoolingCombined.MultiSplitUnit:
+                            case EmissionDeviceTypeHeatingAndCoolingCombined.TwoPipeInductionUnit:
                                 type = 10;
                                 break;
-                            case EmissionDeviceTypeHeatingAndCoolingCombined.HeatAndCoolFloor:
-                            case EmissionDeviceTypeHeatingAndCoolingCombined.HeatingAndCoolingCeiling:
+                            case EmissionDeviceTypeHeatingAndCoolingCombined.ThermalActiveFloor:
+                            case EmissionDeviceTypeHeatingAndCoolingCombined.HeatedAndChilledCeiling:
                                 type = 5;
                                 break;
-                            case EmissionDeviceTypeHeatingAndCoolingCombined.HeatingOrCooledWallPanels:
+                            case EmissionDeviceTypeHeatingAndCoolingCombined.ThermalActiveCeiling:
                                 type = 9;
-                                break;
-                            case EmissionDeviceTypeHeatingAndCoolingCombined.HeatingOrCooledWallCoils:
-                                type = 2;
-                                break;
-                            case EmissionDeviceTypeHeatingAndCoolingCombined.TemperedVentilation:
-                                type = 3;
                                 break;
                             default:
                                 throw new ArgumentOutOfRangeException();
                         }
                         break;
-                    case EmissionDeviceType.LocalHeating:
-                    case EmissionDeviceType.CentralHeating:
+                    case EmissionDeviceType.Heating:
+                    case EmissionDeviceType.VariableAirVolume:
                     default:
                         throw new ArgumentOutOfRangeException();
                 }

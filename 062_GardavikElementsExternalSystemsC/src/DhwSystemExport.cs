@@ -21,9 +21,9 @@ namespace Gardavik.Elements.ExternalSystems.CalculationEngines.EpgCalculation
             // The number comes from the shared support object, so every reference to this DHW
             // system elsewhere in the file gets the same number.
             DhwSystemNumber = Calculation.Support.GetUniqueEpgDhwSystemNumber(DhwSystem);
-            IsResidential = Calculation.Support.CalculatedBuilding.IsResidential;
-            IsNonResidential = Calculation.Support.CalculatedBuilding.IsNonResidential;
-            IsExistingBuilding = Calculation.Support.CalculatedBuilding.IsExisting;
+            IsResidential = Calculation.Support.CalculatedBuilding.IsResidential(Calculation.CurrentProject.CurrentVariant);
+            IsNonResidential = Calculation.Support.CalculatedBuilding.IsNonResidential(Calculation.CurrentProject.CurrentVariant);
+            IsExistingBuilding = Calculation.Support.CalculatedBuilding.IsExisting(Calculation.CurrentProject.CurrentVariant);
         }
 
         #endregion
@@ -422,32 +422,32 @@ namespace Gardavik.Elements.ExternalSystems.CalculationEngines.EpgCalculation
         }
 
         /// <summary>
-        /// Maps comfort class A to G onto the codes 1 to 7 in the same order.
+        /// Maps comfort class CW1, CW1Star and CW2 to CW6 onto the codes 1 to 7 in the same order.
         /// </summary>
         private static int GetComfortClass(DhwComfortClass comfortClass)
         {
             int result;
             switch (comfortClass)
             {
-                case DhwComfortClass.A:
+                case DhwComfortClass.CW1:
                     result = 1;
                     break;
-                case DhwComfortClass.B:
+                case DhwComfortClass.CW1Star:
                     result = 2;
                     break;
-                case DhwComfortClass.C:
+                case DhwComfortClass.CW2:
                     result = 3;
                     break;
-                case DhwComfortClass.D:
+                case DhwComfortClass.CW3:
                     result = 4;
                     break;
-                case DhwComfortClass.E:
+                case DhwComfortClass.CW4:
                     result = 5;
                     break;
-                case DhwComfortClass.F:
+                case DhwComfortClass.CW5:
                     result = 6;
                     break;
-                case DhwComfortClass.G:
+                case DhwComfortClass.CW6:
                     result = 7;
                     break;
                 default:
@@ -593,7 +593,7 @@ namespace Gardavik.Elements.ExternalSystems.CalculationEngines.EpgCalculation
         private static int GetGeneratorTypeCombi(Generator generator)
         {
             int result;
-            switch (generator.Generation.SystemUse)
+            switch (generator.GenerationData.SystemUse)
             {
                 case SystemIntegrationType.Individual:
                     result = GetGeneratorTypeCombiIndividual(generator);
@@ -612,13 +612,13 @@ namespace Gardavik.Elements.ExternalSystems.CalculationEngines.EpgCalculation
             int result;
             switch (generator.CombiHeatGeneratorData.SubtypeCollective)
             {
-                case CombiHeatGeneratorTypeCollective.Boiler:
+                case CombiHeatGeneratorTypeCollective.GasBoiler:
                     result = 3;
                     break;
                 case CombiHeatGeneratorTypeCollective.BoilerHre:
                     result = 9;
                     break;
-                case CombiHeatGeneratorTypeCollective.HeatPumpBoiler:
+                case CombiHeatGeneratorTypeCollective.HeatPump:
                     result = 4;
                     break;
                 case CombiHeatGeneratorTypeCollective.MicroChpBoiler:
@@ -639,13 +639,13 @@ namespace Gardavik.Elements.ExternalSystems.CalculationEngines.EpgCalculation
             int result;
             switch (generator.CombiHeatGeneratorData.SubtypeIndividual)
             {
-                case CombiHeatGeneratorTypeIndividual.Boiler:
+                case CombiHeatGeneratorTypeIndividual.GasCombiBoiler:
                     result = 3;
                     break;
                 case CombiHeatGeneratorTypeIndividual.BoilerHre:
                     result = 9;
                     break;
-                case CombiHeatGeneratorTypeIndividual.HeatPumpBoiler:
+                case CombiHeatGeneratorTypeIndividual.CombiHeatPump:
                     result = 4;
                     break;
                 case CombiHeatGeneratorTypeIndividual.MicroChpBoiler:
@@ -662,7 +662,7 @@ namespace Gardavik.Elements.ExternalSystems.CalculationEngines.EpgCalculation
         private static int GetGeneratorTypeOnlyDhw(Generator generator)
         {
             int result;
-            switch (generator.Generation.SystemUse)
+            switch (generator.GenerationData.SystemUse)
             {
                 case SystemIntegrationType.Individual:
                     result = GetGeneratorTypeOnlyDhwIndividual(generator);
@@ -681,7 +681,7 @@ namespace Gardavik.Elements.ExternalSystems.CalculationEngines.EpgCalculation
             int result;
             switch (generator.DomesticHotWaterGeneratorData.SubtypeCollective)
             {
-                case DomesticHotWaterGeneratorTypeCollective.HeatPumpBoiler:
+                case DomesticHotWaterGeneratorTypeCollective.HeatPump:
                     result = 7;
                     break;
                 case DomesticHotWaterGeneratorTypeCollective.Boiler:
@@ -695,7 +695,7 @@ namespace Gardavik.Elements.ExternalSystems.CalculationEngines.EpgCalculation
                 case DomesticHotWaterGeneratorTypeCollective.HeatExchanger:
                 case DomesticHotWaterGeneratorTypeCollective.DirectDeliverySet:
                     throw new EpgCalculationException(string.Format("Warmtewisselaar/afleverset '{0}' is geen opwekker voor warmtapwater in de zin van de EPG", generator), null);
-                case DomesticHotWaterGeneratorTypeCollective.Chp:
+                case DomesticHotWaterGeneratorTypeCollective.CombinedHeatPower:
                     result = 3;
                     break;
                 case DomesticHotWaterGeneratorTypeCollective.HybridHeatPump:
@@ -704,7 +704,7 @@ namespace Gardavik.Elements.ExternalSystems.CalculationEngines.EpgCalculation
                 case DomesticHotWaterGeneratorTypeCollective.MicroChp:
                     result = 5;
                     break;
-                case DomesticHotWaterGeneratorTypeCollective.CollectiveSolarBoiler:
+                case DomesticHotWaterGeneratorTypeCollective.SolarSystem:
                     throw new EpgCalculationException(string.Format("Zonneboiler '{0}' is geen opwekker voor warmtapwater in de zin van de EPG", generator), null);
                 default:
                     throw new ArgumentOutOfRangeException();
@@ -717,7 +717,7 @@ namespace Gardavik.Elements.ExternalSystems.CalculationEngines.EpgCalculation
             int result;
             switch (generator.DomesticHotWaterGeneratorData.SubtypeIndividual)
             {
-                case DomesticHotWaterGeneratorTypeIndividual.Electric:
+                case DomesticHotWaterGeneratorTypeIndividual.ElectricalBoiler:
                     result = 3;
                     break;
                 case DomesticHotWaterGeneratorTypeIndividual.HeatPump:
@@ -729,7 +729,7 @@ namespace Gardavik.Elements.ExternalSystems.CalculationEngines.EpgCalculation
                 case DomesticHotWaterGeneratorTypeIndividual.GasBoilerGeyser:
                     result = 4;
                     break;
-                case DomesticHotWaterGeneratorTypeIndividual.CHP:
+                case DomesticHotWaterGeneratorTypeIndividual.CombinedHeatPower:
                     result = generator.DomesticHotWaterGeneratorData.ChpData.IsMicroChp ? 6 : 5;
                     break;
                 case DomesticHotWaterGeneratorTypeIndividual.SolarBoiler:
@@ -940,7 +940,7 @@ namespace Gardavik.Elements.ExternalSystems.CalculationEngines.EpgCalculation
         {
             var dhwSupply = DhwSystem.Supply;
             var result = new XElement("TapwaterAfgifte");
-            if (dhwSupply.ParentSystem.CalculationSupport.CalculatedBuilding.IsResidential)
+            if (dhwSupply.ParentSystem.CalculationSupport.CalculatedBuilding.IsResidential(dhwSupply.ParentSystem.CalculationSupport.Calculation.CurrentProject.CurrentVariant))
             {
                 var efficiencyMethod = dhwSupply.EmissionEfficiencyMethodResidential;
                 result.Add(new XElement("MethodeRendement", GetDhwEmissionEfficiencyMethodResidential(efficiencyMethod)));
@@ -963,7 +963,7 @@ namespace Gardavik.Elements.ExternalSystems.CalculationEngines.EpgCalculation
                     result.Add(new XElement("LengteUittapleidingBadruimte", lengteUittapleidingBadruimte.Value));
                 }
             }
-            if (dhwSupply.ParentSystem.CalculationSupport.CalculatedBuilding.IsNonResidential)
+            if (dhwSupply.ParentSystem.CalculationSupport.CalculatedBuilding.IsNonResidential(dhwSupply.ParentSystem.CalculationSupport.Calculation.CurrentProject.CurrentVariant))
             {
                 var maxEmissionPipesLengthIsSmallNonResidential = dhwSupply.MaxEmissionPipesLengthIsSmallNonResidential;
                 // Code 1 means the maximum tap pipe length is small and code 2 means it is not.

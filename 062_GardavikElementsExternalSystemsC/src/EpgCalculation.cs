@@ -21,6 +21,7 @@ using Gardavik.NuoGui.ExternalSystems.CalculationEngines.BuildingSimulation;
 using Gardavik.NuoGui.ExternalSystems.CalculationEngines.Shared;
 using log4net;
 
+using ErrorType = Gardavik.NuoGui.DomainModel.ResultsModel.ErrorResultsModel.ErrorType;
 namespace Gardavik.Elements.ExternalSystems.CalculationEngines.EpgCalculation
 {
     /// <summary>
@@ -406,7 +407,7 @@ namespace Gardavik.Elements.ExternalSystems.CalculationEngines.EpgCalculation
                         Logger.Warn(error.ToString());
                         break;
 
-                    case ErrorType.Notification:
+                    case ErrorType.Info:
                         Logger.Info(error.ToString());
                         break;
 

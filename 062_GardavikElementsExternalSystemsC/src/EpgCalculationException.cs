@@ -19,5 +19,10 @@ namespace Gardavik.Elements.ExternalSystems.CalculationEngines.EpgCalculation
             : base(message, throwingObject)
         {
         }
+
+        public EpgCalculationException(string message)
+            : base(message)
+        {
+        }
     }
 }

@@ -2,7 +2,6 @@ using System;
 using System.Xml.Linq;
 
 using Gardavik.Elements.ExternalSystems.CalculationEngines.EpgCalculation.EpgModel;
-using Gardavik.Elements.ExternalSystems.CalculationEngines.EpgCalculation.Support;
 using Gardavik.NuoGui.DomainModel.ProjectModel.EmissionModel;
 using Gardavik.NuoGui.DomainModel.QuantityTypeModel;
 
@@ -26,9 +25,9 @@ namespace Gardavik.Elements.ExternalSystems.CalculationEngines.EpgCalculation
             HeatingSystemNumber = Calculation.Support.GetUniqueEpgHeatingSystemNumber(HeatingSystem);
             // Residential and non-residential are stored as two independent flags. Later sections
             // test each one separately rather than treating one as the negation of the other.
-            IsResidential = Calculation.Support.CalculatedBuilding.IsResidential;
-            IsNonResidential = Calculation.Support.CalculatedBuilding.IsNonResidential;
-            IsExistingBuilding = Calculation.Support.CalculatedBuilding.IsExisting;
+            IsResidential = Calculation.Support.CalculatedBuilding.IsResidential(Calculation.CurrentProject.CurrentVariant);
+            IsNonResidential = Calculation.Support.CalculatedBuilding.IsNonResidential(Calculation.CurrentProject.CurrentVariant);
+            IsExistingBuilding = Calculation.Support.CalculatedBuilding.IsExisting(Calculation.CurrentProject.CurrentVariant);
 		}
 
 		public BuildingExport ParentExport { get; private set; }
@@ -161,7 +160,7 @@ namespace Gardavik.Elements.ExternalSystems.CalculationEngines.EpgCalculation
             }
 
             // The exhaust gas node only applies to local generators that burn fuel.
-            if (generator.IsLocalGenerator && generator.LocalGenerator.HasCombustion)
+            if (generator.IsLocalGenerator && generator.LocalGenerator.HasCombustion())
             {
                 bool hasCombustionGasExhaust = generator.LocalGenerator.HasCombustionGasExhaust;
                 element.Add(new XElement("AfvoerVerbrandingsgas", hasCombustionGasExhaust ? 1 : 0));
@@ -170,7 +169,7 @@ namespace Gardavik.Elements.ExternalSystems.CalculationEngines.EpgCalculation
             // Per-generator auxiliary energy is only written when the generation does not use the
             // flat-rate option, so it pairs with the HulpEnergieForfaitair flag written in
             // GetGenerationSection. Local generators never get these nodes.
-            if (!generator.IsLocalGenerator && !generator.CentralGenerator.Generation.AuxiliaryEnergyUseOfHeatGeneratorsBasedOnFlatRate)
+            if (!generator.IsLocalGenerator && !generator.CentralGenerator.GenerationData.AuxiliaryEnergyUseOfHeatGeneratorsBasedOnFlatRate)
             {
                 // A combi device keeps its auxiliary-energy data in CombiHeatGeneratorData and
                 // every other central generator in HeatGeneratorData. Reading the wrong one gives
@@ -394,7 +393,7 @@ namespace Gardavik.Elements.ExternalSystems.CalculationEngines.EpgCalculation
         private static XElement GetHasPilotFlameElement(EpgHeatGenerator generator)
         {
             XElement element = null;
-            if (generator.IsLocalGenerator && generator.LocalGenerator.HeatGeneratorType == LocalHeatGeneratorType.AirHeater)
+            if (generator.IsLocalGenerator && generator.LocalGenerator.GetLocalHeatGeneratorType() == LocalHeatGeneratorType.AirHeater)
             {
                 bool hasPilotFlame = generator.LocalGenerator.HasPilotFlame;
                 element = new XElement("WaakvlamAanwezig", hasPilotFlame ? 1 : 0);
@@ -415,7 +414,7 @@ namespace Gardavik.Elements.ExternalSystems.CalculationEngines.EpgCalculation
         private static XElement GetBoilerTypeElement(EpgHeatGenerator generator)
         {
             XElement element = null;
-            if (generator.IsLocalGenerator && generator.LocalGenerator.HeatGeneratorType == LocalHeatGeneratorType.AirHeater)
+            if (generator.IsLocalGenerator && generator.LocalGenerator.GetLocalHeatGeneratorType() == LocalHeatGeneratorType.AirHeater)
             {
                 int airHeaterType = GetAirHeaterType(generator.LocalGenerator.AirHeaterType);
                 element = new XElement("TypeKetel", airHeaterType);
@@ -529,12 +528,12 @@ namespace Gardavik.Elements.ExternalSystems.CalculationEngines.EpgCalculation
                 case HeatGeneratorType.HybridHeatPump:
                     result = 8;
                     break;
-                case HeatGeneratorType.Chp:
+                case HeatGeneratorType.CombinedHeatPower:
                     // CHP maps to 7 when it is micro-CHP and to 6 otherwise. The same split is
                     // repeated for both combi subtypes.
                     result = (centralGenerator.HeatGeneratorData.ChpData.IsMicroChp) ? 7 : 6;
                     break;
-                case HeatGeneratorType.Solar:
+                case HeatGeneratorType.SolarEnergySystem:
                     throw new EpgCalculationException(
                         string.Format("Zonne-energiesysteem '{0}' is geen opwekker voor ruimteverwarming in de zin van de EPG", centralGenerator),
                         null);
@@ -549,7 +548,7 @@ namespace Gardavik.Elements.ExternalSystems.CalculationEngines.EpgCalculation
             int result;
             // For combi devices the subtype enum depends on whether the generation is individual
             // or collective. Each has its own mapping, but the resulting codes match.
-            switch (centralGenerator.Generation.SystemUse)
+            switch (centralGenerator.GenerationData.SystemUse)
             {
                 case SystemIntegrationType.Individual:
                     result = GetGeneratorTypeCombiIndividual(centralGenerator);
@@ -568,7 +567,7 @@ namespace Gardavik.Elements.ExternalSystems.CalculationEngines.EpgCalculation
             int result;
             switch (centralGenerator.CombiHeatGeneratorData.SubtypeCollective)
             {
-                case CombiHeatGeneratorTypeCollective.Boiler:
+                case CombiHeatGeneratorTypeCollective.GasBoiler:
                     result = 2;
                     break;
                 case CombiHeatGeneratorTypeCollective.HybridHeatPump:
@@ -577,10 +576,10 @@ namespace Gardavik.Elements.ExternalSystems.CalculationEngines.EpgCalculation
                 case CombiHeatGeneratorTypeCollective.Furnace:
                     result = 4;
                     break;
-                case CombiHeatGeneratorTypeCollective.Chp:
+                case CombiHeatGeneratorTypeCollective.CombinedHeatPower:
                     result = (centralGenerator.CombiHeatGeneratorData.ChpData.IsMicroChp) ? 7 : 6;
                     break;
-                case CombiHeatGeneratorTypeCollective.Solar:
+                case CombiHeatGeneratorTypeCollective.SolarSystem:
                     throw new EpgCalculationException(
                         string.Format("Zonne-energiesysteem '{0}' is geen opwekker voor ruimteverwarming in de zin van de EPG",
                                       centralGenerator), null);
@@ -595,7 +594,7 @@ namespace Gardavik.Elements.ExternalSystems.CalculationEngines.EpgCalculation
             int result;
             switch (centralGenerator.CombiHeatGeneratorData.SubtypeIndividual)
             {
-                case CombiHeatGeneratorTypeIndividual.Boiler:
+                case CombiHeatGeneratorTypeIndividual.GasCombiBoiler:
                     result = 2;
                     break;
                 case CombiHeatGeneratorTypeIndividual.HybridHeatPump:
@@ -604,10 +603,10 @@ namespace Gardavik.Elements.ExternalSystems.CalculationEngines.EpgCalculation
                 case CombiHeatGeneratorTypeIndividual.Furnace:
                     result = 4; // Branders
                     break;
-                case CombiHeatGeneratorTypeIndividual.Chp:
+                case CombiHeatGeneratorTypeIndividual.CombinedHeatPower:
                     result = (centralGenerator.CombiHeatGeneratorData.ChpData.IsMicroChp) ? 7 : 6;
                     break;
-                case CombiHeatGeneratorTypeIndividual.Solar:
+                case CombiHeatGeneratorTypeIndividual.SolarCombiSystem:
                     throw new EpgCalculationException(
                         string.Format("Zonnecombisysteem '{0}' is geen opwekker voor ruimteverwarming in de zin van de EPG",centralGenerator),null);
                 default:
@@ -619,7 +618,7 @@ namespace Gardavik.Elements.ExternalSystems.CalculationEngines.EpgCalculation
         private static int GetGeneratorType(EmissionDevice localGenerator)
         {
             int result;
-            switch (localGenerator.HeatGeneratorType)
+            switch (localGenerator.GetLocalHeatGeneratorType())
             {
                 case LocalHeatGeneratorType.LocalRoomHeating:
                     result = 1;
@@ -660,7 +659,7 @@ namespace Gardavik.Elements.ExternalSystems.CalculationEngines.EpgCalculation
                 case EnergyCarrier.Oil:
                     result = 4;
                     break;
-                case EnergyCarrier.DistrictHeatingNetwork:
+                case EnergyCarrier.Heat:
                     result = 5;
                     break;
                 case EnergyCarrier.Coal:
@@ -851,7 +850,7 @@ namespace Gardavik.Elements.ExternalSystems.CalculationEngines.EpgCalculation
 
             // Individual metering is written for residential buildings, and for non-residential
             // buildings only when the system is collective.
-            if (supply.ParentSystem.CalculationSupport.CalculatedBuilding.IsResidential || !supply.ParentSystem.IsIndividualSystem)
+            if (supply.ParentSystem.CalculationSupport.CalculatedBuilding.IsResidential(supply.ParentSystem.CalculationSupport.Calculation.CurrentProject.CurrentVariant) || !supply.ParentSystem.IsIndividualSystem)
             {
                 bool hasIndividualMetering = supply.HasIndividualMetering;
                 element.Add(new XElement("IndividueleBemetering", hasIndividualMetering ? 1 : 0));
@@ -974,35 +973,38 @@ namespace Gardavik.Elements.ExternalSystems.CalculationEngines.EpgCalculation
             {
                 var emissionDevice = supplySystem.EmissionDevice;
 
-                // Several device kinds share a code. For example, traditional and low-temperature
-                // radiators are both 3, and the combined air induction unit is also 3. The codes
+                // Several device kinds share a code. For example, two-pipe fancoil and induction
+                // units and split units are all 2, and the combined air induction unit is 3. The codes
                 // are not unique per enum value.
                 switch (emissionDevice.Type)
                 {
                     case EmissionDeviceType.Heating:
                         switch (emissionDevice.SubtypeHeating)
                         {
-                            case EmissionDeviceTypeHeating.ConvectorOrHeatingCoil:
+                            case EmissionDeviceTypeHeating.TwoPipeFancoilUnit:
+                            case EmissionDeviceTypeHeating.TwoPipeInductionUnit:
+                            case EmissionDeviceTypeHeating.SingleSplitUnit:
+                            case EmissionDeviceTypeHeating.MultiSplitUnit:
                                 result = 2;
                                 break;
-                            case EmissionDeviceTypeHeating.RadiatorTraditional:
-                            case EmissionDeviceTypeHeating.RadiatorLowTemperature:
+                            case EmissionDeviceTypeHeating.Radiator:
                                 result = 3;
                                 break;
-                            case EmissionDeviceTypeHeating.RadiatorElectric:
-                                result = 4;
-                                break;
-                            case EmissionDeviceTypeHeating.FloorHeatingHollowCore:
-                            case EmissionDeviceTypeHeating.FloorHeatingConcrete:
+                            case EmissionDeviceTypeHeating.FloorHeating:
+                            case EmissionDeviceTypeHeating.FloorHeatingBelow27:
+                            case EmissionDeviceTypeHeating.WallHeating:
+                            case EmissionDeviceTypeHeating.ThermalActiveFloor:
+                            case EmissionDeviceTypeHeating.ThermalActiveCeiling:
                                 result = 5;
                                 break;
-                            case EmissionDeviceTypeHeating.ElectricHeater:
+                            case EmissionDeviceTypeHeating.LocalElectricHeating:
                                 result = 9;
                                 break;
-                            case EmissionDeviceTypeHeating.ElectricFloorHeating:
-                                result = 11;
-                                break;
-                            case EmissionDeviceTypeHeating.RadiantHeater:
+                            case EmissionDeviceTypeHeating.RadiantHeatingPanel:
+                            case EmissionDeviceTypeHeating.RadiantHeatingCeiling:
+                            case EmissionDeviceTypeHeating.HeatedCeiling:
+                            case EmissionDeviceTypeHeating.LocalInfraredHeatingWall:
+                            case EmissionDeviceTypeHeating.LocalInfraredHeatingCeiling:
                                 result = 14;
                                 break;
                             case EmissionDeviceTypeHeating.RadiantHeaterForHighSpaces:
@@ -1019,17 +1021,11 @@ namespace Gardavik.Elements.ExternalSystems.CalculationEngines.EpgCalculation
                                         throw new ArgumentOutOfRangeException();
                                 }
                                 break;
-                            case EmissionDeviceTypeHeating.Air:
-                            case EmissionDeviceTypeHeating.UnitHeater:
-                            case EmissionDeviceTypeHeating.AirFaceBrick:
-                            case EmissionDeviceTypeHeating.AirTurbulator:
+                            case EmissionDeviceTypeHeating.LocalAirHeating:
+                            case EmissionDeviceTypeHeating.LocalGasHeating:
+                            case EmissionDeviceTypeHeating.LocalOilHeating:
+                            case EmissionDeviceTypeHeating.LocalBiomassDevice:
                                 result = 1;
-                                break;
-                            case EmissionDeviceTypeHeating.TemperatureControlledPipesInsideADuct:
-                                result = 7;
-                                break;
-                            case EmissionDeviceTypeHeating.SensitiveWarmingCablesInTheSubstructure:
-                                result = 8;
                                 break;
                             default:
                                 throw new ArgumentOutOfRangeException();
@@ -1038,10 +1034,11 @@ namespace Gardavik.Elements.ExternalSystems.CalculationEngines.EpgCalculation
                     case EmissionDeviceType.HeatingAndCoolingSeparated:
                         switch (emissionDevice.SubtypeHeatingAndCoolingSeparated)
                         {
-                            case EmissionDeviceTypeHeatingAndCoolingSeparated.CoolingChilledBeam:
+                            case EmissionDeviceTypeHeatingAndCoolingSeparated.FourPipeInductionUnit:
+                            case EmissionDeviceTypeHeatingAndCoolingSeparated.FourPipeFancoilUnit:
                                 result = 9;
                                 break;
-                            case EmissionDeviceTypeHeatingAndCoolingSeparated.FloorCoolingConcrete:
+                            case EmissionDeviceTypeHeatingAndCoolingSeparated.FourPipeClimateCeiling:
                                 result = 10;
                                 break;
                             default:
@@ -1051,21 +1048,17 @@ namespace Gardavik.Elements.ExternalSystems.CalculationEngines.EpgCalculation
                     case EmissionDeviceType.HeatingAndCoolingCombined:
                         switch (emissionDevice.SubtypeHeatingAndCoolingCombined)
                         {
-                            case EmissionDeviceTypeHeatingAndCoolingCombined.AirInductionUnit:
+                            case EmissionDeviceTypeHeatingAndCoolingCombined.TwoPipeInductionUnit:
+                            case EmissionDeviceTypeHeatingAndCoolingCombined.SingleSplitUnit:
+                            case EmissionDeviceTypeHeatingAndCoolingCombined.MultiSplitUnit:
                                 result = 3;
                                 break;
-                            case EmissionDeviceTypeHeatingAndCoolingCombined.CoolingCeilingFreeFloating:
-                            case EmissionDeviceTypeHeatingAndCoolingCombined.CoolingCeilingSuspended:
+                            case EmissionDeviceTypeHeatingAndCoolingCombined.HeatedAndChilledCeiling:
                                 result = 5;
                                 break;
-                            case EmissionDeviceTypeHeatingAndCoolingCombined.FloorHeatingAndCoolingConcrete:
+                            case EmissionDeviceTypeHeatingAndCoolingCombined.ThermalActiveFloor:
+                            case EmissionDeviceTypeHeatingAndCoolingCombined.ThermalActiveCeiling:
                                 result = 12;
-                                break;
-                            case EmissionDeviceTypeHeatingAndCoolingCombined.TemperatureControlledPipesSuspended:
-                                result = 7;
-                                break;
-                            case EmissionDeviceTypeHeatingAndCoolingCombined.TemperatureControlledPipesPlinth:
-                                result = 8;
                                 break;
                             default:
                                 throw new ArgumentOutOfRangeException();

@@ -126,7 +126,7 @@ namespace Gardavik.Elements.ExternalSystems.CalculationEngines.EpgCalculation
         // The room usage area is scaled by the zone's correction factor. For example, 20 m² with
         // factor 1.1 gives 22 m². This area is only written for luminaires whose power is given in
         // W/m².
-        Area correctedUsageArea = (Area)((double)roomAndLuminaires.Room.GetUsageArea() * (double)Zone.ProjectSpace.ZoneData.UsageAreaCorrectionFactor);
+        Area correctedUsageArea = (Area)((double)roomAndLuminaires.Room.GetUsageArea(Zone.CalculationSupport.Calculation.CurrentProject.CurrentVariant) * (double)Zone.ProjectSpace.ZoneData.UsageAreaCorrectionFactor(Zone.CalculationSupport.Calculation.CurrentProject.CurrentVariant));
 
         luminairesElement.Add(GetLuminaireSection(luminaire.Data, correctedUsageArea));
       }
@@ -290,7 +290,7 @@ namespace Gardavik.Elements.ExternalSystems.CalculationEngines.EpgCalculation
       return type1IsWorse;
     }
 
-    private static void AggregateLuminaireData(
+    private void AggregateLuminaireData(
       EpgZone.RoomAndLuminaires roomAndLuminaires,
       ref double zoneArea,
       ref double zoneAreaWithPresenceDetection,
@@ -300,7 +300,7 @@ namespace Gardavik.Elements.ExternalSystems.CalculationEngines.EpgCalculation
       )
     {
       Room room = roomAndLuminaires.Room;
-      double roomUsageArea = (double)room.GetUsageArea();
+      double roomUsageArea = (double)room.GetUsageArea(Zone.CalculationSupport.Calculation.CurrentProject.CurrentVariant);
 
       // Only collect data for the Room with an area bigger then 0
       if (roomUsageArea > 0)
@@ -415,7 +415,7 @@ namespace Gardavik.Elements.ExternalSystems.CalculationEngines.EpgCalculation
       // W/m² power is converted to watts using the uncorrected room usage area, unlike the
       // corrected area written in the luminaire section. For example, 10 W/m² over 20 m² gives 200
       // W.
-      if (luminaireData.Ihg.Unit == IhgPowerUnit.WPerM2)
+      if (luminaireData.Ihg.Unit == IhgPowerUnit.WattPerMeter2)
       {
         // Calculate the power of of all luminaries in this room.
         lightingPower *= usageArea; // in Watts
@@ -439,7 +439,7 @@ namespace Gardavik.Elements.ExternalSystems.CalculationEngines.EpgCalculation
       int powerUnit = GetPowerUnit(luminaireData.Ihg.Unit);
       luminaireElement.Add(new XElement("GeinstalleerdVermogenEenheid", powerUnit));
 
-      if (luminaireData.Ihg.Unit == IhgPowerUnit.WPerM2)
+      if (luminaireData.Ihg.Unit == IhgPowerUnit.WattPerMeter2)
       {
         // Only W/m² luminaires carry an area, so the calculation can turn the density back into
         // power.
@@ -504,10 +504,10 @@ namespace Gardavik.Elements.ExternalSystems.CalculationEngines.EpgCalculation
     {
       switch (powerUnit)
       {
-        case IhgPowerUnit.W:
+        case IhgPowerUnit.Watt:
           return 1;
 
-        case IhgPowerUnit.WPerM2:
+        case IhgPowerUnit.WattPerMeter2:
           return 2;
 
         default:

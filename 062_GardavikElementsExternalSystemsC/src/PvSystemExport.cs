@@ -30,9 +30,9 @@ namespace Gardavik.Elements.ExternalSystems.CalculationEngines.EpgCalculation
             PvSystemNumber = Calculation.Support.GetUniqueEpgPvSystemNumber(PvSystem);
 
             // Initialize EPG household flags - Epg can handle mixed projects
-            IsResidential = Calculation.Support.CalculatedBuilding.IsResidential;
-            IsNonResidential = Calculation.Support.CalculatedBuilding.IsNonResidential;
-            IsExistingBuilding = Calculation.Support.CalculatedBuilding.IsExisting;
+            IsResidential = Calculation.Support.CalculatedBuilding.IsResidential(Calculation.CurrentProject.CurrentVariant);
+            IsNonResidential = Calculation.Support.CalculatedBuilding.IsNonResidential(Calculation.CurrentProject.CurrentVariant);
+            IsExistingBuilding = Calculation.Support.CalculatedBuilding.IsExisting(Calculation.CurrentProject.CurrentVariant);
         }
 
         /// <summary>

@@ -12,6 +12,7 @@ using Gardavik.NuoGui.DomainModel.ProjectModel;
 using Gardavik.NuoGui.DomainModel.ProjectManagementModel;
 using EpgResources = Gardavik.Elements.ExternalSystems.CalculationEngines.EpgCalculation.Properties.Resources;
 
+using ErrorType = Gardavik.NuoGui.DomainModel.ResultsModel.ErrorResultsModel.ErrorType;
 namespace Gardavik.Elements.ExternalSystems.CalculationEngines.EpgCalculation
 {
     public class ResultsImport

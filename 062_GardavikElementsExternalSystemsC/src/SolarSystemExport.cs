@@ -2,17 +2,11 @@ using System;
 using System.Xml.Linq;
 using log4net;
 using Gardavik.Elements.ExternalSystems.CalculationEngines.EpgCalculation.EpgModel;
-using Gardavik.NuoGui.DomainModel.AutoConstruction;
-using Gardavik.NuoGui.DomainModel.DataManagerCore;
 using Gardavik.NuoGui.DomainModel.ProjectModel;
 using Gardavik.NuoGui.DomainModel.ProjectModel.BuildingPartModel;
-using Gardavik.NuoGui.DomainModel.ProjectModel.BuildingPartModel.BuildingPartTypes;
-using Gardavik.NuoGui.DomainModel.ProjectModel.ClimateModel.ClimateLibrary;
 using Gardavik.NuoGui.DomainModel.ProjectModel.EmissionModel;
 using Gardavik.NuoGui.DomainModel.ProjectModel.ProjectSettingsModel;
 using Gardavik.NuoGui.ExternalSystems.CalculationEngines.Shared;
-using Gardavik.NuoGui.Library.Common.Aspects;
-using Gardavik.NuoGui.Library.Common.Measures;
 namespace Gardavik.Elements.ExternalSystems.CalculationEngines.EpgCalculation
 {
   /// <summary>
@@ -37,9 +31,9 @@ namespace Gardavik.Elements.ExternalSystems.CalculationEngines.EpgCalculation
       // same number wherever it is referenced.
       SolarSystemNumber = Calculation.Support.GetUniqueEpgSolarSystemNumber(SolarSystem);
 
-      IsResidential = Calculation.Support.CalculatedBuilding.IsResidential;
-      IsNonResidential = Calculation.Support.CalculatedBuilding.IsNonResidential;
-      IsExistingBuilding = Calculation.Support.CalculatedBuilding.IsExisting;
+      IsResidential = Calculation.Support.CalculatedBuilding.IsResidential(Calculation.CurrentProject.CurrentVariant);
+      IsNonResidential = Calculation.Support.CalculatedBuilding.IsNonResidential(Calculation.CurrentProject.CurrentVariant);
+      IsExistingBuilding = Calculation.Support.CalculatedBuilding.IsExisting(Calculation.CurrentProject.CurrentVariant);
     }
 
         #endregion
@@ -414,7 +408,7 @@ namespace Gardavik.Elements.ExternalSystems.CalculationEngines.EpgCalculation
                     return 1;
                 case StorageTankLocation.Room:
                     return 2;
-                case StorageTankLocation.OutsideBuilding:
+                case StorageTankLocation.Outside:
                     return 3;
                 default:
                     throw new ArgumentOutOfRangeException("storageTankLocation");
@@ -470,9 +464,9 @@ namespace Gardavik.Elements.ExternalSystems.CalculationEngines.EpgCalculation
         {
             switch (collectorType)
             {
-                case SolarCollectorType.Flat:
+                case SolarCollectorType.FlatPlate:
                     return 1;
-                case SolarCollectorType.Buis:
+                case SolarCollectorType.EvacuatedTube:
                     return 2;
                 default:
                     throw new ArgumentOutOfRangeException("collectorType");
@@ -500,7 +494,7 @@ namespace Gardavik.Elements.ExternalSystems.CalculationEngines.EpgCalculation
         {
             switch (solarCollectorType)
             {
-                case SolarCollectorType.Flat:
+                case SolarCollectorType.FlatPlate:
                     {
                         switch (solarCollectorCover)
                         {
@@ -514,7 +508,7 @@ namespace Gardavik.Elements.ExternalSystems.CalculationEngines.EpgCalculation
                                 throw new ArgumentOutOfRangeException("solarCollectorCover");
                         }
                     }
-                case SolarCollectorType.Buis:
+                case SolarCollectorType.EvacuatedTube:
                     return 0;
             }
             // should never happen

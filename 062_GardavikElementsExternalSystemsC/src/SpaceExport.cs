@@ -1,10 +1,7 @@
 using System.Xml.Linq;
 using log4net;
 using Gardavik.Elements.ExternalSystems.CalculationEngines.EpgCalculation.EpgModel;
-using Gardavik.NuoGui.DomainModel.AutoConstruction;
 using Gardavik.NuoGui.DomainModel.ProjectModel.BuildingPartModel;
-using Gardavik.NuoGui.DomainModel.ProjectModel.BuildingPartModel.BuildingPartTypes;
-using Gardavik.NuoGui.DomainModel.ProjectModel.ConstructionTypeModel;
 using Gardavik.NuoGui.ExternalSystems.CalculationEngines.Shared;
 
 namespace Gardavik.Elements.ExternalSystems.CalculationEngines.EpgCalculation
@@ -62,7 +59,7 @@ namespace Gardavik.Elements.ExternalSystems.CalculationEngines.EpgCalculation
 
         // This check runs before GetBuildingPartSection, so the export fails on the first part
         // without a construction.
-        var actualBuildingPartConstruction = buildingPart.GetActualConstruction();
+        var actualBuildingPartConstruction = buildingPart.GetActualConstruction(Calculation.CurrentProject.CurrentVariant);
         if (actualBuildingPartConstruction == null)
         {
           throw new EpgCalculationException(string.Format(EpgCalculationResources.BuildingPartWithoutConstruction, buildingPart), this);

@@ -31,9 +31,9 @@ namespace Gardavik.Elements.ExternalSystems.CalculationEngines.EpgCalculation {
       VentilationSystemNumber = Calculation.Support.GetUniqueEpgVentilationSystemNumber(VentilationSystem);
 
       Building = Calculation.Support.CalculatedBuilding;
-      IsResidential = Building.IsResidential;
-      IsNonResidential = Building.IsNonResidential;
-      IsExistingBuilding = Building.IsExisting;
+      IsResidential = Building.IsResidential(Calculation.CurrentProject.CurrentVariant);
+      IsNonResidential = Building.IsNonResidential(Calculation.CurrentProject.CurrentVariant);
+      IsExistingBuilding = Building.IsExisting(Calculation.CurrentProject.CurrentVariant);
     }
 
     /// <summary>
@@ -443,7 +443,7 @@ namespace Gardavik.Elements.ExternalSystems.CalculationEngines.EpgCalculation {
       switch (heatRecoveryBypassType) {
         // A None bypass still maps to code 1, the maintenance bypass, because the engine has no
         // code for no bypass.
-        case HeatRecoveryBypassType.None:      // Bypass bij onderhoud
+        case HeatRecoveryBypassType.NoBypass:      // Bypass bij onderhoud
           return 1;
         
         case HeatRecoveryBypassType.Cool:      // Bypass bij koelvraag
@@ -498,15 +498,15 @@ namespace Gardavik.Elements.ExternalSystems.CalculationEngines.EpgCalculation {
 
     private static int GetAirTightnessClass(DuctAirTightnessClass ductAirTightnessClass) {
       switch (ductAirTightnessClass) {
-        case DuctAirTightnessClass.Class1a:
+        case DuctAirTightnessClass.Unknown:
           return 0;
-        case DuctAirTightnessClass.Class1b:
+        case DuctAirTightnessClass.ClassA:
           return 1;
-        case DuctAirTightnessClass.Class2:
+        case DuctAirTightnessClass.ClassB:
           return 2;
-        case DuctAirTightnessClass.Class3:
+        case DuctAirTightnessClass.ClassC:
           return 3;
-        case DuctAirTightnessClass.Class4:
+        case DuctAirTightnessClass.ClassD:
           return 4;
         default:
           throw new ArgumentOutOfRangeException("ductAirTightnessClass");
@@ -518,10 +518,10 @@ namespace Gardavik.Elements.ExternalSystems.CalculationEngines.EpgCalculation {
         case PurgeVentilationProvision.None:
           return 1;
 
-        case PurgeVentilationProvision.OperableWindowsInFacades:
+        case PurgeVentilationProvision.VentilationGrille:
           return 2;
 
-        case PurgeVentilationProvision.OperableWindowsInDifferentDirections:
+        case PurgeVentilationProvision.OpenableWindows:
           return 3;
 
         default:
@@ -541,7 +541,7 @@ namespace Gardavik.Elements.ExternalSystems.CalculationEngines.EpgCalculation {
       switch (ahuData.VentilationSystemType) {
         case VentilationSystemType.A:
           switch (ahuData.VentilationControlTypeSystemA) {
-            case VentilationControlTypeSystemA.None:
+            case VentilationControlTypeSystemA.Undefined:
               // For every system type, the None control type is not in NEN 8088, so it raises a
               // calculation exception rather than falling through to a code.
               throw new EpgCalculationException(string.Format("Ventilatieregelingstype van '{0}' komt niet voor in NEN 8088", ahu));
@@ -559,7 +559,7 @@ namespace Gardavik.Elements.ExternalSystems.CalculationEngines.EpgCalculation {
 
         case VentilationSystemType.B:
           switch (ahuData.VentilationControlTypeSystemB) {
-            case VentilationControlTypeSystemB.None:
+            case VentilationControlTypeSystemB.Undefined:
               throw new EpgCalculationException(string.Format("Ventilatieregelingstype van '{0}' komt niet voor in NEN 8088", ahu));
             case VentilationControlTypeSystemB.Manual:
               return 5;
@@ -573,7 +573,7 @@ namespace Gardavik.Elements.ExternalSystems.CalculationEngines.EpgCalculation {
 
         case VentilationSystemType.C:
           switch (ahuData.VentilationControlTypeSystemC) {
-            case VentilationControlTypeSystemC.None:
+            case VentilationControlTypeSystemC.Undefined:
               throw new EpgCalculationException(string.Format("Ventilatieregelingstype van '{0}' komt niet voor in NEN 8088", ahu));
             case VentilationControlTypeSystemC.Manual:
               return 8;
@@ -600,7 +600,7 @@ namespace Gardavik.Elements.ExternalSystems.CalculationEngines.EpgCalculation {
           }
         case VentilationSystemType.D:
           switch (ahuData.VentilationControlTypeSystemD) {
-            case VentilationControlTypeSystemD.None:
+            case VentilationControlTypeSystemD.Undefined:
               throw new EpgCalculationException(string.Format("Ventilatieregelingstype van '{0}' komt niet voor in NEN 8088", ahu));
             case VentilationControlTypeSystemD.Manual:
               return 18;
@@ -626,7 +626,7 @@ namespace Gardavik.Elements.ExternalSystems.CalculationEngines.EpgCalculation {
           }
         case VentilationSystemType.X:
           switch (ahuData.VentilationControlTypeSystemX) {
-            case VentilationControlTypeSystemX.None:
+            case VentilationControlTypeSystemX.Undefined:
               throw new EpgCalculationException(string.Format("Ventilatieregelingstype van '{0}' komt niet voor in NEN 8088", ahu));
             case VentilationControlTypeSystemX.Manual:
               return 27;
@@ -657,7 +657,7 @@ namespace Gardavik.Elements.ExternalSystems.CalculationEngines.EpgCalculation {
 
     private static int GetMotorType(FanMotorType fanMotorType) {
       switch (fanMotorType) {
-        case FanMotorType.AcMotor:
+        case FanMotorType.AlternatingCurrentMotor:
           return 1; // A=wisselstroom
         case FanMotorType.EconomicAcMotor:
           return 2; // C=wisselstroom met hoge efficiëntie     

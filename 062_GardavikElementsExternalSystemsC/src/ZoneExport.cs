@@ -2,7 +2,6 @@ using System;
 using System.Linq;
 using System.Xml.Linq;
 using Gardavik.Elements.ExternalSystems.CalculationEngines.EpgCalculation.EpgModel;
-using Gardavik.Elements.ExternalSystems.CalculationEngines.EpgCalculation.NewCalculation;
 using Gardavik.NuoGui.DomainModel.ProjectModel;
 using Gardavik.NuoGui.DomainModel.ProjectModel.BuildingRequirementsModel;
 using Gardavik.NuoGui.DomainModel.ProjectModel.OrganisationModel;
@@ -80,8 +79,8 @@ namespace Gardavik.Elements.ExternalSystems.CalculationEngines.EpgCalculation
 
             // The multi-storey zone type is only written for multi-storey buildings; any other
             // shape leaves the element out.
-            if (ParentExport.Building.ActualBuildingRequirements.Conditions.BuildingShapeType ==
-                BuildingShapeType.MultiStorey)
+            if (ParentExport.Building.GetActualBuildingRequirements(Zone.CalculationSupport.Calculation.CurrentProject.CurrentVariant).Conditions.BuildingShapeType ==
+                BuildingShapeType.MultiStoreyBuilding)
             {
                 var multiStoreyZoneType = GetMultiStoreyZoneType(Zone.MultiStoreyZoneType);
 
@@ -307,7 +306,7 @@ namespace Gardavik.Elements.ExternalSystems.CalculationEngines.EpgCalculation
         }
 
         /// <summary>
-        /// Fraction maps to 1 and AreaNotationM1 to 2; any other unit throws.
+        /// Fraction maps to 1 and Meter2 to 2; any other unit throws.
         /// </summary>
         private int GetLocalHeatRecoverySystemXUnitType(LocalHeatRecoverySystemXUnit localHeatRecoverySystemXUnit)
         {
@@ -315,7 +314,7 @@ namespace Gardavik.Elements.ExternalSystems.CalculationEngines.EpgCalculation
             {
                 case LocalHeatRecoverySystemXUnit.Fraction:
                     return 1;
-                case LocalHeatRecoverySystemXUnit.AreaNotationM1:
+                case LocalHeatRecoverySystemXUnit.Meter2:
                     return 2;
                 default:
                     throw new ArgumentOutOfRangeException("localHeatRecoverySystemXUnit");
@@ -430,13 +429,13 @@ namespace Gardavik.Elements.ExternalSystems.CalculationEngines.EpgCalculation
         {
             var element = new XElement("BuildingFunctions");
 
-            var correctionFactor = Zone.ProjectSpace.ZoneData.UsageAreaCorrectionFactor;
+            var correctionFactor = Zone.ProjectSpace.ZoneData.UsageAreaCorrectionFactor(Zone.CalculationSupport.Calculation.CurrentProject.CurrentVariant);
             var calculatedRooms = Zone.CalculatedRooms;
             // The correction factor scales each summed group: rooms of 40 and 60 with a factor of
             // 0.9 give an area of 90. A zone without rooms writes an empty BuildingFunctions.
             var groupedUsageAreas = calculatedRooms.GroupBy(
-                room => GetUsageFunction(room.ActualOrganisation),
-                room => room.GetUsageArea(),
+                room => GetUsageFunction(room.Organisation.ActualData),
+                room => room.GetUsageArea(Zone.CalculationSupport.Calculation.CurrentProject.CurrentVariant),
                 (usageFunction, areas) => new
                 {
                     UsageFunction = usageFunction,
@@ -469,14 +468,14 @@ namespace Gardavik.Elements.ExternalSystems.CalculationEngines.EpgCalculation
         {
             switch (organisationData.UsageFunction)
             {
-                case UsageFunction.Offices:
+                case UsageFunction.OfficeFunction:
                 case UsageFunction.MeetingsTourOperatorsOffices:
                     return 1;
                 case UsageFunction.SchoolsEnZorgOnderwijs:
                     return 2;
-                case UsageFunction.Retail:
+                case UsageFunction.RetailFunction:
                     return 7;
-                case UsageFunction.Healthcare:
+                case UsageFunction.HealthCareFunction:
                     // Healthcare gives 6 only for a prison and 5 for every other detailed
                     // function.
                     return organisationData.DetailedHealthCareFunction == DetailedHealthCareFunction.Prison ? 6 : 5;
@@ -498,7 +497,7 @@ namespace Gardavik.Elements.ExternalSystems.CalculationEngines.EpgCalculation
                             return 4;
                     }
                     throw new ArgumentOutOfRangeException();
-                case UsageFunction.Sports:
+                case UsageFunction.SportsFunction:
                     return organisationData.DetailedSportsFunction == DetailedSportsFunction.CommunityCentre ? 12 : 11;
                 case UsageFunction.HotelFunctionFitnessCenter:
                     // Only campus rooms and hotels have a code; any other detailed function

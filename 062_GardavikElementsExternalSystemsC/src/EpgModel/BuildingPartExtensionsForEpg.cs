@@ -40,14 +40,14 @@ namespace Gardavik.Elements.ExternalSystems.CalculationEngines.EpgCalculation.Ep
         {
             var room = GetAdjacentRoom(buildingPart, space);
 
-            return buildingPart.GetArea(room, type, returnNetArea);
+            return buildingPart.GetArea(room, type, space.CalculationSupport.Calculation.CurrentProject.CurrentVariant, returnNetArea);
         }
 
         public static LengthInMeter GetPerimeter(this BuildingPart buildingPart, EpgSpace space, PerimeterType type)
         {
             var room = GetAdjacentRoom(buildingPart, space);
 
-            return buildingPart.GetPerimeter(room, type);
+            return buildingPart.GetPerimeter(room, type, space.CalculationSupport.Calculation.CurrentProject.CurrentVariant);
         }
 
         public static bool IsCeiling(this BuildingPart buildingPart, EpgSpace space)

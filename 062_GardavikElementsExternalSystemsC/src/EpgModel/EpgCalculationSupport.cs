@@ -128,7 +128,7 @@ namespace Gardavik.Elements.ExternalSystems.CalculationEngines.EpgCalculation.Ep
 				EpgSpace projectSpace;
 				switch (space.SpaceType)
 				{
-					case EpgSpaceType.EpgZone:
+					case EpgSpaceType.Zone:
 						// Zones have a second room check on their zone data, on top of the general
 						// check above.
 						if (!space.ZoneData.HasValidRoomCollection)
@@ -137,21 +137,21 @@ namespace Gardavik.Elements.ExternalSystems.CalculationEngines.EpgCalculation.Ep
 						}
 						projectSpace = new EpgZone(this, space);
 						break;
-					case EpgSpaceType.EpgUnheatedSpace:
+					case EpgSpaceType.UnheatedSpace:
 						projectSpace = new EpgUnheatedSpace(this, space);
 						break;
-					case EpgSpaceType.EpgSunspace:
+					case EpgSpaceType.Sunspace:
 						projectSpace = new EpgSunspace(this, space);
 						break;
-					case EpgSpaceType.EpgStronglyVentilatedSpace:
+					case EpgSpaceType.StronglyVentilatedSpace:
 						projectSpace = new EpgStronglyVentilatedSpace(this, space);
 						break;
-					case EpgSpaceType.EpgHeatedSpace:
+					case EpgSpaceType.HeatedSpace:
 						projectSpace = new EpgHeatedSpace(this, space);
 						break;
 					// A space whose type was never set cannot be mapped, so the calculation stops
 					// with a user-facing message instead of the generic range error below.
-					case EpgSpaceType.Unspecified:
+					case EpgSpaceType.Undefined:
 						throw new EpgCalculationException(String.Format(Resources.ZoneDoesNotContainSpacesFormat, space), this);
 					default:
 						throw new ArgumentOutOfRangeException();
@@ -338,7 +338,7 @@ namespace Gardavik.Elements.ExternalSystems.CalculationEngines.EpgCalculation.Ep
 
 				// Get the emission and generation systems
 				var emission = zone.GetEmission();
-				var calculationGenerationSystems = emission.GetGenerationSystems(true, SystemType.Heating).ToArray();
+				var calculationGenerationSystems = emission.GetGenerationSystems(SystemType.Heating).ToArray();
 
 				// If a generation system exists, then add merge on the basis of generation system properties
 				if (calculationGenerationSystems.Any())
@@ -518,7 +518,7 @@ namespace Gardavik.Elements.ExternalSystems.CalculationEngines.EpgCalculation.Ep
 
 				// Get the emission and generation systems
 				var emission = zone.GetEmission();
-				var calculationGenerationSystems = emission.GetGenerationSystems(true, SystemType.Cooling).ToArray();
+				var calculationGenerationSystems = emission.GetGenerationSystems(SystemType.Cooling).ToArray();
 
 				// If a generation system exists, then add merge on the basis of generation system properties
 				if (calculationGenerationSystems.Any())
@@ -938,7 +938,7 @@ namespace Gardavik.Elements.ExternalSystems.CalculationEngines.EpgCalculation.Ep
 
 			// PV systems come from the building's actual control, one EPG system each, with no
 			// merging.
-			foreach (var pvSystem in CalculatedBuilding.ActualBuildingControl.PvSystems)
+			foreach (var pvSystem in CalculatedBuilding.GetActualBuildingControl(Project.CurrentVariant).PvSystems)
 			{
 				var epgPvSystem = new EpgPvSystem(this, pvSystem);
 				PvSystems.Add(epgPvSystem);

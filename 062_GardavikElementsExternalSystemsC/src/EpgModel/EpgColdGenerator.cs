@@ -37,7 +37,7 @@ namespace Gardavik.Elements.ExternalSystems.CalculationEngines.EpgCalculation.Ep
 
 		public EnergyCarrier EnergyCarrier
 		{
-			get { return IsLocalGenerator ? LocalGenerator.EnergyCarrierLocalDevice : EnergyCarrierOfCentralGenerator; }
+			get { return IsLocalGenerator ? LocalGenerator.GetEnergyCarrierLocalDevice() : EnergyCarrierOfCentralGenerator; }
 		}
 
 		public bool HasCoolingTowerOrCondensor
@@ -81,8 +81,8 @@ namespace Gardavik.Elements.ExternalSystems.CalculationEngines.EpgCalculation.Ep
 				// not from its own setting; every other central generator uses its own carrier.
 				EnergyCarrier useEnergyCarrierFromChp = (
 				                                        	CentralGenerator.ColdGeneratorData.Subtype == ColdGeneratorType.AbsorptionChiller &&
-				                                        	CentralGenerator.ColdGeneratorData.AbsorptionChillerData.DrivingSource == DrivingSourceAbsorptionChiller.Chp
-				                                        	) ? ChpAsHeatSourceForAbsorptionChiller.EnergyCarrier : CentralGenerator.EnergyCarrier;
+				                                        	CentralGenerator.ColdGeneratorData.AbsorptionChillerData.DrivingSource == DrivingSourceAbsorptionChiller.CombinedHeatPower
+				                                        	) ? ChpAsHeatSourceForAbsorptionChiller.GetEnergyCarrier() : CentralGenerator.GetEnergyCarrier();
 
 				return useEnergyCarrierFromChp;
 			}

@@ -159,17 +159,17 @@ namespace Gardavik.Elements.ExternalSystems.CalculationEngines.EpgCalculation.Ep
 		}
 
 		/// <summary>
-		/// Higher number means less airtight: A 1, B 2, C 3, AT2 4, AT1 5.
+		/// Higher number means less airtight: ClassA 1, ClassB 2, ClassC 3, ClassD 4, Unknown 5.
 		/// </summary>
 		private static int GetAirTightnessOrder ( DuctAirTightnessClass airTightness )
 		{
 			switch ( airTightness )
 			{
-				case DuctAirTightnessClass.AT1:   return 5;
-				case DuctAirTightnessClass.AT2:   return 4;
-				case DuctAirTightnessClass.C:     return 3;
-				case DuctAirTightnessClass.B:     return 2;
-				case DuctAirTightnessClass.A:     return 1;
+				case DuctAirTightnessClass.Unknown:   return 5;
+				case DuctAirTightnessClass.ClassD:   return 4;
+				case DuctAirTightnessClass.ClassC:     return 3;
+				case DuctAirTightnessClass.ClassB:     return 2;
+				case DuctAirTightnessClass.ClassA:     return 1;
 				default:
 					throw new ArgumentOutOfRangeException ( "airTightness" );
 			}

@@ -243,7 +243,7 @@ namespace Gardavik.Elements.ExternalSystems.CalculationEngines.EpgCalculation.Ep
 			// Check if there's a system with ab absorption chiller powered by CHP.
 			if (!Generators.Any(gen => !gen.IsLocalGenerator &&
 				gen.CentralGenerator.ColdGeneratorData.Subtype == ColdGeneratorType.AbsorptionChiller &&
-				gen.CentralGenerator.ColdGeneratorData.AbsorptionChillerData.DrivingSource == DrivingSourceAbsorptionChiller.Chp))
+				gen.CentralGenerator.ColdGeneratorData.AbsorptionChillerData.DrivingSource == DrivingSourceAbsorptionChiller.CombinedHeatPower))
 			{
 				// Reading the CHP without any central CHP-driven absorption chiller is an error,
 				// not a null result.

@@ -147,9 +147,8 @@ namespace Gardavik.Elements.ExternalSystems.CalculationEngines.EpgCalculation.Ep
 					supplySystems.Add(supplySystem);
 					// A device whose cooling net is relevant is fed centrally through that net;
 					// otherwise it is treated as its own local cold generator.
-					if (device.CoolingNetIsRelevant)
+					if (device.TryGetCoolingNet(out DistributionNet net))
 					{
-						var net = device.CoolingNet;
 						ParentSystem.Distribution.AddDistributionNet(net);
 					}
 					else
@@ -186,7 +185,7 @@ namespace Gardavik.Elements.ExternalSystems.CalculationEngines.EpgCalculation.Ep
 						supplySystems.Add(supplySystem);
 						// An AHU cooling coil is always fed from a cooling net, and its air
 						// distribution is registered alongside it.
-						var net = zoneAhu.Data.CoolingNet;
+						zoneAhu.Data.TryGetCoolingNet(out DistributionNet net);
 						ParentSystem.Distribution.AddDistributionNet(net);
 						var air = zoneAhu.Data.AirDistribution;
 						ParentSystem.Distribution.AddAirDistribution(air);

@@ -3,12 +3,11 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Text;
 using log4net;
-using Gardavik.IxleTor.DomainModel.Aspects;
-using Gardavik.IxleTor.DomainModel.Library.Collections;
-using Gardavik.IxleTor.DomainModel.Library.Localization;
-using Gardavik.IxleTor.DomainModel.ProjectModel.CalculationConfigurationModel;
-using Gardavik.IxleTor.DomainModel.ProjectModel.EmissionModel;
-using Gardavik.IxleTor.DomainModel.QuantityTypeModel;
+using Gardavik.NuoGui.DomainModel.Aspects;
+using Gardavik.NuoGui.DomainModel.Library.Collections;
+using Gardavik.NuoGui.DomainModel.Library.Localization;
+using Gardavik.NuoGui.DomainModel.ProjectModel.EmissionModel;
+using Gardavik.NuoGui.DomainModel.QuantityTypeModel;
 
 namespace Gardavik.Elements.ExternalSystems.CalculationEngines.EpgCalculation.EpgModel
 {

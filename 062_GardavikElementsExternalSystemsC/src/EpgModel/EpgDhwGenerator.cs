@@ -27,7 +27,7 @@ namespace Gardavik.Elements.ExternalSystems.CalculationEngines.EpgCalculation.Ep
 		{
 			get
 			{
-				return Generator.EnergyCarrier;
+				return Generator.GetEnergyCarrier();
 			}
 		}
 

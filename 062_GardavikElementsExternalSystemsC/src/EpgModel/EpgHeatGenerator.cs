@@ -40,7 +40,7 @@ namespace Gardavik.Elements.ExternalSystems.CalculationEngines.EpgCalculation.Ep
 			{
 				// Throws if neither wrapped object is set, since the central branch then
 				// dereferences null.
-				EnergyCarrier ec = IsLocalGenerator ? LocalGenerator.EnergyCarrierLocalDevice : CentralGenerator.EnergyCarrier;
+				EnergyCarrier ec = IsLocalGenerator ? LocalGenerator.GetEnergyCarrierLocalDevice() : CentralGenerator.GetEnergyCarrier();
 				return ec;
 			}
 		}

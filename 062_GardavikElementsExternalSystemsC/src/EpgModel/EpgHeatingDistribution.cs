@@ -198,25 +198,25 @@ namespace Gardavik.Elements.ExternalSystems.CalculationEngines.EpgCalculation.Ep
 		}
 
 		/// <summary>
-		/// Ranks duct tightness from Leaky (1) to UltraTight (5); any other value throws.
+		/// Ranks duct tightness from Unknown (1) to ClassD (5); any other value throws.
 		/// </summary>
 		private static int GetAirTightnessOrder(DuctAirTightnessClass airTightness)
 		{
 			switch (airTightness)
 			{
-				case DuctAirTightnessClass.UltraTight:
+				case DuctAirTightnessClass.ClassD:
 					return 5;
 
-				case DuctAirTightnessClass.VeryTight:
+				case DuctAirTightnessClass.ClassC:
 					return 4;
 
-				case DuctAirTightnessClass.Tight:
+				case DuctAirTightnessClass.ClassB:
 					return 3;
 
-				case DuctAirTightnessClass.SlightlyTight:
+				case DuctAirTightnessClass.ClassA:
 					return 2;
 
-				case DuctAirTightnessClass.Leaky:
+				case DuctAirTightnessClass.Unknown:
 					return 1;
 			}
 			throw new ArgumentOutOfRangeException("airTightness");

@@ -93,8 +93,8 @@ namespace Gardavik.Elements.ExternalSystems.CalculationEngines.EpgCalculation.Ep
                     SupplySystems.Add(heatingSupplySystem);
                     zoneSupplySystems.Add(heatingSupplySystem);
                     // add distribution net (only once) and distribution type
-                    if (device.HeatingNetIsRelevant) {
-                        LibraryItem<DistributionNetData> distributionNet = device.HeatingNet;
+                    if (device.TryGetHeatingNet(out DistributionNet heatingNet)) {
+                        LibraryItem<DistributionNetData> distributionNet = heatingNet;
                         ParentSystem.Distribution.AddDistributionNet(distributionNet);
                         // TransportType is a flag set; OR-ing lets water, gas, electricity and air
                         // coexist for one heating system, for example Water | Gas when radiators
@@ -132,7 +132,7 @@ namespace Gardavik.Elements.ExternalSystems.CalculationEngines.EpgCalculation.Ep
                     SupplySystems.Add(heatingSupplySystem);
                     zoneSupplySystems.Add(heatingSupplySystem);
                     // add distribution nets (only once)
-                    LibraryItem<DistributionNetData> distributionNet = zoneAhu.Data.HeatingNet;
+                    zoneAhu.Data.TryGetHeatingNet(out DistributionNet distributionNet);
                     ParentSystem.Distribution.AddDistributionNet(distributionNet);
                     AirDistribution airDistribution = zoneAhu.Data.AirDistribution;
                     ParentSystem.Distribution.AddAirDistribution(airDistribution);

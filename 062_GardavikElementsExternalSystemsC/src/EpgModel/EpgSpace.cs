@@ -26,7 +26,7 @@ namespace Gardavik.Elements.ExternalSystems.CalculationEngines.EpgCalculation.Ep
             ProjectSpace = projectSpace;
             // Copied to a list, so later changes to the project space's room collection do not
             // change this zone.
-            CalculatedRooms = projectSpace.CalculatedRooms.ToList();
+            CalculatedRooms = projectSpace.GetCalculatedRooms().ToList();
         }
 
         public override string ToString()
@@ -73,14 +73,14 @@ namespace Gardavik.Elements.ExternalSystems.CalculationEngines.EpgCalculation.Ep
             LengthInMeter result = double.NaN; // binnenhoogte gebruikt, als er geen ruimtes zijn na berekening is het resultaat null vandaar standaard double.NaN
             if (CalculatedRooms != null && CalculatedRooms.Count > 0)
             {
-                result = CalculatedRooms.Max(room => room.GetMaxHeight(LengthType.Interior));
+                result = CalculatedRooms.Max(room => room.GetMaxHeight(LengthType.InternalDimensionsBelowPlenum, CalculationSupport.Calculation.CurrentProject.CurrentVariant));
             }
             return result;
         }
 
         public virtual bool IsBasement
         {
-            get { return ProjectSpace.IsBasement; }
+            get { return ProjectSpace.IsBasement(CalculationSupport.Calculation.CurrentProject.CurrentVariant); }
         }
 
         public LengthInMeter CalculateCeilingHeight()
@@ -88,7 +88,7 @@ namespace Gardavik.Elements.ExternalSystems.CalculationEngines.EpgCalculation.Ep
             var max = GetBuildingParts().Where(part => part.IsCeiling(this)).ToArray();
             // Mean height above ground level over all ceiling parts. Returns 0 when the zone has
             // no ceiling part.
-            return max.Any() ? max.Average(part => (double)part.GetHeightAboveGroundLevel(PositionIndication.Unspecified)) : 0.0d;
+            return max.Any() ? max.Average(part => (double)part.GetHeightAboveGroundLevel(PositionIndication.Average)) : 0.0d;
         }
 
         public LengthInMeter CalculateFloorHeight()
@@ -96,7 +96,7 @@ namespace Gardavik.Elements.ExternalSystems.CalculationEngines.EpgCalculation.Ep
             var floorParts = GetBuildingParts().Where(part => part.IsFloor(this)).ToArray();
             // Mean height above ground level over all floor parts. Returns 0 when the zone has no
             // floor part.
-            return floorParts.Any() ? floorParts.Average(part => (double) part.GetHeightAboveGroundLevel(PositionIndication.Unspecified)) : 0.0d;
+            return floorParts.Any() ? floorParts.Average(part => (double) part.GetHeightAboveGroundLevel(PositionIndication.Average)) : 0.0d;
         }
 
         public virtual bool HasOutsidePerimeter
@@ -132,7 +132,7 @@ namespace Gardavik.Elements.ExternalSystems.CalculationEngines.EpgCalculation.Ep
                 _epgVentilationDataIsDetermined = true;
                 // Merged once and cached. Changes to the rooms' ventilation settings after the
                 // first call are not picked up by this instance.
-                var ventilationTemplates = ProjectSpace.ZoneData.AvailableVentilationTemplates.ToList();
+                var ventilationTemplates = ProjectSpace.ZoneData.GetAvailableVentilationTemplates(CalculationSupport.Calculation.CurrentProject.CurrentVariant).ToList();
                 _epgVentilationData = new EpgVentilationData
                 {
                     TypeForEpg = GetWorstValueForTypeForEpg(ventilationTemplates),
@@ -153,7 +153,7 @@ namespace Gardavik.Elements.ExternalSystems.CalculationEngines.EpgCalculation.Ep
                 if (ventilationTemplates.Select(x => x.Ventilation.LocalHeatRecoverySystemX.Unit).Distinct().Count() >= 2)
                 {
                     _epgVentilationData.LocalHeatRecoverySystemXValueBasedOnUnit =
-                        ventilationTemplates.Where(x => x.Ventilation.LocalHeatRecoverySystemX.Unit == LocalHeatRecoverySystemXUnit.Value)
+                        ventilationTemplates.Where(x => x.Ventilation.LocalHeatRecoverySystemX.Unit == LocalHeatRecoverySystemXUnit.Fraction)
                             .Min(x => x.Ventilation.LocalHeatRecoverySystemX.ValueBasedOnUnit);
                     Logger.ErrorFormat(Properties.Resources.SystemXInconsistentFormat, ProjectSpace, _epgVentilationData.LocalHeatRecoverySystemXValueBasedOnUnit);
                 }
@@ -176,7 +176,7 @@ namespace Gardavik.Elements.ExternalSystems.CalculationEngines.EpgCalculation.Ep
                 // is first converted to m³/h.
                 double valueInMeter3PerHour =
                     CalculatedRooms.Where(room => room.Ventilation.ActualData.Ventilation.FlowRatesEpg.UsesFlowRate).Sum(room =>
-                        (double)room.ConvertAirFlowRateToMeter3PerHour(room.Ventilation.ActualData.Ventilation.FlowRatesEpg.FlowRate));
+                        (double)room.ConvertAirFlowRateToMeter3PerHour(CalculationModuleType.EpgCalculation, room.Ventilation.ActualData.Ventilation.FlowRatesEpg.FlowRate, CalculationSupport.Calculation.CurrentProject.CurrentVariant));
 
                 // Conversie voor EPG-berekening van M3/h naar L/s...
                 return valueInMeter3PerHour * (1.0 / 60 / 60) * 1000.0; 
@@ -229,11 +229,11 @@ namespace Gardavik.Elements.ExternalSystems.CalculationEngines.EpgCalculation.Ep
         private static PurgeVentilationProvision GetWorstValueForPurgeVentilationProvision(IEnumerable<VentilationData> ventilationTemplates)
         {
             var templates = ventilationTemplates.ToArray();
-            // Ranked from worst to best as Nothing, then Partial, then Full. The worst value found
+            // Ranked from worst to best as None, then VentilationGrille, then OpenableWindows. The worst value found
             // in any template wins.
-            return templates.Any(x => x.Ventilation.PurgeVentilationProvision == PurgeVentilationProvision.Nothing)
-                ? PurgeVentilationProvision.Nothing
-                : (templates.Any(x => x.Ventilation.PurgeVentilationProvision == PurgeVentilationProvision.Partial) ? PurgeVentilationProvision.Partial : PurgeVentilationProvision.Full);
+            return templates.Any(x => x.Ventilation.PurgeVentilationProvision == PurgeVentilationProvision.None)
+                ? PurgeVentilationProvision.None
+                : (templates.Any(x => x.Ventilation.PurgeVentilationProvision == PurgeVentilationProvision.VentilationGrille) ? PurgeVentilationProvision.VentilationGrille : PurgeVentilationProvision.OpenableWindows);
         }
 
         private static bool GetWorstValueForUsesMaximumPurgeCapacityForCoolingNeed(IEnumerable<VentilationData> ventilationTemplates)
@@ -250,18 +250,18 @@ namespace Gardavik.Elements.ExternalSystems.CalculationEngines.EpgCalculation.Ep
 
         private InfiltrationTypeEpg GetWorstValueForTypeForEpg(IEnumerable<VentilationData> ventilationTemplates)
         {
-            // Install wins as soon as any single template uses it.
-            if (ventilationTemplates.Any(x => x.Infiltration.FlowRateEpg.TypeForEpg == InfiltrationTypeEpg.Install))
+            // Qv10 wins as soon as any single template uses it.
+            if (ventilationTemplates.Any(x => x.Infiltration.FlowRateEpg.TypeForEpg == InfiltrationTypeEpg.Qv10))
             {
-                return InfiltrationTypeEpg.Install;
+                return InfiltrationTypeEpg.Qv10;
             }
-            return InfiltrationTypeEpg.NotInstall;
+            return InfiltrationTypeEpg.AccordingToBuildingData;
         }
 
         public VolumeInMeter3 GetVolume(VolumeType volumeType)
         {
             // The sum of all room volumes of the requested type. An empty room list gives 0.
-            return (VolumeInMeter3)CalculatedRooms.Sum(room => (double)room.GetVolume(volumeType));
+            return (VolumeInMeter3)CalculatedRooms.Sum(room => (double)room.GetVolume(volumeType, CalculationSupport.Calculation.CurrentProject.CurrentVariant));
         }
     }
 }

@@ -61,7 +61,7 @@ namespace Gardavik.Elements.ExternalSystems.CalculationEngines.EpgCalculation.Ep
                 room => new RoomAndLuminaires
                 {
                     Room = room,
-                    Luminaires = room.ActualOrganisation.OrganisationIhg.Groups.Where(
+                    Luminaires = room.Organisation.ActualData.OrganisationIhg.Groups.Where(
                         group => group.IhgType == IhgType.Lighting).Select(group => group.IhgLighting).Where(
                             luminaire => luminaire != null).ToArray()
                 }).ToArray();
@@ -75,7 +75,7 @@ namespace Gardavik.Elements.ExternalSystems.CalculationEngines.EpgCalculation.Ep
                 // Counts distinct generation systems behind all heat distribution nets of the
                 // rooms; two rooms on different boilers give a count of 2 and true.
                 return CalculatedRooms.Select(room => room.ActualEmission).SelectMany(
-                    emissionData => emissionData.GetEmissionDeviceNets(true, SystemType.HeatDistributionNet)).Select(
+                    emissionData => emissionData.GetEmissionDeviceNets(SystemType.Heating)).Select(
                         distributionNet => distributionNet.Data.Generation).Distinct().Count() > 1;
             }
         }
@@ -84,7 +84,7 @@ namespace Gardavik.Elements.ExternalSystems.CalculationEngines.EpgCalculation.Ep
         {
             get
             {
-                return CalculatedRooms.Select(room => room.ActualEmission).SelectMany(emissionData => emissionData.GetEmissionDeviceNets(true, SystemType.ColdDistributionNet)).Select(distributionNet => distributionNet.Data.Generation).Distinct().Count() > 1;
+                return CalculatedRooms.Select(room => room.ActualEmission).SelectMany(emissionData => emissionData.GetEmissionDeviceNets(SystemType.Cooling)).Select(distributionNet => distributionNet.Data.Generation).Distinct().Count() > 1;
             }
         }
 
@@ -100,7 +100,7 @@ namespace Gardavik.Elements.ExternalSystems.CalculationEngines.EpgCalculation.Ep
 
         public EmissionData GetEmission()
         {
-            return ProjectSpace.ZoneData.RepresentativeEmission; 
+            return ProjectSpace.ZoneData.RepresentativeEmission(CalculationSupport.Calculation.CurrentProject.CurrentVariant); 
         }
 
         public IEnumerable<EmissionDevice> EmissionDevices
