@@ -9,6 +9,7 @@ using Gardavik.NuoGui.DomainModel.Library.DomainObject;
 using Gardavik.NuoGui.Views.Library;
 using Gardavik.NuoGui.Views.Library.List;
 using Gardavik.NuoGui.Wizards.Library;
+using ColumnStyle = Infragistics.Win.UltraWinGrid.ColumnStyle;
 
 namespace Gardavik.NuoGui.Wizards.CADImport.WizardPages
 {

@@ -3,6 +3,7 @@ using System.IO;
 using Gardavik.Elements.ExternalSystems.IFC.Import;
 using Gardavik.NuoGui.DomainModel.GeometryModel;
 using Gardavik.NuoGui.Wizards.Library;
+using Model = Gardavik.Elements.ExternalSystems.IFC.Import.Model;
 
 namespace Gardavik.NuoGui.Wizards.IFCImport
 {

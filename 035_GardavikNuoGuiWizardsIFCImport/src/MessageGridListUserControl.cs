@@ -5,8 +5,9 @@ using System.Linq;
 using System.Windows.Forms;
 using Infragistics.Win.UltraWinGrid;
 using Gardavik.Elements.ExternalSystems.IFC.Import;
-using Gardavik.NuoGui.Presenters.Library.Logging;
 using Gardavik.NuoGui.Wizards.IFCImport.Properties;
+using ColumnStyle = Infragistics.Win.UltraWinGrid.ColumnStyle;
+using Resources = Gardavik.NuoGui.Wizards.IFCImport.Properties.Resources;
 
 namespace Gardavik.NuoGui.Wizards.IFCImport
 {

@@ -189,8 +189,8 @@ namespace WvBerekening
             new XElement("VentilationPart",
                 new XElement("Type", type),
                 new XElement("FlowRate", flow),
-                new XElement("UnitFlowRate", 0),
-                new XElement("Origin", 0),
+                new XElement("UnitFlowRate", 13),
+                new XElement("Origin", 1),
                 new XElement("Temperature", temperature),
                 new XElement("Total", power),
                 new XElement("Calculate", 1));

@@ -44,6 +44,14 @@ using Gardavik.NuoGui.Wizards.House;
 using Gardavik.NuoGui.Wizards.IFCImport;
 using Gardavik.NuoGui.Wizards.Library;
 using Gardavik.NuoGui.Wizards.Utility;
+using Gardavik.NuoGui.DomainModel.Library.Modules;
+using Gardavik.NuoGui.Presenters.Library.Navigation;
+using LicenseProvider = Gardavik.NuoGui.DomainModel.Interfaces.LicenseProvider;
+using LicenseTypeException = Gardavik.NuoGui.DomainModel.Interfaces.LicenseTypeException;
+using ProjectActivity = Gardavik.NuoGui.DomainModel.Interfaces.ProjectActivity;
+using INewProjectData = Gardavik.NuoGui.DomainModel.Interfaces.INewProjectData;
+using CurrentVariantChangedEvent = Gardavik.Elements.Operations.CurrentVariantChangedEvent;
+using VariantChange = Gardavik.Elements.Operations.VariantChange;
 
 namespace Gardavik.NuoGui.Presenters.Gui.MdiParentView
 {
@@ -158,7 +166,7 @@ namespace Gardavik.NuoGui.Presenters.Gui.MdiParentView
                 {
                     switch (LicenseProvider.LicenseType)
                     {
-                        case LicenseType.Education:
+                        case LicenseType.Educational:
                             disclaimerType = DisclaimerType.Educational;
                             break;
                         case LicenseType.Check:
@@ -411,7 +419,7 @@ namespace Gardavik.NuoGui.Presenters.Gui.MdiParentView
         /// </summary>
         public void ShowStartPage()
         {
-            HandlePerformItemEvent(new UserControlInformation("StartUserControl", MdiParentViewPresenterResources.Start, null));
+            HandlePerformItemEvent(new UserControlInformation("StartUserControl", MdiParentViewPresenterResources.Start));
         }
 
         /// <summary>
@@ -675,11 +683,11 @@ namespace Gardavik.NuoGui.Presenters.Gui.MdiParentView
 
             if (!OperationInfo.IsHandlingError)
             {
-                if (CheckActivityAllowance(ProjectActivity.Save, false))
+                if (CheckActivityAllowance(ProjectActivity.SaveProject, false))
                 {
                     switch (_view.AskForSaveProjectBecauseOfChanges())
                     {
-                        case DialogAnswer.Save:
+                        case DialogAnswer.Yes:
                             changeCancelled = Save(false);
                             break;
                         case DialogAnswer.Cancel:
@@ -800,7 +808,7 @@ namespace Gardavik.NuoGui.Presenters.Gui.MdiParentView
 
         private void OpenProject(string fileName, bool silentCloseOfPreviousProject)
         {
-            if (CheckActivityAllowance(ProjectActivity.Open, true) &&
+            if (CheckActivityAllowance(ProjectActivity.OpenProject, true) &&
                 CloseProject(silentCloseOfPreviousProject))
             {
                 // ReSharper disable once LocalizableElement
@@ -828,12 +836,12 @@ namespace Gardavik.NuoGui.Presenters.Gui.MdiParentView
                 {
                     switch (projectVersionException.ComparisonResult)
                     {
-                        case VersionValidationResult.SameAsApplication:
+                        case VersionValidationResult.NoMisMatch:
                             break;
-                        case VersionValidationResult.OlderThanApplication:
+                        case VersionValidationResult.NoLongerSupported:
                             Logger.NotifyUserFormat(projectVersionException, new FileInfo(fileName), ErrorKey.Presenter_ModelManager_ProjectIsOlder, fileName, projectVersionException.DatabaseVersion);
                             break;
-                        case VersionValidationResult.LaterThanApplication:
+                        case VersionValidationResult.NewerThanCurrent:
                             Logger.NotifyUserFormat(projectVersionException, new FileInfo(fileName), ErrorKey.Presenter_ModelManager_ProjectIsNewer, fileName, projectVersionException.DatabaseVersion);
                             break;
                         default:
@@ -912,7 +920,7 @@ namespace Gardavik.NuoGui.Presenters.Gui.MdiParentView
         {
             bool result;
 
-            if (CheckActivityAllowance(ProjectActivity.Save, true))
+            if (CheckActivityAllowance(ProjectActivity.SaveProject, true))
             {
                 if (string.IsNullOrEmpty(fileName))
                 {
@@ -1310,7 +1318,7 @@ namespace Gardavik.NuoGui.Presenters.Gui.MdiParentView
             int licenseTypeNr;
             var fullyLicensedModuleIndexes = new List<Guid>();
             var trialModuleIndexes = new List<Guid>();
-            if (LicenseProvider.CheckActivityAllowance(ProjectActivity.Any) & useLicenseInfoFromProject)
+            if (LicenseProvider.CheckActivityAllowance(ProjectActivity.UseProjectLicense) & useLicenseInfoFromProject)
             {
                 licenseTypeNr = _projectLicenseType;
                 fullyLicensedModuleIndexes.AddRange(_projectFullyLicensedModules);
@@ -1366,19 +1374,19 @@ namespace Gardavik.NuoGui.Presenters.Gui.MdiParentView
 
             switch (licenseType)
             {
-                case LicenseType.Full:
+                case LicenseType.Gardavik:
                     result = 1; // keep index - changing will/can break compatibility with earlier versions. 
                     break;
                 case LicenseType.Demo:
                     result = 2;  // keep index - changing will/can break compatibility with earlier versions. 
                     break;
-                case LicenseType.RuntimeDeveloper:
+                case LicenseType.Standard:
                     result = 3;  // keep index - changing will/can break compatibility with earlier versions. 
                     break;
-                case LicenseType.Education:
+                case LicenseType.Educational:
                     result = 4;  // keep index - changing will/can break compatibility with earlier versions. 
                     break;
-                case LicenseType.Runtime:
+                case LicenseType.Student:
                     result = 5;  // keep index - changing will/can break compatibility with earlier versions. 
                     break;
                 case LicenseType.Check:
@@ -1398,19 +1406,19 @@ namespace Gardavik.NuoGui.Presenters.Gui.MdiParentView
             switch (licenseType)
             {
                 case 1:
-                    result = LicenseType.Full; // keep index - changing will/can break compatibility with earlier versions. 
+                    result = LicenseType.Gardavik; // keep index - changing will/can break compatibility with earlier versions. 
                     break;
                 case 2:
                     result = LicenseType.Demo; // keep index - changing will/can break compatibility with earlier versions. 
                     break;
                 case 3:
-                    result = LicenseType.RuntimeDeveloper; // keep index - changing will/can break compatibility with earlier versions. 
+                    result = LicenseType.Standard; // keep index - changing will/can break compatibility with earlier versions. 
                     break;
                 case 4:
-                    result = LicenseType.Education; // keep index - changing will/can break compatibility with earlier versions. 
+                    result = LicenseType.Educational; // keep index - changing will/can break compatibility with earlier versions. 
                     break;
                 case 5:
-                    result = LicenseType.Runtime; // keep index - changing will/can break compatibility with earlier versions. 
+                    result = LicenseType.Student; // keep index - changing will/can break compatibility with earlier versions. 
                     break;
                 case 6:
                     result = LicenseType.Check; // keep index - changing will/can break compatibility with earlier versions. 
@@ -1433,16 +1441,17 @@ namespace Gardavik.NuoGui.Presenters.Gui.MdiParentView
         {
             switch (e.ErrorLogItemBase.AttentionLevel)
             {
-                case AttentionLevel.NeedsAttention:
+                case AttentionLevel.Notify:
                 case AttentionLevel.Unknown:
                     switch (e.ErrorLogItemBase.ProblemLevel)
                     {
-                        case ProblemLevel.CriticalError:
                         case ProblemLevel.Error:
                             _view.ShowView(_errorsLogPresenter.View);
                             break;
                         case ProblemLevel.Warning:
                             _view.FocusView(_errorsLogPresenter.View);
+                            break;
+                        case ProblemLevel.Info:
                             break;
                         default:
                             throw new InvalidOperationException(string.Format(CultureInfo.CurrentCulture,
@@ -1474,11 +1483,11 @@ namespace Gardavik.NuoGui.Presenters.Gui.MdiParentView
             timerValue = null;
             switch (calculationChange.ChangeState)
             {
-                case CalculationChangeState.CalculationStarting:
+                case CalculationChangeState.Started:
                     _view.CloseChildFormsExceptCalculationPanel();
                     timerValue = true;
                     break;
-                case CalculationChangeState.CalculationMustStart:
+                case CalculationChangeState.StartByMaster:
                     bool hasChanges;
                     using (_view.GetActivityIndicator(MdiParentViewPresenterResources.InformUserCheckingForChanges))
                     {
@@ -1494,11 +1503,9 @@ namespace Gardavik.NuoGui.Presenters.Gui.MdiParentView
                     }
                     _view.CloseChildFormsExceptCalculationPanel();
                     break;
-                case CalculationChangeState.CalculationDataNeedsUpdate:
-                case CalculationChangeState.CalculationAbortInitiated:
-                case CalculationChangeState.CalculationAborted:
-                case CalculationChangeState.CalculationFinished:
-                case CalculationChangeState.CalculationErrorEncountered:
+                case CalculationChangeState.Canceled:
+                case CalculationChangeState.Success:
+                case CalculationChangeState.Error:
                     timerValue = false;
                     break;
                 default:
@@ -1953,6 +1960,16 @@ namespace Gardavik.NuoGui.Presenters.Gui.MdiParentView
         internal void ResetTableSettings()
         {
             _userSettings.UISettings.ResetAllTableSettings();
+        }
+
+        /// <summary>
+        /// Reset the position of the table windows.
+        /// </summary>
+        public void ResetTableWindows()
+        {
+            IEnumerable<ActivationType> types = new[] { ActivationType.TableDefinition, ActivationType.EditableTableDefinition, ActivationType.TableConfiguration };
+
+            _view.CloseAndOpenChildForms(new string[] { }, types, ResetTableSettings);
         }
 
         /// <summary>

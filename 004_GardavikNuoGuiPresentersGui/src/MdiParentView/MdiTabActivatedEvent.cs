@@ -1,5 +1,6 @@
 using Gardavik.Elements.Common;
 using Gardavik.NuoGui.Presenters.Library;
+using Gardavik.NuoGui.Presenters.Library.Navigation;
 
 namespace Gardavik.NuoGui.Presenters.Gui.MdiParentView;
 

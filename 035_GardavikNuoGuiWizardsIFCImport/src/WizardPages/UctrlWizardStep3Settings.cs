@@ -2,6 +2,7 @@ using System.Windows.Forms;
 using Gardavik.Elements.ExternalSystems.IFC.Import;
 using Gardavik.NuoGui.DomainModel.Interfaces;
 using Gardavik.NuoGui.DomainModel.Interfaces.Modules;
+using Gardavik.NuoGui.DomainModel.Library.Modules;
 using Gardavik.NuoGui.Wizards.Library;
 
 namespace Gardavik.NuoGui.Wizards.IFCImport.WizardPages

@@ -83,7 +83,7 @@ namespace Gardavik.NuoGui.Wizards.IFCImport.WizardPages
 			this.labelBuildings = new Infragistics.Win.Misc.UltraLabel();
 			this.labelIFC = new Infragistics.Win.Misc.UltraLabel();
 			this.ultraTabPageControl2 = new Infragistics.Win.UltraWinTabControl.UltraTabPageControl();
-			this.grdStatusInfo = new Gardavik.NuoGui.Wizards.IFCImport.WizardPages.MessageGridListUserControl();
+			this.grdStatusInfo = new Gardavik.NuoGui.Wizards.IFCImport.MessageGridListUserControl();
 			this.pnlOgreCadHolder = new Infragistics.Win.Misc.UltraPanel();
 			this.pnlSummary = new Infragistics.Win.Misc.UltraPanel();
 			this.ultraTabControl1 = new Infragistics.Win.UltraWinTabControl.UltraTabControl();

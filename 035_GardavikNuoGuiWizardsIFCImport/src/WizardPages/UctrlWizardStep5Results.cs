@@ -9,7 +9,6 @@ using OgreCAD;
 using Gardavik.Elements.Common;
 using Gardavik.Elements.ExternalSystems.IFC.Import;
 using Gardavik.NuoGui.DomainModel.ProjectModel.BuildingPartModel;
-using Gardavik.NuoGui.DomainModel.ViewModel;
 using Gardavik.NuoGui.Wizards.Library;
 using Gardavik.NuoGui.Views.GuiOgreCAD;
 using Gardavik.NuoGui.Views.Library;
@@ -90,8 +89,8 @@ namespace Gardavik.NuoGui.Wizards.IFCImport.WizardPages
 
 				// remove the IFC conversion messages. They are not relevant anymore.
 				// Plus, they pop-up on message 18 
-				foreach (var message in IfcImportData.Messages.Where(message => message.Id >= MessageId.AssociationFailure &&
-																				message.Id <= MessageId.IfcTypeNotSupported).ToList())
+				foreach (var message in IfcImportData.Messages.Where(message => message.Id >= BIMMessage.IdString.BIM100 &&
+																				message.Id <= BIMMessage.IdString.BIM100Max).ToList())
 				{
 					IfcImportData.Messages.Remove(message);
 				}
@@ -122,7 +121,7 @@ namespace Gardavik.NuoGui.Wizards.IFCImport.WizardPages
 
 				// The counts are taken after the conversion messages were removed, so those
 				// messages are left out of every total.
-				textInfoCount.Text     = MessageByType(BIMMessage.LevelTypes.Info).Count().ToString(CultureInfo.InvariantCulture);
+				textInfoCount.Text     = MessageByType(BIMMessage.LevelTypes.Information).Count().ToString(CultureInfo.InvariantCulture);
 				textWarningCount.Text  = MessageByType(BIMMessage.LevelTypes.Warning).Count().ToString(CultureInfo.InvariantCulture);
 				textErrorCount.Text    = MessageByType(BIMMessage.LevelTypes.Error).Count().ToString(CultureInfo.InvariantCulture);
 

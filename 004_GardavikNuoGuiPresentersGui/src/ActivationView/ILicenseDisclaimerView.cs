@@ -1,0 +1,6 @@
+using Gardavik.NuoGui.Presenters.Library;
+
+namespace Gardavik.NuoGui.Presenters.Gui.ActivationView;
+
+public interface ILicenseDisclaimerView : IBaseView {
+}
