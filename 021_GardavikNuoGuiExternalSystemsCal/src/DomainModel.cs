@@ -415,10 +415,9 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.HeatLossCalculation
         /// </summary>
         public override Guid TypeId { get; } = new Guid("AEB51122-0D56-464D-843E-39BB4F3C517B");
         /// <summary>
-        /// Coupled by project, so one result of this KPI belongs to each project rather than to
-        /// individual elements.
+        /// Coupled by room, as the import stores it on each room.
         /// </summary>
-        public override CouplingSpecification CouplingSpecification { get; } = CouplingSpecificationFactory.CreateCouplingSpecification(CouplingLevel.Project);
+        public override CouplingSpecification CouplingSpecification { get; } = CouplingSpecificationFactory.CreateCouplingSpecification(CouplingLevel.Room);
         public override string Caption => Properties.Resources.Caption_HeatLossPerArea;
         public override string Theme => Properties.Resources.Installation;
         public override double GetValue(object resultData) => GetValue((HeatLossPerAreaResults2023)resultData);

@@ -16,7 +16,7 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.HeatLossCalculation
         /// </summary>
         public override Guid TypeId { get; } = new Guid("A99A04BC-FF91-4CE0-A645-F30A1A704D44");
 
-        public override CouplingSpecification CouplingSpecification { get; } = CouplingSpecificationFactory.CreateCouplingSpecification(CouplingLevel.None);
+        public override CouplingSpecification CouplingSpecification { get; } = CouplingSpecificationFactory.CreateCouplingSpecification(CouplingLevel.Room);
 
         public override bool IsTemplate => false;
 

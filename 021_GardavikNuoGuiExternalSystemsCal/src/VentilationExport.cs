@@ -321,6 +321,12 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.HeatLossCalculation
                 case FlowRateUnit.Meter3PerHour:
                     rateUnit = 1;
                     break;
+                case FlowRateUnit.Meter3PerSecPerMeter2Floor:
+                    rateUnit = 4;
+                    break;
+                case FlowRateUnit.DeciMeter3PerSecPerMeter2Floor:
+                    rateUnit = 5;
+                    break;
                 default:
                     throw new ArgumentOutOfRangeException(nameof(flowRateUnit), flowRateUnit, Gardavik.NuoGui.ExternalSystems.CalculationEngines.HeatLossCalculation.Properties.Resources.ArgumentOutOfRangeException_UnhandledValue);
             }

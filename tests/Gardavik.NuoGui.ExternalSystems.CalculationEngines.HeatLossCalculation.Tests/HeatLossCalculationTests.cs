@@ -1,0 +1,90 @@
+using System;
+using System.Collections.Specialized;
+using System.IO;
+using System.Linq;
+using Gardavik.Elements.Common;
+using Gardavik.Elements.Config;
+using Gardavik.Elements.Diagnostics;
+using Gardavik.Elements.PluginHost;
+using Gardavik.NuoGui.DomainModel.ProjectModel;
+using Gardavik.NuoGui.DomainModel.ProjectModel.ArchitecturalModel;
+using Gardavik.NuoGui.DomainModel.QuantityTypeModel;
+using log4net.Appender;
+using Xunit;
+using AreaType = Gardavik.NuoGui.DomainModel.ProjectModel.BuildingPartModel.AreaType;
+
+namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.HeatLossCalculation.Tests
+{
+    public class HeatLossCalculationTests
+    {
+        private static Construction Opaque(ConstructionType type)
+        {
+            var construction = new Construction();
+            construction.Data.Type = type;
+            construction.Data.OpaqueConstructionData.IsLayered = false;
+            return construction;
+        }
+
+        /// <summary>Adds a 5 x 4 x 3 m room and runs the heat loss job on it as the program's calculate command does.</summary>
+        private static CalculationProcess Run(HeatLossCalculationModule module, OpenProject program)
+        {
+            var box = program.AddBox(0, 0, 5, 4, 3);
+            var variant = program.Version.CurrentVariant;
+            foreach (var part in box.GetBuildingParts())
+            {
+                var area = part.GetArea(box, AreaType.CentreToCentreDimensions, variant);
+                part.SetArea(null, AreaType.ExternalDimensions, area, variant);
+                part.SetArea(null, AreaType.InternalDimensionsIncludingPlenum, area, variant);
+                part.SetArea(null, AreaType.InternalDimensionsBelowPlenum, area, variant);
+            }
+            foreach (VolumeType type in Enum.GetValues(typeof(VolumeType)))
+            {
+                box.SetVolume(type, (VolumeInMeter3)60, variant);
+            }
+            var process = new CalculationProcess(module.CalculationDefinition, variant, program.Events, program.Version);
+            process.Init();
+            process.StartCalculationAsync().GetAwaiter().GetResult();
+            return process;
+        }
+
+        [Fact]
+        public void ABoxRoomIsExportedRunThroughTheEngineAndItsHeatLossImported()
+        {
+            var module = new HeatLossCalculationModule();
+            using (var program = new OpenProject(Opaque(ConstructionType.Floor), Opaque(ConstructionType.FlatRoof), Opaque(ConstructionType.Wall), module))
+            {
+                var process = Run(module, program);
+
+                Assert.True(File.Exists(Path.Combine(((HeatLossCalculationDefinition)module.CalculationDefinition).MappingDirPath, "HeatLossInput.xml")));
+                var results = module.Host.Rooms.Single().GetResultData<HeatLossRoomResults>(process);
+                Assert.NotNull(results);
+                // Walls and roof (2 x 15 + 2 x 12 + 20 m2) at the default Rc 2.5 to outside air, 20 C inside and -10 C outside.
+                var transmission = 74 / (2.5 + 0.17) * 30;
+                // Infiltration 0.2 air changes of 60 m3 and ventilation 0.9 dm3/s per m2 of the 20 m2 floor, 1.2 W s/(dm3 K).
+                var ventilation = 1.2 * 30 * (0.2 * 60 / 3.6 + 0.9 * 20);
+                Assert.Equal(20, (double)results.Area, 6);
+                Assert.Equal(transmission, (double)results.HeatLossTransmission, 6);
+                Assert.Equal(ventilation, (double)results.HeatLossVentilation, 6);
+                Assert.Equal(transmission + ventilation, (double)results.HeatLossTotal, 6);
+            }
+        }
+
+        [Fact]
+        public void AMissingEngineProgramIsReportedAndNothingIsImported()
+        {
+            var module = new HeatLossCalculationModule();
+            using (var program = new OpenProject(Opaque(ConstructionType.Floor), Opaque(ConstructionType.FlatRoof), Opaque(ConstructionType.Wall), module))
+            {
+                ServiceLocator.Container.Register(new ApplicationSettings(new NameValueCollection { { "HeatLossCalculationEngineFolder", program.Folder }, { "TempLocation", program.Folder } }));
+                var log = new MemoryAppender();
+                log4net.Config.BasicConfigurator.Configure(log);
+
+                var process = Run(module, program);
+
+                var error = Assert.IsType<DiagnosticException>(log.GetEvents().Select(e => e.ExceptionObject).Single(e => e != null));
+                Assert.Equal(ErrorKey.Error_CalculationEngineNotFound, error.LogEvent.Id);
+                Assert.Null(module.Host.Rooms.Single().GetResultData<HeatLossRoomResults>(process));
+            }
+        }
+    }
+}
