@@ -46,7 +46,8 @@ namespace Gardavik.NuoGui.Presenters.Gui.Tests
     /// </summary>
     public class MdiParentViewPresenterTests : IDisposable
     {
-        private readonly string _folder = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "gui" + Guid.NewGuid().ToString("N"));
+        // Not under the temporary folder, whose files the recent-files list never records.
+        private readonly string _folder = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData), "gui" + Guid.NewGuid().ToString("N"));
         private readonly NHibernateModelManager _modelManager;
         private readonly ProjectManager _projectManager;
         private readonly UndoRedoArea _area = UndoRedoManager.Instance.CurrentArea;
