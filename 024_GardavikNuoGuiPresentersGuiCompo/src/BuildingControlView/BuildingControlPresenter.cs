@@ -12,7 +12,6 @@ using Gardavik.NuoGui.DomainModel.ProjectModel.BuildingControlModel;
 using Gardavik.NuoGui.DomainModel.ProjectModel.EmissionModel;
 using Gardavik.NuoGui.Presenters.GuiComponents.Properties;
 using Gardavik.NuoGui.Presenters.GuiComponents.TimeScheduleView;
-using Gardavik.NuoGui.Presenters.GuiComponents.TimeScheduleView.TimeScheduleControls;
 using Gardavik.NuoGui.Presenters.Library;
 using Gardavik.NuoGui.Presenters.Library.BaseClasses;
 using Gardavik.NuoGui.Presenters.Library.TimeSchedule;

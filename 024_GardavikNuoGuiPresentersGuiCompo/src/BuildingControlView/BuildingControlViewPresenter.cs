@@ -1,7 +1,6 @@
 using Gardavik.NuoGui.DomainModel.Interfaces;
 using Gardavik.NuoGui.DomainModel.ProjectManagementModel;
 using Gardavik.NuoGui.DomainModel.ProjectModel;
-using Gardavik.NuoGui.DomainModel.ProjectModel.ControlTemplateModel;
 using Gardavik.NuoGui.DomainModel.ProjectModel.EmissionModel;
 using Gardavik.NuoGui.Presenters.Library;
 using Gardavik.NuoGui.Presenters.Library.BaseClasses;
@@ -11,8 +10,6 @@ using System.Windows.Forms;
 using Gardavik.Elements.Common;
 using Gardavik.NuoGui.DomainModel.Aspects;
 using Gardavik.NuoGui.DomainModel.Library.DomainObject;
-using Gardavik.NuoGui.DomainModel.ProjectModel.AirHandlingModel;
-using Gardavik.NuoGui.DomainModel.ProjectModel.BoilerHouseModel;
 
 namespace Gardavik.NuoGui.Presenters.GuiComponents.BuildingControlView
 {

@@ -11,7 +11,6 @@ using Gardavik.NuoGui.DomainModel.ProjectModel.BuildingPartModel;
 using Gardavik.NuoGui.Presenters.Gui.MdiParentView;
 using Gardavik.NuoGui.Presenters.Library;
 using Gardavik.NuoGui.Presenters.Library.SaveReminder;
-using Gardavik.Resources.Library;
 using MessageBox = Gardavik.Elements.Common.Dialogs.MessageBox;
 
 namespace Gardavik.NuoGui.Presenters.GuiComponents.BuildingPartView

@@ -1,5 +1,4 @@
 using Gardavik.NuoGui.Presenters.Library;
-using Gardavik.NuoGui.Presenters.Library.Settings;
 
 namespace Gardavik.NuoGui.Presenters.GuiComponents.BuildingPartView
 {

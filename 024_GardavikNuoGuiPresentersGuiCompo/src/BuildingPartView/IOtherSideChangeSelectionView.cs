@@ -1,13 +1,8 @@
 using System.Windows.Forms;
 using Gardavik.NuoGui.DomainModel.ProjectModel.ArchitecturalModel;
 using Gardavik.NuoGui.DomainModel.ProjectModel.BuildingPartModel;
-using Gardavik.NuoGui.DomainModel.UnitSystem;
-using Gardavik.NuoGui.Presenters.GuiComponents.Commands;
 using Gardavik.NuoGui.Presenters.Gui.MdiParentView;
 using Gardavik.NuoGui.Presenters.Library;
-using Gardavik.NuoGui.Views.Library.Form;
-using Gardavik.NuoGui.Views.Library.UserControls.UnitControl;
-using Gardavik.Resources.Library;
 
 namespace Gardavik.NuoGui.Presenters.GuiComponents.BuildingPartView
 {

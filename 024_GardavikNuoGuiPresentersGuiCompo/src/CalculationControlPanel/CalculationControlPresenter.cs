@@ -10,6 +10,7 @@ using Gardavik.Elements.PluginHost.HostPluginModule;
 using Gardavik.NuoGui.DomainModel.Interfaces;
 using Gardavik.NuoGui.DomainModel.Library.ActiveComponent;
 using Gardavik.NuoGui.DomainModel.ProjectManagementModel;
+using ProjectActivity = Gardavik.NuoGui.DomainModel.Interfaces.ProjectActivity;
 using Gardavik.NuoGui.Presenters.GuiComponents.Properties;
 using Gardavik.NuoGui.Presenters.Library.DisplayControl;
 using Gardavik.Plugin.Framework;

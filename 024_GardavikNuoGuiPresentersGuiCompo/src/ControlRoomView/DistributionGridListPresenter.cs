@@ -67,7 +67,7 @@ namespace Gardavik.NuoGui.Presenters.GuiComponents.ControlRoomView
         internal IEnumerable<DistributionNet> GetDistributionNetLibraryItemsWithRoomThermostat()
         {
             return _projectVersion.Libraries.DistributionNetLibrary
-                .Where(p => p.Data.IsHeatingNet && p.Data.ControlMode == ControlMode.RoomThermostatControlled)
+                .Where(p => p.Data.IsHeatingNet && p.Data.ControlMode == ControlMode.RoomThermostat)
                 .OrderBy(p => p.Name);
         }
 

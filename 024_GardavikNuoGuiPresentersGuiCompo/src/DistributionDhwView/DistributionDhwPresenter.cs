@@ -5,6 +5,7 @@ using System.Globalization;
 using System.Linq;
 using Gardavik.Elements.Presenters;
 using Gardavik.NuoGui.DomainModel.Interfaces;
+using Libraries = Gardavik.NuoGui.DomainModel.ProjectManagementModel.Libraries;
 using Gardavik.NuoGui.DomainModel.ProjectModel.EmissionModel;
 using Gardavik.NuoGui.Presenters.GuiComponents.Properties;
 using Gardavik.NuoGui.Presenters.Library;

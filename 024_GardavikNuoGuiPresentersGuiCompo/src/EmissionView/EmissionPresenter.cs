@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Specialized;
 using System.ComponentModel;
+using LicenseProvider = Gardavik.NuoGui.DomainModel.Interfaces.LicenseProvider;
 using System.Diagnostics.CodeAnalysis;
 using System.Globalization;
 using System.Linq;
@@ -14,9 +15,7 @@ using Gardavik.NuoGui.DomainModel.ProjectModel;
 using Gardavik.NuoGui.DomainModel.ProjectModel.EmissionModel;
 using Gardavik.NuoGui.DomainModel.ProjectModel.ProjectSettingsModel;
 using Gardavik.NuoGui.Presenters.GuiComponents.Properties;
-using Gardavik.NuoGui.Presenters.GuiComponents.RadiatorsView;
 using Gardavik.NuoGui.Presenters.GuiComponents.TimeScheduleView;
-using Gardavik.NuoGui.Presenters.GuiComponents.TimeScheduleView.TimeScheduleControls;
 using Gardavik.NuoGui.Presenters.Library;
 using Gardavik.NuoGui.Presenters.Library.BaseClasses;
 using Gardavik.NuoGui.Presenters.Library.TimeSchedule;
@@ -274,19 +273,19 @@ namespace Gardavik.NuoGui.Presenters.GuiComponents.EmissionView
                 string subName = string.Empty;
                 switch (device.Type)
                 {
-                    case EmissionDeviceType.HeatingDevice:
+                    case EmissionDeviceType.Heating:
                         subName = ResourceEnumConverter.ConvertToString(device.SubtypeHeating);
                         break;
 
-                    case EmissionDeviceType.CoolingDevice:
+                    case EmissionDeviceType.Cooling:
                         subName = ResourceEnumConverter.ConvertToString(device.SubtypeCooling);
                         break;
 
-                    case EmissionDeviceType.HeatingAndCoolingDevicesSeparated:
+                    case EmissionDeviceType.HeatingAndCoolingSeparated:
                         subName = ResourceEnumConverter.ConvertToString(device.SubtypeHeatingAndCoolingSeparated);
                         break;
 
-                    case EmissionDeviceType.HeatingAndCoolingDeviceCombined:
+                    case EmissionDeviceType.HeatingAndCoolingCombined:
                         subName = ResourceEnumConverter.ConvertToString(device.SubtypeHeatingAndCoolingCombined);
                         break;
                 }
@@ -334,15 +333,15 @@ namespace Gardavik.NuoGui.Presenters.GuiComponents.EmissionView
             string deviceName = string.Empty;
             switch (device.Type)
             {
-                case EmissionDeviceType.HeatingDevice:
+                case EmissionDeviceType.Heating:
                     deviceName = view.HeatingDeviceName;
                     break;
 
-                case EmissionDeviceType.CoolingDevice:
+                case EmissionDeviceType.Cooling:
                     deviceName = view.CoolingDeviceName;
                     break;
 
-                case EmissionDeviceType.HeatingAndCoolingDevicesSeparated:
+                case EmissionDeviceType.HeatingAndCoolingSeparated:
                     deviceName = view.HeatingCoolingDeviceName;
                     break;
             }
@@ -372,7 +371,7 @@ namespace Gardavik.NuoGui.Presenters.GuiComponents.EmissionView
             }
 
             // Only devices with separated heating and cooling need a second net list.
-            if (deviceType == EmissionDeviceType.HeatingAndCoolingDevicesSeparated)
+            if (deviceType == EmissionDeviceType.HeatingAndCoolingSeparated)
             {
                 View.SetDistributionNetCooling(libraries.DistributionNetLibrary.Where(net => EmissionDevice.CheckDistributionNet2(deviceType, isLowTemperature, net.Data.DistributionType, net.Data.IsLowTemperature)));
             }

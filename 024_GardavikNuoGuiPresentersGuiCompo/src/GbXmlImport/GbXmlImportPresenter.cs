@@ -1,6 +1,4 @@
 using System.Collections.Generic;
-using Gardavik.Elements.ExternalSystems.GbXml;
-using Gardavik.NuoGui.DomainModel.Library.ActiveComponent.ActiveComponentSetting;
 using Gardavik.NuoGui.DomainModel.ProjectModel;
 using Gardavik.NuoGui.Presenters.Library.BaseClasses;
 using GbXmlModel = Gardavik.Elements.ExternalSystems.gbXML.ImportModel.gbXML;

@@ -26,7 +26,7 @@ namespace Gardavik.NuoGui.Presenters.GuiComponents.GenerationView
         {
             // The copy is added to the generation library before it is returned, so the returned
             // item is already a library member.
-            Generation newGeneration = libraryItemToDuplicated.DoDomainCopy() as Generation;
+            Generation newGeneration = libraryItemToDuplicated.DoDomainCopy(null, true) as Generation;
             // If the copy is not a Generation, the cast yields null and null is what gets added
             // here.
             Libraries.GenerationLibrary.Add(newGeneration);

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using Gardavik.NuoGui.DomainModel.Library.UndoRedo;
-using Gardavik.NuoGui.DomainModel.ProjectModel.ProjectStructureSupport;
 
 namespace Gardavik.NuoGui.Presenters.GuiComponents.GenerationView
 {

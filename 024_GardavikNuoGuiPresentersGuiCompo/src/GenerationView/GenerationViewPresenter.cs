@@ -104,16 +104,16 @@ namespace Gardavik.NuoGui.Presenters.GuiComponents.GenerationView
             string subtypeName;
             switch (generator.Type)
             {
-                case DomainModel.ProjectModel.EmissionModel.GeneratorType.Heat:
+                case DomainModel.ProjectModel.EmissionModel.GeneratorType.HeatGenerator:
                     subtypeName = ResourceEnumConverter.ConvertToString(generator.HeatGeneratorData.Subtype);
                     break;
-                case DomainModel.ProjectModel.EmissionModel.GeneratorType.Cold:
+                case DomainModel.ProjectModel.EmissionModel.GeneratorType.ColdGenerator:
                     subtypeName = ResourceEnumConverter.ConvertToString(generator.ColdGeneratorData.Subtype);
                     break;
-                case DomainModel.ProjectModel.EmissionModel.GeneratorType.DomesticHotWater:
+                case DomainModel.ProjectModel.EmissionModel.GeneratorType.DomesticHotWaterGenerator:
                     subtypeName = SubTypeDhwGeneratorAsString(generator);
                     break;
-                case DomainModel.ProjectModel.EmissionModel.GeneratorType.CombiHeat:
+                case DomainModel.ProjectModel.EmissionModel.GeneratorType.CombiHeatGenerator:
                     subtypeName = SubTypeCombiGeneratorAsString(generator);
                     break;
                 default:
@@ -203,15 +203,15 @@ namespace Gardavik.NuoGui.Presenters.GuiComponents.GenerationView
             {
                 switch (generatorModel.Type)
                 {
-                    case DomainModel.ProjectModel.EmissionModel.GeneratorType.Heat:
+                    case DomainModel.ProjectModel.EmissionModel.GeneratorType.HeatGenerator:
                         return true;
-                    case DomainModel.ProjectModel.EmissionModel.GeneratorType.Cold:
+                    case DomainModel.ProjectModel.EmissionModel.GeneratorType.ColdGenerator:
                         if (propertyName == "Subtype")
                         {
                             return generatorModel.ColdGeneratorData.IsValid(propertyName);
                         }
                         return true;
-                    case DomainModel.ProjectModel.EmissionModel.GeneratorType.DomesticHotWater:
+                    case DomainModel.ProjectModel.EmissionModel.GeneratorType.DomesticHotWaterGenerator:
                         switch (generatorModel.Generation.SystemUse)
                         {
                             case DomainModel.ProjectModel.EmissionModel.SystemIntegrationType.Individual:
@@ -225,7 +225,7 @@ namespace Gardavik.NuoGui.Presenters.GuiComponents.GenerationView
                             default:
                                 throw new ArgumentOutOfRangeException();
                         }
-                    case DomainModel.ProjectModel.EmissionModel.GeneratorType.CombiHeat:
+                    case DomainModel.ProjectModel.EmissionModel.GeneratorType.CombiHeatGenerator:
                         return true;
                     default:
                         throw new ArgumentOutOfRangeException();

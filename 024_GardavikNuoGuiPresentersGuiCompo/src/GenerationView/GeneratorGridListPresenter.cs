@@ -72,22 +72,22 @@ namespace Gardavik.NuoGui.Presenters.GuiComponents.GenerationView
 
         internal void AddGeneratorHeatRequested()
         {
-            AddGenerator(GeneratorType.Heating);
+            AddGenerator(GeneratorType.HeatGenerator);
         }
 
         internal void AddGeneratorColdRequested()
         {
-            AddGenerator(GeneratorType.Cooling);
+            AddGenerator(GeneratorType.ColdGenerator);
         }
 
         internal void AddGeneratorDhwRequested()
         {
-            AddGenerator(GeneratorType.DhwHeating);
+            AddGenerator(GeneratorType.DomesticHotWaterGenerator);
         }
 
         internal void AddGeneratorCombiRequested()
         {
-            AddGenerator(GeneratorType.Combi);
+            AddGenerator(GeneratorType.CombiHeatGenerator);
         }
 
         internal void SetPreferentGeneratorRequested()
@@ -120,16 +120,16 @@ namespace Gardavik.NuoGui.Presenters.GuiComponents.GenerationView
 
             switch (generatorType)
             {
-                case GeneratorType.Heating:
+                case GeneratorType.HeatGenerator:
                     undoRedoString = GeneratorGridListPresenterResources.AddGeneratorHeat;
                     break;
-                case GeneratorType.Cooling:
+                case GeneratorType.ColdGenerator:
                     undoRedoString = GeneratorGridListPresenterResources.AddGeneratorCold;
                     break;
-                case GeneratorType.DhwHeating:
+                case GeneratorType.DomesticHotWaterGenerator:
                     undoRedoString = GeneratorGridListPresenterResources.AddGeneratorDhw;
                     break;
-                case GeneratorType.Combi:
+                case GeneratorType.CombiHeatGenerator:
                     undoRedoString = GeneratorGridListPresenterResources.AddGeneratorCombi;
                     break;
                 default:

@@ -26,7 +26,7 @@ namespace Gardavik.NuoGui.Presenters.GuiComponents.IhgView
         {
             // The copy is added to the equipment library before it is returned, so the returned
             // item is already a library member.
-            IhgEquipment newIhgEquipment = libraryItemToDuplicated.DoDomainCopy() as IhgEquipment;
+            IhgEquipment newIhgEquipment = libraryItemToDuplicated.DoDomainCopy(null, true) as IhgEquipment;
             // If the copy is not an IhgEquipment, the cast yields null and null is what gets added
             // here.
             Libraries.IhgEquipmentLibrary.Add(newIhgEquipment);

@@ -2,7 +2,6 @@ using Gardavik.NuoGui.Presenters.Library;
 using Gardavik.NuoGui.Presenters.Library.BaseClasses;
 using Gardavik.NuoGui.DomainModel.GeneralModel;
 using Gardavik.NuoGui.DomainModel.ProjectModel;
-using Gardavik.NuoGui.DomainModel.ProjectModel.StructureModel.Construction;
 using Gardavik.NuoGui.DomainModel.QuantityTypeModel;
 
 namespace Gardavik.NuoGui.Presenters.GuiComponents.IhgView

@@ -26,7 +26,7 @@ namespace Gardavik.NuoGui.Presenters.GuiComponents.IhgView
         {
             // The copy is added to the lighting library before it is returned, so the returned
             // item is already a library member.
-            IhgLighting newIhgLighting = libraryItemToDuplicated.DoDomainCopy() as IhgLighting;
+            IhgLighting newIhgLighting = libraryItemToDuplicated.DoDomainCopy(null, true) as IhgLighting;
             // If the copy is not an IhgLighting, the cast yields null and null is what gets added
             // here.
             Libraries.IhgLightingLibrary.Add(newIhgLighting);

@@ -5,10 +5,8 @@ using Gardavik.NuoGui.DomainModel.GeneralModel;
 using Gardavik.NuoGui.DomainModel.ProjectModel;
 
 using Gardavik.NuoGui.DomainModel.Library.DomainObject;
-using Gardavik.NuoGui.DomainModel.ProjectModel.StructureModel.Lighting;
 using Gardavik.NuoGui.DomainModel.QuantityTypeModel;
 using Gardavik.NuoGui.Views.Library;
-using Gardavik.NuoGui.Presenters.Library.ValidationExceptions;
 
 namespace Gardavik.NuoGui.Presenters.GuiComponents.IhgView
 {

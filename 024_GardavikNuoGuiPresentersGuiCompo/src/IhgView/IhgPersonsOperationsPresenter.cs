@@ -26,7 +26,7 @@ namespace Gardavik.NuoGui.Presenters.GuiComponents.IhgView
         {
             // The copy is added to the persons library before it is returned, so the returned item
             // is already a library member.
-            IhgPersons newIhgPersons = libraryItemToDuplicated.DoDomainCopy() as IhgPersons;
+            IhgPersons newIhgPersons = libraryItemToDuplicated.DoDomainCopy(null, true) as IhgPersons;
             // If the copy is not an IhgPersons, the cast yields null and null is what gets added
             // here.
             Libraries.IhgPersonsLibrary.Add(newIhgPersons);

@@ -18,6 +18,7 @@ using Gardavik.NuoGui.DomainModel.ProjectManagementModel;
 using Gardavik.NuoGui.DomainModel.ProjectModel.ProjectSettingsModel;
 using Gardavik.NuoGui.Presenters.Gui.MdiParentView;
 using Gardavik.NuoGui.Presenters.Library;
+using Gardavik.NuoGui.Presenters.Library.Navigation;
 using DomainLibraryObject = Gardavik.NuoGui.DomainModel.Library.DomainObject.DomainObject;
 using UserSettings = Gardavik.Elements.Config.UserSettings;
 

@@ -2,10 +2,7 @@ using Gardavik.NuoGui.DomainModel.Aspects;
 using Gardavik.NuoGui.DomainModel.Library.DomainObject;
 using Gardavik.NuoGui.Presenters.Library;
 using Gardavik.NuoGui.Presenters.Library.BaseClasses;
-using Gardavik.NuoGui.DomainModel.ProjectModel.StructureModel.Construction;
 using Gardavik.NuoGui.DomainModel.QuantityTypeModel;
-using Gardavik.NuoGui.Presenters.Library.ValidationExceptions;
-using Gardavik.NuoGui.Presenters.Library.Utilities;
 using Gardavik.NuoGui.Views.Library;
 
 namespace Gardavik.NuoGui.Presenters.GuiComponents.MaterialView

@@ -8,10 +8,8 @@ using Gardavik.NuoGui.DomainModel.ProjectModel;
 using Gardavik.NuoGui.DomainModel.Library.DomainObject;
 using Gardavik.NuoGui.DomainModel.ProjectModel.OrganisationModel;
 using Gardavik.NuoGui.DomainModel.Library.UndoRedo;
-using Gardavik.NuoGui.DomainModel.ProjectModel.StructureModel.Construction;
 using Gardavik.NuoGui.DomainModel.QuantityTypeModel;
 using Gardavik.NuoGui.Views.Library;
-using Gardavik.NuoGui.DomainModel.Libraries;
 
 namespace Gardavik.NuoGui.Presenters.GuiComponents.OrganisationView
 {

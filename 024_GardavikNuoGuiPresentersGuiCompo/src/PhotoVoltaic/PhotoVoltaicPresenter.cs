@@ -2,10 +2,7 @@ using Gardavik.NuoGui.Presenters.Library;
 using Gardavik.NuoGui.Presenters.Library.BaseClasses;
 using Gardavik.NuoGui.DomainModel.GeneralModel;
 using Gardavik.NuoGui.DomainModel.ProjectModel;
-using Gardavik.NuoGui.DomainModel.ProjectModel.StructureModel.Construction;
 using Gardavik.NuoGui.DomainModel.QuantityTypeModel;
-using Gardavik.NuoGui.Presenters.Library.ValidationExceptions;
-using Gardavik.NuoGui.Presenters.Library.Utilities;
 
 namespace Gardavik.NuoGui.Presenters.GuiComponents.PhotoVoltaic
 {

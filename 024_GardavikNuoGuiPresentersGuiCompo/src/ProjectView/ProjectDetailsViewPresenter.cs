@@ -7,12 +7,10 @@ using System.Globalization;
 using System.Linq;
 using Gardavik.NuoGui.DomainModel.Interfaces;
 using Gardavik.NuoGui.DomainModel.ProjectManagementModel;
-using Gardavik.NuoGui.DomainModel.UnitsModel;
 using Gardavik.NuoGui.DomainModel.Library.UndoRedo;
 using Gardavik.NuoGui.Presenters.GuiComponents.Properties;
 using Gardavik.NuoGui.Presenters.Library.Annotations;
 using Gardavik.Elements.Presenters;
-using Gardavik.NuoGui.Presenters.Library.ViewCommunication;
 
 #endregion
 

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
+using LicenseProvider = Gardavik.NuoGui.DomainModel.Interfaces.LicenseProvider;
 using System.Data;
 using System.Diagnostics.CodeAnalysis;
 using System.Globalization;
@@ -17,7 +18,6 @@ using Gardavik.NuoGui.DomainModel.ProjectModel.RoomRequirementsModel;
 using Gardavik.NuoGui.DomainModel.QuantityTypeModel;
 using Gardavik.NuoGui.ExternalSystems.CalculationEngines.BuildingSimulation;
 using Gardavik.NuoGui.Presenters.Library.DisplayControl.Atg;
-using Gardavik.NuoGui.Presenters.Library.Wizard;
 using Gardavik.NuoGui.Views.Library.Results;
 using Room = Gardavik.NuoGui.DomainModel.ProjectModel.Room;
 
@@ -168,7 +168,7 @@ namespace Gardavik.NuoGui.Presenters.GuiComponents.ResultsView
 
         private void FillAtgChartData(bool reloadData)
         {
-            var temperatureColumnKey = TemperatureType == AtgTemperatureType.Operational ? ResultsAtgPresenterResources.TiComfort : ResultsAtgPresenterResources.TiAir;
+            var temperatureColumnKey = TemperatureType == AtgTemperatureType.ComfortTemperature ? ResultsAtgPresenterResources.TiComfort : ResultsAtgPresenterResources.TiAir;
             // The third column is renamed on every fill because rows are written by column name,
             // so the name must match the selected temperature type before any row is added.
             ChartDataTable.Columns[2].ColumnName = temperatureColumnKey;
@@ -194,7 +194,7 @@ namespace Gardavik.NuoGui.Presenters.GuiComponents.ResultsView
             }
 
             // For any period other than the whole year, only hours flagged as counted are plotted.
-            var relaventHours = PeriodType == AtgPeriodType.WholeYear
+            var relaventHours = PeriodType == AtgPeriodType.TotalCalculatedPeriod
                                     ? roomResults.HourlyResults
                                     : roomResults.HourlyResults.Where(x => x.Value.HourIsCounted);
 
@@ -217,11 +217,11 @@ namespace Gardavik.NuoGui.Presenters.GuiComponents.ResultsView
                 newRow[ResultsAtgPresenterResources.TeRef] = hourlyRunningMeanOutsideAirTemp.Value.Value;
 
                 var hourlyRoomResult = hourWithResult.Value;
-                newRow[temperatureColumnKey] = TemperatureType == AtgTemperatureType.Operational
+                newRow[temperatureColumnKey] = TemperatureType == AtgTemperatureType.ComfortTemperature
                                                    ? hourlyRoomResult.ComfortTemperature.Value
                                                    : hourlyRoomResult.IndoorAirTemperature.Value;
 
-                var temperature = (double) (TemperatureType == AtgTemperatureType.Operational ? hourlyRoomResult.ComfortTemperature : hourlyRoomResult.IndoorAirTemperature);
+                var temperature = (double) (TemperatureType == AtgTemperatureType.ComfortTemperature ? hourlyRoomResult.ComfortTemperature : hourlyRoomResult.IndoorAirTemperature);
                 newRow[ResultsAtgPresenterResources.UnderOrOverheating] = DefineTextUnderHeatingOrOverHeatingClass((double) hourlyRunningMeanOutsideAirTemp.Value, temperature);
                 // The variant key is stored per row so the view can split the rows into a series
                 // per variant.

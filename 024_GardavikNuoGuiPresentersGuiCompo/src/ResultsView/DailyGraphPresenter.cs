@@ -206,7 +206,7 @@ namespace Gardavik.NuoGui.Presenters.GuiComponents.ResultsView {
             { ResultsDailyGraphDataType.FanEnergySupply, ResultsDailyGraphLayerType.HeatOrColdSupply },
             { ResultsDailyGraphDataType.FanEnergyDrain, ResultsDailyGraphLayerType.HeatOrColdSupply },
             { ResultsDailyGraphDataType.RelativeAirHumidity, ResultsDailyGraphLayerType.Humidity },
-            { ResultsDailyGraphDataType.Co2Concentration, ResultsDailyGraphLayerType.Co2Concentration },
+            { ResultsDailyGraphDataType.Co2Concentration, ResultsDailyGraphLayerType.Concentration },
             { ResultsDailyGraphDataType.Blinds, ResultsDailyGraphLayerType.BlindsOrVentilation },
             { ResultsDailyGraphDataType.Pmv, ResultsDailyGraphLayerType.Pmv },
             { ResultsDailyGraphDataType.NaturalVentilationSupplyFlowRate, ResultsDailyGraphLayerType.Ventilation },
@@ -549,13 +549,13 @@ namespace Gardavik.NuoGui.Presenters.GuiComponents.ResultsView {
         /// </summary>
         private double? MinimumTemperatureAggregatedResults(string variantKey) {
             switch (ExtendedLevel) {
-                case ExtendedDailyGraphLevel.Room:
+                case ExtendedDailyGraphLevel.RoomStandard:
                 case ExtendedDailyGraphLevel.RoomResult:
                     return (double?)_aggregatedResults[variantKey].MinimumTemperatureRoomResults;
-                case ExtendedDailyGraphLevel.DistributionNet:
+                case ExtendedDailyGraphLevel.DistributionNetStandard:
                 case ExtendedDailyGraphLevel.DistributionNetResult:
                     return _aggregatedResults[variantKey].MinimumTemperatureDistributionNetResults;
-                case ExtendedDailyGraphLevel.Ahu:
+                case ExtendedDailyGraphLevel.AhuStandard:
                 case ExtendedDailyGraphLevel.AhuResult:
                     return (double?)_aggregatedResults[variantKey].MinimumTemperatureAhuResults;
                 case ExtendedDailyGraphLevel.Building:
@@ -567,13 +567,13 @@ namespace Gardavik.NuoGui.Presenters.GuiComponents.ResultsView {
 
         private double? MaximumTemperatureAggregatedResults(string variantKey) {
             switch (ExtendedLevel) {
-                case ExtendedDailyGraphLevel.Room:
+                case ExtendedDailyGraphLevel.RoomStandard:
                 case ExtendedDailyGraphLevel.RoomResult:
                     return (double?)_aggregatedResults[variantKey].MaximumTemperatureRoomResults;
-                case ExtendedDailyGraphLevel.DistributionNet:
+                case ExtendedDailyGraphLevel.DistributionNetStandard:
                 case ExtendedDailyGraphLevel.DistributionNetResult:
                     return _aggregatedResults[variantKey].MaximumTemperatureDistributionResults;
-                case ExtendedDailyGraphLevel.Ahu:
+                case ExtendedDailyGraphLevel.AhuStandard:
                 case ExtendedDailyGraphLevel.AhuResult:
                     return (double?)_aggregatedResults[variantKey].MaximumTemperatureAhuResults;
                 case ExtendedDailyGraphLevel.Building:
@@ -589,13 +589,13 @@ namespace Gardavik.NuoGui.Presenters.GuiComponents.ResultsView {
         /// </summary>
         private double? MinimumEnergyAggregatedResults(string variantKey) {
             switch (ExtendedLevel) {
-                case ExtendedDailyGraphLevel.Room:
+                case ExtendedDailyGraphLevel.RoomStandard:
                 case ExtendedDailyGraphLevel.RoomResult:
                     return (double?)_aggregatedResults[variantKey].MinimumEnergyRoomResults;
-                case ExtendedDailyGraphLevel.DistributionNet:
+                case ExtendedDailyGraphLevel.DistributionNetStandard:
                 case ExtendedDailyGraphLevel.DistributionNetResult:
                     return 0;
-                case ExtendedDailyGraphLevel.Ahu:
+                case ExtendedDailyGraphLevel.AhuStandard:
                 case ExtendedDailyGraphLevel.AhuResult:
                     return (double?)_aggregatedResults[variantKey].MinimumEnergyAhuResults;
                 case ExtendedDailyGraphLevel.Building:
@@ -607,13 +607,13 @@ namespace Gardavik.NuoGui.Presenters.GuiComponents.ResultsView {
 
         private double? MaximumEnergyAggregatedResults(string variantKey) {
             switch (ExtendedLevel) {
-                case ExtendedDailyGraphLevel.Room:
+                case ExtendedDailyGraphLevel.RoomStandard:
                 case ExtendedDailyGraphLevel.RoomResult:
                     return (double?)_aggregatedResults[variantKey].MaximumEnergyRoomResults;
-                case ExtendedDailyGraphLevel.DistributionNet:
+                case ExtendedDailyGraphLevel.DistributionNetStandard:
                 case ExtendedDailyGraphLevel.DistributionNetResult:
                     return MaximumEnergyDefault;
-                case ExtendedDailyGraphLevel.Ahu:
+                case ExtendedDailyGraphLevel.AhuStandard:
                 case ExtendedDailyGraphLevel.AhuResult:
                     return (double?)_aggregatedResults[variantKey].MaximumEnergyAhuResults;
                 case ExtendedDailyGraphLevel.Building:
@@ -628,11 +628,11 @@ namespace Gardavik.NuoGui.Presenters.GuiComponents.ResultsView {
         /// rounding becomes -100 to 600.
         /// </summary>
         private double? MinimumConcentrationAggregatedResults(string variantKey) {
-            return ExtendedLevel != ExtendedDailyGraphLevel.Room && ExtendedLevel != ExtendedDailyGraphLevel.RoomResult ? 0 : (double?)_aggregatedResults[variantKey].MinimumConcentrationRoomResults;
+            return ExtendedLevel != ExtendedDailyGraphLevel.RoomStandard && ExtendedLevel != ExtendedDailyGraphLevel.RoomResult ? 0 : (double?)_aggregatedResults[variantKey].MinimumConcentrationRoomResults;
         }
 
         private double? MaximumConcentrationAggregatedResults(string variantKey) {
-            return ExtendedLevel != ExtendedDailyGraphLevel.Room && ExtendedLevel != ExtendedDailyGraphLevel.RoomResult ? MaximumConcentrationDefault : (double?)_aggregatedResults[variantKey].MaximumConcentrationRoomResults;
+            return ExtendedLevel != ExtendedDailyGraphLevel.RoomStandard && ExtendedLevel != ExtendedDailyGraphLevel.RoomResult ? MaximumConcentrationDefault : (double?)_aggregatedResults[variantKey].MaximumConcentrationRoomResults;
         }
 
         /// <summary>
@@ -641,13 +641,13 @@ namespace Gardavik.NuoGui.Presenters.GuiComponents.ResultsView {
         /// </summary>
         private double? MinimumFlowRateAggregatedResults(string variantKey) {
             switch (ExtendedLevel) {
-                case ExtendedDailyGraphLevel.Room:
+                case ExtendedDailyGraphLevel.RoomStandard:
                 case ExtendedDailyGraphLevel.RoomResult:
                     return (double?)_aggregatedResults[variantKey].MinimumFlowRateRoomResults;
-                case ExtendedDailyGraphLevel.Ahu:
+                case ExtendedDailyGraphLevel.AhuStandard:
                 case ExtendedDailyGraphLevel.AhuResult:
                     return (double?)_aggregatedResults[variantKey].MinimumFlowRateAhuResults;
-                case ExtendedDailyGraphLevel.DistributionNet:
+                case ExtendedDailyGraphLevel.DistributionNetStandard:
                 case ExtendedDailyGraphLevel.DistributionNetResult:
                 case ExtendedDailyGraphLevel.Building:
                     return MinimumFlowRateDefault;
@@ -658,13 +658,13 @@ namespace Gardavik.NuoGui.Presenters.GuiComponents.ResultsView {
 
         private double? MaximumFlowRateAggregatedResults(string variantKey) {
             switch (ExtendedLevel) {
-                case ExtendedDailyGraphLevel.Room:
+                case ExtendedDailyGraphLevel.RoomStandard:
                 case ExtendedDailyGraphLevel.RoomResult:
                     return (double?)_aggregatedResults[variantKey].MaximumFlowRateRoomResults;
-                case ExtendedDailyGraphLevel.Ahu:
+                case ExtendedDailyGraphLevel.AhuStandard:
                 case ExtendedDailyGraphLevel.AhuResult:
                     return (double?)_aggregatedResults[variantKey].MaximumFlowRateAhuResults;
-                case ExtendedDailyGraphLevel.DistributionNet:
+                case ExtendedDailyGraphLevel.DistributionNetStandard:
                 case ExtendedDailyGraphLevel.DistributionNetResult:
                 case ExtendedDailyGraphLevel.Building:
                     return MaximumFlowRateDefault;
@@ -678,11 +678,11 @@ namespace Gardavik.NuoGui.Presenters.GuiComponents.ResultsView {
         /// 0 to 100 range.
         /// </summary>
         private double? MinimumHumidityAggregatedResults(string variantKey) {
-            return ExtendedLevel != ExtendedDailyGraphLevel.Ahu && ExtendedLevel != ExtendedDailyGraphLevel.AhuResult ? 0 : (double?)_aggregatedResults[variantKey].MinimumHumidityAhuResults;
+            return ExtendedLevel != ExtendedDailyGraphLevel.AhuStandard && ExtendedLevel != ExtendedDailyGraphLevel.AhuResult ? 0 : (double?)_aggregatedResults[variantKey].MinimumHumidityAhuResults;
         }
 
         private double? MaximumHumidityAggregatedResults(string variantKey) {
-            return ExtendedLevel != ExtendedDailyGraphLevel.Ahu && ExtendedLevel != ExtendedDailyGraphLevel.AhuResult ? MaximumHumidityDefault : (double?)_aggregatedResults[variantKey].MaximumHumidityAhuResults;
+            return ExtendedLevel != ExtendedDailyGraphLevel.AhuStandard && ExtendedLevel != ExtendedDailyGraphLevel.AhuResult ? MaximumHumidityDefault : (double?)_aggregatedResults[variantKey].MaximumHumidityAhuResults;
         }
 
         /// <summary>
@@ -690,11 +690,11 @@ namespace Gardavik.NuoGui.Presenters.GuiComponents.ResultsView {
         /// keep -3 and 3, because the bounds are never exceeded.
         /// </summary>
         private double? MinimumPmvAggregatedResults(string variantKey) {
-            return ExtendedLevel != ExtendedDailyGraphLevel.Room && ExtendedLevel != ExtendedDailyGraphLevel.RoomResult ? MinimumPmvDefault : (double?)_aggregatedResults[variantKey].MinimumPmvRoomResults;
+            return ExtendedLevel != ExtendedDailyGraphLevel.RoomStandard && ExtendedLevel != ExtendedDailyGraphLevel.RoomResult ? MinimumPmvDefault : (double?)_aggregatedResults[variantKey].MinimumPmvRoomResults;
         }
 
         private double? MaximumPmvAggregatedResults(string variantKey) {
-            return ExtendedLevel != ExtendedDailyGraphLevel.Room && ExtendedLevel != ExtendedDailyGraphLevel.RoomResult ? MaximumPmvDefault : (double?)_aggregatedResults[variantKey].MaximumPmvRoomResults;
+            return ExtendedLevel != ExtendedDailyGraphLevel.RoomStandard && ExtendedLevel != ExtendedDailyGraphLevel.RoomResult ? MaximumPmvDefault : (double?)_aggregatedResults[variantKey].MaximumPmvRoomResults;
         }
         
         /// <summary>
@@ -718,13 +718,13 @@ namespace Gardavik.NuoGui.Presenters.GuiComponents.ResultsView {
         internal virtual void ResearchYAxesDisplayed() {
             IList<ResultsDailyGraphLayerType> layerTypes;
             switch (ExtendedLevel) {
-                case ExtendedDailyGraphLevel.Room:
+                case ExtendedDailyGraphLevel.RoomStandard:
                     layerTypes = GetLayerTypes(_roomCheckBoxDictionary.Keys);
                     break;
-                case ExtendedDailyGraphLevel.DistributionNet:
+                case ExtendedDailyGraphLevel.DistributionNetStandard:
                     layerTypes = GetLayerTypes(_distributionCheckBoxDictionary.Keys);
                     break;
-                case ExtendedDailyGraphLevel.Ahu:
+                case ExtendedDailyGraphLevel.AhuStandard:
                     layerTypes = GetLayerTypes(_ahuCheckBoxDictionary.Keys);
                     break;
                 case ExtendedDailyGraphLevel.Building:
@@ -770,8 +770,8 @@ namespace Gardavik.NuoGui.Presenters.GuiComponents.ResultsView {
             View.SetMaxValue(ResultsDailyGraphLayerType.HeatOrColdSupply, MaximumEnergyValue);
             View.SetMinValue(ResultsDailyGraphLayerType.Humidity, MinimumPercentageDefault);
             View.SetMaxValue(ResultsDailyGraphLayerType.Humidity, MaximumPercentageDefault);
-            View.SetMinValue(ResultsDailyGraphLayerType.Co2Concentration, MinimumConcentrationValue);
-            View.SetMaxValue(ResultsDailyGraphLayerType.Co2Concentration, MaximumConcentrationValue);
+            View.SetMinValue(ResultsDailyGraphLayerType.Concentration, MinimumConcentrationValue);
+            View.SetMaxValue(ResultsDailyGraphLayerType.Concentration, MaximumConcentrationValue);
             View.SetMinValue(ResultsDailyGraphLayerType.BlindsOrVentilation, MinimumPercentageDefault);
             // Blinds values are 1 or 0, as set in GenerateRoomDataTypeChartLine.
             View.SetMaxValue(ResultsDailyGraphLayerType.BlindsOrVentilation, 1);
@@ -873,9 +873,9 @@ namespace Gardavik.NuoGui.Presenters.GuiComponents.ResultsView {
         public virtual void EnableDailyGraphDataType(ResultsDailyGraphDataType dailyGraphDataType, bool enable) {
             DisplaySettings.SetDailyGraphSetting(dailyGraphDataType, enable);
             switch (ExtendedLevel) {
-                case ExtendedDailyGraphLevel.Room:
-                case ExtendedDailyGraphLevel.DistributionNet:
-                case ExtendedDailyGraphLevel.Ahu:
+                case ExtendedDailyGraphLevel.RoomStandard:
+                case ExtendedDailyGraphLevel.DistributionNetStandard:
+                case ExtendedDailyGraphLevel.AhuStandard:
                 case ExtendedDailyGraphLevel.Building:
                     ResearchYAxesDisplayed();
                     UpdateData();
@@ -931,7 +931,7 @@ namespace Gardavik.NuoGui.Presenters.GuiComponents.ResultsView {
             set {
                 if (DisplaySettings.Room != value) {
                     DisplaySettings.Room = value;
-                    if (ExtendedLevel == ExtendedDailyGraphLevel.Room) {
+                    if (ExtendedLevel == ExtendedDailyGraphLevel.RoomStandard) {
                         UpdateData();
                     }
                 }
@@ -978,7 +978,7 @@ namespace Gardavik.NuoGui.Presenters.GuiComponents.ResultsView {
             set {
                 if (DisplaySettings.DistributionNet != value) {
                     DisplaySettings.DistributionNet = value;
-                    if (ExtendedLevel == ExtendedDailyGraphLevel.DistributionNet) {
+                    if (ExtendedLevel == ExtendedDailyGraphLevel.DistributionNetStandard) {
                         UpdateData();
                     }
                 }
@@ -993,7 +993,7 @@ namespace Gardavik.NuoGui.Presenters.GuiComponents.ResultsView {
             set {
                 if (DisplaySettings.Ahu != value) {
                     DisplaySettings.Ahu = value;
-                    if (ExtendedLevel == ExtendedDailyGraphLevel.Ahu) {
+                    if (ExtendedLevel == ExtendedDailyGraphLevel.AhuStandard) {
                         UpdateData();
                     }
                 }
@@ -1054,15 +1054,15 @@ namespace Gardavik.NuoGui.Presenters.GuiComponents.ResultsView {
         public virtual string ChartTitle {
             get {
                 switch (ExtendedLevel) {
-                    case ExtendedDailyGraphLevel.Room:
+                    case ExtendedDailyGraphLevel.RoomStandard:
                         return string.Format(CultureInfo.CurrentCulture, Resources.DailyGraphRoomLabelFormat, Room);
                     case ExtendedDailyGraphLevel.RoomResult:
                         return string.Format(CultureInfo.CurrentCulture, Resources.DailyGraphResultLabelFormat, ResourceEnumConverter.ConvertToString(DisplaySettings.RoomResultSelected));
-                    case ExtendedDailyGraphLevel.DistributionNet:
+                    case ExtendedDailyGraphLevel.DistributionNetStandard:
                         return string.Format(CultureInfo.CurrentCulture, Resources.DailyGraphDistributionLabelFormat, DistributionNet);
                     case ExtendedDailyGraphLevel.DistributionNetResult:
                         return string.Format(CultureInfo.CurrentCulture, Resources.DailyGraphResultLabelFormat, ResourceEnumConverter.ConvertToString(DisplaySettings.DistributionNetResultSelected));
-                    case ExtendedDailyGraphLevel.Ahu:
+                    case ExtendedDailyGraphLevel.AhuStandard:
                         return string.Format(CultureInfo.CurrentCulture, Resources.DailyGraphAhuLabelFormat, Ahu);
                     case ExtendedDailyGraphLevel.AhuResult:
                         return string.Format(CultureInfo.CurrentCulture, Resources.DailyGraphResultLabelFormat, ResourceEnumConverter.ConvertToString(DisplaySettings.AhuResultSelected));
@@ -1211,19 +1211,19 @@ namespace Gardavik.NuoGui.Presenters.GuiComponents.ResultsView {
 
         private void GenerateVariantGraphData(string variantKey) {
             switch (ExtendedLevel) {
-                case ExtendedDailyGraphLevel.Room:
+                case ExtendedDailyGraphLevel.RoomStandard:
                     GenerateRoomChartLines(variantKey);
                     break;
                 case ExtendedDailyGraphLevel.RoomResult:
                     GenerateRoomResultChartLines(variantKey);
                     break;
-                case ExtendedDailyGraphLevel.DistributionNet:
+                case ExtendedDailyGraphLevel.DistributionNetStandard:
                     GenerateDistributionChartLines(variantKey);
                     break;
                 case ExtendedDailyGraphLevel.DistributionNetResult:
                     GenerateDistributionResultChartLines(variantKey);
                     break;
-                case ExtendedDailyGraphLevel.Ahu:
+                case ExtendedDailyGraphLevel.AhuStandard:
                     GenerateAhuChartLines(variantKey);
                     break;
                 case ExtendedDailyGraphLevel.AhuResult:

@@ -201,10 +201,10 @@ namespace Gardavik.NuoGui.Presenters.GuiComponents.ResultsView
                 (FrequencyDistributionTemperatureType, FrequencyDistributionPeriodType),
                 (string, ChartDataTypes)>
             {
-                { (FrequencyDistributionTemperatureType.AirTemperature, FrequencyDistributionPeriodType.Total), ("AirTemperature", ChartDataTypes.TotalAirTemperature) },
-                { (FrequencyDistributionTemperatureType.AirTemperature, FrequencyDistributionPeriodType.Utilization), ("AirTemperature", ChartDataTypes.UtilizationAirTemperature) },
-                { (FrequencyDistributionTemperatureType.ComfortTemperature, FrequencyDistributionPeriodType.Total), ("ComfortTemperature", ChartDataTypes.TotalComfortTemperature) },
-                { (FrequencyDistributionTemperatureType.ComfortTemperature, FrequencyDistributionPeriodType.Utilization), ("ComfortTemperature", ChartDataTypes.UtilizationComfortTemperature) },
+                { (FrequencyDistributionTemperatureType.AirTemperature, FrequencyDistributionPeriodType.TotalCalculatedPeriod), ("AirTemperature", ChartDataTypes.TotalAirTemperature) },
+                { (FrequencyDistributionTemperatureType.AirTemperature, FrequencyDistributionPeriodType.DuringUse), ("AirTemperature", ChartDataTypes.UtilizationAirTemperature) },
+                { (FrequencyDistributionTemperatureType.ComfortTemperature, FrequencyDistributionPeriodType.TotalCalculatedPeriod), ("ComfortTemperature", ChartDataTypes.TotalComfortTemperature) },
+                { (FrequencyDistributionTemperatureType.ComfortTemperature, FrequencyDistributionPeriodType.DuringUse), ("ComfortTemperature", ChartDataTypes.UtilizationComfortTemperature) },
             };
 
             // Throws KeyNotFoundException for any combination of temperature type and period type

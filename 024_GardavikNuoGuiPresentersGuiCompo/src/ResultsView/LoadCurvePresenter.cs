@@ -450,11 +450,11 @@ namespace Gardavik.NuoGui.Presenters.GuiComponents.ResultsView
             }
 
             var systemType = DisplaySettings.SystemType;
-            if (systemType == ResultsLoadCurveSystemType.Heating || systemType == ResultsLoadCurveSystemType.Both)
+            if (systemType == ResultsLoadCurveSystemType.Heating || systemType == ResultsLoadCurveSystemType.HeatingAndCooling)
             {
                 AddChartLine(variantKey, true, results.HourlyResults.Select(keyValuePair => keyValuePair.Value.GetLocalDevicesHeatSupply().Value));
             }
-            if (systemType == ResultsLoadCurveSystemType.Cooling || systemType == ResultsLoadCurveSystemType.Both)
+            if (systemType == ResultsLoadCurveSystemType.Cooling || systemType == ResultsLoadCurveSystemType.HeatingAndCooling)
             {
                 AddChartLine(variantKey, false, results.HourlyResults.Select(keyValuePair => keyValuePair.Value.GetLocalDevicesColdSupply().Value));
             }
@@ -469,11 +469,11 @@ namespace Gardavik.NuoGui.Presenters.GuiComponents.ResultsView
             }
 
             var systemType = DisplaySettings.SystemType;
-            if (systemType == ResultsLoadCurveSystemType.Heating || systemType == ResultsLoadCurveSystemType.Both)
+            if (systemType == ResultsLoadCurveSystemType.Heating || systemType == ResultsLoadCurveSystemType.HeatingAndCooling)
             {
                 AddChartLine(variantKey, true, results.HourlyResults.Select(keyValuePair => keyValuePair.Value.GetHeatSupply().Value));
             }
-            if (systemType == ResultsLoadCurveSystemType.Cooling || systemType == ResultsLoadCurveSystemType.Both)
+            if (systemType == ResultsLoadCurveSystemType.Cooling || systemType == ResultsLoadCurveSystemType.HeatingAndCooling)
             {
                 AddChartLine(variantKey, false, results.HourlyResults.Select(keyValuePair => keyValuePair.Value.GetColdSupply().Value));
             }
@@ -488,11 +488,11 @@ namespace Gardavik.NuoGui.Presenters.GuiComponents.ResultsView
             }
 
             var systemType = DisplaySettings.SystemType;
-            if (systemType == ResultsLoadCurveSystemType.Heating || systemType == ResultsLoadCurveSystemType.Both)
+            if (systemType == ResultsLoadCurveSystemType.Heating || systemType == ResultsLoadCurveSystemType.HeatingAndCooling)
             {
                 AddChartLine(variantKey, true, GetBuildingHeatSupplyData(results));
             }
-            if (systemType == ResultsLoadCurveSystemType.Cooling || systemType == ResultsLoadCurveSystemType.Both)
+            if (systemType == ResultsLoadCurveSystemType.Cooling || systemType == ResultsLoadCurveSystemType.HeatingAndCooling)
             {
                 AddChartLine(variantKey, false, GetBuildingColdSupplyData(results));
             }
@@ -519,7 +519,7 @@ namespace Gardavik.NuoGui.Presenters.GuiComponents.ResultsView
 
             // With both systems on one chart the cooling curve is mirrored along the hour axis, so
             // it rises from the right while heating falls from the left.
-            var addInvertedHourValues = !heating && SystemType == ResultsLoadCurveSystemType.Both;
+            var addInvertedHourValues = !heating && SystemType == ResultsLoadCurveSystemType.HeatingAndCooling;
 
             // If we want the inverted values, get the total count
             var totalCount = 0;
@@ -617,7 +617,7 @@ namespace Gardavik.NuoGui.Presenters.GuiComponents.ResultsView
                         ? new[] { Color.Blue, Color.FromArgb(150, 150, 255) }
                         : new[] { Color.Blue };
                     break;
-                case ResultsLoadCurveSystemType.Both:
+                case ResultsLoadCurveSystemType.HeatingAndCooling:
                     _chartDataColors = hasComparisonData
                         ? new[] { Color.Red, Color.Blue, Color.FromArgb(255, 150, 150), Color.FromArgb(150, 150, 255) }
                         : new[] { Color.Red, Color.Blue };
@@ -661,7 +661,7 @@ namespace Gardavik.NuoGui.Presenters.GuiComponents.ResultsView
         {
             // The mirrored combined chart mixes heating and cooling, so energy shares are neither
             // computed nor sent to the view in this mode, and the view keeps its previous values.
-            if (SystemType == ResultsLoadCurveSystemType.Both)
+            if (SystemType == ResultsLoadCurveSystemType.HeatingAndCooling)
             {
                 // Area power limits are not needed for the combine graph, so no need to calculate for this
                 return;

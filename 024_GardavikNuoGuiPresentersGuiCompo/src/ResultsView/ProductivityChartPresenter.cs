@@ -11,8 +11,6 @@ using Gardavik.NuoGui.Presenters.GuiComponents.Properties;
 using Gardavik.NuoGui.Presenters.Library.Annotations;
 using Gardavik.NuoGui.Presenters.Library.DisplayControl;
 using Gardavik.NuoGui.Presenters.Library.DisplayControl.Productivity;
-using Gardavik.NuoGui.Presenters.Views.Library.Productivity;
-using Gardavik.NuoGui.Views.Productivity;
 using Gardavik.Elements.PluginHost;
 using System.Drawing;
 
@@ -125,10 +123,10 @@ namespace Gardavik.NuoGui.Presenters.GuiComponents.ResultsView
             double value;
             switch (ExtendedLevel)
             {
-                case ExtendedProductivityLevel.Room:
+                case ExtendedProductivityLevel.RoomStandard:
                     value = GetMaximumProductivityValueStandard();
                     break;
-                case ExtendedProductivityLevel.Compare:
+                case ExtendedProductivityLevel.RoomCompare:
                     value = GetMaximumProductivityValueCompare();
                     break;
                 case ExtendedProductivityLevel.CentralSystem:
@@ -249,13 +247,13 @@ namespace Gardavik.NuoGui.Presenters.GuiComponents.ResultsView
         {
             switch (ExtendedLevel)
             {
-                case ExtendedProductivityLevel.Room:
+                case ExtendedProductivityLevel.RoomStandard:
                     _roomResults[BasicVariantKey] = Room != null ? _dataFacade.GetPluginData<DetailedRoomResults>(Room, _variant) : null;
                     // With no room selected, the results and both date bounds become null.
                     _minimumDate = _roomResults[BasicVariantKey]?.GetStartDate();
                     _maximumDate = _roomResults[BasicVariantKey]?.GetEndDate();
                     break;
-                case ExtendedProductivityLevel.Compare:
+                case ExtendedProductivityLevel.RoomCompare:
                     _allRoomResults[BasicVariantKey] = _dataFacade.GetPluginRoomData<DetailedRoomResults>(_variant).Where(result => result.Item2 != null).ToArray();
                     // The date bounds come from the first room that has results. All rooms are
                     // assumed to share one calculation period.
@@ -283,10 +281,10 @@ namespace Gardavik.NuoGui.Presenters.GuiComponents.ResultsView
         {
             switch (ExtendedLevel)
             {
-                case ExtendedProductivityLevel.Room:
+                case ExtendedProductivityLevel.RoomStandard:
                     _roomResults[ComparisonVariantKey] = _comparisonVariant != null && Room != null ? _dataFacade.GetPluginData<DetailedRoomResults>(Room, _comparisonVariant) : null;
                     break;
-                case ExtendedProductivityLevel.Compare:
+                case ExtendedProductivityLevel.RoomCompare:
                     _allRoomResults[ComparisonVariantKey] = _dataFacade.GetPluginRoomData<DetailedRoomResults>(_comparisonVariant).Where(result => result.Item2 != null).ToArray();
                     break;
                 case ExtendedProductivityLevel.CentralSystem:
@@ -338,7 +336,7 @@ namespace Gardavik.NuoGui.Presenters.GuiComponents.ResultsView
 
             // Only the Room chart draws one line per data type. The Compare chart uses
             // RoomResultSelected instead, so other levels skip the redraw.
-            if (ExtendedLevel == ExtendedProductivityLevel.Room)
+            if (ExtendedLevel == ExtendedProductivityLevel.RoomStandard)
             {
                 UpdateData();
             }
@@ -390,7 +388,7 @@ namespace Gardavik.NuoGui.Presenters.GuiComponents.ResultsView
             }
 
             // Room selection affects only the Compare chart, so other levels skip the redraw.
-            if (shouldUpdate && ExtendedLevel == ExtendedProductivityLevel.Compare)
+            if (shouldUpdate && ExtendedLevel == ExtendedProductivityLevel.RoomCompare)
             {
                 UpdateData();
             }
@@ -415,7 +413,7 @@ namespace Gardavik.NuoGui.Presenters.GuiComponents.ResultsView
                 {
                     DisplaySettings.Room = value;
 
-                    if (ExtendedLevel == ExtendedProductivityLevel.Room)
+                    if (ExtendedLevel == ExtendedProductivityLevel.RoomStandard)
                     {
                         // Both variants are reloaded before the scale is recomputed, because the
                         // maximum reads both caches.
@@ -460,12 +458,12 @@ namespace Gardavik.NuoGui.Presenters.GuiComponents.ResultsView
             {
                 switch (ExtendedLevel)
                 {
-                    case ExtendedProductivityLevel.Room:
+                    case ExtendedProductivityLevel.RoomStandard:
                         // The room is shown in the title through its ToString.
                         return string.Format(
                             CultureInfo.CurrentCulture,
                             Resources.ProductivityRoomLabelFormat, Room);
-                    case ExtendedProductivityLevel.Compare:
+                    case ExtendedProductivityLevel.RoomCompare:
                         return Resources.ProductivityDataLabel;
                     case ExtendedProductivityLevel.CentralSystem:
                         return Resources.ProductivityDataLabel;
@@ -530,7 +528,7 @@ namespace Gardavik.NuoGui.Presenters.GuiComponents.ResultsView
                 {
                     DisplaySettings.RoomResultSelected = value;
 
-                    if (ExtendedLevel == ExtendedProductivityLevel.Compare)
+                    if (ExtendedLevel == ExtendedProductivityLevel.RoomCompare)
                     {
                         UpdateData();
                     }
@@ -601,9 +599,9 @@ namespace Gardavik.NuoGui.Presenters.GuiComponents.ResultsView
         {
             switch (ExtendedLevel)
             {
-                case ExtendedProductivityLevel.Room:
+                case ExtendedProductivityLevel.RoomStandard:
                     return _roomResults[variantKey] != null && _roomResults[variantKey].HourlyResults.Any();
-                case ExtendedProductivityLevel.Compare:
+                case ExtendedProductivityLevel.RoomCompare:
                     // In Compare mode, one room with hourly data is enough.
                     return _allRoomResults[variantKey] != null && _allRoomResults[variantKey].Any(x => x.Item2.HourlyResults.Any());
                 case ExtendedProductivityLevel.CentralSystem:
@@ -631,10 +629,10 @@ namespace Gardavik.NuoGui.Presenters.GuiComponents.ResultsView
         {
             switch (ExtendedLevel)
             {
-                case ExtendedProductivityLevel.Room:
+                case ExtendedProductivityLevel.RoomStandard:
                     GenerateRoomChartLines(variantKey);
                     break;
-                case ExtendedProductivityLevel.Compare:
+                case ExtendedProductivityLevel.RoomCompare:
                     GenerateRoomResultChartLines(variantKey);
                     break;
                 // The central-system level draws no lines here.

@@ -6,8 +6,11 @@ using System.Linq;
 using JetBrains.Annotations;
 using Gardavik.Elements.Common;
 using Gardavik.Elements.Operations;
+using VariantChange = Gardavik.Elements.Operations.VariantChange;
+using ProjectChange = Gardavik.Elements.Operations.ProjectChange;
+using CurrentVariantChangedEvent = Gardavik.Elements.Operations.CurrentVariantChangedEvent;
+using ProjectChangedEvent = Gardavik.Elements.Operations.ProjectChangedEvent;
 using Gardavik.Elements.PluginHost;
-using Gardavik.Elements.DomainModel.Interfaces;
 using Gardavik.Elements.Presenters;
 using Gardavik.NuoGui.DomainModel.Library.Attributes;
 using Gardavik.NuoGui.DomainModel.Components;
@@ -407,8 +410,8 @@ namespace Gardavik.NuoGui.Presenters.GuiComponents.ResultsView
                     .CalculateNumberOfHoursOutsideClass(detailedRoomResults,
                                                         detailedCentralSystemResults,
                                                         View.ClassType,
-                                                        View.PeriodType == AtgPeriodType.Annual,
-                                                        View.TemperatureType == AtgTemperatureType.Operative,
+                                                        View.PeriodType == AtgPeriodType.TotalCalculatedPeriod,
+                                                        View.TemperatureType == AtgTemperatureType.ComfortTemperature,
                                                         temperatureClassTypePairIndex);
 
             DataRow dataRow = dataTable.NewRow();

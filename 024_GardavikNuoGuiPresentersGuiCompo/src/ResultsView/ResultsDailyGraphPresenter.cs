@@ -1,5 +1,9 @@
 using Gardavik.Elements.Common;
 using Gardavik.Elements.Operations;
+using VariantChange = Gardavik.Elements.Operations.VariantChange;
+using ProjectChange = Gardavik.Elements.Operations.ProjectChange;
+using CurrentVariantChangedEvent = Gardavik.Elements.Operations.CurrentVariantChangedEvent;
+using ProjectChangedEvent = Gardavik.Elements.Operations.ProjectChangedEvent;
 using Gardavik.Elements.PluginHost;
 using Gardavik.NuoGui.DomainModel.Components;
 using Gardavik.NuoGui.DomainModel.ProjectManagementModel;
@@ -325,22 +329,22 @@ namespace Gardavik.NuoGui.Presenters.GuiComponents.ResultsView
       this.CheckBoxTreeViewPresenter.RemoveAllNodes();
       switch (this._dailyGraphPresenter.ExtendedLevel)
       {
-        case ExtendedDailyGraphLevel.Room:
+        case ExtendedDailyGraphLevel.RoomStandard:
           this.FillDataTypeCheckBoxTreeViewNodes(this._dailyGraphPresenter.GetDailyGraphDataTypesForRoom());
           break;
-        case ExtendedDailyGraphLevel.RoomComparison:
+        case ExtendedDailyGraphLevel.RoomCompare:
           this.FillRoomCheckBoxTreeViewNodes();
           break;
-        case ExtendedDailyGraphLevel.DistributionNet:
+        case ExtendedDailyGraphLevel.DistributionNetStandard:
           this.FillDataTypeCheckBoxTreeViewNodes(this._dailyGraphPresenter.GetDailyGraphDataTypesForDistributionNet());
           break;
-        case ExtendedDailyGraphLevel.DistributionNetComparison:
+        case ExtendedDailyGraphLevel.DistributionNetCompare:
           this.FillDistributionCheckBoxTreeViewNodes();
           break;
-        case ExtendedDailyGraphLevel.Ahu:
+        case ExtendedDailyGraphLevel.AhuStandard:
           this.FillDataTypeCheckBoxTreeViewNodes(this._dailyGraphPresenter.GetDailyGraphDataTypesForAhu());
           break;
-        case ExtendedDailyGraphLevel.AhuComparison:
+        case ExtendedDailyGraphLevel.AhuCompare:
           this.FillAhuCheckBoxTreeViewNodes();
           break;
         case ExtendedDailyGraphLevel.Building:

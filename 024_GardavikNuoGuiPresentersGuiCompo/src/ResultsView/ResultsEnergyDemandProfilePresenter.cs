@@ -10,7 +10,6 @@ using Gardavik.NuoGui.DomainModel.Library.Attributes;
 using Gardavik.NuoGui.DomainModel.ProjectManagementModel;
 using Gardavik.NuoGui.ExternalSystems.CalculationEngines.BuildingSimulation;
 using Gardavik.NuoGui.Presenters.Library.DisplayControl.EnergyDemand;
-using Gardavik.NuoGui.Views.Library.GuiComponents;
 
 namespace Gardavik.NuoGui.Presenters.GuiComponents.ResultsView
 {

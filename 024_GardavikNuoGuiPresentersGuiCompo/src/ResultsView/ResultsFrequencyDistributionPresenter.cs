@@ -1,9 +1,14 @@
 using System;
 using System.ComponentModel;
+using LicenseProvider = Gardavik.NuoGui.DomainModel.Interfaces.LicenseProvider;
 using System.Linq;
 using JetBrains.Annotations;
 using Gardavik.Elements.Common;
 using Gardavik.Elements.Operations;
+using VariantChange = Gardavik.Elements.Operations.VariantChange;
+using ProjectChange = Gardavik.Elements.Operations.ProjectChange;
+using CurrentVariantChangedEvent = Gardavik.Elements.Operations.CurrentVariantChangedEvent;
+using ProjectChangedEvent = Gardavik.Elements.Operations.ProjectChangedEvent;
 using Gardavik.Elements.PluginHost;
 using Gardavik.Elements.Presenters;
 using Gardavik.NuoGui.DomainModel.Interfaces;
@@ -11,7 +16,6 @@ using Gardavik.NuoGui.DomainModel.ProjectManagementModel;
 using Gardavik.NuoGui.DomainModel.ProjectModel;
 using Gardavik.NuoGui.ExternalSystems.CalculationEngines.BuildingSimulation;
 using Gardavik.NuoGui.Presenters.Library.DisplayControl.FrequencyDistribution;
-using Gardavik.NuoGui.Views.Library.GuiComponents;
 
 namespace Gardavik.NuoGui.Presenters.GuiComponents.ResultsView
 {

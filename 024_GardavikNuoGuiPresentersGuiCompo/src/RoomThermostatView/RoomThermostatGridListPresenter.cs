@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using System.Linq;
-using Gardavik.NuoGui.DomainModel.ApplicationModel;
 using Gardavik.NuoGui.DomainModel.Aspects;
 using Gardavik.NuoGui.DomainModel.Library.Collections;
 using Gardavik.NuoGui.DomainModel.ProjectManagementModel;

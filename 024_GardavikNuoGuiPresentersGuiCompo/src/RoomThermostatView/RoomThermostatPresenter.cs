@@ -1,4 +1,3 @@
-using Gardavik.NuoGui.Configuration;
 using Gardavik.NuoGui.DomainModel.Library.DomainObject;
 using Gardavik.NuoGui.DomainModel.ProjectManagementModel;
 using Gardavik.NuoGui.DomainModel.ProjectModel;

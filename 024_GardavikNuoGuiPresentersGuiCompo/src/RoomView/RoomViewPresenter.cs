@@ -2,7 +2,6 @@ using Gardavik.Elements.PluginHost;
 using Gardavik.NuoGui.DomainModel.Interfaces;
 using Gardavik.NuoGui.DomainModel.ProjectModel;
 using Gardavik.NuoGui.Presenters.Library.BaseClasses;
-using Gardavik.NuoGui.Presenters.Library.Interfaces;
 
 namespace Gardavik.NuoGui.Presenters.GuiComponents.RoomView
 {

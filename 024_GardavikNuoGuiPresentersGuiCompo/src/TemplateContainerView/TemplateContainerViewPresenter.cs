@@ -6,6 +6,7 @@ namespace Gardavik.NuoGui.Presenters.GuiComponents.TemplateContainerView
   using Gardavik.NuoGui.Presenters.Library.BaseClasses;
 
   using ServiceLocator = Gardavik.Elements.Common.ServiceLocator;
+  using PresenterBase = Gardavik.NuoGui.Presenters.Library.BaseClasses.PresenterBase;
 
   /// <summary>
   /// Presenter voor TemplateContainerView

@@ -1,5 +1,9 @@
 using Gardavik.Elements.Common;
 using Gardavik.Elements.Operations;
+using VariantChange = Gardavik.Elements.Operations.VariantChange;
+using ProjectChange = Gardavik.Elements.Operations.ProjectChange;
+using CurrentVariantChangedEvent = Gardavik.Elements.Operations.CurrentVariantChangedEvent;
+using ProjectChangedEvent = Gardavik.Elements.Operations.ProjectChangedEvent;
 using Gardavik.Elements.Presenters;
 using Gardavik.NuoGui.DomainModel.ProjectManagementModel;
 

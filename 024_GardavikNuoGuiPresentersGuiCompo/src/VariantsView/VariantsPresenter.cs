@@ -1,8 +1,8 @@
 using Gardavik.Elements.Common;
 using Gardavik.Elements.Presenters;
-using Gardavik.NuoGui.DomainModel.Extensions;
 using Gardavik.NuoGui.DomainModel.Interfaces;
 using Gardavik.NuoGui.DomainModel.Library.UndoRedo;
+using VariantManager = Gardavik.Elements.Operations.VariantManager;
 using Gardavik.NuoGui.DomainModel.ProjectManagementModel;
 
 namespace Gardavik.NuoGui.Presenters.GuiComponents.VariantsView

@@ -1,0 +1,8 @@
+namespace Gardavik.NuoGui.Presenters.GuiComponents.GenerationView
+{
+    using Gardavik.NuoGui.Presenters.Library.ModelViewPresenter;
+
+    public interface IChpView : IBaseView
+    {
+    }
+}

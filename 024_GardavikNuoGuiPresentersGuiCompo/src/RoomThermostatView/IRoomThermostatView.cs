@@ -1,0 +1,8 @@
+namespace Gardavik.NuoGui.Presenters.GuiComponents.RoomThermostatView
+{
+    using Gardavik.NuoGui.Presenters.Library.BaseClasses;
+
+    public interface IRoomThermostatView : IViewBase
+    {
+    }
+}

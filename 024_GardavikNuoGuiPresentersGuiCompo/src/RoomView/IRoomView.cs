@@ -1,0 +1,8 @@
+namespace Gardavik.NuoGui.Presenters.GuiComponents.RoomView
+{
+    using Gardavik.NuoGui.Presenters.Library.BaseClasses;
+
+    public interface IRoomView : IViewBindableBase
+    {
+    }
+}

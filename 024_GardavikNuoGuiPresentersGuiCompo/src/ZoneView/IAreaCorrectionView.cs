@@ -1,0 +1,8 @@
+namespace Gardavik.NuoGui.Presenters.GuiComponents.ZoneView
+{
+    using Gardavik.NuoGui.Presenters.Library;
+
+    public interface IAreaCorrectionView : IBaseView
+    {
+    }
+}
