@@ -307,6 +307,16 @@ namespace Gardavik.Elements.Config
 
         [UserScopedSettingAttribute()]
         [DebuggerNonUserCodeAttribute()]
+        [SettingsDescriptionAttribute("hide the warning shown when a template is used")]
+        [DefaultSettingValueAttribute("False")]
+        public bool HideUseTemplateWarningMessage
+        {
+            get => ((bool)(this[nameof(HideUseTemplateWarningMessage)]));
+            set => this[nameof(HideUseTemplateWarningMessage)] = (value);
+        }
+
+        [UserScopedSettingAttribute()]
+        [DebuggerNonUserCodeAttribute()]
         [SettingsDescriptionAttribute("form to be shown after project is opened")]
         [DefaultSettingValueAttribute("ProjectDetails")]
         public string FormAfterOpenProject

@@ -25,8 +25,8 @@ namespace Gardavik.Elements.Main.Shared
     using Gardavik.NuoGui.DomainModel.Library.UndoRedo;
     using Gardavik.NuoGui.DomainModel.ProjectModel.BuildingPartModel;
     using Gardavik.NuoGui.Presenters.Library.DisplayControl;
-    using Gardavik.NuoGui.Views.Gui.ActivationView;
-    using Gardavik.NuoGui.Views.GuiComponents.ResultsView;
+    //SCRATCH using Gardavik.NuoGui.Views.Gui.ActivationView;
+    //SCRATCH using Gardavik.NuoGui.Views.GuiComponents.ResultsView;
     using Gardavik.Plugin.Framework;
     using Gardavik.Plugin.Host;
     using Project = Gardavik.NuoGui.DomainModel.ProjectManagementModel.Project;

@@ -8,6 +8,7 @@ namespace Gardavik.NuoGui.Views.Library
         Simple,
         Medium,
         Extended,
+        Level1 = Simple,
     };
 
     public enum SelectionModeType

@@ -101,7 +101,7 @@ namespace Gardavik.NuoGui.Views.Library
         /// </summary>
         /// <param name="comboBox">The combo box.</param>
         /// <param name="type">The type</param>
-        public static void BindLocalizedEnum(UltraComboEditor comboBox, Type type)
+        public static void BindLocalizedEnum(this UltraComboEditor comboBox, Type type)
         {
             BindLocalizedEnumToControl(comboBox, type);
         }
@@ -115,7 +115,7 @@ namespace Gardavik.NuoGui.Views.Library
         /// Binds the dictionary of localized display values: the key is the enum value and the
         /// value is the shown text.
         /// </summary>
-        public static void BindLocalizedEnum<TEnum>(UltraComboEditor comboBox) where TEnum : struct, IComparable, IFormattable, IConvertible
+        public static void BindLocalizedEnum<TEnum>(this UltraComboEditor comboBox) where TEnum : struct, IComparable, IFormattable, IConvertible
         {
             //binds to a dictionary
             comboBox.DataSource = ResourceEnumConverter.GetDisplayValues<TEnum>();
@@ -238,7 +238,7 @@ namespace Gardavik.NuoGui.Views.Library
         /// <summary>
         /// Plain text column; width -1 or any value up to 0 keeps the column's current width.
         /// </summary>
-        public static UltraGridColumn SetColumn(UltraGridColumn column, string caption, int width = -1)
+        public static UltraGridColumn SetColumn(this UltraGridColumn column, string caption, int width = -1)
         {
             return SetColumn(column, typeof(string), caption, width, "");
         }
@@ -267,12 +267,12 @@ namespace Gardavik.NuoGui.Views.Library
             return column;
         }
 
-        public static UltraGridColumn AddUnboundColumn(UltraGridBand band, string key, string caption, int width)
+        public static UltraGridColumn AddUnboundColumn(this UltraGridBand band, string key, string caption, int width)
         {
             return AddUnboundColumn(band, key, typeof(string), caption, width, "");
         }
 
-        public static UltraGridColumn AddUnboundColumn(UltraGridBand band, string key, Type dataType, string caption, int width, string format = "")
+        public static UltraGridColumn AddUnboundColumn(this UltraGridBand band, string key, Type dataType, string caption, int width, string format = "")
         {
             // Reuses an existing column with the same key, so calling twice adds no duplicate
             // column but still registers the key and position again.

@@ -18,7 +18,8 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.Shared
     /// </summary>
     public class ProjectDataExport
     {
-        private readonly ProjectBase _project;
+        private readonly string _projectName;
+        private readonly string _projectDescription;
         private readonly GroupBase _buildingGroup;
         private readonly CalculationProcessBase _calculationProcess;
         private readonly ProjectData _projectData;
@@ -30,10 +31,19 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.Shared
         /// </summary>
         public ProjectDataExport(ProjectBase project, GroupBase buildingGroup, CalculationProcessBase calculationProcess)
         {
-            _project = project;
-            _projectData = _project.GetAspectData<NativeProjectData>(calculationProcess).ProjectData;
+            _projectName = project.Name;
+            _projectDescription = project.Description;
+            _projectData = project.GetAspectData<NativeProjectData>(calculationProcess).ProjectData;
             _buildingGroup = buildingGroup;
             _calculationProcess = calculationProcess;
+        }
+
+        /// <summary>The project data of a project version itself, without building data.</summary>
+        public ProjectDataExport(ProjectVersion projectVersion)
+        {
+            _projectName = projectVersion.Name;
+            _projectDescription = projectVersion.Description;
+            _projectData = projectVersion.Project.ProjectData;
         }
 
 
@@ -64,9 +74,9 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.Shared
                 var signOutProtocol = nativeBuildingData.SignOutProtocol;
 
                 projectDataNode.Add(new XElement("Bestandsnaam", (hasSavedProject) ? Path.GetFileName(projectFilename) : Resources.ProjectHasNotBeenSaved));
-                projectDataNode.Add(new XElement("Projectnaam", _project.Name));
+                projectDataNode.Add(new XElement("Projectnaam", _projectName));
                 projectDataNode.Add(new XElement("Projectnummer", _projectData.ReferenceNumber));
-                projectDataNode.Add(new XElement("Omschrijving", _project.Description));
+                projectDataNode.Add(new XElement("Omschrijving", _projectDescription));
                 projectDataNode.Add(new XElement("Adres", visitAddress.Street ?? string.Empty));
                 projectDataNode.Add(new XElement("Nummer", visitAddress.Number ?? string.Empty));
                 projectDataNode.Add(new XElement("Toevoeging", visitAddress.Postfix ?? string.Empty));
@@ -99,9 +109,9 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.Shared
             else
             {
                 projectDataNode.Add(new XElement("Bestandsnaam", (hasSavedProject) ? Path.GetFileName(projectFilename) : Resources.ProjectHasNotBeenSaved));
-                projectDataNode.Add(new XElement("Projectnaam", _project.Name));
+                projectDataNode.Add(new XElement("Projectnaam", _projectName));
                 projectDataNode.Add(new XElement("Projectnummer", _projectData.ReferenceNumber));
-                projectDataNode.Add(new XElement("Omschrijving", _project.Description));
+                projectDataNode.Add(new XElement("Omschrijving", _projectDescription));
             }
 
             // Principal and consultant sections are added only when present, so consumers must

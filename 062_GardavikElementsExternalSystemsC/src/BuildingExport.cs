@@ -226,11 +226,11 @@ namespace Gardavik.Elements.ExternalSystems.CalculationEngines.EpgCalculation
       IsApartment = false;
       if (IsResidential)
       {
-        int residentialType = GetResidentialType(BuildingDesignConditions.ResidentialType);
+        int residentialType = GetResidentialType(BuildingDesignConditions.BuildingStyle);
         // Each call to GetBuildingSection resets both apartment flags. A repeated call on a
         // building that is not residential therefore does not keep a value left over from an
         // earlier call.
-        IsApartmentBuilding = Building.IsApartmentBuilding;
+        IsApartmentBuilding = BuildingDesignConditions.BuildingStyle == BuildingStyle.ApartmentBuilding;
         buildingSection.Add(new XElement("TypeWoning", residentialType));
 
         // NumberOfResidence appears only for residential buildings flagged as apartment buildings.
@@ -275,7 +275,7 @@ namespace Gardavik.Elements.ExternalSystems.CalculationEngines.EpgCalculation
             buildingSection.Add(new XElement("TypeGebouwPlat", buildingWithoutHoodType));
             break;
           }
-        case BuildingShapeType.Facade:
+        case BuildingShapeType.MultiStoreyBuilding:
           {
             int facadeType = GetFacadeType(BuildingDesignConditions.FacadeType);
             buildingSection.Add(new XElement("GevelType", facadeType));
@@ -314,7 +314,7 @@ namespace Gardavik.Elements.ExternalSystems.CalculationEngines.EpgCalculation
       ShadingObstructionAccordingToGeometry = null;
       if (ShadingBasedOnFlateRate)
       {
-        ShadingObstructionAccordingToGeometry = shadingObstructionType == ShadingObstructionTypeForFlatRate.Building;
+        ShadingObstructionAccordingToGeometry = shadingObstructionType == ShadingObstructionTypeForFlatRate.AccordingToGeometry;
       }
       buildingSection.Add(new XElement("OpgaveBeschaduwing", GetShadingType(ShadingBasedOnFlateRate, shadingObstructionType)));
 
@@ -376,19 +376,19 @@ namespace Gardavik.Elements.ExternalSystems.CalculationEngines.EpgCalculation
       {
         switch ( shadingObstructionType )
         {
-          case ShadingObstructionTypeForFlatRate.Building:
+          case ShadingObstructionTypeForFlatRate.AccordingToGeometry:
             shadingType = 4;
             break;
-          case ShadingObstructionTypeForFlatRate.Maximum:
+          case ShadingObstructionTypeForFlatRate.MinimalObstruction:
             shadingType = 1;
             break;
-          case ShadingObstructionTypeForFlatRate.Average:
+          case ShadingObstructionTypeForFlatRate.FullObstruction:
             shadingType = 2;
             break;
-          case ShadingObstructionTypeForFlatRate.Minimum:
+          case ShadingObstructionTypeForFlatRate.ConservativeObstruction:
             shadingType = 3;
             break;
-          case ShadingObstructionTypeForFlatRate.Custom:
+          case ShadingObstructionTypeForFlatRate.UserDefinedShadingReductionFactors:
             shadingType = 6;
             break;
           default:
@@ -417,7 +417,7 @@ namespace Gardavik.Elements.ExternalSystems.CalculationEngines.EpgCalculation
         case BuildingShapeType.BuildingWithoutHood:
           buildingShape = 2;
           break;
-        case BuildingShapeType.Facade:
+        case BuildingShapeType.MultiStoreyBuilding:
           buildingShape = 3;
           break;
         default:
@@ -511,50 +511,50 @@ namespace Gardavik.Elements.ExternalSystems.CalculationEngines.EpgCalculation
 
     /// <summary>
     /// Splits the combined enum into a mass class from 1 to 4 and an open-ceiling flag. For
-    /// example, HeavyConstructionAndOpenCeiling gives mass type 2 with an open ceiling. Very light
-    /// mass only appears with an open ceiling. Any value not listed throws.
+    /// example, HeavyMassOpenCeiling gives mass type 3 with an open ceiling. Thermal mass only
+    /// appears with an open ceiling. Any value not listed throws.
     /// </summary>
     private static void DetermineFloorConstructionMassType(FloorConstructionMassType floorConstructionMassType, out int massType, out bool hasOpenCeiling)
     {
       switch (floorConstructionMassType)
       {
-        case FloorConstructionMassType.VeryHeavyConstruction:
+        case FloorConstructionMassType.LightMassClosedCeiling:
           {
             massType = 1;
             hasOpenCeiling = false;
             break;
           }
-        case FloorConstructionMassType.VeryHeavyConstructionAndOpenCeiling:
+        case FloorConstructionMassType.LightMassOpenCeiling:
           {
             massType = 1;
             hasOpenCeiling = true;
             break;
           }
-        case FloorConstructionMassType.HeavyConstruction:
+        case FloorConstructionMassType.MediumMassClosedCeiling:
           {
             massType = 2;
             hasOpenCeiling = false;
             break;
           }
-        case FloorConstructionMassType.HeavyConstructionAndOpenCeiling:
+        case FloorConstructionMassType.MediumMassOpenCeiling:
           {
             massType = 2;
             hasOpenCeiling = true;
             break;
           }
-        case FloorConstructionMassType.LightConstruction:
+        case FloorConstructionMassType.HeavyMassClosedCeiling:
           {
             massType = 3;
             hasOpenCeiling = false;
             break;
           }
-        case FloorConstructionMassType.LightConstructionAndOpenCeiling:
+        case FloorConstructionMassType.HeavyMassOpenCeiling:
           {
             massType = 3;
             hasOpenCeiling = true;
             break;
           }
-        case FloorConstructionMassType.VeryLightConstructionAndOpenCeiling:
+        case FloorConstructionMassType.ThermalMassOpenCeiling:
           {
             massType = 4;
             hasOpenCeiling = true;
@@ -570,149 +570,109 @@ namespace Gardavik.Elements.ExternalSystems.CalculationEngines.EpgCalculation
     /// </summary>
     private static int GetFacadeType(FacadeType facadeType)
     {
-      int facadeTypeNumeric;
       switch (facadeType)
       {
-        case FacadeType.ClosedFacade:
-          facadeTypeNumeric = 1;
-          break;
-        case FacadeType.TerminatingFacade:
-          facadeTypeNumeric = 2;
-          break;
-        case FacadeType.PartialyClosedFacade:
-          facadeTypeNumeric = 3;
-          break;
-        case FacadeType.OpenFacade:
-          facadeTypeNumeric = 4;
-          break;
-        default:
-          throw new ArgumentOutOfRangeException("facadeType");
+          case FacadeType.StandardFacade:
+              return 1;
+          case FacadeType.InternalGallery:
+              return 2;
+          case FacadeType.DoubleSkinFacadeWithInterruptedGap:
+              return 3;
+          case FacadeType.DoubleSkinFacadeWithContinuousGap:
+              return 4;
+          default:
+              throw new ArgumentOutOfRangeException("facadeType");
       }
-      return facadeTypeNumeric;
-    }
+  }
 
     /// <summary>
     /// Maps the build type to 1 to 4 in the listed order. An undefined value throws.
     /// </summary>
     private static int GetBuildType(BuildType buildType)
     {
-      int buildTypeNumeric;
       switch (buildType)
       {
-        case BuildType.RowHouse:
-          buildTypeNumeric = 1;
-          break;
-        case BuildType.AdditionalBuilding:
-          buildTypeNumeric = 2;
-          break;
-        case BuildType.SemiDetachedHouse:
-          buildTypeNumeric = 3;
-          break;
-        case BuildType.TerracedHouse:
-          buildTypeNumeric = 4;
-          break;
-        default:
-          throw new ArgumentOutOfRangeException("buildType");
+          case BuildType.MixedHeavy:
+          case BuildType.Unknown:
+              return 1;
+          case BuildType.MixedLight:
+              return 2;
+          case BuildType.WoodFramed:
+              return 3;
+          default:
+              throw new ArgumentOutOfRangeException("buildType");
       }
-
-      return buildTypeNumeric;
-    }
+  }
 
     /// <summary>
     /// Maps the roof shape to 1 to 4 in the listed order. An undefined value throws.
     /// </summary>
     private static int GetBuildingWithHoodType(BuildingWithHoodType buildingType)
     {
-      int buildingNumeric;
       switch (buildingType)
       {
-        case BuildingWithHoodType.GableRoof:
-          buildingNumeric = 1;
-          break;
-        case BuildingWithHoodType.HipRoof:
-          buildingNumeric = 2;
-          break;
-        case BuildingWithHoodType.TentedRoof:
-          buildingNumeric = 3;
-          break;
-        case BuildingWithHoodType.CurvedRoof:
-          buildingNumeric = 4;
-          break;
-        default:
-          throw new ArgumentOutOfRangeException("buildingType");
+          case BuildingWithHoodType.MiddleRow:
+              return 1;
+          case BuildingWithHoodType.CornerRow:
+              return 2;
+          case BuildingWithHoodType.DetachedWithPointedRoof:
+              return 3;
+          case BuildingWithHoodType.DetachedWithSemiFlatRoof:
+              return 4;
+          default:
+              throw new ArgumentOutOfRangeException("buildingType");
       }
-      return buildingNumeric;
-    }
+  }
 
     /// <summary>
     /// Maps the flat-roof shape to 1 to 3 in the listed order. An undefined value throws.
     /// </summary>
     private static int GetBuildingWithoutHoodType(BuildingWithoutHoodType buildingType)
     {
-      int buildingNumeric;
       switch (buildingType)
       {
-        case BuildingWithoutHoodType.ComplexShape:
-          buildingNumeric = 1;
-          break;
-        case BuildingWithoutHoodType.RectangularShape:
-          buildingNumeric = 2;
-          break;
-        case BuildingWithoutHoodType.SmallSpace:
-          buildingNumeric = 3;
-          break;
-        default:
-          throw new ArgumentOutOfRangeException("buildingType");
+          case BuildingWithoutHoodType.MiddleRow:
+              return 1;
+          case BuildingWithoutHoodType.CornerRow:
+              return 2;
+          case BuildingWithoutHoodType.Detached:
+              return 3;
+          default:
+              throw new ArgumentOutOfRangeException("buildingType");
       }
-      return buildingNumeric;
-    }
+  }
 
-    /// <summary>
-    /// Maps the residential type to the EPG number: Apartment 1, SingleFamilyHouse 2, SmallHotel 3,
-    /// LargeHotel 4. Any other value throws.
-    /// </summary>
-    private static int GetResidentialType(ResidentialType residentialType)
+    private static int GetResidentialType(BuildingStyle residentialType)
     {
-      int residentialNumeric;
       switch (residentialType)
       {
-        case ResidentialType.Apartment:
-          residentialNumeric = 1;
-          break;
-        case ResidentialType.SingleFamilyHouse:
-          residentialNumeric = 2;
-          break;
-        case ResidentialType.SmallHotel:
-          residentialNumeric = 3;
-          break;
-        case ResidentialType.LargeHotel:
-          residentialNumeric = 4;
-          break;
-        default:
-          throw new ArgumentOutOfRangeException("residentialType");
+          case BuildingStyle.Detached:
+          case BuildingStyle.SemiDetached:
+          case BuildingStyle.RowHouse:
+              return 1;
+          case BuildingStyle.ApartmentTwoNeighbors:
+          case BuildingStyle.ApartmentThreeNeighbors:
+          case BuildingStyle.ApartmentFourOrMoreNeighbors:
+              return 2;
+          case BuildingStyle.ApartmentBuilding:
+              return 3;
+          default:
+              throw new ArgumentOutOfRangeException("residentialType");
       }
-      return residentialNumeric;
-    }
+  }
 
-    /// <summary>
-    /// NEN_ISO6946 maps to 0 and NEN3583_2010 maps to 1. Any other value falls through the switch
-    /// to the exception.
-    /// </summary>
     private static int GetUValueWindowCalculationType(UValueWindowCalculationType uValueWindowCalculationType)
     {
       switch (uValueWindowCalculationType)
       {
-        case UValueWindowCalculationType.NEN_ISO6946:
-          {
-            return 0;
-          }
-        case UValueWindowCalculationType.NEN3583_2010:
-          {
-            return 1;
-          }
+          case UValueWindowCalculationType.Detailed:
+              return 0;
+          case UValueWindowCalculationType.FlatRate:
+              return 1;
+          default:
+              throw new ArgumentOutOfRangeException("uValueWindowCalculationType");
       }
-      throw new ArgumentOutOfRangeException("uValueWindowCalculationType");
-    }
+  }
 
     private XElement GetSunspacesSection()
     {

@@ -71,7 +71,7 @@ namespace Gardavik.Elements.ExternalSystems.CalculationEngines.EpgCalculation
 
         public EpgCalculation Calculation { get; private set; }
 
-        public UniqueNumbers UniqueNumbers { get; private set; }
+        public EpgUniqueNumbers UniqueNumbers { get; private set; }
 
         public EpgSpace Space { get; private set; }
 
@@ -97,8 +97,8 @@ namespace Gardavik.Elements.ExternalSystems.CalculationEngines.EpgCalculation
 
             // Get the building part, and possibly modify it with area fraction for windows
             var areaType = BuildingPart.IsAdjacentToOutsideAir(CalculationModuleType.EpgCalculation, Calculation.CurrentProject.CurrentVariant) || BuildingPart.IsAdjacentToGround(Calculation.CurrentProject.CurrentVariant)
-                                          ? AreaType.NettoArea
-                                          : AreaType.BruttoAreaFinished;
+                                          ? AreaType.InternalDimensionsBelowPlenum
+                                          : AreaType.InternalDimensionsIncludingPlenum;
             var area = (double)BuildingPartExtensionsForEpg.GetArea(BuildingPart, Space, areaType, false) * areaFraction;
             // A negative area means child parts cover more than the part itself; the part is left
             // out and callers receive null instead of an element.
@@ -199,7 +199,7 @@ namespace Gardavik.Elements.ExternalSystems.CalculationEngines.EpgCalculation
             if (epgCalculationSettings.ShadingBasedOnFlatRate)
             {
                 if (epgCalculationSettings.ShadingObstructionTypeForFlatRate ==
-                    ShadingObstructionTypeForFlatRate.MultipleObstructionTypes)
+                    ShadingObstructionTypeForFlatRate.UserDefinedShadingReductionFactors)
                 {
                     ModelExport.BuildingPartShadingData buildingPartShadingData;
                     // Under the multiple-obstruction flat-rate setting, every part bordering
@@ -327,8 +327,8 @@ namespace Gardavik.Elements.ExternalSystems.CalculationEngines.EpgCalculation
 
             Area glazingArea, frameArea;
             var areaType = BuildingPart.IsAdjacentToOutsideAir(CalculationModuleType.EpgCalculation, Calculation.CurrentProject.CurrentVariant) || BuildingPart.IsAdjacentToGround(Calculation.CurrentProject.CurrentVariant)
-                               ? AreaType.NettoArea
-                               : AreaType.BruttoAreaFinished;
+                               ? AreaType.InternalDimensionsBelowPlenum
+                               : AreaType.InternalDimensionsIncludingPlenum;
             if (BuildingPartExtensionsForEpg.DetermineGlazingAndFrameArea(BuildingPart, Space, areaType, false, out glazingArea, out frameArea))
             {
                 // The first area returned here is the whole opening including the frame, so the
@@ -420,38 +420,36 @@ namespace Gardavik.Elements.ExternalSystems.CalculationEngines.EpgCalculation
             }
             switch (boundaryCondition.Type)
             {
-                case BoundaryConditionType.Exterior:
+                case BoundaryConditionType.OutsideAir:
                     adjacentType = AdjacentTypeExterior;
                     break;
-                case BoundaryConditionType.CalculationZone:
+                case BoundaryConditionType.IdenticalRoom:
                     adjacentType = AdjacentTypeAdjacentSpaceHeated;
                     // This number comes from the space being exported, not from a bordering space.
                     adjacentSpaceNumber = Calculation.Support.GetUniqueEpgSpaceNumber(Space);
                     break;
-                case BoundaryConditionType.ConstantTemperature:
+                case BoundaryConditionType.OtherBuilding:
+                case BoundaryConditionType.UserDefined:
                     adjacentType = AdjacentTypeConstantTemperatureBorder;
                     break;
-                case BoundaryConditionType.EnvironmentBorderZone:
+                case BoundaryConditionType.Ground:
                     adjacentType = AdjacentTypeEnvironmentBorderZone;
                     isInsideBorderZone = true;
                     break;
-                case BoundaryConditionType.PartSpecificPartInCrawlSpace:
+                case BoundaryConditionType.CrawlSpace:
                     adjacentType = AdjacentTypePartInCrawlspace;
                     crawlSpaceHeight = (double)boundaryCondition.CrawlSpaceHeight * 1000;
                     isInsideBorderZone = true;
                     specificVentilationOpeningsArea = (double)boundaryCondition.SpecificVentilationOpeningsArea;
                     break;
-                case BoundaryConditionType.RoomRegister:
-                    // This boundary type is rejected for this calculation and stops the export.
-                    throw new EpgCalculationException(string.Format(EpgCalculationResources.NotAllowedBoundaryCondition, BuildingPart, Space), this);
-                case BoundaryConditionType.StrongVentilated:
+                case BoundaryConditionType.UnconditionedSpace:
+                    adjacentType = AdjacentTypeAdjacentSpaceUnheated;
+                    break;
+                case BoundaryConditionType.StronglyVentilatedSpace:
                     adjacentType = AdjacentTypeAdjacentSpaceStronglyVentilated;
                     break;
-                case BoundaryConditionType.Void:
+                case BoundaryConditionType.Water:
                     adjacentType = AdjacentTypeVoid;
-                    break;
-                case BoundaryConditionType.Zero:
-                    adjacentType = AdjacentTypeConstantTemperatureBorder;
                     break;
                 default:
                     throw new ArgumentOutOfRangeException();
@@ -461,12 +459,11 @@ namespace Gardavik.Elements.ExternalSystems.CalculationEngines.EpgCalculation
         private static int GetSituation(EpgSpace space, BuildingPart buildingPart)
         {
             int situation;
-            // The domain part type does not map one-to-one to the situation names; e.g. Floor
-            // gives the roof situation and External gives ceiling. Keep this table in line with
-            // what the calculation expects.
+            // The situation codes are the calculation's: floor 1, sloping floor 2, wall 3,
+            // sloping roof 4 and roof 5.
             switch (buildingPart.BuildingPartType)
             {
-                case BuildingPartType.Cladding:
+                case BuildingPartType.Floor:
                     if (BuildingPartExtensionsForEpg.IsCeiling(buildingPart, space))
                         situation = SituationCeiling;
                     else if (BuildingPartExtensionsForEpg.IsSlopingFloor(buildingPart, space))
@@ -474,18 +471,18 @@ namespace Gardavik.Elements.ExternalSystems.CalculationEngines.EpgCalculation
                     else
                         situation = SituationFloor;
                     break;
-                case BuildingPartType.External:
+                case BuildingPartType.FlatRoof:
                     situation = SituationCeiling;
                     break;
-                case BuildingPartType.Floor:
+                case BuildingPartType.SlopingRoof:
                     situation = SituationRoof;
                     break;
                 case BuildingPartType.Wall:
                     situation = SituationWall;
                     break;
-                case BuildingPartType.NonBuildingPart:
-                case BuildingPartType.SpecialPart:
-                case BuildingPartType.Undefined:
+                case BuildingPartType.Panel:
+                case BuildingPartType.Window:
+                case BuildingPartType.Door:
                     // Parts without a situation of their own take it from their parent chain, and
                     // a main part falls back to wall. This assumes every non-main part has a
                     // parent.
@@ -502,24 +499,24 @@ namespace Gardavik.Elements.ExternalSystems.CalculationEngines.EpgCalculation
             int buildingPartType;
             if (Construction != null && Construction.Data != null)
             {
-                // The names of the construction types differ from the output codes; e.g. Cladding
-                // gives the frame code, which starts the window handling in
+                // The output codes are the calculation's construction types: plane 1, window 2,
+                // door 3 and panel 4; the window code starts the window handling in
                 // GetBuildingPartTypeData.
                 switch (Construction.Data.Type)
                 {
-                    case ConstructionType.HalfOpaque:
-                    case ConstructionType.Frame:
-                    case ConstructionType.SemiTranslucent:
-                    case ConstructionType.Translucent:
+                    case ConstructionType.Floor:
+                    case ConstructionType.FlatRoof:
+                    case ConstructionType.SlopingRoof:
+                    case ConstructionType.Wall:
                         buildingPartType = BuildingPartTypeOpaque;
                         break;
-                    case ConstructionType.Floor:
+                    case ConstructionType.Panel:
                         buildingPartType = BuildingPartTypeWall;
                         break;
-                    case ConstructionType.Cladding:
+                    case ConstructionType.Window:
                         buildingPartType = BuildingPartTypeFrame;
                         break;
-                    case ConstructionType.Roof:
+                    case ConstructionType.Door:
                         buildingPartType = BuildingPartTypeRoof;
                         break;
                     default:

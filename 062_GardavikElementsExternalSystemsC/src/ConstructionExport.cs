@@ -6,6 +6,7 @@ using log4net;
 using Gardavik.NuoGui.DomainModel.Aspects;
 using Gardavik.NuoGui.DomainModel.ProjectManagementModel;
 using Gardavik.NuoGui.DomainModel.ProjectModel.ArchitecturalModel;
+using Gardavik.NuoGui.DomainModel.QuantityTypeModel;
 using Gardavik.NuoGui.ExternalSystems.CalculationEngines.Shared;
 
 namespace Gardavik.Elements.ExternalSystems.CalculationEngines.EpgCalculation
@@ -33,7 +34,7 @@ namespace Gardavik.Elements.ExternalSystems.CalculationEngines.EpgCalculation
             ConstructionName = FormattedWriter.CleanText(UniqueNumbers.GetUniqueConstructionName(Construction), false);
         }
 
-        public UniqueNumbers UniqueNumbers { get; private set; }
+        public EpgUniqueNumbers UniqueNumbers { get; private set; }
         public BuildingExport ParentExport { get; private set; }
         public ProjectVersion CurrentProject { get; private set; }
 
@@ -79,19 +80,19 @@ namespace Gardavik.Elements.ExternalSystems.CalculationEngines.EpgCalculation
         }
 
         /// <summary>
-        /// Facades, floors, roofs and interior walls map to 1, windows to 2, doors to 3 and brick
-        /// edges to 4. Any other construction type throws.
+        /// Walls, floors and roofs map to 1, windows to 2, doors to 3 and panels to 4. Any other
+        /// construction type throws.
         /// </summary>
         private static int GetConstructionType(LibraryItem<ConstructionData> construction)
         {
             switch (construction.Data.Type)
             {
-                case ConstructionType.Facade:
+                case ConstructionType.Wall:
                 case ConstructionType.Floor:
-                case ConstructionType.Roof:
-                case ConstructionType.InteriorWall:
+                case ConstructionType.FlatRoof:
+                case ConstructionType.SlopingRoof:
                     return 1;
-                case ConstructionType.WallBrickEdge:
+                case ConstructionType.Panel:
                     return 4;
                 case ConstructionType.Window:
                     return 2;
@@ -130,7 +131,7 @@ namespace Gardavik.Elements.ExternalSystems.CalculationEngines.EpgCalculation
 
                 // Layers are written in sorted order. The sort number also goes into each
                 // material's order attribute.
-                var sortedLayers = opaqueData.LayeredConstruction.GetSortedLayers();
+                var sortedLayers = opaqueData.LayeredConstruction.GetSortedLayers(Construction.Name);
                 foreach (var layer in sortedLayers)
                 {
                     // A null layer, or a layer without material, is skipped with a warning rather
@@ -249,8 +250,9 @@ namespace Gardavik.Elements.ExternalSystems.CalculationEngines.EpgCalculation
             }
             else
             {
-                double gValueN = transparentData.GFractionGlazing;
-                constructionElement.Add(new XElement("GwaardeN", gValueN));
+                Fraction gValueN;
+                transparentData.TryGetGFraction(out gValueN);
+                constructionElement.Add(new XElement("GwaardeN", (double)gValueN));
             }
 
             if (hasBlinds)
@@ -292,7 +294,7 @@ namespace Gardavik.Elements.ExternalSystems.CalculationEngines.EpgCalculation
                 var materialsElement = new XElement("Materials");
                 constructionElement.Add(materialsElement);
 
-                var sortedLayers = opaqueData.LayeredConstruction.GetSortedLayers();
+                var sortedLayers = opaqueData.LayeredConstruction.GetSortedLayers(Construction.Name);
                 foreach (var layer in sortedLayers)
                 {
                     if (layer != null && layer.Material != null)

@@ -137,11 +137,11 @@ namespace Gardavik.Elements.ExternalSystems.CalculationEngines.EpgCalculation
             {
                 Generator coldGenerator = generator.CentralGenerator;
                 // Every subtype that GetGeneratorType accepts must also be listed here, otherwise
-                // export throws. FluidCooler is deliberately listed with no extra nodes so that it
+                // export throws. ExternalColdSource is deliberately listed with no extra nodes so that it
                 // does not fall into the default.
                 switch (coldGenerator.ColdGeneratorData.Subtype)
                 {
-                    case ColdGeneratorType.FluidCooler:
+                    case ColdGeneratorType.ExternalColdSource:
                         // Do nothing.
                         break;
                     case ColdGeneratorType.CompressionChiller:
@@ -161,7 +161,7 @@ namespace Gardavik.Elements.ExternalSystems.CalculationEngines.EpgCalculation
                 }
             }
             
-            bool hasCoolingTowerOrCondensor = generator.HasCoolingTowerOrCondensor;
+            bool hasCoolingTowerOrCondensor = generator.HasCoolingTowerOrCondenser;
             generatorElement.Add(new XElement("Koeltoren", hasCoolingTowerOrCondensor ? 1 : 0));
 
             // GeslotenCircuit exists only when Koeltoren is 1, so the engine sees the circuit type
@@ -201,7 +201,7 @@ namespace Gardavik.Elements.ExternalSystems.CalculationEngines.EpgCalculation
 
             // Only the CHP-driven variant reads ChpAsHeatSourceForAbsorptionChiller. The other
             // driving sources export just the type and thermal power.
-            if (drivingSource == DrivingSourceAbsorptionChiller.GasFiredChpWithCondensingBoiler)
+            if (drivingSource == DrivingSourceAbsorptionChiller.CombinedHeatPower)
             {
                 ChpData chpData = absorptionChiller.ChpAsHeatSourceForAbsorptionChiller.ChpData;
                 int productionYear = chpData.YearOfBuild;
@@ -228,22 +228,17 @@ namespace Gardavik.Elements.ExternalSystems.CalculationEngines.EpgCalculation
         /// </summary>
         private static int GetAbsorptionChillerDrivingSource(DrivingSourceAbsorptionChiller drivingSourceAbsorptionChiller)
         {
-            int drivingSourceValue;
             switch (drivingSourceAbsorptionChiller)
             {
-                case DrivingSourceAbsorptionChiller.CondensingBoiler:
-                    drivingSourceValue = 1;
-                    break;
-                case DrivingSourceAbsorptionChiller.GasdrivenCompressionHeatPump:
-                    drivingSourceValue = 2;
-                    break;
-                case DrivingSourceAbsorptionChiller.GasFiredChpWithCondensingBoiler:
-                    drivingSourceValue = 3;
-                    break;
+                case DrivingSourceAbsorptionChiller.Gas:
+                    return 1;
+                case DrivingSourceAbsorptionChiller.ExternalHeat:
+                    return 2;
+                case DrivingSourceAbsorptionChiller.CombinedHeatPower:
+                    return 3;
                 default:
                     throw new ArgumentOutOfRangeException("drivingSourceAbsorptionChiller");
             }
-            return drivingSourceValue;
         }
 
         private void DetermineCompressionChillerNodes(XElement generatorElement,
@@ -295,24 +290,19 @@ namespace Gardavik.Elements.ExternalSystems.CalculationEngines.EpgCalculation
         /// </summary>
         private static int GetCompressionChillerColdSource(ChillerColdSource chillerColdSource, bool isLowTemperature)
         {
-            int coldSource;
             switch (chillerColdSource)
             {
-                case ChillerColdSource.OutdoorAir1:
-                case ChillerColdSource.OutdoorAir2:
-                    coldSource = isLowTemperature ? 0 : 1;
-                    break;
-                case ChillerColdSource.GroundSource1:
-                case ChillerColdSource.GroundSource2:
-                    coldSource = isLowTemperature ? 2 : 3;
-                    break;
-                case ChillerColdSource.SurfaceWater:
-                    coldSource = isLowTemperature ? 4 : 5;
-                    break;
+                case ChillerColdSource.NotSpecified:
+                case ChillerColdSource.DryCooler:
+                    return isLowTemperature ? 1 : 0;
+                case ChillerColdSource.EvaporationCondensor:
+                case ChillerColdSource.CoolingTower:
+                    return isLowTemperature ? 3 : 2;
+                case ChillerColdSource.LowTemperatureColdSource:
+                    return isLowTemperature ? 5 : 4;
                 default:
                     throw new ArgumentOutOfRangeException("chillerColdSource");
             }
-            return coldSource;
         }
 
         /// <summary>
@@ -382,15 +372,15 @@ namespace Gardavik.Elements.ExternalSystems.CalculationEngines.EpgCalculation
                         case ColdGeneratorType.DewPointCooling:
                             type = 4;
                             break;
-                        case ColdGeneratorType.FluidCooler:
+                        case ColdGeneratorType.ExternalColdSource:
                             type = 6;
                             break;
                         default:
                             throw new ArgumentOutOfRangeException();
                     }
                     break;
-                case GeneratorType.HeatWithCoolingFunction:
-                case GeneratorType.HeatPump:
+                case GeneratorType.HeatGenerator:
+                case GeneratorType.CombiHeatGenerator:
                 default:
                     throw new ArgumentOutOfRangeException();
             }
@@ -414,47 +404,30 @@ namespace Gardavik.Elements.ExternalSystems.CalculationEngines.EpgCalculation
         }
 
         /// <summary>
-        /// Shared mapping from energy carrier to engine code (1 to 8). BioGas and NonSpecified have
-        /// no code and throw, so a generator must carry a concrete fossil, electric or solid
-        /// carrier.
+        /// Shared mapping from energy carrier to engine code (1 to 7). Solar and wind have no code
+        /// and throw.
         /// </summary>
         internal static int GetGeneratorEnergyCarrier(EnergyCarrier energyCarrier)
         {
-            int hoofdFabrikaat;
-
             switch (energyCarrier)
             {
                 case EnergyCarrier.Electricity:
-                    hoofdFabrikaat = 1;
-                    break;
+                    return 1;
                 case EnergyCarrier.Gas:
-                    hoofdFabrikaat = 2;
-                    break;
+                    return 2;
                 case EnergyCarrier.Oil:
-                    hoofdFabrikaat = 3;
-                    break;
-                case EnergyCarrier.Wood:
-                    hoofdFabrikaat = 4;
-                    break;
-                case EnergyCarrier.Coal:
-                    hoofdFabrikaat = 5;
-                    break;
-                case EnergyCarrier.LPG:
-                    hoofdFabrikaat = 6;
-                    break;
-                case EnergyCarrier.Methanol:
-                    hoofdFabrikaat = 7;
-                    break;
-                case EnergyCarrier.COKE:
-                    hoofdFabrikaat = 8;
-                    break;
-                case EnergyCarrier.BioGas:
-                case EnergyCarrier.NonSpecified:
+                    return 3;
+                case EnergyCarrier.BiomassActivityDecree:
+                case EnergyCarrier.BiomassAnnexO:
+                case EnergyCarrier.BiomassOther:
+                    return 5;
+                case EnergyCarrier.Heat:
+                    return 6;
+                case EnergyCarrier.Cold:
+                    return 7;
                 default:
                     throw new ArgumentOutOfRangeException("energyCarrier");
             }
-
-            return hoofdFabrikaat;
         }
         #endregion
 

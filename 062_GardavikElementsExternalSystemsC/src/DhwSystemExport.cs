@@ -82,7 +82,7 @@ namespace Gardavik.Elements.ExternalSystems.CalculationEngines.EpgCalculation
                 result.Add(new XElement("TypeIndividueel", typeIndividual.Value));
                 // An individual solar boiler dereferences SolarSystem without a null check, so
                 // this type requires a solar system to be present.
-                if (dhwSystemType == DhwSystemType.IndividualSolarBoiler)
+                if (dhwSystemType == DhwSystemType.IndividualAssembledBasedOnSolarEnergySystem)
                 {
                     var solarSystem = dhwGeneration.SolarSystem;
                     var solarSystems = new XElement("ZonneEnergieSystemen");
@@ -106,7 +106,7 @@ namespace Gardavik.Elements.ExternalSystems.CalculationEngines.EpgCalculation
                 // For a collective heat pump boiler an empty ZonneEnergieSystemen element is
                 // always written, even when there is no solar system; the other solar branches
                 // omit the element entirely in that case.
-                if (dhwSystemType == DhwSystemType.CollectiveHeatPumpBoiler)
+                if (dhwSystemType == DhwSystemType.CollectiveIndirectWithoutStorage)
                 {
                     var verwarmingsSysteemNummer = GetHeatingSystemNumber(dhwGeneration);
                     result.Add(new XElement("VerwarmingsSysteemNummer", verwarmingsSysteemNummer));
@@ -121,7 +121,7 @@ namespace Gardavik.Elements.ExternalSystems.CalculationEngines.EpgCalculation
                     }
                     result.Add(solarSystems);
                 }
-                else if (dhwSystemType == DhwSystemType.CollectiveDirect)
+                else if (dhwSystemType == DhwSystemType.CollectiveIndirectWithStorage)
                 {
                     result.Add(GetCollectiveIndirectSection(dhwGeneration.HeatExchanger));
                 }
@@ -129,7 +129,7 @@ namespace Gardavik.Elements.ExternalSystems.CalculationEngines.EpgCalculation
                 // This check runs after the type-specific branch above, so a collective direct
                 // system can get both a CollectiefSysteemIndirect section and a
                 // ZonneEnergieSystemen section.
-                if (dhwSystemType == DhwSystemType.CollectiveSolarBoiler || dhwSystemType == DhwSystemType.CollectiveDirect)
+                if (dhwSystemType == DhwSystemType.CollectiveDirect || dhwSystemType == DhwSystemType.CollectiveIndirectWithStorage)
                 {
                     // The solar system reference is written only when at least one solar generator
                     // of this generation is collective; when there is none, no
@@ -219,27 +219,27 @@ namespace Gardavik.Elements.ExternalSystems.CalculationEngines.EpgCalculation
 
             switch (dhwSystemType)
             {
-                case DhwSystemType.IndividualBoiler:
+                case DhwSystemType.IndividualComplete:
                     typeIndividual = 1;
                     break;
-                case DhwSystemType.IndividualSolarBoiler:
+                case DhwSystemType.IndividualAssembledBasedOnSolarEnergySystem:
                     typeIndividual = 2;
                     break;
-                case DhwSystemType.IndividualHeatPump:
+                case DhwSystemType.IndividualAssembledBasedOnHeatPump:
                     typeIndividual = 3;
                     break;
-                case DhwSystemType.CollectiveSolarBoiler:
+                case DhwSystemType.CollectiveDirect:
                     typeCollective = 1;
                     break;
-                case DhwSystemType.CollectiveDirect:
+                case DhwSystemType.CollectiveIndirectWithStorage:
                     typeCollective = 2;
                     hasDeliverySet = false;
                     break;
-                case DhwSystemType.CollectiveIndirect:
+                case DhwSystemType.CollectiveExternalHeat:
                     typeCollective = 4;
                     hasDeliverySet = false;
                     break;
-                case DhwSystemType.CollectiveHeatPumpBoiler:
+                case DhwSystemType.CollectiveIndirectWithoutStorage:
                     typeCollective = 3;
                     hasDeliverySet = true;
                     break;
@@ -274,9 +274,9 @@ namespace Gardavik.Elements.ExternalSystems.CalculationEngines.EpgCalculation
                     // The && binds tighter than ||, so this reads as (solar boiler with integrated
                     // gas) or (heat pump with a parallel external boiler). TypeKetel is written
                     // only in those two cases.
-                    if ((DhwSystem.SystemType == DhwSystemType.IndividualSolarBoiler &&
+                    if ((DhwSystem.SystemType == DhwSystemType.IndividualAssembledBasedOnSolarEnergySystem &&
                             generator.ParentGeneration.HasDhwSolarGeneratorIntegratedGas) ||
-                        DhwSystem.SystemType == DhwSystemType.IndividualHeatPump &&
+                        DhwSystem.SystemType == DhwSystemType.IndividualAssembledBasedOnHeatPump &&
                             generator.ParentGeneration.HasDhwHeatPumpExternalBoilerParallel)
                     {
                         var heatingOrDhwBoilerData = generatorSource.BoilerData;
@@ -287,8 +287,8 @@ namespace Gardavik.Elements.ExternalSystems.CalculationEngines.EpgCalculation
                 }
                 else
                 {
-                    if (DhwSystem.SystemType == DhwSystemType.CollectiveDirect ||
-                        DhwSystem.SystemType == DhwSystemType.CollectiveHeatPumpBoiler)
+                    if (DhwSystem.SystemType == DhwSystemType.CollectiveIndirectWithStorage ||
+                        DhwSystem.SystemType == DhwSystemType.CollectiveIndirectWithoutStorage)
                     {
                         var heatingOrDhwBoilerData = generatorSource.BoilerData;
                         var boilerType = heatingOrDhwBoilerData.BoilerType;
@@ -311,8 +311,8 @@ namespace Gardavik.Elements.ExternalSystems.CalculationEngines.EpgCalculation
                 // Heat pumps that belong to individual boiler or solar boiler systems get a heat
                 // pump type code. The other individual and collective types get the elements in
                 // the else branch.
-                if (DhwSystem.SystemType == DhwSystemType.IndividualBoiler ||
-                    DhwSystem.SystemType == DhwSystemType.IndividualSolarBoiler)
+                if (DhwSystem.SystemType == DhwSystemType.IndividualComplete ||
+                    DhwSystem.SystemType == DhwSystemType.IndividualAssembledBasedOnSolarEnergySystem)
                 {
                     var typeWarmtepomp = GetHeatPumpType(generator.Generator.IsDhwHeatPumpBoiler, heatPumpData.CompliesToMinimumCop);
                     result.Add(new XElement("TypeWarmtepomp", typeWarmtepomp));
@@ -338,22 +338,22 @@ namespace Gardavik.Elements.ExternalSystems.CalculationEngines.EpgCalculation
                 }
                 else
                 {
-                    if (DhwSystem.SystemType == DhwSystemType.CollectiveDirect ||
-                        DhwSystem.SystemType == DhwSystemType.CollectiveHeatPumpBoiler)
+                    if (DhwSystem.SystemType == DhwSystemType.CollectiveIndirectWithStorage ||
+                        DhwSystem.SystemType == DhwSystemType.CollectiveIndirectWithoutStorage)
                     {
                         var isAirWaterHeatPump = heatPumpData.IsAirWaterHeatPump;
                         result.Add(new XElement("LuchtwaterWarmtepomp", isAirWaterHeatPump ? 1 : 0));
                         // BronpompInRendement and OplossingspompInRendement are always exported as
                         // 0.
                         result.Add(new XElement("BronpompInRendement", 0));
-                        var isSorptionHeatPump = heatPumpData.HeatPumpType == HeatPumpType.Sorption;
+                        var isSorptionHeatPump = heatPumpData.HeatPumpType == HeatPumpType.GasAbsorptionHeatPump;
                         result.Add(new XElement("SorptieWarmtepomp", isSorptionHeatPump ? 1 : 0));
                         if (isSorptionHeatPump)
                         {
                             result.Add(new XElement("OplossingspompInRendement", 0));
                         }
                     }
-                    else if (DhwSystem.SystemType == DhwSystemType.IndividualHeatPump)
+                    else if (DhwSystem.SystemType == DhwSystemType.IndividualAssembledBasedOnHeatPump)
                     {
                         var typeBivalenteWarmtepomp = GetHeatPumpReheatingType(heatPumpData.ReheatingType);
                         result.Add(new XElement("TypeBivalenteWarmtepomp", typeBivalenteWarmtepomp));
@@ -363,7 +363,7 @@ namespace Gardavik.Elements.ExternalSystems.CalculationEngines.EpgCalculation
             var energiedrager = HeatingSystemExport.GetGeneratorEnergyCarrier(generator.EnergyCarrier);
             result.Add(new XElement("Energiedrager", energiedrager));
             // A collective solar boiler gets no PreferenteOpwekker element.
-            if (DhwSystem.SystemType != DhwSystemType.CollectiveSolarBoiler)
+            if (DhwSystem.SystemType != DhwSystemType.CollectiveDirect)
             {
                 var isPreferential = generator.IsPreferentGenerator;
                 result.Add(new XElement("PreferenteOpwekker", isPreferential ? 1 : 0));
@@ -492,13 +492,13 @@ namespace Gardavik.Elements.ExternalSystems.CalculationEngines.EpgCalculation
             int result;
             switch (heatPumpReheatingType)
             {
-                case HeatPumpReheatingType.None:
-                case HeatPumpReheatingType.NoReheating:
+                case HeatPumpReheatingType.InternalElectrical:
+                case HeatPumpReheatingType.InternalBoiler:
                     throw new EpgCalculationException("Onverwachte fout: Een bivalente warmtepomp kan geen geïntegreerde naverwarmer hebben", null);
-                case HeatPumpReheatingType.Direct:
+                case HeatPumpReheatingType.ExternalBoilerSerial:
                     result = 1;
                     break;
-                case HeatPumpReheatingType.Indirect:
+                case HeatPumpReheatingType.ExternalBoilerParallel:
                     result = 2;
                     break;
                 default:
@@ -549,14 +549,14 @@ namespace Gardavik.Elements.ExternalSystems.CalculationEngines.EpgCalculation
             int result;
             switch (dhwBoilerType)
             {
-                case DhwBoilerType.Conventional:
+                case DhwBoilerType.None:
                     result = 1;
                     break;
-                case DhwBoilerType.HighEfficiency:
+                case DhwBoilerType.ComfortHotWater:
                     // A null flag counts as false, so a boiler that does not heat rooms gets 2.
                     result = usedForHighEfficientRoomHeating.HasValue && usedForHighEfficientRoomHeating.Value ? 3 : 2;
                     break;
-                case DhwBoilerType.HreBoiler:
+                case DhwBoilerType.HighEfficiencyHotWater:
                     result = 4;
                     break;
                 default:
@@ -581,8 +581,8 @@ namespace Gardavik.Elements.ExternalSystems.CalculationEngines.EpgCalculation
                 case GeneratorType.CombiHeatGenerator:
                     result = GetGeneratorTypeCombi(generator);
                     break;
-                case GeneratorType.HeatingGenerator:
-                case GeneratorType.SolarSystem:
+                case GeneratorType.HeatGenerator:
+                case GeneratorType.ColdGenerator:
                     throw new EpgCalculationException(string.Format("Opwekker '{0}' is geen opwekker voor warmtapwater", generator), null);
                 default:
                     throw new ArgumentOutOfRangeException();
@@ -615,18 +615,16 @@ namespace Gardavik.Elements.ExternalSystems.CalculationEngines.EpgCalculation
                 case CombiHeatGeneratorTypeCollective.GasBoiler:
                     result = 3;
                     break;
-                case CombiHeatGeneratorTypeCollective.BoilerHre:
-                    result = 9;
-                    break;
                 case CombiHeatGeneratorTypeCollective.HeatPump:
                     result = 4;
                     break;
-                case CombiHeatGeneratorTypeCollective.MicroChpBoiler:
-                    // A MicroChpBoiler maps to 6 only when its CHP data is marked micro; otherwise
-                    // it maps to 5.
+                case CombiHeatGeneratorTypeCollective.CombinedHeatPower:
                     result = generator.CombiHeatGeneratorData.ChpData.IsMicroChp ? 6 : 5;
                     break;
-                case CombiHeatGeneratorTypeCollective.SolarCombiBoiler:
+                case CombiHeatGeneratorTypeCollective.ExternalHeatSource:
+                    result = 9;
+                    break;
+                case CombiHeatGeneratorTypeCollective.SolarSystem:
                     throw new EpgCalculationException(string.Format("Zonne-energiesysteem '{0}' is geen opwekker voor warmtapwater in de zin van de EPG", generator), null);
                 default:
                     throw new ArgumentOutOfRangeException();
@@ -642,16 +640,16 @@ namespace Gardavik.Elements.ExternalSystems.CalculationEngines.EpgCalculation
                 case CombiHeatGeneratorTypeIndividual.GasCombiBoiler:
                     result = 3;
                     break;
-                case CombiHeatGeneratorTypeIndividual.BoilerHre:
-                    result = 9;
-                    break;
                 case CombiHeatGeneratorTypeIndividual.CombiHeatPump:
                     result = 4;
                     break;
-                case CombiHeatGeneratorTypeIndividual.MicroChpBoiler:
+                case CombiHeatGeneratorTypeIndividual.CombinedHeatPower:
                     result = generator.CombiHeatGeneratorData.ChpData.IsMicroChp ? 6 : 5;
                     break;
-                case CombiHeatGeneratorTypeIndividual.SolarCombiBoiler:
+                case CombiHeatGeneratorTypeIndividual.ExternalHeatSource:
+                    result = 9;
+                    break;
+                case CombiHeatGeneratorTypeIndividual.SolarCombiSystem:
                     throw new EpgCalculationException(string.Format("Zonnecombiboiler '{0}' is geen opwekker voor warmtapwater in de zin van de EPG", generator), null);
                 default:
                     throw new ArgumentOutOfRangeException();
@@ -681,28 +679,28 @@ namespace Gardavik.Elements.ExternalSystems.CalculationEngines.EpgCalculation
             int result;
             switch (generator.DomesticHotWaterGeneratorData.SubtypeCollective)
             {
-                case DomesticHotWaterGeneratorTypeCollective.HeatPump:
+                case DomesticHotWaterGeneratorTypeCollective.GasBoiler:
                     result = 7;
                     break;
-                case DomesticHotWaterGeneratorTypeCollective.Boiler:
+                case DomesticHotWaterGeneratorTypeCollective.ElectricalBoiler:
                     result = 2;
                     break;
-                case DomesticHotWaterGeneratorTypeCollective.BoilerHre:
-                    result = 9;
-                    break;
-                // Heat exchangers and delivery sets are filtered out before GetGeneratorSection is
-                // called, so reaching this case means the input is inconsistent.
-                case DomesticHotWaterGeneratorTypeCollective.HeatExchanger:
-                case DomesticHotWaterGeneratorTypeCollective.DirectDeliverySet:
-                    throw new EpgCalculationException(string.Format("Warmtewisselaar/afleverset '{0}' is geen opwekker voor warmtapwater in de zin van de EPG", generator), null);
-                case DomesticHotWaterGeneratorTypeCollective.CombinedHeatPower:
+                case DomesticHotWaterGeneratorTypeCollective.Boiler:
                     result = 3;
                     break;
-                case DomesticHotWaterGeneratorTypeCollective.HybridHeatPump:
+                case DomesticHotWaterGeneratorTypeCollective.HeatPump:
                     result = 4;
                     break;
-                case DomesticHotWaterGeneratorTypeCollective.MicroChp:
-                    result = 5;
+                // Heat exchangers are filtered out before GetGeneratorSection is called, so
+                // reaching this case means the input is inconsistent.
+                case DomesticHotWaterGeneratorTypeCollective.HeatExchangerWithStorage:
+                case DomesticHotWaterGeneratorTypeCollective.HeatExchangerWithoutStorage:
+                    throw new EpgCalculationException(string.Format("Warmtewisselaar/afleverset '{0}' is geen opwekker voor warmtapwater in de zin van de EPG", generator), null);
+                case DomesticHotWaterGeneratorTypeCollective.CombinedHeatPower:
+                    result = generator.DomesticHotWaterGeneratorData.ChpData.IsMicroChp ? 6 : 5;
+                    break;
+                case DomesticHotWaterGeneratorTypeCollective.ExternalHeatSource:
+                    result = 9;
                     break;
                 case DomesticHotWaterGeneratorTypeCollective.SolarSystem:
                     throw new EpgCalculationException(string.Format("Zonneboiler '{0}' is geen opwekker voor warmtapwater in de zin van de EPG", generator), null);
@@ -717,17 +715,21 @@ namespace Gardavik.Elements.ExternalSystems.CalculationEngines.EpgCalculation
             int result;
             switch (generator.DomesticHotWaterGeneratorData.SubtypeIndividual)
             {
+                case DomesticHotWaterGeneratorTypeIndividual.KitchenGeyser:
+                    result = 1;
+                    break;
                 case DomesticHotWaterGeneratorTypeIndividual.ElectricalBoiler:
+                    result = 2;
+                    break;
+                case DomesticHotWaterGeneratorTypeIndividual.BiomassDevice:
                     result = 3;
                     break;
                 case DomesticHotWaterGeneratorTypeIndividual.HeatPump:
-                    result = 1;
-                    break;
-                case DomesticHotWaterGeneratorTypeIndividual.DirectFiredHeatPump:
-                    result = 2;
-                    break;
-                case DomesticHotWaterGeneratorTypeIndividual.GasBoilerGeyser:
+                case DomesticHotWaterGeneratorTypeIndividual.BoosterHeatPump:
                     result = 4;
+                    break;
+                case DomesticHotWaterGeneratorTypeIndividual.GasBoiler:
+                    result = 7;
                     break;
                 case DomesticHotWaterGeneratorTypeIndividual.CombinedHeatPower:
                     result = generator.DomesticHotWaterGeneratorData.ChpData.IsMicroChp ? 6 : 5;
@@ -736,7 +738,6 @@ namespace Gardavik.Elements.ExternalSystems.CalculationEngines.EpgCalculation
                     throw new EpgCalculationException(string.Format("Zonneboiler '{0}' is geen opwekker voor warmtapwater in de zin van de EPG", generator), null);
                 default:
                     throw new ArgumentOutOfRangeException();
-
             }
             return result;
         }
@@ -835,11 +836,11 @@ namespace Gardavik.Elements.ExternalSystems.CalculationEngines.EpgCalculation
         {
             switch (insulationThickness)
             {
-                case DistributionDhwInsulationThickness.NoInsulation:
+                case DistributionDhwInsulationThickness.SmallInsulationThickness:
                     return 0;
-                case DistributionDhwInsulationThickness.LessThanEqualTo20Mm:
+                case DistributionDhwInsulationThickness.MediumInsulationThickness:
                     return 1;
-                case DistributionDhwInsulationThickness.MoreThan20Mm:
+                case DistributionDhwInsulationThickness.LargeInsulationThickness:
                     return 2;
                 default:
                     throw new ArgumentOutOfRangeException("insulationThickness");
@@ -850,11 +851,11 @@ namespace Gardavik.Elements.ExternalSystems.CalculationEngines.EpgCalculation
         {
             switch (insulationThickness)
             {
-                case DistributionDhwInsulationThicknessSimple.NoInsulation:
+                case DistributionDhwInsulationThicknessSimple.SmallInsulationThickness:
                     return 0;
-                case DistributionDhwInsulationThicknessSimple.LessThanEqualTo20Mm:
+                case DistributionDhwInsulationThicknessSimple.MediumInsulationThickness:
                     return 1;
-                case DistributionDhwInsulationThicknessSimple.MoreThan20Mm:
+                case DistributionDhwInsulationThicknessSimple.LargeInsulationThickness:
                     return 2;
                 default:
                     throw new ArgumentOutOfRangeException("insulationThickness");
@@ -865,15 +866,15 @@ namespace Gardavik.Elements.ExternalSystems.CalculationEngines.EpgCalculation
         {
             switch (insulationThickness)
             {
-                case DistributionDhwInsulationThicknessDetailed.NoInsulation:
+                case DistributionDhwInsulationThicknessDetailed.Uninsulated:
                     return 0;
-                case DistributionDhwInsulationThicknessDetailed.LessThanEqualTo20Mm:
+                case DistributionDhwInsulationThicknessDetailed.Insulation10Mm:
                     return 1;
-                case DistributionDhwInsulationThicknessDetailed.Between20And25Mm:
+                case DistributionDhwInsulationThicknessDetailed.Insulation15Mm:
                     return 2;
-                case DistributionDhwInsulationThicknessDetailed.Between25And30Mm:
+                case DistributionDhwInsulationThicknessDetailed.Insulation20Mm:
                     return 3;
-                case DistributionDhwInsulationThicknessDetailed.MoreThan30Mm:
+                case DistributionDhwInsulationThicknessDetailed.Insulation25Mm:
                     return 4;
                 default:
                     throw new ArgumentOutOfRangeException("insulationThickness");
@@ -884,25 +885,25 @@ namespace Gardavik.Elements.ExternalSystems.CalculationEngines.EpgCalculation
         {
             switch (externalDiameterType)
             {
-                case ExternalDiameterType.Diameter12E8:
+                case ExternalDiameterType.Diameter10Mm:
                     return 1;
-                case ExternalDiameterType.Diameter15E8:
+                case ExternalDiameterType.Diameter12Mm:
                     return 2;
-                case ExternalDiameterType.Diameter18E8:
+                case ExternalDiameterType.Diameter15Mm:
                     return 3;
-                case ExternalDiameterType.Diameter22E12:
+                case ExternalDiameterType.Diameter22Mm:
                     return 4;
-                case ExternalDiameterType.Diameter28E15:
+                case ExternalDiameterType.Diameter28Mm:
                     return 5;
-                case ExternalDiameterType.Diameter35E15:
+                case ExternalDiameterType.Diameter35Mm:
                     return 6;
-                case ExternalDiameterType.Diameter42E15:
+                case ExternalDiameterType.Diameter42Mm:
                     return 7;
-                case ExternalDiameterType.Diameter54E15:
+                case ExternalDiameterType.Diameter54Mm:
                     return 8;
-                case ExternalDiameterType.Diameter76E15:
+                case ExternalDiameterType.Diameter67Mm:
                     return 9;
-                case ExternalDiameterType.Diameter88E15:
+                case ExternalDiameterType.Diameter80Mm:
                     return 10;
                 default:
                     throw new ArgumentOutOfRangeException("externalDiameterType");
@@ -915,17 +916,17 @@ namespace Gardavik.Elements.ExternalSystems.CalculationEngines.EpgCalculation
             {
                 case MaterialType.Copper:
                     return 1;
-                case MaterialType.Steel:
+                case MaterialType.Pe:
                     return 2;
-                case MaterialType.Plastic:
+                case MaterialType.Pex:
                     return 3;
-                case MaterialType.Polybutylene:
+                case MaterialType.PexAl:
                     return 4;
-                case MaterialType.PolyEthylene:
+                case MaterialType.PvcC:
                     return 5;
-                case MaterialType.CrossLinkedPolyethylene:
+                case MaterialType.Ppr:
                     return 6;
-                case MaterialType.PremuCU:
+                case MaterialType.Pb:
                     return 7;
                 default:
                     throw new ArgumentOutOfRangeException("materialType");
@@ -951,13 +952,13 @@ namespace Gardavik.Elements.ExternalSystems.CalculationEngines.EpgCalculation
                     var internalDiameter = GetEmissionPipesInternalDiameter(dhwSupply.EmissionPipesInternalDiameter);
                     result.Add(new XElement("MiddellijnUittapLeiding", internalDiameter));
 
-                    if (efficiencyMethod == DhwEmissionEfficiencyMethodResidential.FlatRate)
+                    if (efficiencyMethod == DhwEmissionEfficiencyMethodResidential.Simple)
                     {
                         var lengteUittapleidingAanrecht = dhwSupply.EmissionPipesLengthKitchen;
                         result.Add(new XElement("LengteUittapleidingAanrecht", lengteUittapleidingAanrecht.Value));
                     }
                 }
-                if (dhwSupply.UsedForBathroom && efficiencyMethod == DhwEmissionEfficiencyMethodResidential.FlatRate)
+                if (dhwSupply.UsedForBathroom && efficiencyMethod == DhwEmissionEfficiencyMethodResidential.Simple)
                 {
                     var lengteUittapleidingBadruimte = dhwSupply.EmissionPipesLengthBathroom;
                     result.Add(new XElement("LengteUittapleidingBadruimte", lengteUittapleidingBadruimte.Value));
@@ -1001,51 +1002,36 @@ namespace Gardavik.Elements.ExternalSystems.CalculationEngines.EpgCalculation
             return result;
         }
 
-        /// <summary>
-        /// The codes do not follow the order of the enum: separate feed is 1, parallel 2, serial 3,
-        /// and separate feed with a different flow rate 4.
-        /// </summary>
         private static int GetConnectionType(ShowerHeatRecoveryConnectionType connectionType)
         {
-            int result;
             switch (connectionType)
             {
-                case ShowerHeatRecoveryConnectionType.Parallel:
-                    result = 2;
-                    break;
-                case ShowerHeatRecoveryConnectionType.Serial:
-                    result = 3;
-                    break;
-                case ShowerHeatRecoveryConnectionType.SeparateFeed:
-                    result = 1;
-                    break;
-                case ShowerHeatRecoveryConnectionType.SeparateFeedDifferentFlowRate:
-                    result = 4;
-                    break;
+                case ShowerHeatRecoveryConnectionType.ToShowerAndGenerator:
+                    return 1;
+                case ShowerHeatRecoveryConnectionType.ToShower:
+                    return 2;
+                case ShowerHeatRecoveryConnectionType.ToGenerator:
+                    return 3;
+                case ShowerHeatRecoveryConnectionType.CollectiveSetup:
+                    return 4;
                 default:
                     throw new ArgumentOutOfRangeException("connectionType");
             }
-            return result;
         }
 
         private static int GetEmissionPipesInternalDiameter(DhwEmissionPipesInternalDiameter internalDiameter)
         {
-            int result;
             switch (internalDiameter)
             {
-                case DhwEmissionPipesInternalDiameter.Diameter8Mm:
-                    result = 1;
-                    break;
-                case DhwEmissionPipesInternalDiameter.Diameter10Mm:
-                    result = 2;
-                    break;
-                case DhwEmissionPipesInternalDiameter.Diameter13Mm:
-                    result = 3;
-                    break;
+                case DhwEmissionPipesInternalDiameter.Small:
+                    return 1;
+                case DhwEmissionPipesInternalDiameter.Medium:
+                    return 2;
+                case DhwEmissionPipesInternalDiameter.Large:
+                    return 3;
                 default:
                     throw new ArgumentOutOfRangeException("internalDiameter");
             }
-            return result;
         }
 
         /// <summary>
@@ -1075,19 +1061,15 @@ namespace Gardavik.Elements.ExternalSystems.CalculationEngines.EpgCalculation
 
         private static int GetDhwEmissionEfficiencyMethodResidential(DhwEmissionEfficiencyMethodResidential efficiencyMethod)
         {
-            int result;
             switch (efficiencyMethod)
             {
-                case DhwEmissionEfficiencyMethodResidential.Experts:
-                    result = 2;
-                    break;
-                case DhwEmissionEfficiencyMethodResidential.FlatRate:
-                    result = 1;
-                    break;
+                case DhwEmissionEfficiencyMethodResidential.Simple:
+                    return 1;
+                case DhwEmissionEfficiencyMethodResidential.Extended:
+                    return 2;
                 default:
                     throw new ArgumentOutOfRangeException("efficiencyMethod");
             }
-            return result;
         }
 
         private static readonly log4net.ILog Logger = log4net.LogManager.GetLogger(typeof(DhwSystemExport));

@@ -7,6 +7,7 @@ using System.Linq;
 using System.Threading;
 using Gardavik.Elements.Common;
 using Gardavik.Elements.Config;
+using Gardavik.Elements.PluginHost;
 using Gardavik.Elements.ExternalSystems.CalculationEngines.EpgCalculation.EpgModel;
 using Gardavik.NuoGui.DomainModel.Library.ActiveComponent;
 using Gardavik.NuoGui.DomainModel.Library.Attributes;
@@ -213,38 +214,46 @@ namespace Gardavik.Elements.ExternalSystems.CalculationEngines.EpgCalculation
 
         private void CalculateShadingAndEpg()
         {
-            _shadingCalculation = new BuildingSimulation(CalculationModuleType.ShadingCalculation,
-                CurrentProject, CultureName, ProductName, ProductVersion, ProductCompany);
-            var shadingProgress = _shadingCalculation.Progress;
-            InitProgressUpdates(shadingProgress, 0.85);
+            InitProgressUpdates(null, 0);
+            _shadingCalculation = new BackgroundWorker();
+            _shadingCalculation.DoWork += (sender, e) => e.Result = CalculateShading();
+            _shadingCalculation.RunWorkerCompleted += ShadingCalculationOnCalculationHasExited;
+            _shadingCalculation.RunWorkerAsync();
+        }
 
-            _shadingCalculation.CalculationHasExited += ShadingCalculationOnCalculationHasExited;
-            _shadingCalculation.Calculate();
+        /// <summary>
+        /// The shading run is the calculation of the licensed building simulation module for the current variant; it
+        /// gives back the folder of its export and results files.
+        /// </summary>
+        private string CalculateShading()
+        {
+            var module = ServiceLocator.Container.Resolve<PluginModuleInfoContainer>().LicensedAndActiveModules.OfType<BuildingSimulationModule>().FirstOrDefault();
+            if (module == null)
+                throw new EpgCalculationException("Cannot locate the export and results files of the shading calculation", this);
+            using (var process = new CalculationProcess(module.CalculationDefinition, CurrentProject.CurrentVariant, ServiceLocator.Container.Resolve<EventAggregator>(), CurrentProject))
+            using (var shadingCalculation = new BuildingSimulation(module))
+            {
+                process.Init();
+                return shadingCalculation.Calculate(process);
+            }
         }
 
         /// <summary>
         /// The EPG part starts only when shading succeeded; otherwise the shading outcome is passed
-        /// on as the end of this run. The handler is removed on both paths so a later shading run
-        /// does not trigger it a second time.
+        /// on as the end of this run.
         /// </summary>
-        private void ShadingCalculationOnCalculationHasExited(object sender, CalculationHasEndedEventArgs e)
+        private void ShadingCalculationOnCalculationHasExited(object sender, RunWorkerCompletedEventArgs e)
         {
-            if (e.HasSucceeded)
+            if (e.Error == null && !_calledKill)
             {
-                DetermineMappingDirectoryShadingCalculation(sender);
+                MappingDirPathShadingCalculation = (string)e.Result;
                 CalculateEpg(true);
+                return;
             }
-            else
-                OnCalculationHasExited(new CalculationHasEndedEventArgs(e.IsKilled, e.HasSucceeded, Results));
-            _shadingCalculation.CalculationHasExited -= ShadingCalculationOnCalculationHasExited;
-        }
-
-        private void DetermineMappingDirectoryShadingCalculation(object sender)
-        {
-            var shadingCalculation = sender as BuildingSimulation;
-            if (shadingCalculation == null)
-                throw new EpgCalculationException("Cannot locate the export and results files of the shading calculation", this);
-            MappingDirPathShadingCalculation = shadingCalculation.MappingDirPath;
+            if (e.Error != null)
+                Logger.Fatal(string.Format(EpgCalculationResources.MappingError, e.Error.Message));
+            OnCalculationHasExited(new CalculationHasEndedEventArgs(_calledKill, false, Results));
+            _calledKill = false;
         }
 
         /// <summary>
@@ -490,9 +499,9 @@ namespace Gardavik.Elements.ExternalSystems.CalculationEngines.EpgCalculation
             DeleteMappingDirs();
             CurrentProject = project;
             CalculatedBuilding = CurrentProject.CalculatedBuilding;
-            UniqueNumbers = new UniqueNumbers(CurrentProject);
+            UniqueNumbers = new EpgUniqueNumbers(CurrentProject);
             CultureName = cultureName;
-            // MappingDirPath ends in a backslash, so concatenation gives a valid file path.
+            // MappingDirPath ends in a directory separator, so concatenation gives a valid file path.
             ExportFilePath = MappingDirPath + @"EpgInput.xml";
             ResultsDir = MappingDirPath;
             MappingDirPathShadingCalculation = null;
@@ -518,8 +527,8 @@ namespace Gardavik.Elements.ExternalSystems.CalculationEngines.EpgCalculation
                 if (_mappingDirPath == null)
                 {
                     // The name is the base name plus a timestamp down to milliseconds, for example
-                    // vepc20240102030405123\, so it also matches the vepc* cleanup pattern.
-                    _mappingDirPath = String.Format(@"{0}{1}{2}\", Path.GetTempPath(), BaseMappingDirName, DateTime.Now.ToString(@"yyyyMMddHHmmssfff"));
+                    // vepc20240102030405123, so it also matches the vepc* cleanup pattern.
+                    _mappingDirPath = Path.Combine(Path.GetTempPath(), BaseMappingDirName + DateTime.Now.ToString(@"yyyyMMddHHmmssfff")) + Path.DirectorySeparatorChar;
                     Directory.CreateDirectory(_mappingDirPath);
                 }
                 return _mappingDirPath;
@@ -597,7 +606,7 @@ namespace Gardavik.Elements.ExternalSystems.CalculationEngines.EpgCalculation
 
         public Building CalculatedBuilding { get; private set; }
 
-        internal UniqueNumbers UniqueNumbers { get; private set; }
+        internal EpgUniqueNumbers UniqueNumbers { get; private set; }
 
         public string ProductName { get; private set; }
         public string ProductVersion { get; private set; }
@@ -615,10 +624,9 @@ namespace Gardavik.Elements.ExternalSystems.CalculationEngines.EpgCalculation
         /// </summary>
         public void Kill()
         {
-            if (_shadingCalculation != null && !_shadingCalculation.HasExited)
+            if (_shadingCalculation != null && _shadingCalculation.IsBusy)
             {
                 _calledKill = true;
-                _shadingCalculation.Kill();
             }
             if (ExportBackgroundWorker.IsBusy)
             {
@@ -642,7 +650,7 @@ namespace Gardavik.Elements.ExternalSystems.CalculationEngines.EpgCalculation
         private ProcessProgress _importProgress;
         private BackgroundWorker _exportBackgroundWorker;
         private DoWorkEventArgs _exportDoWorkEventArgs;
-        private BuildingSimulation _shadingCalculation;
+        private BackgroundWorker _shadingCalculation;
         private Process _runCalculationEngine;
         private bool _calledKill;
         private string _mappingDirPath;

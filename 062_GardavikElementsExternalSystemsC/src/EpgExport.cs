@@ -28,7 +28,7 @@ namespace Gardavik.Elements.ExternalSystems.CalculationEngines.EpgCalculation
             var settingsExport = new SettingsExport(this);
             epgSection.Add(settingsExport.GetSettingsSection(out resultsFilePath, out errorFilePath));
 
-            var projectDataExport = new ProjectDataExport(this.ParentExport.Calculation.CurrentProject.ParentProject);
+            var projectDataExport = new ProjectDataExport(this.ParentExport.Calculation.CurrentProject);
             epgSection.Add(projectDataExport.GetProjectDataSection());
 
             var buildingExport = new BuildingExport(this);

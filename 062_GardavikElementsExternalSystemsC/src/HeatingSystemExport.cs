@@ -213,7 +213,7 @@ namespace Gardavik.Elements.ExternalSystems.CalculationEngines.EpgCalculation
             // The fallback fraction is the on/off constant from HeatGeneratorData. It is only
             // emitted if hasModulatingPowerControl becomes true, which the defaults never make it.
             double lowerLimitPowerModulationFraction = (double)HeatGeneratorData.PowerModulationFractionForOnOff;
-            if (!generator.IsLocalGenerator && generator.CentralGenerator.Type == GeneratorType.OnlyRoomHeating)
+            if (!generator.IsLocalGenerator && generator.CentralGenerator.Type == GeneratorType.HeatGenerator)
             {
                 hasModulatingPowerControl = generator.CentralGenerator.HeatGeneratorData.HasModulatingPowerControl;
                 lowerLimitPowerModulationFraction = (double)generator.CentralGenerator.HeatGeneratorData.LowerLimitPowerModulationFraction;
@@ -270,8 +270,8 @@ namespace Gardavik.Elements.ExternalSystems.CalculationEngines.EpgCalculation
             // throws.
             var
                 temperatureHeatPump = heatpump.Power.PowerIsUnlimited
-                                          ? heatpump.Power.SupplyTemperature.Value
-                                          : heatpump.Power.ActualSupplyTemperature.Value;
+                                          ? heatpump.Power.NominalSupplyTemperature.Value
+                                          : heatpump.Power.SupplyTemperature.Value;
             generatorElement.Add(new XElement("AanvoerTemperatuurWarmtepomp", (double)temperatureHeatPump));
 
             // A building may be residential, non-residential or both by these flags. Each flag
@@ -279,7 +279,7 @@ namespace Gardavik.Elements.ExternalSystems.CalculationEngines.EpgCalculation
             // BronWarmtepompUtiliteit can appear.
             if (IsResidential)
             {
-                var heatPumpSourceResidential = GetHeatPumpSourceResidential(heatPumpData.SourceForResidential);
+                var heatPumpSourceResidential = GetHeatPumpSourceResidential(heatPumpData.Source);
                 generatorElement.Add(new XElement("BronWarmtepompWoning", heatPumpSourceResidential));
 
                 bool compiesToMinimalCop = heatPumpData.CompliesToMinimumCop;
@@ -289,14 +289,14 @@ namespace Gardavik.Elements.ExternalSystems.CalculationEngines.EpgCalculation
             if(IsNonResidential)
             {
                 var heatPumpSourceNonResidential =
-                    GetHeatPumpSourceNonResidential(heatPumpData.SourceForNonResidential);
+                    GetHeatPumpSourceNonResidential(heatPumpData.Source);
                 generatorElement.Add(new XElement("BronWarmtepompUtiliteit", heatPumpSourceNonResidential));
             }
 
             // The air-to-water flag and energy fraction only apply to heat pumps whose source is
             // outside air or ventilation exhaust air. The source rules depend on the building
             // kind, so both flags are passed in.
-            if (heatPumpData.GetUsesOutsideAir(IsNonResidential, IsResidential) || heatPumpData.GetUsesVentilationExhaustAir(IsNonResidential))
+            if (heatPumpData.Source == HeatPumpSource.OutsideAir || heatPumpData.UsesVentilationExhaustAir)
             {
                 bool isAirWaterHeatPump = heatPumpData.IsAirWaterHeatPump;
                 generatorElement.Add(new XElement("LuchtwaterWarmtepomp", isAirWaterHeatPump ? 1 : 0));
@@ -311,79 +311,59 @@ namespace Gardavik.Elements.ExternalSystems.CalculationEngines.EpgCalculation
 
             // The combined compression-and-absorption type always gets OplossingspompInRendement
             // set to 0. For other types the node is left out.
-            if (heatPumpData.HeatPumpType == HeatPumpType.CompressionAndAbsorption)
+            if (heatPumpData.HeatPumpType == HeatPumpType.GasAbsorptionHeatPump)
             {
                 generatorElement.Add(new XElement("OplossingspompInRendement", 0));
             }
         }
 
-        private static int GetHeatPumpSourceResidential(HeatPumpSourceForResidential heatPumpSource)
+        private static int GetHeatPumpSourceResidential(HeatPumpSource heatPumpSource)
         {
-            int result;
             switch (heatPumpSource)
             {
-                case HeatPumpSourceForResidential.OutsideAir:
-                    result = 1;
-                    break;
-                case HeatPumpSourceForResidential.Ventilation:
-                    result = 2;
-                    break;
-                case HeatPumpSourceForResidential.ExhaustAirHeatRecovery:
-                    result = 3;
-                    break;
+                case HeatPumpSource.Ground:
+                    return 1;
+                case HeatPumpSource.GroundWater:
+                    return 2;
+                case HeatPumpSource.OutsideAir:
+                    return 3;
                 default:
                     throw new ArgumentOutOfRangeException("heatPumpSource");
             }
-            return result;
         }
 
-        private static int GetHeatPumpSourceNonResidential(HeatPumpSourceForNonResidential heatPumpSource)
+        private static int GetHeatPumpSourceNonResidential(HeatPumpSource heatPumpSource)
         {
-            int result;
             switch (heatPumpSource)
             {
-                case HeatPumpSourceForNonResidential.OutsideAir:
-                    result = 1;
-                    break;
-                case HeatPumpSourceForNonResidential.DriedExhaustAir:
-                    result = 2;
-                    break;
-                case HeatPumpSourceForNonResidential.ExhaustAir:
-                    result = 3;
-                    break;
-                case HeatPumpSourceForNonResidential.ColdWaterSource:
-                    result = 4;
-                    break;
-                case HeatPumpSourceForNonResidential.WastedHeat:
-                    result = 5;
-                    break;
+                case HeatPumpSource.Ground:
+                    return 1;
+                case HeatPumpSource.GroundWater:
+                    return 2;
+                case HeatPumpSource.OutsideAir:
+                    return 3;
+                case HeatPumpSource.ReturnAir:
+                    return 4;
+                case HeatPumpSource.SurfaceWater:
+                    return 5;
                 default:
                     throw new ArgumentOutOfRangeException("heatPumpSource");
             }
-            return result;
         }
 
-        /// <summary>
-        /// The numeric codes do not follow enum order: AbsorptionMiddle is 1 and Absorption is 2.
-        /// </summary>
         private static int GetHeatPumpType(HeatPumpType heatPumpType)
         {
-            int result;
             switch (heatPumpType)
             {
-                case HeatPumpType.Absorption:
-                    result = 2;
-                    break;
-                case HeatPumpType.AbsorptionMiddle:
-                    result = 1;
-                    break;
-                case HeatPumpType.CompressionAndAbsorption:
-                    result = 3;
-                    break;
+                case HeatPumpType.ElectricalHeatPump:
+                    return 1;
+                case HeatPumpType.GasHeatPump:
+                    return 2;
+                case HeatPumpType.GasAbsorptionHeatPump:
+                    return 3;
                 default:
                     throw new ArgumentOutOfRangeException("heatPumpType");
             }
-            return result;
         }
 
         /// <summary>
@@ -429,28 +409,21 @@ namespace Gardavik.Elements.ExternalSystems.CalculationEngines.EpgCalculation
 
 	    private static int GetAirHeaterType(AirHeaterType airHeaterType)
         {
-            int result;
             switch (airHeaterType)
             {
-                case AirHeaterType.IntegratedAirHeater:
-                    result = 1;
-                    break;
-                case AirHeaterType.AirHeaterForAdditionalHeating:
-                    result = 2;
-                    break;
-                case AirHeaterType.UnitHeater:
-                    result = 3;
-                    break;
-                case AirHeaterType.AirHeaterFaceBrickForRecirculationAirHeating:
-                    result = 4;
-                    break;
-                case AirHeaterType.AirHeaterFaceBrickForOutsideAirHeating:
-                    result = 5;
-                    break;
+                case AirHeaterType.ConventionalEfficiency:
+                    return 1;
+                case AirHeaterType.ImprovedEfficiency:
+                    return 2;
+                case AirHeaterType.HighEfficiency100:
+                    return 3;
+                case AirHeaterType.HighEfficiency104:
+                    return 4;
+                case AirHeaterType.HighEfficiency107:
+                    return 5;
                 default:
                     throw new ArgumentOutOfRangeException("airHeaterType");
             }
-            return result;
         }
 
 	    /// <summary>
@@ -459,28 +432,21 @@ namespace Gardavik.Elements.ExternalSystems.CalculationEngines.EpgCalculation
 	    /// </summary>
 	    internal static int GetBoilerType(BoilerType boilerType)
         {
-            int result;
             switch (boilerType)
             {
-                case BoilerType.HighTemperatureTraditional:
-                    result = 1;
-                    break;
-                case BoilerType.HighTemperatureCombi:
-                    result = 2;
-                    break;
-                case BoilerType.HighTemperatureCondensing:
-                    result = 3;
-                    break;
-                case BoilerType.LowTemperatureCondensingAndLowTemperatureTraditional:
-                    result = 4;
-                    break;
-                case BoilerType.HighPressureSteamBoiler:
-                    result = 5;
-                    break;
+                case BoilerType.ConventionalEfficiency:
+                    return 1;
+                case BoilerType.ImprovedEfficiency:
+                    return 2;
+                case BoilerType.HighEfficiency100:
+                    return 3;
+                case BoilerType.HighEfficiency104:
+                    return 4;
+                case BoilerType.HighEfficiency107:
+                    return 5;
                 default:
                     throw new ArgumentOutOfRangeException("boilerType");
             }
-            return result;
         }
 
         private static int GetGeneratorType(EpgHeatGenerator generator)
@@ -499,14 +465,14 @@ namespace Gardavik.Elements.ExternalSystems.CalculationEngines.EpgCalculation
             int result;
             switch (centralGenerator.Type)
             {
-                case GeneratorType.OnlyRoomHeating:
+                case GeneratorType.HeatGenerator:
                     result = GetGeneratorTypeOnlyRoomHeating(centralGenerator);
                     break;
-                case GeneratorType.Combi:
+                case GeneratorType.CombiHeatGenerator:
                     result = GetGeneratorTypeCombi(centralGenerator);
                     break;
-                case GeneratorType.OnlyHotWater:
-                case GeneratorType.OnlyProcess:
+                case GeneratorType.DomesticHotWaterGenerator:
+                case GeneratorType.ColdGenerator:
                     throw new EpgCalculationException(string.Format("Generator '{0}' is geen opwekker voor ruimteverwarming", centralGenerator), null);
                 default:
                     throw new ArgumentOutOfRangeException();
@@ -516,31 +482,23 @@ namespace Gardavik.Elements.ExternalSystems.CalculationEngines.EpgCalculation
 
         private static int GetGeneratorTypeOnlyRoomHeating(Generator centralGenerator)
         {
-            int result;
             switch (centralGenerator.HeatGeneratorData.Subtype)
             {
                 case HeatGeneratorType.Boiler:
-                    result = 2;
-                    break;
-                case HeatGeneratorType.Furnace:
-                    result = 4;
-                    break;
-                case HeatGeneratorType.HybridHeatPump:
-                    result = 8;
-                    break;
+                    return 2;
+                case HeatGeneratorType.HeatPump:
+                    return 4;
+                case HeatGeneratorType.ElectricGenerator:
+                    return 5;
                 case HeatGeneratorType.CombinedHeatPower:
-                    // CHP maps to 7 when it is micro-CHP and to 6 otherwise. The same split is
-                    // repeated for both combi subtypes.
-                    result = (centralGenerator.HeatGeneratorData.ChpData.IsMicroChp) ? 7 : 6;
-                    break;
+                    return centralGenerator.HeatGeneratorData.ChpData.IsMicroChp ? 7 : 6;
+                case HeatGeneratorType.ExternalHeatSource:
+                    return 8;
                 case HeatGeneratorType.SolarEnergySystem:
-                    throw new EpgCalculationException(
-                        string.Format("Zonne-energiesysteem '{0}' is geen opwekker voor ruimteverwarming in de zin van de EPG", centralGenerator),
-                        null);
+                    throw new EpgCalculationException(string.Format("Zonne-energiesysteem '{0}' is geen opwekker voor ruimteverwarming in de zin van de EPG", centralGenerator), null);
                 default:
-                    throw new ArgumentOutOfRangeException();
+                    throw new ArgumentOutOfRangeException("centralGenerator");
             }
-            return result;
         }
 
 	    private static int GetGeneratorTypeCombi(Generator centralGenerator)
@@ -564,78 +522,57 @@ namespace Gardavik.Elements.ExternalSystems.CalculationEngines.EpgCalculation
 
 	    private static int GetGeneratorTypeCombiCollective(Generator centralGenerator)
         {
-            int result;
             switch (centralGenerator.CombiHeatGeneratorData.SubtypeCollective)
             {
                 case CombiHeatGeneratorTypeCollective.GasBoiler:
-                    result = 2;
-                    break;
-                case CombiHeatGeneratorTypeCollective.HybridHeatPump:
-                    result = 8;
-                    break;
-                case CombiHeatGeneratorTypeCollective.Furnace:
-                    result = 4;
-                    break;
+                    return 2;
+                case CombiHeatGeneratorTypeCollective.HeatPump:
+                    return 4;
                 case CombiHeatGeneratorTypeCollective.CombinedHeatPower:
-                    result = (centralGenerator.CombiHeatGeneratorData.ChpData.IsMicroChp) ? 7 : 6;
-                    break;
+                    return centralGenerator.CombiHeatGeneratorData.ChpData.IsMicroChp ? 7 : 6;
+                case CombiHeatGeneratorTypeCollective.ExternalHeatSource:
+                    return 8;
                 case CombiHeatGeneratorTypeCollective.SolarSystem:
-                    throw new EpgCalculationException(
-                        string.Format("Zonne-energiesysteem '{0}' is geen opwekker voor ruimteverwarming in de zin van de EPG",
-                                      centralGenerator), null);
+                    throw new EpgCalculationException(string.Format("Zonne-energiesysteem '{0}' is geen opwekker voor ruimteverwarming in de zin van de EPG", centralGenerator), null);
                 default:
-                    throw new ArgumentOutOfRangeException();
+                    throw new ArgumentOutOfRangeException("centralGenerator");
             }
-            return result;
         }
 
 	    private static int GetGeneratorTypeCombiIndividual(Generator centralGenerator)
         {
-            int result;
             switch (centralGenerator.CombiHeatGeneratorData.SubtypeIndividual)
             {
                 case CombiHeatGeneratorTypeIndividual.GasCombiBoiler:
-                    result = 2;
-                    break;
-                case CombiHeatGeneratorTypeIndividual.HybridHeatPump:
-                    result = 8;
-                    break;
-                case CombiHeatGeneratorTypeIndividual.Furnace:
-                    result = 4; // Branders
-                    break;
+                    return 2;
+                case CombiHeatGeneratorTypeIndividual.CombiHeatPump:
+                    return 4;
                 case CombiHeatGeneratorTypeIndividual.CombinedHeatPower:
-                    result = (centralGenerator.CombiHeatGeneratorData.ChpData.IsMicroChp) ? 7 : 6;
-                    break;
+                    return centralGenerator.CombiHeatGeneratorData.ChpData.IsMicroChp ? 7 : 6;
+                case CombiHeatGeneratorTypeIndividual.ExternalHeatSource:
+                    return 8;
                 case CombiHeatGeneratorTypeIndividual.SolarCombiSystem:
-                    throw new EpgCalculationException(
-                        string.Format("Zonnecombisysteem '{0}' is geen opwekker voor ruimteverwarming in de zin van de EPG",centralGenerator),null);
+                    throw new EpgCalculationException(string.Format("Zonne-energiesysteem '{0}' is geen opwekker voor ruimteverwarming in de zin van de EPG", centralGenerator), null);
                 default:
-                    throw new ArgumentOutOfRangeException();
+                    throw new ArgumentOutOfRangeException("centralGenerator");
             }
-            return result;
         }
 
         private static int GetGeneratorType(EmissionDevice localGenerator)
         {
-            int result;
             switch (localGenerator.GetLocalHeatGeneratorType())
             {
-                case LocalHeatGeneratorType.LocalRoomHeating:
-                    result = 1;
-                    break;
+                case LocalHeatGeneratorType.LocalHeater:
+                    return 1;
                 case LocalHeatGeneratorType.AirHeater:
-                    result = 3;
-                    break;
-                case LocalHeatGeneratorType.IntegratedChp:
-                    result = 5;
-                    break;
-                case LocalHeatGeneratorType.Other:
-                    result = 9;
-                    break;
+                    return 3;
+                case LocalHeatGeneratorType.ElectricalHeater:
+                    return 5;
+                case LocalHeatGeneratorType.SplitUnit:
+                    return 9;
                 default:
-                    throw new ArgumentOutOfRangeException();
+                    throw new ArgumentOutOfRangeException("localGenerator");
             }
-            return result;
         }
 
         /// <summary>
@@ -644,37 +581,25 @@ namespace Gardavik.Elements.ExternalSystems.CalculationEngines.EpgCalculation
         /// </summary>
         internal static int GetGeneratorEnergyCarrier(EnergyCarrier energyCarrier)
         {
-            int result;
             switch (energyCarrier)
             {
                 case EnergyCarrier.Electricity:
-                    result = 1;
-                    break;
+                    return 1;
                 case EnergyCarrier.Gas:
-                    result = 2;
-                    break;
-                case EnergyCarrier.LpGas:
-                    result = 3;
-                    break;
+                    return 2;
                 case EnergyCarrier.Oil:
-                    result = 4;
-                    break;
+                    return 3;
+                case EnergyCarrier.BiomassActivityDecree:
+                case EnergyCarrier.BiomassAnnexO:
+                case EnergyCarrier.BiomassOther:
+                    return 5;
                 case EnergyCarrier.Heat:
-                    result = 5;
-                    break;
-                case EnergyCarrier.Coal:
-                    result = 6;
-                    break;
-                case EnergyCarrier.Wood:
-                    result = 7;
-                    break;
-                case EnergyCarrier.Biomass:
-                    result = 8;
-                    break;
+                    return 6;
+                case EnergyCarrier.Cold:
+                    return 7;
                 default:
                     throw new ArgumentOutOfRangeException("energyCarrier");
             }
-            return result;
         }
 
 	    private XElement GetDistributionSection()
@@ -776,22 +701,17 @@ namespace Gardavik.Elements.ExternalSystems.CalculationEngines.EpgCalculation
 
 	    private static int GetStructure(InternalDistributionStructure distributionStructure)
         {
-            int result;
             switch (distributionStructure)
             {
-                case InternalDistributionStructure.Horizontal:
-                    result = 1;
-                    break;
-                case InternalDistributionStructure.Vertical:
-                    result = 2;
-                    break;
-                case InternalDistributionStructure.HorizontalAndVertical:
-                    result = 3;
-                    break;
+                case InternalDistributionStructure.PipesAlongFacade:
+                    return 1;
+                case InternalDistributionStructure.InsulatedDistributor:
+                    return 2;
+                case InternalDistributionStructure.UninsulatedDistributor:
+                    return 3;
                 default:
                     throw new ArgumentOutOfRangeException("distributionStructure");
             }
-            return result;
         }
 
 	    private static int GetTransportType(EpgHeatingDistribution.DistributionTransportType transportType)
@@ -827,19 +747,15 @@ namespace Gardavik.Elements.ExternalSystems.CalculationEngines.EpgCalculation
 
         private static int GetStructure(AirDistributionStructure airDistributionStructure)
         {
-            int result;
             switch (airDistributionStructure)
             {
-                case AirDistributionStructure.Centralized:
-                    result = 1;
-                    break;
-                case AirDistributionStructure.Decentralized:
-                    result = 2;
-                    break;
+                case AirDistributionStructure.CentralSupply:
+                    return 1;
+                case AirDistributionStructure.SupplyAtFacades:
+                    return 2;
                 default:
                     throw new ArgumentOutOfRangeException("airDistributionStructure");
             }
-            return result;
         }
 
         private XElement GetSupplySection()
@@ -907,57 +823,38 @@ namespace Gardavik.Elements.ExternalSystems.CalculationEngines.EpgCalculation
             return element;
         }
 
-        /// <summary>
-        /// Non-perimeter maps to 1 and perimeter to 2, so the codes do not follow the enum order.
-        /// </summary>
         private static int GetThermalActiveDeviceLocation(ThermalActiveDeviceLocation thermalActiveDeviceLocation)
         {
-            int result;
             switch (thermalActiveDeviceLocation)
             {
-                case ThermalActiveDeviceLocation.NonResidentialPerimeter:
-                    result = 2;
-                    break;
-                case ThermalActiveDeviceLocation.NonResidentialNonPerimeter:
-                    result = 1;
-                    break;
-                case ThermalActiveDeviceLocation.Residential:
-                    result = 3;
-                    break;
+                case ThermalActiveDeviceLocation.InEnvelopePartWithLowRc:
+                    return 1;
+                case ThermalActiveDeviceLocation.InEnvelopePartWithHighRc:
+                    return 2;
+                case ThermalActiveDeviceLocation.InInternalPart:
+                    return 3;
                 default:
                     throw new ArgumentOutOfRangeException("thermalActiveDeviceLocation");
             }
-            return result;
         }
 
-	    /// <summary>
-	    /// Non-residential perimeter without an outside wall is 1 and with an outside wall is 2.
-	    /// Residential locations use 4 and 5.
-	    /// </summary>
 	    private static int GetRadiatorLocation(RadiatorLocation radiatorLocation)
         {
-            int result;
             switch (radiatorLocation)
             {
-                case RadiatorLocation.NonResidentialPerimeterWithOutsideWall:
-                    result = 2;
-                    break;
-                case RadiatorLocation.NonResidentialPerimeterWithoutOutsideWall:
-                    result = 1;
-                    break;
-                case RadiatorLocation.NonResidentialNonPerimeter:
-                    result = 3;
-                    break;
-                case RadiatorLocation.ResidentialWithOutsideWall:
-                    result = 4;
-                    break;
-                case RadiatorLocation.ResidentialWithoutOutsideWall:
-                    result = 5;
-                    break;
+                case RadiatorLocation.InFrontOfEnvelopePartWithLowRc:
+                    return 1;
+                case RadiatorLocation.InFrontOfEnvelopePartWithHighRc:
+                    return 2;
+                case RadiatorLocation.InFrontOfWindowWithRadiationShield:
+                    return 3;
+                case RadiatorLocation.InFrontOfWindowWithoutRadiationShield:
+                    return 4;
+                case RadiatorLocation.InFrontOfInternalPart:
+                    return 5;
                 default:
                     throw new ArgumentOutOfRangeException("radiatorLocation");
             }
-            return result;
         }
 
         private static int GetSupplySystemType(EpgHeatingSupplySystem supplySystem)
@@ -973,54 +870,65 @@ namespace Gardavik.Elements.ExternalSystems.CalculationEngines.EpgCalculation
             {
                 var emissionDevice = supplySystem.EmissionDevice;
 
-                // Several device kinds share a code. For example, two-pipe fancoil and induction
-                // units and split units are all 2, and the combined air induction unit is 3. The codes
-                // are not unique per enum value.
+                // The codes are the calculation's emission systems: local 1, radiator 2, floor 3,
+                // wall 4, concrete core 5, air 6, single split 7, multi split 8, fan unit 9, four-pipe
+                // induction 10, two-pipe induction 11, two-pipe induction with cooling 12, radiant
+                // panels 14, radiant tubes 15 and infrared 16.
                 switch (emissionDevice.Type)
                 {
                     case EmissionDeviceType.Heating:
                         switch (emissionDevice.SubtypeHeating)
                         {
                             case EmissionDeviceTypeHeating.TwoPipeFancoilUnit:
+                                result = 9;
+                                break;
                             case EmissionDeviceTypeHeating.TwoPipeInductionUnit:
+                                result = 11;
+                                break;
                             case EmissionDeviceTypeHeating.SingleSplitUnit:
+                                result = 7;
+                                break;
                             case EmissionDeviceTypeHeating.MultiSplitUnit:
-                                result = 2;
+                                result = 8;
                                 break;
                             case EmissionDeviceTypeHeating.Radiator:
-                                result = 3;
+                                result = 2;
                                 break;
                             case EmissionDeviceTypeHeating.FloorHeating:
                             case EmissionDeviceTypeHeating.FloorHeatingBelow27:
+                                result = 3;
+                                break;
                             case EmissionDeviceTypeHeating.WallHeating:
+                                result = 4;
+                                break;
                             case EmissionDeviceTypeHeating.ThermalActiveFloor:
                             case EmissionDeviceTypeHeating.ThermalActiveCeiling:
                                 result = 5;
                                 break;
-                            case EmissionDeviceTypeHeating.LocalElectricHeating:
-                                result = 9;
-                                break;
                             case EmissionDeviceTypeHeating.RadiantHeatingPanel:
                             case EmissionDeviceTypeHeating.RadiantHeatingCeiling:
                             case EmissionDeviceTypeHeating.HeatedCeiling:
-                            case EmissionDeviceTypeHeating.LocalInfraredHeatingWall:
-                            case EmissionDeviceTypeHeating.LocalInfraredHeatingCeiling:
                                 result = 14;
                                 break;
+                            case EmissionDeviceTypeHeating.LocalInfraredHeatingWall:
+                            case EmissionDeviceTypeHeating.LocalInfraredHeatingCeiling:
+                                result = 16;
+                                break;
                             case EmissionDeviceTypeHeating.RadiantHeaterForHighSpaces:
-                                // All three radiant heater temperature classes give 15. The inner
-                                // switch only rejects an unknown subtype.
+                                // All three radiant heater kinds give 15. The inner switch only
+                                // rejects an unknown subtype.
                                 switch (supplySystem.EmissionDevice.RadiantHeaterForHighSpacesType)
                                 {
-                                    case RadiantHeaterForHighSpacesType.LowTemperatureRadiantHeater:
-                                    case RadiantHeaterForHighSpacesType.MediumTemperatureRadiantHeater:
-                                    case RadiantHeaterForHighSpacesType.HighTemperatureRadiantHeater:
+                                    case RadiantHeaterForHighSpacesType.RadiantHeatingTube:
+                                    case RadiantHeaterForHighSpacesType.OpenRadiantHeater:
+                                    case RadiantHeaterForHighSpacesType.IndirectlyHeatedRadiantPanel:
                                         result = 15;
                                         break;
                                     default:
                                         throw new ArgumentOutOfRangeException();
                                 }
                                 break;
+                            case EmissionDeviceTypeHeating.LocalElectricHeating:
                             case EmissionDeviceTypeHeating.LocalAirHeating:
                             case EmissionDeviceTypeHeating.LocalGasHeating:
                             case EmissionDeviceTypeHeating.LocalOilHeating:
@@ -1035,11 +943,13 @@ namespace Gardavik.Elements.ExternalSystems.CalculationEngines.EpgCalculation
                         switch (emissionDevice.SubtypeHeatingAndCoolingSeparated)
                         {
                             case EmissionDeviceTypeHeatingAndCoolingSeparated.FourPipeInductionUnit:
+                                result = 10;
+                                break;
                             case EmissionDeviceTypeHeatingAndCoolingSeparated.FourPipeFancoilUnit:
                                 result = 9;
                                 break;
                             case EmissionDeviceTypeHeatingAndCoolingSeparated.FourPipeClimateCeiling:
-                                result = 10;
+                                result = 14;
                                 break;
                             default:
                                 throw new ArgumentOutOfRangeException();
@@ -1049,16 +959,20 @@ namespace Gardavik.Elements.ExternalSystems.CalculationEngines.EpgCalculation
                         switch (emissionDevice.SubtypeHeatingAndCoolingCombined)
                         {
                             case EmissionDeviceTypeHeatingAndCoolingCombined.TwoPipeInductionUnit:
+                                result = 12;
+                                break;
                             case EmissionDeviceTypeHeatingAndCoolingCombined.SingleSplitUnit:
+                                result = 7;
+                                break;
                             case EmissionDeviceTypeHeatingAndCoolingCombined.MultiSplitUnit:
-                                result = 3;
+                                result = 8;
                                 break;
                             case EmissionDeviceTypeHeatingAndCoolingCombined.HeatedAndChilledCeiling:
-                                result = 5;
+                                result = 14;
                                 break;
                             case EmissionDeviceTypeHeatingAndCoolingCombined.ThermalActiveFloor:
                             case EmissionDeviceTypeHeatingAndCoolingCombined.ThermalActiveCeiling:
-                                result = 12;
+                                result = 5;
                                 break;
                             default:
                                 throw new ArgumentOutOfRangeException();

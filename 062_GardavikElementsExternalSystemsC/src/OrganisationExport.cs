@@ -33,7 +33,7 @@ namespace Gardavik.Elements.ExternalSystems.CalculationEngines.EpgCalculation
     }
 
     public ZoneExport ParentExport { get; private set; }
-    public UniqueNumbers UniqueNumbers { get; private set; }
+    public EpgUniqueNumbers UniqueNumbers { get; private set; }
 
     public EpgZone Zone { get; private set; }
     public ProjectSettings ProjectSettings { get; private set; }
@@ -70,7 +70,7 @@ namespace Gardavik.Elements.ExternalSystems.CalculationEngines.EpgCalculation
       LightingControlType controlType;
       DetermineLightingData(roomsAndLuminaires, out hasLightingPowerExhaust, out hasLightingPresenceDetection, out controlType);
 
-      bool hasLightingControl = controlType != LightingControlType.None;
+      bool hasLightingControl = controlType != LightingControlType.ManualControl;
 
       // The exhaust flag is only meaningful alongside detailed luminaire power, so it is omitted
       // in flat-rate mode.
@@ -200,7 +200,7 @@ namespace Gardavik.Elements.ExternalSystems.CalculationEngines.EpgCalculation
     {
       LightingControlType lightingControlType;
 
-      var totalAreaWithLightingControl = zoneAreasPerControlType.Where(kvp => kvp.Key != LightingControlType.None).Sum(kvp => kvp.Value);
+      var totalAreaWithLightingControl = zoneAreasPerControlType.Where(kvp => kvp.Key != LightingControlType.ManualControl).Sum(kvp => kvp.Value);
       // Area under any control type other than None is pooled. For example, 40 m² daylight plus 35
       // m² manual in a 100 m² zone gives 75 m², which qualifies as controlled.
       var hasLightingControl = (zoneArea > 0) && totalAreaWithLightingControl >= (0.70 * zoneArea);
@@ -237,7 +237,7 @@ namespace Gardavik.Elements.ExternalSystems.CalculationEngines.EpgCalculation
         else
         {
           var zoneAreasPerLightingControlTypeOfNonDayLightControls = zoneAreasPerControlType
-            .Where(kvp => (kvp.Key != LightingControlType.None) && (!IhgLightingData.IsDayLightControl(kvp.Key)))
+            .Where(kvp => (kvp.Key != LightingControlType.ManualControl) && (!IhgLightingData.IsDayLightControl(kvp.Key)))
             .ToArray();
 
           // This array is never empty. If it were, the total controlled area would equal the
@@ -247,7 +247,7 @@ namespace Gardavik.Elements.ExternalSystems.CalculationEngines.EpgCalculation
       }
       else
       {
-        lightingControlType = LightingControlType.None;
+        lightingControlType = LightingControlType.ManualControl;
       }
 
       return lightingControlType;
@@ -274,11 +274,11 @@ namespace Gardavik.Elements.ExternalSystems.CalculationEngines.EpgCalculation
     {
       bool type1IsWorse;
 
-      if ((type1 == LightingControlType.None) || (type2 == LightingControlType.None))
+      if ((type1 == LightingControlType.ManualControl) || (type2 == LightingControlType.ManualControl))
       {
         // None ranks worse than every real control type, and two Nones are not worse than each
         // other.
-        type1IsWorse = (type1 == LightingControlType.None) && (type2 != LightingControlType.None);
+        type1IsWorse = (type1 == LightingControlType.ManualControl) && (type2 != LightingControlType.ManualControl);
       }
       else
       {
@@ -453,52 +453,40 @@ namespace Gardavik.Elements.ExternalSystems.CalculationEngines.EpgCalculation
     {
       switch (lightingControlType)
       {
-        case LightingControlType.DaylightAutomaticOnOff:
-          return 6; // 'OKLB'
-
-        case LightingControlType.DaylightHalfAutomaticOff:
-          return 3; // 'OAD'
-
-        case LightingControlType.DaylightAutomaticOn:
-          return 2; // 'AONONDL'
-
-        case LightingControlType.ManualOnOff:
-          return 1; // 'HANDM'
-
-        case LightingControlType.AutomaticOnOff:
-          return 4; // 'AONLB'
-
-        case LightingControlType.AutomaticOff:
-          return 5; // 'AAD'
-
-        default:
-          // None and any unlisted type are rejected. Callers only pass types other than None.
-          throw new ArgumentOutOfRangeException("lightingControlType");
+          case LightingControlType.SweepPulseAndDaylightControl:
+              return 1;
+          case LightingControlType.DaylightControl:
+              return 2;
+          case LightingControlType.SweepPulse:
+              return 3;
+          case LightingControlType.RoomControl:
+              return 4;
+          case LightingControlType.RoomAndFacadeControl:
+              return 5;
+          case LightingControlType.CentralControl:
+              return 6;
+          default:
+              throw new ArgumentOutOfRangeException("lightingControlType");
       }
-    }
+  }
 
     private static int GetLightingControlTypeForfaitair(LightingControlType lightingControlType)
     {
       switch (lightingControlType)
       {
-        case LightingControlType.DaylightAutomaticOnOff:
-        case LightingControlType.DaylightAutomaticOn:
-          return 3; // 'AONONDL'
-
-        case LightingControlType.DaylightHalfAutomaticOff:
-        case LightingControlType.ManualOnOff:
-          return 1; // 'AONLB'  'Zonder daglichtsturing'
-
-        case LightingControlType.AutomaticOnOff:
-        case LightingControlType.AutomaticOff:
-          return 2; // 'HANDM'
-
-        default:
-          // Several control types share a flat-rate code because the flat-rate export has fewer
-          // categories than the detailed one.
-          throw new ArgumentOutOfRangeException("lightingControlType");
+          case LightingControlType.SweepPulseAndDaylightControl:
+          case LightingControlType.DaylightControl:
+          case LightingControlType.SweepPulse:
+              return 1;
+          case LightingControlType.RoomControl:
+          case LightingControlType.RoomAndFacadeControl:
+              return 2;
+          case LightingControlType.CentralControl:
+              return 3;
+          default:
+              throw new ArgumentOutOfRangeException("lightingControlType");
       }
-    }
+  }
 
     private static int GetPowerUnit(IhgPowerUnit powerUnit)
     {

@@ -111,7 +111,7 @@ namespace Gardavik.Elements.ExternalSystems.CalculationEngines.EpgCalculation
         {
             EpgCalculationSettings settings = ParentExport.ProjectSettings.EpgCalculationSettings;
             if (!settings.ShadingBasedOnFlatRate
-                || settings.ShadingObstructionTypeForFlatRate == ShadingObstructionTypeForFlatRate.LocalSituation)
+                || settings.ShadingObstructionTypeForFlatRate == ShadingObstructionTypeForFlatRate.AccordingToGeometry)
             {
                 // A reduction factor of 1.0 means no reduction. It is written whenever shading is
                 // not flat-rate, or is flat-rate but taken from the local situation.
@@ -121,7 +121,7 @@ namespace Gardavik.Elements.ExternalSystems.CalculationEngines.EpgCalculation
             {
                 // Flat-rate shading of any other obstruction type writes no shading element at
                 // all, so the calculation falls back to its own default.
-                if (settings.ShadingObstructionTypeForFlatRate == ShadingObstructionTypeForFlatRate.IncreasedSimulationTime)
+                if (settings.ShadingObstructionTypeForFlatRate == ShadingObstructionTypeForFlatRate.MinimalObstruction)
                 {
                     // Beetje magic, maar dit is conform de oude gebruikersinterface.
                     pvSystemElement.Add(new XElement("TypeBelemmering", 1));

@@ -122,14 +122,14 @@ namespace Gardavik.Elements.ExternalSystems.CalculationEngines.EpgCalculation
 
             ShadingObstructionTypeForFlatRate shadingObstructionType = calculationSettings.ShadingObstructionTypeForFlatRate;
 
-            if (!shadingBasedOnFlatRate || shadingObstructionType == ShadingObstructionTypeForFlatRate.None)
+            if (!shadingBasedOnFlatRate || shadingObstructionType == ShadingObstructionTypeForFlatRate.AccordingToGeometry)
             {
                 var xElement = new XElement("SchaduwReductieFactor", 1.0);
                 solarSystemElement.Add(xElement);
                 return;
             }
 
-            if (shadingObstructionType == ShadingObstructionTypeForFlatRate.OneMeterStretchOfDoorsOrWindows)
+            if (shadingObstructionType == ShadingObstructionTypeForFlatRate.MinimalObstruction)
             {
                 solarSystemElement.Add(new XElement("TypeBelemmering", 1));
             }
@@ -187,17 +187,17 @@ namespace Gardavik.Elements.ExternalSystems.CalculationEngines.EpgCalculation
         {
             switch (photoVoltaicType)
             {
-                case PhotoVoltaicType.AsiAmorphousSingleJunction:
+                case PhotoVoltaicType.MonoCrystallineSilicon:
                     return 1;
-                case PhotoVoltaicType.AsiAmorphousTandemJunction:
+                case PhotoVoltaicType.MultiCrystallineSilicon:
                     return 2;
-                case PhotoVoltaicType.GaAsGalliumArsenide:
+                case PhotoVoltaicType.AmorphousSiliconWithSingleJunction:
                     return 3;
-                case PhotoVoltaicType.PolyCrystalSiliconThickFilm:
+                case PhotoVoltaicType.AmorphousSiliconWithMultipleJunctions:
                     return 4;
-                case PhotoVoltaicType.PolyCrystalSiliconThinFilm:
+                case PhotoVoltaicType.CopperIndiumGalliumDiselenide:
                     return 5;
-                case PhotoVoltaicType.SpheralSi:
+                case PhotoVoltaicType.CadmiumTelluride:
                     return 6;
                 default:
                     throw new ArgumentOutOfRangeException("photoVoltaicType");
@@ -211,11 +211,11 @@ namespace Gardavik.Elements.ExternalSystems.CalculationEngines.EpgCalculation
         {
             switch (pvtVentilationType)
             {
-                case PhotoVoltaicVentilationType.OpenBack:
+                case PhotoVoltaicVentilationType.NotVentilated:
                     return 1;
-                case PhotoVoltaicVentilationType.VentilatedBack:
+                case PhotoVoltaicVentilationType.ModeratelyVentilated:
                     return 2;
-                case PhotoVoltaicVentilationType.NoVentilationIntegratedInBuilding:
+                case PhotoVoltaicVentilationType.StronglyVentilated:
                     return 3;
                 default:
                     throw new ArgumentOutOfRangeException("pvtVentilationType");
@@ -251,14 +251,13 @@ namespace Gardavik.Elements.ExternalSystems.CalculationEngines.EpgCalculation
 
             switch (calculationMethod)
             {
-                case SolarBoilerCalculationMethod.Flatrate:
+                case SolarBoilerCalculationMethod.MethodA:
                     collectorSectie.Add(new XElement("OpgaveJaarlijkseZonbijdrage", solarSystem.EnergyEmissionBasedOnFlatRate ? 0 : 1));
                     // Without reheating, flat-rate export omits the storage tank location.
                     // Detailed export always writes it.
-                    if (solarSystem.ReheatingType != SolarBoilerReheatingType.NoReheating)
+                    if (solarSystem.ReheatingType != SolarBoilerReheatingType.External)
                     {
-                        int storageTankLocation = GetStorageTankLocation(solarSystem.StorageTankLocation);
-                        collectorSectie.Add(new XElement("PlaatsOpslagvat", storageTankLocation));
+                        collectorSectie.Add(new XElement("PlaatsOpslagvat", GetStorageTankLocation(solarSystem.StorageTankLocation)));
                     }
 
                     if (solarSystem.EnergyEmissionIsRelevant)
@@ -271,7 +270,7 @@ namespace Gardavik.Elements.ExternalSystems.CalculationEngines.EpgCalculation
                         collectorSectie.Add(new XElement("NaverwarmerBijdrage", solarSystem.EnergyContributionHeatStorage));
                     }
                     break;
-                case SolarBoilerCalculationMethod.Detailed:
+                case SolarBoilerCalculationMethod.MethodB:
                     //Collector stuff
 
                     int collectorType = GetCollectorType(solarSystem.CollectorType);
@@ -286,7 +285,7 @@ namespace Gardavik.Elements.ExternalSystems.CalculationEngines.EpgCalculation
                     bool pipesAreInsulated = solarSystem.PipesAreInsulated;
                     collectorSectie.Add(new XElement("LeidingenGeisoleerd", pipesAreInsulated ? 1 : 0));
 
-                    if (solarSystem.ReheatingType != SolarBoilerReheatingType.NoReheating)
+                    if (solarSystem.ReheatingType != SolarBoilerReheatingType.External)
                     {
                         // Only reached when reheating exists, because GetReheatingOperationMode
                         // throws for NoReheating.
@@ -404,9 +403,9 @@ namespace Gardavik.Elements.ExternalSystems.CalculationEngines.EpgCalculation
         {
             switch (storageTankLocation)
             {
-                case StorageTankLocation.Building:
+                case StorageTankLocation.HeatedSpace:
                     return 1;
-                case StorageTankLocation.Room:
+                case StorageTankLocation.UnheatedSpace:
                     return 2;
                 case StorageTankLocation.Outside:
                     return 3;
@@ -423,20 +422,20 @@ namespace Gardavik.Elements.ExternalSystems.CalculationEngines.EpgCalculation
         {
             switch (reheatingType)
             {
-                case SolarBoilerReheatingType.ReheatingInSolarSystem:
+                case SolarBoilerReheatingType.IntegratedGas:
                     return 1;
-                case SolarBoilerReheatingType.ReheatingParallelToSolarSystem:
+                case SolarBoilerReheatingType.IntegratedElectrical:
                     switch (reheatingOperationMode)
                     {
-                        case SolarBoilerReheatingOperationMode.BoilerPoweredByElectricityAndSolar:
+                        case SolarBoilerReheatingOperationMode.Continuous:
                             return 2;
-                        case SolarBoilerReheatingOperationMode.BoilerPoweredBySolarOnly:
+                        case SolarBoilerReheatingOperationMode.OnlyAtNight:
                             return 3;
                         default:
                             throw new ArgumentOutOfRangeException("reheatingOperationMode");
                     }
                     
-                case SolarBoilerReheatingType.NoReheating:
+                case SolarBoilerReheatingType.External:
                 default:
                     throw new ArgumentOutOfRangeException("reheatingType");
             }
@@ -449,11 +448,11 @@ namespace Gardavik.Elements.ExternalSystems.CalculationEngines.EpgCalculation
         {
             switch (collectorCover)
             {
-                case SolarCollectorCover.NoGlassDoubleTube:
+                case SolarCollectorCover.None:
                     return 0;
-                case SolarCollectorCover.GlassSingleTube:
+                case SolarCollectorCover.Glass:
                     return 1;
-                case SolarCollectorCover.GlassDoubleTube:
+                case SolarCollectorCover.Plastic:
                     return 2;
                 default:
                     throw new ArgumentOutOfRangeException("collectorCover");
@@ -477,9 +476,9 @@ namespace Gardavik.Elements.ExternalSystems.CalculationEngines.EpgCalculation
         {
             switch (calculationMethod)
             {
-                case SolarBoilerCalculationMethod.Flatrate:
+                case SolarBoilerCalculationMethod.MethodA:
                     return 1;
-                case SolarBoilerCalculationMethod.Detailed:
+                case SolarBoilerCalculationMethod.MethodB:
                     return 2;
                 default:
                     throw new ArgumentOutOfRangeException("calculationMethod");
@@ -498,11 +497,11 @@ namespace Gardavik.Elements.ExternalSystems.CalculationEngines.EpgCalculation
                     {
                         switch (solarCollectorCover)
                         {
-                            case SolarCollectorCover.NoGlassDoubleTube:
+                            case SolarCollectorCover.None:
                                 return 2;
-                            case SolarCollectorCover.GlassSingleTube:
+                            case SolarCollectorCover.Glass:
                                 return 1;
-                            case SolarCollectorCover.GlassDoubleTube:
+                            case SolarCollectorCover.Plastic:
                                 return 0;
                             default:
                                 throw new ArgumentOutOfRangeException("solarCollectorCover");
@@ -515,19 +514,15 @@ namespace Gardavik.Elements.ExternalSystems.CalculationEngines.EpgCalculation
             throw new ArgumentOutOfRangeException("solarCollectorType");
         }
 
-        /// <summary>
-        /// These codes, 1 to 3, differ from those in GetReheatingOperationMode. NoReheating is 1
-        /// here, but it throws there.
-        /// </summary>
         private static int GetSolarSystemReheatingType(SolarBoilerReheatingType solarBoilerReheatingType)
         {
             switch (solarBoilerReheatingType)
             {
-                case SolarBoilerReheatingType.NoReheating:       
+                case SolarBoilerReheatingType.External:
                     return 1;
-                case SolarBoilerReheatingType.ReheatingInSolarSystem:
+                case SolarBoilerReheatingType.IntegratedGas:
                     return 2;
-                case SolarBoilerReheatingType.ReheatingParallelToSolarSystem:
+                case SolarBoilerReheatingType.IntegratedElectrical:
                     return 3;
             }
             // should never happen
@@ -538,11 +533,11 @@ namespace Gardavik.Elements.ExternalSystems.CalculationEngines.EpgCalculation
         {
             switch (solarBoilerUse)
             {
-                case SolarBoilerUse.Water:
+                case SolarBoilerUse.DhwBoiler:
                     return 1;
-                case SolarBoilerUse.Air:
+                case SolarBoilerUse.RoomHeatingBoiler:
                     return 2;
-                case SolarBoilerUse.Both:
+                case SolarBoilerUse.CombiBoiler:
                     return 3;
             }
             // should never happen

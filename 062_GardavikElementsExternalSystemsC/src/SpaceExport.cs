@@ -31,7 +31,7 @@ namespace Gardavik.Elements.ExternalSystems.CalculationEngines.EpgCalculation
 
     public EpgCalculation Calculation { get; private set; }
 
-    public UniqueNumbers UniqueNumbers { get; private set; }
+    public EpgUniqueNumbers UniqueNumbers { get; private set; }
 
     public EpgSpace Space { get; private set; }
 

@@ -108,7 +108,7 @@ namespace Gardavik.Elements.ExternalSystems.CalculationEngines.EpgCalculation {
         // hour. A zero volume gives infinity or NaN, with no exception.
         var installedVentilationCapacity = GetInstalledVentilationCapacity();
         
-        var volume = (double)UnheatedSpace.GetVolume(VolumeType.ObjectVolume); // m3
+        var volume = (double)UnheatedSpace.GetVolume(VolumeType.InternalDimensionsBelowPlenum); // m3
         
         // Add xml element Ventilatievoud
         element.Add(new XElement(

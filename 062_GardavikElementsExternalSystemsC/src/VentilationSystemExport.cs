@@ -304,7 +304,7 @@ namespace Gardavik.Elements.ExternalSystems.CalculationEngines.EpgCalculation {
 
             // BypassFactorKoeling is written only for a cooling bypass, and the other bypass types
             // carry no factor.
-            if (bypassType == HeatRecoveryBypassType.Cool) {
+            if (bypassType == HeatRecoveryBypassType.PartialBypass) {
               var bypassFactorCooling = (double)heatRecovery.BypassFactorCooling;
               ventilationSystemSection.Add(new XElement(
                 "BypassFactorKoeling",
@@ -352,23 +352,23 @@ namespace Gardavik.Elements.ExternalSystems.CalculationEngines.EpgCalculation {
     }
 
     private static int GetFanControlType(FanControlType fanControlType) {
-      switch (fanControlType) {
-        case FanControlType.OnOff:
-          return 0;
-        case FanControlType.TwoState:
-          return 1;
-        case FanControlType.Cascade:
-          return 2;
-        case FanControlType.Step:
-          return 3;
-        case FanControlType.Variable:
-        // Variable and Adjustable both map to engine code 4.
-        case FanControlType.Adjustable:
-          return 4;
-        default:
-          throw new ArgumentOutOfRangeException("fanControlType");
+      switch (fanControlType)
+      {
+          case FanControlType.NoControl:
+              return 0;
+          case FanControlType.ThrottlingControl:
+              return 1;
+          case FanControlType.InletVaneDamperControl:
+              return 2;
+          case FanControlType.BladeAdjustmentControl:
+              return 3;
+          case FanControlType.HighLowControl:
+          case FanControlType.FanSpeedControl:
+              return 4;
+          default:
+              throw new ArgumentOutOfRangeException("fanControlType");
       }
-    }
+  }
 
     private static XElement GetHumidificationSection(AhuData ahuData) {
       var humidificationSection = new XElement("Bevochtiging");
@@ -390,7 +390,7 @@ namespace Gardavik.Elements.ExternalSystems.CalculationEngines.EpgCalculation {
           ));
 
         // Add xml element VentilationSystem.TractieSysteem.Bevochtiging.VochtTerugwinning.
-        var hasHumidityRecovery = ahuData.Humidification.HasHumidityRecovery;
+        var hasHumidityRecovery = ahuData.HeatRecovery.HasHumidityRecovery;
 
         humidificationSection.Add(new XElement(
           "VochtTerugwinning",
@@ -440,61 +440,45 @@ namespace Gardavik.Elements.ExternalSystems.CalculationEngines.EpgCalculation {
     }
 
     private static int GetBypassType(HeatRecoveryBypassType heatRecoveryBypassType) {
-      switch (heatRecoveryBypassType) {
-        // A None bypass still maps to code 1, the maintenance bypass, because the engine has no
-        // code for no bypass.
-        case HeatRecoveryBypassType.NoBypass:      // Bypass bij onderhoud
-          return 1;
-        
-        case HeatRecoveryBypassType.Cool:      // Bypass bij koelvraag
-          return 2;
-        
-        case HeatRecoveryBypassType.AntiFreeze:// Bypass bij vorstgevaar
-          return 3;
-        
-        default:
-          throw new ArgumentOutOfRangeException("heatRecoveryBypassType");      
+      switch (heatRecoveryBypassType)
+      {
+          case HeatRecoveryBypassType.NoBypass:
+              return 1;
+          case HeatRecoveryBypassType.PartialBypass:
+              return 2;
+          case HeatRecoveryBypassType.FullBypass:
+              return 3;
+          default:
+              throw new ArgumentOutOfRangeException("heatRecoveryBypassType");
       }
-    }
+  }
 
     private static int GetHeatRecoveryType(HeatRecoveryType heatRecoveryType) {
-      switch (heatRecoveryType) {
-        case HeatRecoveryType.UserDefined:
-          return 0; // Geen WTW-systeem in keuzelijst
-
-        case HeatRecoveryType.EnthalpyWheel:
-          return 1;
-
-        case HeatRecoveryType.UnbalancedCoilLoop:
-        // Both unbalanced coil loop variants share engine code 2.
-        case HeatRecoveryType.MotorizedUnbalancedCoilLoop:
-          return 2;
-
-        case HeatRecoveryType.Regenerative:
-          return 3;
-
-        case HeatRecoveryType.PlateHeatExchanger:
-          return 4;
-
-        case HeatRecoveryType.CounterFlowPlateHeatExchanger:
-          return 5;
-
-        case HeatRecoveryType.Desiccant:
-          return 6;
-
-        case HeatRecoveryType.SprayHumidifier:
-          return 7;
-
-        case HeatRecoveryType.HeatPipe:
-          return 8;
-
-        case HeatRecoveryType.LowLeakPlateHeatExchanger:
-          return 9;
-
-        default:
-          throw new ArgumentOutOfRangeException("heatRecoveryType");
+      switch (heatRecoveryType)
+      {
+          case HeatRecoveryType.HeatPump:
+              return 1;
+          case HeatRecoveryType.PlateHeatExchanger:
+          case HeatRecoveryType.TubeHeatExchanger:
+              return 2;
+          case HeatRecoveryType.CrossFlowHeatExchanger:
+              return 3;
+          case HeatRecoveryType.TwinCoilHeatExchanger:
+              return 4;
+          case HeatRecoveryType.HeatPipe:
+              return 5;
+          case HeatRecoveryType.RotatingHeatExchanger:
+              return 6;
+          case HeatRecoveryType.EnthalpyHeatExchanger:
+              return 7;
+          case HeatRecoveryType.CounterFlowHeatExchangerAluminium:
+              return 8;
+          case HeatRecoveryType.CounterFlowHeatExchangerPlastic:
+              return 9;
+          default:
+              throw new ArgumentOutOfRangeException("heatRecoveryType");
       }
-    }
+  }
 
     private static int GetAirTightnessClass(DuctAirTightnessClass ductAirTightnessClass) {
       switch (ductAirTightnessClass) {
@@ -545,13 +529,13 @@ namespace Gardavik.Elements.ExternalSystems.CalculationEngines.EpgCalculation {
               // For every system type, the None control type is not in NEN 8088, so it raises a
               // calculation exception rather than falling through to a code.
               throw new EpgCalculationException(string.Format("Ventilatieregelingstype van '{0}' komt niet voor in NEN 8088", ahu));
-            case VentilationControlTypeSystemA.Manual:
+            case VentilationControlTypeSystemA.A1:
               return 1;
-            case VentilationControlTypeSystemA.O2ControlSrc:
+            case VentilationControlTypeSystemA.A2a:
               return 2;
-            case VentilationControlTypeSystemA.RhControlSrc:
+            case VentilationControlTypeSystemA.A2b:
               return 3;
-            case VentilationControlTypeSystemA.O2RhControlSrc:
+            case VentilationControlTypeSystemA.A2c:
               return 4;
             default:
               throw new ArgumentOutOfRangeException();
@@ -561,11 +545,11 @@ namespace Gardavik.Elements.ExternalSystems.CalculationEngines.EpgCalculation {
           switch (ahuData.VentilationControlTypeSystemB) {
             case VentilationControlTypeSystemB.Undefined:
               throw new EpgCalculationException(string.Format("Ventilatieregelingstype van '{0}' komt niet voor in NEN 8088", ahu));
-            case VentilationControlTypeSystemB.Manual:
+            case VentilationControlTypeSystemB.B1:
               return 5;
-            case VentilationControlTypeSystemB.Preset:
+            case VentilationControlTypeSystemB.B2:
               return 6;
-            case VentilationControlTypeSystemB.ControlledSrc:
+            case VentilationControlTypeSystemB.B3:
               return 7;
             default:
               throw new ArgumentOutOfRangeException();
@@ -575,25 +559,25 @@ namespace Gardavik.Elements.ExternalSystems.CalculationEngines.EpgCalculation {
           switch (ahuData.VentilationControlTypeSystemC) {
             case VentilationControlTypeSystemC.Undefined:
               throw new EpgCalculationException(string.Format("Ventilatieregelingstype van '{0}' komt niet voor in NEN 8088", ahu));
-            case VentilationControlTypeSystemC.Manual:
+            case VentilationControlTypeSystemC.C1:
               return 8;
-            case VentilationControlTypeSystemC.CO2Control:
+            case VentilationControlTypeSystemC.C2a:
               return 9;
-            case VentilationControlTypeSystemC.O2Control:
+            case VentilationControlTypeSystemC.C2b:
               return 10;
-            case VentilationControlTypeSystemC.RhControl:
+            case VentilationControlTypeSystemC.C2c:
               return 11;
-            case VentilationControlTypeSystemC.O2CO2Control:
+            case VentilationControlTypeSystemC.C3a:
               return 12;
-            case VentilationControlTypeSystemC.O2RhControl:
+            case VentilationControlTypeSystemC.C3b:
               return 13;
-            case VentilationControlTypeSystemC.CO2RhControl:
+            case VentilationControlTypeSystemC.C3c:
               return 14;
-            case VentilationControlTypeSystemC.O2CO2RhControl:
+            case VentilationControlTypeSystemC.C4a:
               return 15;
-            case VentilationControlTypeSystemC.Constant:
+            case VentilationControlTypeSystemC.C4b:
               return 16;
-            case VentilationControlTypeSystemC.ZeroDemand:
+            case VentilationControlTypeSystemC.C4c:
               return 17;
             default:
               throw new ArgumentOutOfRangeException();
@@ -602,25 +586,24 @@ namespace Gardavik.Elements.ExternalSystems.CalculationEngines.EpgCalculation {
           switch (ahuData.VentilationControlTypeSystemD) {
             case VentilationControlTypeSystemD.Undefined:
               throw new EpgCalculationException(string.Format("Ventilatieregelingstype van '{0}' komt niet voor in NEN 8088", ahu));
-            case VentilationControlTypeSystemD.Manual:
+            case VentilationControlTypeSystemD.D1:
               return 18;
-            case VentilationControlTypeSystemD.CO2Control:
+            case VentilationControlTypeSystemD.D2a:
               return 19;
-            case VentilationControlTypeSystemD.O2Control:
+            case VentilationControlTypeSystemD.D2b1:
               return 20;
-            case VentilationControlTypeSystemD.RhControl:
+            case VentilationControlTypeSystemD.D2b2:
               return 21;
-            case VentilationControlTypeSystemD.O2CO2Control:
+            case VentilationControlTypeSystemD.D3:
               return 22;
-            case VentilationControlTypeSystemD.O2RhControl:
+            case VentilationControlTypeSystemD.D4a:
               return 23;
-            case VentilationControlTypeSystemD.CO2RhControl:
+            case VentilationControlTypeSystemD.D4b:
               return 24;
-            case VentilationControlTypeSystemD.O2CO2RhControl:
+            case VentilationControlTypeSystemD.D5a:
               return 25;
-            case VentilationControlTypeSystemD.Variable:
+            case VentilationControlTypeSystemD.D5b:
               return 26;
-
             default:
               throw new ArgumentOutOfRangeException();
           }
@@ -628,7 +611,7 @@ namespace Gardavik.Elements.ExternalSystems.CalculationEngines.EpgCalculation {
           switch (ahuData.VentilationControlTypeSystemX) {
             case VentilationControlTypeSystemX.Undefined:
               throw new EpgCalculationException(string.Format("Ventilatieregelingstype van '{0}' komt niet voor in NEN 8088", ahu));
-            case VentilationControlTypeSystemX.Manual:
+            case VentilationControlTypeSystemX.X1:
               return 27;
             default:
               throw new ArgumentOutOfRangeException();
@@ -656,29 +639,31 @@ namespace Gardavik.Elements.ExternalSystems.CalculationEngines.EpgCalculation {
     }
 
     private static int GetMotorType(FanMotorType fanMotorType) {
-      switch (fanMotorType) {
-        case FanMotorType.AlternatingCurrentMotor:
-          return 1; // A=wisselstroom
-        case FanMotorType.EconomicAcMotor:
-          return 2; // C=wisselstroom met hoge efficiëntie     
-        default:
-          throw new ArgumentOutOfRangeException("fanMotorType");
+      switch (fanMotorType)
+      {
+          case FanMotorType.AlternatingCurrentMotor:
+              return 1;
+          case FanMotorType.DirectCurrentMotor:
+              return 2;
+          default:
+              throw new ArgumentOutOfRangeException("fanMotorType");
       }
-    }
+  }
 
     private static int GetHumidificationType(HumidificationType humidificationType) {
-      switch (humidificationType) {
-        case HumidificationType.SteamHumidifier:
-          return 1;
-        case HumidificationType.WaterHumidifier:
-          return 2;
-        case HumidificationType.SprayHumidifier:
-          return 3;
-        case HumidificationType.Other:
-          return 4;
-        default:
-          throw new ArgumentOutOfRangeException("humidificationType");
+      switch (humidificationType)
+      {
+          case HumidificationType.GasDrivenSteamVaporizer:
+              return 1;
+          case HumidificationType.ElectricityDrivenSteamVaporizer:
+              return 2;
+          case HumidificationType.UltrasonicHumidifier:
+              return 3;
+          case HumidificationType.AdiabaticHumidifier:
+              return 4;
+          default:
+              throw new ArgumentOutOfRangeException("humidificationType");
       }
-    }
+  }
   }
 }

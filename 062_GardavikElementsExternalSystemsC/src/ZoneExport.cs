@@ -152,28 +152,25 @@ namespace Gardavik.Elements.ExternalSystems.CalculationEngines.EpgCalculation
             return element;
         }
 
-        /// <summary>
-        /// Maps zone types A to H onto 1 to 8; any other value throws.
-        /// </summary>
         private static int GetMultiStoreyZoneType(MultiStoreyZoneType multiStoreyZoneType)
         {
             switch (multiStoreyZoneType)
             {
-                case MultiStoreyZoneType.A:
+                case MultiStoreyZoneType.Standard:
                     return 1;
-                case MultiStoreyZoneType.B:
+                case MultiStoreyZoneType.Corner:
                     return 2;
-                case MultiStoreyZoneType.C:
+                case MultiStoreyZoneType.StandardOnTopFloor:
                     return 3;
-                case MultiStoreyZoneType.D:
+                case MultiStoreyZoneType.CornerOnTopFloor:
                     return 4;
-                case MultiStoreyZoneType.E:
+                case MultiStoreyZoneType.WholeBuilding:
                     return 5;
-                case MultiStoreyZoneType.F:
+                case MultiStoreyZoneType.TopFloor:
                     return 6;
-                case MultiStoreyZoneType.G:
+                case MultiStoreyZoneType.IntermediateFloor:
                     return 7;
-                case MultiStoreyZoneType.H:
+                case MultiStoreyZoneType.GroundFloor:
                     return 8;
                 default:
                     throw new ArgumentOutOfRangeException("multiStoreyZoneType");
@@ -230,8 +227,8 @@ namespace Gardavik.Elements.ExternalSystems.CalculationEngines.EpgCalculation
         }
 
         /// <summary>
-        /// Types 1 to 9 carry no fuel; the four fuel-burning cases share type 10 and differ only in
-        /// the fuel code 1 to 4. Unknown values throw, so the zero default is never returned.
+        /// Types 1 to 9 carry no fuel; the four stoves share type 10 and differ only in the fuel
+        /// code 1 to 4. Unknown values throw, so the zero default is never returned.
         /// </summary>
         private void GetOpenCombustionUnitType(CombustionUnitType combustionUnitType, out int openCombustionUnit, out int? combustible)
         {
@@ -240,48 +237,48 @@ namespace Gardavik.Elements.ExternalSystems.CalculationEngines.EpgCalculation
             
             switch (combustionUnitType)
             {
-                case CombustionUnitType.Geiser:
+                case CombustionUnitType.Geyser:
                     openCombustionUnit = 1;
                     break;
-                case CombustionUnitType.GeiserAgaNaProRegioConstant:
+                case CombustionUnitType.AtmosphereUnit:
                     openCombustionUnit = 2;
                     break;
-                case CombustionUnitType.GeiserNaturalafirestarProRegioConstant:
+                case CombustionUnitType.BathGeyser:
                     openCombustionUnit = 3;
                     break;
-                case CombustionUnitType.GeiserNaturalafirestarNaProRegioConstant:
+                case CombustionUnitType.GasBoiler:
                     openCombustionUnit = 4;
                     break;
-                case CombustionUnitType.GeiserBurleyNaProRegioConstant:
+                case CombustionUnitType.ConventionalBoiler:
                     openCombustionUnit = 5;
                     break;
-                case CombustionUnitType.Haard:
+                case CombustionUnitType.NaturalDecorativeFirePlace:
                     openCombustionUnit = 6;
                     break;
-                case CombustionUnitType.IntekkenNaGasfornuis:
+                case CombustionUnitType.MechanicalDecorativeFirePlace:
                     openCombustionUnit = 7;
                     break;
-                case CombustionUnitType.IntekkenNaTerugslagklep:
+                case CombustionUnitType.DecorativeFirePlace:
                     openCombustionUnit = 8;
                     break;
-                case CombustionUnitType.IntekkenNaRooster:
+                case CombustionUnitType.FirePlace:
                     openCombustionUnit = 9;
                     break;
-                case CombustionUnitType.GasOlieHoutkolen:
+                case CombustionUnitType.GasStove:
                     openCombustionUnit = 10;
                     combustible = 1;
                     break;
-                case CombustionUnitType.OliestookinrichtingProRegioConstant:
+                case CombustionUnitType.SolidStove:
                     openCombustionUnit = 10;
-                    combustible = 4;
+                    combustible = 2;
                     break;
-                case CombustionUnitType.GasolieWVDS:
+                case CombustionUnitType.CoalStove:
                     openCombustionUnit = 10;
                     combustible = 3;
                     break;
-                case CombustionUnitType.BrandstoomOlie:
+                case CombustionUnitType.OilStove:
                     openCombustionUnit = 10;
-                    combustible = 2;
+                    combustible = 4;
                     break;
                 default:
                     throw new ArgumentOutOfRangeException("combustionUnitType");
@@ -468,52 +465,29 @@ namespace Gardavik.Elements.ExternalSystems.CalculationEngines.EpgCalculation
         {
             switch (organisationData.UsageFunction)
             {
-                case UsageFunction.OfficeFunction:
-                case UsageFunction.MeetingsTourOperatorsOffices:
+                case UsageFunction.ResidentialFunction:
+                case UsageFunction.ResidentialFunctionForElderly:
                     return 1;
-                case UsageFunction.SchoolsEnZorgOnderwijs:
+                case UsageFunction.OfficeFunction:
                     return 2;
-                case UsageFunction.RetailFunction:
-                    return 7;
+                case UsageFunction.AssemblyFunction:
+                    return organisationData.DetailedAssemblyFunction == DetailedAssemblyFunction.ChildCare ? 4 : 3;
                 case UsageFunction.HealthCareFunction:
-                    // Healthcare gives 6 only for a prison and 5 for every other detailed
-                    // function.
-                    return organisationData.DetailedHealthCareFunction == DetailedHealthCareFunction.Prison ? 6 : 5;
-                case UsageFunction.CoursesSeminarsConferences:
-                    return 15;
-                case UsageFunction.GatheringsSocialCultural:
+                    return organisationData.DetailedHealthCareFunction == DetailedHealthCareFunction.BedriddenPatients ? 6 : 5;
+                case UsageFunction.EducationFunction:
+                    return 7;
+                case UsageFunction.RetailFunction:
                     return 8;
-                case UsageFunction.AccomodationsMobilityFacilitiesProtectionWard:
-                    // Only the listed detailed functions have a code; any other falls through to
-                    // the exception.
-                    switch (organisationData.DetailedAssemblyFunction)
-                    {
-                        case DetailedAssemblyFunction.MuseumExposition:
-                        case DetailedAssemblyFunction.MultifunctionalBuilding:
-                        case DetailedAssemblyFunction.DaytimeFunction:
-                        case DetailedAssemblyFunction.Other:
-                            return 3;
-                        case DetailedAssemblyFunction.Library:
-                            return 4;
-                    }
-                    throw new ArgumentOutOfRangeException();
+                case UsageFunction.TemporaryAccommodationFunction:
+                    return organisationData.DetailedTemporaryAccommodationFunction == DetailedTemporaryAccommodationFunction.InTemporaryAccommodationBuilding ? 9 : 10;
                 case UsageFunction.SportsFunction:
-                    return organisationData.DetailedSportsFunction == DetailedSportsFunction.CommunityCentre ? 12 : 11;
-                case UsageFunction.HotelFunctionFitnessCenter:
-                    // Only campus rooms and hotels have a code; any other detailed function
-                    // throws.
-                    switch (organisationData.DetailedTemporaryAccommodationFunction)
-                    {
-                        case DetailedTemporaryAccommodationFunction.CampusChambers:
-                            return 9;
-                        case DetailedTemporaryAccommodationFunction.Hotel:
-                            return 10;
-                    }
-                    throw new ArgumentOutOfRangeException();
-                case UsageFunction.IndoorPool:
+                    return organisationData.DetailedSportsFunction == DetailedSportsFunction.SportsPracticeModeratelyHeated ? 12 : 11;
+                case UsageFunction.DetentionFunction:
                     return 13;
-                case UsageFunction.Bathfunction:
+                case UsageFunction.IndustrialFunction:
                     return 14;
+                case UsageFunction.OtherFunction:
+                    return 15;
             }
             throw new ArgumentOutOfRangeException();
         }

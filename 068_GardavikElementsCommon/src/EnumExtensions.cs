@@ -20,5 +20,13 @@ namespace Gardavik.Elements.Common
             DisplayAttribute displayAttribute = field?.GetCustomAttribute<DisplayAttribute>();
             return displayAttribute?.GetName() ?? value.ToString();
         }
+
+        /// <summary>
+        /// The display name of a value of a generic enum type.
+        /// </summary>
+        public static string GetDisplayName<TEnum>(this TEnum value) where TEnum : struct, IComparable, IFormattable, IConvertible
+        {
+            return ((Enum)(object)value).GetDisplayName();
+        }
     }
 }

@@ -67,3 +67,92 @@ namespace Infragistics.Win.Misc
         }
     }
 }
+
+namespace Infragistics.Win.Layout
+{
+    public enum DefaultableFlowLayoutAlignment { Default, Near, Center, Far }
+}
+
+namespace Infragistics.Win.Misc
+{
+    using System;
+    using Infragistics.Win.Layout;
+
+    /// <summary>Lays the visible children of its container one after the other, in the order they were added.</summary>
+    public class UltraFlowLayoutManager : Component, ISupportInitialize
+    {
+        private Control _containerControl;
+
+        public UltraFlowLayoutManager()
+        {
+        }
+
+        public UltraFlowLayoutManager(IContainer container)
+        {
+            container?.Add(this);
+        }
+
+        public Control ContainerControl
+        {
+            get => _containerControl;
+            set
+            {
+                if (_containerControl != null)
+                    _containerControl.Layout -= OnContainerLayout;
+                _containerControl = value;
+                if (_containerControl != null)
+                    _containerControl.Layout += OnContainerLayout;
+            }
+        }
+
+        public DefaultableFlowLayoutAlignment HorizontalAlignment { get; set; }
+
+        public DefaultableFlowLayoutAlignment VerticalAlignment { get; set; }
+
+        public Orientation Orientation { get; set; } = Orientation.Horizontal;
+
+        public bool WrapItems { get; set; } = true;
+
+        public void BeginInit()
+        {
+        }
+
+        public void EndInit()
+        {
+            _containerControl?.PerformLayout();
+        }
+
+        private void OnContainerLayout(object sender, LayoutEventArgs e)
+        {
+            var area = _containerControl.DisplayRectangle;
+            int x = area.Left, y = area.Top, line = 0;
+            foreach (var child in _containerControl.Controls.Cast<Control>().Where(c => c.Visible && c.Dock == DockStyle.None))
+            {
+                if (Orientation == Orientation.Vertical)
+                {
+                    if (WrapItems && y > area.Top && y + child.Height > area.Bottom)
+                    {
+                        x += line;
+                        y = area.Top;
+                        line = 0;
+                    }
+                    child.Location = new Point(x, y);
+                    y += child.Height + child.Margin.Vertical;
+                    line = Math.Max(line, child.Width + child.Margin.Horizontal);
+                }
+                else
+                {
+                    if (WrapItems && x > area.Left && x + child.Width > area.Right)
+                    {
+                        y += line;
+                        x = area.Left;
+                        line = 0;
+                    }
+                    child.Location = new Point(x, y);
+                    x += child.Width + child.Margin.Horizontal;
+                    line = Math.Max(line, child.Height + child.Margin.Vertical);
+                }
+            }
+        }
+    }
+}

@@ -9,6 +9,8 @@ namespace Infragistics.Win
         public VAlign ImageVAlign { get; set; }
 
         public HAlign ImageHAlign { get; set; }
+
+        public Image ImageBackground { get; set; }
     }
 }
 

@@ -40,14 +40,24 @@ namespace Infragistics.Win.Misc
         }
 
         public Panel ClientArea { get; }
+
+        public new UIElementBorderStyle BorderStyle
+        {
+            get => base.BorderStyle == System.Windows.Forms.BorderStyle.None ? UIElementBorderStyle.None : UIElementBorderStyle.Solid;
+            set => base.BorderStyle = value == UIElementBorderStyle.None || value == UIElementBorderStyle.Default ? System.Windows.Forms.BorderStyle.None : value == UIElementBorderStyle.Solid ? System.Windows.Forms.BorderStyle.FixedSingle : System.Windows.Forms.BorderStyle.Fixed3D;
+        }
     }
 
     public class SplitterDragCompletedEventArgs : EventArgs
     {
     }
 
+    public enum CollapseUIType { Default, None, CollapsePreviousControl, CollapseNextControl }
+
     public class UltraSplitter : Splitter
     {
+        public CollapseUIType CollapseUIType { get; set; }
+
         private bool _collapsed;
 
         public event EventHandler CollapsedChanged;
@@ -92,8 +102,16 @@ namespace Infragistics.Win.Misc
         }
     }
 
+    public enum GroupBoxExpansionIndicator { Default, None, Near, Far, CollapsedEx, CheckBox }
+
+    public enum GroupBoxViewStyle { Default, Office2003, Office2007, XP, VisualStudio2005 }
+
     public class UltraExpandableGroupBox : GroupBox, ISupportInitialize
     {
+        public GroupBoxExpansionIndicator ExpansionIndicator { get; set; }
+
+        public GroupBoxViewStyle ViewStyle { get; set; }
+
         public GroupBoxHeaderClickAction HeaderClickAction { get; set; }
 
         public Size ExpandedSize
@@ -120,7 +138,7 @@ namespace Infragistics.Win.Misc
     {
     }
 
-    public enum GroupBoxHeaderClickAction { Default, None, ToggleExpansion }
+    public enum GroupBoxHeaderClickAction { Default, None, ToggleExpansion, SelectOnClick, AnywhereInHeader, TogglesExpansion, Select, ToggleExpansionWithoutCapture, Toggle, Expansion, ToggleExpansionAndActivateGroupBox }
 
     public partial class UltraLabel : Label
     {
@@ -160,6 +178,36 @@ namespace Infragistics.Win.Misc
     {
         private Appearance _appearance;
 
+        /// <summary>Size the button's image is shown at.</summary>
+        public Size ImageSize { get; set; }
+
+        public DefaultableBoolean UseOsThemes { get; set; }
+
+        /// <summary>Look while the mouse is over the button; its back colour shows then.</summary>
+        public Appearance HotTrackAppearance { get; } = new Appearance();
+
+        private Color _backColorBeforeHotTrack = Color.Empty;
+
+        protected override void OnMouseEnter(EventArgs e)
+        {
+            base.OnMouseEnter(e);
+            if (!HotTrackAppearance.BackColor.IsEmpty)
+            {
+                _backColorBeforeHotTrack = BackColor;
+                BackColor = HotTrackAppearance.BackColor;
+            }
+        }
+
+        protected override void OnMouseLeave(EventArgs e)
+        {
+            base.OnMouseLeave(e);
+            if (!_backColorBeforeHotTrack.IsEmpty)
+            {
+                BackColor = _backColorBeforeHotTrack;
+                _backColorBeforeHotTrack = Color.Empty;
+            }
+        }
+
         public UIElementButtonStyle ButtonStyle
         {
             get => FlatStyle == FlatStyle.Flat ? UIElementButtonStyle.Flat : UIElementButtonStyle.Default;
@@ -184,8 +232,12 @@ namespace Infragistics.Win.Misc
         }
     }
 
+    public enum GroupBoxBorderStyle { Default, None, Rectangular3D, RectangularSolid, RectangularInset, HeaderSolid, HeaderDouble, HeaderDoubleSolid, Header3D, HeaderInset, BoxControl }
+
     public class UltraGroupBox : GroupBox, ISupportInitialize
     {
+        public GroupBoxBorderStyle BorderStyle { get; set; }
+
         public void BeginInit()
         {
         }

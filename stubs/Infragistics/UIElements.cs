@@ -51,6 +51,11 @@ namespace Infragistics.Win
             }
         }
 
+        public object GetContext(Type type, bool searchParentElements)
+        {
+            return searchParentElements ? GetContext(type) : _context.Where(x => type.IsAssignableFrom(x.Key)).Select(x => x.Value).FirstOrDefault();
+        }
+
         public object GetContext(Type type)
         {
             for (UIElement element = this; element != null; element = element.Parent)
@@ -101,6 +106,9 @@ namespace Infragistics.Win
 
     public struct UIElementDrawParams
     {
+        /// <summary>Glyph look of round option buttons.</summary>
+        public static readonly object Office2007RadioButtonGlyphInfo = new object();
+
         public UIElementDrawParams(UIElement element, Graphics graphics, Font font, Brush textBrush)
         {
             Element = element;

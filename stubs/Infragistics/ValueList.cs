@@ -28,6 +28,8 @@ namespace Infragistics.Win
 
         public string ForceApplyResources { get; set; }
 
+        public System.Windows.Forms.CheckState CheckState { get; set; }
+
         /// <summary>The object of a bound list that the item stands for.</summary>
         public object ListObject { get; set; }
 
@@ -83,6 +85,8 @@ namespace Infragistics.Win
         }
 
         public System.Drawing.Size PreferredDropDownSize { get; set; }
+
+        public int MaxDropDownItems { get; set; } = 8;
 
         public ValueListDisplayStyle DisplayStyle { get; set; }
 

@@ -21,10 +21,10 @@ namespace Gardavik.NuoGui.Presenters.GuiComponents.AirHandlingView
         {
             _undoRedoArea = undoRedoArea;
 
-            StandardButtonVisible = StandardButton.Add | StandardButton.Delete;
+            StandardButtonVisible = StandardButton.New | StandardButton.Delete;
             // Add and Delete are handled by this presenter rather than the base class, so both go
             // through the undo area.
-            StandardButtonHandlingExternally = StandardButton.Add | StandardButton.Delete;
+            StandardButtonHandlingExternally = StandardButton.New | StandardButton.Delete;
         }
 
         #endregion
@@ -113,10 +113,10 @@ namespace Gardavik.NuoGui.Presenters.GuiComponents.AirHandlingView
         {
             switch (e.CommandType)
             {
-                case CommandType.ChangeProperty:
+                case CommandType.Commit:
                     break;
-                case CommandType.AddItems:
-                case CommandType.RemoveItems:
+                case CommandType.Undo:
+                case CommandType.Redo:
                     CheckEnabledGridListButtons();
                     break;
                 default:
@@ -142,11 +142,11 @@ namespace Gardavik.NuoGui.Presenters.GuiComponents.AirHandlingView
 
             if (temperatureCurvePoints != null && temperatureCurvePoints.Count < 6)
             {
-                StandardButtonEnabled |= StandardButton.Add;
+                StandardButtonEnabled |= StandardButton.New;
             }
             else
             {
-                StandardButtonEnabled &= ~StandardButton.Add;
+                StandardButtonEnabled &= ~StandardButton.New;
             }
         }
 

@@ -118,10 +118,10 @@ namespace Gardavik.NuoGui.Presenters.GuiComponents.AspectsOperations
         {
             _aspectsGridListPresenter = CreateChild<GridListPresenterBase<object>>(View.AspectsGridView);
             _aspectsGridListPresenter.InitView();
-            _aspectsGridListPresenter.StandardButtonVisible = StandardButton.Add | StandardButton.Copy | StandardButton.Delete | StandardButton.Search;
+            _aspectsGridListPresenter.StandardButtonVisible = StandardButton.New | StandardButton.Copy | StandardButton.Delete | StandardButton.Search;
             // Add, Copy and Delete are raised as events and handled in this class rather than by
             // the grid itself. Search is left to the grid.
-            _aspectsGridListPresenter.StandardButtonHandlingExternally = StandardButton.Add | StandardButton.Copy | StandardButton.Delete;
+            _aspectsGridListPresenter.StandardButtonHandlingExternally = StandardButton.New | StandardButton.Copy | StandardButton.Delete;
 
             // The extra toolbar buttons appear only when a project is open. The set-default and
             // open-library buttons are used in project mode, and the exchange button in central
@@ -239,7 +239,7 @@ namespace Gardavik.NuoGui.Presenters.GuiComponents.AspectsOperations
 
         private void UndoRedoManagerCommandDone(object sender, CommandDoneEventArgs e)
         {
-            if (View.ViewState == AspectsOperationsViewState.Assign3DConstructionSets)
+            if (View.ViewState == AspectsOperationsViewState.Apply)
             {
                 ProvideCellsColorIn3DView();
             }
@@ -470,13 +470,13 @@ namespace Gardavik.NuoGui.Presenters.GuiComponents.AspectsOperations
                     .SelectMany(aspect => _projectManager.CurrentProjectVersion.Rooms, (aspect, room) => new { aspect, room })
                     .Where(e => IsUsed(e.room, e.aspect as TemplateItem<TData>))
                     .Select(e => e.room)
-                    .ToDictionary(room => room.Cell, GetRoomColorDependingOnAspectType);
+                    .ToDictionary(room => (GeometryPart)room.Cell, GetRoomColorDependingOnAspectType);
             }
             else
             {
                 // With nothing selected in the list, every room of the current project version is
                 // coloured by its own template.
-                cellColors = _projectManager.CurrentProjectVersion.Rooms.ToDictionary(room => room.Cell, GetRoomColorDependingOnAspectType);
+                cellColors = _projectManager.CurrentProjectVersion.Rooms.ToDictionary(room => (GeometryPart)room.Cell, GetRoomColorDependingOnAspectType);
             }
 
             View.SetRoomAspectColors(cellColors);
@@ -486,12 +486,11 @@ namespace Gardavik.NuoGui.Presenters.GuiComponents.AspectsOperations
         {
             // A room counts as using the aspect if either the room or its building reports it, and
             // the result is true only when one of the calls also marked it as defined. The
-            // building call takes the flag by ref, so a value set by the room call carries into
-            // it.
+            // building call sets the flag anew.
             bool isUsed = room.TryIsUsedByCurrentVariant(aspect, out bool defined);
             // The building is only asked when the room itself does not report use, because of the
             // short-circuit.
-            isUsed = isUsed || room.GetBuilding().TryIsUsedByCurrentVariant(aspect, ref defined);
+            isUsed = isUsed || room.GetBuilding().TryIsUsedByCurrentVariant(aspect, out defined);
 
             return defined && isUsed;
         }

@@ -124,7 +124,7 @@ namespace Gardavik.NuoGui.Presenters.GuiComponents.BuildingPartView
     }
 
     /// <summary>
-    /// Both leading rows carry UseForCalculation, the same value as a real enum entry. Callers must
+    /// Both leading rows carry the default value, the same value as a real enum entry. Callers must
     /// tell them apart by position, not by value.
     /// </summary>
     private static BindingList<NameValue<BoundaryConditionType>> BoundaryDataSource
@@ -133,8 +133,8 @@ namespace Gardavik.NuoGui.Presenters.GuiComponents.BuildingPartView
       {
         var entries = new List<KeyValuePair<string, BoundaryConditionType>>()
         {
-          new KeyValuePair<string, BoundaryConditionType>(BuildingPartsChangeSelectionPresenterResources.AccordingToGeometry, BoundaryConditionType.UseForCalculation),
-          new KeyValuePair<string, BoundaryConditionType>(BuildingPartsChangeSelectionPresenterResources.LineSeparator, BoundaryConditionType.UseForCalculation),
+          new KeyValuePair<string, BoundaryConditionType>(BuildingPartsChangeSelectionPresenterResources.AccordingToGeometry, default(BoundaryConditionType)),
+          new KeyValuePair<string, BoundaryConditionType>(BuildingPartsChangeSelectionPresenterResources.LineSeparator, default(BoundaryConditionType)),
         };
         // Each pair maps enum value to localized name, so key and value are swapped when the entry
         // is built.
@@ -146,7 +146,7 @@ namespace Gardavik.NuoGui.Presenters.GuiComponents.BuildingPartView
     }
 
     /// <summary>
-    /// Both leading rows carry Undefined, so consumers must tell them apart by position, not by
+    /// Both leading rows carry the default value, so consumers must tell them apart by position, not by
     /// value.
     /// </summary>
     private static BindingList<NameValue<LoadBearingType>> LoadBearingDataSource
@@ -155,8 +155,8 @@ namespace Gardavik.NuoGui.Presenters.GuiComponents.BuildingPartView
       {
         var entries = new List<KeyValuePair<string, LoadBearingType>>()
         {
-          new KeyValuePair<string, LoadBearingType>(BuildingPartsChangeSelectionPresenterResources.AccordingToGeometry, LoadBearingType.Undefined),
-          new KeyValuePair<string, LoadBearingType>(BuildingPartsChangeSelectionPresenterResources.LineSeparator, LoadBearingType.Undefined),
+          new KeyValuePair<string, LoadBearingType>(BuildingPartsChangeSelectionPresenterResources.AccordingToGeometry, default(LoadBearingType)),
+          new KeyValuePair<string, LoadBearingType>(BuildingPartsChangeSelectionPresenterResources.LineSeparator, default(LoadBearingType)),
         };
         var metaObjectItems = ResourceEnumConverter.GetValues(typeof(LoadBearingType));
         entries.AddRange(metaObjectItems.Select(keyValuePair =>

@@ -296,9 +296,9 @@ namespace Gardavik.NuoGui.Presenters.GuiComponents.BuildingPartView
 
     public void ReverseBuildingPartConstruction()
     {
-      // Envelope parts and attachments are never reversed.
+      // Envelope parts are never reversed.
       var selectedItems = this.View.GetSelectedItems()
-        .Where(x => !(x.IsEnvelopePart || x.BuildingPartType == BuildingPartType.Attachment))
+        .Where(x => !x.IsEnvelopePart)
         .ToList();
 
       // Nothing selected that can be reversed means no undo step.

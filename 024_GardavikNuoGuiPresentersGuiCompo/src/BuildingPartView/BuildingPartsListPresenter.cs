@@ -11,7 +11,6 @@ using Gardavik.NuoGui.DomainModel.ProjectModel.BuildingPartModel;
 using Gardavik.NuoGui.Presenters.Gui.MdiParentView;
 using Gardavik.NuoGui.Presenters.Library;
 using Gardavik.NuoGui.Presenters.Library.SaveReminder;
-using MessageBox = Gardavik.Elements.Common.Dialogs.MessageBox;
 
 namespace Gardavik.NuoGui.Presenters.GuiComponents.BuildingPartView
 {
@@ -137,7 +136,7 @@ namespace Gardavik.NuoGui.Presenters.GuiComponents.BuildingPartView
       // as this presenter.
       _buildingPartGridPresenter = CreateChild<BuildingPartsGridListPresenter>(View.BuildingPartGridView, _projectVersion, _eventAggregator, _undoRedoArea);
       _buildingPartGridPresenter.InitView();
-      _buildingPartGridPresenter.StandardButtonVisible = StandardButton.SaveCreateCopy | StandardButton.SaveClose | StandardButton.SaveNew;
+      _buildingPartGridPresenter.StandardButtonVisible = StandardButton.None;
 
       _buildingPartGridPresenter.CreateButtonToStandardToolbar(ChangeOnSelectionKey, BuildingPartsListPresenterResources.ChangeOnSelection, null, OnChangeOnSelectionRequested);
       _buildingPartGridPresenter.CreateButtonToStandardToolbar(ReverseBuildingPartConstructionKey, BuildingPartsListPresenterResources.ReverseBuildingPartConstruction, BuildingPartsListPresenterResources.Draw_rotate.ToBitmap(), OnReverseBuildingPartConstructionRequested);

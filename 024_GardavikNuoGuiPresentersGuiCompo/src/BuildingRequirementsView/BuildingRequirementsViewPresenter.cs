@@ -35,6 +35,8 @@ namespace Gardavik.NuoGui.Presenters.GuiComponents.BuildingRequirementsView
         {
         }
 
+        private IBuildingRequirementsView View => (IBuildingRequirementsView)base.View;
+
         /// <summary>
         /// Gets the Template list according to the current <see cref="IViewComponentBase.ViewInputMode"/>.
         /// </summary>
@@ -80,7 +82,7 @@ namespace Gardavik.NuoGui.Presenters.GuiComponents.BuildingRequirementsView
             // be built.
             if (projectVersion == null)
             {
-                return HeatLossCalculationMethod.Nen;
+                return HeatLossCalculationMethod.Method2017;
             }
 
             return projectVersion.Settings.HeatLossCalculationSettings.CalculationMethod;

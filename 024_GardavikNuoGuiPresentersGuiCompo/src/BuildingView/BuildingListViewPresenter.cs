@@ -154,7 +154,7 @@ namespace Gardavik.NuoGui.Presenters.GuiComponents.BuildingView
         {
           Logger.NotifyUser(ErrorKey.AtLeastOneBuildingShouldBeUsedInCalculations);
           // Cancel runs before leaving the using block, so the aborted step leaves no undo entry.
-          _undoRedoArea.Cancel();
+          _undoRedoArea.Rollback();
           return;
         }
         var deleter = CreateObjectWithContainersDeleter(Buildings);

@@ -181,14 +181,14 @@ namespace Gardavik.NuoGui.Presenters.GuiComponents.CalculationControlPanel
 
                 switch (calculationChange.ChangeState)
                 {
-                    case CalculationChangeState.Unallowed:
+                    case CalculationChangeState.StartByMaster:
                         break;
-                    case CalculationChangeState.Allowed:
+                    case CalculationChangeState.None:
                         break;
-                    case CalculationChangeState.CalculationRequired:
+                    case CalculationChangeState.NeverStarted:
                         break;
                     // The running process is kept so AbortCalculation can cancel it.
-                    case CalculationChangeState.Starting:
+                    case CalculationChangeState.Started:
                         _calculationIsBusy = true;
                         _calculationProcess = calculationChange.Calculation;
                         View.SetCalculationTime(calculationChange.Time);
@@ -196,9 +196,9 @@ namespace Gardavik.NuoGui.Presenters.GuiComponents.CalculationControlPanel
                     // Any terminal state clears the busy flag before the groups are told, because
                     // the groups check IsCalculationRunning and would otherwise still see this
                     // presenter as busy and not reset their view.
-                    case CalculationChangeState.Errorneous:
-                    case CalculationChangeState.Obsolete:
-                    case CalculationChangeState.Finished:
+                    case CalculationChangeState.Error:
+                    case CalculationChangeState.Canceled:
+                    case CalculationChangeState.Success:
                         _calculationIsBusy = false;
                         _calculationProcess = null;
                         RowPresenter?.TrySetCalculationStateAndTime();
@@ -258,7 +258,7 @@ namespace Gardavik.NuoGui.Presenters.GuiComponents.CalculationControlPanel
             {
                 _calculationProcess = calculationProcess;
                 _calculationIsBusy = true;
-                View.SetCalculationState(CalculationChangeState.Starting);
+                View.SetCalculationState(CalculationChangeState.Started);
                 View.SetCalculationTime(_calculationProcess.CalculationTime);
                 View.SetCalculationProgress(_calculationProcess.CalculationProgress);
             }
@@ -275,7 +275,7 @@ namespace Gardavik.NuoGui.Presenters.GuiComponents.CalculationControlPanel
             }
             else
             {
-                View.SetCalculationState(CalculationChangeState.CalculationRequired);
+                View.SetCalculationState(CalculationChangeState.NeverStarted);
                 View.SetCalculationTime(null);
             }
         }
@@ -318,7 +318,7 @@ namespace Gardavik.NuoGui.Presenters.GuiComponents.CalculationControlPanel
             // Must happen before the activation is published so this presenter's handler is
             // subscribed last; the existing comment explains why that order gives priority.
             ResetCalculationChangedEventSubscription();
-            if (_licenseProvider.CheckActivityAllowance(ProjectActivity.StartCalculation))
+            if (_licenseProvider.CheckActivityAllowance(ProjectActivity.Calculate))
             {
                 _eventAggregator?.GetEvent<CalculationActivatedEvent>().
                     Publish(new CalculationActivation(CalculationDefinition, Variant));
@@ -352,7 +352,7 @@ namespace Gardavik.NuoGui.Presenters.GuiComponents.CalculationControlPanel
         }
 
         /// <summary>
-        /// Only valid while busy: _calculationProcess is set on Starting and cleared on any
+        /// Only valid while busy: _calculationProcess is set on Started and cleared on any
         /// terminal state. ManageCalculation and the group presenter call this only in that case.
         /// </summary>
         public virtual void AbortCalculation()

@@ -89,10 +89,10 @@ namespace Gardavik.NuoGui.Presenters.GuiComponents.CalendarView
 			_holidayPresenter = CreateChild<GridListPresenterBase<PeriodData>>(View.HolidayView);
 			_holidayPresenter.InitView();
 			_presenters.Add(_holidayPresenter);
-			_holidayPresenter.StandardButtonVisible = StandardButton.Add | StandardButton.Remove | StandardButton.Clear;
+			_holidayPresenter.StandardButtonVisible = StandardButton.New | StandardButton.Delete | StandardButton.ClearFilters;
 			// Add is handled here rather than by the grid, so that every new entry gets an undo
-			// step and default dates. Remove and Clear stay with the grid.
-			_holidayPresenter.StandardButtonHandlingExternally = StandardButton.Add;
+			// step and default dates. Delete and ClearFilters stay with the grid.
+			_holidayPresenter.StandardButtonHandlingExternally = StandardButton.New;
 			_holidayPresenter.View.NewItemRequested += HolidayViewNewItemRequested;
 		}
 
@@ -101,8 +101,8 @@ namespace Gardavik.NuoGui.Presenters.GuiComponents.CalendarView
 			_dayOffPresenter = CreateChild<GridListPresenterBase<PeriodData>>(View.DayOffView);
 			_dayOffPresenter.InitView();
 			_presenters.Add(_dayOffPresenter);
-			_dayOffPresenter.StandardButtonVisible = StandardButton.Add | StandardButton.Remove | StandardButton.Clear;
-			_dayOffPresenter.StandardButtonHandlingExternally = StandardButton.Add;
+			_dayOffPresenter.StandardButtonVisible = StandardButton.New | StandardButton.Delete | StandardButton.ClearFilters;
+			_dayOffPresenter.StandardButtonHandlingExternally = StandardButton.New;
 			_dayOffPresenter.View.NewItemRequested += DayOffViewNewItemRequested;
 		}
 		#endregion

@@ -197,7 +197,7 @@ namespace Gardavik.NuoGui.Presenters.GuiComponents.ConstructionView
           }
           else
           {
-            _undoRedoArea.Cancel();
+            _undoRedoArea.Rollback();
           }
         }
       }
@@ -238,17 +238,15 @@ namespace Gardavik.NuoGui.Presenters.GuiComponents.ConstructionView
     }
 
     /// <summary>
-    /// New commands need no refresh. Update and Delete commands, including undo and redo of layer
-    /// edits, redraw the layers. Any other command type throws.
+    /// Committed, undone and redone commands redraw the layers. Any other command type throws.
     /// </summary>
     private void UndoRedoAreaOnCommandDone(object sender, CommandDoneEventArgs e)
     {
       switch (e.CommandType)
       {
-        case CommandType.New:
-          break;
-        case CommandType.Update:
-        case CommandType.Delete:
+        case CommandType.Commit:
+        case CommandType.Undo:
+        case CommandType.Redo:
           View.LayersChanged();
           break;
         default:

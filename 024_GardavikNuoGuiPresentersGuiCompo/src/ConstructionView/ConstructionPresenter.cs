@@ -77,7 +77,7 @@ namespace Gardavik.NuoGui.Presenters.GuiComponents.ConstructionView
     {
       var currentProjectVersion = _projectManager.CurrentProjectVersion;
       // When no project version is open, MinimalSatisfaction is reported as the fallback method.
-      return (currentProjectVersion != null) ? currentProjectVersion.Settings.HeatLossCalculationSettings.CalculationMethod : HeatLossCalculationMethod.MinimalSatisfaction;
+      return (currentProjectVersion != null) ? currentProjectVersion.Settings.HeatLossCalculationSettings.CalculationMethod : HeatLossCalculationMethod.Method2017;
     }
     #endregion
   }

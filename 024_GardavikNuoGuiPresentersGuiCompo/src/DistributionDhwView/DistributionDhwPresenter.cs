@@ -102,7 +102,7 @@ namespace Gardavik.NuoGui.Presenters.GuiComponents.DistributionDhwView
                 View.DistributionDhwPipesGridListView);
             _distributionDhwPipePresenter.InitView();
             _distributionDhwPipePresenter.StandardButtonVisible =
-                StandardButton.Delete | StandardButton.Edit | StandardButton.Add;
+                StandardButton.Delete | StandardButton.New;
         }
 
         private void GenerationLibraryCollectionChanged(object sender, NotifyCollectionChangedEventArgs e)

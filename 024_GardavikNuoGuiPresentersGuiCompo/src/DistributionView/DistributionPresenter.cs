@@ -173,13 +173,13 @@ namespace Gardavik.NuoGui.Presenters.GuiComponents.DistributionView
             var generation = Libraries.GenerationLibrary.Where(gen =>
             {
                 // A generator is offered when it suits the distribution type, or, as an exception,
-                // when it is a LightTheoretical generator, only the zone module is licensed and
-                // active and the project uses TheoreticalPlusAndSystem.
+                // when it is not used for room conditioning, only the zone module is licensed and
+                // active and the project uses Method2023.
                 return DistributionNetData.CheckGenerationConfiguration(distributionType,
                                                                         gen.Data.GenerationType) ||
                        OnlyHeatLossCalculationIsLicensedAndUsed() &&
-                       GetHeatLossCalculationMethod() == HeatLossCalculationMethod.TheoreticalPlusAndSystem &&
-                       gen.Data.GenerationType == GenerationType.LightTheoretical;
+                       GetHeatLossCalculationMethod() == HeatLossCalculationMethod.Method2023 &&
+                       gen.Data.GenerationType == GenerationType.NotUsedForRoomConditioning;
             });
 
             View.SetGenerationLibraryItems(generation);
@@ -224,7 +224,7 @@ namespace Gardavik.NuoGui.Presenters.GuiComponents.DistributionView
         private bool ModuleIsLicensedAndUsed(CalculationModuleType calculationModuleType)
         {
             // In the elements input module no module counts as licensed and used, so the
-            // LightTheoretical exception in FilterGeneration never applies there.
+            // not-for-room-conditioning exception in FilterGeneration never applies there.
             return View.ComponentInputModeType != ComponentInputModeType.ElementsInputModule &&
                    _pluginModuleInfoContainer.NativeModuleIsLicensedAndActive(calculationModuleType);
         }

@@ -34,11 +34,11 @@ namespace Gardavik.NuoGui.Presenters.GuiComponents.DistributionView
 			: base(view)
 		{
 			_undoRedoArea = undoRedoArea;
-			StandardButtonVisible = StandardButton.Insert | StandardButton.Delete;
+			StandardButtonVisible = StandardButton.New | StandardButton.Delete;
 			// Both Insert and Delete are handled here rather than by the base class, so each
 			// change runs inside an undo step on this presenter's undo area and the curve limits
 			// hold.
-			StandardButtonHandlingExternally = StandardButton.Insert | StandardButton.Delete;
+			StandardButtonHandlingExternally = StandardButton.New | StandardButton.Delete;
 		}
 
 		#endregion
@@ -133,7 +133,7 @@ namespace Gardavik.NuoGui.Presenters.GuiComponents.DistributionView
 					CheckEnabledGridListButtons();
 					break;
 
-				case CommandType.None:
+				case CommandType.Commit:
 					break;
 
 				default:
@@ -154,9 +154,9 @@ namespace Gardavik.NuoGui.Presenters.GuiComponents.DistributionView
 
 			// Insert is enabled only below six points, so the curve holds at most six.
 			if (waterTemperatureCurvePoints != null && waterTemperatureCurvePoints.Count < 6)
-				StandardButtonEnabled |= StandardButton.Insert;
+				StandardButtonEnabled |= StandardButton.New;
 			else
-				StandardButtonEnabled &= ~StandardButton.Insert;
+				StandardButtonEnabled &= ~StandardButton.New;
 		}
 
 		#endregion

@@ -364,8 +364,8 @@ namespace Gardavik.NuoGui.Presenters.GuiComponents.EmissionView
             var deviceType = View.EmissionDeviceType;
             var isLowTemperature = View.IsLowTemperature;
 
-            // With no device type, neither list is updated and the old entries stay in the view.
-            if (deviceType != EmissionDeviceType.None)
+            // With no known device type, neither list is updated and the old entries stay in the view.
+            if (Enum.IsDefined(typeof(EmissionDeviceType), deviceType))
             {
                 View.SetDistributionNetHeating(libraries.DistributionNetLibrary.Where(net => EmissionDevice.CheckDistributionNet1(deviceType, isLowTemperature, net.Data.DistributionType, net.Data.IsLowTemperature)));
             }

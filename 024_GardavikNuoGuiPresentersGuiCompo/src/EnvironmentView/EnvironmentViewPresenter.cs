@@ -103,10 +103,10 @@ namespace Gardavik.NuoGui.Presenters.GuiComponents.EnvironmentView
 		{
 			_daysOutputGridListPresenter = CreateChild<GridListPresenterBase<ClimateDayOutput>>(View.DaysOutputView);
 			_daysOutputGridListPresenter.InitView();
-			_daysOutputGridListPresenter.StandardButtonVisible = StandardButton.Insert | StandardButton.Delete;
+			_daysOutputGridListPresenter.StandardButtonVisible = StandardButton.New | StandardButton.Delete;
 			// Insert is handled here so a new day gets the climate period start as its date;
 			// Delete is left to the grid presenter.
-			_daysOutputGridListPresenter.StandardButtonHandlingExternally = StandardButton.Insert;
+			_daysOutputGridListPresenter.StandardButtonHandlingExternally = StandardButton.New;
 		}
 
 		private void EnableBuildingSimulationClimateData()
@@ -125,11 +125,11 @@ namespace Gardavik.NuoGui.Presenters.GuiComponents.EnvironmentView
 
 			if (minAllowed)
 			{
-				_daysOutputGridListPresenter.StandardButtonEnabled |= StandardButton.Insert;
+				_daysOutputGridListPresenter.StandardButtonEnabled |= StandardButton.New;
 			}
 			else
 			{
-				_daysOutputGridListPresenter.StandardButtonEnabled &= ~StandardButton.Insert;
+				_daysOutputGridListPresenter.StandardButtonEnabled &= ~StandardButton.New;
 			}
 
 			if (deleteAllowed)

@@ -55,8 +55,8 @@ namespace Gardavik.NuoGui.Presenters.GuiComponents.GenerationView
 
         private void InitializeGridList()
         {
-            StandardButtonVisible = StandardButton.GridListItemCopy | StandardButton.GridListItemDelete;
-            StandardButtonHandlingExternally = StandardButton.GridListItemCopy | StandardButton.GridListItemDelete;
+            StandardButtonVisible = StandardButton.Copy | StandardButton.Delete;
+            StandardButtonHandlingExternally = StandardButton.Copy | StandardButton.Delete;
 
             CreateButtonToStandardToolbar(AddGeneratorHeat, GeneratorGridListPresenterResources.AddGeneratorHeat, GeneratorGridListPresenterResources.GenHeatingAdd.ToBitmap(), AddGeneratorHeatRequested, 0, false);
             CreateButtonToStandardToolbar(AddGeneratorCold, GeneratorGridListPresenterResources.AddGeneratorCold, GeneratorGridListPresenterResources.GenCoolingAdd.ToBitmap(), AddGeneratorColdRequested, 1, false);
@@ -197,7 +197,7 @@ namespace Gardavik.NuoGui.Presenters.GuiComponents.GenerationView
         {
             switch (e.CommandType)
             {
-                case CommandType.Do:
+                case CommandType.Commit:
                     return;
                 case CommandType.Undo:
                 case CommandType.Redo:
@@ -239,14 +239,14 @@ namespace Gardavik.NuoGui.Presenters.GuiComponents.GenerationView
 
             if (generationData != null && generationData.Generators.Any())
             {
-                StandardButtonEnabled |= StandardButton.GridListItemCopy;
-                StandardButtonEnabled |= StandardButton.GridListItemDelete;
+                StandardButtonEnabled |= StandardButton.Copy;
+                StandardButtonEnabled |= StandardButton.Delete;
                 EnableButtonRange(new List<string>(new[] { SetPreferentGeneratorKey }));
             }
             else
             {
-                StandardButtonEnabled &= ~StandardButton.GridListItemCopy;
-                StandardButtonEnabled &= ~StandardButton.GridListItemDelete;
+                StandardButtonEnabled &= ~StandardButton.Copy;
+                StandardButtonEnabled &= ~StandardButton.Delete;
                 DisableButtonRange(new List<string>(new[] { SetPreferentGeneratorKey }));
             }
         }

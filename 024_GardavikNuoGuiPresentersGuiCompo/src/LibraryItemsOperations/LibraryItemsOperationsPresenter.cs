@@ -113,13 +113,13 @@ namespace Gardavik.NuoGui.Presenters.GuiComponents.LibraryItemsOperations
 
             _libraryItemsGridListPresenter.StandardButtonVisible =
                 StandardButton.New |
-                StandardButton.Duplicate |
+                StandardButton.Copy |
                 StandardButton.Delete |
                 StandardButton.Search;
 
             // New, Duplicate and Delete are handled here through the view events rather than by
             // the grid itself.
-            _libraryItemsGridListPresenter.StandardButtonHandlingExternally = StandardButton.New | StandardButton.Duplicate | StandardButton.Delete;
+            _libraryItemsGridListPresenter.StandardButtonHandlingExternally = StandardButton.New | StandardButton.Copy | StandardButton.Delete;
 
             // With no current project, neither the open-library nor the exchange button is added.
             if (_projectManager.CurrentProject != null)

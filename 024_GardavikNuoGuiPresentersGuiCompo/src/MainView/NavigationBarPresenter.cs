@@ -708,7 +708,7 @@ namespace Gardavik.NuoGui.Presenters.GuiComponents.MainView
             // Generation also counts as available when the HVAC module is active and the project
             // uses the system calculation method. Without an open project, the method falls back
             // to FullVentilationHeatLoss, so this term is false.
-            var systemCalculationIsLicensedAndUsed = hvacModuleIsActiveAndLicensed && GetHeatLossCalculationMethod() == HeatLossCalculationMethod.SystemCalculation;
+            var systemCalculationIsLicensedAndUsed = hvacModuleIsActiveAndLicensed && GetHeatLossCalculationMethod() == HeatLossCalculationMethod.Method2023;
 
             var externalHumidityExposedDataIsUsed = ExposedDataIsUsed(Gardavik.NuoGui.DomainModel.Library.Attributes.ExposedDataType.ModifyExposedDataExternalHumidity);
             var externalMaterialExposedDataIsUsed = ExposedDataIsUsed(Gardavik.NuoGui.DomainModel.Library.Attributes.ExposedDataType.ModifyExposedDataElementWithMaterial);
@@ -783,7 +783,7 @@ namespace Gardavik.NuoGui.Presenters.GuiComponents.MainView
             {
                 // Until a project version is loaded, visibility is calculated as if the full
                 // ventilation heat loss method were used.
-                return HeatLossCalculationMethod.FullVentilationHeatLoss;
+                return HeatLossCalculationMethod.Method2017;
             }
 
             return projectVersion.Settings.HeatLossCalculationSettings.CalculationMethod;

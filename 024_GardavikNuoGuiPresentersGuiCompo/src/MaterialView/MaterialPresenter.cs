@@ -106,13 +106,13 @@ namespace Gardavik.NuoGui.Presenters.GuiComponents.MaterialView
 		{
 			// Values are filled only when no undo area is open, so an undo or redo replay does not
 			// overwrite the restored values.
-			if (_undoRedoArea.State != AreaState.Undefined)
+			if (_undoRedoArea.State != AreaState.Idle)
 			{
 				return;
 			}
 
 			// Only materials of the phase-change type are filled.
-			if (materialData == null || materialData.MaterialType != ConstructionMaterialType.PhaseChange)
+			if (materialData == null || materialData.MaterialType != ConstructionMaterialType.PhaseChangeMaterial)
 			{
 				return;
 			}

@@ -56,25 +56,25 @@ namespace Gardavik.NuoGui.Presenters.GuiComponents.OrganizationView
 
 		/// <summary>
 		/// Gets the current heatloss calculation method used, is set to the 
-		/// <c>HeatLossCalculationMethod.WithoutAutomaticHeatflowCalculation</c> 
+		/// <c>HeatLossCalculationMethod.Method2017</c> 
 		/// if the <c>_projectManager.CurrentProjectVersion</c> is <c>null</c>.
 		/// </summary>
 		[UsedImplicitly]
 		public HeatLossCalculationMethod HeatLossCalculationMethod =>
 			_projectManager.CurrentProjectVersion != null
 				? _projectManager.CurrentProjectVersion.Settings.HeatLossCalculationSettings.CalculationMethod
-				: HeatLossCalculationMethod.WithoutAutomaticHeatflowCalculation;
+				: HeatLossCalculationMethod.Method2017;
 
 		/// <summary>
 		/// Gets the current heatloss calculation detail used, is set to the 
-		/// <c>HeatLossCalculationDetail.OnlyHouseConstructions</c> 
+		/// <c>HeatLossCalculationDetail.RoomLevel</c> 
 		/// if the <c>_projectManager.CurrentProjectVersion</c> is <c>null</c>.
 		/// </summary>
 		[UsedImplicitly]
 		public HeatLossCalculationDetail HeatLossCalculationDetail =>
 			_projectManager.CurrentProjectVersion != null
 				? _projectManager.CurrentProjectVersion.Settings.HeatLossCalculationSettings.CalculationDetail
-				: HeatLossCalculationDetail.OnlyHouseConstructions;
+				: HeatLossCalculationDetail.RoomLevel;
 
 		/// <summary>
 		/// Reads the central library in central-library mode, otherwise the current project

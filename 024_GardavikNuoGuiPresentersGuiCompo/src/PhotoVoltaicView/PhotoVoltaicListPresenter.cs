@@ -91,7 +91,7 @@ namespace Gardavik.NuoGui.Presenters.GuiComponents.PhotoVoltaicView
             _pvPanelGridPresenter.InitView();
             // Only the remove button is offered, which the grid handles through
             // RequestRemoveSelected.
-            _pvPanelGridPresenter.StandardButtonVisible = StandardButton.RemoveItem;
+            _pvPanelGridPresenter.StandardButtonVisible = StandardButton.Delete;
         }
 
         private void HandleSelectionListenerChangeRequestEvent(bool turnedOn)

@@ -76,7 +76,7 @@ namespace Gardavik.NuoGui.Presenters.GuiComponents.ProjectView
 		{
 			switch (e.CommandType)
 			{
-				case CommandType.Do:
+				case CommandType.Commit:
 				case CommandType.Undo:
 				case CommandType.Redo:
 					View.RefreshMultimediaObjectsSort();
@@ -101,7 +101,7 @@ namespace Gardavik.NuoGui.Presenters.GuiComponents.ProjectView
 
 		public void AddMultimediaObject(Image image, string name, ImageOrigin imageOrigin)
 		{
-			Data.AddMultimediaObject(image, name, null, imageOrigin);
+			Data.AddMultimediaObject(image, name, null, imageOrigin, null);
 		}
 
 		//Ordering is like this:

@@ -109,7 +109,7 @@ namespace Gardavik.NuoGui.Presenters.GuiComponents.ResultsView
             // If the module id lookup fails, the id keeps its initial value and the licence check
             // is made with that.
             var atgModuleId = Guid.Empty;
-            _moduleInfoContainer.TryGetNativeModuleId(CalculationModuleType.Atg, ref atgModuleId);
+            _moduleInfoContainer.TryGetNativeModuleId(CalculationModuleType.Atg, out atgModuleId);
             var exportIsAllowed = _licenseProvider.CheckExportAllowance(atgModuleId);
             View.SaveChartIsAllowed = exportIsAllowed;
             View.SaveTableIsAllowed = exportIsAllowed;
@@ -232,8 +232,8 @@ namespace Gardavik.NuoGui.Presenters.GuiComponents.ResultsView
 
         private string DefineTextUnderHeatingOrOverHeatingClass(double teRef, double ti)
         {
-            // A null ClassType counts as not class A, the same as any other class.
-            return _atgCalculationMethodologies[CalculationMethodologyType].DefineTextUnderHeatingOrOverheatingClass(teRef, ti, ClassType == AtgClassType.A);
+            // A null ClassType counts as not class Alpha, the same as any other class.
+            return _atgCalculationMethodologies[CalculationMethodologyType].DefineTextUnderHeatingOrOverheatingClass(teRef, ti, ClassType == AtgClassType.Alpha);
         }
 
         private bool VariantHasCentralData(string variantKey)
@@ -261,7 +261,7 @@ namespace Gardavik.NuoGui.Presenters.GuiComponents.ResultsView
 
         public IList<KeyValuePair<double, double>> GetTemperatureClassRegion(AtgTemperatureClassType temperatureClassType, double teRefMin,  double teRefMax, double tiMin, double tiMax)
         {
-            return _atgCalculationMethodologies[CalculationMethodologyType].GetTemperatureClassRegion(temperatureClassType, teRefMin, teRefMax, tiMin, tiMax, ClassType == AtgClassType.A);
+            return _atgCalculationMethodologies[CalculationMethodologyType].GetTemperatureClassRegion(temperatureClassType, teRefMin, teRefMax, tiMin, tiMax, ClassType == AtgClassType.Alpha);
         }
 
         public virtual bool TryGetBasicVariantResults(out (DetailedRoomResults RoomResults, DetailedCentralSystemResults CentralSystemResults) basicResults)

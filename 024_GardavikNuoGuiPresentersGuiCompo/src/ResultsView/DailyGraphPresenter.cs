@@ -86,46 +86,46 @@ namespace Gardavik.NuoGui.Presenters.GuiComponents.ResultsView {
 
         private readonly Dictionary<ResultsDailyGraphDataType, Color> _chartColors = new Dictionary<ResultsDailyGraphDataType, Color>
         {
-            { ResultsDailyGraphDataType.OutsideAirTemperature, Color.Black },
-            { ResultsDailyGraphDataType.RoomTemperature, Color.Blue },
+            { ResultsDailyGraphDataType.OutsideTemperature, Color.Black },
+            { ResultsDailyGraphDataType.AirTemperature, Color.Blue },
             { ResultsDailyGraphDataType.ComfortTemperature, Color.Red },
             { ResultsDailyGraphDataType.SupplyAirTemperature, Color.Green },
             { ResultsDailyGraphDataType.FloorTemperature, Color.FromArgb(100, 0, 200) },
             { ResultsDailyGraphDataType.SupplyAirTemperatureCurve, Color.FromArgb(46, 139, 87) },
             { ResultsDailyGraphDataType.ReturnAirTemperature, Color.Blue },
-            { ResultsDailyGraphDataType.SupplyWaterTemperature, Color.Blue },
-            { ResultsDailyGraphDataType.SupplyWaterTemperatureCurve, Color.FromArgb(173, 216, 230) },
+            { ResultsDailyGraphDataType.WaterTemperature, Color.Blue },
+            { ResultsDailyGraphDataType.DesiredWaterTemperature, Color.FromArgb(173, 216, 230) },
             { ResultsDailyGraphDataType.ReturnWaterTemperature, Color.Navy },
-            { ResultsDailyGraphDataType.ColdSupplyLocalDevices, Color.FromArgb(0, 212, 255) },
-            { ResultsDailyGraphDataType.ColdSupplyLocalDevice1, Color.FromArgb(0, 212, 255) },
-            { ResultsDailyGraphDataType.ColdSupplyLocalDevice2, Color.FromArgb(0, 212, 255) },
-            { ResultsDailyGraphDataType.ColdSupplyLocal, Color.Navy },
-            { ResultsDailyGraphDataType.SupplyAirColdSupply, Color.Navy },
-            { ResultsDailyGraphDataType.ColdSupplyCentral, Color.Navy },
-            { ResultsDailyGraphDataType.ColdSupplyTotal, Color.Navy },
-            { ResultsDailyGraphDataType.HeatSupplyLocalDevices, Color.BurlyWood },
-            { ResultsDailyGraphDataType.HeatSupplyLocalDevice1, Color.BurlyWood },
-            { ResultsDailyGraphDataType.HeatSupplyLocalDevice2, Color.BurlyWood },
-            { ResultsDailyGraphDataType.HeatSupplyLocal, Color.Brown },
-            { ResultsDailyGraphDataType.SupplyAirHeatSupply, Color.Brown },
-            { ResultsDailyGraphDataType.HeatSupplyCentral, Color.Brown },
-            { ResultsDailyGraphDataType.HeatSupplyTotal, Color.Brown },
+            { ResultsDailyGraphDataType.LocalCoolingDevices, Color.FromArgb(0, 212, 255) },
+            { ResultsDailyGraphDataType.LocalCoolingDevice1, Color.FromArgb(0, 212, 255) },
+            { ResultsDailyGraphDataType.LocalCoolingDevice2, Color.FromArgb(0, 212, 255) },
+            { ResultsDailyGraphDataType.LocalCooling, Color.Navy },
+            { ResultsDailyGraphDataType.CentralCoolingSupply, Color.Navy },
+            { ResultsDailyGraphDataType.CentralCooling, Color.Navy },
+            { ResultsDailyGraphDataType.TotalCooling, Color.Navy },
+            { ResultsDailyGraphDataType.LocalHeatingDevices, Color.BurlyWood },
+            { ResultsDailyGraphDataType.LocalHeatingDevice1, Color.BurlyWood },
+            { ResultsDailyGraphDataType.LocalHeatingDevice2, Color.BurlyWood },
+            { ResultsDailyGraphDataType.LocalHeating, Color.Brown },
+            { ResultsDailyGraphDataType.CentralHeatingSupply, Color.Brown },
+            { ResultsDailyGraphDataType.CentralHeating, Color.Brown },
+            { ResultsDailyGraphDataType.TotalHeating, Color.Brown },
             { ResultsDailyGraphDataType.SolarEnergyGenerated, Color.Purple },
             { ResultsDailyGraphDataType.SolarGain, Color.Purple },
-            { ResultsDailyGraphDataType.InternalHeatGain, Color.Orange },
-            { ResultsDailyGraphDataType.InternalHeatGainPersons, Color.Orange },
-            { ResultsDailyGraphDataType.InternalHeatGainDevices, Color.Orange },
-            { ResultsDailyGraphDataType.InternalHeatGainLighting, Color.Orange },
-            { ResultsDailyGraphDataType.HeatSupply, Color.Brown },
+            { ResultsDailyGraphDataType.InternalHeatingLoad, Color.Orange },
+            { ResultsDailyGraphDataType.InternalHeatingLoadPersons, Color.Orange },
+            { ResultsDailyGraphDataType.InternalHeatingLoadDevices, Color.Orange },
+            { ResultsDailyGraphDataType.InternalHeatingLoadLighting, Color.Orange },
+            { ResultsDailyGraphDataType.TotalEnergyHeating, Color.Brown },
             { ResultsDailyGraphDataType.HeatingCoilHeatSupply, Color.Brown },
             { ResultsDailyGraphDataType.HumidifierHeatSupply, Color.Brown },
             { ResultsDailyGraphDataType.DehumidifierHeatSupply, Color.Brown },
-            { ResultsDailyGraphDataType.ColdSupply, Color.Navy },
+            { ResultsDailyGraphDataType.TotalEnergyCooling, Color.Navy },
             { ResultsDailyGraphDataType.CoolingCoilColdSupplySensible, Color.Navy },
             { ResultsDailyGraphDataType.CoolingCoilColdSupplyLatent, Color.Navy },
             { ResultsDailyGraphDataType.DehumidifierColdSupplySensible, Color.Navy },
             { ResultsDailyGraphDataType.DehumidifierColdSupplyLatent, Color.Navy },
-            { ResultsDailyGraphDataType.FanEnergy, Color.Orange },
+            { ResultsDailyGraphDataType.TotalFanEnergy, Color.Orange },
             { ResultsDailyGraphDataType.FanEnergySupply, Color.Orange },
             { ResultsDailyGraphDataType.FanEnergyDrain, Color.Orange },
             { ResultsDailyGraphDataType.Pmv, Color.FromArgb(100, 45, 45) },
@@ -163,82 +163,82 @@ namespace Gardavik.NuoGui.Presenters.GuiComponents.ResultsView {
 
         private readonly Dictionary<ResultsDailyGraphDataType, ResultsDailyGraphLayerType> _chartLayerTypes = new Dictionary<ResultsDailyGraphDataType, ResultsDailyGraphLayerType>
         {
-            { ResultsDailyGraphDataType.OutsideAirTemperature, ResultsDailyGraphLayerType.Temperature },
-            { ResultsDailyGraphDataType.RoomTemperature, ResultsDailyGraphLayerType.Temperature },
+            { ResultsDailyGraphDataType.OutsideTemperature, ResultsDailyGraphLayerType.Temperature },
+            { ResultsDailyGraphDataType.AirTemperature, ResultsDailyGraphLayerType.Temperature },
             { ResultsDailyGraphDataType.ComfortTemperature, ResultsDailyGraphLayerType.Temperature },
             { ResultsDailyGraphDataType.SupplyAirTemperature, ResultsDailyGraphLayerType.Temperature },
             { ResultsDailyGraphDataType.FloorTemperature, ResultsDailyGraphLayerType.Temperature },
             { ResultsDailyGraphDataType.SupplyAirTemperatureCurve, ResultsDailyGraphLayerType.Temperature },
             { ResultsDailyGraphDataType.ReturnAirTemperature, ResultsDailyGraphLayerType.Temperature },
-            { ResultsDailyGraphDataType.SupplyWaterTemperature, ResultsDailyGraphLayerType.Temperature },
-            { ResultsDailyGraphDataType.SupplyWaterTemperatureCurve, ResultsDailyGraphLayerType.Temperature },
+            { ResultsDailyGraphDataType.WaterTemperature, ResultsDailyGraphLayerType.Temperature },
+            { ResultsDailyGraphDataType.DesiredWaterTemperature, ResultsDailyGraphLayerType.Temperature },
             { ResultsDailyGraphDataType.ReturnWaterTemperature, ResultsDailyGraphLayerType.Temperature },
-            { ResultsDailyGraphDataType.ColdSupplyLocalDevices, ResultsDailyGraphLayerType.HeatOrColdSupply },
-            { ResultsDailyGraphDataType.ColdSupplyLocalDevice1, ResultsDailyGraphLayerType.HeatOrColdSupply },
-            { ResultsDailyGraphDataType.ColdSupplyLocalDevice2, ResultsDailyGraphLayerType.HeatOrColdSupply },
-            { ResultsDailyGraphDataType.ColdSupplyLocal, ResultsDailyGraphLayerType.HeatOrColdSupply },
-            { ResultsDailyGraphDataType.SupplyAirColdSupply, ResultsDailyGraphLayerType.HeatOrColdSupply },
-            { ResultsDailyGraphDataType.ColdSupplyCentral, ResultsDailyGraphLayerType.HeatOrColdSupply },
-            { ResultsDailyGraphDataType.ColdSupplyTotal, ResultsDailyGraphLayerType.HeatOrColdSupply },
-            { ResultsDailyGraphDataType.HeatSupplyLocalDevices, ResultsDailyGraphLayerType.HeatOrColdSupply },
-            { ResultsDailyGraphDataType.HeatSupplyLocalDevice1, ResultsDailyGraphLayerType.HeatOrColdSupply },
-            { ResultsDailyGraphDataType.HeatSupplyLocalDevice2, ResultsDailyGraphLayerType.HeatOrColdSupply },
-            { ResultsDailyGraphDataType.HeatSupplyLocal, ResultsDailyGraphLayerType.HeatOrColdSupply },
-            { ResultsDailyGraphDataType.SupplyAirHeatSupply, ResultsDailyGraphLayerType.HeatOrColdSupply },
-            { ResultsDailyGraphDataType.HeatSupplyCentral, ResultsDailyGraphLayerType.HeatOrColdSupply },
-            { ResultsDailyGraphDataType.HeatSupplyTotal, ResultsDailyGraphLayerType.HeatOrColdSupply },
-            { ResultsDailyGraphDataType.SolarEnergyGenerated, ResultsDailyGraphLayerType.HeatOrColdSupply },
-            { ResultsDailyGraphDataType.SolarGain, ResultsDailyGraphLayerType.HeatOrColdSupply },
-            { ResultsDailyGraphDataType.InternalHeatGain, ResultsDailyGraphLayerType.HeatOrColdSupply },
-            { ResultsDailyGraphDataType.InternalHeatGainPersons, ResultsDailyGraphLayerType.HeatOrColdSupply },
-            { ResultsDailyGraphDataType.InternalHeatGainDevices, ResultsDailyGraphLayerType.HeatOrColdSupply },
-            { ResultsDailyGraphDataType.InternalHeatGainLighting, ResultsDailyGraphLayerType.HeatOrColdSupply },
-            { ResultsDailyGraphDataType.HeatSupply, ResultsDailyGraphLayerType.HeatOrColdSupply },
-            { ResultsDailyGraphDataType.HeatingCoilHeatSupply, ResultsDailyGraphLayerType.HeatOrColdSupply },
-            { ResultsDailyGraphDataType.HumidifierHeatSupply, ResultsDailyGraphLayerType.HeatOrColdSupply },
-            { ResultsDailyGraphDataType.DehumidifierHeatSupply, ResultsDailyGraphLayerType.HeatOrColdSupply },
-            { ResultsDailyGraphDataType.ColdSupply, ResultsDailyGraphLayerType.HeatOrColdSupply },
-            { ResultsDailyGraphDataType.CoolingCoilColdSupplySensible, ResultsDailyGraphLayerType.HeatOrColdSupply },
-            { ResultsDailyGraphDataType.CoolingCoilColdSupplyLatent, ResultsDailyGraphLayerType.HeatOrColdSupply },
-            { ResultsDailyGraphDataType.DehumidifierColdSupplySensible, ResultsDailyGraphLayerType.HeatOrColdSupply },
-            { ResultsDailyGraphDataType.DehumidifierColdSupplyLatent, ResultsDailyGraphLayerType.HeatOrColdSupply },
-            { ResultsDailyGraphDataType.FanEnergy, ResultsDailyGraphLayerType.HeatOrColdSupply },
-            { ResultsDailyGraphDataType.FanEnergySupply, ResultsDailyGraphLayerType.HeatOrColdSupply },
-            { ResultsDailyGraphDataType.FanEnergyDrain, ResultsDailyGraphLayerType.HeatOrColdSupply },
+            { ResultsDailyGraphDataType.LocalCoolingDevices, ResultsDailyGraphLayerType.Energy },
+            { ResultsDailyGraphDataType.LocalCoolingDevice1, ResultsDailyGraphLayerType.Energy },
+            { ResultsDailyGraphDataType.LocalCoolingDevice2, ResultsDailyGraphLayerType.Energy },
+            { ResultsDailyGraphDataType.LocalCooling, ResultsDailyGraphLayerType.Energy },
+            { ResultsDailyGraphDataType.CentralCoolingSupply, ResultsDailyGraphLayerType.Energy },
+            { ResultsDailyGraphDataType.CentralCooling, ResultsDailyGraphLayerType.Energy },
+            { ResultsDailyGraphDataType.TotalCooling, ResultsDailyGraphLayerType.Energy },
+            { ResultsDailyGraphDataType.LocalHeatingDevices, ResultsDailyGraphLayerType.Energy },
+            { ResultsDailyGraphDataType.LocalHeatingDevice1, ResultsDailyGraphLayerType.Energy },
+            { ResultsDailyGraphDataType.LocalHeatingDevice2, ResultsDailyGraphLayerType.Energy },
+            { ResultsDailyGraphDataType.LocalHeating, ResultsDailyGraphLayerType.Energy },
+            { ResultsDailyGraphDataType.CentralHeatingSupply, ResultsDailyGraphLayerType.Energy },
+            { ResultsDailyGraphDataType.CentralHeating, ResultsDailyGraphLayerType.Energy },
+            { ResultsDailyGraphDataType.TotalHeating, ResultsDailyGraphLayerType.Energy },
+            { ResultsDailyGraphDataType.SolarEnergyGenerated, ResultsDailyGraphLayerType.Energy },
+            { ResultsDailyGraphDataType.SolarGain, ResultsDailyGraphLayerType.Energy },
+            { ResultsDailyGraphDataType.InternalHeatingLoad, ResultsDailyGraphLayerType.Energy },
+            { ResultsDailyGraphDataType.InternalHeatingLoadPersons, ResultsDailyGraphLayerType.Energy },
+            { ResultsDailyGraphDataType.InternalHeatingLoadDevices, ResultsDailyGraphLayerType.Energy },
+            { ResultsDailyGraphDataType.InternalHeatingLoadLighting, ResultsDailyGraphLayerType.Energy },
+            { ResultsDailyGraphDataType.TotalEnergyHeating, ResultsDailyGraphLayerType.Energy },
+            { ResultsDailyGraphDataType.HeatingCoilHeatSupply, ResultsDailyGraphLayerType.Energy },
+            { ResultsDailyGraphDataType.HumidifierHeatSupply, ResultsDailyGraphLayerType.Energy },
+            { ResultsDailyGraphDataType.DehumidifierHeatSupply, ResultsDailyGraphLayerType.Energy },
+            { ResultsDailyGraphDataType.TotalEnergyCooling, ResultsDailyGraphLayerType.Energy },
+            { ResultsDailyGraphDataType.CoolingCoilColdSupplySensible, ResultsDailyGraphLayerType.Energy },
+            { ResultsDailyGraphDataType.CoolingCoilColdSupplyLatent, ResultsDailyGraphLayerType.Energy },
+            { ResultsDailyGraphDataType.DehumidifierColdSupplySensible, ResultsDailyGraphLayerType.Energy },
+            { ResultsDailyGraphDataType.DehumidifierColdSupplyLatent, ResultsDailyGraphLayerType.Energy },
+            { ResultsDailyGraphDataType.TotalFanEnergy, ResultsDailyGraphLayerType.Energy },
+            { ResultsDailyGraphDataType.FanEnergySupply, ResultsDailyGraphLayerType.Energy },
+            { ResultsDailyGraphDataType.FanEnergyDrain, ResultsDailyGraphLayerType.Energy },
             { ResultsDailyGraphDataType.RelativeAirHumidity, ResultsDailyGraphLayerType.Humidity },
             { ResultsDailyGraphDataType.Co2Concentration, ResultsDailyGraphLayerType.Concentration },
-            { ResultsDailyGraphDataType.Blinds, ResultsDailyGraphLayerType.BlindsOrVentilation },
+            { ResultsDailyGraphDataType.Blinds, ResultsDailyGraphLayerType.OnOff },
             { ResultsDailyGraphDataType.Pmv, ResultsDailyGraphLayerType.Pmv },
-            { ResultsDailyGraphDataType.NaturalVentilationSupplyFlowRate, ResultsDailyGraphLayerType.Ventilation },
-            { ResultsDailyGraphDataType.MechanicalSupplyVentilation, ResultsDailyGraphLayerType.Ventilation },
-            { ResultsDailyGraphDataType.MechanicalExhaustVentilation, ResultsDailyGraphLayerType.Ventilation },
+            { ResultsDailyGraphDataType.NaturalVentilationSupplyFlowRate, ResultsDailyGraphLayerType.FlowRate },
+            { ResultsDailyGraphDataType.MechanicalSupplyVentilation, ResultsDailyGraphLayerType.FlowRate },
+            { ResultsDailyGraphDataType.MechanicalExhaustVentilation, ResultsDailyGraphLayerType.FlowRate },
             { ResultsDailyGraphDataType.AbsoluteHumidityBeforeAhu, ResultsDailyGraphLayerType.Percentage },
             { ResultsDailyGraphDataType.AbsoluteHumidityAfterAhu, ResultsDailyGraphLayerType.Percentage },
-            { ResultsDailyGraphDataType.HeatEmissionByPcm, ResultsDailyGraphLayerType.HeatOrColdSupply },
-            { ResultsDailyGraphDataType.HeatAbsorptionByPcm, ResultsDailyGraphLayerType.HeatOrColdSupply },
+            { ResultsDailyGraphDataType.HeatEmissionByPcm, ResultsDailyGraphLayerType.Energy },
+            { ResultsDailyGraphDataType.HeatAbsorptionByPcm, ResultsDailyGraphLayerType.Energy },
             { ResultsDailyGraphDataType.MoltenPcmPercentage, ResultsDailyGraphLayerType.Humidity }
         };
 
         private readonly Dictionary<ResultsDailyGraphDataType, ResultsDailyGraphDataType> _roomCheckBoxDictionary = new Dictionary<ResultsDailyGraphDataType, ResultsDailyGraphDataType>
         {
-            { ResultsDailyGraphDataType.OutsideAirTemperature, ResultsDailyGraphDataType.None },
-            { ResultsDailyGraphDataType.RoomTemperature, ResultsDailyGraphDataType.None },
+            { ResultsDailyGraphDataType.OutsideTemperature, ResultsDailyGraphDataType.None },
+            { ResultsDailyGraphDataType.AirTemperature, ResultsDailyGraphDataType.None },
             { ResultsDailyGraphDataType.ComfortTemperature, ResultsDailyGraphDataType.None },
             { ResultsDailyGraphDataType.SupplyAirTemperature, ResultsDailyGraphDataType.None },
             { ResultsDailyGraphDataType.FloorTemperature, ResultsDailyGraphDataType.None },
-            { ResultsDailyGraphDataType.ColdSupplyLocalDevices, ResultsDailyGraphDataType.None },
-            { ResultsDailyGraphDataType.ColdSupplyLocalDevice1, ResultsDailyGraphDataType.ColdSupplyLocalDevices },
-            { ResultsDailyGraphDataType.ColdSupplyLocalDevice2, ResultsDailyGraphDataType.ColdSupplyLocalDevices },
-            { ResultsDailyGraphDataType.SupplyAirColdSupply, ResultsDailyGraphDataType.None },
-            { ResultsDailyGraphDataType.HeatSupplyLocalDevices, ResultsDailyGraphDataType.None },
-            { ResultsDailyGraphDataType.HeatSupplyLocalDevice1, ResultsDailyGraphDataType.HeatSupplyLocalDevices },
-            { ResultsDailyGraphDataType.HeatSupplyLocalDevice2, ResultsDailyGraphDataType.HeatSupplyLocalDevices },
-            { ResultsDailyGraphDataType.SupplyAirHeatSupply, ResultsDailyGraphDataType.None },
+            { ResultsDailyGraphDataType.LocalCoolingDevices, ResultsDailyGraphDataType.None },
+            { ResultsDailyGraphDataType.LocalCoolingDevice1, ResultsDailyGraphDataType.LocalCoolingDevices },
+            { ResultsDailyGraphDataType.LocalCoolingDevice2, ResultsDailyGraphDataType.LocalCoolingDevices },
+            { ResultsDailyGraphDataType.CentralCoolingSupply, ResultsDailyGraphDataType.None },
+            { ResultsDailyGraphDataType.LocalHeatingDevices, ResultsDailyGraphDataType.None },
+            { ResultsDailyGraphDataType.LocalHeatingDevice1, ResultsDailyGraphDataType.LocalHeatingDevices },
+            { ResultsDailyGraphDataType.LocalHeatingDevice2, ResultsDailyGraphDataType.LocalHeatingDevices },
+            { ResultsDailyGraphDataType.CentralHeatingSupply, ResultsDailyGraphDataType.None },
             { ResultsDailyGraphDataType.SolarGain, ResultsDailyGraphDataType.None },
-            { ResultsDailyGraphDataType.InternalHeatGain, ResultsDailyGraphDataType.None },
-            { ResultsDailyGraphDataType.InternalHeatGainPersons, ResultsDailyGraphDataType.InternalHeatGain },
-            { ResultsDailyGraphDataType.InternalHeatGainDevices, ResultsDailyGraphDataType.InternalHeatGain },
-            { ResultsDailyGraphDataType.InternalHeatGainLighting, ResultsDailyGraphDataType.InternalHeatGain },
+            { ResultsDailyGraphDataType.InternalHeatingLoad, ResultsDailyGraphDataType.None },
+            { ResultsDailyGraphDataType.InternalHeatingLoadPersons, ResultsDailyGraphDataType.InternalHeatingLoad },
+            { ResultsDailyGraphDataType.InternalHeatingLoadDevices, ResultsDailyGraphDataType.InternalHeatingLoad },
+            { ResultsDailyGraphDataType.InternalHeatingLoadLighting, ResultsDailyGraphDataType.InternalHeatingLoad },
             { ResultsDailyGraphDataType.Pmv, ResultsDailyGraphDataType.None },
             { ResultsDailyGraphDataType.RelativeAirHumidity, ResultsDailyGraphDataType.None },
             { ResultsDailyGraphDataType.Co2Concentration, ResultsDailyGraphDataType.None },
@@ -253,45 +253,45 @@ namespace Gardavik.NuoGui.Presenters.GuiComponents.ResultsView {
 
         private readonly Dictionary<ResultsDailyGraphDataType, ResultsDailyGraphDataType> _distributionCheckBoxDictionary = new Dictionary<ResultsDailyGraphDataType, ResultsDailyGraphDataType>
         {
-            { ResultsDailyGraphDataType.OutsideAirTemperature, ResultsDailyGraphDataType.None },
-            { ResultsDailyGraphDataType.SupplyWaterTemperature, ResultsDailyGraphDataType.None },
-            { ResultsDailyGraphDataType.SupplyWaterTemperatureCurve, ResultsDailyGraphDataType.None },
+            { ResultsDailyGraphDataType.OutsideTemperature, ResultsDailyGraphDataType.None },
+            { ResultsDailyGraphDataType.WaterTemperature, ResultsDailyGraphDataType.None },
+            { ResultsDailyGraphDataType.DesiredWaterTemperature, ResultsDailyGraphDataType.None },
             { ResultsDailyGraphDataType.ReturnWaterTemperature, ResultsDailyGraphDataType.None }
         };
 
         private readonly Dictionary<ResultsDailyGraphDataType, ResultsDailyGraphDataType> _ahuCheckBoxDictionary = new Dictionary<ResultsDailyGraphDataType, ResultsDailyGraphDataType>
         {
-            { ResultsDailyGraphDataType.OutsideAirTemperature, ResultsDailyGraphDataType.None },
+            { ResultsDailyGraphDataType.OutsideTemperature, ResultsDailyGraphDataType.None },
             { ResultsDailyGraphDataType.SupplyAirTemperature, ResultsDailyGraphDataType.None },
             { ResultsDailyGraphDataType.SupplyAirTemperatureCurve, ResultsDailyGraphDataType.None },
             { ResultsDailyGraphDataType.ReturnAirTemperature, ResultsDailyGraphDataType.None },
-            { ResultsDailyGraphDataType.HeatSupply, ResultsDailyGraphDataType.None },
-            { ResultsDailyGraphDataType.HeatingCoilHeatSupply, ResultsDailyGraphDataType.HeatSupply },
-            { ResultsDailyGraphDataType.HumidifierHeatSupply, ResultsDailyGraphDataType.HeatSupply },
-            { ResultsDailyGraphDataType.DehumidifierHeatSupply, ResultsDailyGraphDataType.HeatSupply },
-            { ResultsDailyGraphDataType.ColdSupply, ResultsDailyGraphDataType.None },
-            { ResultsDailyGraphDataType.CoolingCoilColdSupplySensible, ResultsDailyGraphDataType.ColdSupply },
-            { ResultsDailyGraphDataType.CoolingCoilColdSupplyLatent, ResultsDailyGraphDataType.ColdSupply },
-            { ResultsDailyGraphDataType.DehumidifierColdSupplySensible, ResultsDailyGraphDataType.ColdSupply },
-            { ResultsDailyGraphDataType.DehumidifierColdSupplyLatent, ResultsDailyGraphDataType.ColdSupply },
-            { ResultsDailyGraphDataType.FanEnergy, ResultsDailyGraphDataType.None },
-            { ResultsDailyGraphDataType.FanEnergySupply, ResultsDailyGraphDataType.FanEnergy },
-            { ResultsDailyGraphDataType.FanEnergyDrain, ResultsDailyGraphDataType.FanEnergy },
+            { ResultsDailyGraphDataType.TotalEnergyHeating, ResultsDailyGraphDataType.None },
+            { ResultsDailyGraphDataType.HeatingCoilHeatSupply, ResultsDailyGraphDataType.TotalEnergyHeating },
+            { ResultsDailyGraphDataType.HumidifierHeatSupply, ResultsDailyGraphDataType.TotalEnergyHeating },
+            { ResultsDailyGraphDataType.DehumidifierHeatSupply, ResultsDailyGraphDataType.TotalEnergyHeating },
+            { ResultsDailyGraphDataType.TotalEnergyCooling, ResultsDailyGraphDataType.None },
+            { ResultsDailyGraphDataType.CoolingCoilColdSupplySensible, ResultsDailyGraphDataType.TotalEnergyCooling },
+            { ResultsDailyGraphDataType.CoolingCoilColdSupplyLatent, ResultsDailyGraphDataType.TotalEnergyCooling },
+            { ResultsDailyGraphDataType.DehumidifierColdSupplySensible, ResultsDailyGraphDataType.TotalEnergyCooling },
+            { ResultsDailyGraphDataType.DehumidifierColdSupplyLatent, ResultsDailyGraphDataType.TotalEnergyCooling },
+            { ResultsDailyGraphDataType.TotalFanEnergy, ResultsDailyGraphDataType.None },
+            { ResultsDailyGraphDataType.FanEnergySupply, ResultsDailyGraphDataType.TotalFanEnergy },
+            { ResultsDailyGraphDataType.FanEnergyDrain, ResultsDailyGraphDataType.TotalFanEnergy },
             { ResultsDailyGraphDataType.AbsoluteHumidityBeforeAhu, ResultsDailyGraphDataType.None },
             { ResultsDailyGraphDataType.AbsoluteHumidityAfterAhu, ResultsDailyGraphDataType.None },
-            { ResultsDailyGraphDataType.MechanicalSupplyFlowRate, ResultsDailyGraphDataType.None },
-            { ResultsDailyGraphDataType.MechanicalExhaustFlowRate, ResultsDailyGraphDataType.None }
+            { ResultsDailyGraphDataType.MechanicalSupplyVentilation, ResultsDailyGraphDataType.None },
+            { ResultsDailyGraphDataType.MechanicalExhaustVentilation, ResultsDailyGraphDataType.None }
         };
 
         private readonly Dictionary<ResultsDailyGraphDataType, ResultsDailyGraphDataType> _buildingCheckBoxDictionary = new Dictionary<ResultsDailyGraphDataType, ResultsDailyGraphDataType>
         {
-            { ResultsDailyGraphDataType.OutsideAirTemperature, ResultsDailyGraphDataType.None },
-            { ResultsDailyGraphDataType.ColdSupplyTotal, ResultsDailyGraphDataType.None },
-            { ResultsDailyGraphDataType.ColdSupplyCentral, ResultsDailyGraphDataType.ColdSupplyTotal },
-            { ResultsDailyGraphDataType.ColdSupplyLocal, ResultsDailyGraphDataType.ColdSupplyTotal },
-            { ResultsDailyGraphDataType.HeatSupplyTotal, ResultsDailyGraphDataType.None },
-            { ResultsDailyGraphDataType.HeatSupplyCentral, ResultsDailyGraphDataType.HeatSupplyTotal },
-            { ResultsDailyGraphDataType.HeatSupplyLocal, ResultsDailyGraphDataType.HeatSupplyTotal },
+            { ResultsDailyGraphDataType.OutsideTemperature, ResultsDailyGraphDataType.None },
+            { ResultsDailyGraphDataType.TotalCooling, ResultsDailyGraphDataType.None },
+            { ResultsDailyGraphDataType.CentralCooling, ResultsDailyGraphDataType.TotalCooling },
+            { ResultsDailyGraphDataType.LocalCooling, ResultsDailyGraphDataType.TotalCooling },
+            { ResultsDailyGraphDataType.TotalHeating, ResultsDailyGraphDataType.None },
+            { ResultsDailyGraphDataType.CentralHeating, ResultsDailyGraphDataType.TotalHeating },
+            { ResultsDailyGraphDataType.LocalHeating, ResultsDailyGraphDataType.TotalHeating },
             { ResultsDailyGraphDataType.SolarEnergyGenerated, ResultsDailyGraphDataType.None }
         };
         
@@ -543,20 +543,20 @@ namespace Gardavik.NuoGui.Presenters.GuiComponents.ResultsView {
 
         /// <summary>
         /// Returns the lowest temperature from the aggregated results for the current level. Room
-        /// and RoomResult share one source, as do DistributionNet with DistributionNetResult and
-        /// Ahu with AhuResult. The caller must first check VariantHasNecessaryData, because
+        /// and RoomCompare share one source, as do DistributionNet with DistributionNetCompare and
+        /// Ahu with AhuCompare. The caller must first check VariantHasNecessaryData, because
         /// _aggregatedResults[variantKey] is null until that variant is loaded.
         /// </summary>
         private double? MinimumTemperatureAggregatedResults(string variantKey) {
             switch (ExtendedLevel) {
                 case ExtendedDailyGraphLevel.RoomStandard:
-                case ExtendedDailyGraphLevel.RoomResult:
+                case ExtendedDailyGraphLevel.RoomCompare:
                     return (double?)_aggregatedResults[variantKey].MinimumTemperatureRoomResults;
                 case ExtendedDailyGraphLevel.DistributionNetStandard:
-                case ExtendedDailyGraphLevel.DistributionNetResult:
+                case ExtendedDailyGraphLevel.DistributionNetCompare:
                     return _aggregatedResults[variantKey].MinimumTemperatureDistributionNetResults;
                 case ExtendedDailyGraphLevel.AhuStandard:
-                case ExtendedDailyGraphLevel.AhuResult:
+                case ExtendedDailyGraphLevel.AhuCompare:
                     return (double?)_aggregatedResults[variantKey].MinimumTemperatureAhuResults;
                 case ExtendedDailyGraphLevel.Building:
                     return (double?)_aggregatedResults[variantKey].MinimumTemperatureCentralSystemResults;
@@ -568,13 +568,13 @@ namespace Gardavik.NuoGui.Presenters.GuiComponents.ResultsView {
         private double? MaximumTemperatureAggregatedResults(string variantKey) {
             switch (ExtendedLevel) {
                 case ExtendedDailyGraphLevel.RoomStandard:
-                case ExtendedDailyGraphLevel.RoomResult:
+                case ExtendedDailyGraphLevel.RoomCompare:
                     return (double?)_aggregatedResults[variantKey].MaximumTemperatureRoomResults;
                 case ExtendedDailyGraphLevel.DistributionNetStandard:
-                case ExtendedDailyGraphLevel.DistributionNetResult:
+                case ExtendedDailyGraphLevel.DistributionNetCompare:
                     return _aggregatedResults[variantKey].MaximumTemperatureDistributionResults;
                 case ExtendedDailyGraphLevel.AhuStandard:
-                case ExtendedDailyGraphLevel.AhuResult:
+                case ExtendedDailyGraphLevel.AhuCompare:
                     return (double?)_aggregatedResults[variantKey].MaximumTemperatureAhuResults;
                 case ExtendedDailyGraphLevel.Building:
                     return (double?)_aggregatedResults[variantKey].MaximumTemperatureCentralSystemResults;
@@ -590,13 +590,13 @@ namespace Gardavik.NuoGui.Presenters.GuiComponents.ResultsView {
         private double? MinimumEnergyAggregatedResults(string variantKey) {
             switch (ExtendedLevel) {
                 case ExtendedDailyGraphLevel.RoomStandard:
-                case ExtendedDailyGraphLevel.RoomResult:
+                case ExtendedDailyGraphLevel.RoomCompare:
                     return (double?)_aggregatedResults[variantKey].MinimumEnergyRoomResults;
                 case ExtendedDailyGraphLevel.DistributionNetStandard:
-                case ExtendedDailyGraphLevel.DistributionNetResult:
+                case ExtendedDailyGraphLevel.DistributionNetCompare:
                     return 0;
                 case ExtendedDailyGraphLevel.AhuStandard:
-                case ExtendedDailyGraphLevel.AhuResult:
+                case ExtendedDailyGraphLevel.AhuCompare:
                     return (double?)_aggregatedResults[variantKey].MinimumEnergyAhuResults;
                 case ExtendedDailyGraphLevel.Building:
                     return (double?)_aggregatedResults[variantKey].MinimumEnergyCentralSystemResults;
@@ -608,13 +608,13 @@ namespace Gardavik.NuoGui.Presenters.GuiComponents.ResultsView {
         private double? MaximumEnergyAggregatedResults(string variantKey) {
             switch (ExtendedLevel) {
                 case ExtendedDailyGraphLevel.RoomStandard:
-                case ExtendedDailyGraphLevel.RoomResult:
+                case ExtendedDailyGraphLevel.RoomCompare:
                     return (double?)_aggregatedResults[variantKey].MaximumEnergyRoomResults;
                 case ExtendedDailyGraphLevel.DistributionNetStandard:
-                case ExtendedDailyGraphLevel.DistributionNetResult:
+                case ExtendedDailyGraphLevel.DistributionNetCompare:
                     return MaximumEnergyDefault;
                 case ExtendedDailyGraphLevel.AhuStandard:
-                case ExtendedDailyGraphLevel.AhuResult:
+                case ExtendedDailyGraphLevel.AhuCompare:
                     return (double?)_aggregatedResults[variantKey].MaximumEnergyAhuResults;
                 case ExtendedDailyGraphLevel.Building:
                     return (double?)_aggregatedResults[variantKey].MaximumEnergyCentralSystemResults;
@@ -628,11 +628,11 @@ namespace Gardavik.NuoGui.Presenters.GuiComponents.ResultsView {
         /// rounding becomes -100 to 600.
         /// </summary>
         private double? MinimumConcentrationAggregatedResults(string variantKey) {
-            return ExtendedLevel != ExtendedDailyGraphLevel.RoomStandard && ExtendedLevel != ExtendedDailyGraphLevel.RoomResult ? 0 : (double?)_aggregatedResults[variantKey].MinimumConcentrationRoomResults;
+            return ExtendedLevel != ExtendedDailyGraphLevel.RoomStandard && ExtendedLevel != ExtendedDailyGraphLevel.RoomCompare ? 0 : (double?)_aggregatedResults[variantKey].MinimumConcentrationRoomResults;
         }
 
         private double? MaximumConcentrationAggregatedResults(string variantKey) {
-            return ExtendedLevel != ExtendedDailyGraphLevel.RoomStandard && ExtendedLevel != ExtendedDailyGraphLevel.RoomResult ? MaximumConcentrationDefault : (double?)_aggregatedResults[variantKey].MaximumConcentrationRoomResults;
+            return ExtendedLevel != ExtendedDailyGraphLevel.RoomStandard && ExtendedLevel != ExtendedDailyGraphLevel.RoomCompare ? MaximumConcentrationDefault : (double?)_aggregatedResults[variantKey].MaximumConcentrationRoomResults;
         }
 
         /// <summary>
@@ -642,13 +642,13 @@ namespace Gardavik.NuoGui.Presenters.GuiComponents.ResultsView {
         private double? MinimumFlowRateAggregatedResults(string variantKey) {
             switch (ExtendedLevel) {
                 case ExtendedDailyGraphLevel.RoomStandard:
-                case ExtendedDailyGraphLevel.RoomResult:
+                case ExtendedDailyGraphLevel.RoomCompare:
                     return (double?)_aggregatedResults[variantKey].MinimumFlowRateRoomResults;
                 case ExtendedDailyGraphLevel.AhuStandard:
-                case ExtendedDailyGraphLevel.AhuResult:
+                case ExtendedDailyGraphLevel.AhuCompare:
                     return (double?)_aggregatedResults[variantKey].MinimumFlowRateAhuResults;
                 case ExtendedDailyGraphLevel.DistributionNetStandard:
-                case ExtendedDailyGraphLevel.DistributionNetResult:
+                case ExtendedDailyGraphLevel.DistributionNetCompare:
                 case ExtendedDailyGraphLevel.Building:
                     return MinimumFlowRateDefault;
                 default:
@@ -659,13 +659,13 @@ namespace Gardavik.NuoGui.Presenters.GuiComponents.ResultsView {
         private double? MaximumFlowRateAggregatedResults(string variantKey) {
             switch (ExtendedLevel) {
                 case ExtendedDailyGraphLevel.RoomStandard:
-                case ExtendedDailyGraphLevel.RoomResult:
+                case ExtendedDailyGraphLevel.RoomCompare:
                     return (double?)_aggregatedResults[variantKey].MaximumFlowRateRoomResults;
                 case ExtendedDailyGraphLevel.AhuStandard:
-                case ExtendedDailyGraphLevel.AhuResult:
+                case ExtendedDailyGraphLevel.AhuCompare:
                     return (double?)_aggregatedResults[variantKey].MaximumFlowRateAhuResults;
                 case ExtendedDailyGraphLevel.DistributionNetStandard:
-                case ExtendedDailyGraphLevel.DistributionNetResult:
+                case ExtendedDailyGraphLevel.DistributionNetCompare:
                 case ExtendedDailyGraphLevel.Building:
                     return MaximumFlowRateDefault;
                 default:
@@ -678,11 +678,11 @@ namespace Gardavik.NuoGui.Presenters.GuiComponents.ResultsView {
         /// 0 to 100 range.
         /// </summary>
         private double? MinimumHumidityAggregatedResults(string variantKey) {
-            return ExtendedLevel != ExtendedDailyGraphLevel.AhuStandard && ExtendedLevel != ExtendedDailyGraphLevel.AhuResult ? 0 : (double?)_aggregatedResults[variantKey].MinimumHumidityAhuResults;
+            return ExtendedLevel != ExtendedDailyGraphLevel.AhuStandard && ExtendedLevel != ExtendedDailyGraphLevel.AhuCompare ? 0 : (double?)_aggregatedResults[variantKey].MinimumHumidityAhuResults;
         }
 
         private double? MaximumHumidityAggregatedResults(string variantKey) {
-            return ExtendedLevel != ExtendedDailyGraphLevel.AhuStandard && ExtendedLevel != ExtendedDailyGraphLevel.AhuResult ? MaximumHumidityDefault : (double?)_aggregatedResults[variantKey].MaximumHumidityAhuResults;
+            return ExtendedLevel != ExtendedDailyGraphLevel.AhuStandard && ExtendedLevel != ExtendedDailyGraphLevel.AhuCompare ? MaximumHumidityDefault : (double?)_aggregatedResults[variantKey].MaximumHumidityAhuResults;
         }
 
         /// <summary>
@@ -690,11 +690,11 @@ namespace Gardavik.NuoGui.Presenters.GuiComponents.ResultsView {
         /// keep -3 and 3, because the bounds are never exceeded.
         /// </summary>
         private double? MinimumPmvAggregatedResults(string variantKey) {
-            return ExtendedLevel != ExtendedDailyGraphLevel.RoomStandard && ExtendedLevel != ExtendedDailyGraphLevel.RoomResult ? MinimumPmvDefault : (double?)_aggregatedResults[variantKey].MinimumPmvRoomResults;
+            return ExtendedLevel != ExtendedDailyGraphLevel.RoomStandard && ExtendedLevel != ExtendedDailyGraphLevel.RoomCompare ? MinimumPmvDefault : (double?)_aggregatedResults[variantKey].MinimumPmvRoomResults;
         }
 
         private double? MaximumPmvAggregatedResults(string variantKey) {
-            return ExtendedLevel != ExtendedDailyGraphLevel.RoomStandard && ExtendedLevel != ExtendedDailyGraphLevel.RoomResult ? MaximumPmvDefault : (double?)_aggregatedResults[variantKey].MaximumPmvRoomResults;
+            return ExtendedLevel != ExtendedDailyGraphLevel.RoomStandard && ExtendedLevel != ExtendedDailyGraphLevel.RoomCompare ? MaximumPmvDefault : (double?)_aggregatedResults[variantKey].MaximumPmvRoomResults;
         }
         
         /// <summary>
@@ -730,21 +730,21 @@ namespace Gardavik.NuoGui.Presenters.GuiComponents.ResultsView {
                 case ExtendedDailyGraphLevel.Building:
                     layerTypes = GetLayerTypes(_buildingCheckBoxDictionary.Keys);
                     break;
-                case ExtendedDailyGraphLevel.RoomResult:
+                case ExtendedDailyGraphLevel.RoomCompare:
                     layerTypes = new List<ResultsDailyGraphLayerType> { _chartLayerTypes[RoomResultSelected] };
                     break;
-                case ExtendedDailyGraphLevel.DistributionNetResult:
+                case ExtendedDailyGraphLevel.DistributionNetCompare:
                     layerTypes = new List<ResultsDailyGraphLayerType> { _chartLayerTypes[DistributionNetResultSelected] };
                     break;
-                case ExtendedDailyGraphLevel.AhuResult:
+                case ExtendedDailyGraphLevel.AhuCompare:
                     layerTypes = new List<ResultsDailyGraphLayerType> { _chartLayerTypes[AhuResultSelected] };
                     break;
                 default:
                     throw new InvalidOperationException(string.Format(CultureInfo.CurrentCulture, Resources.Exception_ValueNotHandledFormat, ExtendedLevel));
             }
 
-            if (layerTypes.Contains(ResultsDailyGraphLayerType.BlindsOrVentilation)) { // The user does not need to know these are for Blinds OR Ventilation.
-                layerTypes.Remove(ResultsDailyGraphLayerType.BlindsOrVentilation);
+            if (layerTypes.Contains(ResultsDailyGraphLayerType.OnOff)) { // The user does not need to know these are for Blinds OR Ventilation.
+                layerTypes.Remove(ResultsDailyGraphLayerType.OnOff);
             }
 
             View.ReorganizeYAxes(layerTypes);
@@ -760,23 +760,23 @@ namespace Gardavik.NuoGui.Presenters.GuiComponents.ResultsView {
 
         /// <summary>
         /// Pushes the axis range of every layer to the view, even for layers that are hidden at the
-        /// current level. Humidity is always fixed at 0 to 100. BlindsOrVentilation runs 0 to 1
+        /// current level. Humidity is always fixed at 0 to 100. OnOff runs 0 to 1
         /// because blinds are plotted as 0 or 1.
         /// </summary>
         internal virtual void SetViewMinimumAndMaximum() {
             View.SetMinValue(ResultsDailyGraphLayerType.Temperature, MinimumTemperatureValue);
             View.SetMaxValue(ResultsDailyGraphLayerType.Temperature, MaximumTemperatureValue);
-            View.SetMinValue(ResultsDailyGraphLayerType.HeatOrColdSupply, MinimumEnergyValue);
-            View.SetMaxValue(ResultsDailyGraphLayerType.HeatOrColdSupply, MaximumEnergyValue);
+            View.SetMinValue(ResultsDailyGraphLayerType.Energy, MinimumEnergyValue);
+            View.SetMaxValue(ResultsDailyGraphLayerType.Energy, MaximumEnergyValue);
             View.SetMinValue(ResultsDailyGraphLayerType.Humidity, MinimumPercentageDefault);
             View.SetMaxValue(ResultsDailyGraphLayerType.Humidity, MaximumPercentageDefault);
             View.SetMinValue(ResultsDailyGraphLayerType.Concentration, MinimumConcentrationValue);
             View.SetMaxValue(ResultsDailyGraphLayerType.Concentration, MaximumConcentrationValue);
-            View.SetMinValue(ResultsDailyGraphLayerType.BlindsOrVentilation, MinimumPercentageDefault);
+            View.SetMinValue(ResultsDailyGraphLayerType.OnOff, MinimumPercentageDefault);
             // Blinds values are 1 or 0, as set in GenerateRoomDataTypeChartLine.
-            View.SetMaxValue(ResultsDailyGraphLayerType.BlindsOrVentilation, 1);
-            View.SetMinValue(ResultsDailyGraphLayerType.Ventilation, MinimumFlowRateValue);
-            View.SetMaxValue(ResultsDailyGraphLayerType.Ventilation, MaximumFlowRateValue);
+            View.SetMaxValue(ResultsDailyGraphLayerType.OnOff, 1);
+            View.SetMinValue(ResultsDailyGraphLayerType.FlowRate, MinimumFlowRateValue);
+            View.SetMaxValue(ResultsDailyGraphLayerType.FlowRate, MaximumFlowRateValue);
             View.SetMinValue(ResultsDailyGraphLayerType.Percentage, MinimumHumidityValue);
             View.SetMaxValue(ResultsDailyGraphLayerType.Percentage, MaximumHumidityValue);
             View.SetMinValue(ResultsDailyGraphLayerType.Pmv, MinimumPmvValue);
@@ -919,7 +919,7 @@ namespace Gardavik.NuoGui.Presenters.GuiComponents.ResultsView {
                 settingValueChanged = true;
             }
 
-            if (settingValueChanged && ExtendedLevel == ExtendedDailyGraphLevel.RoomResult) {
+            if (settingValueChanged && ExtendedLevel == ExtendedDailyGraphLevel.RoomCompare) {
                 UpdateData();
             }
 
@@ -966,7 +966,7 @@ namespace Gardavik.NuoGui.Presenters.GuiComponents.ResultsView {
                 settingValueChanged = true;
             }
 
-            if (settingValueChanged && ExtendedLevel == ExtendedDailyGraphLevel.DistributionNetResult) {
+            if (settingValueChanged && ExtendedLevel == ExtendedDailyGraphLevel.DistributionNetCompare) {
                 UpdateData();
             }
 
@@ -1025,7 +1025,7 @@ namespace Gardavik.NuoGui.Presenters.GuiComponents.ResultsView {
                 settingValueChanged = true;
             }
 
-            if (settingValueChanged && ExtendedLevel == ExtendedDailyGraphLevel.AhuResult) {
+            if (settingValueChanged && ExtendedLevel == ExtendedDailyGraphLevel.AhuCompare) {
                 UpdateData();
             }
 
@@ -1056,15 +1056,15 @@ namespace Gardavik.NuoGui.Presenters.GuiComponents.ResultsView {
                 switch (ExtendedLevel) {
                     case ExtendedDailyGraphLevel.RoomStandard:
                         return string.Format(CultureInfo.CurrentCulture, Resources.DailyGraphRoomLabelFormat, Room);
-                    case ExtendedDailyGraphLevel.RoomResult:
+                    case ExtendedDailyGraphLevel.RoomCompare:
                         return string.Format(CultureInfo.CurrentCulture, Resources.DailyGraphResultLabelFormat, ResourceEnumConverter.ConvertToString(DisplaySettings.RoomResultSelected));
                     case ExtendedDailyGraphLevel.DistributionNetStandard:
                         return string.Format(CultureInfo.CurrentCulture, Resources.DailyGraphDistributionLabelFormat, DistributionNet);
-                    case ExtendedDailyGraphLevel.DistributionNetResult:
+                    case ExtendedDailyGraphLevel.DistributionNetCompare:
                         return string.Format(CultureInfo.CurrentCulture, Resources.DailyGraphResultLabelFormat, ResourceEnumConverter.ConvertToString(DisplaySettings.DistributionNetResultSelected));
                     case ExtendedDailyGraphLevel.AhuStandard:
                         return string.Format(CultureInfo.CurrentCulture, Resources.DailyGraphAhuLabelFormat, Ahu);
-                    case ExtendedDailyGraphLevel.AhuResult:
+                    case ExtendedDailyGraphLevel.AhuCompare:
                         return string.Format(CultureInfo.CurrentCulture, Resources.DailyGraphResultLabelFormat, ResourceEnumConverter.ConvertToString(DisplaySettings.AhuResultSelected));
                     case ExtendedDailyGraphLevel.Building:
                         return Resources.DataLabel;
@@ -1105,7 +1105,7 @@ namespace Gardavik.NuoGui.Presenters.GuiComponents.ResultsView {
             set {
                 if (DisplaySettings.RoomResultSelected != value) {
                     DisplaySettings.RoomResultSelected = value;
-                    if (ExtendedLevel == ExtendedDailyGraphLevel.RoomResult) {
+                    if (ExtendedLevel == ExtendedDailyGraphLevel.RoomCompare) {
                         ResearchYAxesDisplayed();
                         UpdateData();
                     }
@@ -1118,7 +1118,7 @@ namespace Gardavik.NuoGui.Presenters.GuiComponents.ResultsView {
             set {
                 if (DisplaySettings.DistributionNetResultSelected != value) {
                     DisplaySettings.DistributionNetResultSelected = value;
-                    if (ExtendedLevel == ExtendedDailyGraphLevel.DistributionNetResult) {
+                    if (ExtendedLevel == ExtendedDailyGraphLevel.DistributionNetCompare) {
                         UpdateData();
                     }
                 }
@@ -1130,7 +1130,7 @@ namespace Gardavik.NuoGui.Presenters.GuiComponents.ResultsView {
             set {
                 if (DisplaySettings.AhuResultSelected != value) {
                     DisplaySettings.AhuResultSelected = value;
-                    if (ExtendedLevel == ExtendedDailyGraphLevel.AhuResult) {
+                    if (ExtendedLevel == ExtendedDailyGraphLevel.AhuCompare) {
                         ResearchYAxesDisplayed();
                         UpdateData();
                     }
@@ -1214,19 +1214,19 @@ namespace Gardavik.NuoGui.Presenters.GuiComponents.ResultsView {
                 case ExtendedDailyGraphLevel.RoomStandard:
                     GenerateRoomChartLines(variantKey);
                     break;
-                case ExtendedDailyGraphLevel.RoomResult:
+                case ExtendedDailyGraphLevel.RoomCompare:
                     GenerateRoomResultChartLines(variantKey);
                     break;
                 case ExtendedDailyGraphLevel.DistributionNetStandard:
                     GenerateDistributionChartLines(variantKey);
                     break;
-                case ExtendedDailyGraphLevel.DistributionNetResult:
+                case ExtendedDailyGraphLevel.DistributionNetCompare:
                     GenerateDistributionResultChartLines(variantKey);
                     break;
                 case ExtendedDailyGraphLevel.AhuStandard:
                     GenerateAhuChartLines(variantKey);
                     break;
-                case ExtendedDailyGraphLevel.AhuResult:
+                case ExtendedDailyGraphLevel.AhuCompare:
                     GenerateAhuResultChartLines(variantKey);
                     break;
                 case ExtendedDailyGraphLevel.Building:
@@ -1274,7 +1274,7 @@ namespace Gardavik.NuoGui.Presenters.GuiComponents.ResultsView {
         /// </summary>
         private void GenerateRoomChartLine(Room room, ResultsDailyGraphDataType dataType, string variantKey, string label, Color color) {
             switch (dataType) {
-                case ResultsDailyGraphDataType.OutsideAirTemperature:
+                case ResultsDailyGraphDataType.OutsideTemperature:
                     GenerateBuildingChartLine(dataType, variantKey, label, color);
                     break;
                 case ResultsDailyGraphDataType.SupplyAirTemperature:
@@ -1304,7 +1304,7 @@ namespace Gardavik.NuoGui.Presenters.GuiComponents.ResultsView {
         }
 
         private void GenerateDistributionChartLine(Group distribution, ResultsDailyGraphDataType dataType, string variantKey, string label, Color color) {
-            if (dataType == ResultsDailyGraphDataType.OutsideAirTemperature) {
+            if (dataType == ResultsDailyGraphDataType.OutsideTemperature) {
                 GenerateBuildingChartLine(dataType, variantKey, label, color);
             }
             else {
@@ -1323,10 +1323,10 @@ namespace Gardavik.NuoGui.Presenters.GuiComponents.ResultsView {
                 // range excludes its end.
                 foreach (KeyValuePair<DateTime, HourlyDistributionNetResults> keyValuePair in detailedDistributionNetResults.GetHourlyResultsByTimeRange(GetStartDate(), GetEndDate().AddHours(1))) {
                     switch (dataType) {
-                        case ResultsDailyGraphDataType.SupplyWaterTemperature:
+                        case ResultsDailyGraphDataType.WaterTemperature:
                             hourValues.Add(keyValuePair.Key, keyValuePair.Value.SupplyWaterTemperature.Value);
                             break;
-                        case ResultsDailyGraphDataType.SupplyWaterTemperatureCurve:
+                        case ResultsDailyGraphDataType.DesiredWaterTemperature:
                             hourValues.Add(keyValuePair.Key, keyValuePair.Value.SupplyWaterTemperatureCurve.Value);
                             break;
                         case ResultsDailyGraphDataType.ReturnWaterTemperature:
@@ -1376,7 +1376,7 @@ namespace Gardavik.NuoGui.Presenters.GuiComponents.ResultsView {
         }
 
         private void GenerateAhuChartLine(Group ahu, ResultsDailyGraphDataType dataType, string variantKey, string label, Color color) {
-            if (dataType == ResultsDailyGraphDataType.OutsideAirTemperature) {
+            if (dataType == ResultsDailyGraphDataType.OutsideTemperature) {
                 GenerateBuildingChartLine(dataType, variantKey, label, color);
             }
             else {
@@ -1405,25 +1405,25 @@ namespace Gardavik.NuoGui.Presenters.GuiComponents.ResultsView {
             // VariantHasNecessaryData has confirmed central results for the key.
             foreach (KeyValuePair<DateTime, HourlyCentralSystemResults> vkp in _centralSystemResults[variantKey].GetHourlyResultsByTimeRange(GetStartDate(), GetEndDate().AddHours(1))) {
                 switch (dataType) {
-                    case ResultsDailyGraphDataType.OutsideAirTemperature:
+                    case ResultsDailyGraphDataType.OutsideTemperature:
                         hourValues.Add(vkp.Key, vkp.Value.OutsideAirTemperature.Value);
                         break;
-                    case ResultsDailyGraphDataType.ColdSupplyCentral:
+                    case ResultsDailyGraphDataType.CentralCooling:
                         hourValues.Add(vkp.Key, vkp.Value.ColdSupplyCentral.Value);
                         break;
-                    case ResultsDailyGraphDataType.ColdSupplyLocal:
+                    case ResultsDailyGraphDataType.LocalCooling:
                         hourValues.Add(vkp.Key, vkp.Value.ColdSupplyLocal.Value);
                         break;
-                    case ResultsDailyGraphDataType.ColdSupplyTotal:
+                    case ResultsDailyGraphDataType.TotalCooling:
                         hourValues.Add(vkp.Key, vkp.Value.GetColdSupplyTotal().Value);
                         break;
-                    case ResultsDailyGraphDataType.HeatSupplyCentral:
+                    case ResultsDailyGraphDataType.CentralHeating:
                         hourValues.Add(vkp.Key, vkp.Value.HeatSupplyCentral.Value);
                         break;
-                    case ResultsDailyGraphDataType.HeatSupplyLocal:
+                    case ResultsDailyGraphDataType.LocalHeating:
                         hourValues.Add(vkp.Key, vkp.Value.HeatSupplyLocal.Value);
                         break;
-                    case ResultsDailyGraphDataType.HeatSupplyTotal:
+                    case ResultsDailyGraphDataType.TotalHeating:
                         hourValues.Add(vkp.Key, vkp.Value.GetHeatSupplyTotal().Value);
                         break;
                     case ResultsDailyGraphDataType.SolarEnergyGenerated:
@@ -1445,6 +1445,10 @@ namespace Gardavik.NuoGui.Presenters.GuiComponents.ResultsView {
         private Group GetAhuGroup(Room room, string variantKey) {
             Ahu ahu = GetAhu(room, variantKey);
             return GetAhuGroup(ahu);
+        }
+
+        private Group GetAhuGroup(Ahu ahu) {
+            return ahu != null ? _groupsFacade.GetGroups<Gardavik.Elements.PluginHost.HostPluginModule.AhuGroupDefinition>().FirstOrDefault(x => x.TagGuid == ahu.ObjectId) : null;
         }
 
         private Ahu GetAhu(Room room, string variantKey) {
@@ -1474,7 +1478,7 @@ namespace Gardavik.NuoGui.Presenters.GuiComponents.ResultsView {
                         case ResultsDailyGraphDataType.ReturnAirTemperature:
                             hourValues.Add(vkp.Key, vkp.Value.ReturnAirTemperature.Value);
                             break;
-                        case ResultsDailyGraphDataType.HeatSupply:
+                        case ResultsDailyGraphDataType.TotalEnergyHeating:
                             hourValues.Add(vkp.Key, vkp.Value.GetHeatSupply().Value);
                             break;
                         case ResultsDailyGraphDataType.HeatingCoilHeatSupply:
@@ -1486,7 +1490,7 @@ namespace Gardavik.NuoGui.Presenters.GuiComponents.ResultsView {
                         case ResultsDailyGraphDataType.DehumidifierHeatSupply:
                             hourValues.Add(vkp.Key, vkp.Value.DehumidifierHeatSupply.Value);
                             break;
-                        case ResultsDailyGraphDataType.ColdSupply:
+                        case ResultsDailyGraphDataType.TotalEnergyCooling:
                             hourValues.Add(vkp.Key, vkp.Value.GetColdSupply().Value);
                             break;
                         case ResultsDailyGraphDataType.CoolingCoilColdSupplySensible:
@@ -1501,7 +1505,7 @@ namespace Gardavik.NuoGui.Presenters.GuiComponents.ResultsView {
                         case ResultsDailyGraphDataType.DehumidifierColdSupplyLatent:
                             hourValues.Add(vkp.Key, vkp.Value.DehumidifierColdSupplyLatent.Value);
                             break;
-                        case ResultsDailyGraphDataType.FanEnergy:
+                        case ResultsDailyGraphDataType.TotalFanEnergy:
                             hourValues.Add(vkp.Key, vkp.Value.FanEnergy.Value);
                             break;
                         case ResultsDailyGraphDataType.FanEnergySupply:
@@ -1516,10 +1520,10 @@ namespace Gardavik.NuoGui.Presenters.GuiComponents.ResultsView {
                         case ResultsDailyGraphDataType.AbsoluteHumidityAfterAhu:
                             hourValues.Add(vkp.Key, vkp.Value.AbsoluteHumidityAfterAhu.Value);
                             break;
-                        case ResultsDailyGraphDataType.MechanicalSupplyFlowRate:
+                        case ResultsDailyGraphDataType.MechanicalSupplyVentilation:
                             hourValues.Add(vkp.Key, vkp.Value.MechanicalSupplyFlowRate.Value);
                             break;
-                        case ResultsDailyGraphDataType.MechanicalExhaustFlowRate:
+                        case ResultsDailyGraphDataType.MechanicalExhaustVentilation:
                             hourValues.Add(vkp.Key, vkp.Value.MechanicalExhaustFlowRate.Value);
                             break;
                         default:
@@ -1541,7 +1545,7 @@ namespace Gardavik.NuoGui.Presenters.GuiComponents.ResultsView {
                 IDictionary<DateTime, double> hourValues = new Dictionary<DateTime, double>();
                 foreach (KeyValuePair<DateTime, HourlyRoomResults> vkp in detailedRoomResults.GetHourlyResultsByTimeRange(GetStartDate(), GetEndDate().AddHours(1))) {
                     switch (dataType) {
-                        case ResultsDailyGraphDataType.RoomTemperature:
+                        case ResultsDailyGraphDataType.AirTemperature:
                             hourValues.Add(vkp.Key, vkp.Value.IndoorAirTemperature.Value);
                             break;
                         case ResultsDailyGraphDataType.ComfortTemperature:
@@ -1550,43 +1554,43 @@ namespace Gardavik.NuoGui.Presenters.GuiComponents.ResultsView {
                         case ResultsDailyGraphDataType.FloorTemperature:
                             hourValues.Add(vkp.Key, vkp.Value.FloorTemperature.Value);
                             break;
-                        case ResultsDailyGraphDataType.ColdSupplyLocalDevices:
+                        case ResultsDailyGraphDataType.LocalCoolingDevices:
                             hourValues.Add(vkp.Key, vkp.Value.GetLocalDevicesColdSupply().Value);
                             break;
-                        case ResultsDailyGraphDataType.ColdSupplyLocalDevice1:
+                        case ResultsDailyGraphDataType.LocalCoolingDevice1:
                             hourValues.Add(vkp.Key, vkp.Value.LocalDevice1ColdSupply.Value);
                             break;
-                        case ResultsDailyGraphDataType.ColdSupplyLocalDevice2:
+                        case ResultsDailyGraphDataType.LocalCoolingDevice2:
                             hourValues.Add(vkp.Key, vkp.Value.LocalDevice2ColdSupply.Value);
                             break;
-                        case ResultsDailyGraphDataType.HeatSupplyLocalDevices:
+                        case ResultsDailyGraphDataType.LocalHeatingDevices:
                             hourValues.Add(vkp.Key, vkp.Value.GetLocalDevicesHeatSupply().Value);
                             break;
-                        case ResultsDailyGraphDataType.HeatSupplyLocalDevice1:
+                        case ResultsDailyGraphDataType.LocalHeatingDevice1:
                             hourValues.Add(vkp.Key, vkp.Value.LocalDevice1HeatSupply.Value);
                             break;
-                        case ResultsDailyGraphDataType.HeatSupplyLocalDevice2:
+                        case ResultsDailyGraphDataType.LocalHeatingDevice2:
                             hourValues.Add(vkp.Key, vkp.Value.LocalDevice2HeatSupply.Value);
                             break;
                         case ResultsDailyGraphDataType.SolarGain:
                             hourValues.Add(vkp.Key, vkp.Value.SolarGain.Value);
                             break;
-                        case ResultsDailyGraphDataType.InternalHeatGain:
+                        case ResultsDailyGraphDataType.InternalHeatingLoad:
                             hourValues.Add(vkp.Key, vkp.Value.InternalHeatGain.Value);
                             break;
-                        case ResultsDailyGraphDataType.InternalHeatGainPersons:
+                        case ResultsDailyGraphDataType.InternalHeatingLoadPersons:
                             hourValues.Add(vkp.Key, vkp.Value.InternalHeatGainPersons.Value);
                             break;
-                        case ResultsDailyGraphDataType.InternalHeatGainDevices:
+                        case ResultsDailyGraphDataType.InternalHeatingLoadDevices:
                             hourValues.Add(vkp.Key, vkp.Value.InternalHeatGainDevices.Value);
                             break;
-                        case ResultsDailyGraphDataType.InternalHeatGainLighting:
+                        case ResultsDailyGraphDataType.InternalHeatingLoadLighting:
                             hourValues.Add(vkp.Key, vkp.Value.InternalHeatGainLighting.Value);
                             break;
-                        case ResultsDailyGraphDataType.SupplyAirHeatSupply:
+                        case ResultsDailyGraphDataType.CentralHeatingSupply:
                             hourValues.Add(vkp.Key, vkp.Value.SupplyAirHeatSupply.Value);
                             break;
-                        case ResultsDailyGraphDataType.SupplyAirColdSupply:
+                        case ResultsDailyGraphDataType.CentralCoolingSupply:
                             hourValues.Add(vkp.Key, vkp.Value.SupplyAirColdSupply.Value);
                             break;
                         case ResultsDailyGraphDataType.RelativeAirHumidity:
@@ -1597,7 +1601,7 @@ namespace Gardavik.NuoGui.Presenters.GuiComponents.ResultsView {
                             break;
                         case ResultsDailyGraphDataType.Blinds:
                             // Blinds are boolean and plotted as 1 or 0, matching the 0 to 1
-                            // BlindsOrVentilation axis.
+                            // OnOff axis.
                             hourValues.Add(vkp.Key, vkp.Value.Blinds ? 1 : 0);
                             break;
                         case ResultsDailyGraphDataType.Pmv:

@@ -191,7 +191,7 @@ namespace Gardavik.NuoGui.Presenters.GuiComponents.ResultsView
 
             // The period setting chooses between the full supply series and the series restricted
             // to the period of use.
-            var supplyResults = PeriodType == EnergyDemandPeriodType.ScopeOfSupply
+            var supplyResults = PeriodType == EnergyDemandPeriodType.TotalCalculatedPeriod
                     ? _centralSystemResults.GetHourlySupply()
                     : _centralSystemResults.GetHourlySupplyDuringUse();
 

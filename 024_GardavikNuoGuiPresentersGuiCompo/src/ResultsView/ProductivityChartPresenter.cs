@@ -52,11 +52,11 @@ namespace Gardavik.NuoGui.Presenters.GuiComponents.ResultsView
         private readonly IDictionary<ResultsProductivityDataType, Color> _chartColors = new Dictionary<ResultsProductivityDataType, Color>
         {
             { ResultsProductivityDataType.None, Color.Empty },
-            { ResultsProductivityDataType.ProductivityLossTemperature, Color.Red },
-            { ResultsProductivityDataType.ProductivityLossShortSickLeave, Color.Black },
-            { ResultsProductivityDataType.ProductivityLossVentilation, Color.Blue },
-            { ResultsProductivityDataType.ProductivityLossAirQuality, Color.Green },
-            { ResultsProductivityDataType.CombinedProductivityLoss, Color.SeaGreen }
+            { ResultsProductivityDataType.ProductivityTemperature, Color.Red },
+            { ResultsProductivityDataType.ShortSickLeave, Color.Black },
+            { ResultsProductivityDataType.ProductivityVentilation, Color.Blue },
+            { ResultsProductivityDataType.ProductivityAir, Color.Green },
+            { ResultsProductivityDataType.ProductivityTotal, Color.SeaGreen }
         };
         private readonly IList<Color> _objectChartColors = new List<Color>
             {
@@ -129,7 +129,7 @@ namespace Gardavik.NuoGui.Presenters.GuiComponents.ResultsView
                 case ExtendedProductivityLevel.RoomCompare:
                     value = GetMaximumProductivityValueCompare();
                     break;
-                case ExtendedProductivityLevel.CentralSystem:
+                case ExtendedProductivityLevel.Building:
                     value = GetMaximumProductivityValueStandard();
                     break;
                 default:
@@ -260,7 +260,7 @@ namespace Gardavik.NuoGui.Presenters.GuiComponents.ResultsView
                     _minimumDate = _allRoomResults[BasicVariantKey].FirstOrDefault()?.Item2.GetStartDate();
                     _maximumDate = _allRoomResults[BasicVariantKey].FirstOrDefault()?.Item2.GetEndDate();
                     break;
-                case ExtendedProductivityLevel.CentralSystem:
+                case ExtendedProductivityLevel.Building:
                     _centralSystemResults[BasicVariantKey] = _dataFacade.GetPluginProjectData<DetailedCentralSystemResults>(_variant);
                     // The central-system results are read here without a null check.
                     _minimumDate = _centralSystemResults[BasicVariantKey].GetStartDate();
@@ -287,7 +287,7 @@ namespace Gardavik.NuoGui.Presenters.GuiComponents.ResultsView
                 case ExtendedProductivityLevel.RoomCompare:
                     _allRoomResults[ComparisonVariantKey] = _dataFacade.GetPluginRoomData<DetailedRoomResults>(_comparisonVariant).Where(result => result.Item2 != null).ToArray();
                     break;
-                case ExtendedProductivityLevel.CentralSystem:
+                case ExtendedProductivityLevel.Building:
                     // Clearing the comparison variant stores null, which makes
                     // VariantHasNecessaryData false for it.
                     _centralSystemResults[ComparisonVariantKey] = _comparisonVariant != null ? _dataFacade.GetPluginProjectData<DetailedCentralSystemResults>(_comparisonVariant) : null;
@@ -403,15 +403,15 @@ namespace Gardavik.NuoGui.Presenters.GuiComponents.ResultsView
         {
             // Room is stored in DisplaySettings, so its value is kept wherever that settings
             // object is shared.
-            get => DisplaySettings.Room;
+            get => DisplaySettings.UiRoom as Room;
 
             set
             {
                 // Reloading and redrawing happen only on an actual change, and only at the Room
                 // level, where the chart depends on the room.
-                if (DisplaySettings.Room != value)
+                if (DisplaySettings.UiRoom as Room != value)
                 {
-                    DisplaySettings.Room = value;
+                    DisplaySettings.UiRoom = value;
 
                     if (ExtendedLevel == ExtendedProductivityLevel.RoomStandard)
                     {
@@ -465,7 +465,7 @@ namespace Gardavik.NuoGui.Presenters.GuiComponents.ResultsView
                             Resources.ProductivityRoomLabelFormat, Room);
                     case ExtendedProductivityLevel.RoomCompare:
                         return Resources.ProductivityDataLabel;
-                    case ExtendedProductivityLevel.CentralSystem:
+                    case ExtendedProductivityLevel.Building:
                         return Resources.ProductivityDataLabel;
                     default:
                         throw new InvalidOperationException(string.Format(
@@ -501,13 +501,13 @@ namespace Gardavik.NuoGui.Presenters.GuiComponents.ResultsView
         /// </summary>
         internal virtual ResultsPeriodType Period
         {
-            get => DisplaySettings.Period;
+            get => DisplaySettings.PeriodType;
 
             set
             {
-                if (DisplaySettings.Period != value)
+                if (DisplaySettings.PeriodType != value)
                 {
-                    DisplaySettings.Period = value;
+                    DisplaySettings.PeriodType = value;
                     // The new value is passed directly. Period already returns it at this point,
                     // since the setting was just stored.
                     View.SetDateRange(GetStartDate(), GetEndDate(), value);
@@ -604,7 +604,7 @@ namespace Gardavik.NuoGui.Presenters.GuiComponents.ResultsView
                 case ExtendedProductivityLevel.RoomCompare:
                     // In Compare mode, one room with hourly data is enough.
                     return _allRoomResults[variantKey] != null && _allRoomResults[variantKey].Any(x => x.Item2.HourlyResults.Any());
-                case ExtendedProductivityLevel.CentralSystem:
+                case ExtendedProductivityLevel.Building:
                     return _centralSystemResults[variantKey] != null && _centralSystemResults[variantKey].HourlyResults.Any();
                 default:
                     throw new InvalidOperationException(string.Format(
@@ -636,7 +636,7 @@ namespace Gardavik.NuoGui.Presenters.GuiComponents.ResultsView
                     GenerateRoomResultChartLines(variantKey);
                     break;
                 // The central-system level draws no lines here.
-                case ExtendedProductivityLevel.CentralSystem:
+                case ExtendedProductivityLevel.Building:
                     break;
                 default:
                     throw new ArgumentOutOfRangeException(nameof(ExtendedLevel));
@@ -700,19 +700,19 @@ namespace Gardavik.NuoGui.Presenters.GuiComponents.ResultsView
                         // None produces a flat line of zeros.
                         dataPoints.Add(date, 0D);
                         break;
-                    case ResultsProductivityDataType.ProductivityLossShortSickLeave:
+                    case ResultsProductivityDataType.ShortSickLeave:
                         dataPoints.Add(date, (double)hourlyRoomResult.ProductivityLossDueToShortSickLeave);
                         break;
-                    case ResultsProductivityDataType.ProductivityLossVentilation:
+                    case ResultsProductivityDataType.ProductivityVentilation:
                         dataPoints.Add(date, (double)hourlyRoomResult.ProductivityLossDueToVentilation);
                         break;
-                    case ResultsProductivityDataType.ProductivityLossTemperature:
+                    case ResultsProductivityDataType.ProductivityTemperature:
                         dataPoints.Add(date, (double)hourlyRoomResult.ProductivityLossDueToTemperature);
                         break;
-                    case ResultsProductivityDataType.ProductivityLossAirQuality:
+                    case ResultsProductivityDataType.ProductivityAir:
                         dataPoints.Add(date, (double)hourlyRoomResult.ProductivityLossDueToAirQuality);
                         break;
-                    case ResultsProductivityDataType.CombinedProductivityLoss:
+                    case ResultsProductivityDataType.ProductivityTotal:
                         dataPoints.Add(date, (double)hourlyRoomResult.ProductivityLoss);
                         break;
                     default:

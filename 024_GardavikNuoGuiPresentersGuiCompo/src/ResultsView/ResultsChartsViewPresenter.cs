@@ -55,7 +55,7 @@ namespace Gardavik.NuoGui.Presenters.GuiComponents.ResultsView
         {
             IResultsUserControl view = (IResultsUserControl)View;
 
-            bool isAllowed = LicenseProvider.CheckActivityAllowance(ProjectActivity.Simulation);
+            bool isAllowed = LicenseProvider.CheckActivityAllowance(ProjectActivity.Calculate);
 
             view.SaveChartIsAllowed = isAllowed;
             // Table export is turned off whatever the licence allows.

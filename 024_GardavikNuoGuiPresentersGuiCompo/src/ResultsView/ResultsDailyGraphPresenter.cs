@@ -211,11 +211,11 @@ namespace Gardavik.NuoGui.Presenters.GuiComponents.ResultsView
       else
         this._dailyGraphPresenter.CalendarDate = this.View.CalendarDate;
       this.View.Period = this._dailyGraphPresenter.Period;
-      // None means no stored choice, so cooling load is shown by default. The same applies to nets
+      // None means no stored choice, so the outside temperature is shown by default. The same applies to nets
       // and AHUs below.
-      this.View.RoomResultSelected = this._dailyGraphPresenter.RoomResultSelected != ResultsDailyGraphDataType.None ? this._dailyGraphPresenter.RoomResultSelected : ResultsDailyGraphDataType.CoolingLoad;
-      this.View.DistributionNetResultSelected = this._dailyGraphPresenter.DistributionNetResultSelected != ResultsDailyGraphDataType.None ? this._dailyGraphPresenter.DistributionNetResultSelected : ResultsDailyGraphDataType.CoolingLoad;
-      this.View.AhuResultSelected = this._dailyGraphPresenter.AhuResultSelected != ResultsDailyGraphDataType.None ? this._dailyGraphPresenter.AhuResultSelected : ResultsDailyGraphDataType.CoolingLoad;
+      this.View.RoomResultSelected = this._dailyGraphPresenter.RoomResultSelected != ResultsDailyGraphDataType.None ? this._dailyGraphPresenter.RoomResultSelected : ResultsDailyGraphDataType.OutsideTemperature;
+      this.View.DistributionNetResultSelected = this._dailyGraphPresenter.DistributionNetResultSelected != ResultsDailyGraphDataType.None ? this._dailyGraphPresenter.DistributionNetResultSelected : ResultsDailyGraphDataType.OutsideTemperature;
+      this.View.AhuResultSelected = this._dailyGraphPresenter.AhuResultSelected != ResultsDailyGraphDataType.None ? this._dailyGraphPresenter.AhuResultSelected : ResultsDailyGraphDataType.OutsideTemperature;
     }
 
     private void LicenseProviderOnLicensedModulesChanged(object sender, EventArgs e) => this.SetExportAllowance();
@@ -351,8 +351,8 @@ namespace Gardavik.NuoGui.Presenters.GuiComponents.ResultsView
           this.FillDataTypeCheckBoxTreeViewNodes(this._dailyGraphPresenter.GetDailyGraphDataTypesForBuilding());
           // Only the two building parent nodes are expanded. The id must match the one built in
           // FillDataTypeCheckBoxTreeViewNode, which is the enum name.
-          this.CheckBoxTreeViewPresenter.ExpandNode(ResultsDailyGraphDataType.BuildingCooling.ToString());
-          this.CheckBoxTreeViewPresenter.ExpandNode(ResultsDailyGraphDataType.BuildingHeating.ToString());
+          this.CheckBoxTreeViewPresenter.ExpandNode(ResultsDailyGraphDataType.TotalCooling.ToString());
+          this.CheckBoxTreeViewPresenter.ExpandNode(ResultsDailyGraphDataType.TotalHeating.ToString());
           break;
         default:
           // Any extended level not listed above fails loudly instead of leaving the tree empty.
@@ -375,7 +375,7 @@ namespace Gardavik.NuoGui.Presenters.GuiComponents.ResultsView
       // A parent of None makes the node a root node. Otherwise the parent node must already exist,
       // so the dictionary order must list parents before their children.
       string parentId = parentDailyGraphDataType != ResultsDailyGraphDataType.None ? parentDailyGraphDataType.ToString() : string.Empty;
-      string displayName = dailyGraphDataType.GetDisplayName<ResultsDailyGraphDataType>();
+      string displayName = dailyGraphDataType.GetDisplayName();
       bool selected = this._dailyGraphPresenter.IsDailyGraphDataTypeEnabled(dailyGraphDataType);
       Color dailyGraphDataTypeColor = this._dailyGraphPresenter.GetDailyGraphDataTypeColor(dailyGraphDataType);
       if (string.IsNullOrEmpty(parentId))

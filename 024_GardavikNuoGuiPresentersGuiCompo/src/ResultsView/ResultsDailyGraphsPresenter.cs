@@ -4,8 +4,12 @@ using System.Drawing;
 using System.Globalization;
 using System.Linq;
 using Infragistics.UltraChart.Resources.Appearance;
+using Gardavik.Elements.Common;
+using Gardavik.Elements.PluginHost;
+using Gardavik.NuoGui.DomainModel.Interfaces;
 using Gardavik.NuoGui.DomainModel.Library.Attributes;
 using Gardavik.NuoGui.DomainModel.ProjectManagementModel;
+using ProjectActivity = Gardavik.NuoGui.DomainModel.Interfaces.ProjectActivity;
 using Gardavik.NuoGui.Presenters.Library.BaseClasses;
 using Gardavik.NuoGui.Views.Library.Results;
 
@@ -17,7 +21,7 @@ namespace Gardavik.NuoGui.Presenters.GuiComponents.ResultsView
         /// Because this field has a value, the export check runs against that specific module
         /// instead of the general allowance.
         /// </summary>
-        private CalculationModuleType? _calculationModuleType = CalculationModuleType.Export; //set this to override default licence check for Export activity.
+        private CalculationModuleType? _calculationModuleType = CalculationModuleType.BuildingSimulation; //set this to override default licence check for Export activity.
 
         /// <summary>
         /// The palette order is used as a room index in multi-room mode. The same palette is also
@@ -37,12 +41,13 @@ namespace Gardavik.NuoGui.Presenters.GuiComponents.ResultsView
             Color.Orange
         };
 
-        public ResultsDailyGraphsPresenter(IResultsDailyGraphsView viewBase) : base(viewBase)
+        public ResultsDailyGraphsPresenter(IResultsDailyGraphsView viewBase)
+            : base(viewBase, ServiceLocator.Container.Resolve<IProjectManager>(), ServiceLocator.Container.Resolve<PluginModuleInfoContainer>(), ServiceLocator.Container.Resolve<LicenseProvider>())
         {
             // Export permission is set before the results check, so it is set even when no results
             // are loaded. The handler below keeps it current when the licensed modules change.
             SetExportAllowance();
-            ProjectManager.LicensedModulesChanged += ProjectManagerLicensedModulesChanged;
+            LicenseProvider.LicensedModulesChanged += ProjectManagerLicensedModulesChanged;
             var view = (IResultsDailyGraphsView)View;
             if (ResultsProvider.Results != null)
             {
@@ -70,9 +75,9 @@ namespace Gardavik.NuoGui.Presenters.GuiComponents.ResultsView
         private void SetExportAllowance()
         {
             var view = (IResultsUserControl)View;
-            view.ExportIsAllowed = _calculationModuleType.HasValue
-                ? ProjectManager.CheckActivityAllowance(ProjectActivity.ExportResults, _calculationModuleType.Value)
-                : ProjectManager.CheckActivityAllowance(ProjectActivity.ExportResults);
+            view.SaveChartIsAllowed = _calculationModuleType.HasValue
+                ? ModuleInfoContainer.TryGetNativeModuleId(_calculationModuleType.Value, out var moduleId) && LicenseProvider.CheckExportAllowance(moduleId)
+                : LicenseProvider.CheckActivityAllowance(ProjectActivity.Export);
         }
 
         public void UpdateData()

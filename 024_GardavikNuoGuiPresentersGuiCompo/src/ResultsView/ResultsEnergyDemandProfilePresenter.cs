@@ -201,24 +201,24 @@ namespace Gardavik.NuoGui.Presenters.GuiComponents.ResultsView
 
 			var totalEnergyDataRow = totalEnergyGridDataTable.NewRow();
 			totalEnergyDataRow[ColumnNameDescription] = DescriptionTotalHeating;
-			// The frequency-of-occurrence period uses the full-period totals and every other
+			// The total calculated period uses the full-period totals and every other
 			// period uses the during-use totals. Values are rounded to whole numbers with banker's
 			// rounding, so 12.5 becomes 12 and 13.5 becomes 14.
-			totalEnergyDataRow[ColumnNameValue] = Math.Round(View.PeriodType == EnergyDemandPeriodType.EnergyDemandPeriodTypeFrequencyOfOccurrence
+			totalEnergyDataRow[ColumnNameValue] = Math.Round(View.PeriodType == EnergyDemandPeriodType.TotalCalculatedPeriod
 				? centralSystemResults.GetAggregatedHeatSupplyTotal()
 				: centralSystemResults.GetAggregatedHeatSupplyTotalDuringUse());
 			totalEnergyGridDataTable.Rows.Add(totalEnergyDataRow);
 
 			totalEnergyDataRow = totalEnergyGridDataTable.NewRow();
 			totalEnergyDataRow[ColumnNameDescription] = DescriptionTotalCooling;
-			totalEnergyDataRow[ColumnNameValue] = Math.Round(View.PeriodType == EnergyDemandPeriodType.EnergyDemandPeriodTypeFrequencyOfOccurrence
+			totalEnergyDataRow[ColumnNameValue] = Math.Round(View.PeriodType == EnergyDemandPeriodType.TotalCalculatedPeriod
 				? centralSystemResults.GetAggregatedColdSupplyTotal()
 				: centralSystemResults.GetAggregatedColdSupplyTotalDuringUse());
 			totalEnergyGridDataTable.Rows.Add(totalEnergyDataRow);
 
 			totalEnergyDataRow = totalEnergyGridDataTable.NewRow();
 			totalEnergyDataRow[ColumnNameDescription] = DescriptionTotalWaste;
-			totalEnergyDataRow[ColumnNameValue] = Math.Round(View.PeriodType == EnergyDemandPeriodType.EnergyDemandPeriodTypeFrequencyOfOccurrence
+			totalEnergyDataRow[ColumnNameValue] = Math.Round(View.PeriodType == EnergyDemandPeriodType.TotalCalculatedPeriod
 				? centralSystemResults.GetAggregatedWaste()
 				: centralSystemResults.GetAggregatedWasteDuringUse());
 			totalEnergyGridDataTable.Rows.Add(totalEnergyDataRow);

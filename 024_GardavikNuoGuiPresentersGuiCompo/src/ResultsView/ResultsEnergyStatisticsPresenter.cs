@@ -4,8 +4,12 @@ namespace Gardavik.NuoGui.Presenters.GuiComponents.ResultsView
     using System.Collections.Generic;
     using System.Data;
     using System.Linq;
+    using Gardavik.Elements.Common;
+    using Gardavik.Elements.PluginHost;
+    using Gardavik.NuoGui.DomainModel.Interfaces;
     using Gardavik.NuoGui.DomainModel.Library.Attributes;
     using Gardavik.NuoGui.DomainModel.ProjectManagementModel;
+    using ProjectActivity = Gardavik.NuoGui.DomainModel.Interfaces.ProjectActivity;
     using Gardavik.NuoGui.DomainModel.ResultsModel.TempBuildingSimulationResults.Central;
     using Gardavik.NuoGui.DomainModel.ResultsModel.TempBuildingSimulationResults.Local;
     using Gardavik.NuoGui.Presenters.Library.BaseClasses;
@@ -26,10 +30,11 @@ namespace Gardavik.NuoGui.Presenters.GuiComponents.ResultsView
         /// SetExportAllowance runs before the event subscription so the view starts with the
         /// correct flag, and it is refreshed whenever licensed modules change.
         /// </summary>
-        public ResultsEnergyStatisticsPresenter(IResultsEnergyStatisticsView viewBase) : base(viewBase)
+        public ResultsEnergyStatisticsPresenter(IResultsEnergyStatisticsView viewBase)
+            : base(viewBase, ServiceLocator.Container.Resolve<IProjectManager>(), ServiceLocator.Container.Resolve<PluginModuleInfoContainer>(), ServiceLocator.Container.Resolve<LicenseProvider>())
         {
             SetExportAllowance();
-            ProjectManager.LicensedModulesChanged += ProjectManager_LicensedModulesChanged;
+            LicenseProvider.LicensedModulesChanged += ProjectManager_LicensedModulesChanged;
             localCollection = new Dictionary<int, Room>();
             centralCollection = new Dictionary<DateTime, CentralDataHour>();
             UpdateData();
@@ -47,9 +52,9 @@ namespace Gardavik.NuoGui.Presenters.GuiComponents.ResultsView
             var resultsUserControl = View as IResultsUserControl;
             // A null module type checks the general export permission. Otherwise the permission is
             // checked for that specific module.
-            resultsUserControl.ExportIsAllowed = _calculationModuleType == null
-                ? ProjectManager.CheckActivityAllowance(ProjectActivity.ResultsExport)
-                : ProjectManager.CheckActivityAllowance(ProjectActivity.ResultsExport, (CalculationModuleType)_calculationModuleType);
+            resultsUserControl.SaveTableIsAllowed = _calculationModuleType == null
+                ? LicenseProvider.CheckActivityAllowance(ProjectActivity.Export)
+                : ModuleInfoContainer.TryGetNativeModuleId((CalculationModuleType)_calculationModuleType, out var moduleId) && LicenseProvider.CheckExportAllowance(moduleId);
         }
 
         public void UpdateData()

@@ -70,31 +70,31 @@ namespace Gardavik.NuoGui.Presenters.GuiComponents.ResultsView
 
 			switch (type)
 			{
-				case GeometryResultsType.Status:
+				case GeometryResultsType.InputTemplatesRoomRequirements:
 					SetTemplateColorsRequirements();
 					break;
 
-				case GeometryResultsType.Organization:
+				case GeometryResultsType.InputTemplatesOrganisation:
 					SetTemplateColorsOrganization();
 					break;
 
-				case GeometryResultsType.Architectural:
+				case GeometryResultsType.InputTemplatesArchitectural:
 					SetTemplateColorsArchitectural();
 					break;
 
-				case GeometryResultsType.Ventilation:
+				case GeometryResultsType.InputTemplatesVentilation:
 					SetTemplateColorsVentilation();
 					break;
 
-				case GeometryResultsType.Emission:
+				case GeometryResultsType.InputTemplatesEmission:
 					SetTemplateColorsEmission();
 					break;
 
-				case GeometryResultsType.EmissionDhw:
+				case GeometryResultsType.InputTemplatesEmissionDhw:
 					SetTemplateColorsEmissionDhw();
 					break;
 
-				case GeometryResultsType.Ahu:
+				case GeometryResultsType.InputCentralInstallationAhu:
 					SetAhuColors();
 					break;
 

@@ -73,9 +73,9 @@ namespace Gardavik.NuoGui.Presenters.GuiComponents.ResultsView
             // in that case the first available room is selected
             var allRooms = GetRooms().ToArray();
             // If neither variant has room results, allRooms is empty and Room becomes null.
-            if (!allRooms.Contains(productivityDisplaySettings.Room))
+            if (!allRooms.Contains(productivityDisplaySettings.UiRoom as Room))
             {
-                productivityDisplaySettings.Room = allRooms.FirstOrDefault();
+                productivityDisplaySettings.UiRoom = allRooms.FirstOrDefault();
             }
         }
 
@@ -189,11 +189,11 @@ namespace Gardavik.NuoGui.Presenters.GuiComponents.ResultsView
                 _productivityChartPresenter.CalendarDate = View.CalendarDate;
             }
             View.Period = _productivityChartPresenter.Period;
-            // DefaultValue means nothing was chosen yet; WorkTime is shown in that case.
+            // None means nothing was chosen yet; the total productivity is shown in that case.
             View.RoomResultSelected = _productivityChartPresenter.RoomResultSelected !=
-                                      ResultsProductivityDataType.DefaultValue
+                                      ResultsProductivityDataType.None
                 ? _productivityChartPresenter.RoomResultSelected
-                : ResultsProductivityDataType.WorkTime;
+                : ResultsProductivityDataType.ProductivityTotal;
         }
 
         private void SubscribeToExternalEvents()
@@ -227,18 +227,18 @@ namespace Gardavik.NuoGui.Presenters.GuiComponents.ResultsView
         private void SetCheckBoxTreeViewNodes()
         {
             CheckBoxTreeViewPresenter.RemoveAllNodes();
-            // Data types are listed per room, rooms are listed for the upwards view, and the
-            // cumulative view gets an empty tree. Any new level must be added here or level
+            // Data types are listed per room, rooms are listed for the compare view, and the
+            // building view gets an empty tree. Any new level must be added here or level
             // changes will throw.
             switch (_productivityChartPresenter.ExtendedLevel)
             {
-                case ExtendedProductivityLevel.OperationalDataPerRoom:
+                case ExtendedProductivityLevel.RoomStandard:
                     FillDataTypeCheckBoxTreeViewNodes();
                     break;
-                case ExtendedProductivityLevel.OperationalDataUpwards:
+                case ExtendedProductivityLevel.RoomCompare:
                     FillRoomCheckBoxTreeViewNodes();
                     break;
-                case ExtendedProductivityLevel.CumulativeDataPerRoom:
+                case ExtendedProductivityLevel.Building:
                     break;
                 default:
                     throw new InvalidOperationException(string.Format(System.Globalization.CultureInfo.CurrentCulture,

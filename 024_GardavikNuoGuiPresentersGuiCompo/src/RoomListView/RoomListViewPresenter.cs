@@ -192,7 +192,7 @@ namespace Gardavik.NuoGui.Presenters.GuiComponents.RoomListView
         /// </summary>
         private void SetGridValueLists()
         {
-            var templates = PresenterHelper.GetTemplateFromInputMode();
+            var templates = PresenterHelper.GetTemplateFromInputMode(ComponentInputModeType.ProjectRegular);
 
             _view.SetValueList(typeof (OrganisationData), new BindingSource(templates.OrganisationTemplates, string.Empty));
             _view.SetValueList(typeof(VentilationData), new BindingSource(templates.VentilationTemplates, string.Empty));

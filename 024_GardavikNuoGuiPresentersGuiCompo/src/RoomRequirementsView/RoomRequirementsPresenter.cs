@@ -54,15 +54,15 @@ namespace Gardavik.NuoGui.Presenters.GuiComponents.RoomRequirementsView
         /// </summary>
         public HeatLossCalculationMethod HeatLossCalculationMethod => ProjectManager.CurrentProjectVersion.Settings.HeatLossCalculationSettings.CalculationMethod;
         /// <summary>
-        /// True only when reheat is in Custom mode and the 2012 specific reheat type is defined;
+        /// True only when reheat is in NightSetback mode and the 2012 specific reheat type is set;
         /// the aspect data is expected to be present.
         /// </summary>
         public Boolean HasWizardMethod2012 {
             get {
                 var roomRequirementsData = GetAspectData<RoomRequirementsData, RoomRequirementsTemplate>();
-                return (roomRequirementsData.Conditions.Reheat.OperationMode == ReheatOperationMode.Custom) &&
+                return (roomRequirementsData.Conditions.Reheat.OperationMode == ReheatOperationMode.NightSetback) &&
                        (roomRequirementsData.Conditions.Reheat.SpecificReheatMethod2012.Type !=
-                        ReheatType.Undefined);
+                        default(ReheatType));
             }
         }
         #endregion

@@ -1,6 +1,8 @@
 using System.Collections.Generic;
 using System.Linq;
+using Gardavik.Elements.Common;
 using Gardavik.NuoGui.DomainModel.Aspects;
+using Gardavik.NuoGui.DomainModel.Interfaces;
 using Gardavik.NuoGui.DomainModel.Library.Collections;
 using Gardavik.NuoGui.DomainModel.ProjectManagementModel;
 using Gardavik.NuoGui.DomainModel.ProjectModel;
@@ -19,7 +21,7 @@ namespace Gardavik.NuoGui.Presenters.GuiComponents.RoomThermostatView
         {
             // Only nets whose control mode is thermostatic appear, sorted by name; the query runs
             // again on each read.
-            get { return ProjectManager.CurrentProjectVersion.Libraries.DistributionNetLibrary.Where(p => p.Data.ControlMode == ControlMode.Thermostatic).OrderBy(p => p.Name); }
+            get { return ProjectManager.CurrentProjectVersion.Libraries.DistributionNetLibrary.Where(p => p.Data.ControlMode == ControlMode.RoomThermostat).OrderBy(p => p.Name); }
         }
 
         public IEnumerable<EmissionData> UsedEmissionDataByRooms
@@ -31,11 +33,13 @@ namespace Gardavik.NuoGui.Presenters.GuiComponents.RoomThermostatView
 
         public RoomThermostatGridListPresenter(IGridListView view) : base(view) {}
 
+        private IProjectManager ProjectManager => ServiceLocator.Container.Resolve<IProjectManager>();
+
         public virtual IEnumerable<Room> GetPossibleRoomsWithThermostat(LibraryItem<DistributionNetData> distributionNet)
         {
             // Materialised with ToList so the caller gets a fixed snapshot sorted by room name
             // rather than a live query.
-            return ProjectManager.CurrentProjectVersion.Rooms.Where(room => room.DistributionNetsWithThermostaticControl.Contains(distributionNet)).OrderBy(room => room.Name).ToList();
+            return ProjectManager.CurrentProjectVersion.Rooms.Where(room => room.GetDistributionNetsWithThermostaticControl(ProjectManager.CurrentProjectVersion.CurrentVariant).Contains(distributionNet)).OrderBy(room => room.Name).ToList();
         }
 
         public virtual int NumberOfDevicesUsedByDistributionNet(LibraryItem<DistributionNetData> distributionNet)

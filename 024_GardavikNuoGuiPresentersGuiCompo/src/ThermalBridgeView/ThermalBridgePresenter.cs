@@ -73,10 +73,10 @@ namespace Gardavik.NuoGui.Presenters.GuiComponents.ThermalBridgeView
                 CreateChild<ThermalBridgeGridListPresenter>(View.ThermalBridgeGridView, _projectManager,
                     _pluginModuleInfoContainer);
             _thermalBridgeGridPresenter.InitView();
-            // Maximize is listed as visible, but only New is handled externally, so the base grid
+            // Only New is handled externally, so the base grid
             // handles the other buttons.
-            _thermalBridgeGridPresenter.StandardButtonVisible = StandardButton.New | StandardButton.Remove |
-                                                  StandardButton.Export | StandardButton.Import | StandardButton.Maximize;
+            _thermalBridgeGridPresenter.StandardButtonVisible = StandardButton.New | StandardButton.Delete |
+                                                  StandardButton.ExportToExcel;
             _thermalBridgeGridPresenter.StandardButtonHandlingExternally = StandardButton.New;
             _thermalBridgeGridPresenter.View.NewItemRequested += ThermalBridgeNewItemRequested;
         }

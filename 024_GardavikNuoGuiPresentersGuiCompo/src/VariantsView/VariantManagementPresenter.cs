@@ -97,12 +97,12 @@ namespace Gardavik.NuoGui.Presenters.GuiComponents.VariantsView
 			_variantManagerGridPresenter = CreateChild<GridListPresenterBase<Variant>>(View.VariantsGridView);
 			_variantManagerGridPresenter.InitView();
 
-			// The toolbar shows Update and Add, but this presenter handles them, so the grid's
+			// The toolbar shows Copy and Delete, but this presenter handles them, so the grid's
 			// default behaviour must not run.
-			_variantManagerGridPresenter.StandardButtonVisible = StandardButton.Update | StandardButton.Add;
+			_variantManagerGridPresenter.StandardButtonVisible = StandardButton.Copy | StandardButton.Delete;
 
-			// Inform childs that the UpdateButton and the AddButton is handled by the parent.
-			_variantManagerGridPresenter.StandardButtonHandlingExternally = StandardButton.Update | StandardButton.Add;
+			// Inform childs that the CopyButton and the DeleteButton is handled by the parent.
+			_variantManagerGridPresenter.StandardButtonHandlingExternally = StandardButton.Copy | StandardButton.Delete;
 
 			_variantManagerGridPresenter.CreateButtonToStandardToolbar(SetVariantAsDefaultKey, VariantManagementPresenterResources.SetVariantAsDefault,
 				new Bitmap(VariantManagementPresenterResources.Default.ToBitmap()), OnSetVariantAsDefaultRequested);

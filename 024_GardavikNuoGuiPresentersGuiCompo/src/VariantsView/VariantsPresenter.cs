@@ -107,7 +107,7 @@ namespace Gardavik.NuoGui.Presenters.GuiComponents.VariantsView
             // both.
             using (_undoRedoArea.Start("Copy active variant."))
             {
-                var newVariant = _variantManager.AddCopyOfCurrentVariant();
+                var newVariant = _variantManager.DuplicateVariant(_currentProjectVersion.SafeGet(p => p.CurrentVariant));
                 ChangeCurrentVariant(newVariant);
                 // Commit must run inside the using block; leaving the block without it closes the
                 // area without committing.

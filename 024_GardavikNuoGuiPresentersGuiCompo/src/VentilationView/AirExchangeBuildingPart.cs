@@ -63,7 +63,7 @@ namespace Gardavik.NuoGui.Presenters.GuiComponents.VentilationView
                 var variant = ServiceLocator.Container.Resolve<IProjectManager>().CurrentProjectVersion.CurrentVariant;
                 // The area is resolved against the current variant each time it is read, so it
                 // follows variant switches without a refresh.
-                return this.BuildingPart.GetArea(this.Room, AreaType.Total, variant, true).Value;
+                return this.BuildingPart.GetArea(this.Room, AreaType.VentilationDimensions, variant, true).Value;
             }
         }
 
@@ -76,7 +76,7 @@ namespace Gardavik.NuoGui.Presenters.GuiComponents.VentilationView
 
                 // Shows the neighbouring room when there is one; otherwise shows the localized
                 // boundary condition type.
-                return boundary.Room?.ToString() ?? ControlsHelper.ConvertLocalizedEnum(boundary.BoundaryConditions.Type);
+                return boundary.AdjacentRoom?.ToString() ?? ControlsHelper.ConvertLocalizedEnum(boundary.Boundary.Type);
             }
         }
 

@@ -164,7 +164,7 @@ namespace Gardavik.NuoGui.Presenters.GuiComponents.VentilationView
                 // output.
                 if (!this._room.TryDetermineActualFlowRatesVentilation(
                     CalculationModuleType.Design,
-                    TimeOfDayType.Total,
+                    TimeOfDayType.Day,
                     variant,
                     out ventilationBalanceFlows))
                 {

@@ -129,7 +129,7 @@ namespace Gardavik.NuoGui.Views.Library.Charts
 		public event EventHandler SaveChartClick;
 		public event EventHandler SaveTableClick;
 
-		public void SaveChart(bool? openAfterSave) => chaMain.SaveToImageFile(openAfterSave);
+		public void SaveChart(bool? openAfterSave = null) => chaMain.SaveToImageFile(openAfterSave);
 
 		public void ChartToExcel(string worksheetName) => ((DataTable)chaMain.DataSource).ExportToExcel(worksheetName);
 

@@ -1,4 +1,5 @@
 using System;
+using System.Collections;
 using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
@@ -14,7 +15,7 @@ namespace Gardavik.NuoGui.Views.Library.ControlBinding
     /// A tree node: either a leaf holding ControlInfos (IsControlContainer) or a branch holding
     /// child sets. The constructor fixes which kind it is.
     /// </summary>
-    public class ControlSet
+    public class ControlSet : IEnumerable
     {
         private bool _preventBinding;
         private string _stripPath;
@@ -71,7 +72,7 @@ namespace Gardavik.NuoGui.Views.Library.ControlBinding
             }
         }
 
-        public bool IsControlContainer { get; }
+        public bool IsControlContainer { get; private set; }
 
         public ControlSet()
         {
@@ -111,6 +112,12 @@ namespace Gardavik.NuoGui.Views.Library.ControlBinding
             PreventBinding = preventBinding;
         }
 
+        public ControlSet(RelevancyModeType relevancyMode)
+            : this()
+        {
+            RelevancyMode = relevancyMode;
+        }
+
         public ControlSet(RelevancyModeType relevancyMode, params ControlSet[] arrSet)
             : this(arrSet)
         {
@@ -134,6 +141,28 @@ namespace Gardavik.NuoGui.Views.Library.ControlBinding
             : this(arrControl)
         {
             RelevancyMode = relevancyMode;
+        }
+
+        public void Add(ControlSet set)
+        {
+            Sets.Add(set);
+        }
+
+        public void Add(ControlInfo control)
+        {
+            control.ControlContainer = ControlContainer;
+            Controls.Add(control);
+            IsControlContainer = true;
+        }
+
+        public void Add(Control control, string dataPath)
+        {
+            Add(new ControlInfo(control, dataPath));
+        }
+
+        IEnumerator IEnumerable.GetEnumerator()
+        {
+            return Sets.Cast<object>().Concat(Controls).GetEnumerator();
         }
 
         public void SetList(ControlSet setWithList)

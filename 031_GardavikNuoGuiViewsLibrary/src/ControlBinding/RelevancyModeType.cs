@@ -19,5 +19,7 @@ namespace Gardavik.NuoGui.Views.Library.ControlBinding
         ReadOnly = 2,
 
         None = Undefined,
+        Full = Undefined,
+        AllowOverride = ReadOnly
     }
 }

@@ -24,7 +24,7 @@ namespace Gardavik.NuoGui.Views.Library.List
 
         private readonly IList<IDisposable> _disposableControls = new List<IDisposable>();
 
-        public BindingSource BindingSource { get; } = new BindingSource();
+        public DomainBindingSource BindingSource { get; } = new DomainBindingSource();
 
         private Dictionary<string, Action> ButtonToolActionDictionary { get; } = new Dictionary<string, Action>();
 

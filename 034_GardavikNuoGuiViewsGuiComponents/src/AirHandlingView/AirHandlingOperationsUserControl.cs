@@ -18,7 +18,7 @@ namespace Gardavik.NuoGui.Views.GuiComponents.AirHandlingView
     /// </summary>
     public class AirHandlingOperationsUserControl :
         LibraryItemsOperationsUserControl<Ahu>,
-        IAirHandlingOperationsView
+        ILibraryItemsOperationsView<Ahu>
     {
         public AirHandlingOperationsUserControl(ComponentInputModeType componentInputModeType)
             : base(componentInputModeType)

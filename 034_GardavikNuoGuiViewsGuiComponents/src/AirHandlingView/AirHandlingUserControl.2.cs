@@ -11,27 +11,16 @@ using Infragistics.Win.UltraWinGrid;
 using Infragistics.Win.UltraWinToolbars;
 using Gardavik.Elements.Common;
 using Gardavik.Elements.Presenters;
-using Gardavik.NuoGui.Components;
-using Gardavik.NuoGui.Components.Library;
-using Gardavik.NuoGui.DomainModel.Bridges;
 using Gardavik.NuoGui.DomainModel.GeneralModel;
 using Gardavik.NuoGui.DomainModel.Interfaces;
-using Gardavik.NuoGui.DomainModel.Interfaces.Event;
 using Gardavik.NuoGui.DomainModel.Library.DomainObject;
-using Gardavik.NuoGui.DomainModel.Library.Profiles;
 using Gardavik.NuoGui.DomainModel.Library.UndoRedo;
 using Gardavik.NuoGui.DomainModel.ProjectModel.EmissionModel;
 using Gardavik.NuoGui.DomainModel.ProjectModel.ProjectSettingsModel;
 using Gardavik.NuoGui.Presenters.GuiComponents.AirHandlingView;
 using Gardavik.NuoGui.Presenters.Library;
-using Gardavik.NuoGui.Presenters.Library.Bridges;
-using Gardavik.NuoGui.Presenters.Library.Events;
 using Gardavik.NuoGui.Presenters.Library.TimeSchedule;
-using Gardavik.NuoGui.Views.GuiComponents.Bridges;
-using Gardavik.NuoGui.Views.GuiComponents.Components.TimeSchedule;
 using Gardavik.NuoGui.Views.GuiComponents.Forms;
-using Gardavik.NuoGui.Views.Library._Controls.Formulas;
-using XceedChart = Gardavik.NuoGui.Views.GuiComponents.Components.XceedChart;
 
 namespace Gardavik.NuoGui.Views.GuiComponents.AirHandlingView
 {
@@ -86,7 +75,7 @@ namespace Gardavik.NuoGui.Views.GuiComponents.AirHandlingView
         private HeatRecovery CurrentHeatRecovery => (HeatRecovery)_bsHeatRecovery.Current;
 
         /// <summary>
-        /// Falls back to the Gardavik formulas while no project version is loaded, so the view can
+        /// Falls back to Method2017 while no project version is loaded, so the view can
         /// still decide what to show before a project is open.
         /// </summary>
         private HeatLossCalculationMethod HeatLossCalculationMethod
@@ -97,11 +86,11 @@ namespace Gardavik.NuoGui.Views.GuiComponents.AirHandlingView
                 {
                     return _projectManager.CurrentProjectVersion.Settings.HeatLossCalculationSettings.CalculationMethod;
                 }
-                return HeatLossCalculationMethod.FormulasOfGardavik;
+                return HeatLossCalculationMethod.Method2017;
             }
         }
         #region IAirHandlingView
-        public ComponentInputModeType ComponentInputModeType => _componentInputModeType;
+        public ComponentInputModeType ComponentInputModeType => ComponentInputMode;
 
         /// <summary>
         /// Read straight from the current item with no null check. It is only valid once the air

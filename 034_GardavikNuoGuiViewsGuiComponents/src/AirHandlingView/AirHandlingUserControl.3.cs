@@ -4,11 +4,8 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using Infragistics.Win;
 using Infragistics.Win.UltraWinToolbars;
-using Gardavik.NuoGui.DomainModel.DomainObjects;
 using Gardavik.NuoGui.Presenters.GuiComponents.AirHandlingView;
-using Gardavik.NuoGui.Presenters.GuiComponents.SlabTemperaturesView;
 using Gardavik.NuoGui.Views.GuiComponents.Forms;
-using Gardavik.NuoGui.Views.GuiComponents.TestEditGridItemsView;
 
 namespace Gardavik.NuoGui.Views.GuiComponents.AirHandlingView
 {

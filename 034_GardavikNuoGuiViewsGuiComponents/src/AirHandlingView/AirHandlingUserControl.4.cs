@@ -1,14 +1,9 @@
 using System.Collections.Generic;
-using Gardavik.Elements.DataAccess.Helpers;
 using Gardavik.NuoGui.Presenters.GuiComponents.AirHandlingView;
 using Gardavik.NuoGui.Views.GuiComponents.Forms;
 using System.Windows.Forms;
 using Infragistics.Win;
 using Gardavik.Elements.Diagnostics;
-using Gardavik.NuoGui.Presenters.Plugin;
-using Gardavik.NuoGui.Views.Library.Components.Equipment;
-using Gardavik.NuoGui.Wrappers;
-using Gardavik.NuoGui.Views.Library.GenericEnums;
 
 namespace Gardavik.NuoGui.Views.GuiComponents.AirHandlingView
 {   

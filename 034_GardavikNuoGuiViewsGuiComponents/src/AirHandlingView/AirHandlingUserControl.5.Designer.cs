@@ -6,7 +6,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using Infragistics.Win.Misc;
 using Gardavik.NuoGui.Presenters.GuiComponents.AirHandlingView;
-using Gardavik.NuoGui.Views.GuiComponents.Cooling.Rooms;
 
 #endregion
 

@@ -140,7 +140,7 @@ namespace Gardavik.NuoGui.Views.GuiComponents.AirHandlingView
             Justification = "Object is added to the list of disposable objects")]
         private void CreateTimeSchedule()
         {
-            _timeScheduleUserControl = new TimeScheduleUserControl(ComponentInputModeType, TimeScheduleType.Time, true);
+            _timeScheduleUserControl = new TimeScheduleUserControl(ComponentInputModeType, TimeScheduleType.Operation, true);
             _disposableControls.Add(_timeScheduleUserControl);
         }
         
@@ -214,12 +214,12 @@ namespace Gardavik.NuoGui.Views.GuiComponents.AirHandlingView
         private void UpdateHeatRecoveryRelatedControls()
         {
             HeatLossCalculationMethod heatLossCalculationMethod = HeatLossCalculationMethod;
-            bool hasSchedule = ModuleIsLicensedAndActive(CalculationModuleType.Schedule);
+            bool hasSchedule = ModuleIsLicensedAndActive(CalculationModuleType.EpgCalculation);
             bool hasBuildingSimulation = ModuleIsLicensedAndActive(CalculationModuleType.BuildingSimulation);
-            bool isResidential = heatLossCalculationMethod == HeatLossCalculationMethod.ResidentialEnergy;
-            bool isEpg = heatLossCalculationMethod == HeatLossCalculationMethod.Epg;
-            bool isEpgTeditorAhu = heatLossCalculationMethod == HeatLossCalculationMethod.EpgTeditorAhu;
-            bool isCheck = ComponentInputModeType == ComponentInputModeType.Check;
+            bool isResidential = heatLossCalculationMethod == HeatLossCalculationMethod.Method2012;
+            bool isEpg = heatLossCalculationMethod == HeatLossCalculationMethod.Method2017;
+            bool isEpgTeditorAhu = heatLossCalculationMethod == HeatLossCalculationMethod.Method2023;
+            bool isCheck = ComponentInputModeType == ComponentInputModeType.View;
             AhuData ahuData = CurrentAirHandlingData;
             HeatRecovery heatRecovery = CurrentHeatRecovery;
             ResidentialMethodology residentialMethodology = CurrentResidentialMethodology;
@@ -242,35 +242,33 @@ namespace Gardavik.NuoGui.Views.GuiComponents.AirHandlingView
             lblHeatRecoveryEfficiencyUnit.Visible = enabled;
 
             // Frost protection is offered only in the schedule calculation, for residential or
-            // EPG, and never for Sodix1247 heat recovery.
+            // EPG, and never for heat pump heat recovery.
             enabled = ahuData != null && heatRecovery != null && ahuData.HasHeatRecovery &&
-                      heatRecovery.Type != HeatRecoveryType.Sodix1247 && hasSchedule &&
+                      heatRecovery.Type != HeatRecoveryType.HeatPump && hasSchedule &&
                       (isResidential || isEpg);
             lblFrostProtectionType.Visible = enabled;
             cmbFrostProtectionType.Visible = enabled;
 
-            // The && binds tighter than ||, so this reads as (Sodix1247 or a preheating frost
+            // The && binds tighter than ||, so this reads as (heat pump or a preheating frost
             // type) and residential, or else EpgTeditorAhu. With EpgTeditorAhu, the type and frost
             // protection rules do not apply, but a heat recovery object and the schedule module
             // are still required.
             enabled = ahuData != null && heatRecovery != null && ahuData.HasHeatRecovery &&
                       hasSchedule &&
-                      ((heatRecovery.Type == HeatRecoveryType.Sodix1247 ||
-                        heatRecovery.FrostProtectionType == FrostProtectionType.Preheating ||
-                        heatRecovery.FrostProtectionType == FrostProtectionType.PreheatingAndBypass ||
-                        heatRecovery.FrostProtectionType == FrostProtectionType.PreheatingAndTemperatureDependentBypass) &&
+                      ((heatRecovery.Type == HeatRecoveryType.HeatPump ||
+                        heatRecovery.FrostProtectionType == FrostProtectionType.OutsideAirPreheating ||
+                        heatRecovery.FrostProtectionType == FrostProtectionType.OutsideAirPreheatingByRecirculation) &&
                        isResidential || isEpgTeditorAhu);
             lblTempAfterRecovery.Visible = enabled;
             uneTempAfterRecovery.Visible = enabled;
             lblTempAfterRecoveryUnit.Visible = enabled;
 
-            // The temperature after preheating is shown only for EPG and only for the two plain
-            // preheating frost types. PreheatingAndTemperatureDependentBypass is left out here,
-            // though the condition above does include it.
+            // The temperature after preheating is shown only for EPG and only for the two
+            // preheating frost types.
             enabled = ahuData != null && heatRecovery != null && ahuData.HasHeatRecovery &&
-                      heatRecovery.Type != HeatRecoveryType.Sodix1247 &&
-                      (heatRecovery.FrostProtectionType == FrostProtectionType.Preheating ||
-                       heatRecovery.FrostProtectionType == FrostProtectionType.PreheatingAndBypass) &&
+                      heatRecovery.Type != HeatRecoveryType.HeatPump &&
+                      (heatRecovery.FrostProtectionType == FrostProtectionType.OutsideAirPreheating ||
+                       heatRecovery.FrostProtectionType == FrostProtectionType.OutsideAirPreheatingByRecirculation) &&
                       hasSchedule && isEpg;
             lblTemperatureAfterPreheating.Visible = enabled;
             uneTemperatureAfterPreheating.Visible = enabled;
@@ -297,9 +295,9 @@ namespace Gardavik.NuoGui.Views.GuiComponents.AirHandlingView
 
         private void UpdateAirDistribution()
         {
-            bool hasSchedule = ModuleIsLicensedAndActive(CalculationModuleType.Schedule);
+            bool hasSchedule = ModuleIsLicensedAndActive(CalculationModuleType.EpgCalculation);
             bool hasBuildingSimulation = ModuleIsLicensedAndActive(CalculationModuleType.BuildingSimulation);
-            bool isCheck = ComponentInputModeType == ComponentInputModeType.Check;
+            bool isCheck = ComponentInputModeType == ComponentInputModeType.View;
             AhuData ahuData = CurrentAirHandlingData;
 
             // The checks run in order, so the last one that applies decides. Check mode forces the

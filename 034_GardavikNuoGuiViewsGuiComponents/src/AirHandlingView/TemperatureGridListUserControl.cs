@@ -120,8 +120,8 @@ namespace Gardavik.NuoGui.Views.GuiComponents.AirHandlingView
         {
             SetHeaderCaption(new Dictionary<string, string>
             {
-                {"OutsideTemperature", _isReturnTemperature ? Resources.ReturnTemperature : Resources.OutsideTemperature},
-                {"AirTemperature", Resources.AirTemperature}
+                {"OutsideTemperature", _isReturnTemperature ? Properties.Resources.ReturnTemperature : Properties.Resources.OutsideTemperature},
+                {"AirTemperature", Properties.Resources.AirTemperature}
             });
 
             SetHeaderTextColor(new Dictionary<string, Color>

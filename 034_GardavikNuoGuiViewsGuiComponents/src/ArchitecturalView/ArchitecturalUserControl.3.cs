@@ -148,58 +148,58 @@ namespace Gardavik.NuoGui.Views.GuiComponents.ArchitecturalView
             var idor2CnsCrc = idor2Cns + ".ConstructionBetweenCirculationRooms";
             var idor2CnsOth = idor2Cns + ".ConstructionBetweenOtherRooms";
 
-            // Ground floors and intermediate floors both open the OpaqueIn picker. Flat and
+            // Ground floors and intermediate floors both open the Floor picker. Flat and
             // sloping roofs each get their own type.
-            _dctLink2Views.Add(lnk2ConstructionFloors, new Tuple(flrCon, ConstructionType.OpaqueIn));
-            _dctLink2Views.Add(lnk2ConstructionFlatRoofs, new Tuple(flr2Con, ConstructionType.OpaqueOut));
-            _dctLink2Views.Add(lnk2ConstructionSlopingRoofs, new Tuple(flr23Con, ConstructionType.OpaqueOutSlop));
-            _dctLink2Views.Add(lnk2IntermediateFloors, new Tuple(iflrCon, ConstructionType.OpaqueIn));
+            _dctLink2Views.Add(lnk2ConstructionFloors, new Tuple(flrCon, ConstructionType.Floor));
+            _dctLink2Views.Add(lnk2ConstructionFlatRoofs, new Tuple(flr2Con, ConstructionType.FlatRoof));
+            _dctLink2Views.Add(lnk2ConstructionSlopingRoofs, new Tuple(flr23Con, ConstructionType.SlopingRoof));
+            _dctLink2Views.Add(lnk2IntermediateFloors, new Tuple(iflrCon, ConstructionType.Floor));
 
             // The all-orientations link and the four per-orientation links of one element share a
             // ConstructionType. So the picker offers the same choices whichever input mode is
             // active.
-            _dctLink2Views.Add(lnk2FacadesAllOrientations, new Tuple(fcd1Con, ConstructionType.OpaqueVert));
-            _dctLink2Views.Add(lnk2FacadesNorth, new Tuple(fcd2CnsNth, ConstructionType.OpaqueVert));
-            _dctLink2Views.Add(lnk2FacadesEast, new Tuple(fcd2CnsEst, ConstructionType.OpaqueVert));
-            _dctLink2Views.Add(lnk2FacadesSouth, new Tuple(fcd2CnsSth, ConstructionType.OpaqueVert));
-            _dctLink2Views.Add(lnk2FacadesWest, new Tuple(fcd2CnsWst, ConstructionType.OpaqueVert));
+            _dctLink2Views.Add(lnk2FacadesAllOrientations, new Tuple(fcd1Con, ConstructionType.Wall));
+            _dctLink2Views.Add(lnk2FacadesNorth, new Tuple(fcd2CnsNth, ConstructionType.Wall));
+            _dctLink2Views.Add(lnk2FacadesEast, new Tuple(fcd2CnsEst, ConstructionType.Wall));
+            _dctLink2Views.Add(lnk2FacadesSouth, new Tuple(fcd2CnsSth, ConstructionType.Wall));
+            _dctLink2Views.Add(lnk2FacadesWest, new Tuple(fcd2CnsWst, ConstructionType.Wall));
 
-            // Inside walls use OpaqueVert like facades. Panels use OpaqueVertExt both on the
+            // Inside walls use Wall like facades. Panels use Panel both on the
             // envelope and inside.
-            _dctLink2Views.Add(lnk2InsideWallsConstruction, new Tuple(iwal1Con, ConstructionType.OpaqueVert));
-            _dctLink2Views.Add(lnk2InsideWallsConstructionBetweenBuildings, new Tuple(iwal2CnsBet, ConstructionType.OpaqueVert));
-            _dctLink2Views.Add(lnk2InsideWallsConstructionBetweenZones, new Tuple(iwal2CnsZon, ConstructionType.OpaqueVert));
-            _dctLink2Views.Add(lnk2InsideWallsConstructionBetweenHabitableRooms, new Tuple(iwal2CnsHbH, ConstructionType.OpaqueVert));
-            _dctLink2Views.Add(lnk2InsideWallsConstructionBetweenHabitableAndCirculationRoom, new Tuple(iwal2CnsHbC, ConstructionType.OpaqueVert));
-            _dctLink2Views.Add(lnk2InsideWallsConstructionBetweenCirculationRooms, new Tuple(iwal2CnsCrc, ConstructionType.OpaqueVert));
-            _dctLink2Views.Add(lnk2InsideWallsConstructionBetweenOtherRooms, new Tuple(iwal2CnsOth, ConstructionType.OpaqueVert));
+            _dctLink2Views.Add(lnk2InsideWallsConstruction, new Tuple(iwal1Con, ConstructionType.Wall));
+            _dctLink2Views.Add(lnk2InsideWallsConstructionBetweenBuildings, new Tuple(iwal2CnsBet, ConstructionType.Wall));
+            _dctLink2Views.Add(lnk2InsideWallsConstructionBetweenZones, new Tuple(iwal2CnsZon, ConstructionType.Wall));
+            _dctLink2Views.Add(lnk2InsideWallsConstructionBetweenHabitableRooms, new Tuple(iwal2CnsHbH, ConstructionType.Wall));
+            _dctLink2Views.Add(lnk2InsideWallsConstructionBetweenHabitableAndCirculationRoom, new Tuple(iwal2CnsHbC, ConstructionType.Wall));
+            _dctLink2Views.Add(lnk2InsideWallsConstructionBetweenCirculationRooms, new Tuple(iwal2CnsCrc, ConstructionType.Wall));
+            _dctLink2Views.Add(lnk2InsideWallsConstructionBetweenOtherRooms, new Tuple(iwal2CnsOth, ConstructionType.Wall));
 
-            _dctLink2Views.Add(lnk2PanelsAllOrientations, new Tuple(pnl1Con, ConstructionType.OpaqueVertExt));
-            _dctLink2Views.Add(lnk2PanelsNorth, new Tuple(pnl2CnsNth, ConstructionType.OpaqueVertExt));
-            _dctLink2Views.Add(lnk2PanelsEast, new Tuple(pnl2CnsEst, ConstructionType.OpaqueVertExt));
-            _dctLink2Views.Add(lnk2PanelsSouth, new Tuple(pnl2CnsSth, ConstructionType.OpaqueVertExt));
-            _dctLink2Views.Add(lnk2PanelsWest, new Tuple(pnl2CnsWst, ConstructionType.OpaqueVertExt));
+            _dctLink2Views.Add(lnk2PanelsAllOrientations, new Tuple(pnl1Con, ConstructionType.Panel));
+            _dctLink2Views.Add(lnk2PanelsNorth, new Tuple(pnl2CnsNth, ConstructionType.Panel));
+            _dctLink2Views.Add(lnk2PanelsEast, new Tuple(pnl2CnsEst, ConstructionType.Panel));
+            _dctLink2Views.Add(lnk2PanelsSouth, new Tuple(pnl2CnsSth, ConstructionType.Panel));
+            _dctLink2Views.Add(lnk2PanelsWest, new Tuple(pnl2CnsWst, ConstructionType.Panel));
 
-            _dctLink2Views.Add(lnk2InsidePanelsConstruction, new Tuple(ipnl1Con, ConstructionType.OpaqueVertExt));
-            _dctLink2Views.Add(lnk2InsidePanelsConstructionBetweenBuildings, new Tuple(ipnl2CnsBet, ConstructionType.OpaqueVertExt));
-            _dctLink2Views.Add(lnk2InsidePanelsConstructionBetweenHabitableRooms, new Tuple(ipnl2CnsHbH, ConstructionType.OpaqueVertExt));
-            _dctLink2Views.Add(lnk2InsidePanelsConstructionBetweenHabitableAndCirculationRoom, new Tuple(ipnl2CnsHbC, ConstructionType.OpaqueVertExt));
-            _dctLink2Views.Add(lnk2InsidePanelsConstructionBetweenCirculationRooms, new Tuple(ipnl2CnsCrc, ConstructionType.OpaqueVertExt));
-            _dctLink2Views.Add(lnk2InsidePanelsConstructionBetweenOtherRooms, new Tuple(ipnl2CnsOth, ConstructionType.OpaqueVertExt));
+            _dctLink2Views.Add(lnk2InsidePanelsConstruction, new Tuple(ipnl1Con, ConstructionType.Panel));
+            _dctLink2Views.Add(lnk2InsidePanelsConstructionBetweenBuildings, new Tuple(ipnl2CnsBet, ConstructionType.Panel));
+            _dctLink2Views.Add(lnk2InsidePanelsConstructionBetweenHabitableRooms, new Tuple(ipnl2CnsHbH, ConstructionType.Panel));
+            _dctLink2Views.Add(lnk2InsidePanelsConstructionBetweenHabitableAndCirculationRoom, new Tuple(ipnl2CnsHbC, ConstructionType.Panel));
+            _dctLink2Views.Add(lnk2InsidePanelsConstructionBetweenCirculationRooms, new Tuple(ipnl2CnsCrc, ConstructionType.Panel));
+            _dctLink2Views.Add(lnk2InsidePanelsConstructionBetweenOtherRooms, new Tuple(ipnl2CnsOth, ConstructionType.Panel));
 
-            // Glazing uses Transp and doors use Door on both the envelope and the inside.
-            _dctLink2Views.Add(lnk2GlazingAllOrientation, new Tuple(gls1Con, ConstructionType.Transp));
-            _dctLink2Views.Add(lnk2GlazingNorth, new Tuple(gls2CnsNth, ConstructionType.Transp));
-            _dctLink2Views.Add(lnk2GlazingEast, new Tuple(gls2CnsEst, ConstructionType.Transp));
-            _dctLink2Views.Add(lnk2GlazingSouth, new Tuple(gls2CnsSth, ConstructionType.Transp));
-            _dctLink2Views.Add(lnk2GlazingWest, new Tuple(gls2CnsWst, ConstructionType.Transp));
+            // Glazing uses Window and doors use Door on both the envelope and the inside.
+            _dctLink2Views.Add(lnk2GlazingAllOrientation, new Tuple(gls1Con, ConstructionType.Window));
+            _dctLink2Views.Add(lnk2GlazingNorth, new Tuple(gls2CnsNth, ConstructionType.Window));
+            _dctLink2Views.Add(lnk2GlazingEast, new Tuple(gls2CnsEst, ConstructionType.Window));
+            _dctLink2Views.Add(lnk2GlazingSouth, new Tuple(gls2CnsSth, ConstructionType.Window));
+            _dctLink2Views.Add(lnk2GlazingWest, new Tuple(gls2CnsWst, ConstructionType.Window));
 
-             _dctLink2Views.Add(lnk2InsideGlazingConstruction, new Tuple(igls1Con, ConstructionType.Transp));
-            _dctLink2Views.Add(lnk2InsideGlazingConstructionBetweenBuildings, new Tuple(igls2CnsBet, ConstructionType.Transp));
-            _dctLink2Views.Add(lnk2InsideGlazingConstructionBetweenHabitableRooms, new Tuple(igls2CnsHbH, ConstructionType.Transp));
-            _dctLink2Views.Add(lnk2InsideGlazingConstructionBetweenHabitableAndCirculationRoom, new Tuple(igls2CnsHbC, ConstructionType.Transp));
-            _dctLink2Views.Add(lnk2InsideGlazingConstructionBetweenCirculationRooms, new Tuple(igls2CnsCrc, ConstructionType.Transp));
-            _dctLink2Views.Add(lnk2InsideGlazingConstructionBetweenOtherRooms, new Tuple(igls2CnsOth, ConstructionType.Transp));
+             _dctLink2Views.Add(lnk2InsideGlazingConstruction, new Tuple(igls1Con, ConstructionType.Window));
+            _dctLink2Views.Add(lnk2InsideGlazingConstructionBetweenBuildings, new Tuple(igls2CnsBet, ConstructionType.Window));
+            _dctLink2Views.Add(lnk2InsideGlazingConstructionBetweenHabitableRooms, new Tuple(igls2CnsHbH, ConstructionType.Window));
+            _dctLink2Views.Add(lnk2InsideGlazingConstructionBetweenHabitableAndCirculationRoom, new Tuple(igls2CnsHbC, ConstructionType.Window));
+            _dctLink2Views.Add(lnk2InsideGlazingConstructionBetweenCirculationRooms, new Tuple(igls2CnsCrc, ConstructionType.Window));
+            _dctLink2Views.Add(lnk2InsideGlazingConstructionBetweenOtherRooms, new Tuple(igls2CnsOth, ConstructionType.Window));
 
             _dctLink2Views.Add(lnk2DoorsAllOrientation, new Tuple(dor1Con, ConstructionType.Door));
             _dctLink2Views.Add(lnk2DoorsNorth, new Tuple(dor2CnsNth, ConstructionType.Door));

@@ -1,13 +1,11 @@
 using System.Windows.Forms;
 using Infragistics.Win;
-using Gardavik.NuoGui.DomainModel.Config;
 using Gardavik.NuoGui.DomainModel.Library.Attributes;
 using Gardavik.NuoGui.DomainModel.Library.DomainObject;
 using Gardavik.NuoGui.DomainModel.ProjectModel.ArchitecturalModel;
 using Gardavik.NuoGui.Presenters.GuiComponents.ArchitecturalView;
 using Gardavik.NuoGui.Presenters.Library.BaseClasses;
 using Gardavik.NuoGui.Views.Library.BaseClasses;
-using Gardavik.NuoGui.Views.Library.Data.CustomWinControls;
 
 namespace Gardavik.NuoGui.Views.GuiComponents.ArchitecturalView
 {

@@ -196,7 +196,7 @@ namespace Gardavik.NuoGui.Views.GuiComponents.ArchitecturalView
 				// Net area of the part as seen from the current room, for the current variant; the
 				// same part can yield a different area or boundary when viewed from the
 				// neighbouring room.
-				e.Row.Cells[AreaKey].Value = buildingPart.GetArea(CurrentRoom, AreaType.Net, variant, true).Value;
+				e.Row.Cells[AreaKey].Value = buildingPart.GetArea(CurrentRoom, AreaType.InternalDimensionsBelowPlenum, variant, true).Value;
 				e.Row.Cells[OtherSideKey].Value = otherSide;
 				e.Row.Cells[ActualConstructionKey].Value = buildingPart.GetActualConstruction(variant) == null
 					? ArchitecturalTabbedUserControlResources.Undefined
@@ -218,7 +218,7 @@ namespace Gardavik.NuoGui.Views.GuiComponents.ArchitecturalView
 
 				// Window depth applies only to exterior windows; the cell is hidden for every
 				// other part type.
-				if (buildingPart.BuildingPartType == BuildingPartType.ExteriorWindow)
+				if (buildingPart.BuildingPartType == BuildingPartType.Window && buildingPart.IsEnvelopePart)
 				{
 					e.Row.Cells[WindowDepthKey].Value = buildingPart.WindowDepth.Value;
 				}

@@ -7,7 +7,6 @@ using Infragistics.Win;
 using Infragistics.Win.UltraWinGrid;
 using Gardavik.Elements.Common;
 using Gardavik.Elements.Config;
-using Gardavik.Elements.DomainModel.Library;
 using Gardavik.NuoGui.DomainModel.Library.UndoRedo;
 using Gardavik.NuoGui.DomainModel.Properties;
 using Gardavik.NuoGui.Presenters.GuiComponents.AspectsOperations;
@@ -247,7 +246,7 @@ namespace Gardavik.NuoGui.Views.GuiComponents.AspectsOperations {
 
         #region Windows Form Designer generated code
 
-        private readonly Bitmap _defaultBitmap = new Bitmap(Resources.Default.ToBitmap());
+        private readonly Bitmap _defaultBitmap = new Bitmap(Properties.Resources.Default.ToBitmap());
         private IContainer components;
 
         private void InitializeComponent() {

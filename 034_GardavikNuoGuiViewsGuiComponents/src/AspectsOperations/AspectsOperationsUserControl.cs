@@ -28,7 +28,8 @@ using Gardavik.NuoGui.Views.GuiComponents.VentilationView;
 using Gardavik.NuoGui.Views.GuiOgreCAD;
 using Gardavik.NuoGui.Views.Library.BaseClasses;
 using Gardavik.NuoGui.Views.Library.InheritedControls;
-using OgreCAD.OgreCADPresenter;
+using static OgreCAD.OgreCADPresenter;
+using Gardavik.NuoGui.Presenters.Library.Navigation;
 using InteractionModeType = OgreCAD.OgreCADPresenter.InteractionModeType;
 namespace Gardavik.NuoGui.Views.GuiComponents.AspectsOperations
 {
@@ -42,7 +43,7 @@ namespace Gardavik.NuoGui.Views.GuiComponents.AspectsOperations
 		/// <summary>
 		/// Zoom is the mode used the first time the 3D view is set up.
 		/// </summary>
-		private InteractionModeType _interactionModeType = InteractionModeType.Zoom;
+		private InteractionModeType _interactionModeType = InteractionModeType.CamZoom;
 
 		// ----------------------------------------------------------------------------------
 
@@ -515,7 +516,7 @@ public event EventHandler<CellListEventArgs> RequestApplyAspectToCells;
 				castUserSettings.ViewState = ViewState;
 		}
 
-		bool IsTemplateLibraryEdit => ComponentInputModeType == ComponentInputModeType.TemplateLibrary;
+		bool IsTemplateLibraryEdit => ComponentInputModeType == ComponentInputModeType.TemplateLibraryEdit;
 
 		private void InitializeComponent()
 		{

@@ -13,13 +13,9 @@ using Gardavik.NuoGui.DomainModel.Components;
 using Gardavik.NuoGui.Presenters.GuiComponents.BuildingControlView;
 using Gardavik.NuoGui.Presenters.Library;
 using Gardavik.NuoGui.Presenters.Library.BaseClasses;
-using Gardavik.NuoGui.Presenters.Library.CalculationDocuments;
-using Gardavik.NuoGui.Presenters.Library.Exceptions;
 using Gardavik.NuoGui.Presenters.Library.TimeSchedule.TimeScheduleWindowsForms.Domain;
 using Gardavik.NuoGui.Views.Library;
 using Gardavik.NuoGui.Views.Library.BaseClasses;
-using Gardavik.NuoGui.Views.Library.Extensions;
-using Gardavik.NuoGui.Views.Library.Helpers;
 using Gardavik.NuoGui.Views.Library.TimeSchedule;
 using Gardavik.Elements.Common;
 using Gardavik.Elements.PluginHost;
@@ -275,7 +271,7 @@ namespace Gardavik.NuoGui.Views.GuiComponents.BuildingControlView
 		private void CreateTimeSchedule()
 		{
 			// timeScheduleUserControl
-			_timeScheduleUserControl = new TimeScheduleUserControl(ViewInputMode, TimeScheduleType.Building, true);
+			_timeScheduleUserControl = new TimeScheduleUserControl(ViewInputMode, TimeScheduleType.State, true);
 
 			// Registering with components ties the schedule control's disposal to this control's
 			// container.

@@ -26,7 +26,7 @@ namespace Gardavik.NuoGui.Views.GuiComponents.BuildingControlView
             // source below inherits this choice.
             _bsBuildingControl = new BindingSource(
                 ViewBindingSource,
-                ViewInputMode != ComponentInputModeType.TemplateTree ? "Data" : "ActualData");
+                ViewInputMode != ComponentInputModeType.Template ? "Data" : "ActualData");
             // The child sources form a chain of data members, so each one follows the current item
             // of its parent when the parent's position or object changes.
             _bsOpenableWindowsControl = new BindingSource(_bsBuildingControl, "OpenableWindowControl");
@@ -93,7 +93,7 @@ namespace Gardavik.NuoGui.Views.GuiComponents.BuildingControlView
 
         private void SetBindings()
         {
-            if (ViewInputMode != ComponentInputModeType.TemplateTree)
+            if (ViewInputMode != ComponentInputModeType.Template)
             {
                 // Name, description and colour are bound only outside the template tree, where the
                 // binding source holds the data object itself.
@@ -138,8 +138,8 @@ namespace Gardavik.NuoGui.Views.GuiComponents.BuildingControlView
 
         private bool IsHighlighted(DomainObject domain, string name, CalculationModuleType modules)
         {
-            // Relevancy is always asked for the non-exposed data type, whatever the caller shows.
-            return domain.GetRelevancy(name, modules, ExposedDataType.NonExposed);
+            // Relevancy is always asked for the None exposed data type, whatever the caller shows.
+            return domain.GetRelevancy(name, modules, ExposedDataType.None);
         }
 
         /// <summary>
@@ -148,7 +148,7 @@ namespace Gardavik.NuoGui.Views.GuiComponents.BuildingControlView
         /// </summary>
         private bool FollowTemplate()
         {
-            if (ViewInputMode == ComponentInputModeType.TemplateTree)
+            if (ViewInputMode == ComponentInputModeType.Template)
             {
                 // The cast assumes the current item in template mode is this exact aspect type;
                 // any other object throws here.

@@ -175,7 +175,7 @@ namespace Gardavik.NuoGui.Views.GuiComponents.BuildingControlView
 			// In project mode the source is the aspect type pairing BuildingControlData with
 			// BuildingControlTemplate; library mode uses the central library's building control
 			// templates instead. In any other mode no source is set here.
-			if (ViewInputMode == ComponentInputModeType.Inproject)			SetSource(typeof(Aspect<BuildingControlData, BuildingControlTemplate>));
+			if (ViewInputMode == ComponentInputModeType.Template)			SetSource(typeof(Aspect<BuildingControlData, BuildingControlTemplate>));
 			else if (ViewInputMode == ComponentInputModeType.Library)
 			{
 				// The project manager is resolved only in library mode, so the other modes do not
@@ -197,7 +197,7 @@ namespace Gardavik.NuoGui.Views.GuiComponents.BuildingControlView
 		/// Constructor will show content for which is in session state.
 		/// </summary>
 		/// <param name="bindingSource">BindingSource with datasource</param>
-		public BuildingControlUserControl(BindingSource bindingSource) : base(ComponentInputModeType.SessionEdit, bindingSource)
+		public BuildingControlUserControl(BindingSource bindingSource) : base(ComponentInputModeType.SingleComponentMode, bindingSource)
 		{
 			InitializeComponent();
 			if (OperationInfoBase.IsInDesignMode)  return;

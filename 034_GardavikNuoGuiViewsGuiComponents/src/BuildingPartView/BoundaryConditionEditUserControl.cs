@@ -8,7 +8,6 @@ using Gardavik.NuoGui.DomainModel.ProjectModel.BuildingPartModel;
 using Gardavik.NuoGui.Views.Library;
 using Gardavik.NuoGui.Views.Library.BaseClasses;
 using Gardavik.NuoGui.Views.Library.ControlBinding;
-using Gardavik.NuoGui.Views.Library.UserControls;
 
 namespace Gardavik.NuoGui.Views.GuiComponents.BuildingPartView {
     [SuppressMessage("Microsoft.Maintainability", "CA1506:AvoidExcessiveClassCoupling")]

@@ -6,25 +6,18 @@ namespace Gardavik.NuoGui.Views.GuiComponents.BuildingRequirementsView
 
     using Gardavik.NuoGui.DomainModel.Library.Attributes;
     using Gardavik.NuoGui.DomainModel.ProjectModel.ProjectSettingsModel;
-    using Gardavik.NuoGui.DomainModel.ProjectModel.SurfaceModel;
-    using Gardavik.NuoGui.DomainModel.ProjectModel.SurfaceModel.BoundaryConditionsModels.SurfaceBoundaryConditionsModels;
-    using Gardavik.NuoGui.DomainModel.ScenariosModel.GainsModel.MonitoringModels.OpenableWindowsModel;
     using Gardavik.NuoGui.Presenters.GuiComponents.BuildingRequirementsView;
     using Gardavik.NuoGui.Presenters.Library;
     using Gardavik.NuoGui.Presenters.Library.BaseClasses;
-    using Gardavik.NuoGui.Resource.Language.Dictionary;
-    using Gardavik.NuoGui.Resource.Styles;
-    using Gardavik.NuoGui.Resource.Styles.General.Interface;
     using Gardavik.NuoGui.Views.Library;
     using Gardavik.NuoGui.Views.Library.BaseClasses;
     using Gardavik.NuoGui.Views.Library.ControlBinding;
-    using Gardavik.NuoGui.Views.Library.Controls;
 
     partial class BuildingRequirementsUserControl
     {
         private void SetBindings()
         {
-            var dataPath = this.ViewInputMode != ComponentInputModeType.Modify ? "Data" : "ActualData";
+            var dataPath = this.ViewInputMode != ComponentInputModeType.Template ? "Data" : "ActualData";
             var conditionsPath = dataPath + ".Conditions";
             var hasOpenableWindowsPath = conditionsPath + ".HasOpenableWindows";
             var facadeDistributionTypePath = conditionsPath + ".FacadeDistributionType";
@@ -73,7 +66,7 @@ namespace Gardavik.NuoGui.Views.GuiComponents.BuildingRequirementsView
                 // General
                 new ControlSet(
                     this.egbDescription, // Filler
-                    this.ViewInputMode == ComponentInputModeType.Modify,
+                    this.ViewInputMode == ComponentInputModeType.Template,
                     new ControlSet(
                         new ControlInfo(this.lblName),
                         new ControlInfo(this.txtName, "Name")),
@@ -177,7 +170,7 @@ namespace Gardavik.NuoGui.Views.GuiComponents.BuildingRequirementsView
                         new ControlInfo(this.uneHeatConductionTemperature, groundHeatConductionTemperaturePath),
                         new ControlInfo(this.lblHeatConductionTemperatureUnit)),
                     new ControlSet(
-                        RelevancyModeType.Relevant,
+                        RelevancyModeType.Visible,
                         new ControlInfo(this.lblHeatConduction),
                         new ControlInfo(this.uneHeatConduction, groundHeatConductivityPath),
                         new ControlInfo(this.lblHeatConductionUnit)),
@@ -224,18 +217,18 @@ namespace Gardavik.NuoGui.Views.GuiComponents.BuildingRequirementsView
             base.UpdateControls();
 
             this.SuspendLayout();
-            this.Controls.SuspendLayoutChildren();
+            ControlsHelper.SuspendLayoutChildren(this.Controls);
 
-            bool isStkModuleAvailable = this.ViewPresenter.ModuleIsLicensedAndUsed(CalculationModuleType.Stk);
+            bool isStkModuleAvailable = this.ViewPresenter.ModuleIsLicensedAndUsed(CalculationModuleType.HeatLossCalculation);
             HeatLossCalculationMethod method = ViewPresenter.GetHeatLossCalculationMethod();
-            bool isResidentialExposedDataUsed = this.ViewPresenter.ExposedDataIsUsed(ExposedDataType.Residential);
+            bool isResidentialExposedDataUsed = this.ViewPresenter.ExposedDataIsUsed(ExposedDataType.Building);
 
             // General
             this.lblGeneralUtility.Visible = isStkModuleAvailable;
             this.lblIndustry.Visible = isStkModuleAvailable;
             if (isStkModuleAvailable)
             {
-                if (method != HeatLossCalculationMethod.NEN_5060)
+                if (method != HeatLossCalculationMethod.Method2012)
                 {
                     this.cmbYearOfBuildingDecreeType.Visible = false;
                     this.lblEquivalentUFloorOnGround.Visible = false;
@@ -243,13 +236,13 @@ namespace Gardavik.NuoGui.Views.GuiComponents.BuildingRequirementsView
                     this.lblEquivalentUFloorOnGroundUnit.Visible = false;
                 }
 
-                if (method == HeatLossCalculationMethod.NEN_5060)
+                if (method == HeatLossCalculationMethod.Method2012)
                 {
                     this.lblFacadeType.Visible = false;
                     this.cmbFacadeType.Visible = false;
                 }
 
-                if (method == HeatLossCalculationMethod.NEN_5060)
+                if (method == HeatLossCalculationMethod.Method2012)
                 {
                     this.lblHeatContentBuildingBasedOnFlatRate.Visible = false;
                     this.cmbHeatContentBuildingBasedOnFlatRate.Visible = false;
@@ -262,12 +255,12 @@ namespace Gardavik.NuoGui.Views.GuiComponents.BuildingRequirementsView
                 {
                     this.chkHasOpenableWindows.Visible = false;
                 }
-                if (method != HeatLossCalculationMethod.NEN_5067)
+                if (method != HeatLossCalculationMethod.Method2017)
                 {
                     this.chkHasHigherDesignIndoorTemperatures.Visible = false;
                 }
 
-                if (method == HeatLossCalculationMethod.NEN_5060 || method == HeatLossCalculationMethod.NEN_5067)
+                if (method == HeatLossCalculationMethod.Method2012 || method == HeatLossCalculationMethod.Method2017)
                 {
                     this.lblQv10Type.Visible = false;
                     this.cmbQv10Type.Visible = false;
@@ -288,12 +281,12 @@ namespace Gardavik.NuoGui.Views.GuiComponents.BuildingRequirementsView
                     this.cmbTransmissionLossClass.Visible = false;
                 }
 
-                if (method == HeatLossCalculationMethod.NEN_5128)
+                if (method == HeatLossCalculationMethod.Method2023)
                 {
                     this.chkCheckMinimumRequirementsBuildingDecree.Visible = true;
                 }
 
-                if (method == HeatLossCalculationMethod.NEN_5128)
+                if (method == HeatLossCalculationMethod.Method2023)
                 {
                     this.lblNumberOfNeighboringApartments.Visible = false;
                     this.cmbNumberOfNeighboringApartments.Visible = false;
@@ -303,10 +296,10 @@ namespace Gardavik.NuoGui.Views.GuiComponents.BuildingRequirementsView
             }
 
             this.lblGeneralHouses.Visible = (
-                isStkModuleAvailable && method != HeatLossCalculationMethod.NEN_5128) || (
+                isStkModuleAvailable && method != HeatLossCalculationMethod.Method2023) || (
                 isResidentialExposedDataUsed && this.cmbResidentialTypeSingleStorey.Visible);
 
-            this.Controls.ResumeLayoutChildren();
+            ControlsHelper.ResumeLayoutChildren(this.Controls);
             this.ResumeLayout(true);
         }
 

@@ -129,7 +129,7 @@ namespace Gardavik.NuoGui.Views.GuiComponents.BuildingRequirementsView
             // after the base call has finished.
             switch (ViewInputMode)
             {
-                case ComponentInputModeType.Tree:
+                case ComponentInputModeType.Template:
                     // In tree mode only the type is passed, not an instance, so the binding source
                     // gets its schema now and the actual data object is supplied later.
                     SetSource(typeof(DomainModel.Aspects.Aspect<BuildingRequirementsData, BuildingRequirementsTemplate>));
@@ -148,7 +148,7 @@ namespace Gardavik.NuoGui.Views.GuiComponents.BuildingRequirementsView
         /// mode is always ListOfObjects, and SetSource is not called because the base constructor
         /// receives the source directly.
         /// </summary>
-        public BuildingRequirementsUserControl(BindingSource bindingSource) : base(ComponentInputModeType.ListOfObjects, bindingSource)
+        public BuildingRequirementsUserControl(BindingSource bindingSource) : base(ComponentInputModeType.SingleComponentMode, bindingSource)
         {
             InitializeComponent();
             CreatePresenter();

@@ -8,6 +8,7 @@ using System.Windows.Forms;
 using OgreCAD;
 using Infragistics.Win;
 using Infragistics.Win.UltraWinGrid;
+using ColumnStyle = Infragistics.Win.UltraWinGrid.ColumnStyle;
 using Infragistics.Win.UltraWinToolbars;
 using Gardavik.Elements.Common;
 using Gardavik.Elements.Presenters.Plugin;
@@ -490,7 +491,7 @@ namespace Gardavik.NuoGui.Views.GuiComponents.BuildingView
             ControlsHelper.ResetColumnSettings();
             var colEdit = ControlsHelper.AddUnboundColumn(rootBand, EditBuildingKey, "", 20);
             colEdit.Style = ColumnStyle.Button;
-            colEdit.ButtonDisplayStyle = Infragistics.Win.UltraWinGrid.ButtonDisplayStyle.Always;
+            colEdit.ButtonDisplayStyle = Infragistics.Win.ButtonDisplayStyle.Always;
             colEdit.CellButtonAppearance.Image = imageListSmall.Images["Edit.ico"];
             colEdit.CellButtonAppearance.ImageVAlign = VAlign.Middle;
             colEdit.DefaultCellValue = "";

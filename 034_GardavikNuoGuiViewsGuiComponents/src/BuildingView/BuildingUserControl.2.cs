@@ -7,12 +7,10 @@ using log4net;
 using Infragistics.Win;
 using Gardavik.NuoGui.DomainModel.Library.Attributes;
 using Gardavik.NuoGui.Presenters.GuiComponents.BuildingView;
-using Gardavik.NuoGui.Presenters.Library.Interfaces;
 using Gardavik.NuoGui.Views.Library;
 using Gardavik.NuoGui.Views.Library.BaseClasses;
 using Gardavik.NuoGui.Views.Library.ControlBinding;
 using Gardavik.NuoGui.DomainModel.ProjectModel;
-using Gardavik.NuoGui.DomainModel.ProjectModel.EnergyBaseModel;
 using Gardavik.NuoGui.DomainModel.ProjectModel.ProjectSettingsModel;
 
 namespace Gardavik.NuoGui.Views.GuiComponents.BuildingView
@@ -238,7 +236,7 @@ namespace Gardavik.NuoGui.Views.GuiComponents.BuildingView
 				// A false value means the building is residential.
 				var nonResidential = ViewPresenter.GetIsNonResidential(); // if false, we are residential!
         
-				if (method == HeatLossCalculationMethod.Simple)
+				if (method == HeatLossCalculationMethod.Method2012)
 				{
 					lblYearOfBuilding.Visible = false;
 					uneYearOfBuilding.Visible = false;
@@ -281,7 +279,7 @@ namespace Gardavik.NuoGui.Views.GuiComponents.BuildingView
 					lblAverageRcUnit.Visible = false;
 				}
 
-				if (method == HeatLossCalculationMethod.Advanced)
+				if (method == HeatLossCalculationMethod.Method2023)
 				{
 					// Geen renovatie.
 					chkHasRenovation.Visible = false;
@@ -327,7 +325,7 @@ namespace Gardavik.NuoGui.Views.GuiComponents.BuildingView
 
 				// The number of floors applies only to the advanced method. Every other method,
 				// including any value besides Simple and Advanced, hides it.
-				if (method != HeatLossCalculationMethod.Advanced)
+				if (method != HeatLossCalculationMethod.Method2023)
 				{
 					lblBuildingNumberOfFloors.Visible = false;
 					uneBuildingNumberOfFloors.Visible = false;
@@ -335,7 +333,7 @@ namespace Gardavik.NuoGui.Views.GuiComponents.BuildingView
 
 				// Usage area needs the advanced method and a detail other than Energy. It is
 				// hidden for every other combination.
-				if (method != HeatLossCalculationMethod.Advanced || detail == HeatLossCalculationDetail.Energy)
+				if (method != HeatLossCalculationMethod.Method2023 || detail == HeatLossCalculationDetail.EnvelopeLevel)
 				{
 					lblBuildingUsageArea.Visible = false;
 					uneBuildingUsageArea.Visible = false;
@@ -345,7 +343,7 @@ namespace Gardavik.NuoGui.Views.GuiComponents.BuildingView
 				// Habitable space area is shown only for the advanced method, with a detail other
 				// than Energy, on a residential building. Failing any one of these three
 				// conditions hides it.
-				if (method != HeatLossCalculationMethod.Advanced || detail == HeatLossCalculationDetail.Energy || nonResidential)
+				if (method != HeatLossCalculationMethod.Method2023 || detail == HeatLossCalculationDetail.EnvelopeLevel || nonResidential)
 				{
 					lblBuildingHabitableSpaceArea.Visible = false;
 					uneBuildingHabitableSpaceArea.Visible = false;

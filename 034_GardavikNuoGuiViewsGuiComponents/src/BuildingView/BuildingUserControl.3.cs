@@ -10,12 +10,8 @@ namespace Gardavik.NuoGui.Views.GuiComponents.BuildingView
     using Infragistics.Win.Misc;
     using Infragistics.Win.UltraWinEditors;
     using Infragistics.Win.UltraWinTabControl;
-    using Gardavik.Common.Constants;
-    using Gardavik.Common.Tools;
     using Gardavik.NuoGui.Presenters.GuiComponents.BuildingView;
     using Gardavik.NuoGui.Views.Library.BaseClasses;
-    using Gardavik.NuoGui.Views.Library.Messages;
-    using Gardavik.NuoGui.Views.Library.Messages.Arguments;
 
     /// <summary>
     /// BuildingView User Control that manages the building's settings.

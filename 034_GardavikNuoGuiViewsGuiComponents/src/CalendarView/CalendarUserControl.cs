@@ -186,7 +186,7 @@ namespace Gardavik.NuoGui.Views.GuiComponents.CalendarView
             {
                 // Without a climate summary only the Apply button is shown, since rows cannot be
                 // edited.
-                daysGrid.StandardButtonVisible = StandardButton.Apply;
+                daysGrid.StandardButtonVisible = StandardButton.None;
             }
         }
 
@@ -245,7 +245,7 @@ namespace Gardavik.NuoGui.Views.GuiComponents.CalendarView
         /// </summary>
         private static bool ControlIsVisible(DomainObject domainObject, string propertyName, CalculationModuleType modules)
         {
-            return domainObject.GetRelevancy(propertyName, modules) && domainObject.GetRelevancy(propertyName);
+            return domainObject.GetRelevancy(propertyName, modules, ExposedDataType.All) && domainObject.GetRelevancy(propertyName);
         }
     }
 }

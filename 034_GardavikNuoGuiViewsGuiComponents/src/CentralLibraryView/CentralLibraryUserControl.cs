@@ -158,7 +158,7 @@ namespace Gardavik.NuoGui.Views.GuiComponents.CentralLibraryView
 			this.UctrlCopyCentralLibraryToProject.CurrentProject = null;
 			this.UctrlCopyCentralLibraryToProject.Name = "UctrlCopyCentralLibraryToProject";
 			this.UctrlCopyCentralLibraryToProject.TreeHeaderRight = "Project library";
-			this.UctrlCopyCentralLibraryToProject.Type = CopyLibraryUserControlType.CentralLibraryToProject;
+			this.UctrlCopyCentralLibraryToProject.Type = CopyLibraryUserControlType.FromLibraryToProject;
 			// 
 			// CentralLibraryUserControl
 			// 

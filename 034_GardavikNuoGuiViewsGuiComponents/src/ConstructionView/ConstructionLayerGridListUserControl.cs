@@ -153,8 +153,7 @@ namespace Gardavik.NuoGui.Views.GuiComponents.ConstructionView
 
         /// <summary>
         /// Builds a fresh list on every read, so removals never build up between calls. Example:
-        /// with only Basic licensed and an Underground construction, the list drops IsPartOfPlenum
-        /// and IsThermalActive and keeps the other six.
+        /// with only Basic licensed, the list drops IsPartOfPlenum and keeps the other seven.
         /// </summary>
         private List<string> GetColumnsVisibility
         {
@@ -190,29 +189,6 @@ namespace Gardavik.NuoGui.Views.GuiComponents.ConstructionView
                 {
                     columnsVisible.Remove("SpecificMass");
                     columnsVisible.Remove("SpecificHeat");
-                }
-
-                LayeredConstruction layeredConstruction = (LayeredConstruction) _bsOpaqueLayeredConstruction.Current;
-
-                // With no current construction, only the licence rules apply.
-                if (layeredConstruction != null)
-                {
-                    ConstructionType constructionType = layeredConstruction.OpaqueConstructionData.ConstructionData.Type;
-
-                    if (constructionType == ConstructionType.AdiabaticClosure ||
-                        constructionType == ConstructionType.Underground)
-                    {
-                        columnsVisible.Remove("IsThermalActive");
-                    }
-
-                    if (constructionType == ConstructionType.AdiabaticClosure ||
-                        constructionType == ConstructionType.Underground ||
-                        constructionType == ConstructionType.TwinCladRoof)
-                    {
-                        // IsPartOfPlenum can already be gone from the licence check; List.Remove
-                        // simply returns false then.
-                        columnsVisible.Remove("IsPartOfPlenum");
-                    }
                 }
 
                 return columnsVisible;

@@ -4,6 +4,7 @@ using Gardavik.NuoGui.DomainModel.ProjectModel.ArchitecturalModel;
 using Gardavik.NuoGui.DomainModel.Interfaces;
 using Gardavik.NuoGui.DomainModel.Properties;
 using Gardavik.NuoGui.Presenters.GuiComponents.ConstructionView;
+using Gardavik.NuoGui.Presenters.GuiComponents.LibraryItemsOperations;
 using Gardavik.NuoGui.Presenters.Library;
 using Gardavik.NuoGui.Views.GuiComponents.Forms;
 using Gardavik.NuoGui.Views.GuiComponents.LibraryItemsOperations;
@@ -16,7 +17,7 @@ namespace Gardavik.NuoGui.Views.GuiComponents.ConstructionView
     /// selected item.
     /// </summary>
     public class ConstructionOperationsUserControl :
-        LibraryItemsOperationsUserControl<Construction>, IConstructionOperationsView
+        LibraryItemsOperationsUserControl<Construction>, ILibraryItemsOperationsView<Construction>
     {
         public ConstructionOperationsUserControl(ComponentInputModeType componentInputModeType) : base(
             componentInputModeType)

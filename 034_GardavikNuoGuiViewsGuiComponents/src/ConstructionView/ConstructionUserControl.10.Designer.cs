@@ -1,5 +1,4 @@
 using Infragistics.Win.UltraWinDataSource;
-using Gardavik.NuoGui.Views.GuiComponents.Controls;
 using Gardavik.NuoGui.Views.GuiComponents.Forms;
 namespace Gardavik.NuoGui.Views.GuiComponents.ConstructionView
 {

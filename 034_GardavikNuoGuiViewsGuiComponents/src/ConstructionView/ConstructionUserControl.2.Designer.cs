@@ -1,7 +1,6 @@
 using Infragistics.Win;
 using Infragistics.Win.Misc;
 using Infragistics.Win.UltraWinEditors;
-using NuoGui.Presenters.Helpers;
 using System.Drawing;
 using System.Windows.Forms;
 using Gardavik.NuoGui.Views.GuiComponents.Forms;

@@ -3,7 +3,6 @@
 using System;
 using System.Windows.Forms;
 
-using Gardavik.NuoGui.Views.GuiComponents.UserControls;
 
 #endregion
 

@@ -5,7 +5,6 @@ using Infragistics.Win;
 using Infragistics.Win.UltraWinEditors;
 using Gardavik.Elements.Presenters;
 using Gardavik.Elements.Presenters.Plugin;
-using Gardavik.NuoGui.Presenters.GuiComponents.BaseTemplateView;
 using Gardavik.NuoGui.Presenters.GuiComponents.ConstructionView;
 using Gardavik.NuoGui.Views.GuiComponents.Forms;
 using Gardavik.NuoGui.Views.Library.InheritedControls;

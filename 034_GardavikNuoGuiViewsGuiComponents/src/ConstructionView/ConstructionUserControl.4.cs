@@ -11,13 +11,10 @@ using Infragistics.Win.UltraWinToolbars;
 using Infragistics.Win.UltraWinExplorerBar;
 using Infragistics.Win.UltraWinTabControl;
 using Gardavik.NuoGui.DomainModel;
-using Gardavik.NuoGui.DomainModel.Filing;
 using Gardavik.NuoGui.DomainModel.Library;
 using Gardavik.NuoGui.DomainModel.ProjectModel;
 using Gardavik.NuoGui.DomainModel.ProjectModel.ArchitecturalModel;
-using Gardavik.NuoGui.DomainModel.ProjectModel.EnvelopeModel;
 using Gardavik.NuoGui.Presenters;
-using Gardavik.NuoGui.Presenters.Filters;
 using Gardavik.NuoGui.Presenters.Library;
 using Gardavik.NuoGui.Presenters.GuiComponents.ConstructionView;
 using Gardavik.NuoGui.Views.GuiComponents.Forms;
@@ -331,7 +328,7 @@ namespace Gardavik.NuoGui.Views.GuiComponents.ConstructionView
 
             // The grid receives this view, bn and the layered-construction source as its parent
             // context. Its rows come from the separate layers source set below.
-            _grdConstructionLayer = new ConstructionLayerGridListUserControl(this, bn, _bsOpaqueLayeredConstruction);
+            _grdConstructionLayer = new ConstructionLayerGridListUserControl(this, ComponentInputMode, _bsOpaqueLayeredConstruction);
             // The rows are bound to the layers of the layered construction, not to the
             // construction itself.
             _grdConstructionLayer.SetDataSource(_bsOpaqueLayeredConstructionLayers);

@@ -10,6 +10,7 @@ using Gardavik.NuoGui.DomainModel.ProjectModel.ProjectSettingsModel;
 using Gardavik.NuoGui.Presenters.GuiComponents.ConstructionView;
 using Gardavik.NuoGui.Views.GuiComponents.Forms;
 using Gardavik.NuoGui.Views.Library;
+using ConstructionType = Gardavik.NuoGui.DomainModel.ProjectModel.ArchitecturalModel.ConstructionType;
 
 namespace Gardavik.NuoGui.Views.GuiComponents.ConstructionView
 {
@@ -125,19 +126,19 @@ namespace Gardavik.NuoGui.Views.GuiComponents.ConstructionView
             switch (constructionData.Type)
             {
                case ConstructionType.Wall:
-               case ConstructionType.RoofGround:
-               case ConstructionType.Attic:
-               case ConstructionType.FloorInterior:
+               case ConstructionType.FlatRoof:
+               case ConstructionType.SlopingRoof:
+               case ConstructionType.Panel:
+               case ConstructionType.Window:
+               case ConstructionType.Door:
                   lblOutside.Text = string.Format(ConstructionUserControlResources.EnvelopeIndicationFormat, ConstructionUserControlResources.Outside);
                   lblInside.Text = string.Format(ConstructionUserControlResources.EnvelopeIndicationFormat, ConstructionUserControlResources.Inside);
                   lblFinishOutside.Text = ConstructionUserControlResources.Outside;
                   lblFinishInside.Text = ConstructionUserControlResources.Inside;
                   break;
-               // Ground floors are labelled above and below instead of outside and inside; the
+               // Floors are labelled above and below instead of outside and inside; the
                // outside controls show the above side.
-               case ConstructionType.FloorGroundBasement:
-               case ConstructionType.FloorGroundVentilatedCrawlSpace:
-               case ConstructionType.FloorGroundUnheatedSpaceOrCrawlSpace:
+               case ConstructionType.Floor:
                   lblOutside.Text = string.Format(ConstructionUserControlResources.EnvelopeIndicationFormat, ConstructionUserControlResources.Above);
                   lblInside.Text = string.Format(ConstructionUserControlResources.EnvelopeIndicationFormat, ConstructionUserControlResources.Below);
                   lblFinishOutside.Text = ConstructionUserControlResources.Above;
@@ -153,14 +154,12 @@ namespace Gardavik.NuoGui.Views.GuiComponents.ConstructionView
 
       private void UpdateWindowPropertiesVisibility()
       {
-         // Climate window fields are hidden only when the module is licensed and active but a
-         // different heat loss method is chosen. Nothing is made visible again here, so showing
-         // them is left to other code.
+         // Climate window fields are hidden when the module is licensed and active, as none of
+         // the heat loss methods calculates climate windows. Nothing is made visible again here,
+         // so showing them is left to other code.
          bool isClimateWindowModuleLicensedAndActive = ModuleIsLicensedAndActive(CalculationModuleType.ClimateWindow);
          if (isClimateWindowModuleLicensedAndActive)
          {
-            HeatLossCalculationMethod heatLossCalculationMethod = Presenter.GetHeatLossCalculationMethod();
-            if (heatLossCalculationMethod != HeatLossCalculationMethod.ClimateWindow)
             {
                chkIsOpenable.Visible = false;
                lblClimateWindowHeight.Visible = false;
@@ -253,7 +252,7 @@ namespace Gardavik.NuoGui.Views.GuiComponents.ConstructionView
          if (!OperationInfoBase.IsInDesignMode)
          {
             // Create the AFL component proxy.
-            CouplingSpecification couplingSpecification = CouplingSpecificationFactory.CreateCouplingSpecification(CouplingLevel.Gui);
+            CouplingSpecification couplingSpecification = CouplingSpecificationFactory.CreateCouplingSpecification(CouplingLevel.Construction);
             // The final false argument and the fixed width of 850 are passed through unchanged to
             // the layout component.
             component = new AspectFlowLayoutComponent(_bsConstruction, this, couplingSpecification, false) {Width = 850};

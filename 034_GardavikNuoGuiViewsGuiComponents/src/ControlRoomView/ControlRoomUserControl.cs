@@ -78,8 +78,8 @@ namespace Gardavik.NuoGui.Views.GuiComponents.ControlRoomView
 
         private void DetermineComponentDependencies(PluginModuleInfoContainer moduleInfoContainer)
         {
-            var showAirHandlling = moduleInfoContainer.NativeModuleIsLicensedAndActive(CalculationModuleType.AIR);
-            var showClimateControl = moduleInfoContainer.NativeModuleIsLicensedAndActive(CalculationModuleType.ISSO51);
+            var showAirHandlling = moduleInfoContainer.NativeModuleIsLicensedAndActive(CalculationModuleType.AirHandlingUnitComponents);
+            var showClimateControl = moduleInfoContainer.NativeModuleIsLicensedAndActive(CalculationModuleType.HeatLossCalculation);
 
             // Column 0 holds the distribution side and column 1 the air handling side. When AIR is
             // off, the air handling column collapses and the method returns early, so the ISSO51

@@ -48,7 +48,7 @@ namespace Gardavik.NuoGui.Views.GuiComponents.DistributionDhwView
 
         public ComponentInputModeType ComponentInputModeType
         {
-            get { return _componentInputModeType; }
+            get { return ComponentInputMode; }
         }
 
         public IGridListViewBase<DistributionDhwPipe> DistributionDhwPipesGridListView

@@ -83,7 +83,7 @@ namespace Gardavik.NuoGui.Views.GuiComponents.DistributionView
     /// <summary>
     /// This returns the input mode passed to the base constructor.
     /// </summary>
-    public ComponentInputModeType ComponentInputModeType { get { return this.bn; } }
+    public ComponentInputModeType ComponentInputModeType { get { return this.ComponentInputMode; } }
 
     public DistributionType DistributionType
     {
@@ -391,8 +391,8 @@ namespace Gardavik.NuoGui.Views.GuiComponents.DistributionView
 
       var heatLossCalculationMethod = this.Presenter.GetHeatLossCalculationMethod();
       // The generation row is hidden only when heat loss calculation is the sole licensed and used
-      // module and a method other than ISSO51 is set; an unset method leaves it visible.
-      if (this.Presenter.OnlyHeatLossCalculationIsLicensedAndUsed() && heatLossCalculationMethod.HasValue && heatLossCalculationMethod.Value != Gardavik.NuoGui.DomainModel.ProjectModel.ProjectSettingsModel.HeatLossCalculationMethod.ISSO51)
+      // module and a method other than Method2012 is set; an unset method leaves it visible.
+      if (this.Presenter.OnlyHeatLossCalculationIsLicensedAndUsed() && heatLossCalculationMethod.HasValue && heatLossCalculationMethod.Value != Gardavik.NuoGui.DomainModel.ProjectModel.ProjectSettingsModel.HeatLossCalculationMethod.Method2012)
       {
         this.lblGeneration.Visible = false;
         this.lnk2Generation.Visible = false;
@@ -561,19 +561,19 @@ namespace Gardavik.NuoGui.Views.GuiComponents.DistributionView
         // DistributionType value requires a case here or UpdateAll will fail.
         switch (distributionNetData.DistributionType)
         {
-          case DistributionType.WaterHeating:
+          case DistributionType.Heating:
             minimumWaterTemperature = MinimumWaterTemperatureHeating;
             maximumWaterTemperature = MaximumWaterTemperatureHeating;
             tickmarkInterval = 10;
             break;
 
-          case DistributionType.WaterCooling:
+          case DistributionType.Cooling:
             minimumWaterTemperature = MinimumWaterTemperatureCooling;
             maximumWaterTemperature = MaximumWaterTemperatureCooling;
             tickmarkInterval = 5;
             break;
 
-          case DistributionType.WaterHeatingAndCooling:
+          case DistributionType.HeatingAndCoolingCombined:
             minimumWaterTemperature = MinimumWaterTemperatureHeatingAndCooling;
             maximumWaterTemperature = MaximumWaterTemperatureHeatingAndCooling;
             tickmarkInterval = 10;

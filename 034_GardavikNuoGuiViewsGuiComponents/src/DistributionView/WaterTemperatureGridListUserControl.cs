@@ -91,8 +91,8 @@ namespace Gardavik.NuoGui.Views.GuiComponents.DistributionView
 			// Set caption of Grid Columns
 			SetHeaderCaption(new Dictionary<string, string>
 			{
-				{ "OutsideTemperature", Resources.OutsideTemperature },
-				{ "WaterTemperature", Resources.WaterTemperature}
+				{ "OutsideTemperature", Properties.Resources.OutsideTemperature },
+				{ "WaterTemperature", Properties.Resources.WaterTemperature}
 			});
 
 			// Set color of Grid Column Header captions

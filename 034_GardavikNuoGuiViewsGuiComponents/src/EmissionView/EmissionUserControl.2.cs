@@ -9,7 +9,7 @@ using Gardavik.NuoGui.DomainModel.Library.DomainObject;
 using Gardavik.NuoGui.DomainModel.ProjectModel.EmissionModel;
 using Gardavik.NuoGui.DomainModel.ProjectModel.ProjectSettingsModel;
 using Gardavik.NuoGui.Presenters.GuiComponents.EmissionView;
-using Gardavik.NuoGui.Presenters.GuiComponents.ViewAttributes;
+using Gardavik.NuoGui.Presenters.Library;
 using Gardavik.NuoGui.Presenters.Library.BaseClasses;
 using Gardavik.NuoGui.Views.Library;
 using Gardavik.NuoGui.Views.Library.BaseClasses;
@@ -259,7 +259,7 @@ namespace Gardavik.NuoGui.Views.GuiComponents.EmissionView
                             if (ViewInputMode != ComponentInputModeType.Template && isUnieActive)
                             {
                                 HeatLossCalculationMethod heatLossModel = ViewPresenter.HeatLossCalculationMethod;
-                                if (heatLossModel == HeatLossCalculationMethod.UNiE)
+                                if (heatLossModel == HeatLossCalculationMethod.Method2023)
                                     chkRadiatorIsFanDriven.Visible = false;
                             }
 

@@ -7,15 +7,13 @@ using Infragistics.Win.UltraWinTree;
 using Gardavik.Elements.Common;
 using Gardavik.Elements.Operations;
 using Gardavik.Elements.PluginHost;
-using Gardavik.NuoGui.Common;
 using Gardavik.NuoGui.DomainModel.Interfaces;
 using Gardavik.NuoGui.DomainModel.ProjectModel.EmissionModel;
 using Gardavik.NuoGui.Presenters.GuiComponents.EmissionView;
-using Gardavik.NuoGui.Presenters.Library.AwfWindow;
 using Gardavik.NuoGui.Presenters.Library.BaseClasses;
 using Gardavik.NuoGui.Presenters.Library.TimeSchedule.TimeScheduleWindowsForms.Domain;
-using Gardavik.NuoGui.Presenters.Library.TimeSchedule.TimeScheduleWindowsForms.Domain.Utilities;
 using Gardavik.NuoGui.Views.Library;
+using Gardavik.NuoGui.Views.Library.BaseClasses;
 using Gardavik.NuoGui.Views.Library.TimeSchedule;
 namespace Gardavik.NuoGui.Views.GuiComponents.EmissionView;
 
@@ -31,15 +29,15 @@ public partial class EmissionUserControl : ViewComponentBase, IEmissionView
         string text;
         switch (emission.EmissionControlType)
         {
-            case EmissionControlType.Temperature:
-            case EmissionControlType.LocalTemperature:
+            case EmissionControlType.AirTemperature:
+            case EmissionControlType.ComfortTemperature:
                 return false;
-            case EmissionControlType.Constant:
-            case EmissionControlType.CO2:
-            case EmissionControlType.OnOff:
-            case EmissionControlType.OnOffDayNight:
-            case EmissionControlType.OnOffOccupied:
-            case EmissionControlType.OnOffSchengen:
+            case EmissionControlType.AdaptiveTemperatureLimitsClassAForAlpha:
+            case EmissionControlType.AdaptiveTemperatureLimitsClassBForAlpha:
+            case EmissionControlType.AdaptiveTemperatureLimitsClassCForAlpha:
+            case EmissionControlType.AdaptiveTemperatureLimitsClassAForBeta:
+            case EmissionControlType.AdaptiveTemperatureLimitsClassBForBeta:
+            case EmissionControlType.AdaptiveTemperatureLimitsClassCForBeta:
                 return true;
             default:
                 // The message is formatted with the invariant culture so it does not depend on the

@@ -253,18 +253,16 @@ namespace Gardavik.NuoGui.Views.GuiComponents.EmissionView
                     case EmissionDeviceType.Heating:
                         ((Control)(object)lblDistributionNet1).Text = EmissionUserControlResources.DistributionNetH;
                         break;
-                    case EmissionDeviceType.AuxiliaryHeating:
-                        ((Control)(object)lblDistributionNet1).Text = EmissionUserControlResources.DistributionNetH;
-                        break;
                     case EmissionDeviceType.Cooling:
                         ((Control)(object)lblDistributionNet1).Text = EmissionUserControlResources.DistributionNetC;
                         break;
-                    case EmissionDeviceType.HeatingAndCooling:
+                    case EmissionDeviceType.HeatingAndCoolingSeparated:
+                    case EmissionDeviceType.HeatingAndCoolingCombined:
                         ((Control)(object)lblDistributionNet1).Text = EmissionUserControlResources.DistributionNetHandC;
                         break;
                     // This device type has no distribution network label of its own, so the
                     // previous text is left unchanged.
-                    case EmissionDeviceType.Other:
+                    case EmissionDeviceType.VariableAirVolume:
                         break;
                     // Any enum value without a case is rejected loudly, so new device types must
                     // be handled here before they can be selected.

@@ -4,14 +4,10 @@ using Infragistics.Win.UltraWinDataSource;
 using Infragistics.Win.UltraWinGrid;
 using Infragistics.Win.UltraWinTabControl;
 
-using Gardavik.Elements.Common.References;
-using Gardavik.NuoGui.Presenters.Enumerations;
 using Gardavik.NuoGui.Presenters.GuiComponents.EmissionView;
 using Gardavik.NuoGui.Presenters.Library.BaseClasses;
-using Gardavik.NuoGui.Presenters.Library.ViewModels;
 using Gardavik.NuoGui.Views.Library.BaseClasses;
 using Gardavik.NuoGui.Views.Library.InheritedControls;
-using Gardavik.NuoGui.Views.Library.ItemFormat;
 using Gardavik.NuoGui.Views.Library.List;
 
 #pragma warning disable 1591

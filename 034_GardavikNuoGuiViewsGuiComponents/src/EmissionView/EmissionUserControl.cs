@@ -14,7 +14,6 @@ using Gardavik.NuoGui.DomainModel.ProjectModel.EmissionModel;
 using Gardavik.NuoGui.Presenters.GuiComponents.EmissionView;
 using Gardavik.NuoGui.Presenters.Library;
 using Gardavik.NuoGui.Presenters.Library.BaseClasses;
-using Gardavik.NuoGui.Presenters.Library.BindingSources.ViewPresenter;
 using Gardavik.NuoGui.Presenters.Library.TimeSchedule;
 using Gardavik.NuoGui.Views.GuiComponents.Link;
 using Gardavik.NuoGui.Views.Library.BaseClasses;
@@ -160,7 +159,7 @@ namespace Gardavik.NuoGui.Views.GuiComponents.EmissionView
         {
             lnk2OperatingTimesLibrary.Key = "TimeScheduleInstallation";
             lnk2OperatingTimesLibrary.ComponentInputModeType = ViewInputMode;
-            lnk2OperatingTimesLibrary.SetListItemsAndBinding(operationModeScheduleLibraryItems, _bsEmission, nameof(Emission.OperationSchedule));
+            lnk2OperatingTimesLibrary.SetListItemsAndBinding(operationModeScheduleLibraryItems, _bsEmission, nameof(EmissionData.OperationSchedule));
         }
 
         /// <summary>
@@ -170,7 +169,7 @@ namespace Gardavik.NuoGui.Views.GuiComponents.EmissionView
         {
             lnk2MechanicalSupplyOnAhu.Key = "AirHandling";
             lnk2MechanicalSupplyOnAhu.ComponentInputModeType = ViewInputMode;
-            lnk2MechanicalSupplyOnAhu.SetListItemsAndBinding(ahuLibraryItems, _bsEmission, nameof(Emission.AirHandlingUnit));
+            lnk2MechanicalSupplyOnAhu.SetListItemsAndBinding(ahuLibraryItems, _bsEmission, nameof(EmissionData.AirHandlingUnit));
         }
 
         /// <summary>

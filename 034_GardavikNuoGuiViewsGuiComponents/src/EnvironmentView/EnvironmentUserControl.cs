@@ -50,7 +50,7 @@ namespace Gardavik.NuoGui.Views.GuiComponents.EnvironmentView
 		#region Constructor / Destructor
 
 		public EnvironmentUserControl()
-			: base(ComponentInputModeType.AllManual)
+			: base(ComponentInputModeType.Edit)
 		{
 			InitializeComponent();
 

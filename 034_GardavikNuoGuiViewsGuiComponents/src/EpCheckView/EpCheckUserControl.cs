@@ -4,6 +4,7 @@ using System.Windows.Forms;
 using Gardavik.Elements.Common;
 using Gardavik.NuoGui.Presenters.GuiComponents.EpCheckView;
 using Gardavik.NuoGui.Presenters.Library;
+using Config = Gardavik.Elements.Config;
 
 namespace Gardavik.NuoGui.Views.GuiComponents.EpCheckView
 {

@@ -117,7 +117,7 @@ namespace Gardavik.NuoGui.Views.GuiComponents.Forms
                 if (_licensedAndActiveModules == CalculationModuleType.None)
                 {
                     _licensedAndActiveModules = ComponentInputMode == ComponentInputModeType.DesignMode
-                        ? CalculationModuleType.AllModules
+                        ? CalculationModuleType.All
                         : ModuleInfoContainer.NativeLicensedAndActiveModules;
                 }
 
@@ -153,7 +153,7 @@ namespace Gardavik.NuoGui.Views.GuiComponents.Forms
                 if (_usedExposedTypes == ExposedDataType.None)
                 {
                     _usedExposedTypes = ComponentInputMode == ComponentInputModeType.DesignMode
-                        ? ExposedDataType.AllExternalSystemsData
+                        ? ExposedDataType.All
                         : ModuleHostProvider.UsedExposedDataTypes;
                 }
 

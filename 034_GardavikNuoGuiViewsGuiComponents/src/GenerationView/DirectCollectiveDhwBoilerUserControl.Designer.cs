@@ -66,7 +66,7 @@ namespace Gardavik.NuoGui.Views.GuiComponents.GenerationView
                                                new List<BindingControlSet>
                                                    {
                                                        new BindingControlSet(
-                                                           this.uneVolume, this.PropertyNameValue, "StorageTankVolume")
+                                                           this.uneVolume, PropertyNameValue, "StorageTankVolume")
                                                    }
                                            }
                                        };
@@ -138,7 +138,7 @@ namespace Gardavik.NuoGui.Views.GuiComponents.GenerationView
         {
             DhwGasBoilerCollectiveDirectData directCollectiveDhwBoiler =
                 (DhwGasBoilerCollectiveDirectData)this._bsDirectCollectiveDhwBoiler.Current;
-            if (directCollectiveDhwBoiler != null && directCollectiveDhwBoiler.GeneratorData.HasDirectCollectiveDhwBoiler)
+            if (directCollectiveDhwBoiler != null && ((DomesticHotWaterGeneratorData)directCollectiveDhwBoiler.GeneratorData).HasDirectCollectiveDhwBoiler)
             {
                 PerformVisibilityComponentControlContainer();
                 PerformVisibilityGroupBoxControlContainer();

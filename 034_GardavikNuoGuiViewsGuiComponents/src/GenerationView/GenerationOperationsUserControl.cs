@@ -15,7 +15,7 @@ namespace Gardavik.NuoGui.Views.GuiComponents.GenerationView
     /// GenerationOperationsUserControl class.
     /// </summary>
     public class GenerationOperationsUserControl : LibraryItemsOperationsUserControl<Generation>, 
-                                                   IGenerationOperationsView
+                                                   ILibraryItemsOperationsView<Generation>
     {
         #region Constructors and Destructors
 

@@ -5,19 +5,11 @@ using System.Linq;
 using System.Windows.Forms;
 using Gardavik.Elements.Views;
 using Infragistics.Win;
-using Gardavik.NuoGui.DomainModel.ProjectModel.BuildingModel;
 using Gardavik.NuoGui.DomainModel.ProjectModel.EmissionModel;
 using Gardavik.NuoGui.Presenters.GuiComponents.GenerationView;
-using Gardavik.NuoGui.Presenters.RadiatorManager;
-using Gardavik.NuoGui.Views.GenericViews.CalculationEngines;
-using Gardavik.NuoGui.Views.GenericViews.UltraStatusBar.Labels;
 using Gardavik.NuoGui.Views.GuiComponents.Forms;
-using Gardavik.NuoGui.Views.GuiComponents.Forms.Controls;
-using Gardavik.NuoGui.Views.GuiComponents.Grids;
 using Gardavik.NuoGui.Views.Library;
-using Gardavik.NuoGui.Views.Library.Calculations;
 using Gardavik.NuoGui.Views.Library.List;
-using Gardavik.NuoGui.Views.Library.Tree.Node.Implementation;
 
 namespace Gardavik.NuoGui.Views.GuiComponents.GenerationView
 {
@@ -39,24 +31,24 @@ namespace Gardavik.NuoGui.Views.GuiComponents.GenerationView
                 {
                     _bsGeneration, new List<ComponentControlSet>
                     {
-                        new ComponentControlSet(Generation.EPropertyNames.Name, new List<Control>{lblName}),
-                        new ComponentControlSet(Generation.EPropertyNames.Description, new List<Control>{lblDescription}),
+                        new ComponentControlSet(nameof(Generation.Name), new List<Control>{lblName}),
+                        new ComponentControlSet(nameof(Generation.Description), new List<Control>{lblDescription}),
                         new ComponentControlSet("Colour", new List<Control>{lblVisualisation})
                     }
                 },
                 {
                     _bsGenerationData, new List<ComponentControlSet>
                     {
-                        new ComponentControlSet(GenerationData.EPropertyNames.SystemUse, new List<Control>{lblIndividualCollective}),
+                        new ComponentControlSet(nameof(GenerationData.SystemUse), new List<Control>{lblIndividualCollective}),
                         new ComponentControlSet("AuxiliaryEnergyUseOfHeatGeneratorsBasedOnFlatRate", new List<Control>{lblAuxiliaryEnergyUseOfHeatGeneratorsBasedOnFlatRate})
                     }
                 },
                 {
                     _bsGenerators, new List<ComponentControlSet>
                     {
-                        new ComponentControlSet(Generator.EPropertyNames.Type, new List<Control>{lblSystemGenerator}),
-                        new ComponentControlSet(Generator.EPropertyNames.Name, new List<Control>{lblGeneratorName}),
-                        new ComponentControlSet(Generator.EPropertyNames.Location, new List<Control>{lblLocation})
+                        new ComponentControlSet(nameof(Generator.Type), new List<Control>{lblSystemGenerator}),
+                        new ComponentControlSet(nameof(Generator.Name), new List<Control>{lblGeneratorName}),
+                        new ComponentControlSet(nameof(Generator.Location), new List<Control>{lblLocation})
                     }
                 },
                 
@@ -66,16 +58,16 @@ namespace Gardavik.NuoGui.Views.GuiComponents.GenerationView
                     _bsHeatGeneratorData, new List<ComponentControlSet>
                     {
                         new ComponentControlSet("Subtype", new List<Control>{lblTypeHeatGenerator}),
-                        new ComponentControlSet(HeatGeneratorData.EPropertyNames.HasModulatingPowerControl, new List<Control>{chkHasModulatingPowerControlHeat}),
-                        new ComponentControlSet(HeatGeneratorData.EPropertyNames.LowerLimitPowerModulationFraction, new List<Control>{lblLowerLimitPowerModulationFractionHeat, lblLowerLimitPowerModulationFractionHeatUnit})
+                        new ComponentControlSet(nameof(HeatGeneratorData.HasModulatingPowerControl), new List<Control>{chkHasModulatingPowerControlHeat}),
+                        new ComponentControlSet(nameof(HeatGeneratorData.LowerLimitPowerModulationFraction), new List<Control>{lblLowerLimitPowerModulationFractionHeat, lblLowerLimitPowerModulationFractionHeatUnit})
                     }
                 },
                 {
                     _bsBoilerHeat, new List<ComponentControlSet>
                     {
-                        new ComponentControlSet(BoilerData.EPropertyNames.HasPilotFlame, new List<Control>{chkHasPilotFlameHeat}),
-                        new ComponentControlSet(BoilerData.EPropertyNames.BoilerType, new List<Control>{lblBoilerTypeHeat}),
-                        new ComponentControlSet(BoilerData.EPropertyNames.BiomassRating, new List<Control>{lblBiomassRatingHeat}),
+                        new ComponentControlSet(nameof(BoilerData.HasPilotFlame), new List<Control>{chkHasPilotFlameHeat}),
+                        new ComponentControlSet(nameof(BoilerData.BoilerType), new List<Control>{lblBoilerTypeHeat}),
+                        new ComponentControlSet(nameof(BoilerData.BiomassRating), new List<Control>{lblBiomassRatingHeat}),
                         new ComponentControlSet("EnergyCarrierBoiler", new List<Control>{lblEnergyCarrierBoilerHeat})
                     }
                 },
@@ -85,36 +77,36 @@ namespace Gardavik.NuoGui.Views.GuiComponents.GenerationView
                     _bsColdGeneratorData, new List<ComponentControlSet>
                     {
                         new ComponentControlSet("Subtype", new List<Control>{lblTypeColdGenerator}),
-                        new ComponentControlSet(ColdGeneratorData.EPropertyNames.DistributionHasFrequencyControl, new List<Control>{chkDistributionHasFrequencyControl})
+                        new ComponentControlSet(nameof(ColdGeneratorData.DistributionHasFrequencyControl), new List<Control>{chkDistributionHasFrequencyControl})
                     }
                 },
                 {
                     _bsCompressionChiller, new List<ComponentControlSet>
                     {
-                        new ComponentControlSet(CompressionChillerData.EPropertyNames.DrivingSource, new List<Control>{lblCompressionChillerDrivingSource}),
-                        new ComponentControlSet(CompressionChillerData.EPropertyNames.Source, new List<Control>{lblCompressionChillerSource}),
-                        new ComponentControlSet(CompressionChillerData.EPropertyNames.ColdSource, new List<Control>{lblCompressionChillerColdSource}),
-                        new ComponentControlSet(CompressionChillerData.EPropertyNames.CompressorType, new List<Control>{lblCompressionChillerCompressorType}),
-                        new ComponentControlSet(CompressionChillerData.EPropertyNames.HasClosedCoolingWaterCircuit, new List<Control>{chkCompressionChillerHasClosedCircuit}),
-                        new ComponentControlSet(CompressionChillerData.EPropertyNames.HasUserDefinedThermalConversionNumber, new List<Control>{chkHasUserDefinedThermalConversionNumber}),
-                        new ComponentControlSet(CompressionChillerData.EPropertyNames.ThermalConversionNumber, new List<Control>{lblThermalConversionNumberUnit}),
-                        new ComponentControlSet(CompressionChillerData.EPropertyNames.YearOfBuild, new List<Control>{lblYearOfBuild}),
-                        new ComponentControlSet(CompressionChillerData.EPropertyNames.ShaftPower, new List<Control>{lblShaftPower, lblShaftPowerUnit})
+                        new ComponentControlSet(nameof(CompressionChillerData.DrivingSource), new List<Control>{lblCompressionChillerDrivingSource}),
+                        new ComponentControlSet(nameof(CompressionChillerData.Source), new List<Control>{lblCompressionChillerSource}),
+                        new ComponentControlSet(nameof(CompressionChillerData.ColdSource), new List<Control>{lblCompressionChillerColdSource}),
+                        new ComponentControlSet(nameof(CompressionChillerData.CompressorType), new List<Control>{lblCompressionChillerCompressorType}),
+                        new ComponentControlSet(nameof(CompressionChillerData.HasClosedCoolingWaterCircuit), new List<Control>{chkCompressionChillerHasClosedCircuit}),
+                        new ComponentControlSet(nameof(CompressionChillerData.HasUserDefinedThermalConversionNumber), new List<Control>{chkHasUserDefinedThermalConversionNumber}),
+                        new ComponentControlSet(nameof(CompressionChillerData.ThermalConversionNumber), new List<Control>{lblThermalConversionNumberUnit}),
+                        new ComponentControlSet(nameof(CompressionChillerData.YearOfBuild), new List<Control>{lblYearOfBuild}),
+                        new ComponentControlSet(nameof(CompressionChillerData.ShaftPower), new List<Control>{lblShaftPower, lblShaftPowerUnit})
                     }
                 },
                 {
                     _bsAbsorptionChiller, new List<ComponentControlSet>
                     {
-                        new ComponentControlSet(AbsorptionChillerData.EPropertyNames.DrivingSource, new List<Control>{lblAbsorptionChillerDrivingSource}),
-                        new ComponentControlSet(AbsorptionChillerData.EPropertyNames.Source, new List<Control>{lblAbsorptionChillerSource}),
-                        new ComponentControlSet(AbsorptionChillerData.EPropertyNames.ColdSource, new List<Control>{lblAbsorptionChillerColdSource}),
-                        new ComponentControlSet(AbsorptionChillerData.EPropertyNames.HasClosedCoolingWaterCircuit, new List<Control>{chkAbsorptionChillerHasClosedCircuit})
+                        new ComponentControlSet(nameof(AbsorptionChillerData.DrivingSource), new List<Control>{lblAbsorptionChillerDrivingSource}),
+                        new ComponentControlSet(nameof(AbsorptionChillerData.Source), new List<Control>{lblAbsorptionChillerSource}),
+                        new ComponentControlSet(nameof(AbsorptionChillerData.ColdSource), new List<Control>{lblAbsorptionChillerColdSource}),
+                        new ComponentControlSet(nameof(AbsorptionChillerData.HasClosedCoolingWaterCircuit), new List<Control>{chkAbsorptionChillerHasClosedCircuit})
                     }
                 },
                 {
                     _bsColdStorage, new List<ComponentControlSet>
                     {
-                        new ComponentControlSet(ColdStorageData.EPropertyNames.GroundWaterFlowRate, new List<Control>{lblGroundWaterFlowRate, lblGroundWaterFlowRateUnit})
+                        new ComponentControlSet(nameof(ColdStorageData.GroundWaterFlowRate), new List<Control>{lblGroundWaterFlowRate, lblGroundWaterFlowRateUnit})
                     }
                 },
                 
@@ -124,22 +116,22 @@ namespace Gardavik.NuoGui.Views.GuiComponents.GenerationView
                     {
                         new ComponentControlSet("SubtypeIndividual", new List<Control>{lblTypeDhwGeneratorIndividual}),
                         new ComponentControlSet("SubtypeCollective", new List<Control>{lblTypeDhwGeneratorCollective}),
-                        new ComponentControlSet(DhwGeneratorData.EPropertyNames.BiomassRating, new List<Control>{lblBiomassRatingDhwIndividual}),
-                        new ComponentControlSet(DhwGeneratorData.EPropertyNames.ComfortClass, new List<Control>{lblComfortClassDhw})
+                        new ComponentControlSet(nameof(DomesticHotWaterGeneratorData.BiomassRating), new List<Control>{lblBiomassRatingDhwIndividual}),
+                        new ComponentControlSet(nameof(DomesticHotWaterGeneratorData.ComfortClass), new List<Control>{lblComfortClassDhw})
                     }
                 },
                 {
                     _bsBoilerDhw, new List<ComponentControlSet>
                     {
-                        new ComponentControlSet(BoilerData.EPropertyNames.HasPilotFlame, new List<Control>{chkHasPilotFlameDhw}),
-                        new ComponentControlSet(BoilerData.EPropertyNames.BoilerType, new List<Control>{lblBoilerTypeDhw}),
-                        new ComponentControlSet(BoilerData.EPropertyNames.BiomassRating, new List<Control>{lblBiomassRatingDhwCollective})
+                        new ComponentControlSet(nameof(BoilerData.HasPilotFlame), new List<Control>{chkHasPilotFlameDhw}),
+                        new ComponentControlSet(nameof(BoilerData.BoilerType), new List<Control>{lblBoilerTypeDhw}),
+                        new ComponentControlSet(nameof(BoilerData.BiomassRating), new List<Control>{lblBiomassRatingDhwCollective})
                     }
                 },
                 {
                     _bsDhwGasBoilerDhw, new List<ComponentControlSet>
                     {
-                        new ComponentControlSet(DhwGeneratorData.EPropertyNames.DhwBoilerType, new List<Control>{lblDhwBoilerTypeDhw})
+                        new ComponentControlSet(nameof(DhwGasBoilerData.DhwBoilerType), new List<Control>{lblDhwBoilerTypeDhw})
                     }
                 },
                 
@@ -149,23 +141,23 @@ namespace Gardavik.NuoGui.Views.GuiComponents.GenerationView
                     {
                         new ComponentControlSet("SubtypeIndividual", new List<Control>{lblTypeCombiGeneratorIndividual}),
                         new ComponentControlSet("SubtypeCollective", new List<Control>{lblTypeCombiGeneratorCollective}),
-                        new ComponentControlSet(CombiGeneratorData.EPropertyNames.HasModulatingPowerControl, new List<Control>{chkHasModulatingPowerControlCombi}),
-                        new ComponentControlSet(CombiGeneratorData.EPropertyNames.LowerLimitPowerModulationFraction, new List<Control>{lblLowerLimitPowerModulationFractionCombi, lblLowerLimitPowerModulationFractionCombiUnit}),
-                        new ComponentControlSet(CombiGeneratorData.EPropertyNames.ComfortClass, new List<Control>{lblComfortClassCombi})
+                        new ComponentControlSet(nameof(CombiHeatGeneratorData.HasModulatingPowerControl), new List<Control>{chkHasModulatingPowerControlCombi}),
+                        new ComponentControlSet(nameof(CombiHeatGeneratorData.LowerLimitPowerModulationFraction), new List<Control>{lblLowerLimitPowerModulationFractionCombi, lblLowerLimitPowerModulationFractionCombiUnit}),
+                        new ComponentControlSet(nameof(CombiHeatGeneratorData.ComfortClass), new List<Control>{lblComfortClassCombi})
                     }
                 },
                 {
                     _bsBoilerCombi, new List<ComponentControlSet>
                     {
-                        new ComponentControlSet(BoilerData.EPropertyNames.HasPilotFlame, new List<Control>{chkHasPilotFlameCombi}),
-                        new ComponentControlSet(BoilerData.EPropertyNames.BoilerType, new List<Control>{lblBoilerTypeCombi}),
-                        new ComponentControlSet(BoilerData.EPropertyNames.BiomassRating, new List<Control>{lblBiomassRatingCombi})
+                        new ComponentControlSet(nameof(BoilerData.HasPilotFlame), new List<Control>{chkHasPilotFlameCombi}),
+                        new ComponentControlSet(nameof(BoilerData.BoilerType), new List<Control>{lblBoilerTypeCombi}),
+                        new ComponentControlSet(nameof(BoilerData.BiomassRating), new List<Control>{lblBiomassRatingCombi})
                     }
                 },
                 {
                     _bsDhwGasBoilerCombi, new List<ComponentControlSet>
                     {
-                        new ComponentControlSet(CombiGeneratorData.EPropertyNames.DhwBoilerType, new List<Control>{lblDhwBoilerTypeCombi})
+                        new ComponentControlSet(nameof(DhwGasBoilerData.DhwBoilerType), new List<Control>{lblDhwBoilerTypeCombi})
                     }
                 }
             };
@@ -188,16 +180,16 @@ namespace Gardavik.NuoGui.Views.GuiComponents.GenerationView
 
                 switch (generator.Type)
                 {
-                    case GeneratorType.Heat:
+                    case GeneratorType.HeatGenerator:
                         UpdateHeatGenerator();
                         break;
-                    case GeneratorType.Cold:
+                    case GeneratorType.ColdGenerator:
                         UpdateColdGenerator();
                         break;
-                    case GeneratorType.DomesticHotWater:
+                    case GeneratorType.DomesticHotWaterGenerator:
                         UpdateDhwGenerator();
                         break;
-                    case GeneratorType.Combi:
+                    case GeneratorType.CombiHeatGenerator:
                         UpdateCombiGenerator();
                         break;
                     default:
@@ -270,10 +262,10 @@ namespace Gardavik.NuoGui.Views.GuiComponents.GenerationView
         /// </summary>
         private void GeneratorTableVisible(GeneratorType generatorType)
         {
-            tblGeneratorHeat.Visible = generatorType == GeneratorType.Heat;
-            tblGeneratorCold.Visible = generatorType == GeneratorType.Cold;
-            tblGeneratorDhw.Visible = generatorType == GeneratorType.DomesticHotWater;
-            tblGeneratorCombi.Visible = generatorType == GeneratorType.Combi;
+            tblGeneratorHeat.Visible = generatorType == GeneratorType.HeatGenerator;
+            tblGeneratorCold.Visible = generatorType == GeneratorType.ColdGenerator;
+            tblGeneratorDhw.Visible = generatorType == GeneratorType.DomesticHotWaterGenerator;
+            tblGeneratorCombi.Visible = generatorType == GeneratorType.CombiHeatGenerator;
         }
 
         /// <summary>
@@ -402,14 +394,14 @@ namespace Gardavik.NuoGui.Views.GuiComponents.GenerationView
         /// </summary>
         private void CreateBindingSources()
         {
-            _bsGenerationData = new BindingSource(_bsGeneration, Generation.EPropertyNames.Data);
+            _bsGenerationData = new BindingSource(_bsGeneration, nameof(Generation.Data));
             // Collected so the binding sources are disposed together with the control.
             _disposableControls.Add(_bsGenerationData);
 
-            _bsGenerators = new BindingSource(_bsGenerationData, GenerationData.EPropertyNames.Generators);
+            _bsGenerators = new BindingSource(_bsGenerationData, nameof(GenerationData.Generators));
             _disposableControls.Add(_bsGenerators);
 
-            _bsGeneratorPower = new BindingSource(_bsGenerators, Generator.EPropertyNames.Power);
+            _bsGeneratorPower = new BindingSource(_bsGenerators, nameof(Generator.Power));
             _disposableControls.Add(_bsGeneratorPower);
 
             // The type-specific sources all hang off _bsGenerators, which is created above, so
@@ -428,23 +420,23 @@ namespace Gardavik.NuoGui.Views.GuiComponents.GenerationView
         private void CreateBindingSourcesHeat()
         {
             // Heat generation
-            _bsHeatGeneratorData = new BindingSource(_bsGenerators, Generator.EPropertyNames.HeatGeneratorData);
+            _bsHeatGeneratorData = new BindingSource(_bsGenerators, nameof(Generator.HeatGeneratorData));
             _disposableControls.Add(_bsHeatGeneratorData);
 
-            _bsBoilerHeat = new BindingSource(_bsHeatGeneratorData, HeatGeneratorData.EPropertyNames.BoilerData);
+            _bsBoilerHeat = new BindingSource(_bsHeatGeneratorData, nameof(HeatGeneratorData.BoilerData));
             _disposableControls.Add(_bsBoilerHeat);
 
-            _bsAuxiliaryEnergyHeat = new BindingSource(_bsHeatGeneratorData, HeatGeneratorData.EPropertyNames.AuxiliaryEnergyForHeating);
+            _bsAuxiliaryEnergyHeat = new BindingSource(_bsHeatGeneratorData, nameof(HeatGeneratorData.AuxiliaryEnergyForHeating));
             _disposableControls.Add(_bsAuxiliaryEnergyHeat);
 
-            _bsSolarBoilerHeat = new BindingSource(_bsHeatGeneratorData, HeatGeneratorData.EPropertyNames.SolarEnergySystemData);
+            _bsSolarBoilerHeat = new BindingSource(_bsHeatGeneratorData, nameof(HeatGeneratorData.SolarEnergySystemData));
             _disposableControls.Add(_bsSolarBoilerHeat);
 
             // Created after _bsSolarBoilerHeat because it uses that source as its parent.
-            _bsAuxiliaryEnergySolarBoilerHeat = new BindingSource(_bsSolarBoilerHeat, SolarEnergySystemData.EPropertyNames.AuxiliaryEnergySolarBoiler);
+            _bsAuxiliaryEnergySolarBoilerHeat = new BindingSource(_bsSolarBoilerHeat, nameof(SolarBoilerData.AuxiliaryEnergySolarBoiler));
             _disposableControls.Add(_bsAuxiliaryEnergySolarBoilerHeat);
 
-            _bsStorageTankHeat = new BindingSource(_bsSolarBoilerHeat, SolarEnergySystemData.EPropertyNames.StorageTank);
+            _bsStorageTankHeat = new BindingSource(_bsSolarBoilerHeat, nameof(SolarBoilerData.StorageTank));
             _disposableControls.Add(_bsStorageTankHeat);
 
             // "ChpData" and "HeatPumpData" are given as literals. A mismatch with the property
@@ -464,7 +456,7 @@ namespace Gardavik.NuoGui.Views.GuiComponents.GenerationView
         private void CreateBindingSourcesCold()
         {
             // Cold generation
-            _bsColdGeneratorData = new BindingSource(_bsGenerators, Generator.EPropertyNames.ColdGeneratorData);
+            _bsColdGeneratorData = new BindingSource(_bsGenerators, nameof(Generator.ColdGeneratorData));
             _disposableControls.Add(_bsColdGeneratorData);
 
             // Data member names here are literals and must match the properties of the cold

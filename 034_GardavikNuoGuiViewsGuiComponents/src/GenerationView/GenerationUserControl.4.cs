@@ -113,8 +113,8 @@ namespace Gardavik.NuoGui.Views.GuiComponents.GenerationView {
 
         private void CreateGeneratorPower() {
             // The power editor goes in column 0, row 1 of tblGeneratorData. Each editor receives
-            // the shared bn together with its own binding source.
-            _generatorPower = new GeneratorPowerUserControl(_bsGeneratorPower, bn);
+            // the shared input mode together with its own binding source.
+            _generatorPower = new GeneratorPowerUserControl(_bsGeneratorPower, ComponentInputMode);
             _disposableControls.Add(_generatorPower);
             tblGeneratorData.Controls.Add(_generatorPower, 0, 1);
         }
@@ -136,25 +136,25 @@ namespace Gardavik.NuoGui.Views.GuiComponents.GenerationView {
         private void CreateChpHeat() {
             // Each editor gets the binding source of the matching data member. A wrong source
             // would show and edit another generator part without any error.
-            _combinedHeatPowerHeat = new CombinedHeatPowerUserControl(_bsCombinedHeatPowerHeat, bn);
+            _combinedHeatPowerHeat = new CombinedHeatPowerUserControl(_bsCombinedHeatPowerHeat, ComponentInputMode);
             _disposableControls.Add(_combinedHeatPowerHeat);
             tblGeneratorHeat.Controls.Add(_combinedHeatPowerHeat, 0, 0);
         }
 
         private void CreateHeatPumpHeat() {
-            _heatPumpHeat = new HeatPumpUserControl(_bsHeatPumpHeat, bn);
+            _heatPumpHeat = new HeatPumpUserControl(_bsHeatPumpHeat, ComponentInputMode);
             _disposableControls.Add(_heatPumpHeat);
             tblGeneratorHeat.Controls.Add(_heatPumpHeat, 0, 1);
         }
 
         private void CreateAuxiliaryEnergyHeat() {
-            _auxiliaryEnergyHeat = new AuxiliaryEnergyForHeatingUserControl(_bsAuxiliaryEnergyHeat, bn);
+            _auxiliaryEnergyHeat = new AuxiliaryEnergyForHeatingUserControl(_bsAuxiliaryEnergyHeat, ComponentInputMode);
             _disposableControls.Add(_auxiliaryEnergyHeat);
             tblGeneratorHeat.Controls.Add(_auxiliaryEnergyHeat, 0, 2);
         }
 
         private void CreateSolarBoilerHeat() {
-            _solarBoilerHeat = new SolarBoilerUserControl(_bsSolarBoilerHeat, bn);
+            _solarBoilerHeat = new SolarBoilerUserControl(_bsSolarBoilerHeat, ComponentInputMode);
             _disposableControls.Add(_solarBoilerHeat);
             tblGeneratorHeat.Controls.Add(_solarBoilerHeat, 0, 3);
         }
@@ -162,13 +162,13 @@ namespace Gardavik.NuoGui.Views.GuiComponents.GenerationView {
         private void CreateAuxiliaryEnergySolarBoilerHeat() {
             // Follows the solar boiler row because its source is chained from the solar boiler
             // source.
-            _auxiliaryEnergySolarBoilerHeat = new AuxiliaryEnergySolarBoilerUserControl(_bsAuxiliaryEnergySolarBoilerHeat, bn);
+            _auxiliaryEnergySolarBoilerHeat = new AuxiliaryEnergySolarBoilerUserControl(_bsAuxiliaryEnergySolarBoilerHeat, ComponentInputMode);
             _disposableControls.Add(_auxiliaryEnergySolarBoilerHeat);
             tblGeneratorHeat.Controls.Add(_auxiliaryEnergySolarBoilerHeat, 0, 4);
         }
 
         private void CreateStorageTankHeat() {
-            _storageTankHeat = new StorageTankUserControl(_bsStorageTankHeat, bn);
+            _storageTankHeat = new StorageTankUserControl(_bsStorageTankHeat, ComponentInputMode);
             _disposableControls.Add(_storageTankHeat);
             tblGeneratorHeat.Controls.Add(_storageTankHeat, 0, 5);
         }
@@ -190,50 +190,50 @@ namespace Gardavik.NuoGui.Views.GuiComponents.GenerationView {
         }
 
         private void CreateChpDhw() {
-            _combinedHeatPowerDhw = new CombinedHeatPowerUserControl(_bsCombinedHeatPowerDhw, bn);
+            _combinedHeatPowerDhw = new CombinedHeatPowerUserControl(_bsCombinedHeatPowerDhw, ComponentInputMode);
             _disposableControls.Add(_combinedHeatPowerDhw);
             tblGeneratorDhw.Controls.Add(_combinedHeatPowerDhw, 0, 0);
         }
 
         private void CreateHeatPumpDhw() {
-            _heatPumpDhw = new HeatPumpUserControl(_bsHeatPumpDhw, bn);
+            _heatPumpDhw = new HeatPumpUserControl(_bsHeatPumpDhw, ComponentInputMode);
             _disposableControls.Add(_heatPumpDhw);
             tblGeneratorDhw.Controls.Add(_heatPumpDhw, 0, 1);
         }
 
         private void CreateSolarBoilerDhw() {
-            _solarBoilerDhw = new SolarBoilerUserControl(_bsSolarBoilerDhw, bn);
+            _solarBoilerDhw = new SolarBoilerUserControl(_bsSolarBoilerDhw, ComponentInputMode);
             _disposableControls.Add(_solarBoilerDhw);
             tblGeneratorDhw.Controls.Add(_solarBoilerDhw, 0, 2);
         }
 
         private void CreateAuxiliaryEnergySolarBoilerDhw() {
-            _auxiliaryEnergySolarBoilerDhw = new AuxiliaryEnergySolarBoilerUserControl(_bsAuxiliaryEnergySolarBoilerDhw, bn);
+            _auxiliaryEnergySolarBoilerDhw = new AuxiliaryEnergySolarBoilerUserControl(_bsAuxiliaryEnergySolarBoilerDhw, ComponentInputMode);
             _disposableControls.Add(_auxiliaryEnergySolarBoilerDhw);
             tblGeneratorDhw.Controls.Add(_auxiliaryEnergySolarBoilerDhw, 0, 3);
         }
 
         private void CreateStorageTankDhw() {
-            _storageTankDhw = new StorageTankUserControl(_bsStorageTankDhw, bn);
+            _storageTankDhw = new StorageTankUserControl(_bsStorageTankDhw, ComponentInputMode);
             _disposableControls.Add(_storageTankDhw);
             tblGeneratorDhw.Controls.Add(_storageTankDhw, 0, 4);
         }
 
         private void CreateDirectCollectiveDhwBoiler() {
             // Bound to the DhwGasBoilerCollectiveDirectData member of the DHW generator data.
-            _directCollectiveDhw = new DirectCollectiveDhwBoilerUserControl(_bsDirectCollectiveDhw, bn);
+            _directCollectiveDhw = new DirectCollectiveDhwBoilerUserControl(_bsDirectCollectiveDhw, ComponentInputMode);
             _disposableControls.Add(_directCollectiveDhw);
             tblGeneratorDhw.Controls.Add(_directCollectiveDhw, 0, 5);
         }
 
         private void CreateIndirectCollectiveDhw() {
-            _indirectCollectiveDhw = new IndirectCollectiveDhwUserControl(_bsIndirectCollectiveDhw, bn);
+            _indirectCollectiveDhw = new IndirectCollectiveDhwUserControl(_bsIndirectCollectiveDhw, ComponentInputMode);
             _disposableControls.Add(_indirectCollectiveDhw);
             tblGeneratorDhw.Controls.Add(_indirectCollectiveDhw, 0, 6);
         }
 
         private void CreateStorageTankBiomassDhw() {
-            _storageTankBiomassDhw = new StorageTankBiomassUserControl(_bsStorageTankBiomassDhw, bn);
+            _storageTankBiomassDhw = new StorageTankBiomassUserControl(_bsStorageTankBiomassDhw, ComponentInputMode);
             _disposableControls.Add(_storageTankBiomassDhw);
             tblGeneratorDhw.Controls.Add(_storageTankBiomassDhw, 0, 7);
         }
@@ -253,44 +253,44 @@ namespace Gardavik.NuoGui.Views.GuiComponents.GenerationView {
         }
 
         private void CreateChpCombi() {
-            _combinedHeatPowerCombi = new CombinedHeatPowerUserControl(_bsCombinedHeatPowerCombi, bn);
+            _combinedHeatPowerCombi = new CombinedHeatPowerUserControl(_bsCombinedHeatPowerCombi, ComponentInputMode);
             _disposableControls.Add(_combinedHeatPowerCombi);
             tblGeneratorCombi.Controls.Add(_combinedHeatPowerCombi, 0, 0);
         }
 
         private void CreateHeatPumpCombi() {
-            _heatPumpCombi = new HeatPumpUserControl(_bsHeatPumpCombi, bn);
+            _heatPumpCombi = new HeatPumpUserControl(_bsHeatPumpCombi, ComponentInputMode);
             _disposableControls.Add(_heatPumpCombi);
             tblGeneratorCombi.Controls.Add(_heatPumpCombi, 0, 1);
         }
 
         private void CreateAuxiliaryEnergyCombi() {
-            _auxiliaryEnergyCombi = new AuxiliaryEnergyForHeatingUserControl(_bsAuxiliaryEnergyCombi, bn);
+            _auxiliaryEnergyCombi = new AuxiliaryEnergyForHeatingUserControl(_bsAuxiliaryEnergyCombi, ComponentInputMode);
             _disposableControls.Add(_auxiliaryEnergyCombi);
             tblGeneratorCombi.Controls.Add(_auxiliaryEnergyCombi, 0, 2);
         }
 
         private void CreateSolarBoilerCombi() {
-            _solarBoilerCombi = new SolarBoilerUserControl(_bsSolarBoilerCombi, bn);
+            _solarBoilerCombi = new SolarBoilerUserControl(_bsSolarBoilerCombi, ComponentInputMode);
             _disposableControls.Add(_solarBoilerCombi);
             tblGeneratorCombi.Controls.Add(_solarBoilerCombi, 0, 3);
         }
 
         private void CreateAuxiliaryEnergySolarBoilerCombi() {
-            _auxiliaryEnergySolarBoilerCombi = new AuxiliaryEnergySolarBoilerUserControl(_bsAuxiliaryEnergySolarBoilerCombi, bn);
+            _auxiliaryEnergySolarBoilerCombi = new AuxiliaryEnergySolarBoilerUserControl(_bsAuxiliaryEnergySolarBoilerCombi, ComponentInputMode);
             _disposableControls.Add(_auxiliaryEnergySolarBoilerCombi);
             tblGeneratorCombi.Controls.Add(_auxiliaryEnergySolarBoilerCombi, 0, 4);
         }
 
         private void CreateStorageTankCombi() {
-            _storageTankCombi = new StorageTankUserControl(_bsStorageTankCombi, bn);
+            _storageTankCombi = new StorageTankUserControl(_bsStorageTankCombi, ComponentInputMode);
             _disposableControls.Add(_storageTankCombi);
             tblGeneratorCombi.Controls.Add(_storageTankCombi, 0, 5);
         }
 
         private void CreateStorageTankBiomassCombi() {
             // Uses the biomass source chained through BoilerData, unlike the DHW biomass editor.
-            _storageTankBiomassCombi = new StorageTankBiomassUserControl(_bsStorageTankBiomassCombi, bn);
+            _storageTankBiomassCombi = new StorageTankBiomassUserControl(_bsStorageTankBiomassCombi, ComponentInputMode);
             _disposableControls.Add(_storageTankBiomassCombi);
             tblGeneratorCombi.Controls.Add(_storageTankBiomassCombi, 0, 6);
         }

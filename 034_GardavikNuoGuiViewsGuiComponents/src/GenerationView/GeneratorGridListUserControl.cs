@@ -14,6 +14,7 @@ using Control = System.Windows.Forms.Control;
 using HelpNavigator = System.Windows.Forms.HelpNavigator;
 using HelpProvider = System.Windows.Forms.HelpProvider;
 using PublicResources = Gardavik.NuoGui.DomainModel.Properties.PublicResources;
+using Resources = Gardavik.NuoGui.Views.GuiComponents.Properties.Resources;
 
 namespace Gardavik.NuoGui.Views.GuiComponents.GenerationView
 {
@@ -28,10 +29,10 @@ namespace Gardavik.NuoGui.Views.GuiComponents.GenerationView
 		private readonly IDictionary<GeneratorType, Bitmap> _bitmapByGeneratorType =
 			new Dictionary<GeneratorType, Bitmap>
 			{
-				{ GeneratorType.Heating, new Bitmap(Resources.GenHeating.ToBitmap()) },
-				{ GeneratorType.Cooling, new Bitmap(Resources.GenCooling.ToBitmap()) },
-				{ GeneratorType.DHW,     new Bitmap(Resources.GenDHW.ToBitmap()) },
-				{ GeneratorType.HeatingDHW, new Bitmap(Resources.GenHeatingDHW.ToBitmap()) }
+				{ GeneratorType.HeatGenerator, new Bitmap(Resources.GenHeating.ToBitmap()) },
+				{ GeneratorType.ColdGenerator, new Bitmap(Resources.GenCooling.ToBitmap()) },
+				{ GeneratorType.DomesticHotWaterGenerator,     new Bitmap(Resources.GenDHW.ToBitmap()) },
+				{ GeneratorType.CombiHeatGenerator, new Bitmap(Resources.GenHeatingDHW.ToBitmap()) }
 			};
 
 		public GeneratorGridListUserControl(BindingSource bsGenerationData)

@@ -84,19 +84,19 @@ namespace Gardavik.NuoGui.Views.GuiComponents.GenerationView
                                              {
                                                  this._bsGeneratorPower, new List<BindingControlSet>
           {
-            new BindingControlSet(this.cmbPowerIsUnlimited, this.PropertyNameValue, "PowerIsUnlimited"),
-            new BindingControlSet(this.unePower, this.PropertyNameValue, "Power"),
-            new BindingControlSet(this.cmbEfficiencyTypeBuildingSimulation, this.PropertyNameValue, "EfficiencyTypeBuildingSimulation"),
-            new BindingControlSet(this.uneSupplyTemperature, this.PropertyNameValue, "SupplyTemperature"),
-            new BindingControlSet(this.uneNominalSourceTemperature, this.PropertyNameValue, "NominalSourceTemperature"),            
-            new BindingControlSet(this.uneNominalSupplyTemperature, this.PropertyNameValue, "NominalSupplyTemperature"),
-            new BindingControlSet(this.uneReferenceSourceTemperature, this.PropertyNameValue, "ReferenceSourceTemperature"),
-            new BindingControlSet(this.uneNominalEfficiency, this.PropertyNameValue, "NominalEfficiency"),
+            new BindingControlSet(this.cmbPowerIsUnlimited, PropertyNameValue, "PowerIsUnlimited"),
+            new BindingControlSet(this.unePower, PropertyNameValue, "Power"),
+            new BindingControlSet(this.cmbEfficiencyTypeBuildingSimulation, PropertyNameValue, "EfficiencyTypeBuildingSimulation"),
+            new BindingControlSet(this.uneSupplyTemperature, PropertyNameValue, "SupplyTemperature"),
+            new BindingControlSet(this.uneNominalSourceTemperature, PropertyNameValue, "NominalSourceTemperature"),            
+            new BindingControlSet(this.uneNominalSupplyTemperature, PropertyNameValue, "NominalSupplyTemperature"),
+            new BindingControlSet(this.uneReferenceSourceTemperature, PropertyNameValue, "ReferenceSourceTemperature"),
+            new BindingControlSet(this.uneNominalEfficiency, PropertyNameValue, "NominalEfficiency"),
             
-            new BindingControlSet(this.chkHasUserDefinedGenerationEfficiency, this.PropertyNameChecked, "HasUserDefinedEfficiency"),
-            new BindingControlSet(this.uneUserDefinedGenerationEfficiency, this.PropertyNameValue, "UserDefinedEfficiency"),
-            new BindingControlSet(this.uneUserDefinedDhwGenerationEfficiency, this.PropertyNameValue, "UserDefinedDhwEfficiency"),
-            new BindingControlSet(this.uneUserDefinedBuildingCoolingEfficiency, this.PropertyNameValue, "UserDefinedBuildingCoolingEfficiency"),
+            new BindingControlSet(this.chkHasUserDefinedGenerationEfficiency, PropertyNameChecked, "HasUserDefinedEfficiency"),
+            new BindingControlSet(this.uneUserDefinedGenerationEfficiency, PropertyNameValue, "UserDefinedEfficiency"),
+            new BindingControlSet(this.uneUserDefinedDhwGenerationEfficiency, PropertyNameValue, "UserDefinedDhwEfficiency"),
+            new BindingControlSet(this.uneUserDefinedBuildingCoolingEfficiency, PropertyNameValue, "UserDefinedBuildingCoolingEfficiency"),
           }
          }
       };

@@ -129,7 +129,7 @@ namespace Gardavik.NuoGui.Views.GuiComponents.GenerationView
             // per-field rules are applied.
             var indirectCollectiveDhwSystem = (IndirectCollectiveDhwSystem)_bsIndirectCollectiveDhw.Current;
                 
-	        if (indirectCollectiveDhwSystem != null && indirectCollectiveDhwSystem.GeneratorData.HasIndirectCollectiveDhw)
+	        if (indirectCollectiveDhwSystem != null && ((DomesticHotWaterGeneratorData)indirectCollectiveDhwSystem.GeneratorData).HasIndirectCollectiveDhw)
             {
                 PerformVisibilityComponentControlContainer();
                 PerformEnabledComponentControlContainer();

@@ -66,7 +66,7 @@ namespace Gardavik.NuoGui.Views.GuiComponents.GenerationView
             {
                 // The value comes from the constructor argument passed to the base class. It is
                 // handed on to the solar collector link so that the link uses the same input mode.
-                return this.componentInputModeType;
+                return this.ComponentInputMode;
             }
         }
 

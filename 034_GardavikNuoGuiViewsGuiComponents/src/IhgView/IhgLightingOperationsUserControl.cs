@@ -4,6 +4,7 @@ using Gardavik.NuoGui.DomainModel.Interfaces;
 using Gardavik.NuoGui.DomainModel.ProjectModel.OrganisationModel;
 using Gardavik.NuoGui.DomainModel.Properties;
 using Gardavik.NuoGui.Presenters.GuiComponents.IhgView;
+using Gardavik.NuoGui.Presenters.GuiComponents.LibraryItemsOperations;
 using Gardavik.NuoGui.Presenters.Library;
 using Gardavik.NuoGui.Views.GuiComponents.Forms;
 using Gardavik.NuoGui.Views.GuiComponents.LibraryItemsOperations;
@@ -14,7 +15,7 @@ namespace Gardavik.NuoGui.Views.GuiComponents.IhgView
     /// Lighting gains: shows name and power, and repaints the grid after edits so the power column
     /// follows the editor.
     /// </summary>
-    public class IhgLightingOperationsUserControl : LibraryItemsOperationsUserControl<IhgLighting>, IIhgLightingOperationsView
+    public class IhgLightingOperationsUserControl : LibraryItemsOperationsUserControl<IhgLighting>, ILibraryItemsOperationsView<IhgLighting>
     {
         /// <summary>
         /// The base constructor runs first, so the grid list exists before the presenter is created

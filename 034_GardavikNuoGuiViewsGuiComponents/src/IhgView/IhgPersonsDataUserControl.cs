@@ -19,6 +19,8 @@ namespace Gardavik.NuoGui.Views.GuiComponents.IhgView
 {
     public partial class IhgPersonsDataUserControl : BaseView, IIhgPersonsDataView
     {
+        private readonly IhgPersonsDataPresenter _presenter;
+
         private BindingSource _bsIhgPowerPersons;
 
         /// <summary>
@@ -30,29 +32,29 @@ namespace Gardavik.NuoGui.Views.GuiComponents.IhgView
         {
             InitializeComponent();
 
-            Presenter = new IhgPersonsDataPresenter(this);
+            _presenter = new IhgPersonsDataPresenter(this);
         }
 
         /// <summary>
         /// Sets the input mask and range of the power editor from the unit the presenter reports.
-        /// For example, kilowatts allow 0.001 to 9.999, while watts allow whole numbers from 0 to
+        /// For example, persons per m² allow 0.001 to 9.999, while watts allow whole numbers from 0 to
         /// 999.
         /// </summary>
         private void PowerUnitFormats()
         {
-            switch (((IhgPersonsDataPresenter)Presenter).IhgPowerPersonsUnit)
+            switch (_presenter.IhgPowerPersonsUnit)
             {
-                case IhgPowerPersonsUnit.Watts:
+                case IhgPowerPersonsUnit.Watt:
                     unePower.MaskInput = "nnn";
                     unePower.MaxValue = 999;
                     unePower.MinValue = 0;
                     break;
-                case IhgPowerPersonsUnit.KiloWatts:
+                case IhgPowerPersonsUnit.PersonsPerMeter2:
                     unePower.MaskInput = "n.nnn";
                     unePower.MaxValue = 9.999;
                     unePower.MinValue = 0.001;
                     break;
-                case IhgPowerPersonsUnit.Volt_Ampere:
+                case IhgPowerPersonsUnit.Meter2PerPerson:
                     unePower.MaskInput = "nnn.n";
                     unePower.MaxValue = 999.9;
                     unePower.MinValue = 0.1;
@@ -132,10 +134,10 @@ namespace Gardavik.NuoGui.Views.GuiComponents.IhgView
             tblPowerPersons.Visible = true;
 
             // Get the module information.
-            CalculationModuleType highlightedAndLicensedModules = Presenter.HighlightedAndLicensedModules;
+            CalculationModuleType highlightedAndLicensedModules = _presenter.HighlightedAndLicensedModules;
             // Visibility follows the used modules, and label colour follows the highlighted
             // modules.
-            CalculationModuleType usedAndLicensedModules = Presenter.UsedAndLicensedModules;
+            CalculationModuleType usedAndLicensedModules = _presenter.UsedAndLicensedModules;
 
             // Layout is suspended so the many visibility changes below cause a single layout pass
             // at ResumeLayout.
@@ -154,10 +156,10 @@ namespace Gardavik.NuoGui.Views.GuiComponents.IhgView
             lblCloSummerUnit.Visible = isVisible;
 
             isVisible = IsVisible(powerPersons, "CloValueSummer", usedAndLicensedModules);
-            // When the clothing type is Other, the editable value field is shown. For any other
+            // When the clothing type is UserDefined, the editable value field is shown. For any other
             // type, only the value derived from the type is shown, so exactly one of the pair is
             // visible.
-            var isBasedOnType = ((IhgPersonsDataPresenter)Presenter).CloTypeSummer == ClothingType.Other;
+            var isBasedOnType = _presenter.CloTypeSummer == ClothingType.UserDefined;
             uneCloValueSummer.Visible = isVisible && isBasedOnType;
             uneCloValueSummerBasedOnType.Visible = isVisible && !isBasedOnType;
            
@@ -168,7 +170,7 @@ namespace Gardavik.NuoGui.Views.GuiComponents.IhgView
             lblCloWinterUnit.Visible = isVisible;
 
             isVisible = IsVisible(powerPersons, "CloValueWinter", usedAndLicensedModules);
-            isBasedOnType = ((IhgPersonsDataPresenter)Presenter).CloTypeWinter == ClothingType.Other;
+            isBasedOnType = _presenter.CloTypeWinter == ClothingType.UserDefined;
             uneCloValueWinter.Visible = isVisible && isBasedOnType;
             uneCloValueWinterBasedOnType.Visible = isVisible && !isBasedOnType;
             
@@ -181,9 +183,9 @@ namespace Gardavik.NuoGui.Views.GuiComponents.IhgView
             lblActivityUnit.Visible = isVisible;
 
             isVisible = IsVisible(powerPersons, "ActivityValue", usedAndLicensedModules);
-            // The same rule applies to activity: Other shows the editable activity value, and any
+            // The same rule applies to activity: UserDefined shows the editable activity value, and any
             // other type shows the metabolism derived from the activity.
-            isBasedOnType = ((IhgPersonsDataPresenter)Presenter).ActivityType == ActivityType.Other;
+            isBasedOnType = _presenter.ActivityType == ActivityType.UserDefined;
             uneActivityValue.Visible = isVisible && isBasedOnType;
             uneMetabolismBasedOnActivity.Visible = isVisible && !isBasedOnType; 
             

@@ -177,7 +177,7 @@ namespace Gardavik.NuoGui.Views.GuiComponents.Link
 			{
 				eventAggregator
 					.GetEvent<LaunchItemEvent>()
-					.Publish(new LaunchItemInformation(Key, canShowInApplication: true, domainObject: (DomainObject)cmbObjectItems.Value));
+					.Publish(new LaunchItemInformation(Key, userControlInNewTab: true, currentLibraryItem: (DomainObject)cmbObjectItems.Value));
 			}
 		}
 

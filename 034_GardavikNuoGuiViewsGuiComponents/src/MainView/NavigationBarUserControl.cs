@@ -24,7 +24,7 @@ namespace Gardavik.NuoGui.Views.GuiComponents.MainView
     /// Navigation sidebar: each group holds one scrollable tree view, and group switches are
     /// reported through ActiveGroupChanged.
     /// </summary>
-    public class NavigationBarUserControl : UserControlBase, INavigationBarView
+    public class NavigationBarUserControl : UserControlBase, Presenters.GuiComponents.MainView.INavigationBarView
     {
         private System.ComponentModel.IContainer components;
         protected UltraExplorerBar explorerBarProcess;

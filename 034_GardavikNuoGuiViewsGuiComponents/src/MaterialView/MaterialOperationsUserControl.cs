@@ -11,7 +11,7 @@ namespace Gardavik.NuoGui.Views.GuiComponents.MaterialView
     using Gardavik.NuoGui.DomainModel.Interfaces;
     using Gardavik.NuoGui.DomainModel.Properties;
 
-    public class MaterialOperationsUserControl : LibraryItemsOperationsUserControl<Material>, IMaterialOperationsView
+    public class MaterialOperationsUserControl : LibraryItemsOperationsUserControl<Material>, ILibraryItemsOperationsView<Material>
     {
         /// <summary>
         /// Material library list; the base class builds the grid and this class adds the material

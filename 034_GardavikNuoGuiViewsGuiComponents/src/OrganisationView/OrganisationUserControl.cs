@@ -8,18 +8,15 @@ using Gardavik.NuoGui.DomainModel;
 using Gardavik.NuoGui.DomainModel.Aspects;
 using Gardavik.NuoGui.DomainModel.Components;
 using Gardavik.NuoGui.DomainModel.Library.DomainObject;
-using Gardavik.NuoGui.DomainModel.ProjectModel.LightingModel;
 using Gardavik.NuoGui.DomainModel.ProjectModel.OrganisationModel;
 using Gardavik.NuoGui.Presenters.GuiComponents.OrganisationView;
 using Gardavik.NuoGui.Presenters.Library;
 using Gardavik.NuoGui.Presenters.Library.BaseClasses;
-using Gardavik.NuoGui.Views.GuiComponents.ItemManagement;
 using Gardavik.NuoGui.Views.GuiComponents.Link;
 using Gardavik.NuoGui.Views.Library;
 using Gardavik.NuoGui.Views.Library.BaseClasses;
 using Gardavik.NuoGui.Views.Library.InheritedControls;
 using Gardavik.NuoGui.Views.Library.List;
-using Gardavik.NuoGui.Views.Library.VisualStyle;
 
 #endregion
 

@@ -9,6 +9,8 @@ using Gardavik.NuoGui.Presenters.GuiComponents.OrganizationView;
 using Gardavik.NuoGui.Views.GuiComponents.Properties;
 using Gardavik.NuoGui.Views.Library.List;
 using Gardavik.Elements.Presenters;
+using ColumnStyle = Infragistics.Win.UltraWinGrid.ColumnStyle;
+using Resources = Gardavik.NuoGui.Views.GuiComponents.Properties.Resources;
 
 namespace Gardavik.NuoGui.Views.GuiComponents.OrganizationView
 {
@@ -24,9 +26,9 @@ namespace Gardavik.NuoGui.Views.GuiComponents.OrganizationView
         /// </summary>
         private readonly IDictionary<IhgType, Bitmap> _bitmapByIhgType = new Dictionary<IhgType, Bitmap>
         {
-            {IhgType.People, new Bitmap(Resources.IHGperson.ToBitmap())},
-            {IhgType.Device, new Bitmap(Resources.IHGdevice.ToBitmap())},
-            {IhgType.Lights, new Bitmap(Resources.IHGlight.ToBitmap())}
+            {IhgType.Persons, new Bitmap(Resources.IHGperson.ToBitmap())},
+            {IhgType.Equipment, new Bitmap(Resources.IHGdevice.ToBitmap())},
+            {IhgType.Lighting, new Bitmap(Resources.IHGlight.ToBitmap())}
         };
 
         public InternalHeatGainGroupGridListUserControl(BindingSource bsOrganizationIhg)

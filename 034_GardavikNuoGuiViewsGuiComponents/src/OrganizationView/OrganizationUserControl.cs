@@ -44,7 +44,7 @@ namespace Gardavik.NuoGui.Views.GuiComponents.OrganizationView
         {
             this.InitializeComponent();
 
-            if (componentInputModeType == ComponentInputModeType.CreateFromTemplate)
+            if (componentInputModeType == ComponentInputModeType.ModeB)
             {
                 // In template mode this control makes its own binding source for the template
                 // aspect instead of using the one passed in. It adds that source to
@@ -110,7 +110,7 @@ namespace Gardavik.NuoGui.Views.GuiComponents.OrganizationView
                 // (Current is null) counts as following the template, just as an aspect that is
                 // not overridden does. When this is true, UpdateAll disables the general, extended
                 // general and internal heat gain group boxes.
-                return (this.ComponentInputModeType == ComponentInputModeType.CreateFromTemplate
+                return (this.ComponentInputModeType == ComponentInputModeType.ModeB
                         && (this._bsOrganization.Current == null || ((Aspect<OrganisationData, OrganizationTemplate>)this._bsOrganization.Current).IsOverriden == false));
             }
         }
@@ -120,7 +120,7 @@ namespace Gardavik.NuoGui.Views.GuiComponents.OrganizationView
         /// </summary>
         public ComponentInputModeType ComponentInputModeType
         {
-            get { return this.bn; }
+            get { return this.ComponentInputMode; }
         }
 
         /// <summary>
@@ -242,7 +242,7 @@ namespace Gardavik.NuoGui.Views.GuiComponents.OrganizationView
 
             // Name, Description and Colour belong to the organization itself and are bound only
             // outside template mode.
-            if (this.ComponentInputModeType != ComponentInputModeType.CreateFromTemplate)
+            if (this.ComponentInputModeType != ComponentInputModeType.ModeB)
             {
                 this.BindingControlContainer.Add(
                     this._bsOrganization,
@@ -300,7 +300,7 @@ namespace Gardavik.NuoGui.Views.GuiComponents.OrganizationView
         {
             this.VisibilityComponentControlContainer = new Dictionary<BindingSource, IList<ComponentControlSet>>();
 
-            if (this.ComponentInputModeType != ComponentInputModeType.CreateFromTemplate)
+            if (this.ComponentInputModeType != ComponentInputModeType.ModeB)
             {
                 this.VisibilityComponentControlContainer.Add(
                     this._bsOrganization,
@@ -384,7 +384,7 @@ namespace Gardavik.NuoGui.Views.GuiComponents.OrganizationView
         {
             this.HighlightComponentControlContainer = new Dictionary<BindingSource, IList<ComponentControlSet>>();
 
-            if (this.ComponentInputModeType != ComponentInputModeType.CreateFromTemplate)
+            if (this.ComponentInputModeType != ComponentInputModeType.ModeB)
             {
                 this.HighlightComponentControlContainer.Add(
                     this._bsOrganization,
@@ -444,7 +444,7 @@ namespace Gardavik.NuoGui.Views.GuiComponents.OrganizationView
                 // In template mode the description group is always hidden. In that mode no Name,
                 // Description or Colour bindings, visibility or highlight entries are composed
                 // either.
-                this.egbDescription.Visible = this.egbDescription.Visible && (this.ComponentInputModeType != ComponentInputModeType.CreateFromTemplate);
+                this.egbDescription.Visible = this.egbDescription.Visible && (this.ComponentInputModeType != ComponentInputModeType.ModeB);
 
             var followTemplate = this.FollowTemplate;
             this.egbExtendedGeneral.Enabled = !followTemplate;
@@ -465,7 +465,7 @@ namespace Gardavik.NuoGui.Views.GuiComponents.OrganizationView
             var heatLossCalculationMethod = this.Presenter.HeatLossCalculationMethod;
             var heatLossCalculationDetail = this.Presenter.HeatLossCalculationDetail;
 
-            var isPostNen2916 = heatLossCalculationMethod == HeatLossCalculationMethod.NEN12831;
+            var isPostNen2916 = heatLossCalculationMethod != HeatLossCalculationMethod.Method2012;
             // These lines AND the method check into the visibility that
             // PerformVisibilityComponentControlContainer has just set, so they can only hide a
             // control and never show one. They depend on running after that pass. If they ran
@@ -480,21 +480,21 @@ namespace Gardavik.NuoGui.Views.GuiComponents.OrganizationView
             this.cmbOccupancyRate1To4.Visible = this.cmbOccupancyRate1To4.Visible & isPostNen2916;
 
             // The thermal envelope option is the reverse of the occupancy fields: it stays visible
-            // only when the method is not NEN12831.
+            // only for the Method2012 method.
             this.chkRoomIsOutsideThermalEnvelope.Visible = this.chkRoomIsOutsideThermalEnvelope.Visible && !isPostNen2916;
 
             var pluginModuleInfoContainer = this.PluginModuleInfoContainer;
-            // When this is false (Library mode, or the Isso57 module not licensed and active), the
+            // When this is false (Library mode, or the heat loss module not licensed and active), the
             // checkbox keeps whatever visibility the component pass gave it. When it is true,
             // visibility is set outright and no longer depends on that pass.
             var roomIsAccordingToIsso57NetBalance = !(this.ComponentInputModeType == ComponentInputModeType.Library)
-                                                    & pluginModuleInfoContainer.NativeModuleIsLicensedAndActive(CalculationModuleType.Isso57);
+                                                    & pluginModuleInfoContainer.NativeModuleIsLicensedAndActive(CalculationModuleType.HeatLossCalculation);
             if (roomIsAccordingToIsso57NetBalance)
             {
-                var isPostIsso51 = heatLossCalculationMethod == HeatLossCalculationMethod.Isso51Or31;
-                var isModeFull = heatLossCalculationDetail == HeatLossCalculationDetail.Full;
+                var isPostIsso51 = heatLossCalculationMethod == HeatLossCalculationMethod.Method2012;
+                var isModeFull = heatLossCalculationDetail == HeatLossCalculationDetail.RoomLevel;
                 // This assigns rather than ANDs, so a licensed Isso57 module can show the checkbox
-                // even if the component pass hid it. It requires the Isso51Or31 method and Full
+                // even if the component pass hid it. It requires the Method2012 method and RoomLevel
                 // detail.
                 this.chkRoomIsAccordingToIsso57.Visible = isPostIsso51 && isModeFull;
             }
@@ -546,7 +546,7 @@ namespace Gardavik.NuoGui.Views.GuiComponents.OrganizationView
             // must be created in this order. Positioning the organization source moves all three.
             this._bsOrganizationData = new BindingSource(
                 this._bsOrganization,
-                this.ComponentInputModeType == ComponentInputModeType.CreateFromTemplate ? "ActualData" : "Data");
+                this.ComponentInputModeType == ComponentInputModeType.ModeB ? "ActualData" : "Data");
             this._disposableControls.Add(this._bsOrganizationData);
 
             this._bsOrganizationIhg = new BindingSource(this._bsOrganizationData, "OrganisationIhg");

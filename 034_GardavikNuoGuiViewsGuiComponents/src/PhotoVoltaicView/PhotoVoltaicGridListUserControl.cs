@@ -138,7 +138,7 @@ namespace Gardavik.NuoGui.Views.GuiComponents.PhotoVoltaicView
             // Grouping by the value list item groups rows by the building's displayed name rather
             // than by the raw value.
             colBuilding.GroupByMode = GroupByMode.ValueListItem;
-            colBuilding.Style = ColumnStyle.DropDownList;
+            colBuilding.Style = Infragistics.Win.UltraWinGrid.ColumnStyle.DropDownList;
             // The dropdown lists the buildings of the current project version, sorted by name.
             colBuilding.ValueList = new BindableValueList
             {

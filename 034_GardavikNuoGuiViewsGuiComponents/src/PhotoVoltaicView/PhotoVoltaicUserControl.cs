@@ -394,7 +394,7 @@ namespace Gardavik.NuoGui.Views.GuiComponents.PhotoVoltaicView
 
 		public ComponentInputModeType ComponentInputModeType
 		{
-			get { return (_componentInputModeType); }
+			get { return (ComponentInputMode); }
 		}
 
 		/// <summary>

@@ -254,7 +254,7 @@ namespace Gardavik.NuoGui.Views.GuiComponents.ProjectView
             var multimediaObject = (MultimediaObject)grdImages.ActiveRow.ListObject;
 
             if (multimediaObject != null)
-                multimediaObject.Image.SaveToImageFile(multimediaObject.Name);
+                multimediaObject.Image.SaveToImageFile(multimediaObject.Name, null);
         }
 
         private void BtnAddressActiveBuildingClick(object sender, EventArgs e)
@@ -355,7 +355,7 @@ namespace Gardavik.NuoGui.Views.GuiComponents.ProjectView
             {
                 // The file name without its extension becomes the image name. For example,
                 // "C:\plans\front.png" gives "front".
-                Presenter.AddMultimediaObject(image, Path.GetFileNameWithoutExtension(multimediaFile), ImageOrigin.FileSystem);
+                Presenter.AddMultimediaObject(image, Path.GetFileNameWithoutExtension(multimediaFile), ImageOrigin.General);
             }
             else
             {

@@ -108,12 +108,12 @@ namespace Gardavik.NuoGui.Views.GuiComponents.ProjectView
             void Remove(object dataSource, Enum value)
             {
                 var dataSourceList = dataSource as System.Collections.Generic.List<System.Collections.Generic.KeyValuePair<Enum, string>>;
-                // Equals on the boxed enum compares both enum type and value, so only HeatLoss2012
+                // Equals on the boxed enum compares both enum type and value, so only Method2012
                 // of HeatLossCalculationMethod is removed. This also removes any duplicates of it.
                 dataSourceList?.RemoveAll(v => v.Key.Equals(value));
             }
 
-            Remove(cmbHeatLossCalculationMethod.DataSource, HeatLossCalculationMethod.HeatLoss2012);
+            Remove(cmbHeatLossCalculationMethod.DataSource, HeatLossCalculationMethod.Method2012);
         }
 
         private void SetBindings()
@@ -121,26 +121,26 @@ namespace Gardavik.NuoGui.Views.GuiComponents.ProjectView
             // Binding paths are built with nameof, so renaming a model property breaks the build
             // instead of silently breaking the binding. Example:
             // "HeatLossCalculationSettings.CalculationMethod".
-            const string calculationMethod = nameof(ProjectSettingsModel.HeatLossCalculationSettings) + "." + nameof(HeatLossCalculationSettingsModel.CalculationMethod);
-            const string calculationDetail = nameof(ProjectSettingsModel.HeatLossCalculationSettings) + "." + nameof(HeatLossCalculationSettingsModel.CalculationDetail);
-            const string hasFlushVentilation = nameof(ProjectSettingsModel.BuildingSimulationSettings) + "." + nameof(BuildingSimulationSettingsModel.HasFlushVentilation);
+            const string calculationMethod = nameof(ProjectSettings.HeatLossCalculationSettings) + "." + nameof(HeatLossCalculationSettings.CalculationMethod);
+            const string calculationDetail = nameof(ProjectSettings.HeatLossCalculationSettings) + "." + nameof(HeatLossCalculationSettings.CalculationDetail);
+            const string hasFlushVentilation = nameof(ProjectSettings.BuildingSimulationSettings) + "." + nameof(BuildingSimulationSettings.HasFlushVentilation);
 
             // The nesting follows the group boxes. Labels carry no path; they are grouped with
             // their combo but not bound.
             ViewControlContainer.Set = new ControlSet(
                 new ControlSet(egbResultSettings,
-                    new ControlSet(new ControlInfo(chkSaveResultsInProject, nameof(ProjectSettingsModel.SaveResultsInProject))),
-                    new ControlSet(new ControlInfo(chkEnableFlexibleReports, nameof(ProjectSettingsModel.EnableFlexibleReports)))),
+                    new ControlSet(new ControlInfo(chkSaveResultsInProject, nameof(ProjectSettings.SaveResultsInProject))),
+                    new ControlSet(new ControlInfo(chkEnableFlexibleReports, nameof(ProjectSettings.EnableFlexibleReports)))),
                 new ControlSet(egbModulesSettings,
-                    new ControlSet(new ControlInfo(chkBsUseShading, nameof(ProjectSettingsModel.UseShading))),
-                    new ControlSet(new ControlInfo(chkBsUseShadingByBuildingPartShadingStructures, nameof(ProjectSettingsModel.UseShadingByBuildingPartShadingStructures))),
-                    new ControlSet(new ControlInfo(chkBsUseShadingBySunkenWindows, nameof(ProjectSettingsModel.UseShadingBySunkenWindows))),
-                    new ControlSet(new ControlInfo(chkBsUseShadingBySurroundingShadingStructures, nameof(ProjectSettingsModel.UseShadingBySurroundingShadingStructures))),
-                    new ControlSet(new ControlInfo(chkCnUseSunThroughInternalWindows, nameof(ProjectSettingsModel.CoolingNeedCalculationSettings) + "." + nameof(CoolingNeedCalculationSettingsModel.UseSunThroughInternalWindows)))),
+                    new ControlSet(new ControlInfo(chkBsUseShading, nameof(ProjectSettings.UseShading))),
+                    new ControlSet(new ControlInfo(chkBsUseShadingByBuildingPartShadingStructures, nameof(ProjectSettings.UseShadingByBuildingPartShadingStructures))),
+                    new ControlSet(new ControlInfo(chkBsUseShadingBySunkenWindows, nameof(ProjectSettings.UseShadingBySunkenWindows))),
+                    new ControlSet(new ControlInfo(chkBsUseShadingBySurroundingShadingStructures, nameof(ProjectSettings.UseShadingBySurroundingShadingStructures))),
+                    new ControlSet(new ControlInfo(chkCnUseSunThroughInternalWindows, nameof(ProjectSettings.CoolingNeedCalculationSettings) + "." + nameof(CoolingNeedCalculationSettings.UseSunThroughInternalWindows)))),
                 new ControlSet(egbHeatLossCalculation,
                     new ControlSet(new ControlInfo(lblHeatLossCalculationMethod), new ControlInfo(cmbHeatLossCalculationMethod, calculationMethod)),
                     new ControlSet(new ControlInfo(lblHeatLossCalculationDetail), new ControlInfo(cmbHeatLossCalculationDetail, calculationDetail)),
-                    new ControlSet(new ControlInfo(lblUValueWindowCalculationTypeHeatLoss), new ControlInfo(cmbUValueWindowCalculationTypeHeatLoss, nameof(ProjectSettingsModel.HeatLossCalculationSettings) + "." + nameof(HeatLossCalculationSettingsModel.UValueWindowCalculationType)))),
+                    new ControlSet(new ControlInfo(lblUValueWindowCalculationTypeHeatLoss), new ControlInfo(cmbUValueWindowCalculationTypeHeatLoss, nameof(ProjectSettings.HeatLossCalculationSettings) + "." + nameof(HeatLossCalculationSettings.UValueWindowCalculationType)))),
                 new ControlSet(egbBuildingSimulationSettings,
                     new ControlSet(new ControlInfo(chkHasFlushVentilation, hasFlushVentilation)))
                 );

@@ -27,7 +27,7 @@ namespace Gardavik.NuoGui.Views.GuiComponents.ResultsView
     /// <summary>
     /// Creates the ATG Chart screen
     /// </summary>
-    public class AtgChartUserControl : UserControlBase, IAtgChartView
+    public class AtgChartUserControl : UserControlBase, IAtgChartView, Presenters.Library.DisplayControl.IDisposableImageProducer
     {
         private const int ColumnGroupByIndex = 4;
         private const string XKey = "X";
@@ -35,12 +35,12 @@ namespace Gardavik.NuoGui.Views.GuiComponents.ResultsView
 
         private readonly Dictionary<AtgTemperatureClassType, Color> _temperatureClassColors = new Dictionary<AtgTemperatureClassType, Color>
             {
-                { AtgTemperatureClassType.OutOfBounds, Color.FromArgb(255, 210, 210) },
-                { AtgTemperatureClassType.TooCold, Color.FromArgb(254, 167, 167) },
-                { AtgTemperatureClassType.ColdDraftRisk, Color.FromArgb(255, 97, 79) },
-                { AtgTemperatureClassType.TooHot, Color.FromArgb(215, 231, 255) },
-                { AtgTemperatureClassType.HotRadiationRisk, Color.FromArgb(176, 179, 255) },
-                { AtgTemperatureClassType.ComfortRegion, Color.FromArgb(102, 114, 255) },
+                { AtgTemperatureClassType.ClassAbHigh, Color.FromArgb(255, 210, 210) },
+                { AtgTemperatureClassType.ClassBcHigh, Color.FromArgb(254, 167, 167) },
+                { AtgTemperatureClassType.ClassCdHigh, Color.FromArgb(255, 97, 79) },
+                { AtgTemperatureClassType.ClassAbLow, Color.FromArgb(215, 231, 255) },
+                { AtgTemperatureClassType.ClassBcLow, Color.FromArgb(176, 179, 255) },
+                { AtgTemperatureClassType.ClassCdLow, Color.FromArgb(102, 114, 255) },
             };
 
         public AtgChartUserControl()
@@ -98,6 +98,8 @@ namespace Gardavik.NuoGui.Views.GuiComponents.ResultsView
             get => chaMain.SaveChartIsAllowed; 
             set => chaMain.SaveChartIsAllowed = value;
         }
+
+        public Library.Results.ResultsInfo ResultsInfo { get; set; }
 
         /// <summary>
         /// Determines if table can be saved using the default save implementation
@@ -207,10 +209,10 @@ namespace Gardavik.NuoGui.Views.GuiComponents.ResultsView
         private void SetAxisLabelsAndToolTipGraph(AtgTemperatureType temperatureType)
         {
             chaMain.TitleBottom = ResultsAtgUserControlResources.TeRef;
-            chaMain.TitleLeft = temperatureType == AtgTemperatureType.Comfort ? ResultsAtgUserControlResources.TiComfort : ResultsAtgUserControlResources.TiAir;
+            chaMain.TitleLeft = temperatureType == AtgTemperatureType.ComfortTemperature ? ResultsAtgUserControlResources.TiComfort : ResultsAtgUserControlResources.TiAir;
             // The resource strings hold a literal backslash-n, which is turned into a real newline
             // so the tooltip spans several lines.
-            chaMain.TooltipFormatString = temperatureType == AtgTemperatureType.Comfort ? ResultsAtgUserControlResources.ComfortGraphTooltipFormatString.Replace("\\n", "\n") : ResultsAtgUserControlResources.AirGraphTooltipFormatString.Replace("\\n", "\n");
+            chaMain.TooltipFormatString = temperatureType == AtgTemperatureType.ComfortTemperature ? ResultsAtgUserControlResources.ComfortGraphTooltipFormatString.Replace("\\n", "\n") : ResultsAtgUserControlResources.AirGraphTooltipFormatString.Replace("\\n", "\n");
         }
 
         private void SubscribeToExternalEvents()
@@ -252,7 +254,7 @@ namespace Gardavik.NuoGui.Views.GuiComponents.ResultsView
             {
                 // Every value of the enum is drawn, so each one needs an entry in the color table
                 // or the dictionary lookup throws KeyNotFoundException.
-                foreach (AtgTemperatureClassType temperatureClassType in Enum.GetValues(typeof(AtgTemperatureClassType)).Cast<AtgTemperatureClassType>())
+                foreach (AtgTemperatureClassType temperatureClassType in _temperatureClassColors.Keys)
                 {
                     DrawTemperatureClassRegion(e.SceneGraph, temperatureClassType, xAxis, yAxis, ++p);
                 }
@@ -367,7 +369,7 @@ namespace Gardavik.NuoGui.Views.GuiComponents.ResultsView
             // 
             // chaMain
             // 
-            chaMain.ChartDisplayType = Library.Charts.ChartDisplayType.Scatter;
+            chaMain.ChartDisplayType = Library.Charts.ChartDisplayType.Scatter2D;
             chaMain.Dock = DockStyle.Fill;
             helpProvider1.SetHelpKeyword(chaMain, "!Documents/grafieken.comfort.htm");
             helpProvider1.SetHelpNavigator(chaMain, HelpNavigator.TableOfContents);

@@ -19,7 +19,7 @@ namespace Gardavik.NuoGui.Views.GuiComponents.ResultsView
 			// chaMain
 			// 
 			resources.ApplyResources(this.chaMain, "chaMain");
-			this.chaMain.ChartDisplayType = Gardavik.NuoGui.Views.Library.Charts.ChartDisplayType.ChartOnly;
+			this.chaMain.ChartDisplayType = Gardavik.NuoGui.Views.Library.Charts.ChartDisplayType.Composite2D;
 			this.helpProvider1.SetHelpKeyword(this.chaMain, resources.GetString("chaMain.HelpKeyword"));
 			this.helpProvider1.SetHelpNavigator(this.chaMain, ((System.Windows.Forms.HelpNavigator)(resources.GetObject("chaMain.HelpNavigator"))));
 			this.helpProvider1.SetHelpString(this.chaMain, resources.GetString("chaMain.HelpString"));

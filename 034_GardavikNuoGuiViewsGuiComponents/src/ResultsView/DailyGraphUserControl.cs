@@ -10,6 +10,7 @@ using Infragistics.UltraChart.Core.Layers;
 using Infragistics.UltraChart.Data.Series;
 using Infragistics.UltraChart.Resources.Appearance;
 using Infragistics.UltraChart.Shared.Styles;
+using ChartType = Infragistics.UltraChart.Shared.Styles.ChartType;
 using Gardavik.Elements.Common;
 using Gardavik.Elements.Operations;
 using Gardavik.Elements.PluginHost;
@@ -23,11 +24,10 @@ using Gardavik.NuoGui.Presenters.Library.DisplayControl.DailyGraph;
 using Gardavik.NuoGui.Views.Library;
 using Gardavik.NuoGui.Views.Library.Charts;
 using Gardavik.NuoGui.Views.Library.Results;
-using ResultsDailyGraphUserControlResources = Gardavik.NuoGui.Views.GuiComponents.ResultsView.Properties.Resources;
 
 namespace Gardavik.NuoGui.Views.GuiComponents.ResultsView
 {
-	public partial class DailyGraphUserControl : UserControlBase, IDailyGraphView, IResultsUserControl
+	public partial class DailyGraphUserControl : UserControlBase, IDailyGraphView, IResultsUserControl, IDisposableImageProducer
 	{
 		#region Fields
 
@@ -35,13 +35,13 @@ namespace Gardavik.NuoGui.Views.GuiComponents.ResultsView
 			Dictionary<ResultsDailyGraphLayerType, string>
 			{
 				{ ResultsDailyGraphLayerType.Temperature, "<DATA_VALUE:0> °C" },
-				{ ResultsDailyGraphLayerType.Power, "<DATA_VALUE:0> W" },
+				{ ResultsDailyGraphLayerType.Energy, "<DATA_VALUE:0> W" },
 				{ ResultsDailyGraphLayerType.Humidity, "<DATA_VALUE:0> %" },
-				{ ResultsDailyGraphLayerType.Co2, "<DATA_VALUE:0> PPM" },
-				{ ResultsDailyGraphLayerType.NumberOfPeople, "<DATA_VALUE:0>" },
-				{ ResultsDailyGraphLayerType.WindowControl, "<DATA_VALUE:0> m³/h" },
-				{ ResultsDailyGraphLayerType.AbsoluteHumidity, "<DATA_VALUE:0> g/kg" },
-				{ ResultsDailyGraphLayerType.AverageDailyLoad, "<DATA_VALUE:0.0>" }
+				{ ResultsDailyGraphLayerType.Concentration, "<DATA_VALUE:0> PPM" },
+				{ ResultsDailyGraphLayerType.OnOff, "<DATA_VALUE:0>" },
+				{ ResultsDailyGraphLayerType.FlowRate, "<DATA_VALUE:0> m³/h" },
+				{ ResultsDailyGraphLayerType.Percentage, "<DATA_VALUE:0> %" },
+				{ ResultsDailyGraphLayerType.Pmv, "<DATA_VALUE:0.0>" }
 			};
 
 		private readonly Dictionary<ResultsDailyGraphLayerType, AxisItem> _axisItemDictionary = new Dictionary
@@ -133,6 +133,8 @@ namespace Gardavik.NuoGui.Views.GuiComponents.ResultsView
 			set { chaMain.SaveChartIsAllowed = value; }
 		}
 
+		public ResultsInfo ResultsInfo { get; set; }
+
 		public bool SaveTableIsAllowed
 		{
 			get { return chaMain.SaveTableIsAllowed; }
@@ -153,24 +155,24 @@ namespace Gardavik.NuoGui.Views.GuiComponents.ResultsView
 		{
 			switch (period)
 			{
-				case ResultsPeriodType.Annual:
+				case ResultsPeriodType.Year:
 					// All layers share the one time axis created in InitializeChart, so setting it
 					// through the Temperature layer changes the X axis for every layer.
 					_chartLayerBasicVariantDictionary[ResultsDailyGraphLayerType.Temperature].AxisX.TickmarkIntervalType = 
 						AxisIntervalType.Months;
 					break;
 
-				case ResultsPeriodType.Monthly:
+				case ResultsPeriodType.Month:
 					_chartLayerBasicVariantDictionary[ResultsDailyGraphLayerType.Temperature].AxisX.TickmarkIntervalType = 
 						AxisIntervalType.Weeks;
 					break;
 
-				case ResultsPeriodType.Weekly:
+				case ResultsPeriodType.Week:
 					_chartLayerBasicVariantDictionary[ResultsDailyGraphLayerType.Temperature].AxisX.TickmarkIntervalType = 
 						AxisIntervalType.Weeks;
 					break;
 
-				case ResultsPeriodType.Daily:
+				case ResultsPeriodType.Day:
 					_chartLayerBasicVariantDictionary[ResultsDailyGraphLayerType.Temperature].AxisX.TickmarkIntervalType = 
 						AxisIntervalType.Hours;
 					break;

@@ -2,6 +2,7 @@ using System;
 using System.Data;
 using System.Drawing;
 using Infragistics.UltraChart.Shared.Styles;
+using ChartType = Infragistics.UltraChart.Shared.Styles.ChartType;
 using Gardavik.Elements.Common;
 using Gardavik.Elements.PluginHost;
 using Gardavik.Elements.Views.Mvp;
@@ -15,7 +16,7 @@ using Gardavik.NuoGui.Views.Library.Results;
 
 namespace Gardavik.NuoGui.Views.GuiComponents.ResultsView
 {
-    public partial class EnergyDemandProfileUserControl : UserControlBase, IEnergyDemandProfileView, IResultsUserControl
+    public partial class EnergyDemandProfileUserControl : UserControlBase, IEnergyDemandProfileView, IResultsUserControl, Presenters.Library.DisplayControl.IDisposableImageProducer
     {
         public EnergyDemandProfileUserControl()
         {
@@ -52,6 +53,8 @@ namespace Gardavik.NuoGui.Views.GuiComponents.ResultsView
             get { return chaMain.SaveChartIsAllowed; }
             set { chaMain.SaveChartIsAllowed = value; }
         }
+
+        public ResultsInfo ResultsInfo { get; set; }
 
         public bool SaveTableIsAllowed
         {

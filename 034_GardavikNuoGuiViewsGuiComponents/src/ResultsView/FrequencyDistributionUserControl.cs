@@ -79,6 +79,8 @@ namespace Gardavik.NuoGui.Views.GuiComponents.ResultsView
       set { chaMain.SaveChartIsAllowed = value; }
     }
 
+    public ResultsInfo ResultsInfo { get; set; }
+
     public bool SaveTableIsAllowed
     {
       get { return chaMain.SaveTableIsAllowed; }

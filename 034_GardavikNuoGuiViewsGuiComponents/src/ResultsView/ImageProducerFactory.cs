@@ -13,6 +13,9 @@ using Gardavik.NuoGui.Presenters.Library.DisplayControl.FrequencyDistribution;
 using Gardavik.NuoGui.Presenters.Library.DisplayControl.LoadCurve;
 using Gardavik.NuoGui.Presenters.Library.DisplayControl.Productivity;
 using ProjectImagesProducer = Gardavik.Elements.Presenters.Plugin.ProjectImagesProducer;
+using ProjectClosingEvent = Gardavik.Elements.Operations.ProjectClosingEvent;
+using ProjectChangedEvent = Gardavik.Elements.Operations.ProjectChangedEvent;
+using ProjectChange = Gardavik.Elements.Operations.ProjectChange;
 
 namespace Gardavik.NuoGui.Views.GuiComponents.ResultsView
 {

@@ -25,7 +25,7 @@ namespace Gardavik.NuoGui.Views.GuiComponents.ResultsView
     /// labels are drawn onto the scene graph in ChaMainFillSceneGraph, not bound as data.
     /// </summary>
     public class LoadCurveUserControl :
-        Gardavik.Elements.Views.Mvp.UserControlBase, ILoadCurveView
+        Gardavik.Elements.Views.Mvp.UserControlBase, ILoadCurveView, Presenters.Library.DisplayControl.IDisposableImageProducer
     {
         #region Fields
 
@@ -117,6 +117,8 @@ namespace Gardavik.NuoGui.Views.GuiComponents.ResultsView
                 chaMain.SaveChartIsAllowed = value;
             }
         }
+
+        public Library.Results.ResultsInfo ResultsInfo { get; set; }
 
         public bool SaveTableIsAllowed
         {
@@ -262,7 +264,7 @@ namespace Gardavik.NuoGui.Views.GuiComponents.ResultsView
             // chaMain
             //
             resources.ApplyResources(chaMain, "chaMain");
-            chaMain.ChartDisplayType = ChartDisplayType.ScatterChart;
+            chaMain.ChartDisplayType = ChartDisplayType.Scatter2D;
             helpProvider1.SetHelpKeyword(chaMain, resources.GetString("chaMain.HelpKeyword"));
             helpProvider1.SetHelpNavigator(chaMain, (HelpNavigator)resources.GetObject("chaMain.HelpNavigator"));
             helpProvider1.SetHelpString(chaMain, resources.GetString("chaMain.HelpString"));
@@ -299,7 +301,7 @@ namespace Gardavik.NuoGui.Views.GuiComponents.ResultsView
         private void ChaMainFillSceneGraph(object sender, FillSceneGraphEventArgs e)
         {
             // Thermal curves get no limit lines and no area label.
-            if (Presenter.SystemType == ResultsLoadCurveSystemType.Thermal)
+            if (Presenter.SystemType == ResultsLoadCurveSystemType.HeatingAndCooling)
             {
                 return;
             }
@@ -348,7 +350,7 @@ namespace Gardavik.NuoGui.Views.GuiComponents.ResultsView
             {
                 PE = new PaintElement
                 {
-                    Stroke = Presenter.SystemType == ResultsLoadCurveSystemType.Electricity ? Color.Red : Color.Blue
+                    Stroke = Presenter.SystemType == ResultsLoadCurveSystemType.Heating ? Color.Red : Color.Blue
                 }
             };
 
@@ -383,7 +385,7 @@ namespace Gardavik.NuoGui.Views.GuiComponents.ResultsView
             {
                 PE = new PaintElement
                 {
-                    Stroke = Presenter.SystemType == ResultsLoadCurveSystemType.Electricity ? Color.Red : Color.Blue
+                    Stroke = Presenter.SystemType == ResultsLoadCurveSystemType.Heating ? Color.Red : Color.Blue
                 }
             };
 

@@ -7,6 +7,7 @@ using Infragistics.UltraChart.Core.Layers;
 using Infragistics.UltraChart.Data.Series;
 using Infragistics.UltraChart.Resources.Appearance;
 using Infragistics.UltraChart.Shared.Styles;
+using ChartType = Infragistics.UltraChart.Shared.Styles.ChartType;
 using Gardavik.Elements.Common;
 using Gardavik.Elements.PluginHost;
 using Gardavik.Elements.Views.Mvp;
@@ -21,7 +22,7 @@ using Gardavik.NuoGui.Views.Library.Results;
 
 namespace Gardavik.NuoGui.Views.GuiComponents.ResultsView
 {
-    public partial class ProductivityChartUserControl : UserControlBase, IProductivityChartView, IResultsUserControl
+    public partial class ProductivityChartUserControl : UserControlBase, IProductivityChartView, IResultsUserControl, IDisposableImageProducer
     {
         /// <summary>
         /// The legend and both layers are built once in the constructor and kept for the control's
@@ -74,6 +75,8 @@ namespace Gardavik.NuoGui.Views.GuiComponents.ResultsView
             set { chaMain.SaveChartIsAllowed = value; }
         }
 
+        public ResultsInfo ResultsInfo { get; set; }
+
         public bool SaveTableIsAllowed
         {
             get { return chaMain.SaveTableIsAllowed; }
@@ -97,16 +100,16 @@ namespace Gardavik.NuoGui.Views.GuiComponents.ResultsView
         {
             switch(period)
             {
-                case ResultsPeriodType.Daily:
+                case ResultsPeriodType.Day:
                     _productivityBasicVariantLayer.AxisX.TickmarkIntervalType = AxisIntervalType.Days;
                     break;
-                case ResultsPeriodType.Weekly:
+                case ResultsPeriodType.Week:
                     _productivityBasicVariantLayer.AxisX.TickmarkIntervalType = AxisIntervalType.Weeks;
                     break;
-                case ResultsPeriodType.Monthly:
+                case ResultsPeriodType.Month:
                     _productivityBasicVariantLayer.AxisX.TickmarkIntervalType = AxisIntervalType.Weeks;
                     break;
-                case ResultsPeriodType.Yearly:
+                case ResultsPeriodType.Year:
                     _productivityBasicVariantLayer.AxisX.TickmarkIntervalType = AxisIntervalType.Years;
                     break;
                 default:

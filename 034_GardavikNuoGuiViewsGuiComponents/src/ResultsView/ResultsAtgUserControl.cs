@@ -130,6 +130,8 @@ namespace Gardavik.NuoGui.Views.GuiComponents.ResultsView
             }
         }
 
+        public ResultsInfo ResultsInfo { get; set; }
+
         /// <summary>
         /// The chart control's flag and the Save Table button are kept in step.
         /// btnSaveTemperatureClassesData is not affected by this flag.
@@ -313,7 +315,7 @@ namespace Gardavik.NuoGui.Views.GuiComponents.ResultsView
         /// </summary>
         private void CmbCalculationMethodValueChanged(object sender, System.EventArgs e)
         {
-            bool nationalMethod = CalculationMethodologyType == AtgCalculationMethodologyType.NationalMethod;
+            bool nationalMethod = CalculationMethodologyType == AtgCalculationMethodologyType.Netherlands2018;
             lblClassType.Visible = !nationalMethod;
             cmbClassType.Visible = !nationalMethod;
 

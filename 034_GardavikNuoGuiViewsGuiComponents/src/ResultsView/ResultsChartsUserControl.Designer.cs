@@ -79,7 +79,7 @@ namespace Gardavik.NuoGui.Views.GuiComponents.ResultsView
             // UctrlChart
             // 
             resources.ApplyResources(this.UctrlChart, "UctrlChart");
-            this.UctrlChart.ChartDisplayType = Gardavik.NuoGui.Views.Library.Charts.ChartDisplayType.Pie;
+            this.UctrlChart.ChartDisplayType = Gardavik.NuoGui.Views.Library.Charts.ChartDisplayType.Bar3D;
             this.UctrlChart.SaveChartIsAllowed = true;
             this.UctrlChart.Name = "UctrlChart";
             // 

@@ -41,7 +41,7 @@ namespace Gardavik.NuoGui.Views.GuiComponents.ResultsView
             // REMARK: if you are using a plugin add PluginModuleInfoContainer as parameter of      
             // presenter(its required for OperationMenu)   
 
-            if (!OperationInfo.IsInDesignMode)
+            if (!OperationInfoBase.IsInDesignMode)
             {
                 var projectManager = ServiceLocator.Container.Resolve<IProjectManager>();
                 var moduleInfoContainer = ServiceLocator.Container.Resolve<Gardavik.Elements.PluginHost.PluginModuleInfoContainer>();
@@ -55,7 +55,7 @@ namespace Gardavik.NuoGui.Views.GuiComponents.ResultsView
         /// <summary>
         /// With no ResultsInfo set, the construction type chart is shown.
         /// </summary>
-        private ChartType ChartsInput => ResultsInfo?.ChartType ?? ChartType.ConstructionType;
+        private ChartType ChartsInput => ResultsInfo?.ChartType ?? ChartType.InputConstructionType;
 
         /// <summary>
         /// Resolved on each access, so the rooms always come from the project version that is
@@ -92,18 +92,18 @@ namespace Gardavik.NuoGui.Views.GuiComponents.ResultsView
 
         private void UpdateChart()
         {
-            UctrlChart.ChartDisplayType = ChartDisplayType.Pie;
+            UctrlChart.ChartDisplayType = ChartDisplayType.Bar3D;
 
             var hasValues = false;
             switch (ChartsInput)
             {
-                case ChartType.InductionTransparentOpaque:
+                case ChartType.InputOpaqueTransparent:
                     hasValues = SetInputOpaqueTransparentData();
                     break;
-                case ChartType.ConstructionType:
+                case ChartType.InputConstructionType:
                     hasValues = SetInputConstructionTypeData();
                     break;
-                case ChartType.UsageSurface:
+                case ChartType.InputUsageSurface:
                     hasValues = SetInputUsageSurfaceData();
                     break;
             }
@@ -125,8 +125,8 @@ namespace Gardavik.NuoGui.Views.GuiComponents.ResultsView
             {
                 // The two calls differ only in the final argument; the result with true is charted
                 // as opaque, the other as transparent.
-                opaqueArea += (double)room.GetEnvelopeAreaByType(AreaType.Combined, ConstructionType.LoadBearingInterior, _variant, true);
-                surfaceActionArea += (double)room.GetEnvelopeAreaByType(AreaType.Combined, ConstructionType.LoadBearingInterior, _variant);
+                opaqueArea += (double)room.GetEnvelopeAreaByType(AreaType.ExternalDimensions, ConstructionType.Window, _variant, true);
+                surfaceActionArea += (double)room.GetEnvelopeAreaByType(AreaType.ExternalDimensions, ConstructionType.Window, _variant);
                 // Any room makes this true, even if all its areas are zero; with no rooms the
                 // label is shown instead of the chart.
                 hasValues = true;
@@ -148,7 +148,7 @@ namespace Gardavik.NuoGui.Views.GuiComponents.ResultsView
             var roomTypeList = new Dictionary<ConstructionType, double>();
             foreach (ConstructionType constructionType in System.Enum.GetValues(typeof(ConstructionType)))
             {
-                double area = projectVersion.Rooms.Aggregate(0.0, (current, room) => current + (double)room.GetEnvelopeAreaByType(AreaType.Combined, constructionType, _variant));
+                double area = projectVersion.Rooms.Aggregate(0.0, (current, room) => current + (double)room.GetEnvelopeAreaByType(AreaType.ExternalDimensions, constructionType, _variant));
                 // Add throws if Enum.GetValues yields the same value twice, which happens when two
                 // ConstructionType members share a value.
                 roomTypeList.Add(constructionType, area);

@@ -15,6 +15,7 @@ namespace Gardavik.NuoGui.Views.GuiComponents.ResultsView
   using Gardavik.Elements.Views.Mvp;
 
   using Gardavik.NuoGui.DomainModel.Interfaces;
+using LicenseProvider = Gardavik.NuoGui.DomainModel.Interfaces.LicenseProvider;
   using Gardavik.NuoGui.DomainModel.ProjectManagementModel;
   using Gardavik.NuoGui.DomainModel.ProjectModel;
   using Gardavik.NuoGui.DomainModel.ProjectModel.PluginFrameworkModel;
@@ -190,6 +191,8 @@ namespace Gardavik.NuoGui.Views.GuiComponents.ResultsView
         this.btnSaveGraph.Enabled = value;
       }
     }
+
+    public ResultsInfo ResultsInfo { get; set; }
 
     /// <inheritdoc />
     public bool SaveTableIsAllowed
@@ -415,9 +418,9 @@ namespace Gardavik.NuoGui.Views.GuiComponents.ResultsView
       {
         // The summary level has no table mode and hides the setting combo, so it always reports
         // Graph whatever the hidden combo holds.
-        return this.Level != ResultsDailyGraphLevelType.SummaryLevel
+        return this.Level != ResultsDailyGraphLevelType.Building
           ? (GraphicsSettingType)this.cmbGraphicsSetting.SelectedItem.DataValue
-          : GraphicsSettingType.Graph;
+          : GraphicsSettingType.Standard;
       }
 
       set { this.cmbGraphicsSetting.Value = value; }
@@ -533,7 +536,7 @@ namespace Gardavik.NuoGui.Views.GuiComponents.ResultsView
     {
       // Room level is the starting level. Binding alone leaves no selection.
       this.cmbLevel.BindLocalizedEnum<ResultsDailyGraphLevelType>();
-      this.cmbLevel.Value = ResultsDailyGraphLevelType.RoomLevel;
+      this.cmbLevel.Value = ResultsDailyGraphLevelType.Room;
     }
 
     private void InitializePeriodComboEditor()
@@ -545,7 +548,7 @@ namespace Gardavik.NuoGui.Views.GuiComponents.ResultsView
     {
       // Graph is the starting mode, so the element selectors are visible first.
       this.cmbGraphicsSetting.BindLocalizedEnum<GraphicsSettingType>();
-      this.cmbGraphicsSetting.Value = GraphicsSettingType.Graph;
+      this.cmbGraphicsSetting.Value = GraphicsSettingType.Standard;
     }
 
     private void InitializeBasicVariant()
@@ -698,10 +701,10 @@ namespace Gardavik.NuoGui.Views.GuiComponents.ResultsView
     /// </summary>
     private void ControlVisibility()
     {
-      var roomLevel = this.Level == ResultsDailyGraphLevelType.RoomLevel;
-      var distributionNetLevel = this.Level == ResultsDailyGraphLevelType.DistributionNetLevel;
-      var ahuLevel = this.Level == ResultsDailyGraphLevelType.AhuLevel;
-      var graph = this.GraphicsSetting == GraphicsSettingType.Graph;
+      var roomLevel = this.Level == ResultsDailyGraphLevelType.Room;
+      var distributionNetLevel = this.Level == ResultsDailyGraphLevelType.DistributionNet;
+      var ahuLevel = this.Level == ResultsDailyGraphLevelType.Ahu;
+      var graph = this.GraphicsSetting == GraphicsSettingType.Standard;
 
       this.lblRoom.Visible = roomLevel && graph;
       this.cmbRoom.Visible = roomLevel && graph;

@@ -70,16 +70,16 @@ namespace Gardavik.NuoGui.Views.GuiComponents.ResultsView {
                 // nothing checked the getter falls back to the total period. This relies on the
                 // designer order, where item 0 is "TotalPeriod" and item 1 is "UtilizationPeriod".
                 if (optPeriod.CheckedItem != null && optPeriod.CheckedItem != optPeriod.Items[0]) {
-                    return EnergyDemandPeriodType.UtilizationPeriod;
+                    return EnergyDemandPeriodType.DuringUse;
                 }
-                return EnergyDemandPeriodType.TotalPeriod;
+                return EnergyDemandPeriodType.TotalCalculatedPeriod;
             }
             set {
                 switch (value) {
-                    case EnergyDemandPeriodType.UtilizationPeriod:
+                    case EnergyDemandPeriodType.DuringUse:
                         optPeriod.CheckedItem = optPeriod.Items[1];
                         break;
-                    case EnergyDemandPeriodType.TotalPeriod:
+                    case EnergyDemandPeriodType.TotalCalculatedPeriod:
                         optPeriod.CheckedItem = optPeriod.Items[0];
                         break;
                     default:
@@ -126,6 +126,8 @@ namespace Gardavik.NuoGui.Views.GuiComponents.ResultsView {
                 btnSaveGraph.Enabled = value;
             }
         }
+
+        public ResultsInfo ResultsInfo { get; set; }
 
         /// <summary>
         /// There is no table-save button on this panel, so this only passes the value through to

@@ -155,6 +155,14 @@ namespace Gardavik.NuoGui.Views.GuiComponents.ResultsView
 
       #region IResultsUserControl Members
       public ResultsInfo ResultsInfo { get; set; }
+
+      public bool SaveChartIsAllowed
+      {
+         get { return btnExportToExcel.Enabled; }
+         set { btnExportToExcel.Enabled = value; }
+      }
+
+      public bool SaveTableIsAllowed { get; set; }
       #endregion
    }
 }

@@ -8,6 +8,7 @@ using Gardavik.Elements.PluginHost;
 using Gardavik.Elements.Presenters;
 using Gardavik.Elements.Views.Mvp;
 using Gardavik.NuoGui.DomainModel.Interfaces;
+using LicenseProvider = Gardavik.NuoGui.DomainModel.Interfaces.LicenseProvider;
 using Gardavik.NuoGui.Presenters.GuiComponents.ResultsView;
 using Gardavik.NuoGui.Presenters.Library;
 using Gardavik.NuoGui.Presenters.Library.Annotations;
@@ -76,16 +77,16 @@ namespace Gardavik.NuoGui.Views.GuiComponents.ResultsView
         // No checked item counts as Total, so the getter never returns Utilisation until the
         // second option is actually checked.
         return (optPeriod.CheckedItem != null && optPeriod.CheckedItem != optPeriod.Items[0]) ?
-                  FrequencyDistributionPeriodType.Utilisation : FrequencyDistributionPeriodType.Total;
+                  FrequencyDistributionPeriodType.DuringUse : FrequencyDistributionPeriodType.TotalCalculatedPeriod;
       }
       set
       {
         switch (value)
         {
-          case FrequencyDistributionPeriodType.Total:
+          case FrequencyDistributionPeriodType.TotalCalculatedPeriod:
             optPeriod.CheckedItem = optPeriod.Items[0];
             break;
-          case FrequencyDistributionPeriodType.Utilisation:
+          case FrequencyDistributionPeriodType.DuringUse:
             optPeriod.CheckedItem = optPeriod.Items[1];
             break;
           default:
@@ -103,17 +104,17 @@ namespace Gardavik.NuoGui.Views.GuiComponents.ResultsView
       get
       {
         return (optData.CheckedItem != null && optData.CheckedItem != optData.Items[0]) ?
-                  FrequencyDistributionTemperatureType.Comfort : FrequencyDistributionTemperatureType.Air;
+                  FrequencyDistributionTemperatureType.ComfortTemperature : FrequencyDistributionTemperatureType.AirTemperature;
       }
       set
       {
         switch (value)
         {
-          case FrequencyDistributionTemperatureType.Air:
+          case FrequencyDistributionTemperatureType.AirTemperature:
             optData.CheckedItem = optData.Items[0];
             break;
 
-          case FrequencyDistributionTemperatureType.Comfort:
+          case FrequencyDistributionTemperatureType.ComfortTemperature:
             optData.CheckedItem = optData.Items[1];
             break;
 

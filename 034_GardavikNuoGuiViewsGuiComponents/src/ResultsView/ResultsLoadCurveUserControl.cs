@@ -8,7 +8,6 @@ using System.Linq;
 using System.Text;
 using System.Windows.Forms;
 using Gardavik.Elements.Common;
-using Gardavik.Elements.DataAccess.Helpers;
 using Gardavik.Elements.PluginHost;
 using Gardavik.Elements.Presenters;
 using Gardavik.Elements.Views.Mvp;
@@ -240,6 +239,8 @@ namespace Gardavik.NuoGui.Views.GuiComponents.ResultsView
         btnSaveGraph.Enabled = value;
       }
     }
+
+    public ResultsInfo ResultsInfo { get; set; }
 
     /// <summary>
     /// The flag is pushed to both the embedded control and the button, like SaveChartIsAllowed.
@@ -477,11 +478,11 @@ namespace Gardavik.NuoGui.Views.GuiComponents.ResultsView
       lblRoom.Visible = roomVisibility;
       cmbRoom.Visible = roomVisibility;
 
-      bool installationVisibility = level == ResultsLoadCurveLevelType.Installation;
+      bool installationVisibility = level == ResultsLoadCurveLevelType.Building;
       lblInstallation.Visible = installationVisibility;
       cmbInstallationType.Visible = installationVisibility;
 
-      bool ahuVisibility = level == ResultsLoadCurveLevelType.AirHandlingUnit;
+      bool ahuVisibility = level == ResultsLoadCurveLevelType.Ahu;
       lblAhu.Visible = ahuVisibility;
       cmbAhu.Visible = ahuVisibility;
     }
@@ -492,7 +493,7 @@ namespace Gardavik.NuoGui.Views.GuiComponents.ResultsView
     /// </summary>
     private void PowerLimitVisibility()
     {
-      bool isVisible = SystemType != ResultsLoadCurveSystemType.RoomConditioning;
+      bool isVisible = SystemType != ResultsLoadCurveSystemType.HeatingAndCooling;
 
       chkMinimumPowerLimit.Visible = isVisible;
       uneMinimumPowerLimit.Visible = isVisible;

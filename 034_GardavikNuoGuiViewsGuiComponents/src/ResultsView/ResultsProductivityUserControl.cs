@@ -10,6 +10,7 @@ using Gardavik.Elements.Common;
 using Gardavik.Elements.PluginHost;
 using Gardavik.Elements.Views.Mvp;
 using Gardavik.NuoGui.DomainModel.Interfaces;
+using LicenseProvider = Gardavik.NuoGui.DomainModel.Interfaces.LicenseProvider;
 using Gardavik.NuoGui.DomainModel.ProjectModel;
 using Gardavik.NuoGui.Presenters.GuiComponents.ResultsView;
 using Gardavik.NuoGui.Presenters.Library.CheckBoxTreeView;
@@ -42,6 +43,8 @@ namespace Gardavik.NuoGui.Views.GuiComponents.ResultsView
                 btnSaveGraph.Enabled = value;
             }
         }
+
+        public ResultsInfo ResultsInfo { get; set; }
 
         public bool SaveTableIsAllowed
         {
@@ -213,7 +216,7 @@ namespace Gardavik.NuoGui.Views.GuiComponents.ResultsView
         {
             // At Building level the scaling combo is ignored and NormalScale is always reported.
             // The combo's own value is only used at Room level.
-            get => Level == ResultsProductivityLevelType.Building ? GraphicsSettingType.NormalScale : (GraphicsSettingType) cmbGraphicsSetting.SelectedItem.DataValue;
+            get => Level == ResultsProductivityLevelType.Building ? GraphicsSettingType.Standard : (GraphicsSettingType) cmbGraphicsSetting.SelectedItem.DataValue;
 
             set => cmbGraphicsSetting.Value = value;
         }
@@ -350,7 +353,7 @@ namespace Gardavik.NuoGui.Views.GuiComponents.ResultsView
         {
             cmbGraphicsSetting.BindLocalizedEnum<GraphicsSettingType>();
             // This gives a starting scaling before the presenter reads GraphicsSetting.
-            cmbGraphicsSetting.Value = GraphicsSettingType.NormalScale;
+            cmbGraphicsSetting.Value = GraphicsSettingType.Standard;
         }
 
         private void InitializeBasicVariant()
@@ -428,7 +431,7 @@ namespace Gardavik.NuoGui.Views.GuiComponents.ResultsView
             // shows only at Room level with other scaling. The scaling choice and the tree show
             // only at Room level.
             var isRoomLevel = Level == ResultsProductivityLevelType.Room;
-            var isNormalScale = GraphicsSetting == GraphicsSettingType.NormalScale;
+            var isNormalScale = GraphicsSetting == GraphicsSettingType.Standard;
 
             // Room.
             lblRoom.Visible = isRoomLevel && isNormalScale;

@@ -16,7 +16,6 @@ using Gardavik.Elements.PluginHost;
 using Gardavik.NuoGui.DomainModel.Interfaces;
 using Gardavik.NuoGui.DomainModel.ProjectModel;
 using Gardavik.NuoGui.Presenters.GuiComponents.ResultsView;
-using Gardavik.NuoGui.Presenters.GuiComponents.Shell;
 using Gardavik.NuoGui.Presenters.Library.BaseClasses;
 using Gardavik.NuoGui.Views.Library.BaseClasses;
 using Gardavik.NuoGui.Views.Library.Results;
@@ -66,6 +65,8 @@ namespace Gardavik.NuoGui.Views.GuiComponents.ResultsView
 			get { return btnExportToExcel.Enabled; }
 			set { btnExportToExcel.Enabled = value; }
 		}
+
+		public ResultsInfo ResultsInfo { get; set; }
 
 		public bool SaveTableIsAllowed { get; set; }
 

@@ -12,26 +12,21 @@ using Infragistics.Win.UltraWinToolbars;
 using Ogre;
 using OgreCAD;
 using Gardavik.Elements.Common;
-using Gardavik.Elements.DataAccess.Helpers;
 using Gardavik.Elements.PluginHost;
 using Gardavik.Elements.Presenters.Plugin;
 using Gardavik.Elements.Views.Plugin;
-using Gardavik.NuoGui.DomainModel.AdministrationModel;
-using Gardavik.NuoGui.DomainModel.ArchitecturalModel;
-using Gardavik.NuoGui.DomainModel.Components.NullRelationship;
 using Gardavik.NuoGui.DomainModel.Components.PluginFramework;
-using Gardavik.NuoGui.DomainModel.EmissionModel;
 using Gardavik.NuoGui.DomainModel.GeometryModel;
 using Gardavik.NuoGui.DomainModel.Interfaces;
 using Gardavik.NuoGui.DomainModel.Library.Collections;
 using Gardavik.NuoGui.DomainModel.Library.DomainObject;
 using Gardavik.NuoGui.DomainModel.Library.UndoRedo;
-using Gardavik.NuoGui.DomainModel.OrganisationModel;
 using Gardavik.NuoGui.DomainModel.ProjectManagementModel;
 using Gardavik.NuoGui.DomainModel.ProjectModel;
-using Gardavik.NuoGui.DomainModel.ProjectModel.AreaModel;
+using Gardavik.NuoGui.DomainModel.ProjectModel.ArchitecturalModel;
+using Gardavik.NuoGui.DomainModel.ProjectModel.EmissionModel;
+using Gardavik.NuoGui.DomainModel.ProjectModel.OrganisationModel;
 using Gardavik.NuoGui.DomainModel.ProjectModel.EpgModel;
-using Gardavik.NuoGui.DomainModel.ProjectModel.LightClas;
 using Gardavik.NuoGui.DomainModel.ProjectModel.PluginFrameworkModel;
 using Gardavik.NuoGui.DomainModel.ProjectModel.RoomRequirementsModel;
 using Gardavik.NuoGui.DomainModel.ProjectModel.VentilationModel;
@@ -43,11 +38,13 @@ using Gardavik.NuoGui.Views.Library;
 using Gardavik.NuoGui.Views.Library.BaseClasses;
 using Gardavik.NuoGui.Views.Library.ControlBinding;
 using Gardavik.NuoGui.Views.Library.List;
-using Gardavik.NuoGui.Views.Library.Utils;
 using Gardavik.Plugin.Framework;
 using EmissionData = Gardavik.NuoGui.DomainModel.ProjectModel.EmissionModel.EmissionData;
 using KeyEventArgs = Gardavik.NuoGui.Presenters.GuiComponents.RoomListView.KeyEventArgs;
 using Ventilation = Gardavik.NuoGui.DomainModel.ProjectModel.VentilationModel.VentilationData;
+using ColumnStyle = Infragistics.Win.UltraWinGrid.ColumnStyle;
+using LicenseProvider = Gardavik.NuoGui.DomainModel.Interfaces.LicenseProvider;
+using Resources = Gardavik.NuoGui.Views.GuiComponents.Properties.Resources;
 
 // ReSharper disable once InconsistentNaming
 namespace Gardavik.NuoGui.Views.GuiComponents.RoomListView
@@ -302,7 +299,7 @@ namespace Gardavik.NuoGui.Views.GuiComponents.RoomListView
       switch (commandDoneEventArgs.CommandType)
       {
         // Edits made here refresh their own rows, so nothing is done for Do.
-        case CommandType.Do:
+        case CommandType.Commit:
           break;
         // Undo and redo change the domain objects directly. The rows are repainted so the grid
         // shows the restored values.
@@ -706,18 +703,18 @@ namespace Gardavik.NuoGui.Views.GuiComponents.RoomListView
       if (e.Cell.Column.Key != "InputState")
         return;
 
-      // A double click steps through the states: Original, then Remove, then New, then back to
-      // Original. Any other value throws.
+      // A double click steps through the states: ToDo, then Preliminary, then Final, then back to
+      // ToDo. Any other value throws.
       switch ((InputStateType)e.Cell.Value)
       {
-        case InputStateType.Original:
-          e.Cell.Value = InputStateType.Remove;
+        case InputStateType.ToDo:
+          e.Cell.Value = InputStateType.Preliminary;
           break;
-        case InputStateType.Remove:
-          e.Cell.Value = InputStateType.New;
+        case InputStateType.Preliminary:
+          e.Cell.Value = InputStateType.Final;
           break;
-        case InputStateType.New:
-          e.Cell.Value = InputStateType.Original;
+        case InputStateType.Final:
+          e.Cell.Value = InputStateType.ToDo;
           break;
         default:
           throw new ArgumentOutOfRangeException();
@@ -787,7 +784,7 @@ namespace Gardavik.NuoGui.Views.GuiComponents.RoomListView
         // Single-cell select mode in the 3D view. Clicking a cell there reselects matching rows
         // through CellSelectionChanged.
         _ocPanel.Presenter.SelectMode = OgreCADPresenter.SelectModeFlags.SingleCell;
-        _ocPanel.Presenter.SetResultType(_ocPanel.OgreContentPanel.Handle, null, Configuration.ResultTypes.ObjectPickResult);
+        _ocPanel.Presenter.SetResultType(_ocPanel.OgreContentPanel.Handle, null, OgreCADPresenter.ResultTypes.ObjectPickResult);
       }
 
       //  Add OgrePanel and MenuStrip

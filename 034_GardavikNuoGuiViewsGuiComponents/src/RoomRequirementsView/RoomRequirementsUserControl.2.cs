@@ -53,17 +53,17 @@ namespace Gardavik.NuoGui.Views.GuiComponents.RoomRequirementsView
             // culture, e.g. 12.345 becomes "12.3 W/m²".
             lblReheatFactorResultValue.Text = !double.IsNaN(value) ? value.ToString("f1") + " W/m²" : "-";
 
-            var methodologyIncludesLossHeating = ViewPresenter.ModuleIsLicensedAndUsed(CalculationModuleType.HeatingLoad);
-            var methodologyIncludesLossCn = ViewPresenter.ModuleIsLicensedAndUsed(CalculationModuleType.SummerComfort);
-            var methodologyIncludesLossBs = ViewPresenter.ModuleIsLicensedAndUsed(CalculationModuleType.GlassAreaLimited);
+            var methodologyIncludesLossHeating = ViewPresenter.ModuleIsLicensedAndUsed(CalculationModuleType.HeatLossCalculation);
+            var methodologyIncludesLossCn = ViewPresenter.ModuleIsLicensedAndUsed(CalculationModuleType.CoolingNeedCalculation);
+            var methodologyIncludesLossBs = ViewPresenter.ModuleIsLicensedAndUsed(CalculationModuleType.BuildingSimulation);
 
-            var lossHeatingHighlighted = ViewPresenter.ModuleIsLicensedAndUsedAndHighlighted(CalculationModuleType.HeatingLoad);
-            var lossCnHighlighted = ViewPresenter.ModuleIsLicensedAndUsedAndHighlighted(CalculationModuleType.SummerComfort);
-            var lossBsHighlighted = ViewPresenter.ModuleIsLicensedAndUsedAndHighlighted(CalculationModuleType.GlassAreaLimited);
+            var lossHeatingHighlighted = ViewPresenter.ModuleIsLicensedAndUsedAndHighlighted(CalculationModuleType.HeatLossCalculation);
+            var lossCnHighlighted = ViewPresenter.ModuleIsLicensedAndUsedAndHighlighted(CalculationModuleType.CoolingNeedCalculation);
+            var lossBsHighlighted = ViewPresenter.ModuleIsLicensedAndUsedAndHighlighted(CalculationModuleType.BuildingSimulation);
             
             // Outside read mode, the activity and personal-influence controls are hidden unless
-            // the method is German2014. Nothing in this method makes them visible again.
-            if (ViewInputMode != ComponentInputModeType.Read && ViewPresenter.HeatLossCalculationMethod != HeatLossCalculationMethod.German2014)
+            // the method is Method2023. Nothing in this method makes them visible again.
+            if (ViewInputMode != ComponentInputModeType.ReadOnly && ViewPresenter.HeatLossCalculationMethod != HeatLossCalculationMethod.Method2023)
             {
                 lblActivity.Visible = false;
                 cmbActivity.Visible = false;
@@ -83,10 +83,10 @@ namespace Gardavik.NuoGui.Views.GuiComponents.RoomRequirementsView
             // Predefined winter temperatures are filled and shown only in form input mode, and
             // only while the hint is visible. Both day and night values come from the heating-load
             // module, even when only the glass-area module made the hint visible.
-            if (ViewInputMode == ComponentInputModeType.FormInput && lblDependentOnRoomTypeWinter.Visible)
+            if (ViewInputMode == ComponentInputModeType.ModeB && lblDependentOnRoomTypeWinter.Visible)
             {
-                uneWinterPredefinedDay.Value = ViewPresenter.GetDesignTemperature(CalculationModuleType.HeatingLoad, SeasonType.Winter, TimeOfDayType.Day);
-                uneWinterPredefinedNight.Value = ViewPresenter.GetDesignTemperature(CalculationModuleType.HeatingLoad, SeasonType.Winter, TimeOfDayType.Night);
+                uneWinterPredefinedDay.Value = ViewPresenter.GetDesignTemperature(CalculationModuleType.HeatLossCalculation, SeasonType.Winter, TimeOfDayType.Day);
+                uneWinterPredefinedNight.Value = ViewPresenter.GetDesignTemperature(CalculationModuleType.HeatLossCalculation, SeasonType.Winter, TimeOfDayType.Night);
                 uneWinterPredefinedDay.Visible = true;
                 lblWinterPredefinedDayUnit.Visible = true;
                 uneWinterPredefinedNight.Visible = true;
@@ -115,10 +115,10 @@ namespace Gardavik.NuoGui.Views.GuiComponents.RoomRequirementsView
 
             // This follows the same pattern as winter, using the summer-comfort module's design
             // temperatures.
-            if (ViewInputMode == ComponentInputModeType.FormInput && lblSummerCNDependentOnRoomType.Visible)
+            if (ViewInputMode == ComponentInputModeType.ModeB && lblSummerCNDependentOnRoomType.Visible)
             {
-                uneSummerCNPredefinedDay.Value = ViewPresenter.GetDesignTemperature(CalculationModuleType.SummerComfort, SeasonType.Summer, TimeOfDayType.Day);
-                uneSummerCNPredefinedNight.Value = ViewPresenter.GetDesignTemperature(CalculationModuleType.SummerComfort, SeasonType.Summer, TimeOfDayType.Night);
+                uneSummerCNPredefinedDay.Value = ViewPresenter.GetDesignTemperature(CalculationModuleType.CoolingNeedCalculation, SeasonType.Summer, TimeOfDayType.Day);
+                uneSummerCNPredefinedNight.Value = ViewPresenter.GetDesignTemperature(CalculationModuleType.CoolingNeedCalculation, SeasonType.Summer, TimeOfDayType.Night);
                 uneSummerCNPredefinedDay.Visible = true;
                 lblSummerCNPredefinedDayUnit.Visible = true;
                 uneSummerCNPredefinedNight.Visible = true;
@@ -141,10 +141,10 @@ namespace Gardavik.NuoGui.Views.GuiComponents.RoomRequirementsView
             // This follows the same pattern, using the glass-area module's design temperatures. It
             // can run in the same update as the summer-comfort block, and both set the shared
             // day/night headers.
-            if (ViewInputMode == ComponentInputModeType.FormInput && lblSummerBSDependentOnRoomType.Visible)
+            if (ViewInputMode == ComponentInputModeType.ModeB && lblSummerBSDependentOnRoomType.Visible)
             {
-                uneSummerBSPredefinedDay.Value = ViewPresenter.GetDesignTemperature(CalculationModuleType.GlassAreaLimited, SeasonType.Summer, TimeOfDayType.Day);
-                uneSummerBSPredefinedNight.Value = ViewPresenter.GetDesignTemperature(CalculationModuleType.GlassAreaLimited, SeasonType.Summer, TimeOfDayType.Night);
+                uneSummerBSPredefinedDay.Value = ViewPresenter.GetDesignTemperature(CalculationModuleType.BuildingSimulation, SeasonType.Summer, TimeOfDayType.Day);
+                uneSummerBSPredefinedNight.Value = ViewPresenter.GetDesignTemperature(CalculationModuleType.BuildingSimulation, SeasonType.Summer, TimeOfDayType.Night);
                 uneSummerBSPredefinedDay.Visible = true;
                 lblSummerBSPredefinedDayUnit.Visible = true;
                 uneSummerBSPredefinedNight.Visible = true;
@@ -175,14 +175,14 @@ namespace Gardavik.NuoGui.Views.GuiComponents.RoomRequirementsView
             lnk2TimescheduleLibrary.Enabled = !FollowTemplate;
 
             // Outside read mode, and only when heating load is in use, the controls of the method
-            // that is not in force are hidden. Legacy2012 hides the 2017/2023 reheat group and the
+            // that is not in force are hidden. Method2012 hides the 2017/2023 reheat group and the
             // equipment mass inputs. Every other method hides the 2012 reheat group and the
             // mass-factor inputs. This switch never sets anything visible.
-            if (ViewInputMode != ComponentInputModeType.Read && methodologyIncludesLossHeating)
+            if (ViewInputMode != ComponentInputModeType.ReadOnly && methodologyIncludesLossHeating)
             {
                 switch (ViewPresenter.HeatLossCalculationMethod)
                 {
-                    case HeatLossCalculationMethod.Legacy2012:
+                    case HeatLossCalculationMethod.Method2012:
                         egbSpecificReheat2017And2023.Visible = false;
                         lblMassOfEquipment.Visible = false;
                         uneMassOfEquipment.Visible = false;

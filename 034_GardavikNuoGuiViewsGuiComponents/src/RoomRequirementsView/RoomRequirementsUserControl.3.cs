@@ -7,11 +7,8 @@ using Infragistics.Win.UltraWinTabControl;
 using Gardavik.NuoGui.Presenters.GuiComponents.RoomRequirementsView;
 using Gardavik.NuoGui.Presenters.Library;
 using Gardavik.NuoGui.Presenters.Library.BaseClasses;
-using Gardavik.NuoGui.Presenters.Library.CustomEventArgs;
 using Gardavik.NuoGui.Views.Library.BaseClasses;
 using Gardavik.NuoGui.Views.Library.ControlBinding;
-using Gardavik.NuoPluginFramework.DomainModel;
-using Gardavik.NuoPluginFramework.DomainModel.RoomRequirementsPlugin;
 
 namespace Gardavik.NuoGui.Views.GuiComponents.RoomRequirementsView
 {
@@ -28,7 +25,7 @@ namespace Gardavik.NuoGui.Views.GuiComponents.RoomRequirementsView
             // Catalog mode binds every path to "ActualData", and every other input mode binds to
             // "Data". Every path built below starts from this prefix, so this one choice switches
             // the whole panel between the two data sources.
-            string dataPrefix = ViewInputMode != ComponentInputModeType.Catalog ? "Data" : "ActualData";
+            string dataPrefix = ViewInputMode != ComponentInputModeType.ModeB ? "Data" : "ActualData";
 
             // The paths are plain strings resolved by the binding layer at run time. Renaming a
             // domain property will not fail the build; the field simply stops binding, so each
@@ -211,7 +208,7 @@ namespace Gardavik.NuoGui.Views.GuiComponents.RoomRequirementsView
             // Catalog mode; no other group gets this flag.
             ViewControlContainer.Set = new ControlSet(new[]
             {
-                new ControlSet(egbDescription, ViewInputMode == ComponentInputModeType.Catalog, new[]
+                new ControlSet(egbDescription, ViewInputMode == ComponentInputModeType.ModeB, new[]
                 {
                     new ControlSet(new[]
                     {
@@ -367,7 +364,7 @@ namespace Gardavik.NuoGui.Views.GuiComponents.RoomRequirementsView
                             new ControlInfo(lblMassFactor),
                             new ControlInfo(cmbMassFactorType, blockOrModuleMassFactorTypeProperty)
                         }),
-                        new ControlSet(RelevancyModeType.Required, new []
+                        new ControlSet(RelevancyModeType.Visible, new []
                         {
                             new ControlInfo(uneMassFactor, userDefinedMassFactorProperty),
                             new ControlInfo(lblMassFactorUnit)
@@ -442,7 +439,7 @@ namespace Gardavik.NuoGui.Views.GuiComponents.RoomRequirementsView
                         new ControlInfo(lblAverageHumidity),
                         new ControlInfo(cmbAverageHumidity, hasHumiditySummerProperty)
                     }),
-                    new ControlSet(RelevancyModeType.Required, new []
+                    new ControlSet(RelevancyModeType.Visible, new []
                     {
                         new ControlInfo(uneAverageHumidity, humiditySummerProperty),
                         new ControlInfo(lblAverageHumidityUnit)

@@ -4,25 +4,16 @@ using System.Diagnostics.CodeAnalysis;
 using System.Windows.Forms;
 using Infragistics.Win.Misc;
 using Infragistics.Win.UltraWinEditors;
-using Gardavik.NuoGui.Config.Entities;
 using Gardavik.NuoGui.DomainModel.Aspects;
 using Gardavik.NuoGui.DomainModel.GeneralModel;
-using Gardavik.NuoGui.DomainModel.GuiComponents.RoomRequirementsModel;
-using Gardavik.NuoGui.DomainModel.Plugin.PluginData;
 using Gardavik.NuoGui.DomainModel.ProjectModel.RoomRequirementsModel;
 using Gardavik.NuoGui.Presenters.GuiComponents.RoomRequirementsView;
 using Gardavik.NuoGui.Presenters.Library;
-using Gardavik.NuoGui.Presenters.Library.BoundNumericEditor;
-using Gardavik.NuoGui.Presenters.Library.Double.Operation;
-using Gardavik.NuoGui.Presenters.Library.Extensions;
 using Gardavik.NuoGui.Presenters.Library.TimeSchedule;
 using Gardavik.NuoGui.Presenters.Library.TimeSchedule.TimeScheduleWindowsForms.Domain;
 using Gardavik.NuoGui.Views.GuiComponents.Link;
-using Gardavik.NuoGui.Views.Library.EditorsExtended;
-using Gardavik.NuoGui.Views.Library.Extensions;
 using Gardavik.NuoGui.Views.Library.InheritedControls;
 using Gardavik.NuoGui.Views.Library.TimeSchedule;
-using Gardavik.NuoGui.Views.Library.Wizard;
 using Gardavik.Plugin.Framework;
 
 using InputModeType = Gardavik.NuoGui.Presenters.Library.ComponentInputModeType;
@@ -207,7 +198,7 @@ namespace Gardavik.NuoGui.Views.GuiComponents.RoomRequirementsView
 		/// Aspect&lt;RoomRequirementsData, RoomRequirementsTemplate&gt;, which the Follow branch of
 		/// the constructor sets up.
 		/// </summary>
-		private bool FollowTemplate => ViewInputMode == InputModeType.Follow && !((Aspect<RoomRequirementsData, RoomRequirementsTemplate>)ViewBindingSource.Current).IsOverriden;
+		private bool FollowTemplate => ViewInputMode == InputModeType.ModeB && !((Aspect<RoomRequirementsData, RoomRequirementsTemplate>)ViewBindingSource.Current).IsOverriden;
 		private RoomRequirementsPresenter ViewPresenter => (RoomRequirementsPresenter) base.ViewPresenter;
 
 		public ITimeScheduleView TimeScheduleView => _timeScheduleUserControl;
@@ -219,7 +210,7 @@ namespace Gardavik.NuoGui.Views.GuiComponents.RoomRequirementsView
 			// The schedule control is created after InitializeComponent and before
 			// InitializeTimeSchedule, which uses it. It is readonly and owned by this view, and it
 			// is disposed in Dispose.
-			_timeScheduleUserControl = new TimeScheduleUserControl(inputMode, TimeScheduleType.RoomRequirements, true);
+			_timeScheduleUserControl = new TimeScheduleUserControl(inputMode, TimeScheduleType.State, true);
 
 			// In the designer, no presenter, schedule setup or data source is created. Only the
 			// layout from InitializeComponent is built.
@@ -235,7 +226,7 @@ namespace Gardavik.NuoGui.Views.GuiComponents.RoomRequirementsView
 				// the presenter must exist before this switch.
 				switch (ViewInputMode)
 				{
-					case InputModeType.Follow:
+					case InputModeType.ModeB:
 						SetSource(typeof(Aspect<RoomRequirementsData, RoomRequirementsTemplate>));
 						break;
 
@@ -251,13 +242,13 @@ namespace Gardavik.NuoGui.Views.GuiComponents.RoomRequirementsView
 		/// Standalone mode and calls no SetSource, because the supplied source is passed to the
 		/// base instead.
 		/// </summary>
-		public RoomRequirementsUserControl(BindingSource bindingSource) : base(InputModeType.Standalone, bindingSource)
+		public RoomRequirementsUserControl(BindingSource bindingSource) : base(InputModeType.SingleComponentMode, bindingSource)
 		{
 			InitializeComponent();
 
 			// The schedule control gets the same Standalone mode as this view, so both edit the
 			// same kind of data.
-			_timeScheduleUserControl = new TimeScheduleUserControl(InputModeType.Standalone, TimeScheduleType.RoomRequirements, true);
+			_timeScheduleUserControl = new TimeScheduleUserControl(InputModeType.SingleComponentMode, TimeScheduleType.State, true);
 
 			if (!Gardavik.Elements.Common.OperationInfoBase.IsInDesignMode)
 			{
@@ -317,7 +308,7 @@ namespace Gardavik.NuoGui.Views.GuiComponents.RoomRequirementsView
 			// items whose values sit under Data. Both paths end at
 			// Requirements.RequirementsSchedule, so the link binds to the same schedule in either
 			// mode.
-			string path = (ViewInputMode == InputModeType.Follow ? "ActualData" : "Data") + ".Requirements.RequirementsSchedule";
+			string path = (ViewInputMode == InputModeType.ModeB ? "ActualData" : "Data") + ".Requirements.RequirementsSchedule";
 			// Key, input mode and items must all be set before SetListItemsAndBinding, so the link
 			// is configured before it binds.
 			lnk2TimescheduleLibrary.Key = "TimeScheduleHourCount";

@@ -8,6 +8,7 @@ using Infragistics.Win.Misc;
 using Infragistics.Win.UltraWinEditors;
 using Infragistics.Win.UltraWinTabControl;
 using Infragistics.Win.UltraWinToolbars;
+using Appearance = Infragistics.Win.Appearance;
 
 namespace Gardavik.NuoGui.Views.GuiComponents.RoomView
 {
@@ -202,7 +203,7 @@ namespace Gardavik.NuoGui.Views.GuiComponents.RoomView
             this.helpProvider1.SetHelpString(this.UctrlInputStateIcon, resources.GetString("UctrlInputStateIcon.HelpString"));
             this.errorProvider.SetIconAlignment(this.UctrlInputStateIcon, ((System.Windows.Forms.ErrorIconAlignment)(resources.GetObject("UctrlInputStateIcon.IconAlignment"))));
             this.errorProvider.SetIconPadding(this.UctrlInputStateIcon, ((int)(resources.GetObject("UctrlInputStateIcon.IconPadding"))));
-            this.UctrlInputStateIcon.InputState = DomainModel.ProjectModel.InputStateType.Undefined;
+            this.UctrlInputStateIcon.InputState = DomainModel.ProjectModel.InputStateType.ToDo;
             this.UctrlInputStateIcon.Name = "UctrlInputStateIcon";
             this.helpProvider1.SetShowHelp(this.UctrlInputStateIcon, ((bool)(resources.GetObject("UctrlInputStateIcon.ShowHelp"))));
             // 

@@ -163,11 +163,11 @@ namespace Gardavik.NuoGui.Views.GuiComponents.RoomView
 
             var heatLicensed = ModuleIsLicensedAndUsed(CalculationModuleType.HeatLoss);
             var coolingLicensed = ModuleIsLicensedAndUsed(CalculationModuleType.Cooling);
-            var embodiedCarbonLicensed = ModuleIsLicensedAndUsed(CalculationModuleType.EmbodiedCarbon);
-            var heatTabUsed = ExposedDataIsUsed(ExposedDataType.Heatloss);
-            var ventilationTabUsed = ExposedDataIsUsed(ExposedDataType.Ventilation);
-            var coolingTabUsed = ExposedDataIsUsed(ExposedDataType.Cooling);
-            var embodiedCarbonTabUsed = ExposedDataIsUsed(ExposedDataType.EmbodiedCarbon);
+            var embodiedCarbonLicensed = ModuleIsLicensedAndUsed(CalculationModuleType.Ghg);
+            var heatTabUsed = ExposedDataIsUsed(ExposedDataType.RoomVentilation);
+            var ventilationTabUsed = ExposedDataIsUsed(ExposedDataType.RoomVentilation);
+            var coolingTabUsed = ExposedDataIsUsed(ExposedDataType.RoomOrganization);
+            var embodiedCarbonTabUsed = ExposedDataIsUsed(ExposedDataType.RoomEmission);
 
             // The room requirements tab is shown when any one of the heat loss, cooling or
             // embodied carbon modules is licensed and used. Other tabs also appear for that case.
@@ -258,9 +258,9 @@ namespace Gardavik.NuoGui.Views.GuiComponents.RoomView
 
             if (!OperationInfoBase.IsInDesignMode)
             {
-                // Builds the coupling specification at Detail level for the aspect tabs of this
+                // Builds the coupling specification at Room level for the aspect tabs of this
                 // room view.
-                var couplingSpecification = Plugin.Framework.CouplingSpecificationFactory.CreateCouplingSpecification(Plugin.Framework.CouplingLevel.Detail);
+                var couplingSpecification = Plugin.Framework.CouplingSpecificationFactory.CreateCouplingSpecification(Plugin.Framework.CouplingLevel.Room);
                 // The aspect tab component is registered for disposal so that DeInit releases it
                 // together with the hosted views.
                 aspectTabsComponent = new AspectTabsComponent(ViewBindingSource, tabControl, couplingSpecification, true);

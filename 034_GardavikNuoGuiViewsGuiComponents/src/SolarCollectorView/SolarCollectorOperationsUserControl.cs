@@ -14,7 +14,7 @@ namespace Gardavik.NuoGui.Views.GuiComponents.SolarCollectorView
     /// Library panel for solar collector items; grid and operations come from the generic base,
     /// this class supplies the presenter and the detail editor.
     /// </summary>
-    public class SolarCollectorOperationsUserControl : LibraryItemsOperationsUserControl<SolarCollector>, ISolarCollectorOperationsView
+    public class SolarCollectorOperationsUserControl : LibraryItemsOperationsUserControl<SolarCollector>, ILibraryItemsOperationsView<SolarCollector>
     {
         public SolarCollectorOperationsUserControl(Presenters.Library.ComponentInputModeType componentInputModeType) : base(componentInputModeType)
         {

@@ -198,9 +198,9 @@ namespace Gardavik.NuoGui.Views.GuiComponents.ThermalBridgeView
             {
                 var thermalBridge = (ThermalBridge)e.Row.ListObject;
 
-                // Only rows whose connection is not thermal-bridge free are changed here, getting
-                // a hidden and locked ventilation area cell. Free rows are left as they are.
-                if (thermalBridge.ConnectionType != ConnectionType.ThermalBridgeFree)
+                // Only rows whose connection is not a crawl space are changed here, getting
+                // a hidden and locked ventilation area cell. Crawl space rows are left as they are.
+                if (thermalBridge.ConnectionType != ConnectionType.CrawlSpace)
                 {
                     ColumnAppearanceDependingOnConnectionType(e.Row, true);
                 }
@@ -226,7 +226,7 @@ namespace Gardavik.NuoGui.Views.GuiComponents.ThermalBridgeView
 
                 ColumnAppearanceDependingOnConnectionType(
                     cell.Row,
-                    connectionType != ConnectionType.ThermalBridgeFree);
+                    connectionType != ConnectionType.CrawlSpace);
             }
         }
 

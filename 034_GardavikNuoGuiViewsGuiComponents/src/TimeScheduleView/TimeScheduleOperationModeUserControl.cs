@@ -52,7 +52,7 @@ namespace Gardavik.NuoGui.Views.GuiComponents.TimeScheduleView
             // The time-schedule editor is created before InitializeComponent, so the field is
             // never null, even when the designer builds this control.
             _timeScheduleUserControl =
-                new TimeScheduleUserControl(componentInputModeType, TimeScheduleType.Integer, false);
+                new TimeScheduleUserControl(componentInputModeType, TimeScheduleType.Operation, false);
 
             InitializeComponent();
 

@@ -48,7 +48,7 @@ namespace Gardavik.NuoGui.Views.GuiComponents.TimeScheduleView
             // Created before InitializeComponent and outside the design-mode check, so the
             // readonly field is never null when Dispose runs. It is only placed on the panel at
             // runtime.
-            _timeScheduleUserControl = new TimeScheduleUserControl(componentInputModeType, TimeScheduleType.NoTourDur, false);
+            _timeScheduleUserControl = new TimeScheduleUserControl(componentInputModeType, TimeScheduleType.Percentage, false);
             InitializeComponent();
             _bsFractionSchedule = bsFractionSchedule;
 
@@ -72,7 +72,7 @@ namespace Gardavik.NuoGui.Views.GuiComponents.TimeScheduleView
             get
             {
                 CalculationModuleType calculationModuleType = LicensedAndActiveModules;
-                var heatModuleActive = (calculationModuleType & CalculationModuleType.Heat) == CalculationModuleType.Heat;
+                var heatModuleActive = (calculationModuleType & CalculationModuleType.HeatLossCalculation) == CalculationModuleType.HeatLossCalculation;
                 var coolingNeedModuleActive = (calculationModuleType & CalculationModuleType.CoolingNeed) == CalculationModuleType.CoolingNeed;
 
                 return (!heatModuleActive && coolingNeedModuleActive);

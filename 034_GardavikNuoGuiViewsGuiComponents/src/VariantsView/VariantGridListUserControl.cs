@@ -3,13 +3,13 @@ using Gardavik.Elements.Views.Mvp;
 using Gardavik.NuoGui.DomainModel.ProjectManagementModel;
 using Gardavik.NuoGui.Presenters.GuiComponents.VariantsView;
 using Gardavik.NuoGui.Presenters.Library;
-using Gardavik.NuoGui.Presenters.Plugin;
 using Gardavik.NuoGui.Views.GuiComponents.Properties;
 using Gardavik.NuoGui.Views.Library.List;
 
 namespace Gardavik.NuoGui.Views.GuiComponents.VariantsView
 {
     using Infragistics.Win.UltraWinGrid;
+    using ColumnStyle = Infragistics.Win.UltraWinGrid.ColumnStyle;
     using System.Collections.Generic;
     using System.Windows.Forms;
 

@@ -6,6 +6,7 @@ using System.Drawing.Imaging;
 using System.Windows.Forms;
 using Infragistics.Win;
 using Infragistics.Win.UltraWinGrid;
+using ColumnStyle = Infragistics.Win.UltraWinGrid.ColumnStyle;
 using Gardavik.NuoGui.DomainModel.Library.Attributes;
 using Gardavik.NuoGui.Presenters.GuiComponents.VentilationView;
 using Gardavik.NuoGui.Views.GuiComponents.Properties;
@@ -128,7 +129,7 @@ namespace Gardavik.NuoGui.Views.GuiComponents.VentilationView
             unboundEditColumn.Style = ColumnStyle.Button;
             unboundEditColumn.ButtonDisplayStyle = ButtonDisplayStyle.Always;
             // Copies the icon into a new bitmap, so the column has its own image.
-            unboundEditColumn.CellButtonAppearance.Image = new Bitmap(Resources.Edit.ToBitmap());
+            unboundEditColumn.CellButtonAppearance.Image = new Bitmap(Properties.Resources.Edit.ToBitmap());
             // The button cell holds an empty string, so no text shows beside the image.
             unboundEditColumn.DefaultCellValue = "";
             unboundEditColumn.Width = 20;

@@ -140,31 +140,28 @@ namespace Gardavik.NuoGui.Views.GuiComponents.VentilationView {
             // over to an editor that gets negativeNumber false.
             une.MinValue = 0d;
             switch (unit) {
-                case FlowRateUnit.M3H:
+                case FlowRateUnit.PerHour:
                     // Each branch assigns a fresh mask, so the "-" inserted below is never doubled
                     // when the unit changes more than once.
                     une.MaskInput = MaskInput3P2D;
                     une.MaxValue = 999.99;
                     break;
-                case FlowRateUnit.M3S:
-                case FlowRateUnit.LS:
-                case FlowRateUnit.CFM:
-                case FlowRateUnit.CMH:
-                case FlowRateUnit.MGY:
+                case FlowRateUnit.DeciMeter3PerSec:
+                case FlowRateUnit.Meter3PerSec:
+                case FlowRateUnit.Meter3PerHour:
+                case FlowRateUnit.Meter3PerHourPerPerson:
                     une.MaskInput = MaskInput5P3D;
                     une.MaxValue = 99999.999;
                     break;
-                case FlowRateUnit.ACPH:
-                case FlowRateUnit.ACPS:
-                case FlowRateUnit.GPH:
-                case FlowRateUnit.GPS:
-                case FlowRateUnit.VGS:
+                case FlowRateUnit.Meter3PerSecPerPerson:
+                case FlowRateUnit.DeciMeter3PerSecPerMeter2Floor:
+                case FlowRateUnit.Meter3PerSecPerMeter2Floor:
+                case FlowRateUnit.DeciMeter3PerSecPerMeter2Facade:
+                case FlowRateUnit.Meter3PerSecPerMeter2Facade:
+                case FlowRateUnit.DeciMeter3PerSecPerMeter2Envelope:
+                case FlowRateUnit.Meter3PerSecPerMeter2Envelope:
                     une.MaskInput = MaskInput2P6D;
                     une.MaxValue = 99.999999;
-                    break;
-                case FlowRateUnit.MLS:
-                    une.MaskInput = MaskInput5P2D;
-                    une.MaxValue = 99999.99;
                     break;
                 // Every FlowRateUnit member needs a case here; a new member without one throws as
                 // soon as it is chosen in cmbUnit.

@@ -133,29 +133,29 @@ namespace Gardavik.NuoGui.Views.GuiComponents.VentilationView
         }
 
         /// <summary>
-        /// System1 and System3 lead with natural supply, System2 and System4 with mechanical
-        /// supply. The combined type is treated like mechanical. Any other value throws, so a new
+        /// A and C lead with natural supply, B and D with mechanical
+        /// supply. X is treated like mechanical. Any other value throws, so a new
         /// VentilationSystemType needs a case here and in the exhaust method.
         /// </summary>
         private void SetLeadingSupplyFlowRatesFont(VentilationSystemType ventilationSystemType)
         {
             switch (ventilationSystemType)
             {
-                case VentilationSystemType.System1:
-                case VentilationSystemType.System3:
+                case VentilationSystemType.A:
+                case VentilationSystemType.C:
                     lblSupplyDayNatural.Font = _boldFont;
                     lblSupplyNightNatural.Font = _boldFont;
                     lblSupplyNightVentilationNatural.Font = _boldFont;
                     break;
 
-                case VentilationSystemType.System2:
-                case VentilationSystemType.System4:
+                case VentilationSystemType.B:
+                case VentilationSystemType.D:
                     lblSupplyDayMechanical.Font = _boldFont;
                     lblSupplyNightMechanical.Font = _boldFont;
                     lblSupplyNightVentilationMechanical.Font = _boldFont;
                     break;
 
-                case VentilationSystemType.System1AndOrSystem2OrSystem3AndOrSystem4:
+                case VentilationSystemType.X:
                     lblSupplyDayMechanical.Font = _boldFont;
                     lblSupplyNightMechanical.Font = _boldFont;
                     lblSupplyNightVentilationMechanical.Font = _boldFont;
@@ -168,28 +168,28 @@ namespace Gardavik.NuoGui.Views.GuiComponents.VentilationView
         }
 
         /// <summary>
-        /// For exhaust the pairing is different: System1 and System2 lead with natural exhaust,
-        /// System3 and System4 with mechanical. The combined type is again mechanical.
+        /// For exhaust the pairing is different: A and B lead with natural exhaust,
+        /// C and D with mechanical. X is again mechanical.
         /// </summary>
         private void SetLeadingExhaustFlowRatesFont(VentilationSystemType ventilationSystemType)
         {
             switch (ventilationSystemType)
             {
-                case VentilationSystemType.System1:
-                case VentilationSystemType.System2:
+                case VentilationSystemType.A:
+                case VentilationSystemType.B:
                     lblReturnDayNatural.Font = _boldFont;
                     lblReturnNightNatural.Font = _boldFont;
                     lblReturnNightVentilationNatural.Font = _boldFont;
                     break;
 
-                case VentilationSystemType.System3:
-                case VentilationSystemType.System4:
+                case VentilationSystemType.C:
+                case VentilationSystemType.D:
                     lblReturnDayMechanical.Font = _boldFont;
                     lblReturnNightMechanical.Font = _boldFont;
                     lblReturnNightVentilationMechanical.Font = _boldFont;
                     break;
                     
-                case VentilationSystemType.System1AndOrSystem2OrSystem3AndOrSystem4:
+                case VentilationSystemType.X:
                     lblReturnDayMechanical.Font = _boldFont;
                     lblReturnNightMechanical.Font = _boldFont;
                     lblReturnNightVentilationMechanical.Font = _boldFont;

@@ -117,8 +117,7 @@ namespace Gardavik.NuoGui.Views.GuiComponents.VentilationView
         {
             switch (ventilationSystemType)
             {
-                // Natural supply leads for A and C. Mechanical supply leads for B, D and heat
-                // recovery.
+                // Natural supply leads for A and C. Mechanical supply leads for B, D and X.
                 case VentilationSystemType.A:
                 case VentilationSystemType.C:
                     lblSupplyDayNatural.Font = _boldFont;
@@ -127,7 +126,7 @@ namespace Gardavik.NuoGui.Views.GuiComponents.VentilationView
                 case VentilationSystemType.D:
                     lblSupplyDayMechanical.Font = _boldFont;
                     break;
-                case VentilationSystemType.Heatrecovery:
+                case VentilationSystemType.X:
                     lblSupplyDayMechanical.Font = _boldFont;
                     break;
                 // An unmapped system type throws, so adding an enum member requires a case here
@@ -140,8 +139,7 @@ namespace Gardavik.NuoGui.Views.GuiComponents.VentilationView
         {
             switch (ventilationSystemType)
             {
-                // Natural exhaust leads for A and B. Mechanical exhaust leads for C, D and heat
-                // recovery.
+                // Natural exhaust leads for A and B. Mechanical exhaust leads for C, D and X.
                 case VentilationSystemType.A:
                 case VentilationSystemType.B:
                     lblReturnDayNatural.Font = _boldFont;
@@ -150,7 +148,7 @@ namespace Gardavik.NuoGui.Views.GuiComponents.VentilationView
                 case VentilationSystemType.D:
                     lblReturnDayMechanical.Font = _boldFont;
                     break;
-                case VentilationSystemType.Heatrecovery:
+                case VentilationSystemType.X:
                     lblReturnDayMechanical.Font = _boldFont;
                     break;
                 default: throw new ArgumentOutOfRangeException();

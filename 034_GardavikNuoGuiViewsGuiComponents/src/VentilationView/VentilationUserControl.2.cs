@@ -39,13 +39,13 @@ namespace Gardavik.NuoGui.Views.GuiComponents.VentilationView
                 this.BindingControlContainer.Add(this._bsVentilation, new List<BindingControlSet>
                                                                       {
                                                                           new BindingControlSet(this.txtName,
-                                                                                                this.PropertyNameValue,
+                                                                                                PropertyNameValue,
                                                                                                 "Name"),
                                                                           new BindingControlSet(this.txtDescription,
-                                                                                                this.PropertyNameValue,
+                                                                                                PropertyNameValue,
                                                                                                 "Description"),
                                                                           new BindingControlSet(this.colVisualisation,
-                                                                                                this.PropertyNameValue,
+                                                                                                PropertyNameValue,
                                                                                                 "Colour")
                                                                       });
             }
@@ -59,18 +59,15 @@ namespace Gardavik.NuoGui.Views.GuiComponents.VentilationView
                                                                                new BindingControlSet(
                                                                                                      this
                                                                                                          .cmbInfiltrationTypeHeatLoss,
-                                                                                                     this
-                                                                                                         .PropertyNameValue,
+                                                                                                     PropertyNameValue,
                                                                                                      "TypeForHeatLoss"),
                                                                                new BindingControlSet(this.uneQv10,
-                                                                                                     this
-                                                                                                         .PropertyNameValue,
+                                                                                                     PropertyNameValue,
                                                                                                      "Qv10"),
                                                                                new BindingControlSet(
                                                                                                      this
                                                                                                          .cmbFacadeDistributionType,
-                                                                                                     this
-                                                                                                         .PropertyNameValue,
+                                                                                                     PropertyNameValue,
                                                                                                      "FacadeDistributionType")
                                                                            });
 
@@ -82,14 +79,12 @@ namespace Gardavik.NuoGui.Views.GuiComponents.VentilationView
                                                                                   new BindingControlSet(
                                                                                                         this
                                                                                                             .uneInfiltrationFlowRateHeatLoss,
-                                                                                                        this
-                                                                                                            .PropertyNameValue,
+                                                                                                        PropertyNameValue,
                                                                                                         "FlowRate"),
                                                                                   new BindingControlSet(
                                                                                                         this
                                                                                                             .cmbInfiltrationFlowRateUnitHeatLoss,
-                                                                                                        this
-                                                                                                            .PropertyNameValue,
+                                                                                                        PropertyNameValue,
                                                                                                         "Unit")
                                                                               });
 
@@ -101,8 +96,7 @@ namespace Gardavik.NuoGui.Views.GuiComponents.VentilationView
                                                                              new BindingControlSet(
                                                                                                    this
                                                                                                        .cmbInfiltrationTypeCoolingNeed,
-                                                                                                   this
-                                                                                                       .PropertyNameValue,
+                                                                                                   PropertyNameValue,
                                                                                                    "TypeForCoolingNeed")
                                                                          });
 
@@ -114,14 +108,12 @@ namespace Gardavik.NuoGui.Views.GuiComponents.VentilationView
                                                                                      new BindingControlSet(
                                                                                                            this
                                                                                                                .uneInfiltrationFlowRateCoolingNeed,
-                                                                                                           this
-                                                                                                               .PropertyNameValue,
+                                                                                                           PropertyNameValue,
                                                                                                            "FlowRate"),
                                                                                      new BindingControlSet(
                                                                                                            this
                                                                                                                .cmbInfiltrationFlowRateUnitCoolingNeed,
-                                                                                                           this
-                                                                                                               .PropertyNameValue,
+                                                                                                           PropertyNameValue,
                                                                                                            "Unit")
                                                                                  });
 
@@ -132,8 +124,7 @@ namespace Gardavik.NuoGui.Views.GuiComponents.VentilationView
                                                                                     new BindingControlSet(
                                                                                                           this
                                                                                                               .cmbInfiltrationTypeBuildingSimulation,
-                                                                                                          this
-                                                                                                              .PropertyNameValue,
+                                                                                                          PropertyNameValue,
                                                                                                           "TypeForBuildingSimulation")
                                                                                 });
 
@@ -144,26 +135,22 @@ namespace Gardavik.NuoGui.Views.GuiComponents.VentilationView
                                                                                             new BindingControlSet(
                                                                                                                   this
                                                                                                                       .uneWindSpeed0msInfiltration,
-                                                                                                                  this
-                                                                                                                      .PropertyNameValue,
+                                                                                                                  PropertyNameValue,
                                                                                                                   "FlowRateAtWindSpeed0"),
                                                                                             new BindingControlSet(
                                                                                                                   this
                                                                                                                       .uneWindSpeed3msInfiltration,
-                                                                                                                  this
-                                                                                                                      .PropertyNameValue,
+                                                                                                                  PropertyNameValue,
                                                                                                                   "FlowRateAtWindSpeed3"),
                                                                                             new BindingControlSet(
                                                                                                                   this
                                                                                                                       .uneWindSpeed6msInfiltration,
-                                                                                                                  this
-                                                                                                                      .PropertyNameValue,
+                                                                                                                  PropertyNameValue,
                                                                                                                   "FlowRateAtWindSpeed6"),
                                                                                             new BindingControlSet(
                                                                                                                   this
                                                                                                                       .cmbWindSpeedUnitInfiltration,
-                                                                                                                  this
-                                                                                                                      .PropertyNameValue,
+                                                                                                                  PropertyNameValue,
                                                                                                                   "Unit")
                                                                                         });
 
@@ -174,12 +161,12 @@ namespace Gardavik.NuoGui.Views.GuiComponents.VentilationView
                                                                  {
                                                                      new BindingControlSet(
                                                                                            this.cmbInfiltrationTypeEpg,
-                                                                                           this.PropertyNameValue,
+                                                                                           PropertyNameValue,
                                                                                            "TypeForEpg"),
                                                                      new BindingControlSet(
                                                                                            this
                                                                                                .uneInfiltrationFlowRateEpg,
-                                                                                           this.PropertyNameValue,
+                                                                                           PropertyNameValue,
                                                                                            "Qv10")
                                                                  });
 
@@ -192,62 +179,52 @@ namespace Gardavik.NuoGui.Views.GuiComponents.VentilationView
                                                                                 new BindingControlSet(
                                                                                                       this
                                                                                                           .cmbSpecifiesSupplyFlow,
-                                                                                                      this
-                                                                                                          .PropertyNameValue,
+                                                                                                      PropertyNameValue,
                                                                                                       "SpecifiesSupplyFlow"),
                                                                                 new BindingControlSet(
                                                                                                       this
                                                                                                           .cmbSupplySource,
-                                                                                                      this
-                                                                                                          .PropertyNameValue,
+                                                                                                      PropertyNameValue,
                                                                                                       "SupplySource"),
                                                                                 new BindingControlSet(
                                                                                                       this
                                                                                                           .cmbPurgeVentilationProvision,
-                                                                                                      this
-                                                                                                          .PropertyNameValue,
+                                                                                                      PropertyNameValue,
                                                                                                       "PurgeVentilationProvision"),
                                                                                 new BindingControlSet(
                                                                                                       this
                                                                                                           .chkUsesMaximumSystemCapacityForCoolingNeed,
-                                                                                                      this
-                                                                                                          .PropertyNameChecked,
+                                                                                                      PropertyNameChecked,
                                                                                                       "UsesMaximumSystemCapacityForCoolingNeed"),
                                                                                 new BindingControlSet(
                                                                                                       this
                                                                                                           .chkUsesMaximumPurgeCapacityForCoolingNeed,
-                                                                                                      this
-                                                                                                          .PropertyNameChecked,
+                                                                                                      PropertyNameChecked,
                                                                                                       "UsesMaximumPurgeCapacityForCoolingNeed"),
                                                                                 new BindingControlSet(
                                                                                                       this
                                                                                                           .cmbCirculationRate,
-                                                                                                      this
-                                                                                                          .PropertyNameValue,
+                                                                                                      PropertyNameValue,
                                                                                                       "CirculationRate"),
                                                                                 new BindingControlSet(
                                                                                                       this
                                                                                                           .uneCirculationRateCustom,
-                                                                                                      this
-                                                                                                          .PropertyNameValue,
+                                                                                                      PropertyNameValue,
                                                                                                       "AirCirculationReductionFactor"),
                                                                                 new BindingControlSet(
                                                                                                       this
                                                                                                           .cmbCirculationRateMethod2017,
-                                                                                                      this
-                                                                                                          .PropertyNameValue,
+                                                                                                      PropertyNameValue,
                                                                                                       "CirculationRateMethod2017"),
                                                                                 new BindingControlSet(
                                                                                                       this
                                                                                                           .uneCirculationRateMethod2017Custom,
-                                                                                                      this
-                                                                                                          .PropertyNameValue,
+                                                                                                      PropertyNameValue,
                                                                                                       "AirCirculationReductionFactorMethod2017"),
                                                                                 new BindingControlSet(
                                                                                                       this
                                                                                                           .chkZoneHasOpenCombustionUnit,
-                                                                                                      this
-                                                                                                          .PropertyNameChecked,
+                                                                                                      PropertyNameChecked,
                                                                                                       "ZoneHasOpenCombustionUnit")
                                                                             });
 
@@ -258,13 +235,12 @@ namespace Gardavik.NuoGui.Views.GuiComponents.VentilationView
                                                                          new BindingControlSet(
                                                                                                this
                                                                                                    .cmbVentilationTypeHeatLoss,
-                                                                                               this
-                                                                                                   .PropertyNameValue,
+                                                                                               PropertyNameValue,
                                                                                                "TypeForHeatLoss"),
                                                                          new BindingControlSet(
                                                                                                this
                                                                                                    .uneVentilationFactorHeatLoss,
-                                                                                               this.PropertyNameValue,
+                                                                                               PropertyNameValue,
                                                                                                "AmbitionFactor")
                                                                      });
 
@@ -275,14 +251,12 @@ namespace Gardavik.NuoGui.Views.GuiComponents.VentilationView
                                                                                  new BindingControlSet(
                                                                                                        this
                                                                                                            .uneVentilationHeatLoss,
-                                                                                                       this
-                                                                                                           .PropertyNameValue,
+                                                                                                       PropertyNameValue,
                                                                                                        "FlowRate"),
                                                                                  new BindingControlSet(
                                                                                                        this
                                                                                                            .cmbVentilationUnitHeatLoss,
-                                                                                                       this
-                                                                                                           .PropertyNameValue,
+                                                                                                       PropertyNameValue,
                                                                                                        "Unit")
                                                                              });
 
@@ -293,14 +267,12 @@ namespace Gardavik.NuoGui.Views.GuiComponents.VentilationView
                                                                                    new BindingControlSet(
                                                                                                          this
                                                                                                              .cmbVentilationTypeBuildingSimulation,
-                                                                                                         this
-                                                                                                             .PropertyNameValue,
+                                                                                                         PropertyNameValue,
                                                                                                          "TypeForBuildingSimulation"),
                                                                                    new BindingControlSet(
                                                                                                          this
                                                                                                              .uneVentilationFactorBuildingSimulation,
-                                                                                                         this
-                                                                                                             .PropertyNameValue,
+                                                                                                         PropertyNameValue,
                                                                                                          "AmbitionFactor")
                                                                                });
 
@@ -311,26 +283,22 @@ namespace Gardavik.NuoGui.Views.GuiComponents.VentilationView
                                                                                             new BindingControlSet(
                                                                                                                   this
                                                                                                                       .uneVentilationDayBuildingSimulation,
-                                                                                                                  this
-                                                                                                                      .PropertyNameValue,
+                                                                                                                  PropertyNameValue,
                                                                                                                   "FlowRateDay"),
                                                                                             new BindingControlSet(
                                                                                                                   this
                                                                                                                       .uneVentilationNightBuildingSimulation,
-                                                                                                                  this
-                                                                                                                      .PropertyNameValue,
+                                                                                                                  PropertyNameValue,
                                                                                                                   "FlowRateNight"),
                                                                                             new BindingControlSet(
                                                                                                                   this
                                                                                                                       .uneVentilationNightVentilationBuildingSimulation,
-                                                                                                                  this
-                                                                                                                      .PropertyNameValue,
+                                                                                                                  PropertyNameValue,
                                                                                                                   "FlowRateNightVentilation"),
                                                                                             new BindingControlSet(
                                                                                                                   this
                                                                                                                       .cmbVentilationUnitBuildingSimulation,
-                                                                                                                  this
-                                                                                                                      .PropertyNameValue,
+                                                                                                                  PropertyNameValue,
                                                                                                                   "Unit")
                                                                                         });
 
@@ -341,26 +309,22 @@ namespace Gardavik.NuoGui.Views.GuiComponents.VentilationView
                                                                                                       new BindingControlSet(
                                                                                                                             this
                                                                                                                                 .uneWindSpeed0msOpenWindows,
-                                                                                                                            this
-                                                                                                                                .PropertyNameValue,
+                                                                                                                            PropertyNameValue,
                                                                                                                             "FlowRateAtWindSpeed0"),
                                                                                                       new BindingControlSet(
                                                                                                                             this
                                                                                                                                 .uneWindSpeed3msOpenWindows,
-                                                                                                                            this
-                                                                                                                                .PropertyNameValue,
+                                                                                                                            PropertyNameValue,
                                                                                                                             "FlowRateAtWindSpeed3"),
                                                                                                       new BindingControlSet(
                                                                                                                             this
                                                                                                                                 .uneWindSpeed6msOpenWindows,
-                                                                                                                            this
-                                                                                                                                .PropertyNameValue,
+                                                                                                                            PropertyNameValue,
                                                                                                                             "FlowRateAtWindSpeed6"),
                                                                                                       new BindingControlSet(
                                                                                                                             this
                                                                                                                                 .cmbWindSpeedUnitOpenWindows,
-                                                                                                                            this
-                                                                                                                                .PropertyNameValue,
+                                                                                                                            PropertyNameValue,
                                                                                                                             "Unit")
                                                                                                   });
 
@@ -370,7 +334,7 @@ namespace Gardavik.NuoGui.Views.GuiComponents.VentilationView
                                                                 {
                                                                     new BindingControlSet(
                                                                                           this.chkUsesFlowRate,
-                                                                                          this.PropertyNameChecked,
+                                                                                          PropertyNameChecked,
                                                                                           "UsesFlowRate")
                                                                 });
 
@@ -379,14 +343,12 @@ namespace Gardavik.NuoGui.Views.GuiComponents.VentilationView
             BindingControlContainer.Add(this._bsVentilationEpgFlowRate, new List<BindingControlSet>
                                                                         {
                                                                             new BindingControlSet(this.uneFlowRate,
-                                                                                                  this
-                                                                                                      .PropertyNameValue,
+                                                                                                  PropertyNameValue,
                                                                                                   "FlowRate"),
                                                                             new BindingControlSet(
                                                                                                   this
                                                                                                       .cmbFlowRateUnit,
-                                                                                                  this
-                                                                                                      .PropertyNameValue,
+                                                                                                  PropertyNameValue,
                                                                                                   "Unit")
                                                                         });
 
@@ -397,14 +359,12 @@ namespace Gardavik.NuoGui.Views.GuiComponents.VentilationView
                                                                                          new BindingControlSet(
                                                                                                                this
                                                                                                                    .uneLocalHeatRecoverySystemXValue,
-                                                                                                               this
-                                                                                                                   .PropertyNameValue,
+                                                                                                               PropertyNameValue,
                                                                                                                "ValueBasedOnUnit"),
                                                                                          new BindingControlSet(
                                                                                                                this
                                                                                                                    .cmbLocalHeatRecoverySystemXUnit,
-                                                                                                               this
-                                                                                                                   .PropertyNameValue,
+                                                                                                               PropertyNameValue,
                                                                                                                "Unit")
                                                                                      });
 
@@ -413,10 +373,10 @@ namespace Gardavik.NuoGui.Views.GuiComponents.VentilationView
             BindingControlContainer.Add(this._bsPersonDensity, new List<BindingControlSet>
                                                                {
                                                                    new BindingControlSet(this.uneValueBasedOnUnit,
-                                                                                         this.PropertyNameValue,
+                                                                                         PropertyNameValue,
                                                                                          "ValueBasedOnUnit"),
                                                                    new BindingControlSet(this.cmbUnit,
-                                                                                         this.PropertyNameValue,
+                                                                                         PropertyNameValue,
                                                                                          "Unit")
                                                                });
 
@@ -427,13 +387,11 @@ namespace Gardavik.NuoGui.Views.GuiComponents.VentilationView
                                                                                {
                                                                                    new BindingControlSet(
                                                                                                          this.cmbType,
-                                                                                                         this
-                                                                                                             .PropertyNameValue,
+                                                                                                         PropertyNameValue,
                                                                                                          "Type"),
                                                                                    new BindingControlSet(
                                                                                                          this.unePower,
-                                                                                                         this
-                                                                                                             .PropertyNameValue,
+                                                                                                         PropertyNameValue,
                                                                                                          "Power")
                                                                                });
         }

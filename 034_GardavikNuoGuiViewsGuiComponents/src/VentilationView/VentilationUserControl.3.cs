@@ -13,16 +13,9 @@ using Gardavik.NuoGui.DomainModel.Interfaces;
 using Gardavik.Elements.Presenters;
 using Gardavik.NuoGui.DomainModel.ProjectModel.ProjectSettingsModel;
 using Gardavik.NuoGui.DomainModel.Library.Attributes;
-using Gardavik.NuoGui.Presenters.GuiComponents.Controls;
 using Gardavik.NuoGui.DomainModel.ProjectModel.VentilationModel;
-using Gardavik.NuoGui.Views.GuiComponents.Controls;
-using Gardavik.NuoGui.Configuration;
-using Gardavik.NuoGui.Core.Instances;
 using Gardavik.Elements.Views;
 using System.Runtime.InteropServices;
-using Gardavik.NuoGui.Views.GuiComponents.Popup;
-using Gardavik.Elements.Views.Library;
-using Gardavik.NuoGui.Views.GuiComponents.CellSelectors;
 
 namespace Gardavik.NuoGui.Views.GuiComponents.VentilationView
 {
@@ -39,33 +32,33 @@ namespace Gardavik.NuoGui.Views.GuiComponents.VentilationView
             if (ComponentInputModeType != ComponentInputModeType.CopyFromVariant)
             {
                 HighlightComponentControlContainer.Add(_bsVentilation, new List<ComponentControlSet> {
-                new ComponentControlSet(nameof(Ventilation.Name), new List<Control>(){ lblName }),
-                new ComponentControlSet(nameof(Ventilation.Description), new List<Control>(){ lblDescription }),
-                new ComponentControlSet(nameof(Ventilation.Colour), new List<Control>(){ lblVisualisation })
+                new ComponentControlSet("Name", new List<Control>(){ lblName }),
+                new ComponentControlSet("Description", new List<Control>(){ lblDescription }),
+                new ComponentControlSet("Colour", new List<Control>(){ lblVisualisation })
                 });
             }
 
             HighlightComponentControlContainer.Add(_bsInfiltrationHeatLoss, new List<ComponentControlSet> {
-                new ComponentControlSet(nameof(VentilationInfiltration.TypeForHeatLoss), new List<Control>(){ lblInfiltrationTypeHeatLoss }),
-                new ComponentControlSet(nameof(VentilationInfiltration.Qv10), new List<Control>(){ lblQv10Unit }),
-                new ComponentControlSet(nameof(VentilationInfiltration.FacadeDistributionType), new List<Control>(){ lblFacadeDistributionType })
+                new ComponentControlSet("TypeForHeatLoss", new List<Control>(){ lblInfiltrationTypeHeatLoss }),
+                new ComponentControlSet("Qv10", new List<Control>(){ lblQv10Unit }),
+                new ComponentControlSet("FacadeDistributionType", new List<Control>(){ lblFacadeDistributionType })
             });
             HighlightComponentControlContainer.Add(_bsInfiltrationCoolingNeed, new List<ComponentControlSet> {
-                new ComponentControlSet(nameof(VentilationInfiltration.TypeForCoolingNeed), new List<Control>(){ lblInfiltrationTypeCoolingNeed })
+                new ComponentControlSet("TypeForCoolingNeed", new List<Control>(){ lblInfiltrationTypeCoolingNeed })
             });
             HighlightComponentControlContainer.Add(_bsInfiltrationBuildingSimulation, new List<ComponentControlSet> {
-                new ComponentControlSet(nameof(VentilationInfiltration.TypeForBuildingSimulation), new List<Control>(){ lblInfiltrationTypeBuildingSimulation })
+                new ComponentControlSet("TypeForBuildingSimulation", new List<Control>(){ lblInfiltrationTypeBuildingSimulation })
             });
             // The first wind-speed entry highlights the heading labels too, so they mark up
             // together with the 0 m/s value.
             HighlightComponentControlContainer.Add(_bsInfiltrationBuildingSimulationFlowRate, new List<ComponentControlSet> {
-                new ComponentControlSet(nameof(VentilationInfiltration.FlowRateAtWindSpeed0), new List<Control>(){ lblWindSpeedInfiltration, lblWindSpeedFlowRatesInfiltration, lblWindSpeed0msInfiltration }),
-                new ComponentControlSet(nameof(VentilationInfiltration.FlowRateAtWindSpeed3), new List<Control>(){ lblWindSpeed3msInfiltration }),
-                new ComponentControlSet(nameof(VentilationInfiltration.FlowRateAtWindSpeed6), new List<Control>(){ lblWindSpeed6msInfiltration })
+                new ComponentControlSet("FlowRateAtWindSpeed0", new List<Control>(){ lblWindSpeedInfiltration, lblWindSpeedFlowRatesInfiltration, lblWindSpeed0msInfiltration }),
+                new ComponentControlSet("FlowRateAtWindSpeed3", new List<Control>(){ lblWindSpeed3msInfiltration }),
+                new ComponentControlSet("FlowRateAtWindSpeed6", new List<Control>(){ lblWindSpeed6msInfiltration })
             });
             HighlightComponentControlContainer.Add(_bsInfiltrationEpg, new List<ComponentControlSet> {
-                new ComponentControlSet(nameof(VentilationInfiltration.TypeForEpg), new List<Control>(){ lblInfiltrationTypeEpg }),
-                new ComponentControlSet(nameof(VentilationInfiltration.Qv10), new List<Control>(){ lblInfiltrationFlowRateEpgUnit })
+                new ComponentControlSet("TypeForEpg", new List<Control>(){ lblInfiltrationTypeEpg }),
+                new ComponentControlSet("Qv10", new List<Control>(){ lblInfiltrationFlowRateEpgUnit })
             });
 
             HighlightComponentControlContainer.Add(_bsVentilationProperties, new List<ComponentControlSet> {
@@ -82,29 +75,29 @@ namespace Gardavik.NuoGui.Views.GuiComponents.VentilationView
             // AmbitionFactor is registered under both heat-loss and building-simulation sources,
             // each with its own label.
             HighlightComponentControlContainer.Add(_bsVentilationHeatLoss, new List<ComponentControlSet> {
-                new ComponentControlSet(nameof(Ventilation.TypeForHeatLoss), new List<Control>(){ lblVentilationHeatLoss }),
-                new ComponentControlSet(nameof(Ventilation.AmbitionFactor), new List<Control>(){ lblVentilationFactorHeatLoss })
+                new ComponentControlSet("TypeForHeatLoss", new List<Control>(){ lblVentilationHeatLoss }),
+                new ComponentControlSet("AmbitionFactor", new List<Control>(){ lblVentilationFactorHeatLoss })
             });
             HighlightComponentControlContainer.Add(_bsVentilationBuildingSimulation, new List<ComponentControlSet> {
-                new ComponentControlSet(nameof(Ventilation.TypeForBuildingSimulation), new List<Control>(){ lblVentilationBuildingSimulation }),
-                new ComponentControlSet(nameof(Ventilation.AmbitionFactor), new List<Control>(){ lblVentilationFactorBuildingSimulation })
+                new ComponentControlSet("TypeForBuildingSimulation", new List<Control>(){ lblVentilationBuildingSimulation }),
+                new ComponentControlSet("AmbitionFactor", new List<Control>(){ lblVentilationFactorBuildingSimulation })
             });
             HighlightComponentControlContainer.Add(_bsVentilationBuildingSimulationFlowRates, new List<ComponentControlSet> {
-                new ComponentControlSet(nameof(Ventilation.FlowRateDay), new List<Control>(){ lblVentilationFlowRatesBuildingSimulation, lblVentilationDayBuildingSimulation }),
-                new ComponentControlSet(nameof(Ventilation.FlowRateNight), new List<Control>(){ lblVentilationNightBuildingSimulation }),
-                new ComponentControlSet(nameof(Ventilation.FlowRateNightVentilation), new List<Control>(){ lblVentilationNightVentilationBuildingSimulation })
+                new ComponentControlSet("FlowRateDay", new List<Control>(){ lblVentilationFlowRatesBuildingSimulation, lblVentilationDayBuildingSimulation }),
+                new ComponentControlSet("FlowRateNight", new List<Control>(){ lblVentilationNightBuildingSimulation }),
+                new ComponentControlSet("FlowRateNightVentilation", new List<Control>(){ lblVentilationNightVentilationBuildingSimulation })
             });
 
             HighlightComponentControlContainer.Add(_bsVentilationBuildingSimulationFlowRateOpenWindows, new List<ComponentControlSet> {
-                new ComponentControlSet(nameof(Ventilation.FlowRateAtWindSpeed0), new List<Control>(){ lblWindSpeedOpenWindows, lblWindSpeedFlowRatesOpenWindows, lblWindSpeed0msOpenWindows }),
-                new ComponentControlSet(nameof(Ventilation.FlowRateAtWindSpeed3), new List<Control>(){ lblWindSpeed3msOpenWindows }),
-                new ComponentControlSet(nameof(Ventilation.FlowRateAtWindSpeed6), new List<Control>(){ lblWindSpeed6msOpenWindows })
+                new ComponentControlSet("FlowRateAtWindSpeed0", new List<Control>(){ lblWindSpeedOpenWindows, lblWindSpeedFlowRatesOpenWindows, lblWindSpeed0msOpenWindows }),
+                new ComponentControlSet("FlowRateAtWindSpeed3", new List<Control>(){ lblWindSpeed3msOpenWindows }),
+                new ComponentControlSet("FlowRateAtWindSpeed6", new List<Control>(){ lblWindSpeed6msOpenWindows })
             });
             HighlightComponentControlContainer.Add(_bsVentilationEpg, new List<ComponentControlSet> {
-                new ComponentControlSet(nameof(Ventilation.UsesFlowRate), new List<Control>(){ lblEpgVentilation, chkUsesFlowRate })
+                new ComponentControlSet("UsesFlowRate", new List<Control>(){ lblEpgVentilation, chkUsesFlowRate })
             });
             HighlightComponentControlContainer.Add(_bsVentilationEpgFlowRate, new List<ComponentControlSet> {
-                new ComponentControlSet(nameof(Ventilation.FlowRate), new List<Control>(){ lblFlowRate })
+                new ComponentControlSet("FlowRate", new List<Control>(){ lblFlowRate })
             });
             HighlightComponentControlContainer.Add(_bsVentilationLocalHeatRecoverySystemX, new List<ComponentControlSet> {
                 new ComponentControlSet(nameof(LocalHeatRecoverySystemX.ValueBasedOnUnit), new List<Control>(){ lblLocalHeatRecoverySystemXValue })
@@ -113,8 +106,8 @@ namespace Gardavik.NuoGui.Views.GuiComponents.VentilationView
                 new ComponentControlSet(nameof(PersonDensity.ValueBasedOnUnit), new List<Control>(){ lblValueBasedOnUnit })
             });
             HighlightComponentControlContainer.Add(_bsVentilationOpenCombustionUnit, new List<ComponentControlSet> {
-                new ComponentControlSet(nameof(VentilationOpenCombustionUnit.Type), new List<Control>(){ lblType }),
-                new ComponentControlSet(nameof(VentilationOpenCombustionUnit.Power), new List<Control>(){ lblPower, lblPowerUnit })
+                new ComponentControlSet(nameof(OpenCombustionUnit.Type), new List<Control>(){ lblType }),
+                new ComponentControlSet(nameof(OpenCombustionUnit.Power), new List<Control>(){ lblPower, lblPowerUnit })
             });
         }
 
@@ -180,9 +173,9 @@ namespace Gardavik.NuoGui.Views.GuiComponents.VentilationView
             // EPG
             switch (HeatLossCalculationMethod)
             {
-                // EPG_2011 uses the older circulation-rate controls; every other method uses the
+                // Method2012 uses the older circulation-rate controls; every other method uses the
                 // Method2017 set. One set is always hidden.
-                case HeatLossCalculationMethod.EPG_2011:
+                case HeatLossCalculationMethod.Method2012:
                     lblCirculationRateMethod2017.Visible = false;
                     cmbCirculationRateMethod2017.Visible = false;
                     lblCirculationRateMethod2017Unit.Visible = false;
@@ -281,18 +274,18 @@ namespace Gardavik.NuoGui.Views.GuiComponents.VentilationView
                 ComponentInputModeType.IncludesBuildingSimulationDependentComponents(CurrentVariant)
                 && _room != null
                 && ModuleIsLicensedAndActive(CalculationModuleType.BuildingSimulation)
-                && _room.TryGetCentralVentilation(CalculationModuleType.BuildingSimulation, TimeOfDayType.AllDay, CurrentVariant, out var _);
+                && _room.TryGetCentralVentilation(CalculationModuleType.BuildingSimulation, TimeOfDayType.Day, CurrentVariant, out var _);
             var showBasedOnHeatLoss =
                 ComponentInputModeType.IncludesHeatLossDependentComponents(CurrentVariant)
                 && _room != null
-                && ModuleIsLicensedAndActive(CalculationModuleType.Heatloss)
-                && _room.TryGetCentralVentilation(CalculationModuleType.Heatloss, TimeOfDayType.AllDay, CurrentVariant, out var _);
+                && ModuleIsLicensedAndActive(CalculationModuleType.HeatLossCalculation)
+                && _room.TryGetCentralVentilation(CalculationModuleType.HeatLossCalculation, TimeOfDayType.Day, CurrentVariant, out var _);
             // Heat-loss air exchange per building part is narrower than the heat-loss balance: it
-            // also needs the room's actual ventilation supply to be Classic. If _room is null the
+            // also needs the room's actual ventilation supply to be AccordingToSystemType. If _room is null the
             // comparison is false.
             var showBasedOnHeatLossSupplyRoom =
                 showBasedOnHeatLoss
-                && _room?.GetActualVentilation(CurrentVariant).Ventilation.SupplySource == VentilationSupplySource.Classic;
+                && _room?.GetActualVentilation(CurrentVariant).Ventilation.SupplySource == VentilationSupplySource.AccordingToSystemType;
 
             // The group box stays visible when either module applies; the inner panels then choose
             // which module's content shows.
@@ -320,7 +313,7 @@ namespace Gardavik.NuoGui.Views.GuiComponents.VentilationView
                 }
                 if (showBasedOnHeatLoss)
                 {
-                    RecalculateVentilationBalance(CalculationModuleType.Heatloss);
+                    RecalculateVentilationBalance(CalculationModuleType.HeatLossCalculation);
                 }
             }
         }

@@ -17,69 +17,6 @@ namespace Gardavik.NuoGui.Views.GuiComponents.VentilationView
 
     public partial class VentilationUserControl : BindingUserControl, IVentilationView
     {
-        private const string MaskInput6P2D = "nnnnnn.nn";
-        private const string MaskInput5P3D = "nnnnn.nnn";
-        private const string MaskInput3P2D = "nnn.nn";
-        private const string MaskInput4P1D = "nnnn.n";
-        private const string MaskInput2P6D = "nn.nnnnnn";
-        private const string MaskInput1P3D = "n.nnn";
-        private const string MaskInput1P2D = "n.nn";
-
-        private readonly System.Windows.Forms.BindingSource _bsVentilation;
-        private System.Windows.Forms.BindingSource _bsVentilationData;
-        private System.Windows.Forms.BindingSource _bsInfiltration;
-        private System.Windows.Forms.BindingSource _bsInfiltrationHeatLoss;
-        private System.Windows.Forms.BindingSource _bsInfiltrationHeatLossFlowRate;
-        private System.Windows.Forms.BindingSource _bsInfiltrationCoolingNeed;
-        private System.Windows.Forms.BindingSource _bsInfiltrationCoolingNeedFlowRate;
-        private System.Windows.Forms.BindingSource _bsInfiltrationBuildingSimulation;
-        private System.Windows.Forms.BindingSource _bsInfiltrationBuildingSimulationFlowRate;
-        private System.Windows.Forms.BindingSource _bsInfiltrationEpg;
-        private System.Windows.Forms.BindingSource _bsVentilationProperties;
-        private System.Windows.Forms.BindingSource _bsVentilationHeatLoss;
-        private System.Windows.Forms.BindingSource _bsVentilationHeatLossFlowRate;
-        private System.Windows.Forms.BindingSource _bsVentilationBuildingSimulation;
-        private System.Windows.Forms.BindingSource _bsVentilationBuildingSimulationFlowRates;
-        private System.Windows.Forms.BindingSource _bsVentilationBuildingSimulationFlowRateOpenWindows;
-        private System.Windows.Forms.BindingSource _bsVentilationEpg;
-        private System.Windows.Forms.BindingSource _bsVentilationEpgFlowRate;
-        private System.Windows.Forms.BindingSource _bsPersonDensity;
-        private System.Windows.Forms.BindingSource _bsVentilationOpenCombustionUnit;
-        private System.Windows.Forms.BindingSource _bsVentilationLocalHeatRecoverySystemX;
-        private UltraComboEditor cmbType;
-        private UltraComboEditor cmbCirculationRate;
-        private UltraComboEditor cmbCirculationRateMethod2017;
-        private UltraComboEditor cmbVentilationUnitHeatLoss;
-        private UltraComboEditor cmbVentilationTypeHeatLoss;
-        private UltraComboEditor cmbPurgeVentilationProvision;
-        private UltraComboEditor cmbSupplySource;
-        private UltraComboEditor cmbVentilationTypeBuildingSimulation;
-        private UltraComboEditor cmbWindSpeedUnitOpenWindows;
-        private UltraComboEditor cmbVentilationUnitBuildingSimulation;
-        private UltraComboEditor cmbLocalHeatRecoverySystemXUnit;
-        private UltraComboEditor cmbFlowRateUnit;
-        private UltraComboEditor cmbUnit;
-        private UltraComboEditor cmbInfiltrationTypeHeatLoss;
-        private UltraComboEditor cmbInfiltrationFlowRateUnitHeatLoss;
-        private UltraComboEditor cmbInfiltrationTypeCoolingNeed;
-        private UltraComboEditor cmbInfiltrationFlowRateUnitCoolingNeed;
-        private UltraComboEditor cmbInfiltrationTypeBuildingSimulation;
-        private UltraComboEditor cmbWindSpeedUnitInfiltration;
-        private UltraComboEditor cmbInfiltrationTypeEpg;
-        private Infragistics.Win.Misc.UltraPanel pnlAirExchangeBuildingPartsBuildingSimulation;
-        private Infragistics.Win.Misc.UltraPanel pnlAirExchangeBuildingPartsHeatLoss;
-        private Infragistics.Win.Misc.UltraPanel pnlVentilationBalanceHeatLoss;
-        private Infragistics.Win.Misc.UltraPanel pnlVentilationBalanceBuildingSimulation;
-        private UltraComboEditor cmbFacadeDistributionType;
-
-        private AirExchangeBuildingPartsGridListUserControl _grdAirExchangeBuildingPartsBuildingSimulation;
-        private AirExchangeBuildingPartsGridListUserControl _grdAirExchangeBuildingPartsHeatLoss;
-        private VentilationBalanceBuildingSimulationUserControl _ventilationBalanceBuildingSimulation;
-        private VentilationBalanceHeatLossUserControl _ventilationBalanceHeatLoss;
-        private readonly EventAggregator _eventAggregator;
-        private readonly List<IDisposable> _disposableControls;
-
-        public ComponentInputModeType ComponentInputModeType { get; }
 
         /// <summary>
         /// Each combo box gets the localized values of one enum; all unit pickers share
@@ -88,36 +25,36 @@ namespace Gardavik.NuoGui.Views.GuiComponents.VentilationView
         private void FillComboBoxes()
         {
             // Infiltration
-            cmbInfiltrationTypeHeatLoss.BindLocalizedEnum(typeof(InfiltrationTypeHeatLoss));
-            cmbFacadeDistributionType.BindLocalizedEnum(typeof(RoomFacadeDistributionType));
-            cmbInfiltrationTypeCoolingNeed.BindLocalizedEnum(typeof(InfiltrationTypeCoolingNeed));
-            cmbInfiltrationTypeBuildingSimulation.BindLocalizedEnum(typeof(InfiltrationTypeBuildingSimulation));
-            cmbInfiltrationTypeEpg.BindLocalizedEnum(typeof(InfiltrationTypeEpg));
-            cmbSupplySource.BindLocalizedEnum(typeof(VentilationSupplySource));
+            ControlsHelper.BindLocalizedEnum(cmbInfiltrationTypeHeatLoss, typeof(InfiltrationTypeHeatLoss));
+            ControlsHelper.BindLocalizedEnum(cmbFacadeDistributionType, typeof(RoomFacadeDistributionType));
+            ControlsHelper.BindLocalizedEnum(cmbInfiltrationTypeCoolingNeed, typeof(InfiltrationTypeCoolingNeed));
+            ControlsHelper.BindLocalizedEnum(cmbInfiltrationTypeBuildingSimulation, typeof(InfiltrationTypeBuildingSimulation));
+            ControlsHelper.BindLocalizedEnum(cmbInfiltrationTypeEpg, typeof(InfiltrationTypeEpg));
+            ControlsHelper.BindLocalizedEnum(cmbSupplySource, typeof(VentilationSupplySource));
 
-            cmbInfiltrationFlowRateUnitCoolingNeed.BindLocalizedEnum(typeof(FlowRateUnit));
-            cmbInfiltrationFlowRateUnitHeatLoss.BindLocalizedEnum(typeof(FlowRateUnit));
-            cmbWindSpeedUnitInfiltration.BindLocalizedEnum(typeof(FlowRateUnit));
+            ControlsHelper.BindLocalizedEnum(cmbInfiltrationFlowRateUnitCoolingNeed, typeof(FlowRateUnit));
+            ControlsHelper.BindLocalizedEnum(cmbInfiltrationFlowRateUnitHeatLoss, typeof(FlowRateUnit));
+            ControlsHelper.BindLocalizedEnum(cmbWindSpeedUnitInfiltration, typeof(FlowRateUnit));
 
             // Ventilation
-            cmbVentilationTypeBuildingSimulation.BindLocalizedEnum(typeof(VentilationAmountTypeBuildingSimulation));
-            cmbVentilationUnitBuildingSimulation.BindLocalizedEnum(typeof(FlowRateUnit));
-            cmbWindSpeedUnitOpenWindows.BindLocalizedEnum(typeof(FlowRateUnit));
+            ControlsHelper.BindLocalizedEnum(cmbVentilationTypeBuildingSimulation, typeof(VentilationAmountTypeBuildingSimulation));
+            ControlsHelper.BindLocalizedEnum(cmbVentilationUnitBuildingSimulation, typeof(FlowRateUnit));
+            ControlsHelper.BindLocalizedEnum(cmbWindSpeedUnitOpenWindows, typeof(FlowRateUnit));
 
-            cmbVentilationTypeHeatLoss.BindLocalizedEnum(typeof(VentilationAmountTypeHeatLoss));
-            cmbVentilationUnitHeatLoss.BindLocalizedEnum(typeof(FlowRateUnit));
+            ControlsHelper.BindLocalizedEnum(cmbVentilationTypeHeatLoss, typeof(VentilationAmountTypeHeatLoss));
+            ControlsHelper.BindLocalizedEnum(cmbVentilationUnitHeatLoss, typeof(FlowRateUnit));
 
-            cmbCirculationRate.BindLocalizedEnum(typeof(CirculationRate));
-            cmbCirculationRateMethod2017.BindLocalizedEnum(typeof(CirculationRateMethod2017));
-            cmbPurgeVentilationProvision.BindLocalizedEnum(typeof(PurgeVentilationProvision));
+            ControlsHelper.BindLocalizedEnum(cmbCirculationRate, typeof(CirculationRate));
+            ControlsHelper.BindLocalizedEnum(cmbCirculationRateMethod2017, typeof(CirculationRateMethod2017));
+            ControlsHelper.BindLocalizedEnum(cmbPurgeVentilationProvision, typeof(PurgeVentilationProvision));
 
-            cmbUnit.BindLocalizedEnum(typeof(PersonDensityUnit));
+            ControlsHelper.BindLocalizedEnum(cmbUnit, typeof(PersonDensityUnit));
 
-            cmbType.BindLocalizedEnum(typeof(CombustionUnitType));
+            ControlsHelper.BindLocalizedEnum(cmbType, typeof(CombustionUnitType));
 
-            cmbLocalHeatRecoverySystemXUnit.BindLocalizedEnum(typeof(LocalHeatRecoverySystemXUnit));
+            ControlsHelper.BindLocalizedEnum(cmbLocalHeatRecoverySystemXUnit, typeof(LocalHeatRecoverySystemXUnit));
 
-            cmbFlowRateUnit.BindLocalizedEnum(typeof(FlowRateUnit));
+            ControlsHelper.BindLocalizedEnum(cmbFlowRateUnit, typeof(FlowRateUnit));
         }
 
         /// <summary>
@@ -247,22 +184,23 @@ namespace Gardavik.NuoGui.Views.GuiComponents.VentilationView
         /// mask "n" is one digit, so MaskInput4P1D allows at most 9999.9, the same as MaxValue, and
         /// MaskInput1P3D allows at most 9.999.
         /// </summary>
-        private static IDisposable SetDecimals(UltraNumericEditor une, PersonDensityUnit unit)
+        private static bool SetDecimals(UltraNumericEditor une, PersonDensityUnit unit)
         {
+            var oldMaskInput = une.MaskInput;
             // Decimal representation on display and legal values for input.
             switch (unit)
             {
                 // Area per person needs a wide integer part and one decimal, e.g. 12.5 m2 per
                 // person.
-                case PersonDensityUnit.m2_Person:
-                case PersonDensityUnit.fttsq_Person:
+                case PersonDensityUnit.Meter2PerPerson:
+                case PersonDensityUnit.Persons:
                     une.MaskInput = MaskInput4P1D;
                     une.MaxValue = 9999.9;
                     une.MinValue = 0.0;
                     break;
                 // Persons per area is a small number, so three decimals are kept, e.g. 0.125
                 // persons per m2.
-                case PersonDensityUnit.Person_m2:
+                case PersonDensityUnit.PersonsPerMeter2:
                     une.MaskInput = MaskInput1P3D;
                     une.MaxValue = 9.999;
                     une.MinValue = 0.0;
@@ -271,49 +209,44 @@ namespace Gardavik.NuoGui.Views.GuiComponents.VentilationView
                     throw new ArgumentOutOfRangeException(nameof(unit));
             }
 
-            // The lambda passed to the returned object writes the displayed text back into Value,
-            // so the stored number is read again under the new mask and limits; callers should
-            // dispose the result once the unit switch is done.
-            return new Finalizer(() => une.Value = une.Text);
+            // True when the mask changed, so the caller re-reads the value under the new mask.
+            return une.MaskInput != oldMaskInput;
         }
 
         /// <summary>
         /// Every FlowRateUnit must have a case here, because any value not listed throws
         /// ArgumentOutOfRangeException; a new enum member needs a case added.
         /// </summary>
-        private static IDisposable SetDecimals(UltraNumericEditor une, FlowRateUnit unit)
+        private static bool SetDecimals(UltraNumericEditor une, FlowRateUnit unit)
         {
+            var oldMaskInput = une.MaskInput;
             // Decimal representation on display and legal values for input.
             switch (unit)
             {
                 // Two integer digits and two decimals, so 999.99 is the largest value the mask can
                 // hold.
-                case FlowRateUnit.MassFlowRatePerCubicFootMinute:
+                case FlowRateUnit.PerHour:
                     une.MaskInput = MaskInput3P2D;
                     une.MaxValue = 999.99;
                     break;
-                // Absolute flows and exchange rates get five integer digits and three decimals, up
-                // to 99999.999.
-                case FlowRateUnit.VolumeFlowRateCubicMetersPerHour:
-                case FlowRateUnit.VolumeFlowRateCubicMetersPerMinute:
-                case FlowRateUnit.VolumeFlowRateLiterPerSecond:
-                case FlowRateUnit.AirExchangeRatePerHour:
-                case FlowRateUnit.VolumeFlowRatePerQ50:
-                case FlowRateUnit.HeatRatePerCubicMeterLiterPerSecond:
+                // Absolute flows get five integer digits and three decimals, up to 99999.999.
+                case FlowRateUnit.DeciMeter3PerSec:
+                case FlowRateUnit.Meter3PerSec:
+                case FlowRateUnit.Meter3PerHour:
+                case FlowRateUnit.Meter3PerHourPerPerson:
                     une.MaskInput = MaskInput5P3D;
                     une.MaxValue = 99999.999;
                     break;
 
-                // Flows per area or per volume are small values that need six decimals, e.g.
+                // Flows per person or per area are small values that need six decimals, e.g.
                 // 0.000125, with at most two integer digits.
-                case FlowRateUnit.VolumeFlowRatePerNetFloorArea:
-                case FlowRateUnit.VolumeFlowRatePerBuildingEnvelopeArea:
-                case FlowRateUnit.HeatRatePerRoomVolume:
-                case FlowRateUnit.VolumeFlowRatePerThermalBuildingEnvelopingAreaLiterPerSecond:
-                    une.MaskInput = MaskInput2P6D;
-                    une.MaxValue = 99.999999;
-                    break;
-                case FlowRateUnit.VolumeFlowRatePerTotalCollectorArea:
+                case FlowRateUnit.Meter3PerSecPerPerson:
+                case FlowRateUnit.DeciMeter3PerSecPerMeter2Floor:
+                case FlowRateUnit.Meter3PerSecPerMeter2Floor:
+                case FlowRateUnit.DeciMeter3PerSecPerMeter2Facade:
+                case FlowRateUnit.Meter3PerSecPerMeter2Facade:
+                case FlowRateUnit.DeciMeter3PerSecPerMeter2Envelope:
+                case FlowRateUnit.Meter3PerSecPerMeter2Envelope:
                     une.MaskInput = MaskInput2P6D;
                     une.MaxValue = 99.999999;
                     break;
@@ -322,26 +255,27 @@ namespace Gardavik.NuoGui.Views.GuiComponents.VentilationView
                     throw new ArgumentOutOfRangeException(nameof(unit));
             }
 
-            return new Finalizer(() => une.Value = une.Text);
+            return une.MaskInput != oldMaskInput;
         }
 
         /// <summary>
         /// Both LocalHeatRecoverySystemXUnit values must be handled here; any other value throws
         /// ArgumentOutOfRangeException.
         /// </summary>
-        private static IDisposable SetDecimals(UltraNumericEditor une, LocalHeatRecoverySystemXUnit unit)
+        private static bool SetDecimals(UltraNumericEditor une, LocalHeatRecoverySystemXUnit unit)
         {
+            var oldMaskInput = une.MaskInput;
             // Decimal representation on display and legal values for input.
             switch (unit)
             {
-                // A factor lies between 0.00 and 1.00, so 0.85 is valid and 1.2 is rejected.
-                case LocalHeatRecoverySystemXUnit.Factor:
+                // A fraction lies between 0.00 and 1.00, so 0.85 is valid and 1.2 is rejected.
+                case LocalHeatRecoverySystemXUnit.Fraction:
                     une.MaskInput = MaskInput1P2D;
                     une.MaxValue = 1.00;
                     une.MinValue = 0.0;
                     break;
-                // Percent allows six integer digits and two decimals, up to 999999.99.
-                case LocalHeatRecoverySystemXUnit.Percent:
+                // An area allows six integer digits and two decimals, up to 999999.99.
+                case LocalHeatRecoverySystemXUnit.Meter2:
                     une.MaskInput = MaskInput6P2D;
                     une.MaxValue = 999999.99;
                     une.MinValue = 0.0;
@@ -351,7 +285,7 @@ namespace Gardavik.NuoGui.Views.GuiComponents.VentilationView
                     throw new ArgumentOutOfRangeException(nameof(unit));
             }
 
-            return new Finalizer(() => une.Value = une.Text);
+            return une.MaskInput != oldMaskInput;
         }
 
         /// <summary>

@@ -15,24 +15,15 @@ using Gardavik.Elements.Common;
 using Gardavik.Elements.Presenters;
 using Gardavik.NuoGui.DomainModel.Aspects;
 using Gardavik.NuoGui.DomainModel.Interfaces;
-using Gardavik.NuoGui.DomainModel.Library.BindingControlContainer;
-using Gardavik.NuoGui.DomainModel.Library.EnabledComponentControlContainer;
-using Gardavik.NuoGui.DomainModel.Library.HighlightComponentControlContainer;
 using Gardavik.NuoGui.DomainModel.Library.UndoRedo;
 using Gardavik.NuoGui.DomainModel.ProjectModel;
-using Gardavik.NuoGui.DomainModel.ProjectModel.Modifications;
-using Gardavik.NuoGui.DomainModel.ProjectModel.ProjectModificationModel;
 using Gardavik.NuoGui.DomainModel.ProjectModel.ProjectSettingsModel;
-using Gardavik.NuoGui.DomainModel.ProjectModel.RoomModel;
 using Gardavik.NuoGui.DomainModel.ProjectModel.VentilationModel;
 using Gardavik.NuoGui.Presenters.GuiComponents.VentilationView;
-using Gardavik.NuoGui.Presenters.Interfaces;
 using Gardavik.NuoGui.Presenters.Library;
-using Gardavik.NuoGui.Views.GuiComponents.DataView;
 using Gardavik.NuoGui.Views.GuiComponents.Forms;
 using Gardavik.NuoGui.Views.Library.InheritedControls;
 
-using InfraToolTipInfo = Infragistics.Win.ToolTipInfo;
 
 namespace Gardavik.NuoGui.Views.GuiComponents.VentilationView
 {
@@ -317,11 +308,11 @@ namespace Gardavik.NuoGui.Views.GuiComponents.VentilationView
             ServiceLocator.Container.Resolve<IProjectManager>();
 
         /// <summary>
-        /// With no current project version there are no settings to read, so Method13V is used as
+        /// With no current project version there are no settings to read, so Method2017 is used as
         /// the fallback method.
         /// </summary>
         private HeatLossCalculationMethod HeatLossCalculationMethod => ProjectManager.CurrentProjectVersion == null
-            ? HeatLossCalculationMethod.Method13V
+            ? HeatLossCalculationMethod.Method2017
             : ProjectManager.CurrentProjectVersion.Settings.HeatLossCalculationSettings.CalculationMethod;
 
         #region IVentilationView Implementation

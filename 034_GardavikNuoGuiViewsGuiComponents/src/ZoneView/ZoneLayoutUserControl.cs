@@ -69,11 +69,11 @@ namespace Gardavik.NuoGui.Views.GuiComponents.ZoneView
                 tblResidential.AutoSize = true;
                 // With the simple heat-up module licensed and used, the position is only offered
                 // for the per-room method. This overrides the IsVisible result above.
-                bool useSimple = (emptiesAndLicenses & Pluto.CalculationHeatupSimple) == Pluto.CalculationHeatupSimple;
+                bool useSimple = (emptiesAndLicenses & Pluto.HeatLossCalculation) == Pluto.HeatLossCalculation;
                 if (useSimple)
                 {
                     HeatLossCalculationMethod heatLossCalculatinMethod = Presenter.GetHeatLossCalculationMethod();
-                    if (heatLossCalculatinMethod != HeatLossCalculationMethod.PerRoom)
+                    if (heatLossCalculatinMethod != HeatLossCalculationMethod.Method2017)
                     {
                         lblResidential.Visible = false;
                         lblPosition.Visible = false;

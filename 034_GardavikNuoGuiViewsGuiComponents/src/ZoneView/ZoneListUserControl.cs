@@ -26,6 +26,7 @@ using Gardavik.NuoGui.Views.Library;
 using Gardavik.NuoGui.Views.Library.BaseClasses;
 using Gardavik.NuoGui.Views.Library.ControlBinding;
 using Gardavik.NuoGui.Views.Library.List;
+using ColumnStyle = Infragistics.Win.UltraWinGrid.ColumnStyle;
 
 namespace Gardavik.NuoGui.Views.GuiComponents.ZoneView
 {

@@ -119,7 +119,7 @@ namespace Gardavik.NuoGui.Views.GuiComponents.ZoneView
             // Layout appears only when the model exposes ResidentialPosition and the heat-loss
             // method reported by the layout presenter is Standard; any other method hides it even
             // when the property is usable.
-            var layoutVisible = (IsVisible(model, "ResidentialPosition", useableModules, usedExposedTypes) && _uctrZoneLayout.Presenter.GetHeatLossCalculationMethod() == HeatLossCalculationMethod.Standard);
+            var layoutVisible = (IsVisible(model, "ResidentialPosition", useableModules, usedExposedTypes) && _uctrZoneLayout.Presenter.GetHeatLossCalculationMethod() == HeatLossCalculationMethod.Method2017);
             egbLayout.Visible = layoutVisible;
 
             // Each child refreshes before its height is read, because the box height is derived

@@ -206,6 +206,14 @@ namespace Gardavik.NuoGui.DomainModel.ProjectManagementModel {
             protected set { _epgSpaces.Value = value; }
         }
 
+        /// <summary>Adds a new, numbered EPG space to the project.</summary>
+        public virtual EpgSpace CreateEpgSpace() {
+            var epgSpace = new EpgSpace();
+            epgSpace.SetNumberedName(EpgSpaces);
+            EpgSpaces.Add(epgSpace);
+            return epgSpace;
+        }
+
         /// <summary>
         /// Returns the first building in collection order with UseInCalculations set, or null when
         /// no building has it set.

@@ -47,6 +47,17 @@ namespace Gardavik.NuoGui.DomainModel.Library.Attributes
         Geometry = All,
         UseInCalculations = Room,
         Input = None,
-        Unknown = None
+        Unknown = None,
+        CoolingAndVentilationSettings = Building,
+        VentilationDemand = RoomVentilation,
+        EmissionHeatingSupply = RoomEmission,
+        EmissionCoolingExtraction = RoomEmission,
+        EmissionDhw = RoomEmission,
+        ModifyExposedDataExternalHumidity = Building,
+        ModifyExposedDataExternalTemperature = Building,
+        ModifyExposedDataFloorSoilTemperature = Building,
+        ModifyExposedDataElementWithMaterial = BuildingPartVentilation,
+        ModifyExposedDataThermalBridge = BuildingPartVentilation,
+        BuildingDataExposedData = Building
     }
 }

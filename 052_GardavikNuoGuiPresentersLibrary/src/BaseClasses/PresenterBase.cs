@@ -7,6 +7,7 @@ using Gardavik.Elements.PluginHost;
 using Gardavik.Elements.Presenters;
 using Gardavik.NuoGui.DomainModel.Interfaces;
 using Gardavik.NuoGui.DomainModel.Library.Attributes;
+using Gardavik.NuoGui.DomainModel.ResultsModel.TempBuildingSimulationResults;
 using DomainObject = Gardavik.NuoGui.DomainModel.Library.DomainObject.DomainObject;
 
 namespace Gardavik.NuoGui.Presenters.Library.BaseClasses
@@ -18,6 +19,9 @@ namespace Gardavik.NuoGui.Presenters.Library.BaseClasses
     public abstract class PresenterBase
     {
         protected readonly IViewBase View;
+
+        protected PresenterBase(IViewBase view)
+            : this(view, ServiceLocator.Container.Resolve<IProjectManager>(), null, null) {}
 
         /// <summary>
         /// This constructor leaves ModuleHostProvider null, so ExposedDataIsUsed and
@@ -55,6 +59,14 @@ namespace Gardavik.NuoGui.Presenters.Library.BaseClasses
         }
                 
         protected IProjectManager ProjectManager { get; }
+
+        /// <summary>
+        /// The building simulation results of the output folder; without a registered provider there are none.
+        /// </summary>
+        protected BuildingSimulationResultsProvider ResultsProvider =>
+            ServiceLocator.Container.TryResolve(out BuildingSimulationResultsProvider provider) ? provider : NoResultsProvider;
+
+        private static readonly BuildingSimulationResultsProvider NoResultsProvider = new BuildingSimulationResultsProvider();
 
         protected PluginModuleInfoContainer ModuleInfoContainer { get; }
 

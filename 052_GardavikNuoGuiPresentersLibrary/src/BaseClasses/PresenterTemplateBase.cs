@@ -2,6 +2,7 @@ using System;
 using System.Diagnostics.CodeAnalysis;
 
 using Gardavik.Elements.PluginHost;
+using Gardavik.NuoGui.DomainModel.Aspects;
 using Gardavik.NuoGui.DomainModel.Interfaces;
 
 using DomainObject = Gardavik.NuoGui.DomainModel.Library.DomainObject.DomainObject;
@@ -37,6 +38,11 @@ namespace Gardavik.NuoGui.Presenters.Library.BaseClasses
         }
 
         public DomainObject AspectContainer { get; private set; }
+
+        protected TData GetAspectData<TData, TTemplateItem>() where TData : DomainObject, ILibraryItemUser where TTemplateItem : TemplateItem<TData>
+        {
+            return CurrentObject is IAspect ? ((Aspect<TData, TTemplateItem>)CurrentObject).ActualData : ((TTemplateItem)CurrentObject).Data;
+        }
 
         [SuppressMessage("Microsoft.Design", "CA1003:UseGenericEventHandlerInstances")]
         public event EventHandler DomainObjectChanging;

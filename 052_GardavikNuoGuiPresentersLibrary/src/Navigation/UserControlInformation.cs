@@ -1,5 +1,6 @@
 using System;
 using System.Drawing;
+using Gardavik.NuoGui.DomainModel.Library.DomainObject;
 
 namespace Gardavik.NuoGui.Presenters.Library.Navigation {
 	/// <summary>
@@ -19,6 +20,12 @@ namespace Gardavik.NuoGui.Presenters.Library.Navigation {
 		public Bitmap LargeImage { get; private set; }
 
 		public Bitmap SmallImage { get; private set; }
+
+		public ComponentInputModeType ComponentInputModeType { get; private set; }
+
+		public DomainObject CurrentLibraryItem { get; set; }
+
+		public bool UserControlInNewTab { get; set; }
 
 		#endregion
 
@@ -43,6 +50,13 @@ namespace Gardavik.NuoGui.Presenters.Library.Navigation {
 
 		public UserControlInformation( string id, string text, Type modelObjectType, Bitmap largeImage, Bitmap smallImage )
 			: this( id, text, ControlType.Other, modelObjectType, largeImage, smallImage ) {}
+
+		public UserControlInformation( string id, string text, Type modelObjectType, ComponentInputModeType componentInputModeType, DomainObject currentLibraryItem, bool userControlInNewTab )
+			: this( id, text, ControlType.Other, modelObjectType, null, null ) {
+			ComponentInputModeType = componentInputModeType;
+			CurrentLibraryItem = currentLibraryItem;
+			UserControlInNewTab = userControlInNewTab;
+		}
 
 		public UserControlInformation( string id, string text, ControlType controlType, Type modelObjectType, Bitmap largeImage, Bitmap smallImage ) {
 			Id = id;

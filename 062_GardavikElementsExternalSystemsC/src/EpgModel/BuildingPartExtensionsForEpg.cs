@@ -79,7 +79,7 @@ namespace Gardavik.Elements.ExternalSystems.CalculationEngines.EpgCalculation.Ep
         {
             var room = GetAdjacentRoom(buildingPart, space);
 
-            buildingPart.DetermineBoundary(room, out boundaryConditions, out otherRoom);
+            (boundaryConditions, otherRoom) = buildingPart.DetermineBoundary(room, space.CalculationSupport.Calculation.CurrentProject.CurrentVariant);
         }
 
         /// <summary>
@@ -90,14 +90,20 @@ namespace Gardavik.Elements.ExternalSystems.CalculationEngines.EpgCalculation.Ep
         {
             var room = GetAdjacentRoom(buildingPart, space);
 
-            return buildingPart.DetermineGlazingAndFrameArea(room, type, returnNetArea, out glazingArea, out frameArea);
+            var variant = space.CalculationSupport.Calculation.CurrentProject.CurrentVariant;
+            glazingArea = buildingPart.DetermineGlazingArea(room, type, returnNetArea, variant);
+            frameArea = buildingPart.DetermineFrameArea(room, type, returnNetArea, variant);
+            return buildingPart.AreGlazingAndFrameAreaValid(room, type, returnNetArea, variant);
         }
 
         public static bool DetermineGlazingAndFramePerimeter(this BuildingPart buildingPart, EpgSpace space, out LengthInMeter glazingPerimeter, out LengthInMeter framePerimeter)
         {
             var room = GetAdjacentRoom(buildingPart, space);
 
-            return buildingPart.DetermineGlazingAndFramePerimeter(room, out glazingPerimeter, out framePerimeter);
+            var variant = space.CalculationSupport.Calculation.CurrentProject.CurrentVariant;
+            glazingPerimeter = buildingPart.DetermineGlazingPerimeter(room, variant);
+            framePerimeter = buildingPart.DetermineFramePerimeter(room, variant);
+            return buildingPart.AreGlazingAndFramePerimeterValid(room, variant);
         }
     }
 }

@@ -7,6 +7,7 @@ using Gardavik.NuoGui.DomainModel.ProjectManagementModel;
 using Gardavik.NuoGui.DomainModel.ProjectModel;
 using Gardavik.NuoGui.DomainModel.ProjectModel.EmissionModel;
 using Gardavik.NuoGui.DomainModel.ProjectModel.EpgModel;
+using Gardavik.Elements.Common;
 using Gardavik.Elements.Views;
 
 namespace Gardavik.Elements.ExternalSystems.CalculationEngines.EpgCalculation.EpgModel
@@ -97,7 +98,7 @@ namespace Gardavik.Elements.ExternalSystems.CalculationEngines.EpgCalculation.Ep
 		{
 			// Create one single zone and associate all rooms that are not yet attached to a zone to this zone
 			// This allows us to remove complicated checks for missing connections from the rest of the code
-			foreach (var room in CalculatedRooms.Where(room => room.EpgSpace == null))
+			foreach (var room in CalculatedRooms.Where(room => !Project.EpgSpaces.Any(space => space.IsAssociatedToRoom(room))).ToList())
 			{
 				// Each unlinked room gets its own new space. The rooms are not collected into one
 				// shared zone.
@@ -126,7 +127,7 @@ namespace Gardavik.Elements.ExternalSystems.CalculationEngines.EpgCalculation.Ep
 				}
 
 				EpgSpace projectSpace;
-				switch (space.SpaceType)
+				switch (space.SpaceType(Calculation.CurrentProject.CurrentVariant))
 				{
 					case EpgSpaceType.Zone:
 						// Zones have a second room check on their zone data, on top of the general

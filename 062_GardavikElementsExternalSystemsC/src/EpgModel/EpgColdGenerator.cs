@@ -40,11 +40,11 @@ namespace Gardavik.Elements.ExternalSystems.CalculationEngines.EpgCalculation.Ep
 			get { return IsLocalGenerator ? LocalGenerator.GetEnergyCarrierLocalDevice() : EnergyCarrierOfCentralGenerator; }
 		}
 
-		public bool HasCoolingTowerOrCondensor
+		public bool HasCoolingTowerOrCondenser
 		{
 			// Local generators never have a cooling tower or condensor; the short-circuit keeps
 			// the null CentralGenerator from being read.
-			get { return IsLocalGenerator == false && CentralGenerator.ColdGeneratorData.HasCoolingTowerOrCondensor; }
+			get { return IsLocalGenerator == false && CentralGenerator.ColdGeneratorData.HasCoolingTowerOrCondenser; }
 		}
 
 		public bool HasClosedCoolingWaterCircuit
@@ -97,12 +97,12 @@ namespace Gardavik.Elements.ExternalSystems.CalculationEngines.EpgCalculation.Ep
 		{
 			// Local generators report their cooling-specific generation efficiency flag, central
 			// ones their general one.
-			get { return IsLocalGenerator == false ? CentralGenerator.HasUserDefinedEfficiency : LocalGenerator.HasUserDefinedGenerationEfficiencyCooling; }
+			get { return IsLocalGenerator == false ? CentralGenerator.Power.HasUserDefinedEfficiency : LocalGenerator.HasUserDefinedGenerationEfficiencyCooling; }
 		}
 
 		public Efficiency UserDefinedEfficiency
 		{
-			get { return IsLocalGenerator == false ? CentralGenerator.UserDefinedEfficiency : LocalGenerator.UserDefinedGenerationEfficiencyCooling; }
+			get { return IsLocalGenerator == false ? CentralGenerator.Power.UserDefinedBuildingCoolingEfficiency : LocalGenerator.UserDefinedGenerationEfficiencyCooling; }
 		}
 	}
 }

@@ -109,9 +109,9 @@ namespace Gardavik.Elements.ExternalSystems.CalculationEngines.EpgCalculation.Ep
 		{
 			switch ( structure )
 			{
-				case InternalDistributionStructure.OneStory: return 1;
-				case InternalDistributionStructure.Building: return 2;
-				case InternalDistributionStructure.Complex: return 3;
+				case InternalDistributionStructure.PipesAlongFacade: return 1;
+				case InternalDistributionStructure.InsulatedDistributor: return 2;
+				case InternalDistributionStructure.UninsulatedDistributor: return 3;
 				default:
 					// Any other structure value stops the aggregation here.
 					throw new ArgumentOutOfRangeException ( "structure" );
@@ -139,9 +139,9 @@ namespace Gardavik.Elements.ExternalSystems.CalculationEngines.EpgCalculation.Ep
 						}
 						else
 						{
-							// Only Complex overrides the seeded structure; other values keep the
-							// first duct's structure.
-							if ( airDistribution.Structure == AirDistributionStructure.Complex )
+							// Only supply at the facades overrides the seeded structure; other values
+							// keep the first duct's structure.
+							if ( airDistribution.Structure == AirDistributionStructure.SupplyAtFacades )
 								_aggregatedAirDistribution.Structure = airDistribution.Structure;
 
 							_aggregatedAirDistribution.IsInsulated &= airDistribution.IsInsulated;

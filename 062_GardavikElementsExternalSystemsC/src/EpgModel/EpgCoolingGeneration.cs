@@ -52,7 +52,7 @@ namespace Gardavik.Elements.ExternalSystems.CalculationEngines.EpgCalculation.Ep
 				// leaves a dead condition.
 				foreach (var centralGenerator in 
 					from gen in generationSystem.Data.Generators 
-					where gen.IsRoomCoolingDevice && !gen.IsSolarGenerator 
+					where gen.IsCoolingDevice && !gen.IsSolarGenerator 
 					select gen)
 				{
 					AddCentralGenerator(centralGenerator);
@@ -71,7 +71,7 @@ namespace Gardavik.Elements.ExternalSystems.CalculationEngines.EpgCalculation.Ep
 		{
 			// A central generator already wrapped by an EpgColdGenerator is skipped, so two
 			// generation systems listing the same Generator still give one entry in Generators.
-			if (!(centralGenerator.IsRoomCoolingDevice && 
+			if (!(centralGenerator.IsCoolingDevice && 
 				!centralGenerator.IsSolarGenerator && 
 				!Generators.Any(gen => !gen.IsLocalGenerator && gen.CentralGenerator == centralGenerator)))
 			{

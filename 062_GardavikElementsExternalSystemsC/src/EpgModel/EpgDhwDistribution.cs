@@ -71,27 +71,27 @@ namespace Gardavik.Elements.ExternalSystems.CalculationEngines.EpgCalculation.Ep
 
             switch (systemType)
             {
-                case DhwSystemType.IndividualStorageHeater:
-                case DhwSystemType.IndividualCombinationBoilerPilotFlame:
-                case DhwSystemType.IndividualCondensingBoiler:
+                case DhwSystemType.IndividualComplete:
+                case DhwSystemType.IndividualAssembledBasedOnSolarEnergySystem:
+                case DhwSystemType.IndividualAssembledBasedOnHeatPump:
                     if (!ParentSystem.IsIndividualSystem)
                     {
                         throw new EpgCalculationException(
                             string.Format("{0} is een collectief systeem maar is op basis van de tapwateropwekkers van het type '{1}'",
                                 this,
-                                systemType.ConvertToString()), this);
+                                ResourceEnumConverter.ConvertToString(systemType)), this);
                     }
                     break;
-                case DhwSystemType.CollectiveStorageHeater:
-                case DhwSystemType.CollectiveCombinationBoilerPilotFlame:
-                case DhwSystemType.CollectiveCondensingBoiler:
-                case DhwSystemType.CollectiveCondensingBoilerNumberOfDwellingsFactor:
+                case DhwSystemType.CollectiveDirect:
+                case DhwSystemType.CollectiveExternalHeat:
+                case DhwSystemType.CollectiveIndirectWithStorage:
+                case DhwSystemType.CollectiveIndirectWithoutStorage:
                     if (ParentSystem.IsIndividualSystem)
                     {
                         throw new EpgCalculationException(
                             string.Format("{0} is een individueel systeem maar is op basis van de tapwateropwekkers van het type '{1}'",
                                 this,
-                                systemType.ConvertToString()), this);
+                                ResourceEnumConverter.ConvertToString(systemType)), this);
                     }
                     break;
                 default:
@@ -206,18 +206,18 @@ namespace Gardavik.Elements.ExternalSystems.CalculationEngines.EpgCalculation.Ep
         }
 
         /// <summary>
-        /// A higher rank means less insulation: None 3, Max10Mm 2, Min10Mm 1. Any other value
+        /// A higher rank means less insulation: small 3, medium 2, large 1. Any other value
         /// throws, so a new thickness needs a rank here.
         /// </summary>
         private static int GetInsulationThicknessOrder(DistributionDhwInsulationThickness thickness)
         {
             switch (thickness)
             {
-                case DistributionDhwInsulationThickness.MantleInsulationNone:
+                case DistributionDhwInsulationThickness.SmallInsulationThickness:
                     return 3;
-                case DistributionDhwInsulationThickness.MantleInsulationMax10Mm:
+                case DistributionDhwInsulationThickness.MediumInsulationThickness:
                     return 2;
-                case DistributionDhwInsulationThickness.MantleInsulationMin10Mm:
+                case DistributionDhwInsulationThickness.LargeInsulationThickness:
                     return 1;
                 default:
                     throw new ArgumentOutOfRangeException("thickness");

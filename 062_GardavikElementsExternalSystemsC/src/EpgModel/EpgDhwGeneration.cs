@@ -124,7 +124,7 @@ namespace Gardavik.Elements.ExternalSystems.CalculationEngines.EpgCalculation.Ep
             }
             // SolarSystem is set from outside, so it must be assigned before this check for the
             // solar compositum type.
-            if (SystemType == DhwSystemType.CompositumOnSolar && SolarSystem == null)
+            if (SystemType == DhwSystemType.IndividualAssembledBasedOnSolarEnergySystem && SolarSystem == null)
             {
                 throw new EpgCalculationException(string.Format(
                     "{0} is een individueel samengesteld systeem op basis van zonne-energie maar bevat geen zonne-energiesysteem",
@@ -167,7 +167,7 @@ namespace Gardavik.Elements.ExternalSystems.CalculationEngines.EpgCalculation.Ep
                     // a warning is logged instead of an exception.
                     if (_isIndividualSystem.Value)
                     {
-                        bool isSetToCollectiveAsAlso = GenerationSystems.Any(gs => gs.Data.SystemUse == SystemIntegrationType.AddInCollective);
+                        bool isSetToCollectiveAsAlso = GenerationSystems.Any(gs => gs.Data.SystemUse == SystemIntegrationType.Collective);
                         if (isSetToCollectiveAsAlso)
                         {
                             Logger.Warn(
@@ -190,7 +190,7 @@ namespace Gardavik.Elements.ExternalSystems.CalculationEngines.EpgCalculation.Ep
                     // All setups must name the same system type; differing types throw, since no
                     // type can be assumed for them.
                     IEnumerable<DhwSystemType> systemTypesUsed = GenerationSystems.Select(
-                        gensys => gensys.Data.DhwSystemType).
+                        gensys => gensys.Data.GetDhwSystemType()).
                         Distinct().ToArray();
                     if (systemTypesUsed.Count() > 1)
                     {
@@ -236,7 +236,7 @@ namespace Gardavik.Elements.ExternalSystems.CalculationEngines.EpgCalculation.Ep
         {
             // The heat exchanger and the heating systems linked to it exist only for the two
             // collective indirect types, so any other type throws here before the search.
-            if (SystemType != DhwSystemType.CollectiveIndirect && SystemType != DhwSystemType.CollectiveIndirectTwoTank)
+            if (SystemType != DhwSystemType.CollectiveIndirectWithStorage && SystemType != DhwSystemType.CollectiveIndirectWithoutStorage)
             {
                 throw new EpgCalculationException(string.Format(
                     "{0} is geen collectief indirect systeem",

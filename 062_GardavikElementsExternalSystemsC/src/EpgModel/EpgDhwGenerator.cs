@@ -73,7 +73,7 @@ namespace Gardavik.Elements.ExternalSystems.CalculationEngines.EpgCalculation.Ep
 		{
 			get
 			{
-				return Generator.HasUserDefinedEfficiency;
+				return Generator.Power.HasUserDefinedEfficiency;
 			}
 		}
 
@@ -85,7 +85,7 @@ namespace Gardavik.Elements.ExternalSystems.CalculationEngines.EpgCalculation.Ep
 		{
 			get
 			{
-				return Generator.UserDefinedDhwEfficiency;
+				return Generator.Power.UserDefinedDhwEfficiency;
 			}
 		}
 

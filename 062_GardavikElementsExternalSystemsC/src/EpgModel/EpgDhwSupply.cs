@@ -56,7 +56,7 @@ namespace Gardavik.Elements.ExternalSystems.CalculationEngines.EpgCalculation.Ep
 				EmissionDataObjects.Add(emissionDhwData);
 				// Checked only for newly added emission data. The exception leaves the data in
 				// EmissionDataObjects, so a retry with the same zone skips the check.
-				if (!emissionDhwData.CheckDistribution(ParentSystem.CalculationSupport.CalculatedBuilding.IsResidentialOrNonResidential))
+				if (!emissionDhwData.CheckDistribution(ParentSystem.CalculationSupport.CalculatedBuilding.IsResidentialOrNonResidential(ParentSystem.CalculationSupport.Calculation.CurrentProject.CurrentVariant)))
 				{
 					throw new EpgCalculationException($"DHW emission of zone '{zone}' is not connected to a distribution system", this);
 				}
@@ -79,12 +79,12 @@ namespace Gardavik.Elements.ExternalSystems.CalculationEngines.EpgCalculation.Ep
 				if (!_emissionEfficiencyMethodResidential.HasValue)
 				{
 					// Method A takes precedence. Method B is used only when no zone uses method A.
-					var existsMethodA = EmissionDataObjects.Any(em => em.EmissionEfficiencyMethodResidential == GardavikNuoGuiDomainModel.ProjectModel.EmissionModel.DhwEmissionEfficiencyMethodResidential.MethodA);
-					var existsMethodB = EmissionDataObjects.Any(em => em.EmissionEfficiencyMethodResidential == GardavikNuoGuiDomainModel.ProjectModel.EmissionModel.DhwEmissionEfficiencyMethodResidential.MethodB);
+					var existsMethodA = EmissionDataObjects.Any(em => em.EmissionEfficiencyMethodResidential == GardavikNuoGuiDomainModel.ProjectModel.EmissionModel.DhwEmissionEfficiencyMethodResidential.Simple);
+					var existsMethodB = EmissionDataObjects.Any(em => em.EmissionEfficiencyMethodResidential == GardavikNuoGuiDomainModel.ProjectModel.EmissionModel.DhwEmissionEfficiencyMethodResidential.Extended);
 
 					if (existsMethodA)
 					{
-						_emissionEfficiencyMethodResidential = GardavikNuoGuiDomainModel.ProjectModel.EmissionModel.DhwEmissionEfficiencyMethodResidential.MethodA;
+						_emissionEfficiencyMethodResidential = GardavikNuoGuiDomainModel.ProjectModel.EmissionModel.DhwEmissionEfficiencyMethodResidential.Simple;
 
 						if (existsMethodB)
 						{
@@ -93,7 +93,7 @@ namespace Gardavik.Elements.ExternalSystems.CalculationEngines.EpgCalculation.Ep
 					}
 					else if (existsMethodB)
 					{
-						_emissionEfficiencyMethodResidential = GardavikNuoGuiDomainModel.ProjectModel.EmissionModel.DhwEmissionEfficiencyMethodResidential.MethodB;
+						_emissionEfficiencyMethodResidential = GardavikNuoGuiDomainModel.ProjectModel.EmissionModel.DhwEmissionEfficiencyMethodResidential.Extended;
 					}
 					else
 					{
@@ -201,11 +201,11 @@ namespace Gardavik.Elements.ExternalSystems.CalculationEngines.EpgCalculation.Ep
 		{
 			switch (diameter)
 			{
-				case GardavikNuoGuiDomainModel.ProjectModel.EmissionModel.DhwEmissionPipesInternalDiameter.NotExceeding22Millimeter:
+				case GardavikNuoGuiDomainModel.ProjectModel.EmissionModel.DhwEmissionPipesInternalDiameter.Small:
 					return 1;
-				case GardavikNuoGuiDomainModel.ProjectModel.EmissionModel.DhwEmissionPipesInternalDiameter.Exceeding22Millimeter22Millimeter:
+				case GardavikNuoGuiDomainModel.ProjectModel.EmissionModel.DhwEmissionPipesInternalDiameter.Medium:
 					return 2;
-				case GardavikNuoGuiDomainModel.ProjectModel.EmissionModel.DhwEmissionPipesInternalDiameter.GreaterThan28Millimeter:
+				case GardavikNuoGuiDomainModel.ProjectModel.EmissionModel.DhwEmissionPipesInternalDiameter.Large:
 					return 3;
 				default:
 					throw new ArgumentOutOfRangeException(nameof(diameter));
@@ -344,21 +344,20 @@ namespace Gardavik.Elements.ExternalSystems.CalculationEngines.EpgCalculation.Ep
 		}
 
 		/// <summary>
-		/// IndoorAir ranks above RoomAir, which ranks above OutdoorAir and NoConnection. The last
-		/// two tie at 1, so neither replaces the other.
+		/// Ranks the connections in the order of the engine's codes, shower and generator first.
 		/// </summary>
 		private static int GetConnectionTypeOrder(GardavikNuoGuiDomainModel.ProjectModel.EmissionModel.ShowerHeatRecoveryConnectionType connectionType)
 		{
 			switch (connectionType)
 			{
-				case GardavikNuoGuiDomainModel.ProjectModel.EmissionModel.ShowerHeatRecoveryConnectionType.RoomAir:
+				case GardavikNuoGuiDomainModel.ProjectModel.EmissionModel.ShowerHeatRecoveryConnectionType.ToShowerAndGenerator:
+					return 1;
+				case GardavikNuoGuiDomainModel.ProjectModel.EmissionModel.ShowerHeatRecoveryConnectionType.ToShower:
 					return 2;
-				case GardavikNuoGuiDomainModel.ProjectModel.EmissionModel.ShowerHeatRecoveryConnectionType.OutdoorAir:
-					return 1;
-				case GardavikNuoGuiDomainModel.ProjectModel.EmissionModel.ShowerHeatRecoveryConnectionType.IndoorAir:
+				case GardavikNuoGuiDomainModel.ProjectModel.EmissionModel.ShowerHeatRecoveryConnectionType.ToGenerator:
 					return 3;
-				case GardavikNuoGuiDomainModel.ProjectModel.EmissionModel.ShowerHeatRecoveryConnectionType.NoConnection:
-					return 1;
+				case GardavikNuoGuiDomainModel.ProjectModel.EmissionModel.ShowerHeatRecoveryConnectionType.CollectiveSetup:
+					return 4;
 
 				default:
 					throw new ArgumentOutOfRangeException(nameof(connectionType));

@@ -99,7 +99,7 @@ namespace Gardavik.Elements.ExternalSystems.CalculationEngines.EpgCalculation.Ep
 			{
 				if (!IsLocalGenerator)
 				{
-					return CentralGenerator.HasUserDefinedEfficiency;
+					return CentralGenerator.Power.HasUserDefinedEfficiency;
 				}
 				return LocalGenerator.HasUserDefinedGenerationEfficiencyHeating;
 			}
@@ -111,7 +111,7 @@ namespace Gardavik.Elements.ExternalSystems.CalculationEngines.EpgCalculation.Ep
 			{
 				if (!IsLocalGenerator)
 				{
-					return CentralGenerator.UserDefinedEfficiency;
+					return CentralGenerator.Power.UserDefinedEfficiency;
 				}
 				return LocalGenerator.UserDefinedGenerationEfficiencyHeating;
 			}

@@ -137,19 +137,19 @@ namespace Gardavik.Elements.ExternalSystems.CalculationEngines.EpgCalculation.Ep
 		}
 
 		/// <summary>
-		/// Ranks structures by length; any other value throws.
+		/// Ranks structures by their losses; any other value throws.
 		/// </summary>
 		private static int GetStructureOrder(InternalDistributionStructure structure)
 		{
 			switch (structure)
 			{
-				case InternalDistributionStructure.Short:
+				case InternalDistributionStructure.PipesAlongFacade:
 					return 1;
 
-				case InternalDistributionStructure.Average:
+				case InternalDistributionStructure.InsulatedDistributor:
 					return 2;
 
-				case InternalDistributionStructure.Long:
+				case InternalDistributionStructure.UninsulatedDistributor:
 					return 3;
 			}
 			throw new ArgumentOutOfRangeException("structure");
@@ -176,9 +176,9 @@ namespace Gardavik.Elements.ExternalSystems.CalculationEngines.EpgCalculation.Ep
 						}
 						else
 						{
-							// Only Long can replace the first structure; any other later value
-							// leaves the current one.
-							if (distribution.Structure == AirDistributionStructure.Long)
+							// Only supply at the facades can replace the first structure; any other
+							// later value leaves the current one.
+							if (distribution.Structure == AirDistributionStructure.SupplyAtFacades)
 							{
 								_aggregatedAirDistribution.Structure = distribution.Structure;
 							}

@@ -103,12 +103,12 @@ namespace Gardavik.Elements.ExternalSystems.CalculationEngines.EpgCalculation.Ep
                     }
                     else {
                         // A device without a relevant heating net generates its own heat, so it is
-                        // added as a local generator and counts as electricity for split units and
-                        // as gas otherwise.
+                        // added as a local generator: a split unit counts as other transport,
+                        // any other device as local.
                         ParentSystem.Distribution.TransportType |=
                             (device.IsSplitUnit
-                                 ? EpgHeatingDistribution.DistributionTransportType.Electricity
-                                 : EpgHeatingDistribution.DistributionTransportType.Gas);
+                                 ? EpgHeatingDistribution.DistributionTransportType.Other
+                                 : EpgHeatingDistribution.DistributionTransportType.Local);
                         // add generator (only once)
                         ParentSystem.Generation.AddLocalGenerator(device);
                     }

@@ -48,7 +48,7 @@ namespace Gardavik.Elements.ExternalSystems.CalculationEngines.EpgCalculation.Ep
         public bool IsLowTemperature {
             get {
                 if (_isLowTemperature == null) {
-                    _isLowTemperature = UsesAirDistribution ? Ahu.Data.IsLowtemperature : EmissionDevice.IsLowTemperature;
+                    _isLowTemperature = UsesAirDistribution ? Ahu.Data.IsLowTemperature : EmissionDevice.IsLowTemperature;
                 }
                 return (bool)_isLowTemperature;
             }

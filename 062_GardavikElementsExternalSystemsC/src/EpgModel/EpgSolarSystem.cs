@@ -127,7 +127,7 @@ namespace Gardavik.Elements.ExternalSystems.CalculationEngines.EpgCalculation.Ep
                     // Setting-level choices that change the calculation route must be the same for
                     // every connected generator. When they differ, the set is rejected rather than
                     // given an assumed value.
-                    IEnumerable<SolarBoilerUse> solarBoilerUses = SolarGenerators.Select(gen => gen.SolarBoilerData.SolarBoilerUse).Distinct().ToList();
+                    IEnumerable<SolarBoilerUse> solarBoilerUses = SolarGenerators.Select(gen => gen.SolarBoilerData.GetSolarBoilerUse()).Distinct().ToList();
 
                     if (solarBoilerUses.Count() > 1)
                         throw new EpgCalculationException(string.Format("{0} is niet eenduidig m.b.t. het gebruik voor ruimte- en/of tapwaterverwarming", this), this);
@@ -223,9 +223,9 @@ namespace Gardavik.Elements.ExternalSystems.CalculationEngines.EpgCalculation.Ep
         {
             switch (collectorType)
             {
-                case SolarCollectorType.NonSelective:
+                case SolarCollectorType.EvacuatedTube:
                     return 1;
-                case SolarCollectorType.SpectralSelective:
+                case SolarCollectorType.FlatPlate:
                     return 2;
             }
             throw new ArgumentOutOfRangeException("collectorType");
@@ -265,12 +265,12 @@ namespace Gardavik.Elements.ExternalSystems.CalculationEngines.EpgCalculation.Ep
         {
             switch (collectorCover)
             {
-                case SolarCollectorCover.SingleGlazing:
+                case SolarCollectorCover.Glass:
                     return 1;
-                case SolarCollectorCover.NoCover:
-                    return 3;
-                case SolarCollectorCover.DoubleGlazing:
+                case SolarCollectorCover.Plastic:
                     return 2;
+                case SolarCollectorCover.None:
+                    return 3;
             }
             throw new ArgumentOutOfRangeException("collectorCover");
         }
@@ -632,9 +632,9 @@ namespace Gardavik.Elements.ExternalSystems.CalculationEngines.EpgCalculation.Ep
         {
             switch (reheatingOperationMode)
             {
-                case SolarBoilerReheatingOperationMode.Open:
+                case SolarBoilerReheatingOperationMode.Continuous:
                     return 1;
-                case SolarBoilerReheatingOperationMode.Closed:
+                case SolarBoilerReheatingOperationMode.OnlyAtNight:
                     return 2;
             }
             throw new ArgumentOutOfRangeException("reheatingOperationMode");
@@ -671,12 +671,12 @@ namespace Gardavik.Elements.ExternalSystems.CalculationEngines.EpgCalculation.Ep
         {
             switch (storageTankLocation)
             {
+                case StorageTankLocation.HeatedSpace:
+                    return 1;
+                case StorageTankLocation.UnheatedSpace:
+                    return 2;
                 case StorageTankLocation.Outside:
                     return 3;
-                case StorageTankLocation.Inside:
-                    return 2;
-                case StorageTankLocation.InsideHeatedAreaBelowRuleOfThumb:
-                    return 1;
             }
             throw new ArgumentOutOfRangeException("storageTankLocation");
         }
@@ -1002,6 +1002,21 @@ namespace Gardavik.Elements.ExternalSystems.CalculationEngines.EpgCalculation.Ep
         }
 
         /// <summary>
+        /// The collector values of the calculation's flat-rate tables, the least favourable of the connected collectors.
+        /// </summary>
+        public double CollectorEfficiency => Collectors.Min(collector => (double)collector.GetFlatRateEfficiency(CompliesToSolarLabel));
+
+        public double CollectorHeatLossCoefficient => Collectors.Max(collector => (double)collector.GetFlatRateHeatLossCoefficient(CompliesToSolarLabel));
+
+        public double CollectorTemperatureDependentHeatLossCoefficient => Collectors.Max(collector => (double)collector.GetFlatRateTemperatureDependentHeatLossCoefficient(CompliesToSolarLabel));
+
+        public double CollectorAngleDependencyCoefficient => Collectors.Min(collector => (double)collector.GetFlatRateAngleDependencyCoefficient(CompliesToSolarLabel));
+
+        public double CollectorHeatExchangerHeatTransferCoefficient => Collectors.Min(collector => (double)collector.GetFlatRateHeatExchangerHeatTransferCoefficient(CompliesToSolarLabel));
+
+        private IEnumerable<SolarCollectorData> Collectors => SolarGenerators.Select(gen => gen.SolarBoilerData.SolarCollector.Data).Distinct();
+
+        /// <summary>
         /// De collectoren die een PVT-deel hebben.
         /// </summary>
         public IList<SolarCollectorData> SolarCollectorsWithPvt
@@ -1092,12 +1107,12 @@ namespace Gardavik.Elements.ExternalSystems.CalculationEngines.EpgCalculation.Ep
         {
             switch (pvtVentilationType)
             {
+                case PhotoVoltaicVentilationType.StronglyVentilated:
+                    return 1;
+                case PhotoVoltaicVentilationType.ModeratelyVentilated:
+                    return 2;
                 case PhotoVoltaicVentilationType.NotVentilated:
                     return 3;
-                case PhotoVoltaicVentilationType.Ventilated:
-                    return 2;
-                case PhotoVoltaicVentilationType.BackVentilated:
-                    return 1;
             }
             throw new ArgumentOutOfRangeException("pvtVentilationType");
         }
@@ -1173,25 +1188,23 @@ namespace Gardavik.Elements.ExternalSystems.CalculationEngines.EpgCalculation.Ep
         }
 
         /// <summary>
-        /// Other (6) ranks highest, so the descending sort would pick it over AmorphousSilicium (1)
-        /// when types are mixed, although the warning text names amorphous silicon.
         /// </summary>
         private static int GetPvtTypeOrder(PhotoVoltaicType pvtType)
         {
             switch (pvtType)
             {
-                case PhotoVoltaicType.AmorphousSilicium:
+                case PhotoVoltaicType.MonoCrystallineSilicon:
                     return 1;
-                case PhotoVoltaicType.AmorphousSiliciumGermanium:
+                case PhotoVoltaicType.MultiCrystallineSilicon:
                     return 2;
-                case PhotoVoltaicType.Other:
-                    return 6;
-                case PhotoVoltaicType.PolyCrystalline:
-                    return 5;
-                case PhotoVoltaicType.RibbonSilicium:
+                case PhotoVoltaicType.CopperIndiumGalliumDiselenide:
                     return 3;
-                case PhotoVoltaicType.Monocrystalline:
+                case PhotoVoltaicType.CadmiumTelluride:
                     return 4;
+                case PhotoVoltaicType.AmorphousSiliconWithMultipleJunctions:
+                    return 5;
+                case PhotoVoltaicType.AmorphousSiliconWithSingleJunction:
+                    return 6;
             }
             throw new ArgumentOutOfRangeException("pvtType");
         }

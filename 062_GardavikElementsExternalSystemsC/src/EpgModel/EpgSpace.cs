@@ -7,6 +7,7 @@ using Gardavik.NuoGui.DomainModel.ProjectModel;
 using Gardavik.NuoGui.DomainModel.ProjectModel.BuildingPartModel;
 using Gardavik.NuoGui.DomainModel.ProjectModel.VentilationModel;
 using Gardavik.NuoGui.DomainModel.QuantityTypeModel;
+using Gardavik.NuoGui.DomainModel.Library.Attributes;
 using Gardavik.NuoGui.DomainModel.Library.Localization;
 using ProjectEpgSpace = Gardavik.NuoGui.DomainModel.ProjectModel.EpgModel.EpgSpace;
 
@@ -176,7 +177,7 @@ namespace Gardavik.Elements.ExternalSystems.CalculationEngines.EpgCalculation.Ep
                 // is first converted to m³/h.
                 double valueInMeter3PerHour =
                     CalculatedRooms.Where(room => room.Ventilation.ActualData.Ventilation.FlowRatesEpg.UsesFlowRate).Sum(room =>
-                        (double)room.ConvertAirFlowRateToMeter3PerHour(CalculationModuleType.EpgCalculation, room.Ventilation.ActualData.Ventilation.FlowRatesEpg.FlowRate, CalculationSupport.Calculation.CurrentProject.CurrentVariant));
+                        (double)room.ConvertAirFlowRateToMeter3PerHour(CalculationModuleType.EpgCalculation, new AirFlowRateValue(room.Ventilation.ActualData.Ventilation.FlowRatesEpg.FlowRate.FlowRate, room.Ventilation.ActualData.Ventilation.FlowRatesEpg.FlowRate.Unit), CalculationSupport.Calculation.CurrentProject.CurrentVariant));
 
                 // Conversie voor EPG-berekening van M3/h naar L/s...
                 return valueInMeter3PerHour * (1.0 / 60 / 60) * 1000.0; 

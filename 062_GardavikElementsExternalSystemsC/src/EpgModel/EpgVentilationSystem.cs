@@ -100,7 +100,7 @@ namespace Gardavik.Elements.ExternalSystems.CalculationEngines.EpgCalculation.Ep
                         if (!ahu.CheckDistributionNets())
                             throw new EpgCalculationException(string.Format("{0} heeft een luchtbehandeling met een ontbrekende of foutieve koppeling naar de distributienetten", this), this);
 
-                        var nets = ahu.GetNets(true, SystemType.All).ToList();
+                        var nets = ahu.GetNets(SystemType.HeatingOrAndCooling, Ahu.Name).ToList();
                         // With no nets the field stays null, so the getter answers false and
                         // recomputes on every read.
                         if (nets.Any())

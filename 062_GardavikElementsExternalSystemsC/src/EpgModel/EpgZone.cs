@@ -105,22 +105,22 @@ namespace Gardavik.Elements.ExternalSystems.CalculationEngines.EpgCalculation.Ep
 
         public IEnumerable<EmissionDevice> EmissionDevices
         {
-            get { return ProjectSpace.ZoneData.EmissionDevices; }
+            get { return ProjectSpace.ZoneData.RepresentativeEmission(CalculationSupport.Calculation.CurrentProject.CurrentVariant).EmissionDevices; }
         }
         
         public EmissionDhwData GetEmissionDhw()
         {
-            return ProjectSpace.ZoneData.RepresentativeEmissionDhw;
+            return ProjectSpace.ZoneData.RepresentativeEmissionDhw(CalculationSupport.Calculation.CurrentProject.CurrentVariant);
         }
 
         /// <summary>
-        /// Always All, whatever the zone's storeys.
+        /// Always the whole building, whatever the zone's storeys.
         /// </summary>
         public MultiStoreyZoneType MultiStoreyZoneType
         {
             get
             {
-                return MultiStoreyZoneType.All;
+                return MultiStoreyZoneType.WholeBuilding;
             }
         }
     }

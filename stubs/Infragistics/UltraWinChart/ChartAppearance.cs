@@ -4,7 +4,17 @@ using System.Drawing;
 
 namespace Infragistics.UltraChart.Shared.Styles
 {
-    public enum ChartType { ColumnChart, BarChart, Bar3D, ScatterChart, CompositeChart }
+    public enum ChartType { ColumnChart, BarChart, Bar3D, ScatterChart, CompositeChart, LineChart }
+
+    public enum MeasureType { Percentage, Pixels }
+
+    public enum AxisNumber { X_Axis, Y_Axis, Y2_Axis, X2_Axis }
+
+    public enum AxisDataType { Numeric, String, Time, DateTime }
+
+    public enum SetLabelAxisType { Automatic, GridIndexed, GridIndexValues, ContinuousData }
+
+    public enum AxisIntervalType { Milliseconds, Seconds, Minutes, Hours, Days, Weeks, Months, Years }
 
     public enum AxisRangeType { Automatic, Custom }
 
@@ -16,13 +26,13 @@ namespace Infragistics.UltraChart.Shared.Styles
 
     public enum AxisTickStyle { Smart, DataInterval, Percentage }
 
-    public enum PaintElementType { None, SolidFill, Gradient, Hatch, Image }
+    public enum PaintElementType { None, SolidFill, Gradient, Hatch, Image, Color }
 
     public enum ColorModels { LinearRange, CustomLinear, CustomSkin, PureRandom }
 
     public enum SymbolIcon { None, Circle, Square, Diamond, Triangle, Cross, Random }
 
-    public enum SymbolIconSize { Auto, Small, Medium, Large, Size12x12 }
+    public enum SymbolIconSize { Auto, Small, Medium, Large, Size12x12, Default, Dimension5, SizeLarge }
 }
 
 namespace Infragistics.UltraChart.Resources.Appearance
@@ -31,6 +41,18 @@ namespace Infragistics.UltraChart.Resources.Appearance
 
     public class PaintElement
     {
+        public PaintElement()
+        {
+        }
+
+        public PaintElement(Color color)
+        {
+            Fill = color;
+            Stroke = color;
+        }
+
+        public Color Stroke { get; set; }
+
         public PaintElementType ElementType { get; set; }
 
         public Color Fill { get; set; }
@@ -51,6 +73,8 @@ namespace Infragistics.UltraChart.Resources.Appearance
 
     public class LineAppearance
     {
+        public int Thickness { get; set; } = 1;
+
         public float SplineTension { get; set; }
     }
 
@@ -59,6 +83,10 @@ namespace Infragistics.UltraChart.Resources.Appearance
         public int ColumnX { get; set; }
 
         public int ColumnY { get; set; } = 1;
+
+        public int GroupByColumn { get; set; }
+
+        public bool UseGroupByColumn { get; set; }
 
         public bool ConnectWithLines { get; set; }
 
@@ -133,6 +161,16 @@ namespace Infragistics.UltraChart.Resources.Appearance
 
     public class AxisItem
     {
+        public AxisNumber OrientationType { get; set; }
+
+        public AxisDataType DataType { get; set; }
+
+        public SetLabelAxisType SetLabelAxisType { get; set; }
+
+        public AxisIntervalType TickmarkIntervalType { get; set; }
+
+        public double TickmarkPercentage { get; set; }
+
         public int Extent { get; set; }
 
         public AxisLabelAppearance Labels { get; } = new AxisLabelAppearance();
@@ -217,6 +255,24 @@ namespace Infragistics.UltraChart.Resources.Appearance
 
     public class ChartLayerAppearance
     {
+        private ChartType _chartType;
+
+        public ChartType ChartType
+        {
+            get => _chartType;
+            set
+            {
+                _chartType = value;
+                ChartTypeAppearance = value == ChartType.LineChart ? new LineChartAppearance() : null;
+            }
+        }
+
+        public object ChartTypeAppearance { get; private set; }
+
+        public ChartArea ChartArea { get; set; }
+
+        public Infragistics.UltraChart.Data.Series.SeriesCollection Series { get; } = new Infragistics.UltraChart.Data.Series.SeriesCollection();
+
         public AxisItem AxisX { get; set; }
 
         public AxisItem AxisY { get; set; }
@@ -226,6 +282,46 @@ namespace Infragistics.UltraChart.Resources.Appearance
 
     public class CompositeChartAppearance
     {
+        public ChartLayerCollection ChartLayers { get; } = new ChartLayerCollection();
+
+        public List<ChartArea> ChartAreas { get; } = new List<ChartArea>();
+
+        public List<CompositeLegend> Legends { get; } = new List<CompositeLegend>();
+    }
+
+    public class ChartLayerCollection : List<ChartLayerAppearance>
+    {
+    }
+
+    public class LineChartAppearance
+    {
+        public LineDrawStyle DrawStyle { get; set; }
+    }
+
+    /// <summary>A plotting surface of a composite chart; Bounds in percent of the chart where BoundsMeasureType says so.</summary>
+    public class ChartArea
+    {
+        public MeasureType BoundsMeasureType { get; set; }
+
+        public Rectangle Bounds { get; set; }
+
+        public List<AxisItem> Axes { get; } = new List<AxisItem>();
+    }
+
+    public class CompositeLegend : System.IDisposable
+    {
+        public void Dispose() => LabelStyle.Font?.Dispose();
+
         public List<ChartLayerAppearance> ChartLayers { get; } = new List<ChartLayerAppearance>();
+
+        public Infragistics.UltraChart.Core.Primitives.LabelStyle LabelStyle { get; } = new Infragistics.UltraChart.Core.Primitives.LabelStyle();
+
+        public MeasureType BoundsMeasureType { get; set; }
+
+        public BorderAppearance Border { get; } = new BorderAppearance();
+
+        public bool Visible { get; set; } = true;
+
+        public Rectangle Bounds { get; set; }
     }
 }

@@ -1,11 +1,16 @@
 // Stand-in for the Infragistics chart control: draws the numbers of its data table plainly (scatter points, or one bar per value).
 using System;
+using System.Collections;
+using System.Collections.Generic;
 using System.ComponentModel;
 using System.Data;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
+using Infragistics.UltraChart.Core;
+using Infragistics.UltraChart.Data.Series;
 using Infragistics.UltraChart.Resources.Appearance;
+using Infragistics.UltraChart.Shared.Events;
 using Infragistics.UltraChart.Shared.Styles;
 
 namespace Infragistics.Win.UltraWinChart
@@ -40,7 +45,28 @@ namespace Infragistics.Win.UltraWinChart
             DoubleBuffered = true;
         }
 
+        public event FillSceneGraphEventHandler FillSceneGraph;
+
+        public event ChartDataInvalidEventHandler InvalidDataReceived;
+
         public ChartType ChartType { get; set; }
+
+        public SeriesCollection Series { get; } = new SeriesCollection();
+
+        public void DataBind() => Invalidate();
+
+        public void InvalidateLayers() => Invalidate();
+
+        public Image GetImage(int width, int height)
+        {
+            var image = new Bitmap(Math.Max(width, 1), Math.Max(height, 1));
+            using (var g = Graphics.FromImage(image))
+            {
+                Draw(g, new Rectangle(0, 0, image.Width, image.Height));
+            }
+
+            return image;
+        }
 
         public AxisAppearance Axis { get; } = new AxisAppearance();
 
@@ -116,18 +142,84 @@ namespace Infragistics.Win.UltraWinChart
 
             g.DrawLine(Pens.Black, area.Left, area.Bottom, area.Right, area.Bottom);
             g.DrawLine(Pens.Black, area.Left, area.Top, area.Left, area.Bottom);
-            if (!(DataSource is DataTable table) || table.Rows.Count == 0)
+            double minX, maxX, minY, maxY;
+            var table = DataSource as DataTable;
+            if (CompositeChart.ChartLayers.Any(l => l.Series.Any()))
             {
+                DrawComposite(g, area, out minX, out maxX, out minY, out maxY);
+            }
+            else if (table == null || table.Rows.Count == 0)
+            {
+                DrawInvalidData(g, area);
                 return;
             }
-
-            if (ChartType == ChartType.ScatterChart)
+            else if (ChartType == ChartType.ScatterChart)
             {
-                DrawScatter(g, area, table);
+                DrawScatter(g, area, table, out minX, out maxX, out minY, out maxY);
             }
             else
             {
-                DrawBars(g, area, table);
+                DrawBars(g, area, table, out minX, out maxX, out minY, out maxY);
+            }
+
+            var sceneGraph = new SceneGraph();
+            var grid = new Hashtable
+            {
+                ["X"] = new MappedAxis(minX, maxX, area.Left, area.Right),
+                ["Y"] = new MappedAxis(minY, maxY, area.Bottom, area.Top)
+            };
+            FillSceneGraph?.Invoke(this, new FillSceneGraphEventArgs(sceneGraph, new ChartCore(area, bounds), grid));
+            var state = g.Save();
+            foreach (var primitive in sceneGraph)
+            {
+                primitive.Render(g);
+            }
+
+            g.Restore(state);
+        }
+
+        private void DrawInvalidData(Graphics g, Rectangle area)
+        {
+            var e = new ChartDataInvalidEventArgs { Text = "No data" };
+            InvalidDataReceived?.Invoke(this, e);
+            using (var brush = new SolidBrush(e.LabelStyle.FontColor.IsEmpty ? Color.Black : e.LabelStyle.FontColor))
+            using (var format = new StringFormat { Alignment = e.LabelStyle.HorizontalAlign, LineAlignment = StringAlignment.Center })
+            {
+                g.DrawString(e.Text, e.LabelStyle.Font, brush, area, format);
+            }
+        }
+
+        private void DrawComposite(Graphics g, Rectangle area, out double minX, out double maxX, out double minY, out double maxY)
+        {
+            var layers = CompositeChart.ChartLayers.Where(l => l.Series.Any()).ToArray();
+            var points = layers.SelectMany(l => l.Series.OfType<NumericTimeSeries>()).SelectMany(s => s.Points).Where(p => !p.Empty).ToArray();
+            Range(layers[0].AxisX ?? Axis.X, points.Select(p => (double)p.TimeValue.Ticks).ToArray(), out minX, out maxX);
+            Range(layers[0].AxisY ?? Axis.Y, points.Select(p => p.NumericValue).ToArray(), out minY, out maxY);
+            foreach (var layer in layers)
+            {
+                Range(layer.AxisX ?? Axis.X, points.Select(p => (double)p.TimeValue.Ticks).ToArray(), out var layerMinX, out var layerMaxX);
+                Range(layer.AxisY ?? Axis.Y, points.Select(p => p.NumericValue).ToArray(), out var layerMinY, out var layerMaxY);
+                var dash = (layer.ChartTypeAppearance as LineChartAppearance)?.DrawStyle == LineDrawStyle.Dash;
+                foreach (var series in layer.Series.OfType<NumericTimeSeries>())
+                {
+                    var screen = series.Points.Where(p => !p.Empty).Select(p => new PointF(
+                        area.Left + (float)((p.TimeValue.Ticks - layerMinX) / (layerMaxX - layerMinX) * area.Width),
+                        area.Bottom - (float)((p.NumericValue - layerMinY) / (layerMaxY - layerMinY) * area.Height))).ToArray();
+                    if (screen.Length < 2)
+                    {
+                        continue;
+                    }
+
+                    using (var pen = new Pen(series.PEs.Count > 0 ? series.PEs[0].Fill : SeriesColor(0)))
+                    {
+                        if (dash)
+                        {
+                            pen.DashStyle = System.Drawing.Drawing2D.DashStyle.Dash;
+                        }
+
+                        g.DrawLines(pen, screen);
+                    }
+                }
             }
         }
 
@@ -152,18 +244,22 @@ namespace Infragistics.Win.UltraWinChart
             }
         }
 
-        private void DrawScatter(Graphics g, Rectangle area, DataTable table)
+        private void DrawScatter(Graphics g, Rectangle area, DataTable table, out double minX, out double maxX, out double minY, out double maxY)
         {
             var points = table.Rows.Cast<DataRow>()
                 .Select(row => new { X = ToDouble(row[ScatterChart.ColumnX]), Y = ToDouble(row[ScatterChart.ColumnY]) })
                 .Where(p => p.X.HasValue && p.Y.HasValue)
                 .Select(p => new { X = p.X.Value, Y = p.Y.Value })
                 .ToArray();
-            Range(Axis.X, points.Select(p => p.X).ToArray(), out var minX, out var maxX);
-            Range(Axis.Y, points.Select(p => p.Y).ToArray(), out var minY, out var maxY);
+            Range(Axis.X, points.Select(p => p.X).ToArray(), out var x0, out var x1);
+            Range(Axis.Y, points.Select(p => p.Y).ToArray(), out var y0, out var y1);
+            minX = x0;
+            maxX = x1;
+            minY = y0;
+            maxY = y1;
             var screen = points.Select(p => new PointF(
-                area.Left + (float)((p.X - minX) / (maxX - minX) * area.Width),
-                area.Bottom - (float)((p.Y - minY) / (maxY - minY) * area.Height))).ToArray();
+                area.Left + (float)((p.X - x0) / (x1 - x0) * area.Width),
+                area.Bottom - (float)((p.Y - y0) / (y1 - y0) * area.Height))).ToArray();
             using (var pen = new Pen(SeriesColor(0)))
             {
                 if (ScatterChart.ConnectWithLines && screen.Length > 1)
@@ -179,16 +275,20 @@ namespace Infragistics.Win.UltraWinChart
             }
         }
 
-        private void DrawBars(Graphics g, Rectangle area, DataTable table)
+        private void DrawBars(Graphics g, Rectangle area, DataTable table, out double minX, out double maxX, out double minY, out double maxY)
         {
             var columns = table.Columns.Cast<DataColumn>().Where(c => c.DataType != typeof(string)).ToArray();
             var values = table.Rows.Cast<DataRow>().SelectMany(row => columns.Select(c => ToDouble(row[c]) ?? 0)).ToArray();
+            minX = 0;
+            maxX = Math.Max(values.Length, 1);
+            Range(Axis.Y, values, out var min, out var max);
+            minY = min;
+            maxY = max;
             if (values.Length == 0)
             {
                 return;
             }
 
-            Range(Axis.Y, values, out var min, out var max);
             var width = (float)area.Width / values.Length;
             for (var i = 0; i < values.Length; i++)
             {

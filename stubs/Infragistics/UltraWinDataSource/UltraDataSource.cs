@@ -96,7 +96,15 @@ namespace Infragistics.Win.UltraWinDataSource
             Row = row;
         }
 
-        internal DataRow Row { get; }
+        /// <summary>A row not yet added, holding pairs of column key and value.</summary>
+        public UltraDataRow(object[] keysAndValues)
+        {
+            KeysAndValues = keysAndValues;
+        }
+
+        internal object[] KeysAndValues { get; }
+
+        internal DataRow Row { get; set; }
 
         public int Index => Row.Table.Rows.IndexOf(Row);
     }
@@ -116,5 +124,21 @@ namespace Infragistics.Win.UltraWinDataSource
         public UltraDataRow Add(object[] values) => new UltraDataRow(_table.Rows.Add(values));
 
         public void Clear() => _table.Rows.Clear();
+
+        /// <summary>Adds rows made with key and value pairs.</summary>
+        public void AddRange(object[] rows)
+        {
+            foreach (UltraDataRow row in rows)
+            {
+                var dataRow = _table.NewRow();
+                for (var i = 0; i + 1 < row.KeysAndValues.Length; i += 2)
+                {
+                    dataRow[(string)row.KeysAndValues[i]] = row.KeysAndValues[i + 1];
+                }
+
+                _table.Rows.Add(dataRow);
+                row.Row = dataRow;
+            }
+        }
     }
 }

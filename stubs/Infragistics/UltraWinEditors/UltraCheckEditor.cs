@@ -9,6 +9,50 @@ namespace Infragistics.Win.UltraWinEditors
     {
         public event EventHandler CheckedValueChanged;
 
+        /// <summary>Raised before a click changes the check state; cancelling keeps the state.</summary>
+        public event CancelEventHandler BeforeCheckStateChanged;
+
+        protected override void OnClick(EventArgs e)
+        {
+            var args = new CancelEventArgs();
+            BeforeCheckStateChanged?.Invoke(this, args);
+            if (!args.Cancel)
+            {
+                base.OnClick(e);
+            }
+        }
+
+        private Infragistics.Win.Appearance _appearance;
+
+        /// <summary>The editor's colours, applied when set and whenever they change.</summary>
+        public new Infragistics.Win.Appearance Appearance
+        {
+            get
+            {
+                if (_appearance == null)
+                {
+                    _appearance = new Infragistics.Win.Appearance();
+                    _appearance.Changed += (sender, e) => ApplyAppearance();
+                }
+                return _appearance;
+            }
+            set
+            {
+                _appearance = value;
+                if (value != null)
+                {
+                    value.Changed += (sender, e) => ApplyAppearance();
+                    ApplyAppearance();
+                }
+            }
+        }
+
+        private void ApplyAppearance()
+        {
+            if (!_appearance.BackColor.IsEmpty) BackColor = _appearance.BackColor;
+            ForeColor = _appearance.ForeColor.IsEmpty ? DefaultForeColor : _appearance.ForeColor;
+        }
+
         public void BeginInit()
         {
         }

@@ -27,6 +27,8 @@ namespace Infragistics.Win.UltraWinEditors
 
         public Color DefaultColor { get; set; }
 
+        public bool AllowEmpty { get; set; } = true;
+
         [Bindable(true)]
         public object Value
         {

@@ -19,6 +19,8 @@ namespace Infragistics.Win.UltraWinEditors
 
         public NumericType NumericType { get; set; }
 
+        public ButtonDisplayStyle SpinButtonDisplayStyle { get; set; }
+
         public void SelectAll() => Select(0, Text.Length);
 
         public new UIElementBorderStyle BorderStyle
@@ -93,6 +95,34 @@ namespace Infragistics.Win.UltraWinEditors
                 }
             }
             set => base.Value = Math.Min(Maximum, Math.Max(Minimum, value == null || value is DBNull ? 0m : Convert.ToDecimal(value)));
+        }
+
+        public IEditorDataFilter DataFilter { get; set; }
+
+        protected override void UpdateEditText()
+        {
+            if (DataFilter == null)
+            {
+                base.UpdateEditText();
+                return;
+            }
+            ChangingText = true;
+            Text = Convert.ToString(DataFilter.Convert(new EditorDataFilterConvertArgs(ConversionDirection.EditorToDisplay, Value)), System.Globalization.CultureInfo.CurrentCulture);
+        }
+
+        protected override void ValidateEditText()
+        {
+            if (DataFilter == null)
+            {
+                base.ValidateEditText();
+                return;
+            }
+            if (UserEdit)
+            {
+                UserEdit = false;
+                Value = DataFilter.Convert(new EditorDataFilterConvertArgs(ConversionDirection.DisplayToEditor, Text));
+            }
+            UpdateEditText();
         }
     }
 }

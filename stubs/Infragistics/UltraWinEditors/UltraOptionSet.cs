@@ -19,7 +19,30 @@ namespace Infragistics.Win.UltraWinEditors
 
         public event EventHandler ValueChanged;
 
+        public object GlyphInfo { get; set; }
+
+        public int MaxColumnWidth { get; set; }
+
+        public int TextIndentation { get; set; }
+
+        public int MinColumnWidth { get; set; }
+
+        public DefaultableBoolean UseOsThemes { get; set; }
+
         public new ValueListItemsCollection Items { get; } = new ValueListItemsCollection();
+
+        /// <summary>A list box has no transparent background, so a transparent colour keeps the current one.</summary>
+        public override System.Drawing.Color BackColor
+        {
+            get => base.BackColor;
+            set { if (value.A == 255 || value.IsEmpty) base.BackColor = value; }
+        }
+
+        public System.Drawing.Color BackColorInternal
+        {
+            get => BackColor;
+            set => BackColor = value;
+        }
 
         public int ItemSpacingVertical { get; set; }
 

@@ -9,6 +9,18 @@ namespace Infragistics.Win.UltraWinEditors
     {
         public event EventHandler ValueChanged;
 
+        public bool AlwaysInEditMode { get; set; }
+
+        public ScrollBars Scrollbars
+        {
+            get => ScrollBars;
+            set
+            {
+                Multiline = value != ScrollBars.None || Multiline;
+                ScrollBars = value;
+            }
+        }
+
         public object Value
         {
             get => Text;

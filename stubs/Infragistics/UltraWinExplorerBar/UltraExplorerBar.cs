@@ -24,6 +24,7 @@ namespace Infragistics.Win.UltraWinExplorerBar
     public partial class UltraExplorerBar : Panel, ISupportInitialize
     {
         private UltraExplorerBarItem _activeItem;
+        private UltraExplorerBarGroup _activeGroup;
 
         public UltraExplorerBar()
         {
@@ -35,7 +36,16 @@ namespace Infragistics.Win.UltraWinExplorerBar
 
         public UltraExplorerBarGroupsCollection Groups { get; }
 
-        public UltraExplorerBarGroup ActiveGroup { get; set; }
+        public UltraExplorerBarGroup ActiveGroup
+        {
+            get => _activeGroup;
+            set
+            {
+                if (_activeGroup == value) return;
+                _activeGroup = value;
+                ActiveGroupChanged?.Invoke(this, new GroupEventArgs(value));
+            }
+        }
 
         public UltraExplorerBarGroup SelectedGroup { get; set; }
 
@@ -67,13 +77,29 @@ namespace Infragistics.Win.UltraWinExplorerBar
             SuspendLayout();
             var old = Controls.Cast<Control>().ToArray();
             Controls.Clear();
-            foreach (var control in old) control.Dispose();
+            foreach (var control in old.Where(c => !Groups.Any(g => g.Container == c))) control.Dispose();
             var top = 0;
-            foreach (var group in Groups)
+            foreach (var group in Groups.Where(g => g.Visible))
             {
-                var header = new Label { Text = group.Text, Font = new Font(Font, FontStyle.Bold), Enabled = group.Enabled, Location = new Point(0, top), Width = ClientSize.Width, Anchor = AnchorStyles.Left | AnchorStyles.Right | AnchorStyles.Top };
-                Controls.Add(header);
-                top += header.Height;
+                if (group.Settings.HeaderVisible != DefaultableBoolean.False)
+                {
+                    var header = new Label { Text = group.Text, Font = new Font(Font, FontStyle.Bold), Enabled = group.Enabled, Location = new Point(0, top), Width = ClientSize.Width, Anchor = AnchorStyles.Left | AnchorStyles.Right | AnchorStyles.Top, Tag = group };
+                    header.Click += (sender, e) => ActiveGroup = (UltraExplorerBarGroup)((Control)sender).Tag;
+                    Controls.Add(header);
+                    top += header.Height;
+                }
+
+                if (group.Settings.Style == GroupStyle.ControlContainer)
+                {
+                    group.Container.Location = new Point(0, top);
+                    group.Container.Width = ClientSize.Width;
+                    group.Container.Enabled = group.Enabled;
+                    group.Container.Visible = group == ActiveGroup || ActiveGroup == null;
+                    Controls.Add(group.Container);
+                    top += group.Container.Visible ? group.Container.Height : 0;
+                    continue;
+                }
+
                 foreach (var item in group.Items)
                 {
                     var button = new Button
@@ -92,7 +118,16 @@ namespace Infragistics.Win.UltraWinExplorerBar
                         Tag = item
                     };
                     button.FlatAppearance.BorderSize = 0;
-                    button.Click += (sender, e) => ActiveItem = (UltraExplorerBarItem)((Control)sender).Tag;
+                    button.Click += (sender, e) =>
+                    {
+                        ActiveItem = (UltraExplorerBarItem)((Control)sender).Tag;
+                        ItemClick?.Invoke(this, new ItemEventArgs(ActiveItem));
+                    };
+                    if (!string.IsNullOrEmpty(item.ToolTipText))
+                    {
+                        _toolTip.SetToolTip(button, item.ToolTipText);
+                    }
+
                     Controls.Add(button);
                     top += button.Height;
                 }
@@ -116,6 +151,21 @@ namespace Infragistics.Win.UltraWinExplorerBar
         public UltraExplorerBarGroup this[int index] => _groups[index];
 
         public UltraExplorerBarGroup this[string key] => _groups.FirstOrDefault(g => g.Key == key) ?? throw new KeyNotFoundException("No group with key " + key);
+
+        public UltraExplorerBarGroup Add(string key) => Add(key, key);
+
+        public bool Exists(string key) => _groups.Any(g => g.Key == key);
+
+        public void AddRange(UltraExplorerBarGroup[] groups)
+        {
+            foreach (var group in groups)
+            {
+                group.ExplorerBar = _bar;
+                _groups.Add(group);
+            }
+
+            _bar.RefreshItems();
+        }
 
         public UltraExplorerBarGroup Add(string key, string text)
         {
@@ -186,6 +236,11 @@ namespace Infragistics.Win.UltraWinExplorerBar
             return item;
         }
 
+        public void Clear()
+        {
+            foreach (var item in _items.ToArray()) Remove(item);
+        }
+
         public void Remove(UltraExplorerBarItem item)
         {
             if (!_items.Remove(item)) return;
@@ -218,6 +273,8 @@ namespace Infragistics.Win.UltraWinExplorerBar
 
         public UltraExplorerBarGroup Group { get; internal set; }
 
+        public string ToolTipText { get; set; }
+
         public UltraExplorerBarItemSettings Settings { get; } = new UltraExplorerBarItemSettings();
     }
 
@@ -228,10 +285,26 @@ namespace Infragistics.Win.UltraWinExplorerBar
         public ItemAppearances AppearancesLarge { get; } = new ItemAppearances();
 
         public DefaultableBoolean UseDefaultImage { get; set; }
+
+        public ItemDragStyle AllowDragCopy { get; set; }
+
+        public ItemDragStyle AllowDragMove { get; set; }
+
+        public DefaultableBoolean AllowEdit { get; set; }
+
+        public ItemStyle Style { get; set; }
     }
 
     public class ItemAppearances
     {
         public Appearance Appearance { get; set; } = new Appearance();
+
+        public Appearance ActiveAppearance { get; set; } = new Appearance();
+
+        public Appearance CheckedAppearance { get; set; } = new Appearance();
+
+        public Appearance EditAppearance { get; set; } = new Appearance();
+
+        public Appearance HotTrackAppearance { get; set; } = new Appearance();
     }
 }

@@ -185,10 +185,45 @@ namespace Infragistics.Win.UltraWinGrid
                 _grid.FirstDisplayedScrollingRowIndex = row.GridRow.Index;
             }
         }
+
+        public void Scroll(RowScrollAction action)
+        {
+            int first = _grid.FirstDisplayedScrollingRowIndex;
+            int step = action == RowScrollAction.LineUp ? -1 : action == RowScrollAction.LineDown ? 1 : 0;
+            if (first >= 0 && first + step >= 0 && first + step < _grid.Rows.Count)
+            {
+                _grid.FirstDisplayedScrollingRowIndex = first + step;
+            }
+        }
     }
+
+    public enum RowScrollAction { LineUp, LineDown }
 
     public partial class UltraGrid
     {
         public RowScrollRegion ActiveRowScrollRegion => new RowScrollRegion(this);
+
+        /// <summary>Raised when the user starts dragging with the left button over selected rows.</summary>
+        public event System.ComponentModel.CancelEventHandler SelectionDrag;
+
+        private System.Drawing.Point _selectionDragStart;
+
+        protected override void OnMouseDown(MouseEventArgs e)
+        {
+            _selectionDragStart = e.Location;
+            base.OnMouseDown(e);
+        }
+
+        protected override void OnMouseMove(MouseEventArgs e)
+        {
+            base.OnMouseMove(e);
+            var size = SystemInformation.DragSize;
+            if (e.Button == MouseButtons.Left && SelectedRows.Count > 0 &&
+                (Math.Abs(e.X - _selectionDragStart.X) > size.Width || Math.Abs(e.Y - _selectionDragStart.Y) > size.Height))
+            {
+                _selectionDragStart = e.Location;
+                SelectionDrag?.Invoke(this, new System.ComponentModel.CancelEventArgs());
+            }
+        }
     }
 }

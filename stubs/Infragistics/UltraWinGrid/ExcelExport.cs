@@ -86,11 +86,14 @@ namespace Infragistics.Win.UltraWinGrid.ExcelExport
         public event EventHandler<ExportEndingEventArgs> ExportEnding;
 
         /// <summary>Writes a header row and then every row of the grid; columns in their visible order, hidden columns left out.</summary>
-        public Worksheet Export(UltraGrid grid, Worksheet worksheet)
+        public Worksheet Export(UltraGrid grid, Worksheet worksheet) => Export(grid, worksheet, 0, 0);
+
+        /// <summary>As Export, with the first row and column of the table on the sheet given.</summary>
+        public Worksheet Export(UltraGrid grid, Worksheet worksheet, int beginRow, int beginColumn)
         {
             ExportStarted?.Invoke(this, new ExportStartedEventArgs(grid.DisplayLayout, worksheet));
             UltraGridColumn[] columns = grid.DisplayLayout.Bands[0].Columns.Where(x => !x.Hidden).OrderBy(x => x.Header.VisiblePosition).ToArray();
-            int rowIndex = 0;
+            int rowIndex = beginRow;
             if (grid.ColumnHeadersVisible)
             {
                 for (int i = 0; i < columns.Length; i++)
@@ -99,7 +102,7 @@ namespace Infragistics.Win.UltraWinGrid.ExcelExport
                     HeaderCellExporting?.Invoke(this, args);
                     if (!args.Cancel)
                     {
-                        worksheet.Rows[rowIndex].Cells[i].Value = columns[i].Header.Caption;
+                        worksheet.Rows[rowIndex].Cells[i + beginColumn].Value = columns[i].Header.Caption;
                     }
                 }
                 rowIndex++;
@@ -113,7 +116,7 @@ namespace Infragistics.Win.UltraWinGrid.ExcelExport
                     CellExporting?.Invoke(this, args);
                     if (!args.Cancel)
                     {
-                        worksheet.Rows[rowIndex].Cells[i].Value = value is DBNull ? null : value;
+                        worksheet.Rows[rowIndex].Cells[i + beginColumn].Value = value is DBNull ? null : value;
                     }
                 }
                 rowIndex++;

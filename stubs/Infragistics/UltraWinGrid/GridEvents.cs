@@ -20,6 +20,8 @@ namespace Infragistics.Win.UltraWinGrid
 
     public delegate void DoubleClickRowEventHandler(object sender, DoubleClickRowEventArgs e);
 
+    public delegate void RowEventHandler(object sender, RowEventArgs e);
+
     public delegate void ErrorEventHandler(object sender, ErrorEventArgs e);
 
     public class InitializeLayoutEventArgs : EventArgs
@@ -79,6 +81,16 @@ namespace Infragistics.Win.UltraWinGrid
         public UltraGridRow[] Rows { get; }
 
         public bool DisplayPromptMsg { get; set; }
+    }
+
+    public class RowEventArgs : EventArgs
+    {
+        public RowEventArgs(UltraGridRow row)
+        {
+            Row = row;
+        }
+
+        public UltraGridRow Row { get; }
     }
 
     public class DoubleClickRowEventArgs : EventArgs

@@ -82,6 +82,8 @@ namespace Infragistics.Win.UltraWinGrid
 
         public Appearance PromptAppearance { get; set; }
 
+        public string Prompt { get; set; }
+
         public UIElementBorderStyle BorderStyle { get; set; }
     }
 

@@ -29,7 +29,9 @@ namespace Infragistics.Win.UltraWinGrid
             _grid.Invalidate();
         }
 
-        public IEnumerator<UltraGridRow> GetEnumerator() => _grid.GridRows.Cast<DataGridViewRow>().Where(x => !x.IsNewRow).Select(x => new UltraGridRow(_grid, x)).GetEnumerator();
+        public RowEnumerator GetEnumerator() => new RowEnumerator(_grid.GridRows.Cast<DataGridViewRow>().Where(x => !x.IsNewRow).Select(x => new UltraGridRow(_grid, x)).ToList());
+
+        IEnumerator<UltraGridRow> IEnumerable<UltraGridRow>.GetEnumerator() => GetEnumerator();
 
         IEnumerator IEnumerable.GetEnumerator() => GetEnumerator();
     }
@@ -91,6 +93,12 @@ namespace Infragistics.Win.UltraWinGrid
         }
 
         internal DataGridViewCell GridCell { get; }
+
+        public string ToolTipText
+        {
+            get => GridCell.ToolTipText;
+            set => GridCell.ToolTipText = value;
+        }
 
         public UltraGridRow Row { get; }
 
@@ -179,8 +187,34 @@ namespace Infragistics.Win.UltraWinGrid
             _grid.ClearSelection();
         }
 
-        public IEnumerator<UltraGridRow> GetEnumerator() => _grid.GridRows.Cast<DataGridViewRow>().Where(x => x.Selected && !x.IsNewRow).Select(x => new UltraGridRow(_grid, x)).GetEnumerator();
+        public RowEnumerator GetEnumerator() => new RowEnumerator(_grid.GridRows.Cast<DataGridViewRow>().Where(x => x.Selected && !x.IsNewRow).Select(x => new UltraGridRow(_grid, x)).ToList());
+
+        IEnumerator<UltraGridRow> IEnumerable<UltraGridRow>.GetEnumerator() => GetEnumerator();
 
         IEnumerator IEnumerable.GetEnumerator() => GetEnumerator();
+    }
+
+    /// <summary>Walks a snapshot of rows; Reset starts it over.</summary>
+    public class RowEnumerator : IEnumerator<UltraGridRow>
+    {
+        private readonly IList<UltraGridRow> _rows;
+        private int _index = -1;
+
+        internal RowEnumerator(IList<UltraGridRow> rows)
+        {
+            _rows = rows;
+        }
+
+        public UltraGridRow Current => _rows[_index];
+
+        object IEnumerator.Current => Current;
+
+        public bool MoveNext() => ++_index < _rows.Count;
+
+        public void Reset() => _index = -1;
+
+        public void Dispose()
+        {
+        }
     }
 }

@@ -6,6 +6,23 @@ namespace Infragistics.Win.UltraWinProgressBar
 {
     public class UltraProgressBar : ProgressBar, ISupportInitialize
     {
+        public UIElementBorderStyle BorderStyle { get; set; }
+
+        public DefaultableBoolean UseOsThemes { get; set; }
+
+        /// <summary>Look of the filled part of the bar; its back colour colours the bar.</summary>
+        public Appearance FillAppearance { get; } = new Appearance();
+
+        protected override void OnCreateControl()
+        {
+            base.OnCreateControl();
+            FillAppearance.Changed += (sender, e) => ForeColor = FillAppearance.BackColor;
+            if (!FillAppearance.BackColor.IsEmpty)
+            {
+                ForeColor = FillAppearance.BackColor;
+            }
+        }
+
         public void BeginInit()
         {
         }

@@ -48,9 +48,11 @@ namespace Infragistics.Win.UltraWinToolbars
     public class InstanceProps
     {
         public bool IsFirstInGroup { get; set; }
+
+        public int Width { get; set; }
     }
 
-    public enum ToolDisplayStyle { Default, ImageOnlyOnToolbars, TextOnlyAlways, TextOnlyInMenus, ImageAndText }
+    public enum ToolDisplayStyle { Default, ImageOnlyOnToolbars, TextOnlyAlways, TextOnlyInMenus, ImageAndText, Image }
 
     public partial class StateButtonTool : ButtonTool
     {
@@ -113,6 +115,24 @@ namespace Infragistics.Win.UltraWinToolbars
                 _value = value;
                 if (_comboBox != null) _comboBox.SelectedItem = ValueList.ValueListItems.FirstOrDefault(x => Equals(x.DataValue, value));
                 Manager?.OnToolValueChanged(this);
+            }
+        }
+
+        /// <summary>The item whose value is the tool's value; null when none is.</summary>
+        public object SelectedItem => ValueList.ValueListItems.FirstOrDefault(x => Equals(x.DataValue, _value));
+
+        /// <summary>Setting an index takes that item's value, after the combo has taken the current items.</summary>
+        public int SelectedIndex
+        {
+            get => ValueList.ValueListItems.IndexOf((Infragistics.Win.ValueListItem)SelectedItem);
+            set
+            {
+                if (_comboBox != null)
+                {
+                    _comboBox.Items.Clear();
+                    _comboBox.Items.AddRange(ValueList.ValueListItems.Cast<object>().ToArray());
+                }
+                Value = value >= 0 && value < ValueList.ValueListItems.Count ? ValueList.ValueListItems[value].DataValue : null;
             }
         }
 

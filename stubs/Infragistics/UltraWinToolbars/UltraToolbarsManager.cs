@@ -214,6 +214,8 @@ namespace Infragistics.Win.UltraWinToolbars
 
         public int DockedColumn { get; set; }
 
+        public DockedPosition DockedPosition { get; set; }
+
         public int DockedRow { get; set; }
 
         public bool IsStockToolbar { get; set; }

@@ -89,6 +89,112 @@ namespace Infragistics.Win.UltraWinTree
         public int NodeSpacingBefore { get; set; }
 
         public Appearance NodeAppearance { get; } = new Appearance();
+
+        public UltraTreeColumnSet ColumnSet { get; set; }
+    }
+
+    public enum NodeLayoutLabelPosition { Default, None, Left, Top, Right, Bottom }
+
+    public enum AutoFitColumns { Default, None, ResizeAllColumns, ExtendLastColumn }
+
+    public class UltraTreeNodeColumnLayoutInfo
+    {
+        public Size PreferredCellSize { get; set; }
+    }
+
+    public class UltraTreeNodeColumn
+    {
+        public UltraTreeNodeColumn(string key)
+        {
+            Key = key;
+        }
+
+        public string Key { get; }
+
+        public DefaultableBoolean CanShowExpansionIndicator { get; set; }
+
+        public UltraTreeNodeColumnLayoutInfo LayoutInfo { get; } = new UltraTreeNodeColumnLayoutInfo();
+    }
+
+    public class UltraTreeNodeColumnsCollection : List<UltraTreeNodeColumn>
+    {
+        public UltraTreeNodeColumn Add(string key)
+        {
+            var column = new UltraTreeNodeColumn(key);
+            Add(column);
+            return column;
+        }
+    }
+
+    public class UltraTreeColumnSet
+    {
+        public UltraTreeNodeColumnsCollection Columns { get; } = new UltraTreeNodeColumnsCollection();
+    }
+
+    public class UltraTreeColumnSettings
+    {
+        public UltraTreeColumnSet RootColumnSet { get; set; }
+
+        public NodeLayoutLabelPosition LabelPosition { get; set; }
+
+        public AutoFitColumns AutoFitColumns { get; set; }
+
+        public DefaultableBoolean CellWrapText { get; set; }
+    }
+
+    /// <summary>A node's value in a column; the value of the node's first column is its caption.</summary>
+    public class UltraTreeNodeCell
+    {
+        private readonly UltraTreeNode _node;
+        private readonly bool _caption;
+        private object _value;
+
+        internal UltraTreeNodeCell(UltraTreeNode node, bool caption)
+        {
+            _node = node;
+            _caption = caption;
+        }
+
+        public object Value
+        {
+            get => _value;
+            set
+            {
+                _value = value;
+                if (_caption)
+                {
+                    _node.Text = value?.ToString();
+                }
+            }
+        }
+
+        public Appearance Appearance { get; } = new Appearance();
+    }
+
+    public class UltraTreeNodeCellsCollection
+    {
+        private readonly UltraTreeNode _node;
+        private readonly Dictionary<string, UltraTreeNodeCell> _cells = new Dictionary<string, UltraTreeNodeCell>();
+
+        internal UltraTreeNodeCellsCollection(UltraTreeNode node)
+        {
+            _node = node;
+        }
+
+        public UltraTreeNodeCell this[string key]
+        {
+            get
+            {
+                if (!_cells.TryGetValue(key, out var cell))
+                {
+                    var first = _node.DataColumnSetResolved.Columns.FirstOrDefault();
+                    cell = new UltraTreeNodeCell(_node, first == null || first.Key == key);
+                    _cells.Add(key, cell);
+                }
+
+                return cell;
+            }
+        }
     }
 
     public class UltraTreeNode : TreeNode, IDisposable
@@ -99,6 +205,7 @@ namespace Infragistics.Win.UltraWinTree
         {
             Name = key;
             Nodes = new TreeNodesCollection(base.Nodes);
+            Cells = new UltraTreeNodeCellsCollection(this);
             Override.NodeAppearance.Changed += (sender, e) => ForeColor = Override.NodeAppearance.ForeColor;
         }
 
@@ -106,10 +213,50 @@ namespace Infragistics.Win.UltraWinTree
         {
         }
 
+        protected UltraTreeNode(System.Runtime.Serialization.SerializationInfo info, System.Runtime.Serialization.StreamingContext context) : base(info, context)
+        {
+            Nodes = new TreeNodesCollection(base.Nodes);
+            Cells = new UltraTreeNodeCellsCollection(this);
+        }
+
         /// <summary>Collapses this node and every node below it.</summary>
         public void CollapseAll() => Collapse(false);
 
         public string Key => Name;
+
+        public UltraTreeNodeCellsCollection Cells { get; }
+
+        /// <summary>The columns the node shows: its own set, else its tree's root set.</summary>
+        public UltraTreeColumnSet DataColumnSetResolved =>
+            Override.ColumnSet ?? (TreeView as UltraTree)?.ColumnSettings.RootColumnSet ?? new UltraTreeColumnSet();
+
+        public bool Selected
+        {
+            get => TreeView != null && TreeView.SelectedNode == this;
+            set
+            {
+                if (TreeView == null)
+                {
+                    return;
+                }
+
+                if (value)
+                {
+                    TreeView.SelectedNode = this;
+                }
+                else if (TreeView.SelectedNode == this)
+                {
+                    TreeView.SelectedNode = null;
+                }
+            }
+        }
+
+        /// <summary>Moves the node to the index in the collection.</summary>
+        public void Reposition(TreeNodesCollection nodes, int index)
+        {
+            nodes.Remove(this);
+            nodes.Insert(Math.Min(Math.Max(index, 0), nodes.Count), this);
+        }
 
         /// <summary>The node's caption; a derived node may compute it, and it is shown when the node is added.</summary>
         public new virtual string Text
@@ -240,6 +387,8 @@ namespace Infragistics.Win.UltraWinTree
         }
 
         public Appearance Appearance { get; } = new Appearance();
+
+        public UltraTreeColumnSettings ColumnSettings { get; } = new UltraTreeColumnSettings();
 
         public ViewStyle ViewStyle { get; set; }
 

@@ -341,6 +341,14 @@ namespace Gardavik.NuoGui.DomainModel.ProjectModel.EpgModel
             return GetRooms().Where(x=>x.GetBuilding().UseInCalculations);
         }
 
+        /// <summary>
+        /// The rooms of a space are valid when none of them also belongs to another EPG space.
+        /// </summary>
+        public virtual bool HasValidRoomCollection
+        {
+            get { return GetRooms().All(room => ProjectVersion.EpgSpaces.Count(space => space.IsAssociatedToRoom(room)) == 1); }
+        }
+
         public virtual bool HasAtLeastOneRoom
         {
             get { return GetCalculatedRooms().FirstOrDefault() != null; }

@@ -190,6 +190,22 @@ namespace Gardavik.NuoGui.DomainModel.ProjectModel.EpgModel
 			return Zone.ActualEmission(variant);
 		}
 
+		/// <summary>
+		/// The hot water emission of the zone's first calculated room; null without calculated rooms.
+		/// </summary>
+		public virtual ProjectModel.EmissionModel.EmissionDhwData RepresentativeEmissionDhw(ProjectManagementModel.Variant variant)
+		{
+			return Zone.GetCalculatedRooms().Select(room => room.GetActualEmissionDhw(variant)).FirstOrDefault();
+		}
+
+		/// <summary>
+		/// A zone lies in one building: its calculated rooms all belong to the same building.
+		/// </summary>
+		public virtual bool HasValidRoomCollection
+		{
+			get { return Zone.GetCalculatedRooms().Select(room => room.GetBuilding()).Distinct().Count() <= 1; }
+		}
+
 		public virtual IEnumerable<ProjectModel.EmissionModel.EmissionDevice> GetSpecialEmissionDevices(ProjectManagementModel.Variant variant)
 		{
 			return Zone.GetSpecialEmissionDevices(variant);

@@ -1,6 +1,7 @@
 using Gardavik.NuoGui.DomainModel.ProjectModel;
 using System;
 using System.Collections.Generic;
+using System.Drawing;
 using System.Linq;
 using System.ComponentModel.DataAnnotations;
 using Gardavik.Elements.DomainModel;
@@ -103,7 +104,74 @@ namespace Gardavik.NuoGui.Presenters.Library.DisplayControl.Productivity
         /// </value>
         public Building UiBuilding { get; set; }
 
+        public DateTime? CalendarDate { get; set; }
+
+        /// <summary>
+        /// The one data type drawn for every enabled room in compare mode.
+        /// </summary>
+        public ResultsProductivityDataType RoomResultSelected { get; set; }
+
+        /// <summary>
+        /// The rooms enabled in compare mode with their line colours; not part of equality.
+        /// </summary>
+        public Dictionary<Room, Color> RoomColorDictionary { get; private set; } = new Dictionary<Room, Color>();
+
+        /// <summary>
+        /// LevelType and GraphicsSetting as one value; Building has no compare variant.
+        /// </summary>
+        public ExtendedProductivityLevel ExtendedLevel
+        {
+            get => ConstructExtendedLevel(LevelType, GraphicsSetting);
+            set => (LevelType, GraphicsSetting) = DeconstructExtendedLevel(value);
+        }
+
         #endregion
+
+        public static ExtendedProductivityLevel ConstructExtendedLevel(ResultsProductivityLevelType level, GraphicsSettingType graphicsSetting)
+        {
+            switch (level)
+            {
+                case ResultsProductivityLevelType.Room:
+                    return graphicsSetting == GraphicsSettingType.Compare ? ExtendedProductivityLevel.RoomCompare : ExtendedProductivityLevel.RoomStandard;
+                case ResultsProductivityLevelType.Building:
+                    return ExtendedProductivityLevel.Building;
+                default:
+                    throw new ArgumentOutOfRangeException(nameof(level), level, null);
+            }
+        }
+
+        public static (ResultsProductivityLevelType level, GraphicsSettingType graphicsSetting) DeconstructExtendedLevel(ExtendedProductivityLevel extendedLevel)
+        {
+            switch (extendedLevel)
+            {
+                case ExtendedProductivityLevel.RoomStandard:
+                    return (ResultsProductivityLevelType.Room, GraphicsSettingType.Standard);
+                case ExtendedProductivityLevel.RoomCompare:
+                    return (ResultsProductivityLevelType.Room, GraphicsSettingType.Compare);
+                case ExtendedProductivityLevel.Building:
+                    return (ResultsProductivityLevelType.Building, GraphicsSettingType.Standard);
+                default:
+                    throw new ArgumentOutOfRangeException(nameof(extendedLevel), extendedLevel, null);
+            }
+        }
+
+        /// <summary>
+        /// A data type is shown when DataTypes holds it.
+        /// </summary>
+        public bool GetProductivitySetting(ResultsProductivityDataType dataType)
+        {
+            return DataTypes != null && DataTypes.Contains(dataType);
+        }
+
+        public void SetProductivitySetting(ResultsProductivityDataType dataType, bool enable)
+        {
+            DataTypes = DataTypes ?? new List<ResultsProductivityDataType?>();
+            DataTypes.RemoveAll(x => x == dataType);
+            if (enable)
+            {
+                DataTypes.Add(dataType);
+            }
+        }
 
         /// <summary>
         /// The selected room and building are left out, as they are chosen at run time.
@@ -128,6 +196,7 @@ namespace Gardavik.NuoGui.Presenters.Library.DisplayControl.Productivity
         {
             var clone = (ProductivityDisplaySettings)MemberwiseClone();
             clone.DataTypes = DataTypes == null ? null : new List<ResultsProductivityDataType?>(DataTypes);
+            clone.RoomColorDictionary = new Dictionary<Room, Color>(RoomColorDictionary);
             return clone;
         }
     }

@@ -10,6 +10,7 @@ namespace Gardavik.NuoGui.Presenters.Library.TimeSchedule.TimeScheduleWindowsFor
         Percentage = 1,
         State = 2,
         Sensitivity = Percentage,
-        Plant = State
+        Plant = State,
+        Hourly = Operation
     }
 }

@@ -1,15 +1,15 @@
-namespace Gardavik.IxleTor.Views.GuiComponents.PhotoVoltaicView
+namespace Gardavik.NuoGui.Views.GuiComponents.PhotoVoltaicView
 {
     using Gardavik.Elements.Common;
     using Gardavik.Elements.Presenters;
-    using Gardavik.IxleTor.DomainModel.Interfaces;
-    using Gardavik.IxleTor.DomainModel.ProjectModel.EmissionModel;
-    using Gardavik.IxleTor.Presenters.GuiComponents.LibraryItemsOperations;
-    using Gardavik.IxleTor.Presenters.GuiComponents.PhotoVoltaicView;
-    using Gardavik.IxleTor.Presenters.Library;
-    using Gardavik.IxleTor.Views.GuiComponents.Forms;
-    using Gardavik.IxleTor.Views.GuiComponents.LibraryItemsOperations;
-    using Gardavik.IxleTor.Views.Library.List;
+    using Gardavik.NuoGui.DomainModel.Interfaces;
+    using Gardavik.NuoGui.DomainModel.ProjectModel.EmissionModel;
+    using Gardavik.NuoGui.Presenters.GuiComponents.LibraryItemsOperations;
+    using Gardavik.NuoGui.Presenters.GuiComponents.PhotoVoltaicView;
+    using Gardavik.NuoGui.Presenters.Library;
+    using Gardavik.NuoGui.Views.GuiComponents.Forms;
+    using Gardavik.NuoGui.Views.GuiComponents.LibraryItemsOperations;
+    using Gardavik.NuoGui.Views.Library.List;
 
     public class PhotoVoltaicOperationsUserControl : LibraryItemsOperationsUserControl<PhotoVoltaicOnly>, IPhotoVoltaicOperationsView
     {

@@ -1,0 +1,9 @@
+namespace Gardavik.NuoGui.Presenters.GuiComponents.TimeScheduleView
+{
+    using Gardavik.NuoGui.Presenters.GuiComponents.LibraryItemsOperations;
+    using Gardavik.NuoGui.DomainModel.GeneralModel;
+
+    public interface ITimeSchedulePercentageOperationsView : ILibraryItemsOperationsView<FractionSchedule>
+    {
+    }
+}

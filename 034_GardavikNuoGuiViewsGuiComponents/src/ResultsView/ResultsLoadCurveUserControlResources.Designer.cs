@@ -1,0 +1,50 @@
+namespace Gardavik.NuoGui.Views.GuiComponents.ResultsView {
+    [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Resources.Tools.StronglyTypedResourceBuilder", "4.0.0.0")]
+    [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+    [global::System.Runtime.CompilerServices.CompilerGeneratedAttribute()]
+    internal class ResultsLoadCurveUserControlResources {
+
+        private static global::System.Resources.ResourceManager resourceMan;
+
+        private static global::System.Globalization.CultureInfo resourceCulture;
+
+        internal ResultsLoadCurveUserControlResources() {
+        }
+
+        internal static global::System.Resources.ResourceManager ResourceManager {
+            get {
+                if (object.ReferenceEquals(resourceMan, null)) {
+                    resourceMan = new global::System.Resources.ResourceManager("Gardavik.NuoGui.Views.GuiComponents.ResultsView.ResultsLoadCurveUserControlResources", typeof(ResultsLoadCurveUserControlResources).Assembly);
+                }
+                return resourceMan;
+            }
+        }
+
+        internal static global::System.Globalization.CultureInfo Culture {
+            get {
+                return resourceCulture;
+            }
+            set {
+                resourceCulture = value;
+            }
+        }
+
+        internal static string SaveGraphToolTip {
+            get {
+                return ResourceManager.GetString("SaveGraphToolTip", resourceCulture);
+            }
+        }
+
+        internal static string SaveTableToolTip {
+            get {
+                return ResourceManager.GetString("SaveTableToolTip", resourceCulture);
+            }
+        }
+
+        internal static string Title {
+            get {
+                return ResourceManager.GetString("Title", resourceCulture);
+            }
+        }
+    }
+}
