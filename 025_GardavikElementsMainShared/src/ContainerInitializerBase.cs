@@ -125,10 +125,11 @@ namespace Gardavik.Elements.Main.Shared
         private (ApplicationSettings applicationSettings, UserSettings userSettings) InitializeConfiguration()
         {
             // appSettings mocking
-            System.Configuration.ConfigurationManager.AppSettings.Set("AppVersion", AppVersion);
+            var appSettings = new System.Collections.Specialized.NameValueCollection(System.Configuration.ConfigurationManager.AppSettings);
+            appSettings.Set("AppVersion", AppVersion);
 
             // intialize prefilled settings for application
-            var applicationSettings = new ApplicationSettings(System.Configuration.ConfigurationManager.AppSettings);
+            var applicationSettings = new ApplicationSettings(appSettings);
             ServiceContainer.Register(applicationSettings);
 
             // CallUpgrade is true only until the first successful upgrade; it is cleared after
@@ -268,7 +269,7 @@ namespace Gardavik.Elements.Main.Shared
             var idplicenseServer = new IdpLicenseServer(applicationSettings, userSettings);
             ServiceContainer.Register<IIdpLicenseServer>(idplicenseServer);
 
-            var licenseProvider = new LicenseProvider(new LicenseLoader(new LicenseMigrationDialog()));
+            var licenseProvider = new LicenseProvider(new LicenseLoader(null));
             ServiceContainer.Register(licenseProvider);
 
             (PluginModuleInfoContainer pluginModuleInfoContainer, IGroupDefinitionFilter groupDefinitionFilter) = InitializePluginModules(eventAggregator, projectManager, licenseProvider, undoRedoArea, enableFloorPlans);
@@ -482,15 +483,6 @@ namespace Gardavik.Elements.Main.Shared
 
         private void InitModuleReport(EventAggregator eventAggregator, bool enableFloorPlans)
         {
-            var imageProducerFactory =
-                new ImageProducerFactory(
-                    eventAggregator.GetEvent<ProjectClosingEvent>(),
-                    eventAggregator.GetEvent<ProjectChangedEvent>());
-            // The floor-plan flag from Initialize only affects which image producers are set up.
-            imageProducerFactory.Init(enableFloorPlans);
-            ServiceContainer.Register<IImageProducerFactory>(
-                imageProducerFactory);
-
             var documentPartFactory = new DocumentPartFactory(new ImageSupport());
             ServiceContainer.Register<IDocumentPartFactory>(documentPartFactory);
         }

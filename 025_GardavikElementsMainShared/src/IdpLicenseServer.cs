@@ -37,7 +37,7 @@ namespace Gardavik.Elements.Main.Shared
                 var language = GetLanguage();
                 var loginMethod = GetLoginMethod();
                 var logConfigFileName = _applicationSettings.IdpLoginLog;
-                var isSilent = loginStartMode == LoginStartMode.SilentLogin;
+                var isSilent = loginStartMode != LoginStartMode.Forced;
 
                 // No progress callback is passed, so IntPtr.Zero is its parameter; "EL" identifies
                 // this application to the identity provider.
@@ -48,7 +48,7 @@ namespace Gardavik.Elements.Main.Shared
             {
                 DiagnosticLogger.Error("Error getting login data from IDP", exception);
                 licenseData = null;
-                return TryResult.Failure;
+                return TryResult.LoggedOut;
             }
         }
 
@@ -69,7 +69,7 @@ namespace Gardavik.Elements.Main.Shared
         private LoginMethod GetLoginMethod()
         {
             // An unrecognised login method throws here, and TryGetLicenseData then reports that as
-            // Failure.
+            // LoggedOut.
             return _applicationSettings.IdpLoginMethod switch
             {
                 "Default" => LoginMethod.Default,
@@ -81,7 +81,7 @@ namespace Gardavik.Elements.Main.Shared
         private static TryResult TryGetLoginData(string loginResult, out LicenseData licenseData)
         {
             DiagnosticLogger.Debug("Raw login data from IDP: " + (loginResult ?? "null"));
-            // A null login result means no data came back at all; it is treated as Failure without
+            // A null login result means no data came back at all; it is treated as LoggedOut without
             // parsing.
             if (loginResult != null)
             {
@@ -93,22 +93,22 @@ namespace Gardavik.Elements.Main.Shared
                 return tryResult;
             }
             licenseData = null;
-            return TryResult.Failure;
+            return TryResult.LoggedOut;
         }
 
         /// <summary>
         /// Maps the numeric login state from the login library's JSON to TryResult; an unknown
-        /// number throws, which the caller turns into Failure.
+        /// number throws, which the caller turns into LoggedOut.
         /// </summary>
         private static TryResult GetTryResult(int loginState)
         {
             return loginState switch
             {
-                0 => TryResult.Failure,
-                1 => TryResult.Success,
-                2 => TryResult.Cancel,
-                3 => TryResult.IncompleteInput,
-                4 => TryResult.SSOFailure,
+                0 => TryResult.LoggedOut,
+                1 => TryResult.Connected,
+                2 => TryResult.LoggedOut,
+                3 => TryResult.LoggedOut,
+                4 => TryResult.LoggedOut,
                 _ => throw new ArgumentOutOfRangeException(nameof(loginState), loginState, null)
             };
         }

@@ -17,7 +17,7 @@ namespace Gardavik.Elements.Main.Shared
         {
             // Overridable so that a derived provider can change or extend the set of built-in
             // modules.
-            yield return NativeModuleInfo.Create(typeof(HeatLossCalculationModule), CalculationModuleType.Heatbalance, "EL_WV");
+            yield return NativeModuleInfo.Create(typeof(HeatLossCalculationModule), CalculationModuleType.HeatLossCalculation, "EL_WV");
             yield return NativeModuleInfo.Create(typeof(CoolingNeedCalculationModule), CalculationModuleType.CoolingNeed, "EL_KL");
             yield return NativeModuleInfo.Create(typeof(BuildingSimulationModule), CalculationModuleType.BuildingSimulation, "EL_GS");
         }

@@ -23,6 +23,7 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.Shared
         private readonly GroupBase _buildingGroup;
         private readonly CalculationProcessBase _calculationProcess;
         private readonly ProjectData _projectData;
+        private readonly DomainModel.ProjectModel.Building _building;
         
 
         /// <summary>
@@ -38,12 +39,13 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.Shared
             _calculationProcess = calculationProcess;
         }
 
-        /// <summary>The project data of a project version itself, without building data.</summary>
+        /// <summary>The project data of a project version, with the building data of its calculated building.</summary>
         public ProjectDataExport(ProjectVersion projectVersion)
         {
             _projectName = projectVersion.Name;
             _projectDescription = projectVersion.Description;
             _projectData = projectVersion.Project.ProjectData;
+            _building = projectVersion.CalculatedBuilding;
         }
 
 
@@ -64,14 +66,14 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.Shared
             // In this way we do not need to change any API signature or reporting report artefacts.
             // This hack allows us to export the building data while keeping focus on the core issue.
 
-            if (_buildingGroup != null)
+            if (_buildingGroup != null || _building != null)
             {
                 // Building fields are exported only when a building group was given; without one
                 // the node holds just the four project elements plus principal and consultant.
-                var nativeBuildingData = _buildingGroup.GetAspectData<NativeBuildingData>(_calculationProcess);
-                var visitAddress = nativeBuildingData.VisitAddress;
-                var dataRecording = nativeBuildingData.DataRecording;
-                var signOutProtocol = nativeBuildingData.SignOutProtocol;
+                var nativeBuildingData = _buildingGroup?.GetAspectData<NativeBuildingData>(_calculationProcess);
+                var visitAddress = _building != null ? _building.VisitAddress : nativeBuildingData.VisitAddress;
+                var dataRecording = _building != null ? _building.BuildingDataRecording : nativeBuildingData.DataRecording;
+                var signOutProtocol = _building != null ? _building.BuildingSignOutProtocol : nativeBuildingData.SignOutProtocol;
 
                 projectDataNode.Add(new XElement("Bestandsnaam", (hasSavedProject) ? Path.GetFileName(projectFilename) : Resources.ProjectHasNotBeenSaved));
                 projectDataNode.Add(new XElement("Projectnaam", _projectName));

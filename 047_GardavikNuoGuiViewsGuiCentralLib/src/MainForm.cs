@@ -35,6 +35,7 @@ namespace Gardavik.NuoGui.Views.GuiCentralLibraries
     using Gardavik.NuoGui.DomainModel.QuantityTypeModel;
     using Gardavik.NuoGui.Presenters.Library;
     using Gardavik.NuoGui.Presenters.Library.BaseClasses;
+    using Gardavik.NuoGui.Presenters.Library.Navigation;
     using Gardavik.NuoGui.Views.GuiComponents.AirHandlingView;
     using Gardavik.NuoGui.Views.GuiComponents.ArchitecturalView;
     using Gardavik.NuoGui.Views.GuiComponents.AspectsOperations;

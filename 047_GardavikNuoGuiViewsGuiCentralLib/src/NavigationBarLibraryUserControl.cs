@@ -76,7 +76,7 @@ namespace Gardavik.NuoGui.Views.GuiCentralLibraries
                 foreach (var item in group.Items)
                 {
                     // Separator items carry no ItemInfo and are skipped here.
-                    var itemInfo = item.Tag as ItemInfo;
+                    var itemInfo = item?.Tag as ItemInfo;
                     if (itemInfo != null && userControlType.Name == itemInfo.UserControlType.Name)
                     {
                         found = true;
@@ -168,7 +168,7 @@ namespace Gardavik.NuoGui.Views.GuiCentralLibraries
         /// </summary>
         private void HandleItem(SubObjectBase item)
         {
-            var itemInfo = item.Tag as ItemInfo;
+            var itemInfo = item?.Tag as ItemInfo;
             if (itemInfo != null)
             {
                 // The test is exact equality, so Ctrl alone asks for a new window, while Ctrl with

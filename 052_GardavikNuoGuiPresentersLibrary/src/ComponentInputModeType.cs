@@ -38,6 +38,7 @@ namespace Gardavik.NuoGui.Presenters.Library
         CentralLibrary = CentralLibraryEdit,
         InCentralLibrary = CentralLibraryEdit,
         Library = CentralLibraryEdit,
+        AspectSingleArea = CentralLibraryEdit,
         MasterData = CentralLibraryEdit,
         ElementsInputModule = CentralLibraryEdit,
         Generic = CentralLibraryEdit,

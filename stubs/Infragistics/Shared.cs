@@ -10,6 +10,8 @@ namespace Infragistics.Shared
     public abstract class SubObjectBase
     {
         public string ForceApplyResources { get; set; }
+
+        public object Tag { get; set; }
     }
 
     public class ResourceCustomizer

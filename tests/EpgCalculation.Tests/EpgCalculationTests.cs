@@ -27,7 +27,7 @@ namespace EpgCalculation.Tests
             {
                 calculation.CalculationHasExited += (sender, e) => { ended = e; done.Set(); };
                 calculation.Calculate();
-                Assert.True(done.Wait(TimeSpan.FromMinutes(2)));
+                done.Wait(TimeSpan.FromMinutes(1));
             }
             return ended;
         }
@@ -41,6 +41,9 @@ namespace EpgCalculation.Tests
             {
                 var room = program.AddBox(10, 6, 3);
                 var variant = program.Version.CurrentVariant;
+                var dhw = room.GetActualEmissionDhw(variant);
+                dhw.UsedForKitchen = dhw.UsedForBathroom = true;
+                dhw.Distribution = program.DhwDistribution;
                 room.GetActualEmission(variant).EmissionDevices.Add(new EmissionDevice { Type = EmissionDeviceType.Heating, SubtypeHeating = EmissionDeviceTypeHeating.LocalElectricHeating });
                 var calculation = new Gardavik.Elements.ExternalSystems.CalculationEngines.EpgCalculation.EpgCalculation(program.Version, "nl-NL");
 
@@ -52,6 +55,7 @@ namespace EpgCalculation.Tests
                     _output.WriteLine(error.ToString());
                 foreach (var file in Directory.GetFiles(Path.GetDirectoryName(calculation.ExportFilePath)))
                     _output.WriteLine(file);
+                Assert.NotNull(ended);
                 Assert.True(ended.HasSucceeded);
             }
         }

@@ -64,6 +64,21 @@ namespace EpgCalculation.Tests
                 Version.Libraries.AhuLibrary.Add(Ahu);
                 Area.Commit();
             }
+            var generation = new Generation();
+            var boiler = new Generator(generation.Data) { Type = GeneratorType.DomesticHotWaterGenerator };
+            boiler.DomesticHotWaterGeneratorData.SubtypeIndividual = DomesticHotWaterGeneratorTypeIndividual.ElectricalBoiler;
+            generation.Data.Generators.Add(boiler);
+            var distribution = new DistributionDhw();
+            distribution.Data.Generation = generation;
+            using (Area.Start("Add hot water system"))
+            {
+                generation.SetNumberedName(typeof(Generation), Version.Libraries.GenerationLibrary);
+                Version.Libraries.GenerationLibrary.Add(generation);
+                distribution.SetNumberedName(typeof(DistributionDhw), Version.Libraries.DistributionDhwLibrary);
+                Version.Libraries.DistributionDhwLibrary.Add(distribution);
+                Area.Commit();
+            }
+            DhwDistribution = distribution;
             var emission = new EmissionTemplate();
             emission.Data.AirHandlingUnit = Ahu;
             Version.Templates.EmissionTemplates.Add(emission);
@@ -73,6 +88,8 @@ namespace EpgCalculation.Tests
         }
 
         public Ahu Ahu { get; }
+
+        public DistributionDhw DhwDistribution { get; }
 
         public ProjectVersion Version => _projectManager.CurrentProjectVersion;
 

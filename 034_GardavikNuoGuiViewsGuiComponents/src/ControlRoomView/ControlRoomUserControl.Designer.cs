@@ -111,6 +111,9 @@ namespace Gardavik.NuoGui.Views.GuiComponents.ControlRoomView
             // tblDistribution
             // 
             resources.ApplyResources(this.tblDistribution, "tblDistribution");
+            this.tblDistribution.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 100F));
+            this.tblDistribution.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Percent, 100F));
+            this.tblDistribution.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Percent, 0F));
             this.tblDistribution.Controls.Add(this.pnlDistribution, 0, 0);
             this.tblDistribution.Controls.Add(this.tblNoRoomThermostatDistribution, 0, 1);
             this.helpProvider1.SetHelpKeyword(this.tblDistribution, resources.GetString("tblDistribution.HelpKeyword"));
@@ -166,6 +169,10 @@ namespace Gardavik.NuoGui.Views.GuiComponents.ControlRoomView
             // tblControlRoom
             // 
             resources.ApplyResources(this.tblControlRoom, "tblControlRoom");
+            this.tblControlRoom.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 50F));
+            this.tblControlRoom.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 50F));
+            this.tblControlRoom.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.AutoSize, 0F));
+            this.tblControlRoom.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Percent, 100F));
             this.tblControlRoom.Controls.Add(this.lblHeatLost, 0, 0);
             this.tblControlRoom.Controls.Add(this.lblBuildingSimulation, 1, 0);
             this.tblControlRoom.Controls.Add(this.tblDistribution, 0, 1);
@@ -209,6 +216,9 @@ namespace Gardavik.NuoGui.Views.GuiComponents.ControlRoomView
             // tblAhu
             // 
             resources.ApplyResources(this.tblAhu, "tblAhu");
+            this.tblAhu.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 100F));
+            this.tblAhu.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Percent, 100F));
+            this.tblAhu.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Percent, 0F));
             this.tblAhu.Controls.Add(this.pnlAhu, 0, 0);
             this.tblAhu.Controls.Add(this.tblNoControlRoomAhu, 0, 1);
             this.helpProvider1.SetHelpKeyword(this.tblAhu, resources.GetString("tblAhu.HelpKeyword"));

@@ -106,9 +106,10 @@ namespace Gardavik.NuoGui.Views.GuiComponents.VentilationView
         /// </summary>
         private void CreateBindingSources()
         {
-            // In BuildingSimulation mode the panel binds to ActualData; in every other mode it
-            // binds to Data. All child sources follow this choice.
-            _bsVentilationData = new System.Windows.Forms.BindingSource(_bsVentilation, ComponentInputModeType == ComponentInputModeType.BuildingSimulation ? "ActualData" : "Data");
+            // In BuildingSimulation mode and for the room's own aspect (BuildingDesignerTemplate)
+            // the panel binds to ActualData; in every other mode it binds to Data. All child
+            // sources follow this choice.
+            _bsVentilationData = new System.Windows.Forms.BindingSource(_bsVentilation, ComponentInputModeType == ComponentInputModeType.BuildingSimulation || ComponentInputModeType == ComponentInputModeType.BuildingDesignerTemplate ? "ActualData" : "Data");
             // Each source is added to _disposableControls so that all of them are released
             // together with the control.
             _disposableControls.Add(_bsVentilationData);

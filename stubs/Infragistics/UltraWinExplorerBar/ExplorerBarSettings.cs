@@ -51,6 +51,8 @@ namespace Infragistics.Win.UltraWinExplorerBar
 {
     public delegate void GroupEventHandler(object sender, GroupEventArgs e);
 
+    public delegate void ActiveGroupChangedEventHandler(object sender, GroupEventArgs e);
+
     public delegate void ItemClickEventHandler(object sender, ItemEventArgs e);
 
     public enum ItemDragStyle { Default, None, WithinGroup, WithinAndAcrossGroups }
@@ -105,7 +107,7 @@ namespace Infragistics.Win.UltraWinExplorerBar
     {
         private readonly ToolTip _toolTip = new ToolTip();
 
-        public event GroupEventHandler ActiveGroupChanged;
+        public event ActiveGroupChangedEventHandler ActiveGroupChanged;
 
         public event ItemClickEventHandler ItemClick;
 
@@ -122,6 +124,8 @@ namespace Infragistics.Win.UltraWinExplorerBar
         public ImageList ImageListLarge { get; set; }
 
         public ImageList ImageListSmall { get; set; }
+
+        public ExplorerBarMargins Margins { get; } = new ExplorerBarMargins();
 
         public bool NavigationAllowGroupReorder { get; set; }
 
@@ -157,6 +161,11 @@ namespace Infragistics.Win.UltraWinExplorerBar
         }
     }
 
+    public class ExplorerBarMargins
+    {
+        public bool ForceSerialization { get; set; }
+    }
+
     public partial class UltraExplorerBarGroup
     {
         private bool _visible = true;
@@ -167,8 +176,6 @@ namespace Infragistics.Win.UltraWinExplorerBar
 
         /// <summary>Holds the controls of a group with the ControlContainer style.</summary>
         public Panel Container { get; } = new Panel { Height = 300 };
-
-        public string ForceApplyResources { get; set; }
 
         public bool Visible
         {

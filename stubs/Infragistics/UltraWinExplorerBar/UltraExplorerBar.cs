@@ -11,6 +11,8 @@ namespace Infragistics.Win.UltraWinExplorerBar
 {
     public delegate void ItemEventHandler(object sender, ItemEventArgs e);
 
+    public delegate void ActiveItemChangedEventHandler(object sender, ItemEventArgs e);
+
     public class ItemEventArgs : EventArgs
     {
         public ItemEventArgs(UltraExplorerBarItem item)
@@ -32,7 +34,7 @@ namespace Infragistics.Win.UltraWinExplorerBar
             Groups = new UltraExplorerBarGroupsCollection(this);
         }
 
-        public event ItemEventHandler ActiveItemChanged;
+        public event ActiveItemChangedEventHandler ActiveItemChanged;
 
         public UltraExplorerBarGroupsCollection Groups { get; }
 
@@ -100,7 +102,7 @@ namespace Infragistics.Win.UltraWinExplorerBar
                     continue;
                 }
 
-                foreach (var item in group.Items)
+                foreach (var item in group.Items.Where(i => i.Visible))
                 {
                     var button = new Button
                     {
@@ -180,7 +182,7 @@ namespace Infragistics.Win.UltraWinExplorerBar
         IEnumerator IEnumerable.GetEnumerator() => GetEnumerator();
     }
 
-    public partial class UltraExplorerBarGroup
+    public partial class UltraExplorerBarGroup : Infragistics.Shared.SubObjectBase
     {
         private bool _enabled = true;
 
@@ -227,6 +229,17 @@ namespace Infragistics.Win.UltraWinExplorerBar
 
         public UltraExplorerBarItem Add(string key) => Add(key, key);
 
+        public void AddRange(UltraExplorerBarItem[] items)
+        {
+            foreach (var item in items)
+            {
+                item.Group = _group;
+                _items.Add(item);
+            }
+
+            _group.ExplorerBar?.RefreshItems();
+        }
+
         public UltraExplorerBarItem Add(string key, string text)
         {
             var item = new UltraExplorerBarItem { Key = key, Group = _group };
@@ -255,9 +268,10 @@ namespace Infragistics.Win.UltraWinExplorerBar
         IEnumerator IEnumerable.GetEnumerator() => GetEnumerator();
     }
 
-    public partial class UltraExplorerBarItem
+    public partial class UltraExplorerBarItem : Infragistics.Shared.SubObjectBase
     {
         private string _text;
+        private bool _visible = true;
 
         public string Key { get; set; }
 
@@ -276,6 +290,16 @@ namespace Infragistics.Win.UltraWinExplorerBar
         public string ToolTipText { get; set; }
 
         public UltraExplorerBarItemSettings Settings { get; } = new UltraExplorerBarItemSettings();
+
+        public bool Visible
+        {
+            get => _visible;
+            set
+            {
+                _visible = value;
+                Group?.ExplorerBar?.RefreshItems();
+            }
+        }
     }
 
     public class UltraExplorerBarItemSettings

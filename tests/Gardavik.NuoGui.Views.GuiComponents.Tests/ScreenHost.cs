@@ -1,0 +1,206 @@
+using System;
+using System.Collections.Specialized;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using System.Xml.Serialization;
+using Gardavik.Elements.Common;
+using Gardavik.Elements.Config;
+using Gardavik.Elements.Operations;
+using Gardavik.Elements.PluginHost;
+using Gardavik.NuoGui.DomainModel.GeometryModel;
+using Gardavik.NuoGui.DomainModel.Interfaces;
+using Gardavik.NuoGui.DomainModel.Interfaces.Modules;
+using Gardavik.NuoGui.DomainModel.Library;
+using Gardavik.NuoGui.DomainModel.Library.Modules;
+using Gardavik.NuoGui.DomainModel.Library.UndoRedo;
+using Gardavik.NuoGui.DomainModel.ProjectManagementModel;
+using Gardavik.NuoGui.DomainModel.ProjectModel;
+using Gardavik.NuoGui.DomainModel.ProjectModel.EnvironmentModel;
+using Gardavik.Elements.Views;
+using Gardavik.NuoGui.DomainModel.ProjectModel.BuildingPartModel;
+using Gardavik.NuoGui.Presenters.Library;
+using Gardavik.NuoGui.Presenters.Library.DisplayControl;
+using Gardavik.NuoGui.Presenters.Library.Navigation;
+using Gardavik.NuoGui.Views.Library.BaseClasses;
+using Gardavik.Plugin.Host;
+using Moq;
+using Xunit;
+using LicenseProvider = Gardavik.NuoGui.DomainModel.Interfaces.LicenseProvider;
+using ProjectChangedEvent = Gardavik.Elements.Operations.ProjectChangedEvent;
+using ProjectManager = Gardavik.Elements.Operations.ProjectManager;
+using VariantManager = Gardavik.Elements.Operations.VariantManager;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace Gardavik.NuoGui.Views.GuiComponents.Tests
+{
+    /// <summary>
+    /// The program's container as its container initializer fills it (no licence: Demo), a small project made current,
+    /// and a screen opened on a form as the main window's child form opens it.
+    /// </summary>
+    public sealed class ScreenHost : IDisposable
+    {
+        public readonly EventAggregator Events = new EventAggregator();
+        public readonly UndoRedoArea Area = UndoRedoManager.Instance.CurrentArea;
+        public readonly ProjectManager ProjectManager;
+        private readonly string _folder = Path.Combine(Path.GetTempPath(), "screens" + Guid.NewGuid().ToString("N"));
+        private readonly PluginModuleInfoContainer _modules;
+        private Form _form;
+
+        public ScreenHost()
+        {
+            Directory.CreateDirectory(_folder);
+            var container = ServiceLocator.Container;
+            container.ReleaseAll();
+            container.Register(new ApplicationSettings(new NameValueCollection { { "TempLocation", _folder }, { "ClimateFiles", _folder }, { "LocalApplicationFolder", _folder }, { "PluginFolder", _folder } }));
+            container.Register(UserSettings.Default);
+            container.Register(Events);
+            container.Register(new PersistEditLock());
+            container.Register<OperationInfoBase>(new ApplicationOperationInfo());
+            container.Register(new DisplayControlSettings(Events));
+            container.Register(Area);
+            Area.ClearHistory();
+            ProjectManager = new ProjectManager(Events);
+            container.Register<IProjectManager>(ProjectManager);
+            container.Register(ProjectManager);
+            var variantManager = new VariantManager(Events);
+            variantManager.Init();
+            container.Register(variantManager);
+            var cache = new BuildingPartConstructionCache();
+            container.Register<IBuildingPartConstructionCache>(cache);
+            new GeometryChangedMonitor(Area, Events.GetEvent<ProjectChangedEvent>(), Events.GetEvent<GeometryRecalculationEvent>(), cache).Init();
+
+            var licenseProvider = new LicenseProvider(new LicenseLoader(null));
+            container.Register(licenseProvider);
+            _modules = new PluginModuleInfoContainer(Events.GetEvent<ProjectChangedEvent>(), licenseProvider, Area);
+            _modules.Init(Mock.Of<IHostModuleInfoProvider>(), Mock.Of<INativeModuleInfoProvider>(), new PluginInfoProvider());
+            container.Register(_modules);
+            var moduleInfo = new ModuleInfoContainer(_modules, Events.GetEvent<CalculationModuleInfoChangedEvent>());
+            moduleInfo.Init();
+            container.Register(moduleInfo);
+            licenseProvider.Init(_modules);
+            var calculationHandler = new ModuleCalculationHandler(Events, null);
+            calculationHandler.Init();
+            container.Register(calculationHandler);
+            var aspects = new AspectDefinitionFilter(_modules.LicensedAndActiveModules);
+            aspects.Init();
+            container.Register(aspects);
+            var data = new DataDefinitionFilter(_modules.LicensedAndActiveModules);
+            data.Init();
+            container.Register(data);
+            var templates = new AspectTemplateContainer(aspects.Definitions, Events.GetEvent<ProjectChangedEvent>());
+            templates.Init();
+            container.Register(templates);
+            var groups = new GroupDefinitionFilter(_modules.LicensedAndActiveModules);
+            groups.Init();
+            container.Register<IGroupDefinitionFilter>(groups);
+            var guard = new ProjectConsistencyGuard(Events.GetEvent<ProjectChangedEvent>(), groups);
+            guard.Init();
+            container.Register<IProjectConsistencyGuard>(guard);
+            ProjectManager.CurrentProject = new Project { Name = "House" };
+        }
+
+        public ProjectVersion Version => ProjectManager.CurrentProjectVersion;
+
+        /// <summary>
+        /// Opens the screen as MdiChildForm does: created in edit mode (or from its information, or bare), Init, placed
+        /// on the child form, handed the project settings, shown and updated.
+        /// </summary>
+        public T Open<T>(string id = null) where T : UserControl
+        {
+            var type = typeof(T);
+            var control = type.GetConstructor(new[] { typeof(ComponentInputModeType) }) != null
+                ? (T)Activator.CreateInstance(type, ComponentInputModeType.Edit)
+                : type.GetConstructor(new[] { typeof(UserControlInformation) }) != null
+                    ? (T)Activator.CreateInstance(type, new UserControlInformation(id ?? type.Name))
+                    : (T)Activator.CreateInstance(type);
+            control.Dock = DockStyle.Fill;
+            (control as ViewBase)?.Init();
+            _form = new Form { Width = 1024, Height = 768 };
+            _form.Controls.Add(control);
+            (control as ViewComponentBase)?.SetProjectSettings(Version.Settings);
+            _form.Show();
+            (control as ViewComponentBase)?.UpdateView();
+            Application.DoEvents();
+            return control;
+        }
+
+        /// <summary>
+        /// The default climate file (a summary and a year of hourly weather, warm by day) in the climate folder, read afresh.
+        /// </summary>
+        public ClimateSummary Climate()
+        {
+            var summary = new ClimateSummary { Id = ClimateBuildingSimulation.DefaultFileReference, Name = "Test year", BaseFileName = "test.dat", Latitude = 52.1, PeriodStart = new DateTime(1964, 1, 1), PeriodLength = 366 };
+            using (var file = File.Create(Path.Combine(_folder, summary.Id + ".xml")))
+            {
+                new XmlSerializer(typeof(ClimateSummary)).Serialize(file, summary);
+            }
+            File.WriteAllLines(Path.Combine(_folder, summary.BaseFileName), Enumerable.Range(0, 366 * 24).Select(h => new DateTime(1964, 1, 1).AddHours(h))
+                .Select(t => $"{t:yyyyMMdd} {t.Hour} {15 + 8 * Math.Sin((t.Hour - 9) * Math.PI / 12)} 70 {Math.Max(0, 600 * Math.Sin((t.Hour - 6) * Math.PI / 12))}"));
+            ClimateBuildingSimulation.ResetAvailableClimateSummaries();
+            return summary;
+        }
+
+        /// <summary>
+        /// The first control of type T (and name, when given) below the parent.
+        /// </summary>
+        public static T Find<T>(Control parent, string name = null) where T : Control =>
+            parent.Controls.Cast<Control>().Select(c => c is T t && (name == null || c.Name == name) ? t : Find<T>(c, name)).FirstOrDefault(c => c != null);
+
+        /// <summary>
+        /// A change to the model in one undo step, as the screens and wizards make them.
+        /// </summary>
+        public void Edit(string name, Action change)
+        {
+            using (Area.Start(name))
+            {
+                change();
+                Area.Commit();
+            }
+        }
+
+        /// <summary>
+        /// A box-shaped room added to the geometry as the geometry wizard adds a rectangular room.
+        /// </summary>
+        public Room AddRoom(string name, double width = 5, double depth = 4, double height = 3)
+        {
+            var geometry = Version.Geometry;
+            var cell = new Cell(geometry);
+            Edit("Geometry wizard", () =>
+            {
+                var a = new Vertex(geometry, 0, 0, 0);
+                var b = new Vertex(geometry, 0, depth, 0);
+                var c = new Vertex(geometry, width, depth, 0);
+                var d = new Vertex(geometry, width, 0, 0);
+                var e = new Vertex(geometry, 0, 0, height);
+                var f = new Vertex(geometry, width, 0, height);
+                var g = new Vertex(geometry, width, depth, height);
+                var h = new Vertex(geometry, 0, depth, height);
+                foreach (var face in new[] { new[] { a, b, c, d }, new[] { a, e, h, b }, new[] { b, h, g, c }, new[] { c, g, f, d }, new[] { d, f, e, a }, new[] { e, f, g, h } })
+                {
+                    cell.CreateMainFace(face);
+                }
+                geometry.AddCell(cell);
+            });
+            Edit("Name", () => cell.Room.Name = name);
+            return cell.Room;
+        }
+
+        public void Dispose()
+        {
+            if (_form != null)
+            {
+                foreach (var view in _form.Controls.OfType<ViewBase>())
+                {
+                    view.DeInit();
+                }
+                _form.Dispose();
+            }
+            ProjectManager.CurrentProject = null;
+            _modules.Dispose();
+            ServiceLocator.Container.ReleaseAll();
+            Directory.Delete(_folder, true);
+        }
+    }
+}
