@@ -25,8 +25,8 @@ namespace Gardavik.Elements.Main.Shared
     using Gardavik.NuoGui.DomainModel.Library.UndoRedo;
     using Gardavik.NuoGui.DomainModel.ProjectModel.BuildingPartModel;
     using Gardavik.NuoGui.Presenters.Library.DisplayControl;
-    //SCRATCH using Gardavik.NuoGui.Views.Gui.ActivationView;
-    //SCRATCH using Gardavik.NuoGui.Views.GuiComponents.ResultsView;
+    using Gardavik.NuoGui.Views.Gui.ActivationView;
+    using Gardavik.NuoGui.Views.GuiComponents.ResultsView;
     using Gardavik.Plugin.Framework;
     using Gardavik.Plugin.Host;
     using Project = Gardavik.NuoGui.DomainModel.ProjectManagementModel.Project;
@@ -269,7 +269,7 @@ namespace Gardavik.Elements.Main.Shared
             var idplicenseServer = new IdpLicenseServer(applicationSettings, userSettings);
             ServiceContainer.Register<IIdpLicenseServer>(idplicenseServer);
 
-            var licenseProvider = new LicenseProvider(new LicenseLoader(null));
+            var licenseProvider = new LicenseProvider(new LicenseLoader(new LicenseMigrationDialog()));
             ServiceContainer.Register(licenseProvider);
 
             (PluginModuleInfoContainer pluginModuleInfoContainer, IGroupDefinitionFilter groupDefinitionFilter) = InitializePluginModules(eventAggregator, projectManager, licenseProvider, undoRedoArea, enableFloorPlans);
@@ -483,6 +483,15 @@ namespace Gardavik.Elements.Main.Shared
 
         private void InitModuleReport(EventAggregator eventAggregator, bool enableFloorPlans)
         {
+            var imageProducerFactory =
+                new ImageProducerFactory(
+                    eventAggregator.GetEvent<ProjectClosingEvent>(),
+                    eventAggregator.GetEvent<ProjectChangedEvent>());
+            // The floor-plan flag from Initialize only affects which image producers are set up.
+            imageProducerFactory.Init(enableFloorPlans);
+            ServiceContainer.Register<IImageProducerFactory>(
+                imageProducerFactory);
+
             var documentPartFactory = new DocumentPartFactory(new ImageSupport());
             ServiceContainer.Register<IDocumentPartFactory>(documentPartFactory);
         }

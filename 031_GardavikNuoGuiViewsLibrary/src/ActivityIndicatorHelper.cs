@@ -12,7 +12,7 @@ namespace Gardavik.NuoGui.Views.Library
 		/// Returns a disposable that closes the indicator. The close is marshalled onto the main
 		/// window's thread.
 		/// </summary>
-		public static IDisposable Show(string text, Control parentControl)
+		public static IDisposable Show(string text, Control parentControl = null)
 		{
 			ActivityIndicatorForm form = new ActivityIndicatorForm();
 			Control mainForm = GetMainWindow();

@@ -61,5 +61,15 @@ namespace Gardavik.NuoGui.Views.Library
         FloorPlans = 15,
         //Results room -> Overview: Select box
         KpiDashboard = 17,
+
+        // Results -> geometry views of the calculation results
+        ResidentialResults = 20,
+        EnergyPerformanceResults,
+        VentilationPerformanceResults,
+        EnvironmentalResults,
+        EnvironmentalResults2,
+        CoolingResults,
+        OverheatingResults,
+        HeatingLoadOverview,
     }
 }

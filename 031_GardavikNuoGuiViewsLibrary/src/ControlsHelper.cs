@@ -141,7 +141,7 @@ namespace Gardavik.NuoGui.Views.Library
         /// duplicate. The bound property and update mode are picked from the control's short type
         /// name, so a subclass with another name falls into the default case and throws.
         /// </summary>
-        public static void AddBindings(Control control, object dataSource, string dataMember, bool dataIsList = false)
+        public static void AddBindings(this Control control, object dataSource, string dataMember, bool dataIsList = false)
         {
             if (control.DataBindings.Count == 0)
             {

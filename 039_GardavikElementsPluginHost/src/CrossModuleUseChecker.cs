@@ -58,6 +58,9 @@ namespace Gardavik.Elements.PluginHost {
         }
 
         public virtual bool IsUsed(ExposedDataType exposedDataType) {
+            if (exposedDataType == ExposedDataType.All) {
+                return UsedExposedDataTypes != ExposedDataType.None;
+            }
             var definitionType = GetExposedDataType(exposedDataType);
             return IsUsed(definitionType);
         }

@@ -404,7 +404,7 @@ namespace Gardavik.Elements.ExternalSystems.CalculationEngines.EpgCalculation
 
     /// <summary>
     /// Maps the building shape to 1 for BuildingWithHood, 2 for BuildingWithoutHood and 3 for
-    /// Facade. Any other value throws.
+    /// MultiStoreyBuilding. Any other value throws.
     /// </summary>
     private static int GetBuildingShapeType(BuildingShapeType buildingShapeType)
     {

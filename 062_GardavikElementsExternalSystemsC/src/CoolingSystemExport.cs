@@ -524,8 +524,9 @@ namespace Gardavik.Elements.ExternalSystems.CalculationEngines.EpgCalculation
             {
                 EmissionDevice emissionDevice = supplySystem.EmissionDevice;
 
-                // Several device kinds share a code. For example, fancoil and combined split units
-                // both give 10, and floor cooling and heated/cooled floors and ceilings all give 5.
+                // The codes are the calculation's cooling emission systems: fan unit 1, single split
+                // 2, multi split 3, floor 4, concrete core 5, air 6, four-pipe induction 7, two-pipe
+                // induction 8, two-pipe induction with heating 9 and chilled ceiling 10.
                 // Heating-only device types throw.
                 switch (emissionDevice.Type)
                 {
@@ -533,25 +534,27 @@ namespace Gardavik.Elements.ExternalSystems.CalculationEngines.EpgCalculation
                         switch (emissionDevice.SubtypeCooling)
                         {
                             case EmissionDeviceTypeCooling.TwoPipeFancoilUnit:
-                                type = 10;
-                                break;
-                            case EmissionDeviceTypeCooling.ChilledCeiling:
-                                type = 4;
+                                type = 1;
                                 break;
                             case EmissionDeviceTypeCooling.DxCooling:
                             case EmissionDeviceTypeCooling.SingleSplitUnit:
+                                type = 2;
+                                break;
                             case EmissionDeviceTypeCooling.MultiSplitUnit:
-                                type = 1;
+                                type = 3;
+                                break;
+                            case EmissionDeviceTypeCooling.FloorCooling:
+                                type = 4;
                                 break;
                             case EmissionDeviceTypeCooling.ThermalActiveCeiling:
                             case EmissionDeviceTypeCooling.ThermalActiveFloor:
-                                type = 8;
-                                break;
-                            case EmissionDeviceTypeCooling.FloorCooling:
                                 type = 5;
                                 break;
                             case EmissionDeviceTypeCooling.TwoPipeInductionUnit:
-                                type = 3;
+                                type = 8;
+                                break;
+                            case EmissionDeviceTypeCooling.ChilledCeiling:
+                                type = 10;
                                 break;
                             default:
                                 throw new ArgumentOutOfRangeException();
@@ -560,13 +563,14 @@ namespace Gardavik.Elements.ExternalSystems.CalculationEngines.EpgCalculation
                     case EmissionDeviceType.HeatingAndCoolingSeparated:
                         switch (emissionDevice.SubtypeHeatingAndCoolingSeparated)
                         {
-                            // Four-pipe fancoil and induction units share code 1 with DX cooling.
                             case EmissionDeviceTypeHeatingAndCoolingSeparated.FourPipeFancoilUnit:
-                            case EmissionDeviceTypeHeatingAndCoolingSeparated.FourPipeInductionUnit:
                                 type = 1;
                                 break;
-                            case EmissionDeviceTypeHeatingAndCoolingSeparated.FourPipeClimateCeiling:
+                            case EmissionDeviceTypeHeatingAndCoolingSeparated.FourPipeInductionUnit:
                                 type = 7;
+                                break;
+                            case EmissionDeviceTypeHeatingAndCoolingSeparated.FourPipeClimateCeiling:
+                                type = 10;
                                 break;
                             default:
                                 throw new ArgumentOutOfRangeException();
@@ -576,16 +580,20 @@ namespace Gardavik.Elements.ExternalSystems.CalculationEngines.EpgCalculation
                         switch (emissionDevice.SubtypeHeatingAndCoolingCombined)
                         {
                             case EmissionDeviceTypeHeatingAndCoolingCombined.SingleSplitUnit:
+                                type = 2;
+                                break;
                             case EmissionDeviceTypeHeatingAndCoolingCombined.MultiSplitUnit:
-                            case EmissionDeviceTypeHeatingAndCoolingCombined.TwoPipeInductionUnit:
-                                type = 10;
+                                type = 3;
                                 break;
                             case EmissionDeviceTypeHeatingAndCoolingCombined.ThermalActiveFloor:
-                            case EmissionDeviceTypeHeatingAndCoolingCombined.HeatedAndChilledCeiling:
+                            case EmissionDeviceTypeHeatingAndCoolingCombined.ThermalActiveCeiling:
                                 type = 5;
                                 break;
-                            case EmissionDeviceTypeHeatingAndCoolingCombined.ThermalActiveCeiling:
+                            case EmissionDeviceTypeHeatingAndCoolingCombined.TwoPipeInductionUnit:
                                 type = 9;
+                                break;
+                            case EmissionDeviceTypeHeatingAndCoolingCombined.HeatedAndChilledCeiling:
+                                type = 10;
                                 break;
                             default:
                                 throw new ArgumentOutOfRangeException();

@@ -97,13 +97,13 @@ namespace Gardavik.Elements.ExternalSystems.CalculationEngines.EpgCalculation
             {
                 result.Add(new XElement("TypeCollectief", typeCollective.Value));
                 // Afleverset is written only for the system types that DetermineDhwSystemTypes
-                // gives a value: false for collective direct and indirect, true for the collective
-                // heat pump boiler, and omitted for the collective solar boiler.
+                // gives a value: false for collective indirect with storage and external heat, true
+                // for collective indirect without storage, and omitted for collective direct.
                 if (hasDeliverySet != null)
                 {
                     result.Add(new XElement("Afleverset", hasDeliverySet.Value ? 1 : 0));
                 }
-                // For a collective heat pump boiler an empty ZonneEnergieSystemen element is
+                // For collective indirect without storage an empty ZonneEnergieSystemen element is
                 // always written, even when there is no solar system; the other solar branches
                 // omit the element entirely in that case.
                 if (dhwSystemType == DhwSystemType.CollectiveIndirectWithoutStorage)
@@ -208,7 +208,7 @@ namespace Gardavik.Elements.ExternalSystems.CalculationEngines.EpgCalculation
         /// Maps the DHW system type to the codes the calculation expects. Exactly one of
         /// typeIndividual and typeCollective gets a value; hasDeliverySet stays null where the
         /// calculation does not use it. The codes do not follow the order of the enum: collective
-        /// indirect is 4 and the collective heat pump boiler is 3.
+        /// external heat is 4 and collective indirect without storage is 3.
         /// </summary>
         private static void DetermineDhwSystemTypes(
             DhwSystemType dhwSystemType, out int? typeIndividual, out int? typeCollective, out bool? hasDeliverySet)
@@ -362,7 +362,7 @@ namespace Gardavik.Elements.ExternalSystems.CalculationEngines.EpgCalculation
             }
             var energiedrager = HeatingSystemExport.GetGeneratorEnergyCarrier(generator.EnergyCarrier);
             result.Add(new XElement("Energiedrager", energiedrager));
-            // A collective solar boiler gets no PreferenteOpwekker element.
+            // A collective direct system gets no PreferenteOpwekker element.
             if (DhwSystem.SystemType != DhwSystemType.CollectiveDirect)
             {
                 var isPreferential = generator.IsPreferentGenerator;
@@ -484,8 +484,8 @@ namespace Gardavik.Elements.ExternalSystems.CalculationEngines.EpgCalculation
         }
 
         /// <summary>
-        /// None and NoReheating are treated as invalid, because this is reached only for bivalent
-        /// heat pumps, which always have a reheating type. Direct maps to 1 and Indirect to 2.
+        /// Internal reheating is treated as invalid, because this is reached only for bivalent heat
+        /// pumps, which always have an external boiler. Serial maps to 1 and parallel to 2.
         /// </summary>
         private static int GetHeatPumpReheatingType(HeatPumpReheatingType heatPumpReheatingType)
         {

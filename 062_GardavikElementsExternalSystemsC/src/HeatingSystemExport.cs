@@ -452,8 +452,8 @@ namespace Gardavik.Elements.ExternalSystems.CalculationEngines.EpgCalculation
         private static int GetGeneratorType(EpgHeatGenerator generator)
         {
             // Local generators (emission devices) and central generators use separate code tables
-            // that share one output range: local uses 1, 3, 5 and 9, central uses 2, 4, 6, 7 and
-            // 8.
+            // that share one output range: local uses 1, 3, 5 and 9, central uses 2, 4, 5, 6, 7
+            // and 8.
             var result = generator.IsLocalGenerator
                              ? GetGeneratorType(generator.LocalGenerator)
                              : GetGeneratorType(generator.CentralGenerator);

@@ -228,7 +228,7 @@ namespace Gardavik.Elements.ExternalSystems.CalculationEngines.EpgCalculation
 
         /// <summary>
         /// The element set depends on the calculation method and the auxiliary-energy flags. Any
-        /// method other than Flatrate or Detailed throws.
+        /// method other than MethodA or MethodB throws.
         /// </summary>
         private static XElement GetSolarCollectorSection(EpgSolarSystem solarSystem)
         {
@@ -253,8 +253,8 @@ namespace Gardavik.Elements.ExternalSystems.CalculationEngines.EpgCalculation
             {
                 case SolarBoilerCalculationMethod.MethodA:
                     collectorSectie.Add(new XElement("OpgaveJaarlijkseZonbijdrage", solarSystem.EnergyEmissionBasedOnFlatRate ? 0 : 1));
-                    // Without reheating, flat-rate export omits the storage tank location.
-                    // Detailed export always writes it.
+                    // Without integrated reheating, method A omits the storage tank location.
+                    // Method B always writes it.
                     if (solarSystem.ReheatingType != SolarBoilerReheatingType.External)
                     {
                         collectorSectie.Add(new XElement("PlaatsOpslagvat", GetStorageTankLocation(solarSystem.StorageTankLocation)));
@@ -287,8 +287,8 @@ namespace Gardavik.Elements.ExternalSystems.CalculationEngines.EpgCalculation
 
                     if (solarSystem.ReheatingType != SolarBoilerReheatingType.External)
                     {
-                        // Only reached when reheating exists, because GetReheatingOperationMode
-                        // throws for NoReheating.
+                        // Only reached with integrated reheating, because GetReheatingOperationMode
+                        // throws for external reheating.
                         int esType = GetReheatingOperationMode(solarSystem.ReheatingType, solarSystem.ReheatingOperationMode);
                         collectorSectie.Add(new XElement("TypeNaverwarming", esType));
                     }
@@ -415,8 +415,8 @@ namespace Gardavik.Elements.ExternalSystems.CalculationEngines.EpgCalculation
         }
 
         /// <summary>
-        /// Only ReheatingParallelToSolarSystem looks at the operation mode. In-system reheating is
-        /// always 1.
+        /// Only integrated electrical reheating looks at the operation mode. Integrated gas reheating
+        /// is always 1.
         /// </summary>
         private static int GetReheatingOperationMode(SolarBoilerReheatingType reheatingType, SolarBoilerReheatingOperationMode reheatingOperationMode)
         {

@@ -138,7 +138,7 @@ namespace Infragistics.Win.Misc
     {
     }
 
-    public enum GroupBoxHeaderClickAction { Default, None, ToggleExpansion, SelectOnClick, AnywhereInHeader, TogglesExpansion, Select, ToggleExpansionWithoutCapture, Toggle, Expansion, ToggleExpansionAndActivateGroupBox }
+    public enum GroupBoxHeaderClickAction { Default, None, ToggleExpansion, SelectOnClick, AnywhereInHeader, TogglesExpansion, Select, ToggleExpansionWithoutCapture, Toggle, Expansion, ToggleExpansionAndActivateGroupBox, TogglePanelExpansionByClickAnywhere }
 
     public partial class UltraLabel : Label
     {

@@ -1,26 +1,38 @@
 using System;
-using System.IO;
+using System.Collections.Specialized;
 using System.Linq;
 using System.Threading;
 using System.Xml.Linq;
-using Gardavik.Elements.ExternalSystems.CalculationEngines.EpgCalculation;
+using Gardavik.Elements.Common;
+using Gardavik.Elements.Config;
+using Gardavik.NuoGui.DomainModel.ProjectModel;
 using Gardavik.NuoGui.DomainModel.ProjectModel.EmissionModel;
+using Gardavik.NuoGui.DomainModel.ResultsModel;
 using Gardavik.NuoGui.ExternalSystems.CalculationEngines.Shared;
+using log4net.Appender;
 using Xunit;
-using Xunit.Abstractions;
+using Calculation = Gardavik.Elements.ExternalSystems.CalculationEngines.EpgCalculation.EpgCalculation;
 
 namespace EpgCalculation.Tests
 {
     public class EpgCalculationTests
     {
-        private readonly ITestOutputHelper _output;
-
-        public EpgCalculationTests(ITestOutputHelper output)
+        /// <summary>
+        /// A 10 x 6 x 3 m room with a local electric heater and an electric boiler for its hot water, ventilated by the
+        /// project's air handling unit.
+        /// </summary>
+        private static void AddHeatedRoom(OpenProject program)
         {
-            _output = output;
+            var room = program.AddBox(10, 6, 3);
+            var variant = program.Version.CurrentVariant;
+            var dhw = room.GetActualEmissionDhw(variant);
+            dhw.UsedForKitchen = dhw.UsedForBathroom = true;
+            dhw.Distribution = program.DhwDistribution;
+            room.GetActualEmission(variant).EmissionDevices.Add(new EmissionDevice { Type = EmissionDeviceType.Heating, SubtypeHeating = EmissionDeviceTypeHeating.LocalElectricHeating });
         }
 
-        private static CalculationHasEndedEventArgs Run(Gardavik.Elements.ExternalSystems.CalculationEngines.EpgCalculation.EpgCalculation calculation)
+        /// <summary>Runs the calculation as the program's calculate command does and waits for its end.</summary>
+        private static CalculationHasEndedEventArgs Run(Calculation calculation)
         {
             CalculationHasEndedEventArgs ended = null;
             using (var done = new ManualResetEventSlim())
@@ -29,34 +41,52 @@ namespace EpgCalculation.Tests
                 calculation.Calculate();
                 done.Wait(TimeSpan.FromMinutes(1));
             }
+            Assert.NotNull(ended);
             return ended;
         }
 
         [Fact]
-        public void ABoxHouseIsExportedCalculatedByTheEpgEngineAndItsResultsImported()
+        public void AHeatedRoomIsExportedCalculatedByTheEpgEngineAndItsResultsImported()
         {
-            var log = new log4net.Appender.MemoryAppender();
-            log4net.Config.BasicConfigurator.Configure(log);
             using (var program = new OpenProject())
             {
-                var room = program.AddBox(10, 6, 3);
-                var variant = program.Version.CurrentVariant;
-                var dhw = room.GetActualEmissionDhw(variant);
-                dhw.UsedForKitchen = dhw.UsedForBathroom = true;
-                dhw.Distribution = program.DhwDistribution;
-                room.GetActualEmission(variant).EmissionDevices.Add(new EmissionDevice { Type = EmissionDeviceType.Heating, SubtypeHeating = EmissionDeviceTypeHeating.LocalElectricHeating });
-                var calculation = new Gardavik.Elements.ExternalSystems.CalculationEngines.EpgCalculation.EpgCalculation(program.Version, "nl-NL");
+                AddHeatedRoom(program);
+                var calculation = new Calculation(program.Version, "nl-NL");
 
                 var ended = Run(calculation);
 
-                foreach (var e in log.GetEvents())
-                    _output.WriteLine(e.RenderedMessage + " " + e.ExceptionObject);
-                foreach (var error in calculation.Results.ErrorManager.Errors)
-                    _output.WriteLine(error.ToString());
-                foreach (var file in Directory.GetFiles(Path.GetDirectoryName(calculation.ExportFilePath)))
-                    _output.WriteLine(file);
-                Assert.NotNull(ended);
                 Assert.True(ended.HasSucceeded);
+                var results = (EpgResults)program.Version.Results.EpgResults;
+                Assert.Same(results, calculation.Results);
+                var building = XDocument.Parse(results.XmlReport).Descendants("EnergyBuilding").Single();
+                // The usage area is the room's 10 x 6 m floor, and the one zone is the room's EPG space.
+                Assert.Equal(60, (double)building.Element("Ag"), 6);
+                Assert.Equal("EPG Space 00001", building.Descendants("CalculationZone").Single().Element("Name").Value);
+                // The engine read the heater, the boiler and the hot water system as the codes 062 wrote mean them.
+                Assert.Contains("elektrische verwarming, elektriciteit", results.Report);
+                Assert.Contains("elektroboiler, elektriciteit", results.Report);
+                Assert.Contains("individueel compleet toestel", results.Report);
+                Assert.Contains("C natuurlijke toevoer en mechanische afvoer", results.Report);
+            }
+        }
+
+        [Fact]
+        public void AMissingEngineProgramEndsTheRunUnsuccessfullyAndImportsNothing()
+        {
+            var log = new MemoryAppender();
+            log4net.Config.BasicConfigurator.Configure(log);
+            using (var program = new OpenProject())
+            {
+                AddHeatedRoom(program);
+                ServiceLocator.Container.Register(new ApplicationSettings(new NameValueCollection { { "EpgCalculationEngineFolder", program.Folder }, { "TempLocation", program.Folder } }));
+                var calculation = new Calculation(program.Version, "nl-NL");
+
+                var ended = Run(calculation);
+
+                Assert.False(ended.HasSucceeded);
+                Assert.False(ended.IsKilled);
+                Assert.Null(((EpgResults)calculation.Results).XmlReport);
+                Assert.Contains(log.GetEvents(), e => e.RenderedMessage.Contains(program.Folder) && e.RenderedMessage.Contains("EPG.exe"));
             }
         }
     }

@@ -2,16 +2,21 @@ using System;
 using System.Collections.Specialized;
 using System.IO;
 using System.Linq;
+using System.Runtime.ExceptionServices;
+using System.Threading;
 using System.Windows.Forms;
 using System.Xml.Serialization;
 using Gardavik.Elements.Common;
 using Gardavik.Elements.Config;
+using Gardavik.Elements.Main.Shared;
 using Gardavik.Elements.Operations;
 using Gardavik.Elements.PluginHost;
+using Gardavik.NuoGui.DataAccess;
 using Gardavik.NuoGui.DomainModel.GeometryModel;
 using Gardavik.NuoGui.DomainModel.Interfaces;
 using Gardavik.NuoGui.DomainModel.Interfaces.Modules;
 using Gardavik.NuoGui.DomainModel.Library;
+using Gardavik.NuoGui.DomainModel.Library.Attributes;
 using Gardavik.NuoGui.DomainModel.Library.Modules;
 using Gardavik.NuoGui.DomainModel.Library.UndoRedo;
 using Gardavik.NuoGui.DomainModel.ProjectManagementModel;
@@ -20,6 +25,7 @@ using Gardavik.NuoGui.DomainModel.ProjectModel.EnvironmentModel;
 using Gardavik.Elements.Views;
 using Gardavik.NuoGui.DomainModel.ProjectModel.BuildingPartModel;
 using Gardavik.NuoGui.Presenters.Library;
+using Gardavik.NuoGui.Views.GuiComponents.ResultsView;
 using Gardavik.NuoGui.Presenters.Library.DisplayControl;
 using Gardavik.NuoGui.Presenters.Library.Navigation;
 using Gardavik.NuoGui.Views.Library.BaseClasses;
@@ -28,6 +34,7 @@ using Moq;
 using Xunit;
 using LicenseProvider = Gardavik.NuoGui.DomainModel.Interfaces.LicenseProvider;
 using ProjectChangedEvent = Gardavik.Elements.Operations.ProjectChangedEvent;
+using ProjectClosingEvent = Gardavik.Elements.Operations.ProjectClosingEvent;
 using ProjectManager = Gardavik.Elements.Operations.ProjectManager;
 using VariantManager = Gardavik.Elements.Operations.VariantManager;
 
@@ -48,12 +55,14 @@ namespace Gardavik.NuoGui.Views.GuiComponents.Tests
         private readonly PluginModuleInfoContainer _modules;
         private Form _form;
 
-        public ScreenHost()
+        /// <param name="licensed">The program's host and native modules, every one licensed by the test's own licence
+        /// answer (otherwise none: Demo).</param>
+        public ScreenHost(bool licensed = false)
         {
             Directory.CreateDirectory(_folder);
             var container = ServiceLocator.Container;
             container.ReleaseAll();
-            container.Register(new ApplicationSettings(new NameValueCollection { { "TempLocation", _folder }, { "ClimateFiles", _folder }, { "LocalApplicationFolder", _folder }, { "PluginFolder", _folder } }));
+            container.Register(new ApplicationSettings(new NameValueCollection { { "TempLocation", _folder }, { "ClimateFiles", _folder }, { "LocalApplicationFolder", _folder }, { "PluginFolder", _folder }, { "SampleFilesFolder", _folder }, { "GeometryExportCalculationEngineFolder", Path.Combine(Engines, "VA114gmW") }, { "BuildingSimulationEngineFolder", Path.Combine(Engines, "VA114abW") }, { "PhaseChangeMaterialDataPath", Path.Combine(_folder, "pcm.json") } }));
             container.Register(UserSettings.Default);
             container.Register(Events);
             container.Register(new PersistEditLock());
@@ -63,6 +72,7 @@ namespace Gardavik.NuoGui.Views.GuiComponents.Tests
             Area.ClearHistory();
             ProjectManager = new ProjectManager(Events);
             container.Register<IProjectManager>(ProjectManager);
+            container.Register<IOrmUtility>(new NHibernateUtility());
             container.Register(ProjectManager);
             var variantManager = new VariantManager(Events);
             variantManager.Init();
@@ -72,9 +82,15 @@ namespace Gardavik.NuoGui.Views.GuiComponents.Tests
             new GeometryChangedMonitor(Area, Events.GetEvent<ProjectChangedEvent>(), Events.GetEvent<GeometryRecalculationEvent>(), cache).Init();
 
             var licenseProvider = new LicenseProvider(new LicenseLoader(null));
+            if (licensed)
+            {
+                var answer = new Mock<LicenseProvider>(new LicenseLoader(null)) { CallBase = true };
+                answer.Setup(l => l.GetModuleLicenseType(It.IsAny<Guid>())).Returns(ModuleLicenseType.Full);
+                licenseProvider = answer.Object;
+            }
             container.Register(licenseProvider);
             _modules = new PluginModuleInfoContainer(Events.GetEvent<ProjectChangedEvent>(), licenseProvider, Area);
-            _modules.Init(Mock.Of<IHostModuleInfoProvider>(), Mock.Of<INativeModuleInfoProvider>(), new PluginInfoProvider());
+            _modules.Init(licensed ? new HostModuleInfoProvider() : Mock.Of<IHostModuleInfoProvider>(), licensed ? new NativeModuleInfoProvider() : Mock.Of<INativeModuleInfoProvider>(), new PluginInfoProvider());
             container.Register(_modules);
             var moduleInfo = new ModuleInfoContainer(_modules, Events.GetEvent<CalculationModuleInfoChangedEvent>());
             moduleInfo.Init();
@@ -89,6 +105,15 @@ namespace Gardavik.NuoGui.Views.GuiComponents.Tests
             var data = new DataDefinitionFilter(_modules.LicensedAndActiveModules);
             data.Init();
             container.Register(data);
+            var calculations = new CalculationDefinitionFilter(_modules.LicensedAndActiveModules);
+            calculations.Init();
+            container.Register(calculations);
+            var content = new ModuleHostContentProvider(Events.GetEvent<ProjectChangedEvent>(), data);
+            content.Init();
+            var hosts = new ModuleHostProvider(_modules.LicensedAndActiveModules, new ModuleHost(content, new Gardavik.Elements.Views.Plugin.ReportProducerFactory()),
+                new CalculationHostFactory(calculations, licenseProvider, Events), new CrossModuleUseChecker());
+            hosts.Init();
+            container.Register(hosts);
             var templates = new AspectTemplateContainer(aspects.Definitions, Events.GetEvent<ProjectChangedEvent>());
             templates.Init();
             container.Register(templates);
@@ -98,47 +123,79 @@ namespace Gardavik.NuoGui.Views.GuiComponents.Tests
             var guard = new ProjectConsistencyGuard(Events.GetEvent<ProjectChangedEvent>(), groups);
             guard.Init();
             container.Register<IProjectConsistencyGuard>(guard);
+            var imageProducers = new ImageProducerFactory(Events.GetEvent<ProjectClosingEvent>(), Events.GetEvent<ProjectChangedEvent>());
+            imageProducers.Init(false);
+            container.Register<IImageProducerFactory>(imageProducers);
             ProjectManager.CurrentProject = new Project { Name = "House" };
         }
 
         public ProjectVersion Version => ProjectManager.CurrentProjectVersion;
 
+        private static string Engines => Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "..", "..", "..", "..", "..", "bin", "Engines"));
+
+        /// <summary>
+        /// Activates the host modules and a licensed native module, as the new project's module selection does.
+        /// </summary>
+        public void Activate(CalculationModuleType module)
+        {
+            foreach (var hostModule in _modules.Items.OfType<HostModuleInfo>().ToList())
+            {
+                _modules.ActivateModule(hostModule.Id);
+            }
+            Assert.True(_modules.TryGetNativeModuleId(module, out var id));
+            _modules.ActivateModule(id);
+        }
+
         /// <summary>
         /// Opens the screen as MdiChildForm does: created in edit mode (or from its information, or bare), Init, placed
         /// on the child form, handed the project settings, shown and updated.
         /// </summary>
-        public T Open<T>(string id = null) where T : UserControl
+        public T Open<T>(string id = null, Type modelObjectType = null) where T : UserControl
         {
             var type = typeof(T);
             var control = type.GetConstructor(new[] { typeof(ComponentInputModeType) }) != null
                 ? (T)Activator.CreateInstance(type, ComponentInputModeType.Edit)
                 : type.GetConstructor(new[] { typeof(UserControlInformation) }) != null
-                    ? (T)Activator.CreateInstance(type, new UserControlInformation(id ?? type.Name))
+                    ? (T)Activator.CreateInstance(type, new UserControlInformation(id ?? type.Name, modelObjectType))
                     : (T)Activator.CreateInstance(type);
             control.Dock = DockStyle.Fill;
             (control as ViewBase)?.Init();
             _form = new Form { Width = 1024, Height = 768 };
             _form.Controls.Add(control);
             (control as ViewComponentBase)?.SetProjectSettings(Version.Settings);
-            _form.Show();
-            (control as ViewComponentBase)?.UpdateView();
-            Application.DoEvents();
+            // A fault while the screen loads goes to the application's thread-exception handler, not to the caller.
+            Exception fault = null;
+            ThreadExceptionEventHandler handler = (sender, e) => fault = fault ?? e.Exception;
+            Application.ThreadException += handler;
+            try
+            {
+                _form.Show();
+                (control as ViewComponentBase)?.UpdateView();
+                Application.DoEvents();
+            }
+            finally
+            {
+                Application.ThreadException -= handler;
+            }
+            if (fault != null)
+            {
+                ExceptionDispatchInfo.Capture(fault).Throw();
+            }
             return control;
         }
 
         /// <summary>
-        /// The default climate file (a summary and a year of hourly weather, warm by day) in the climate folder, read afresh.
+        /// The default climate file: its summary and a year of hourly weather, warm by day, in the climate folder.
         /// </summary>
         public ClimateSummary Climate()
         {
-            var summary = new ClimateSummary { Id = ClimateBuildingSimulation.DefaultFileReference, Name = "Test year", BaseFileName = "test.dat", Latitude = 52.1, PeriodStart = new DateTime(1964, 1, 1), PeriodLength = 366 };
+            var summary = new ClimateSummary { Id = "ra2008t1", Name = "Test year", BaseFileName = "ra2008t1.dat", Latitude = 52.1, PeriodStart = new DateTime(1964, 1, 1), PeriodLength = 366 };
             using (var file = File.Create(Path.Combine(_folder, summary.Id + ".xml")))
             {
                 new XmlSerializer(typeof(ClimateSummary)).Serialize(file, summary);
             }
             File.WriteAllLines(Path.Combine(_folder, summary.BaseFileName), Enumerable.Range(0, 366 * 24).Select(h => new DateTime(1964, 1, 1).AddHours(h))
                 .Select(t => $"{t:yyyyMMdd} {t.Hour} {15 + 8 * Math.Sin((t.Hour - 9) * Math.PI / 12)} 70 {Math.Max(0, 600 * Math.Sin((t.Hour - 6) * Math.PI / 12))}"));
-            ClimateBuildingSimulation.ResetAvailableClimateSummaries();
             return summary;
         }
 

@@ -96,8 +96,8 @@ namespace Gardavik.NuoGui.Views.Gui.ActivationView
     {
       tblDemo.Visible = disclaimerType == DisclaimerType.Demo;
       tblTrial.Visible = disclaimerType == DisclaimerType.Trial;
-      tblSchool.Visible = disclaimerType == DisclaimerType.School;
-      tblControl.Visible = disclaimerType == DisclaimerType.Control;
+      tblSchool.Visible = disclaimerType == DisclaimerType.Educational;
+      tblControl.Visible = disclaimerType == DisclaimerType.Check;
       tblDemoEmail.Visible = false;
     }
 

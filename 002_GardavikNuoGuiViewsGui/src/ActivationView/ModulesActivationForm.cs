@@ -13,6 +13,7 @@ using Gardavik.Elements.Config;
 using Gardavik.NuoGui.DomainModel.Interfaces;
 using Gardavik.NuoGui.DomainModel.Interfaces.Modules;
 using Gardavik.NuoGui.DomainModel.Library.Localization;
+using Gardavik.NuoGui.DomainModel.Library.Modules;
 using Gardavik.NuoGui.Views.Library;
 
 namespace Gardavik.NuoGui.Views.Gui.ActivationView
@@ -312,7 +313,7 @@ namespace Gardavik.NuoGui.Views.Gui.ActivationView
             }
 
             // A null result (no answer, or a failed try) counts as not activated.
-            bool newActivatedState = result.HasValue && result.Value != ModuleLicenseType.NoLicense;
+            bool newActivatedState = result.HasValue && result.Value != ModuleLicenseType.No;
             // Updated stays true only when the server state differs from what the user asked for.
             // For example, the user ticks a module (Activated true, Updated true) and the server
             // answers NoLicense: newActivatedState is false, so Updated = true && (true != false)

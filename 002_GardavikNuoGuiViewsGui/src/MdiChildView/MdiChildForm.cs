@@ -10,6 +10,7 @@ using Gardavik.NuoGui.DomainModel.Library.ActiveComponent;
 using Gardavik.NuoGui.DomainModel.Library.Attributes;
 using Gardavik.NuoGui.Presenters.Gui.MdiParentView;
 using Gardavik.NuoGui.Presenters.Library;
+using Gardavik.NuoGui.Presenters.Library.Navigation;
 using Gardavik.NuoGui.Views.GuiComponents.AirHandlingView;
 using Gardavik.NuoGui.Views.GuiComponents.AspectsOperations;
 using Gardavik.NuoGui.Views.GuiComponents.BuildingPartView;
@@ -41,6 +42,7 @@ using Gardavik.NuoGui.Views.Library;
 using Gardavik.NuoGui.Views.Library.BaseClasses;
 using Gardavik.NuoGui.Views.Library.Results;
 using Gardavik.NuoGui.DomainModel.Interfaces;
+using ChartType = Gardavik.NuoGui.Views.Library.Results.ChartType;
 
 namespace Gardavik.NuoGui.Views.Gui.MdiChildView
 {
@@ -71,13 +73,13 @@ namespace Gardavik.NuoGui.Views.Gui.MdiChildView
 				{
 					case "Action_92E8F5AC-26EC-4E3F-B97C-FBB51249A594":
 					case "Action_D8C8E5CD-DE6A-4B9A-B93E-51A2023140FA":
-						return CalculationModuleType.BuildingModel;
+						return CalculationModuleType.HeatLoss;
 					case "Action_6E18FD41-4F46-4E88-963A-2CF155DC691C":
 					case "Action_B9AE72C3-3A08-4E5B-9384-E0F007186E9A":
-						return CalculationModuleType.AdvancedHeatingLoadAndCoolingLoad;
+						return CalculationModuleType.CoolingNeed;
 					case "Action_F0FCB559-1C9E-452E-99D7-32CE9F866B74":
 					case "Action_4CB75762-723B-4A7D-8923-94B3C0560393":
-						return CalculationModuleType.VentilationHeatRecovery;
+						return CalculationModuleType.BuildingSimulation;
 					default: return CalculationModuleType.None;
 				}
 			}
@@ -181,7 +183,6 @@ namespace Gardavik.NuoGui.Views.Gui.MdiChildView
 					{"Action_EA7664C1-F86E-4619-89BD-1E7B4C20C960", typeof(ResultsGeometryUserControl)},
 					{"Action_CBBDE1BE-09CB-4255-8609-06CA81CA2CEF", typeof(ResultsGeometryUserControl)},
 					{"CalculationControlPanel", typeof(CalculationControlPanelUserControl)},
-					{"KpiDashboard", typeof(KpiDashboardControl)},
 					{"Action_46F4C943-211A-4C27-8EA7-2A101806CE0A", typeof(ResultsAtgUserControl)},
 					{"Action_EA7C767F-298B-48D4-B3CD-2C5FCB2CCBBE", typeof(ResultsLoadCurveUserControl)},
 					{"Action_6F262DDD-5777-43BC-8553-416C413FAF88", typeof(ResultsEnergyDemandProfileUserControl)},
@@ -276,7 +277,7 @@ namespace Gardavik.NuoGui.Views.Gui.MdiChildView
 					Type type;
 					if (NavigationBarKeysWithControlType.TryGetValue(UserControlInformation.Id, out type))
 					{
-						UserControl usercontrol = CreateUserControlByType(type, ComponentInputModeType.EditMode);
+						UserControl usercontrol = CreateUserControlByType(type, ComponentInputModeType.Edit);
 						var viewInit = usercontrol as ViewBase;
 						if (viewInit != null)
 						{

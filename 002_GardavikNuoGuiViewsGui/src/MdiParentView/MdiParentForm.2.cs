@@ -29,6 +29,7 @@ using Gardavik.NuoGui.DomainModel.ProjectModel.PluginFrameworkModel;
 using Gardavik.NuoGui.Presenters.Gui.MdiParentView;
 using Gardavik.NuoGui.Presenters.Library;
 using Gardavik.NuoGui.Presenters.Library.BaseClasses;
+using Gardavik.NuoGui.Presenters.Library.Navigation;
 using Gardavik.NuoGui.Presenters.Library.SaveReminder;
 using Gardavik.NuoGui.Views.Gui.ActivationView;
 using Gardavik.NuoGui.Views.Gui.MdiChildView;
@@ -548,16 +549,16 @@ namespace Gardavik.NuoGui.Views.Gui.MdiParentView
 							case GeometryInput.None:
 								OpenDefaultForm();
 								break;
-							case GeometryInput.House:
+							case GeometryInput.HouseWizard:
 								Presenter.ShowHouseWizard();
 								break;
-							case GeometryInput.Utility:
+							case GeometryInput.UtilityWizard:
 								Presenter.ShowUtilityWizard();
 								break;
-							case GeometryInput.Dxf:
+							case GeometryInput.AutoCADImport:
 								Presenter.ShowCadImportWizard();
 								break;
-							case GeometryInput.Ifc:
+							case GeometryInput.IFCImport:
 								Presenter.ShowIfcImportWizard();
 								break;
 							default:

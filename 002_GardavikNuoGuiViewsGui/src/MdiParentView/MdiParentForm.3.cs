@@ -22,9 +22,7 @@ using Gardavik.NuoGui.DomainModel.ProjectModel.OrganisationModel;
 using Gardavik.NuoGui.Presenters.Gui.MdiParentView;
 using Gardavik.NuoGui.Presenters.Library;
 using Gardavik.NuoGui.Presenters.Library.BaseClasses;
-using Gardavik.NuoGui.Presenters.Library.Math;
 using Gardavik.NuoGui.Views.Gui.MdiChildView;
-using Gardavik.NuoGui.Views.GuiCentralLibraries.Browser;
 using Gardavik.NuoGui.Views.GuiComponents.AirHandlingView;
 using Gardavik.NuoGui.Views.GuiComponents.CalculationControlPanel;
 using Gardavik.NuoGui.Views.GuiComponents.ConstructionView;
@@ -37,7 +35,6 @@ using Gardavik.NuoGui.Views.GuiComponents.MaterialView;
 using Gardavik.NuoGui.Views.GuiComponents.PhotoVoltaicView;
 using Gardavik.NuoGui.Views.GuiComponents.SolarCollectorView;
 using Gardavik.NuoGui.Views.GuiComponents.TimeScheduleView;
-using Gardavik.NuoGui.Views.Library.CloseHandlers;
 using Gardavik.NuoGui.Views.Library.Diagnostics;
 using Gardavik.NuoGui.Views.Library.UndoRedo;
 

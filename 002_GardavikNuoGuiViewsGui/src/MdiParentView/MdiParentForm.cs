@@ -41,6 +41,7 @@ namespace Gardavik.NuoGui.Views.Gui.MdiParentView
     using Gardavik.NuoGui.DomainModel.Library.ActiveComponent;
     using Gardavik.NuoGui.DomainModel.Library.DomainObject;
     using Gardavik.NuoGui.Presenters.Gui.ActivationView;
+    using Gardavik.NuoGui.Presenters.Library.Navigation;
     using Gardavik.NuoGui.Presenters.GuiComponents.VariantsView;
     using Gardavik.NuoGui.Views.GuiComponents.VariantsView;
 
@@ -61,7 +62,6 @@ namespace Gardavik.NuoGui.Views.Gui.MdiParentView
 
         private readonly ModuleToolsComponent _moduleToolsComponent;
 
-        private IContainer components;
         private NavigationBarUserControl UctrlNavigationBar;
         private UltraDockManager dockManagerMain;
         private UnpinnedTabArea _StartFormUnpinnedTabAreaLeft;
@@ -472,7 +472,7 @@ namespace Gardavik.NuoGui.Views.Gui.MdiParentView
         {
             UpdateUndoRedoControls();
 
-            bool allowNew = Presenter.CheckActivityAllowance(ProjectActivity.NewProject, false);
+            bool allowNew = Presenter.CheckActivityAllowance(ProjectActivity.CreateNewProject, false);
             bool allowOpen = Presenter.CheckActivityAllowance(ProjectActivity.OpenProject, false);
             bool allowSave = Presenter.CheckActivityAllowance(ProjectActivity.SaveProject, false);
 

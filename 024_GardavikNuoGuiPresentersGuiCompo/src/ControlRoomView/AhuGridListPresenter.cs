@@ -61,8 +61,8 @@ namespace Gardavik.NuoGui.Presenters.GuiComponents.ControlRoomView
             base.InitView();
             // GetAhuControlRooms also changes the project's control-room list, so opening this
             // grid syncs that list with the AHU library.
-            View.SetDataSource(GetAhuControlRooms());
             View.AhuDependenciesRequested += ViewAhuDependenciesRequested;
+            View.SetDataSource(GetAhuControlRooms());
         }
 
         private void ViewAhuDependenciesRequested(object sender, AhuDependenciesEventArgs e)

@@ -47,8 +47,8 @@ namespace Gardavik.NuoGui.Presenters.GuiComponents.ControlRoomView
         public override void InitView()
         {
             base.InitView();
-            View.SetDataSource(GetDistributionNetControlRooms());
             View.DistributionNetDependenciesRequested += ViewDistributionNetDependenciesRequested;
+            View.SetDataSource(GetDistributionNetControlRooms());
         }
 
         /// <summary>

@@ -35,5 +35,11 @@ namespace Gardavik.NuoGui.Views.Library.Results
         /// Opaque, transparent
         /// </summary>
         InputOpaqueTransparent,
+
+        ElectricEnergy,
+
+        HeatDistribution,
+
+        NuoHeatingCurve,
     }
 }

@@ -127,13 +127,13 @@ namespace Gardavik.NuoGui.Views.GuiComponents.BuildingPartView
 			get
 			{
 				var selection = _grdChangeToLoadBearing.GetSelectedItems();
-				return !selection.Any() ? LoadBearingType.Unknown : selection[0].Value;
+				return !selection.Any() ? default(LoadBearingType) : selection[0].Value;
 			}
 		}
 
         /// <summary>
         /// The enum is translated through its TypeConverter in the UI culture. With nothing
-        /// selected, the text of LoadBearingType.Unknown is returned.
+        /// selected, the text of default(LoadBearingType) is returned.
         /// </summary>
         private string TranslatedSelectedLoadBearingType
         {
@@ -158,12 +158,12 @@ namespace Gardavik.NuoGui.Views.GuiComponents.BuildingPartView
             get
             {
                 var selection = _grdChangeToBoundary.GetSelectedItems();
-                return !selection.Any() ? BoundaryConditionType.Unknown : selection[0].Value;
+                return !selection.Any() ? default(BoundaryConditionType) : selection[0].Value;
             }
         }
 
         /// <summary>
-        /// With nothing selected, the text of BoundaryConditionType.Unknown is returned.
+        /// With nothing selected, the text of default(BoundaryConditionType) is returned.
         /// </summary>
         private string TranslatedSelectedBoundaryConditionType
         {
@@ -523,7 +523,7 @@ namespace Gardavik.NuoGui.Views.GuiComponents.BuildingPartView
 
 		/// <summary>
 		/// OverrideLoadBearing is false only for the "according to geometry" entry. When nothing is
-		/// selected, LoadBearing comes back as Unknown.
+		/// selected, LoadBearing comes back as default(LoadBearingType).
 		/// </summary>
 		private LoadBearingData CreateLoadBearingData()
 		{
@@ -645,7 +645,7 @@ namespace Gardavik.NuoGui.Views.GuiComponents.BuildingPartView
 				cmbBuildingType.SelectedItem = GetComboEditorSelectedItem(cmbBuildingType, BoundaryConditions.DefaultAdjacentBuildingType);
 				cmbAdjacentBuildingFunction.SelectedItem = GetComboEditorSelectedItem(cmbAdjacentBuildingFunction, BoundaryConditions.DefaultAdjacentBuildingFunction);
 				cmbNoAdjacentBuildings.SelectedItem = GetComboEditorSelectedItem(cmbNoAdjacentBuildings, Gardavik.NuoGui.DomainModel.ProjectModel.BuildingPartModel.NumberOfAdjacentBuildings.One);
-				cmbAdjacentYearOfConstruction.SelectedItem = GetComboEditorSelectedItem(cmbAdjacentYearOfConstruction, Gardavik.NuoGui.DomainModel.ProjectModel.BuildingPartModel.AdjacentYearOfConstruction.Until1946);
+				cmbAdjacentYearOfConstruction.SelectedItem = GetComboEditorSelectedItem(cmbAdjacentYearOfConstruction, Gardavik.NuoGui.DomainModel.ProjectModel.BuildingPartModel.AdjacentYearOfConstruction.Before1975);
 				cmbAverageRcBuilding.SelectedItem = GetComboEditorSelectedItem(cmbAverageRcBuilding, BoundaryConditions.DefaultAdjacentAverageRcBuilding);
 				cmbUnheatedSpaceType.SelectedItem = GetComboEditorSelectedItem(cmbUnheatedSpaceType, BoundaryConditions.DefaultAdjacentUnheatedSpaceType);
 				cmbFloorCrawlSpaceType.SelectedItem = GetComboEditorSelectedItem(cmbFloorCrawlSpaceType, BoundaryConditions.DefaultFloorCrawlSpaceType);
@@ -748,14 +748,14 @@ namespace Gardavik.NuoGui.Views.GuiComponents.BuildingPartView
 	    }
         
         /// <summary>
-        /// Only the Undefined ground type lets the user type a conductivity. For any other type the
-        /// field is disabled and shows that type's default. Switching back to Undefined restores
+        /// Only the UserDefined ground type lets the user type a conductivity. For any other type the
+        /// field is disabled and shows that type's default. Switching back to UserDefined restores
         /// the last value the user typed, kept in _userDefinedGroundHeatConductivity.
         /// </summary>
         private void CmbGroundTypeValueChanged(object sender, EventArgs e)
 		{
 			var selectedType = (GroundHeatConductionType)cmbGroundType.Value;
-			uneHeatConductivity.Enabled = selectedType == GroundHeatConductionType.Undefined;
+			uneHeatConductivity.Enabled = selectedType == GroundHeatConductionType.UserDefined;
 			uneHeatConductivity.Value = uneHeatConductivity.Enabled ? _userDefinedGroundHeatConductivity : GroundHeatConduction.GetDefaultGroundHeatConductivity(selectedType).Value;
 		}
 
@@ -770,12 +770,12 @@ namespace Gardavik.NuoGui.Views.GuiComponents.BuildingPartView
 		}
         
         /// <summary>
-        /// Stores the value only while the type is Undefined. Otherwise the defaults written by
+        /// Stores the value only while the type is UserDefined. Otherwise the defaults written by
         /// CmbGroundTypeValueChanged would overwrite the value the user typed.
         /// </summary>
         private void UneHeatConductivityValueChanged(object sender, EventArgs e)
 		{
-			if ((GroundHeatConductionType)cmbGroundType.Value == GroundHeatConductionType.Undefined)
+			if ((GroundHeatConductionType)cmbGroundType.Value == GroundHeatConductionType.UserDefined)
 			{
 				_userDefinedGroundHeatConductivity = (double)uneHeatConductivity.Value;
 			}
@@ -926,8 +926,8 @@ namespace Gardavik.NuoGui.Views.GuiComponents.BuildingPartView
 
 		/// <summary>
 		/// The fields shown depend on both the boundary type and the project's heat-loss method.
-		/// With building-part details, the building type and average Rc are shown. With the
-		/// simplified method, the adjacent function is shown, and for a multiple-dwelling function
+		/// With the 2017 method, the building type and average Rc are shown. With the 2012
+		/// method, the adjacent function is shown, and for the other-building function
 		/// also the number of buildings and the year of construction. The dwelling-count input is
 		/// always hidden here.
 		/// </summary>
@@ -935,11 +935,11 @@ namespace Gardavik.NuoGui.Views.GuiComponents.BuildingPartView
 		{
             bool isOtherBuilding = BoundaryConditionTypeSelectedValue == BoundaryConditionType.OtherBuilding;
 
-            bool isOtherBuildingWithBuildingPartDetails = isOtherBuilding && HeatLossCalculationMethod == HeatLossCalculationMethod.WithBuildingPartDetails;
+            bool isOtherBuildingWithBuildingPartDetails = isOtherBuilding && HeatLossCalculationMethod == HeatLossCalculationMethod.Method2017;
             lblBuildingType.Visible = isOtherBuildingWithBuildingPartDetails;
             cmbBuildingType.Visible = isOtherBuildingWithBuildingPartDetails;
 
-            bool isOtherBuildingWithoutBuildingPartDetails = isOtherBuilding && HeatLossCalculationMethod == HeatLossCalculationMethod.Simplified;
+            bool isOtherBuildingWithoutBuildingPartDetails = isOtherBuilding && HeatLossCalculationMethod == HeatLossCalculationMethod.Method2012;
 			lblAdjacentBuildingFunction.Visible = isOtherBuildingWithoutBuildingPartDetails;
 			cmbAdjacentBuildingFunction.Visible = isOtherBuildingWithoutBuildingPartDetails;
 			lblNoAdjacentDwellings.Visible = false;
@@ -947,7 +947,7 @@ namespace Gardavik.NuoGui.Views.GuiComponents.BuildingPartView
 
             // The null check comes before the cast because unboxing a null combo value to an enum
             // would throw.
-            bool isAdjacentBuildingFunctionMultipleDwelling = isOtherBuildingWithoutBuildingPartDetails && cmbAdjacentBuildingFunction.Value != null && (AdjacentBuildingFunction)cmbAdjacentBuildingFunction.Value == AdjacentBuildingFunction.MultipleDwelling;
+            bool isAdjacentBuildingFunctionMultipleDwelling = isOtherBuildingWithoutBuildingPartDetails && cmbAdjacentBuildingFunction.Value != null && (AdjacentBuildingFunction)cmbAdjacentBuildingFunction.Value == AdjacentBuildingFunction.OtherBuilding;
 			lblNoAdjacentBuildings.Visible = isAdjacentBuildingFunctionMultipleDwelling;
 			cmbNoAdjacentBuildings.Visible = isAdjacentBuildingFunctionMultipleDwelling;
 			lblAdjacentYearOfConstruction.Visible = isAdjacentBuildingFunctionMultipleDwelling;
@@ -981,7 +981,7 @@ namespace Gardavik.NuoGui.Views.GuiComponents.BuildingPartView
 
 		private void IsRelevanceUserDefinedOrCrawlspace()
 		{
-			bool isUserDefinedOrCrawlspace = BoundaryConditionTypeSelectedValue == BoundaryConditionType.UserDefined || BoundaryConditionTypeSelectedValue == BoundaryConditionType.Crawlspace;
+			bool isUserDefinedOrCrawlspace = BoundaryConditionTypeSelectedValue == BoundaryConditionType.UserDefined || BoundaryConditionTypeSelectedValue == BoundaryConditionType.CrawlSpace;
 			lblTemperatureDay.Visible = isUserDefinedOrCrawlspace;
 			lblTemperatureNight.Visible = isUserDefinedOrCrawlspace;
 			lblTemperatureSummer.Visible = isUserDefinedOrCrawlspace;
@@ -995,7 +995,7 @@ namespace Gardavik.NuoGui.Views.GuiComponents.BuildingPartView
 
 		private void IsRelevanceCrawlspace()
 		{
-            bool isCrawlspace = BoundaryConditionTypeSelectedValue == BoundaryConditionType.Crawlspace;
+            bool isCrawlspace = BoundaryConditionTypeSelectedValue == BoundaryConditionType.CrawlSpace;
 
 			lblCrawlSpaceHeight.Visible = isCrawlspace;
 			uneCrawlSpaceHeight.Visible = isCrawlspace;
@@ -1010,9 +1010,9 @@ namespace Gardavik.NuoGui.Views.GuiComponents.BuildingPartView
 			cmbFloorCrawlSpaceType.Visible = isCrawlspace;
 			chkIsCrawlSpacePartlyAboveGround.Visible = isCrawlspace;
 
-            // Ventilation inputs need a crawl space, a licensed and used air-supply module, and a
-            // heat-loss method other than WithoutBuildingPartDetails. All three must hold.
-            bool showVentilationProperties = isCrawlspace && Presenter.ModuleIsLicensedAndUsed(CalculationModuleType.AirSupply) && Presenter.GetHeatLossCalculationMethod() != HeatLossCalculationMethod.WithoutBuildingPartDetails;
+            // Ventilation inputs need a crawl space, a licensed and used ventilation module, and a
+            // heat-loss method other than Method2023. All three must hold.
+            bool showVentilationProperties = isCrawlspace && Presenter.ModuleIsLicensedAndUsed(CalculationModuleType.Ventilation) && Presenter.GetHeatLossCalculationMethod() != HeatLossCalculationMethod.Method2023;
 			lblVentilationCrawlSpace.Visible = showVentilationProperties;
 			cmbVentilationCrawlSpace.Visible = showVentilationProperties;
 
@@ -1035,12 +1035,12 @@ namespace Gardavik.NuoGui.Views.GuiComponents.BuildingPartView
 
 		/// <summary>
 		/// The Rc of the crawl-space floor is asked only for a crawl space whose floor type is not
-		/// InsulatedFloor. This is called both from the crawl-space group and directly when the
+		/// Construction. This is called both from the crawl-space group and directly when the
 		/// floor type changes.
 		/// </summary>
 		private void IsRelevanceRcFloorCrawlSpace()
 		{
-			bool isVisible = BoundaryConditionTypeSelectedValue == BoundaryConditionType.Crawlspace && (FloorCrawlSpaceType)cmbFloorCrawlSpaceType.Value != FloorCrawlSpaceType.InsulatedFloor;
+			bool isVisible = BoundaryConditionTypeSelectedValue == BoundaryConditionType.CrawlSpace && (FloorCrawlSpaceType)cmbFloorCrawlSpaceType.Value != FloorCrawlSpaceType.Construction;
 			uneRcFloorCrawlSpace.Visible = isVisible;
 			lblRcFloorCrawlSpace.Visible = isVisible;
 			lblRcFloorCrawlSpaceUnit.Visible = isVisible;
@@ -1052,7 +1052,7 @@ namespace Gardavik.NuoGui.Views.GuiComponents.BuildingPartView
 		/// </summary>
 		private void IsRelevanceAboveGroundLevel()
 		{
-			bool isVisible = BoundaryConditionTypeSelectedValue == BoundaryConditionType.Crawlspace && chkIsCrawlSpacePartlyAboveGround.Checked;
+			bool isVisible = BoundaryConditionTypeSelectedValue == BoundaryConditionType.CrawlSpace && chkIsCrawlSpacePartlyAboveGround.Checked;
 			uneHeightAboveGroundLevel.Visible = isVisible;
 			uneRcAboveGroundLevel.Visible = isVisible;
 			lblHeightAboveGroundLevel.Visible = isVisible;
@@ -1067,7 +1067,7 @@ namespace Gardavik.NuoGui.Views.GuiComponents.BuildingPartView
 		/// </summary>
 		private void IsRelevanceSpecificVentilationOpeningsArea()
 		{
-            bool isVisible = PsiValueBasedOnFlatRate && BoundaryConditionTypeSelectedValue == BoundaryConditionType.Crawlspace;
+            bool isVisible = PsiValueBasedOnFlatRate && BoundaryConditionTypeSelectedValue == BoundaryConditionType.CrawlSpace;
 			lblSpecificVentilationOpeningsArea.Visible = isVisible;
 			uneSpecificVentilationOpeningsArea.Visible = isVisible;
 			lblSpecificVentilationOpeningsAreaUnit.Visible = isVisible;

@@ -348,7 +348,7 @@ namespace Gardavik.NuoGui.Views.GuiComponents.BuildingPartView
                 loadBearingCell.Value = buildingPart.GetActualLoadBearing(_variant);
             }
 
-            e.Row.Cells[SurfaceKey].Value = buildingPart.GetArea(room, AreaType.Gross, _variant, true).Value;
+            e.Row.Cells[SurfaceKey].Value = buildingPart.GetArea(room, AreaType.ExternalDimensions, _variant, true).Value;
             SetCellReadOnly(e.Row.Cells[SurfaceKey], true);
 
             e.Row.Cells[HorizontalOrientationKey].Value = buildingPart.GetOrientationFromNorth(room).Value;
@@ -497,7 +497,7 @@ namespace Gardavik.NuoGui.Views.GuiComponents.BuildingPartView
             if (!OperationInfoBase.IsInDesignMode)
             {
                 CouplingSpecification couplingSpecificationToShow =
-                    CouplingSpecificationFactory.CreateCouplingSpecification(CouplingLevel.Element);
+                    CouplingSpecificationFactory.CreateCouplingSpecification(CouplingLevel.BuildingPart);
                 _couplingSpecificationAspectsView = new CouplingSpecificationAspectsComponent(couplingSpecificationToShow, grdList);
                 // The aspects view is owned by this control and is disposed with it.
                 _disposableControls.Add(_couplingSpecificationAspectsView);

@@ -125,22 +125,27 @@ namespace Gardavik.NuoGui.Views.GuiComponents.CalculationControlPanel {
                 case CalculationChangeState.Newly:
                 case CalculationChangeState.Initialized:
                 case CalculationChangeState.Paused:
+                case CalculationChangeState.NeverStarted:
                     // ShowNeverStartedState also overwrites ChangeState with Initialized, so Newly
                     // and Paused are stored as Initialized.
                     ShowNeverStartedState();
                     break;
 
                 case CalculationChangeState.InProcess:
+                case CalculationChangeState.Started:
+                case CalculationChangeState.StartByMaster:
                     // Starting always resets the bar to 0. The reset is queued, so it runs after
                     // this method returns.
                     ShowStartedState(true);
                     break;
 
                 case CalculationChangeState.Complete:
+                case CalculationChangeState.Success:
                     ShowCompletedState(false);
                     break;
 
                 case CalculationChangeState.Error:
+                case CalculationChangeState.Canceled:
                     ShowCompletedState(false);
                     break;
 
@@ -230,21 +235,26 @@ namespace Gardavik.NuoGui.Views.GuiComponents.CalculationControlPanel {
                 case CalculationChangeState.Newly:
                 case CalculationChangeState.Initialized:
                 case CalculationChangeState.Paused:
+                case CalculationChangeState.NeverStarted:
                     return isEnabled
                         ? UndefinedColor
                         : DisabledUndefinedColor;
 
                 case CalculationChangeState.InProcess:
+                case CalculationChangeState.Started:
+                case CalculationChangeState.StartByMaster:
                     return isEnabled
                         ? StartedColor
                         : DisabledStartedColor;
 
                 case CalculationChangeState.Complete:
+                case CalculationChangeState.Success:
                     return isEnabled
                         ? SuccessColor
                         : DisabledSuccessColor;
 
                 case CalculationChangeState.Error:
+                case CalculationChangeState.Canceled:
                     return isEnabled
                         ? ErrorColor
                         : DisabledErrorColor;

@@ -46,10 +46,14 @@ namespace Gardavik.NuoGui.Views.GuiComponents.CalculationControlPanel
                     case CalculationChangeState.NeverStarted:
                     case CalculationChangeState.ChangedAndNeverStarted:
                     case CalculationChangeState.PluginRegistered:
+                    case CalculationChangeState.Initialized:
                         message = Resources.CalculationControlUserControl_SetToolTip_CalculationNotYetStarted;
                         break;
 
                     case CalculationChangeState.Busy:
+                    case CalculationChangeState.Started:
+                    case CalculationChangeState.StartByMaster:
+                    case CalculationChangeState.InProcess:
                         // Without progress the plain busy text is used; otherwise progress fills
                         // the format string.
                         message = String.IsNullOrEmpty(progress)
@@ -59,10 +63,12 @@ namespace Gardavik.NuoGui.Views.GuiComponents.CalculationControlPanel
                         break;
 
                     case CalculationChangeState.Success:
+                    case CalculationChangeState.Complete:
                         message = Resources.CalculationControlUserControl_SetToolTip_CalculationSuccess;
                         break;
 
                     case CalculationChangeState.Error:
+                    case CalculationChangeState.Canceled:
                         message = Resources.CalculationControlUserControl_SetToolTip_CalculationError;
                         break;
 

@@ -60,10 +60,13 @@ namespace Gardavik.NuoGui.Views.GuiComponents.CalculationControlPanel {
                     case CalculationChangeState.Newly:
                     case CalculationChangeState.Initialized:
                     case CalculationChangeState.Paused:
+                    case CalculationChangeState.NeverStarted:
                         toolTipText = Resources.StartAllCalculationsControlUserControl_SetToolTip_CalculationsNotYetStarted;
                         break;
 
                     case CalculationChangeState.InProcess:
+                    case CalculationChangeState.Started:
+                    case CalculationChangeState.StartByMaster:
                         // Progress text is folded into the busy message only when it is present.
                         // Null or empty falls back to the plain busy text.
                         toolTipText = string.IsNullOrEmpty(progress)
@@ -72,10 +75,12 @@ namespace Gardavik.NuoGui.Views.GuiComponents.CalculationControlPanel {
                         break;
 
                     case CalculationChangeState.Complete:
+                    case CalculationChangeState.Success:
                         toolTipText = Resources.StartAllCalculationsControlUserControl_SetToolTip_CalculationsSuccess;
                         break;
 
                     case CalculationChangeState.Error:
+                    case CalculationChangeState.Canceled:
                         toolTipText = Resources.StartAllCalculationsControlUserControl_SetToolTip_CalculationsError;
                         break;
 

@@ -31,6 +31,9 @@ namespace Gardavik.NuoGui.DomainModel.Library.UndoRedo
 
         public Command CurrentCommand { get; private set; }
 
+        // Scopes started while a command is already open join it; only the outermost commit closes it.
+        private int _nestedScopes;
+
         public bool IsCommandStarted
         {
             get { return CurrentCommand != null; }
@@ -86,11 +89,16 @@ namespace Gardavik.NuoGui.DomainModel.Library.UndoRedo
                     CommandStart?.Invoke(this, new CommandStartEventArgs(CommandType.Commit));
                 }
             }
+            else
+            {
+                _nestedScopes++;
+            }
 
             var command = CurrentCommand;
+            var level = _nestedScopes;
             return new Finalizer(() =>
             {
-                if (ReferenceEquals(CurrentCommand, command))
+                if (ReferenceEquals(CurrentCommand, command) && _nestedScopes >= level)
                 {
                     Rollback();
                 }
@@ -108,6 +116,11 @@ namespace Gardavik.NuoGui.DomainModel.Library.UndoRedo
         public void Commit()
         {
             AssertCommand();
+            if (_nestedScopes > 0)
+            {
+                _nestedScopes--;
+                return;
+            }
             var command = CurrentCommand;
             command.Commit();
             CurrentCommand = null;
@@ -134,6 +147,7 @@ namespace Gardavik.NuoGui.DomainModel.Library.UndoRedo
         public void Rollback()
         {
             AssertCommand();
+            _nestedScopes = 0;
             var command = CurrentCommand;
             CurrentCommand = null;
             var state = State;

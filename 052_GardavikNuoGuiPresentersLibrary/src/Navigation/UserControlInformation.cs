@@ -45,6 +45,11 @@ namespace Gardavik.NuoGui.Presenters.Library.Navigation {
 		public UserControlInformation( string id, Type modelObjectType )
 			: this( id, String.Empty, ControlType.Other, modelObjectType, null, null ) {}
 
+		public UserControlInformation( string id, Type modelObjectType, bool userControlInNewTab )
+			: this( id, String.Empty, ControlType.Other, modelObjectType, null, null ) {
+			UserControlInNewTab = userControlInNewTab;
+		}
+
 		public UserControlInformation( string id, ControlType controlType, Type modelObjectType )
 			: this( id, String.Empty, controlType, modelObjectType, null, null ) {}
 

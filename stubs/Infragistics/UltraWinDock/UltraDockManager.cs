@@ -16,14 +16,26 @@ namespace Infragistics.Win.UltraWinDock
 
     public enum DragWindowStyle { LayeredWindow, LayeredWindowWithIndicators, SimpleTransparentFloatingWindow }
 
-    public abstract class DockablePaneBase
+    public delegate void ControlPaneEventHandler(object sender, ControlPaneEventArgs e);
+
+    public class ControlPaneEventArgs : EventArgs
+    {
+        public ControlPaneEventArgs(DockableControlPane pane)
+        {
+            Pane = pane;
+        }
+
+        public DockableControlPane Pane { get; }
+    }
+
+    public abstract partial class DockablePaneBase
     {
         public string Key { get; set; }
 
         public Size Size { get; set; }
     }
 
-    public class DockableControlPane : DockablePaneBase
+    public partial class DockableControlPane : DockablePaneBase
     {
         public DockableControlPane(Guid id, Guid floatingParentId, int floatingIndex, Guid dockedParentId, int dockedIndex)
         {
@@ -36,12 +48,13 @@ namespace Infragistics.Win.UltraWinDock
         /// <summary>Makes the pane's control visible, with the docking panels that hold it.</summary>
         public void Show()
         {
-            for (var control = Control; control != null && !(control is ContainerControl); control = control.Parent)
+            _closed = false;
+            for (var control = Control; control != null && !(control is Form); control = control.Parent)
                 control.Visible = true;
         }
     }
 
-    public class DockAreaPane : DockablePaneBase
+    public partial class DockAreaPane : DockablePaneBase
     {
         public DockAreaPane(DockedLocation location, Guid id)
         {
@@ -53,7 +66,21 @@ namespace Infragistics.Win.UltraWinDock
         public List<DockablePaneBase> Panes { get; } = new List<DockablePaneBase>();
     }
 
-    public class UltraDockManager : Component, ISupportInitialize, IPersistComponentSettings
+    public class DockableControlPanesCollection
+    {
+        private readonly List<DockableControlPane> _panes;
+
+        public DockableControlPanesCollection(List<DockableControlPane> panes)
+        {
+            _panes = panes;
+        }
+
+        public DockableControlPane this[int index] => _panes[index];
+
+        public DockableControlPane this[string key] => _panes.Single(p => string.Equals(p.Key, key, StringComparison.OrdinalIgnoreCase));
+    }
+
+    public partial class UltraDockManager : Component, ISupportInitialize, IPersistComponentSettings
     {
         public UltraDockManager()
         {
@@ -66,9 +93,9 @@ namespace Infragistics.Win.UltraWinDock
 
         public List<DockAreaPane> DockAreas { get; } = new List<DockAreaPane>();
 
-        /// <summary>The control panes of all dock areas, found by key.</summary>
-        public IReadOnlyDictionary<string, DockableControlPane> ControlPanes =>
-            DockAreas.SelectMany(a => a.Panes).OfType<DockableControlPane>().Where(p => p.Key != null).ToDictionary(p => p.Key);
+        /// <summary>The control panes of all dock areas, found by position or by key.</summary>
+        public DockableControlPanesCollection ControlPanes =>
+            new DockableControlPanesCollection(DockAreas.SelectMany(a => a.Panes).OfType<DockableControlPane>().ToList());
 
         public UIElementBorderStyle BorderStyleSplitterBars { get; set; }
 
@@ -124,7 +151,7 @@ namespace Infragistics.Win.UltraWinDock
         public UltraDockManager Owner { get; set; }
     }
 
-    public class DockableWindow : Panel
+    public partial class DockableWindow : Panel
     {
         public UltraDockManager Owner { get; set; }
     }

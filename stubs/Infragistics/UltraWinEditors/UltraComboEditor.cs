@@ -23,10 +23,25 @@ namespace Infragistics.Win.UltraWinEditors
 
         public ValueList ValueList { get; } = new ValueList();
 
-        public new ValueListItemsCollection Items => ValueList.ValueListItems;
+        /// <summary>The items added by hand; with a data source, its items, each wrapped as SelectedItem wraps it.</summary>
+        public new ValueListItemsCollection Items
+        {
+            get
+            {
+                if (DataSource == null) return ValueList.ValueListItems;
+                var items = new ValueListItemsCollection();
+                foreach (var item in base.Items)
+                    items.Add(new ValueListItem(FilterItemOnProperty(item, ValueMember), GetItemText(item)) { ListObject = item });
+                return items;
+            }
+        }
 
-        /// <summary>The selected item; an item of a bound list comes wrapped, its object in ListObject.</summary>
-        public new ValueListItem SelectedItem => base.SelectedItem as ValueListItem ?? (base.SelectedItem == null ? null : new ValueListItem(DataSource == null ? base.SelectedItem : SelectedValue, GetItemText(base.SelectedItem)) { ListObject = base.SelectedItem });
+        /// <summary>The selected item; an item of a bound list comes wrapped, its object in ListObject. Setting an item not in the list selects nothing.</summary>
+        public new ValueListItem SelectedItem
+        {
+            get => base.SelectedItem as ValueListItem ?? (base.SelectedItem == null ? null : new ValueListItem(DataSource == null ? base.SelectedItem : SelectedValue, GetItemText(base.SelectedItem)) { ListObject = base.SelectedItem });
+            set => SelectedIndex = value == null ? -1 : base.Items.IndexOf(value.ListObject ?? value);
+        }
 
         public new DropDownStyle DropDownStyle
         {

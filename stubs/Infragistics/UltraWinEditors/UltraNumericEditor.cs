@@ -73,28 +73,31 @@ namespace Infragistics.Win.UltraWinEditors
 
         public object MinValue
         {
-            get => Minimum;
+            get => Typed(Minimum);
             set => Minimum = Convert.ToDecimal(value);
         }
 
         public object MaxValue
         {
-            get => Maximum;
+            get => Typed(Maximum);
             set => Maximum = Convert.ToDecimal(value);
         }
 
         public new object Value
         {
-            get
+            get => Typed(base.Value);
+            set => base.Value = Math.Min(Maximum, Math.Max(Minimum, value == null || value is DBNull ? 0m : Convert.ToDecimal(value is IConvertible ? value : TypeDescriptor.GetConverter(value).ConvertTo(value, typeof(object)))));
+        }
+
+        /// <summary>A value in the editor's NumericType, as the bounds and the value are read.</summary>
+        private object Typed(decimal value)
+        {
+            switch (NumericType)
             {
-                switch (NumericType)
-                {
-                    case NumericType.Double: return (double)base.Value;
-                    case NumericType.Integer: return (int)base.Value;
-                    default: return base.Value;
-                }
+                case NumericType.Double: return (double)value;
+                case NumericType.Integer: return (int)Math.Max(int.MinValue, Math.Min(int.MaxValue, value));
+                default: return value;
             }
-            set => base.Value = Math.Min(Maximum, Math.Max(Minimum, value == null || value is DBNull ? 0m : Convert.ToDecimal(value)));
         }
 
         public IEditorDataFilter DataFilter { get; set; }

@@ -5,7 +5,7 @@ using System.Windows.Forms;
 
 namespace Infragistics.Win.UltraWinEditors
 {
-    public class UltraTextEditor : TextBox, ISupportInitialize
+    public partial class UltraTextEditor : TextBox, ISupportInitialize
     {
         public event EventHandler ValueChanged;
 

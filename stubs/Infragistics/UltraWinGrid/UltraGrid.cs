@@ -12,6 +12,7 @@ namespace Infragistics.Win.UltraWinGrid
         private readonly ConditionalWeakTable<DataGridViewColumn, UltraGridColumn> _columns = new ConditionalWeakTable<DataGridViewColumn, UltraGridColumn>();
         private int _activeRowIndex = -1;
         private bool _layoutPending;
+        private object _layoutSource;
 
         public UltraGrid()
         {
@@ -143,6 +144,33 @@ namespace Infragistics.Win.UltraWinGrid
             }
         }
 
+        /// <summary>Text cells parse through CellParsing, which Mono's grid never raises itself.</summary>
+        protected override void OnColumnAdded(DataGridViewColumnEventArgs e)
+        {
+            if (e.Column.CellTemplate?.GetType() == typeof(DataGridViewTextBoxCell))
+            {
+                e.Column.CellTemplate = new ParsingTextBoxCell();
+            }
+            base.OnColumnAdded(e);
+        }
+
+        internal void RaiseCellParsing(DataGridViewCellParsingEventArgs e) => OnCellParsing(e);
+
+        private sealed class ParsingTextBoxCell : DataGridViewTextBoxCell
+        {
+            public override object ParseFormattedValue(object formattedValue, DataGridViewCellStyle cellStyle, System.ComponentModel.TypeConverter formattedValueTypeConverter, System.ComponentModel.TypeConverter valueTypeConverter)
+            {
+                var e = new DataGridViewCellParsingEventArgs(RowIndex, ColumnIndex, formattedValue, ValueType, cellStyle);
+                (DataGridView as UltraGrid)?.RaiseCellParsing(e);
+                if (!e.ParsingApplied)
+                {
+                    return base.ParseFormattedValue(formattedValue, cellStyle, formattedValueTypeConverter, valueTypeConverter);
+                }
+                var converter = e.Value == null || ValueType == null || ValueType.IsInstanceOfType(e.Value) ? null : System.ComponentModel.TypeDescriptor.GetConverter(ValueType);
+                return converter != null && converter.CanConvertFrom(e.Value.GetType()) ? converter.ConvertFrom(e.Value) : e.Value;
+            }
+        }
+
         /// <summary>Text typed into a cell whose column has a text editor with a data filter becomes the cell's value through that filter.</summary>
         protected override void OnCellParsing(DataGridViewCellParsingEventArgs e)
         {
@@ -181,16 +209,17 @@ namespace Infragistics.Win.UltraWinGrid
 
         protected override void OnDataSourceChanged(EventArgs e)
         {
-            _layoutPending = true;
+            _layoutPending = !ReferenceEquals(_layoutSource, DataSource);
             base.OnDataSourceChanged(e);
         }
 
         protected override void OnDataBindingComplete(DataGridViewBindingCompleteEventArgs e)
         {
             base.OnDataBindingComplete(e);
-            if (_layoutPending)
+            if (_layoutPending || !ReferenceEquals(_layoutSource, DataSource))
             {
                 _layoutPending = false;
+                _layoutSource = DataSource;
                 InitializeLayout?.Invoke(this, new InitializeLayoutEventArgs(DisplayLayout));
             }
             if (InitializeRow != null)

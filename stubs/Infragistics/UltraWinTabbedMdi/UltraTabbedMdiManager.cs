@@ -43,7 +43,7 @@ namespace Infragistics.Win.UltraWinTabbedMdi
         public MdiTab Tab { get; }
     }
 
-    public class UltraTabbedMdiManager : Component
+    public partial class UltraTabbedMdiManager : Component
     {
         private Form _mdiParent;
 

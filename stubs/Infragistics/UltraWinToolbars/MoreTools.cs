@@ -9,8 +9,24 @@ namespace Infragistics.Win.UltraWinToolbars
     [Flags]
     public enum RuntimeCustomizationOptions { None = 0, AllowAltClickToolDragging = 1, AllowCustomizeDialog = 2, AllowToolbarHiding = 4, All = 7 }
 
+    /// <summary>A tool that opens a drop-down.</summary>
+    public abstract class PopupToolBase : ToolBase
+    {
+        protected PopupToolBase(string key) : base(key)
+        {
+        }
+
+        public void ClosePopup()
+        {
+            foreach (var item in SharedProps.Items.OfType<ToolStripDropDownItem>())
+            {
+                item.HideDropDown();
+            }
+        }
+    }
+
     /// <summary>A menu of the manager's tools; shown as a drop-down on a toolbar or as a control's context menu.</summary>
-    public class PopupMenuTool : ToolBase
+    public class PopupMenuTool : PopupToolBase
     {
         public PopupMenuTool(string key) : base(key)
         {
@@ -104,16 +120,15 @@ namespace Infragistics.Win.UltraWinToolbars
     }
 
     /// <summary>A drop-down button that shows its control when opened.</summary>
-    public class PopupControlContainerTool : ToolBase
+    public class PopupControlContainerTool : PopupToolBase
     {
         public PopupControlContainerTool(string key) : base(key)
         {
         }
 
-        public Control Control { get; set; }
-
         internal override ToolStripItem CreateItem(UltraToolbarsManager manager)
         {
+            Manager = manager;
             var button = new ToolStripDropDownButton(SharedProps.Caption ?? Key) { Name = Key };
             object image = SharedProps.AppearancesSmall.Appearance?.Image;
             button.Image = image as Image ?? (image is string imageKey && manager.ImageListSmall != null ? manager.ImageListSmall.Images[imageKey] : null);
@@ -122,6 +137,7 @@ namespace Infragistics.Win.UltraWinToolbars
                 button.DropDownItems.Clear();
                 if (Control != null)
                 {
+                    Control.Visible = true;
                     button.DropDownItems.Add(new ToolStripControlHost(Control));
                 }
             };

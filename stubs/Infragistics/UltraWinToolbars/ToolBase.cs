@@ -47,12 +47,14 @@ namespace Infragistics.Win.UltraWinToolbars
 
     public class InstanceProps
     {
+        public ToolAppearances AppearancesLarge { get; } = new ToolAppearances();
+
         public bool IsFirstInGroup { get; set; }
 
         public int Width { get; set; }
     }
 
-    public enum ToolDisplayStyle { Default, ImageOnlyOnToolbars, TextOnlyAlways, TextOnlyInMenus, ImageAndText, Image }
+    public enum ToolDisplayStyle { Default, ImageOnlyOnToolbars, TextOnlyAlways, TextOnlyInMenus, ImageAndText, Image, ImageOnly }
 
     public partial class StateButtonTool : ButtonTool
     {
@@ -182,6 +184,8 @@ namespace Infragistics.Win.UltraWinToolbars
         public ToolAppearances AppearancesLarge { get; } = new ToolAppearances();
 
         public ToolAppearances AppearancesSmall { get; } = new ToolAppearances();
+
+        internal IEnumerable<ToolStripItem> Items => _items;
 
         internal void Add(ToolStripItem item)
         {
