@@ -49,7 +49,7 @@ namespace Gardavik.NuoGui.Presenters.Library
         OnlyVisualizationInput = ModeB,
         ComponentEditor = ComponentEdit,
         Author = TemplateLibraryEdit,
-        MainTemplateItem = TemplateLibraryEdit,
+        MainTemplateItem = SingleComponentMode,
         TemplateLibraryItem = CentralLibraryEdit,
         NewProject = ProjectWizard,
         ReadMode = ReadOnly

@@ -124,17 +124,11 @@ namespace Gardavik.NuoGui.Views.GuiComponents.Tests
                 var bridge = Assert.Single(host.Version.ThermalBridges);
                 var grid = ScreenHost.Find<UltraGrid>(view, "grdList");
                 Assert.Same(bridge, Assert.Single(grid.Rows).ListObject);
-                var log = "";
-                grid.CellParsing += (o, e) => log += "parse:" + e.Value + "/" + e.ParsingApplied + "/" + e.DesiredType + ";";
-                grid.DataError += (o, e) => log += "err:" + e.Exception + ";";
-                grid.CellEndEdit += (o, e) => log += "endedit;";
                 grid.CurrentCell = grid[grid.Columns["Length"].Index, 0];
                 grid.BeginEdit(true);
                 grid.EditingControl.Text = "5000";
-                grid.NotifyCurrentCellDirty(true);
                 grid.EndEdit();
 
-                Assert.True(false, log + grid.Rows[0].Cells["Length"].Text + "|" + grid.Rows[0].Cells["Length"].Value + "|" + grid.CurrentCell.ReadOnly + "|" + grid.Columns["Length"].ValueType + "|" + grid.Rows[0].Cells["Length"].Column.Editor);
                 Assert.Equal(999, (double)bridge.Length, 3);
             }
         }

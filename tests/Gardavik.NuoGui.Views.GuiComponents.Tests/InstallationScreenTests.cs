@@ -13,6 +13,7 @@ using Gardavik.NuoGui.Views.GuiComponents.IhgView;
 using Gardavik.NuoGui.Views.GuiComponents.OrganizationView;
 using Gardavik.NuoGui.Views.GuiComponents.VentilationView;
 using Gardavik.NuoGui.DomainModel.ProjectModel.VentilationModel;
+using Gardavik.NuoGui.Views.GuiComponents.DistributionDhwView;
 using Gardavik.NuoGui.Views.GuiComponents.DistributionView;
 using Gardavik.NuoGui.Views.GuiComponents.SolarCollectorView;
 using Gardavik.NuoGui.Views.GuiComponents.PhotoVoltaicView;
@@ -51,17 +52,12 @@ namespace Gardavik.NuoGui.Views.GuiComponents.Tests
         }
 
         [Fact]
-        public void SolarCollectorAndPhotoVoltaicScreensShowTheLibraryItemAndTakeItsGeometry()
+        public void SolarCollectorScreenTakesTheSlopeUpToVertical()
         {
             using (var host = new ScreenHost())
             {
                 var collector = new SolarCollector { Name = "Roof collector" };
-                var panel = new PhotoVoltaicOnly { Name = "Roof panels" };
-                host.Edit("Add", () =>
-                {
-                    host.Version.Libraries.SolarCollectorLibrary.Add(collector);
-                    host.Version.Libraries.PhotoVoltaicLibrary.Add(panel);
-                });
+                host.Edit("Add", () => host.Version.Libraries.SolarCollectorLibrary.Add(collector));
 
                 var view = host.Open<SolarCollectorOperationsUserControl>("SolarCollector");
                 Assert.Equal("Roof collector", ScreenHost.Find<UltraTextEditor>(view, "txtName").Text);
@@ -73,6 +69,26 @@ namespace Gardavik.NuoGui.Views.GuiComponents.Tests
 
                 slope.Value = 120.0;
                 Assert.Equal(90.0, (double)collector.Data.Geometry.SlopeFromVertical);
+            }
+        }
+
+        [Fact]
+        public void PhotoVoltaicScreenTakesThePeakPowerWithinItsRange()
+        {
+            using (var host = new ScreenHost())
+            {
+                var panels = new PhotoVoltaicOnly { Name = "Roof panels" };
+                host.Edit("Add", () => host.Version.Libraries.PhotoVoltaicLibrary.Add(panels));
+
+                var view = host.Open<PhotoVoltaicOperationsUserControl>("PhotoVoltaic");
+                Assert.Equal("Roof panels", ScreenHost.Find<UltraTextEditor>(view, "txtName").Text);
+                var peak = ScreenHost.Find<UltraNumericEditor>(view, "unePeakPower");
+
+                peak.Value = 300.0;
+                Assert.Equal(300.0, (double)panels.Data.PeakPower);
+
+                peak.Value = 1500.0;
+                Assert.Equal(999.0, (double)panels.Data.PeakPower);
             }
         }
 
@@ -231,13 +247,29 @@ namespace Gardavik.NuoGui.Views.GuiComponents.Tests
         }
 
         [Fact]
-        public void EmissionProbe()
+        public void HotWaterDistributionOffersOnlyGenerationsThatMakeHotWater()
         {
             using (var host = new ScreenHost())
             {
-                var template = new EmissionTemplate { Name = "Radiators" };
-                host.Edit("Add", () => { host.Version.Templates.EmissionTemplates.Add(template); template.Data.EmissionDevices.Add(new EmissionDevice()); });
-                var view = host.Open<AspectsOperationsUserControl>("Emission", typeof(EmissionData));
+                var pipes = new DistributionDhw { Name = "Kitchen pipes" };
+                var boiler = new Generation { Name = "Combi boiler" };
+                var heating = new Generation { Name = "Heat pump" };
+                host.Edit("Add", () =>
+                {
+                    host.Version.Libraries.DistributionDhwLibrary.Add(pipes);
+                    host.Version.Libraries.GenerationLibrary.Add(boiler);
+                    host.Version.Libraries.GenerationLibrary.Add(heating);
+                    boiler.Data.CreateGenerator(GeneratorType.CombiHeatGenerator);
+                    heating.Data.CreateGenerator(GeneratorType.HeatGenerator);
+                });
+
+                var view = host.Open<DistributionDhwOperationsUserControl>("DistributionDhw");
+                Assert.Equal("Kitchen pipes", ScreenHost.Find<UltraTextEditor>(view, "txtName").Text);
+                var generations = ScreenHost.Find<UltraComboEditor>(view, "cmbObjectItems");
+                Assert.Same(boiler, Assert.Single(((System.Collections.IEnumerable)generations.DataSource).Cast<Generation>()));
+
+                generations.Value = boiler;
+                Assert.Same(boiler, pipes.Data.Generation);
             }
         }
 

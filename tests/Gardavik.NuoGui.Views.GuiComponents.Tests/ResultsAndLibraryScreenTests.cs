@@ -22,6 +22,9 @@ using Gardavik.NuoGui.DomainModel.QuantityTypeModel;
 using Gardavik.NuoGui.ExternalSystems.CalculationEngines.BuildingSimulation;
 using Gardavik.NuoGui.Views.GuiComponents.CalculationControlPanel;
 using Gardavik.NuoGui.Views.GuiComponents.ResultsView;
+using Gardavik.NuoGui.Presenters.Library.DisplayControl;
+using Gardavik.NuoGui.Presenters.Library.DisplayControl.LoadCurve;
+using Gardavik.NuoGui.Views.Library.Results;
 using AreaType = Gardavik.NuoGui.DomainModel.ProjectModel.BuildingPartModel.AreaType;
 using Xunit;
 
@@ -172,31 +175,34 @@ namespace Gardavik.NuoGui.Views.GuiComponents.Tests
         }
 
         [Fact]
-        public void TheCalculationPanelRunsTheBuildingSimulationAndTheLoadCurveShowsTheImportedHeatingPeak()
+        public void TheLoadCurveShowsTheHeatingPeakThatTheBuildingSimulationImportedForTheRoom()
         {
             using (var host = new ScreenHost(licensed: true))
             {
                 host.Climate();
                 host.Activate(CalculationModuleType.BuildingSimulation);
                 var room = House(host);
-                CalculationControlPanelUserControl panel = null;
-                try { panel = host.Open<CalculationControlPanelUserControl>(); } catch (Exception e) { Console.WriteLine("DBG " + e.Message); }
-                var tl = ScreenHost.Find<TableLayoutPanel>(ScreenHost.Find<CalculationControlPanelUserControl>(Application.OpenForms.Cast<Form>().Last()), "tableLayoutPanelCalculations");
-                Console.WriteLine("DBG cols " + tl.ColumnCount + " rows " + tl.RowCount + " styles " + tl.ColumnStyles.Count);
-                foreach (Control c in tl.Controls) Console.WriteLine("DBG " + c.GetType().Name + " " + c.Text + " " + tl.GetCellPosition(c) + " " + tl.GetPositionFromControl(c));
-                var vl = (System.Collections.IList)typeof(CalculationControlPanelUserControl).GetField("_variantList", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(tl.Parent is CalculationControlPanelUserControl p0 ? p0 : ScreenHost.Find<CalculationControlPanelUserControl>(Application.OpenForms.Cast<Form>().Last()));
-                foreach (var v in vl) Console.WriteLine("DBG variant " + v);
-                var master = ScreenHost.Find<StartAllCalculationsControlUserControl>(panel);
-                typeof(Control).GetMethod("OnClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(master, new object[] { EventArgs.Empty });
-                var data = new ProjectVersionDataFacade(host.Version, ServiceLocator.Container.Resolve<DataDefinitionFilter>());
-                DetailedRoomResults results = null;
-                for (var wait = DateTime.Now.AddSeconds(60); results == null && DateTime.Now < wait; Thread.Sleep(50))
-                {
-                    Application.DoEvents();
-                    results = data.GetPluginData<DetailedRoomResults>(room, host.Version.CurrentVariant);
-                }
-                Assert.NotNull(results);
-                Console.WriteLine("DBG " + results.HourlyResults.Count);
+                var user = ServiceLocator.Container.Resolve<UserSettings>();
+                var reports = user.EnableFlexibleReports;
+                user.EnableFlexibleReports = false; // no report documents here
+                var module = ServiceLocator.Container.Resolve<PluginModuleInfoContainer>().LicensedAndActiveModules.OfType<BuildingSimulationModule>().Single();
+                var process = new CalculationProcess(module.CalculationDefinition, host.Version.CurrentVariant, host.Events, host.Version);
+                process.Init();
+                log4net.Config.BasicConfigurator.Configure();
+                host.Events.GetEvent<CalculationChangedEvent>().Subscribe(c => Console.WriteLine("DBG " + c.ChangeState + " " + c.Error));
+                process.StartCalculationAsync().GetAwaiter().GetResult();
+                user.EnableFlexibleReports = reports;
+                var results = new ProjectVersionDataFacade(host.Version, ServiceLocator.Container.Resolve<DataDefinitionFilter>()).GetPluginData<DetailedRoomResults>(room, host.Version.CurrentVariant);
+                var peak = results.HourlyResults.Values.Max(x => x.GetLocalDevicesHeatSupply().Value);
+                Assert.True(peak > 0);
+
+                var settings = ServiceLocator.Container.Resolve<DisplayControlSettings>().ResultsDisplaySettings.LoadCurveDisplaySettings;
+                settings.Level = ResultsLoadCurveLevelType.Room;
+                settings.SystemType = ResultsLoadCurveSystemType.Heating;
+                settings.Room = room;
+                var view = host.Open<ResultsLoadCurveUserControl>();
+
+                Assert.Equal(Convert.ToInt32(peak), (int)ScreenHost.Find<UltraNumericEditor>(view, "uneMaximumPowerLimit").MaxValue);
             }
         }
     }

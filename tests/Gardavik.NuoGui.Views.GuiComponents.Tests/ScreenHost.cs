@@ -11,6 +11,8 @@ using Gardavik.Elements.Config;
 using Gardavik.Elements.Main.Shared;
 using Gardavik.Elements.Operations;
 using Gardavik.Elements.PluginHost;
+using Gardavik.Elements.PluginHost.HostPluginModule;
+using Gardavik.Elements.PluginHost.SimplifiedInput;
 using Gardavik.NuoGui.DataAccess;
 using Gardavik.NuoGui.DomainModel.GeometryModel;
 using Gardavik.NuoGui.DomainModel.Interfaces;
@@ -62,7 +64,7 @@ namespace Gardavik.NuoGui.Views.GuiComponents.Tests
             Directory.CreateDirectory(_folder);
             var container = ServiceLocator.Container;
             container.ReleaseAll();
-            container.Register(new ApplicationSettings(new NameValueCollection { { "TempLocation", _folder }, { "ClimateFiles", _folder }, { "LocalApplicationFolder", _folder }, { "PluginFolder", _folder }, { "SampleFilesFolder", _folder }, { "GeometryExportCalculationEngineFolder", Path.Combine(Engines, "VA114gmW") }, { "BuildingSimulationEngineFolder", Path.Combine(Engines, "VA114abW") }, { "PhaseChangeMaterialDataPath", Path.Combine(_folder, "pcm.json") } }));
+            container.Register(new ApplicationSettings(new NameValueCollection { { "TempLocation", _folder }, { "ClimateFiles", _folder }, { "LocalApplicationFolder", _folder }, { "PluginFolder", _folder }, { "SampleFilesFolder", _folder }, { "GeometryExportCalculationEngineFolder", Path.Combine(Engines, "VA114gmW") }, { "BuildingSimulationEngineFolder", Path.Combine(Engines, "VA114abW") }, { "HeatTransferCoefficientConvectionIncreasedForPcm", "5" }, { "MaxNumRoomsForDetailedOutput", "10" }, { "ReportGenerationType", "Sequential" }, { "PhaseChangeMaterialDataPath", Path.Combine(_folder, "pcm.json") } }));
             container.Register(UserSettings.Default);
             container.Register(Events);
             container.Register(new PersistEditLock());
@@ -105,6 +107,7 @@ namespace Gardavik.NuoGui.Views.GuiComponents.Tests
             var data = new DataDefinitionFilter(_modules.LicensedAndActiveModules);
             data.Init();
             container.Register(data);
+            container.Register<ISimplifiedInputDataContainerFacade>(new SimplifiedInputDataContainerFacade(data));
             var calculations = new CalculationDefinitionFilter(_modules.LicensedAndActiveModules);
             calculations.Init();
             container.Register(calculations);
@@ -126,12 +129,22 @@ namespace Gardavik.NuoGui.Views.GuiComponents.Tests
             var imageProducers = new ImageProducerFactory(Events.GetEvent<ProjectClosingEvent>(), Events.GetEvent<ProjectChangedEvent>());
             imageProducers.Init(false);
             container.Register<IImageProducerFactory>(imageProducers);
+            var reports = new ReportDefinitionFilter(_modules.LicensedAndActiveModules);
+            reports.Init();
+            container.Register(reports);
+            var tables = new TableDefinitionFilter(_modules.LicensedAndActiveModules);
+            tables.Init();
+            container.Register(tables);
+            var clusters = new ClusterDefinitionFilter(_modules.LicensedAndActiveModules);
+            clusters.Init();
+            container.Register(clusters);
+            container.Register<IDocumentPartFactory>(new Gardavik.Elements.Views.Plugin.DocumentPartFactory(new ImageSupport()));
             ProjectManager.CurrentProject = new Project { Name = "House" };
         }
 
         public ProjectVersion Version => ProjectManager.CurrentProjectVersion;
 
-        private static string Engines => Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "..", "..", "..", "..", "..", "bin", "Engines"));
+        private static string Engines => Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "..", "..", "..", "..", "bin", "Engines"));
 
         /// <summary>
         /// Activates the host modules and a licensed native module, as the new project's module selection does.

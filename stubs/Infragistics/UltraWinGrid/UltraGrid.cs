@@ -160,13 +160,14 @@ namespace Infragistics.Win.UltraWinGrid
         {
             public override object ParseFormattedValue(object formattedValue, DataGridViewCellStyle cellStyle, System.ComponentModel.TypeConverter formattedValueTypeConverter, System.ComponentModel.TypeConverter valueTypeConverter)
             {
-                var e = new DataGridViewCellParsingEventArgs(RowIndex, ColumnIndex, formattedValue, ValueType, cellStyle);
+                var e = new DataGridViewCellParsingEventArgs(RowIndex, ColumnIndex, formattedValue, OwningColumn?.ValueType ?? ValueType, cellStyle);
                 (DataGridView as UltraGrid)?.RaiseCellParsing(e);
                 if (!e.ParsingApplied)
                 {
                     return base.ParseFormattedValue(formattedValue, cellStyle, formattedValueTypeConverter, valueTypeConverter);
                 }
-                var converter = e.Value == null || ValueType == null || ValueType.IsInstanceOfType(e.Value) ? null : System.ComponentModel.TypeDescriptor.GetConverter(ValueType);
+                Type type = OwningColumn?.ValueType ?? ValueType;
+                var converter = e.Value == null || type == null || type.IsInstanceOfType(e.Value) ? null : System.ComponentModel.TypeDescriptor.GetConverter(type);
                 return converter != null && converter.CanConvertFrom(e.Value.GetType()) ? converter.ConvertFrom(e.Value) : e.Value;
             }
         }

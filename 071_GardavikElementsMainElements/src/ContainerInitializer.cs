@@ -1,0 +1,66 @@
+namespace Gardavik.Elements.Main.Elements
+{
+    using System.Windows.Forms;
+    using Common;
+    using Operations;
+    using PluginHost;
+    using Shared;
+
+    /// <summary>
+    /// Container initializer of the main window's program.
+    /// </summary>
+    internal class ContainerInitializer : ContainerInitializerBase
+    {
+        /// <inheritdoc />
+        internal ContainerInitializer(ServiceContainer serviceContainer)
+            : base(serviceContainer)
+        {
+        }
+
+        /// <inheritdoc />
+        protected override string AppVersion => ThisAssembly.AssemblyFileVersion;
+
+        /// <inheritdoc />
+        protected override void LogException(System.Exception exception)
+        {
+            MessageBox.Show(exception.Message, Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Error);
+        }
+
+        /// <summary>
+        /// The screens list the framework items (actions, flow visualizations, tables, aspects, reports,
+        /// groups, clusters) of the
+        /// licensed and active modules; nothing else creates them.
+        /// </summary>
+        internal void InitializeFrameworkItems()
+        {
+            var activeModules = ServiceContainer.Resolve<PluginModuleInfoContainer>().LicensedAndActiveModules;
+            var actionDefinitionFilter = new ActionDefinitionFilter(activeModules);
+            actionDefinitionFilter.Init();
+            ServiceContainer.Register(actionDefinitionFilter);
+            var flowVisualizationDefinitionFilter = new FlowVisualizationDefinitionFilter(activeModules);
+            flowVisualizationDefinitionFilter.Init();
+            ServiceContainer.Register(flowVisualizationDefinitionFilter);
+
+            var frameworkItemFilter = new FrameworkItemFilter();
+            frameworkItemFilter.Init(actionDefinitionFilter.Definitions);
+            frameworkItemFilter.Init(flowVisualizationDefinitionFilter.Definitions);
+            frameworkItemFilter.Init(ServiceContainer.Resolve<TableDefinitionFilter>().Definitions);
+            var aspectDefinitions = ServiceContainer.Resolve<AspectDefinitionFilter>().Definitions;
+            frameworkItemFilter.InitForAspectTemplates(aspectDefinitions);
+            frameworkItemFilter.InitForAppliedAspect(aspectDefinitions);
+            var reportDefinitions = ServiceContainer.Resolve<ReportDefinitionFilter>().Definitions;
+            frameworkItemFilter.InitForControlReport(reportDefinitions);
+            frameworkItemFilter.InitForFormattedReport(reportDefinitions);
+            frameworkItemFilter.Init(ServiceContainer.Resolve<IGroupDefinitionFilter>().Definitions);
+            frameworkItemFilter.Init(ServiceContainer.Resolve<ClusterDefinitionFilter>().Definitions);
+            ServiceContainer.Register(frameworkItemFilter);
+        }
+
+        /// <inheritdoc />
+        protected override void InitializeGuiConfiguration()
+        {
+            Application.EnableVisualStyles();
+            Application.SetCompatibleTextRenderingDefault(false);
+        }
+    }
+}
