@@ -826,15 +826,15 @@ namespace Gardavik.Elements.PluginHost
 
         /// <summary>
         /// This calls Attribute.GetCustomAttribute directly, with inherit true, which behaves like
-        /// the private helper. Returns false and None when no IconAttribute is present. memberInfo
-        /// is not checked for null here.
+        /// the private helper. Returns false and None when no IconAttribute is present or it names
+        /// no icon. memberInfo is not checked for null here.
         /// </summary>
         public static bool TryGetIconType(this MemberInfo memberInfo, out Gardavik.ComponentModel.DataAnnotations.IconType iconType)
         {
             var iconAttribute = Attribute.GetCustomAttribute(memberInfo, typeof(Gardavik.ComponentModel.DataAnnotations.IconAttribute), true) as Gardavik.ComponentModel.DataAnnotations.IconAttribute;
             iconType = iconAttribute?.IconType ?? Gardavik.ComponentModel.DataAnnotations.IconType.None;
 
-            return iconAttribute != null;
+            return iconType != Gardavik.ComponentModel.DataAnnotations.IconType.None;
         }
 
         /// <summary>

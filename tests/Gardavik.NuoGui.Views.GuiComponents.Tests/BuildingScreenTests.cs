@@ -3,7 +3,9 @@ using System.Linq;
 using System.Windows.Forms;
 using Gardavik.NuoGui.DomainModel.ProjectModel;
 using Gardavik.NuoGui.DomainModel.ProjectModel.ArchitecturalModel;
+using Gardavik.NuoGui.DomainModel.ProjectModel.BuildingPartModel;
 using Gardavik.NuoGui.Presenters.GuiComponents.BuildingView;
+using Gardavik.NuoGui.Views.GuiComponents.ArchitecturalView;
 using Gardavik.NuoGui.Views.GuiComponents.BuildingView;
 using Gardavik.NuoGui.Views.GuiComponents.MaterialView;
 using Gardavik.NuoGui.Views.GuiComponents.ProjectView;
@@ -16,14 +18,17 @@ using Xunit;
 namespace Gardavik.NuoGui.Views.GuiComponents.Tests
 {
     /// <summary>
-    /// Project, building, room list and building-part screens opened from the navigation bar's keys. The building, room and
-    /// architectural detail screens bind three-part paths, which Mono's WinForms binding refuses, so they are reached through
-    /// their lists here.
+    /// Project, building, room and building-part screens opened under their navigation keys. The building, room and
+    /// architectural template screens bind three-part paths, which Mono's WinForms binding refuses, so their lists and the
+    /// room's building-parts grid stand for them here.
     /// </summary>
     public class BuildingScreenTests
     {
-        private static IEnumerable<ToolStrip> AllToolStrips(Control parent) =>
-            parent.Controls.Cast<Control>().SelectMany(c => c is ToolStrip s ? new[] { s } : AllToolStrips(c));
+        private static IEnumerable<ToolStrip> ToolStrips(Control parent) =>
+            parent.Controls.Cast<Control>().SelectMany(c => c is ToolStrip s ? new[] { s } : ToolStrips(c));
+
+        private static void ClickTool(Control view, string key) =>
+            ToolStrips(view).SelectMany(s => s.Items.Cast<ToolStripItem>()).First(i => i.Name == key).PerformClick();
 
         [Fact]
         public void ProjectDataShowsTheProjectAndTakesANewName()
@@ -63,7 +68,7 @@ namespace Gardavik.NuoGui.Views.GuiComponents.Tests
             {
                 var view = host.Open<BuildingListUserControl>("Buildings");
 
-                AllToolStrips(view).SelectMany(s => s.Items.Cast<ToolStripItem>()).First(i => i.Name == "btnNew").PerformClick();
+                ClickTool(view, "btnNew");
 
                 var building = Assert.Single(host.Version.Buildings);
                 Assert.True(building.UseInCalculations);
@@ -89,6 +94,26 @@ namespace Gardavik.NuoGui.Views.GuiComponents.Tests
                 row.Cells["Name"].Value = "Living";
 
                 Assert.Equal("Living", room.Name);
+            }
+        }
+
+        [Fact]
+        public void ARoomsBuildingPartsShowTheirAreaAndWhatLiesBehindThem()
+        {
+            using (var host = new ScreenHost())
+            {
+                var room = host.AddRoom("Kitchen");
+                var floor = room.GetMainBuildingParts().Single(p => p.IsFloor(room));
+                host.Edit("Geometry calculation", () => floor.SetArea(room, AreaType.InternalDimensionsBelowPlenum, 20, host.Version.CurrentVariant));
+                var view = host.Open<RoomBuildingPartsUserControl>("Room");
+
+                view.SetRoom(room);
+
+                var rows = ScreenHost.Find<UltraGrid>(view).Rows.ToDictionary(r => (BuildingPart)r.ListObject);
+                Assert.Equal(6, rows.Count);
+                Assert.Equal("Ground", rows[floor].Cells["Other side"].Text);
+                Assert.Equal(20.0, (double)rows[floor].Cells["Area"].Value, 6);
+                Assert.Equal(5, rows.Values.Count(r => r.Cells["Other side"].Text == "Outside air"));
             }
         }
 
@@ -119,7 +144,7 @@ namespace Gardavik.NuoGui.Views.GuiComponents.Tests
             {
                 var view = host.Open<ThermalBridgeUserControl>("ThermalBridges");
 
-                AllToolStrips(view).SelectMany(s => s.Items.Cast<ToolStripItem>()).First(i => i.Name == "New").PerformClick();
+                ClickTool(view, "New");
 
                 var bridge = Assert.Single(host.Version.ThermalBridges);
                 var grid = ScreenHost.Find<UltraGrid>(view, "grdList");

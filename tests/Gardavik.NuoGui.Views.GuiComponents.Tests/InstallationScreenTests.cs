@@ -1,30 +1,30 @@
 using System.Linq;
 using System.Windows.Forms;
+using Gardavik.NuoGui.DomainModel.ProjectModel.BuildingControlModel;
 using Gardavik.NuoGui.DomainModel.ProjectModel.EmissionModel;
 using Gardavik.NuoGui.DomainModel.ProjectModel.OrganisationModel;
-using Gardavik.NuoGui.DomainModel.ProjectModel.BuildingControlModel;
+using Gardavik.NuoGui.DomainModel.ProjectModel.VentilationModel;
 using Gardavik.NuoGui.Views.GuiComponents.AirHandlingView;
 using Gardavik.NuoGui.Views.GuiComponents.AspectsOperations;
 using Gardavik.NuoGui.Views.GuiComponents.BuildingControlView;
 using Gardavik.NuoGui.Views.GuiComponents.ControlRoomView;
-using Infragistics.Win.UltraWinGrid;
+using Gardavik.NuoGui.Views.GuiComponents.DistributionDhwView;
+using Gardavik.NuoGui.Views.GuiComponents.DistributionView;
 using Gardavik.NuoGui.Views.GuiComponents.GenerationView;
 using Gardavik.NuoGui.Views.GuiComponents.IhgView;
 using Gardavik.NuoGui.Views.GuiComponents.OrganizationView;
-using Gardavik.NuoGui.Views.GuiComponents.VentilationView;
-using Gardavik.NuoGui.DomainModel.ProjectModel.VentilationModel;
-using Gardavik.NuoGui.Views.GuiComponents.DistributionDhwView;
-using Gardavik.NuoGui.Views.GuiComponents.DistributionView;
-using Gardavik.NuoGui.Views.GuiComponents.SolarCollectorView;
 using Gardavik.NuoGui.Views.GuiComponents.PhotoVoltaicView;
+using Gardavik.NuoGui.Views.GuiComponents.SolarCollectorView;
+using Gardavik.NuoGui.Views.GuiComponents.VentilationView;
 using Infragistics.Win.UltraWinEditors;
+using Infragistics.Win.UltraWinGrid;
 using Xunit;
 
 namespace Gardavik.NuoGui.Views.GuiComponents.Tests
 {
     /// <summary>
     /// The installation screens (tools and templates of the main window's navigation), each opened as the main window
-    /// opens it on a small project: a value shown, an edit reaching the model, a value outside the screen's range refused.
+    /// opens it on a small project: a value shown, an edit reaching the model, a value the screen refuses or the model ignores.
     /// </summary>
     public class InstallationScreenTests
     {

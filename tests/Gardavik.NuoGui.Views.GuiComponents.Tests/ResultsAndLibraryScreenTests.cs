@@ -20,7 +20,8 @@ using Gardavik.NuoGui.DomainModel.ProjectModel.ArchitecturalModel;
 using Gardavik.NuoGui.DomainModel.ProjectModel.EmissionModel;
 using Gardavik.NuoGui.DomainModel.QuantityTypeModel;
 using Gardavik.NuoGui.ExternalSystems.CalculationEngines.BuildingSimulation;
-using Gardavik.NuoGui.Views.GuiComponents.CalculationControlPanel;
+using Gardavik.NuoGui.Views.GuiComponents.AspectsOperations;
+using Gardavik.NuoGui.DomainModel.ProjectModel.OrganisationModel;
 using Gardavik.NuoGui.Views.GuiComponents.ResultsView;
 using Gardavik.NuoGui.Presenters.Library.DisplayControl;
 using Gardavik.NuoGui.Presenters.Library.DisplayControl.LoadCurve;
@@ -90,6 +91,26 @@ namespace Gardavik.NuoGui.Views.GuiComponents.Tests
                 Assert.Equal(30, data[2, 13]);
                 Assert.Equal(0, data[2, 14]);
                 Assert.Contains(schedule.Percentage, ScreenHost.Find<UltraLabel>(view, "lblAveragePercentage").Text);
+            }
+        }
+
+        [Fact]
+        public void TheOrganisationTemplatesScreenAddsANumberedTemplateAndMakesTheSelectedOneTheOnlyDefault()
+        {
+            using (var host = new ScreenHost())
+            {
+                var templates = host.Version.Templates.OrganisationTemplates;
+                var before = templates.ToList();
+                var view = host.Open<AspectsOperationsUserControl>("Organisation", typeof(OrganisationData));
+
+                var grid = (Control)view.AspectsGridView;
+                Tool(grid, "New").PerformClick();
+                var added = templates.Single(x => !before.Contains(x));
+                Assert.Equal(new[] { added }, view.SelectedAspectsFromList);
+                Assert.False(string.IsNullOrEmpty(added.Name));
+
+                Tool(grid, "SetAspectAsDefault").PerformClick();
+                Assert.Equal(new[] { added }, templates.Where(x => x.IsDefaultTemplate));
             }
         }
 
@@ -182,16 +203,10 @@ namespace Gardavik.NuoGui.Views.GuiComponents.Tests
                 host.Climate();
                 host.Activate(CalculationModuleType.BuildingSimulation);
                 var room = House(host);
-                var user = ServiceLocator.Container.Resolve<UserSettings>();
-                var reports = user.EnableFlexibleReports;
-                user.EnableFlexibleReports = false; // no report documents here
                 var module = ServiceLocator.Container.Resolve<PluginModuleInfoContainer>().LicensedAndActiveModules.OfType<BuildingSimulationModule>().Single();
                 var process = new CalculationProcess(module.CalculationDefinition, host.Version.CurrentVariant, host.Events, host.Version);
                 process.Init();
-                log4net.Config.BasicConfigurator.Configure();
-                host.Events.GetEvent<CalculationChangedEvent>().Subscribe(c => Console.WriteLine("DBG " + c.ChangeState + " " + c.Error));
                 process.StartCalculationAsync().GetAwaiter().GetResult();
-                user.EnableFlexibleReports = reports;
                 var results = new ProjectVersionDataFacade(host.Version, ServiceLocator.Container.Resolve<DataDefinitionFilter>()).GetPluginData<DetailedRoomResults>(room, host.Version.CurrentVariant);
                 var peak = results.HourlyResults.Values.Max(x => x.GetLocalDevicesHeatSupply().Value);
                 Assert.True(peak > 0);

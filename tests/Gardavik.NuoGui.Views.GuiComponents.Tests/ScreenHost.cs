@@ -108,6 +108,15 @@ namespace Gardavik.NuoGui.Views.GuiComponents.Tests
             data.Init();
             container.Register(data);
             container.Register<ISimplifiedInputDataContainerFacade>(new SimplifiedInputDataContainerFacade(data));
+            var members = new MemberDefinitionFilter(data);
+            members.Init();
+            container.Register(members);
+            var results = new ResultDefinitionFilter(_modules.LicensedAndActiveModules);
+            results.Init();
+            container.Register(results);
+            var settings = new SettingsDefinitionFilter(_modules.LicensedAndActiveModules);
+            settings.Init();
+            container.Register(settings);
             var calculations = new CalculationDefinitionFilter(_modules.LicensedAndActiveModules);
             calculations.Init();
             container.Register(calculations);
@@ -139,6 +148,24 @@ namespace Gardavik.NuoGui.Views.GuiComponents.Tests
             clusters.Init();
             container.Register(clusters);
             container.Register<IDocumentPartFactory>(new Gardavik.Elements.Views.Plugin.DocumentPartFactory(new ImageSupport()));
+            // The framework items of the licensed and active modules, as the main window's container initializer lists them.
+            var actions = new ActionDefinitionFilter(_modules.LicensedAndActiveModules);
+            actions.Init();
+            container.Register(actions);
+            var flows = new FlowVisualizationDefinitionFilter(_modules.LicensedAndActiveModules);
+            flows.Init();
+            container.Register(flows);
+            var items = new FrameworkItemFilter();
+            items.Init(actions.Definitions);
+            items.Init(flows.Definitions);
+            items.Init(tables.Definitions);
+            items.InitForAspectTemplates(aspects.Definitions);
+            items.InitForAppliedAspect(aspects.Definitions);
+            items.InitForControlReport(reports.Definitions);
+            items.InitForFormattedReport(reports.Definitions);
+            items.Init(groups.Definitions);
+            items.Init(clusters.Definitions);
+            container.Register(items);
             ProjectManager.CurrentProject = new Project { Name = "House" };
         }
 

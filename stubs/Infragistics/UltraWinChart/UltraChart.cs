@@ -223,6 +223,10 @@ namespace Infragistics.Win.UltraWinChart
             }
         }
 
+        /// <summary>The scatter chart counts its X and Y columns among the numeric columns; text columns are labels.</summary>
+        private static DataColumn NumericColumn(DataTable table, int index)
+            => table.Columns.Cast<DataColumn>().Where(c => c.DataType != typeof(string)).ElementAtOrDefault(index) ?? table.Columns[index];
+
         private static double? ToDouble(object value) => value == null || value == DBNull.Value ? (double?)null : Convert.ToDouble(value);
 
         private static void Range(AxisItem axis, double[] values, out double min, out double max)
@@ -247,7 +251,7 @@ namespace Infragistics.Win.UltraWinChart
         private void DrawScatter(Graphics g, Rectangle area, DataTable table, out double minX, out double maxX, out double minY, out double maxY)
         {
             var points = table.Rows.Cast<DataRow>()
-                .Select(row => new { X = ToDouble(row[ScatterChart.ColumnX]), Y = ToDouble(row[ScatterChart.ColumnY]) })
+                .Select(row => new { X = ToDouble(row[NumericColumn(table, ScatterChart.ColumnX)]), Y = ToDouble(row[NumericColumn(table, ScatterChart.ColumnY)]) })
                 .Where(p => p.X.HasValue && p.Y.HasValue)
                 .Select(p => new { X = p.X.Value, Y = p.Y.Value })
                 .ToArray();

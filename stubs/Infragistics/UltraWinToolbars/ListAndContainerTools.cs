@@ -129,6 +129,7 @@ namespace Infragistics.Win.UltraWinToolbars
         {
             Manager = manager;
             Control control = Control;
+            Control = control;
             ToolStripItem item = control != null ? (ToolStripItem)new ToolStripControlHost(control) { Name = Key } : new ToolStripLabel(SharedProps.Caption ?? Key) { Name = Key };
             SharedProps.Add(item);
             return item;

@@ -250,9 +250,10 @@ namespace Infragistics.Win.UltraWinToolbars
     {
         private readonly List<ToolBase> _tools = new List<ToolBase>();
 
-        public ToolBase this[string key] => _tools.FirstOrDefault(x => x.Key == key) ?? throw new KeyNotFoundException(key);
+        /// <summary>Keys match regardless of case.</summary>
+        public ToolBase this[string key] => _tools.FirstOrDefault(x => string.Equals(x.Key, key, StringComparison.OrdinalIgnoreCase)) ?? throw new KeyNotFoundException(key);
 
-        public bool Exists(string key) => _tools.Any(x => x.Key == key);
+        public bool Exists(string key) => _tools.Any(x => string.Equals(x.Key, key, StringComparison.OrdinalIgnoreCase));
 
         public void AddRange(ToolBase[] tools)
         {
