@@ -7,10 +7,13 @@ using Infragistics.Win.UltraWinEditors;
 using Gardavik.Elements.Common;
 using Gardavik.Elements.Config;
 using Gardavik.NuoGui.Presenters.Library;
+using Gardavik.NuoGui.Presenters.Library.Navigation;
+using Gardavik.NuoGui.Presenters.Gui.MdiParentView;
 using Gardavik.NuoGui.Views.GuiComponents.MainView;
 using Gardavik.NuoGui.Views.GuiComponents.TimeScheduleView;
 using Gardavik.NuoGui.Views.GuiComponents.VariantsView;
 using Infragistics.Win.Misc;
+using Infragistics.Win.UltraWinTree;
 using Infragistics.Win.UltraWinGrid;
 using System.Threading;
 using Gardavik.Elements.PluginHost;
@@ -43,6 +46,24 @@ namespace Gardavik.NuoGui.Views.GuiComponents.Tests
 
         private static Button Item(Control root, string text)
             => root.Controls.OfType<Button>().FirstOrDefault(x => x.Text == text) ?? root.Controls.Cast<Control>().Select(x => Item(x, text)).FirstOrDefault(x => x != null);
+
+        private static IEnumerable<Control> All(Control root) => root.Controls.Cast<Control>().SelectMany(x => new[] { x }.Concat(All(x)));
+
+        [Fact]
+        public void TheNavigationBarLaunchesTheScreenOfTheSelectedItem()
+        {
+            using (var host = new ScreenHost(licensed: true))
+            {
+                host.Activate(CalculationModuleType.BuildingSimulation);
+                UserControlInformation launched = null;
+                host.Events.GetEvent<LaunchNativeItemEvent>().Subscribe(x => launched = x);
+                var view = host.Open<NavigationBarUserControl>();
+
+                var node = All(view).OfType<UltraTree>().Select(x => x.GetNodeByKey("Variants")).Single(x => x != null);
+                node.TreeView.SelectedNode = node;
+                Assert.Equal("Variants", launched.Id);
+            }
+        }
 
         [Fact]
         public void TheStartPageListsTheSampleAndRecentProjectsAndAsksToOpenTheOneClicked()
@@ -141,7 +162,7 @@ namespace Gardavik.NuoGui.Views.GuiComponents.Tests
         /// A one-room building whose template gives the floor, roof and walls their constructions and whose room is served
         /// by an AHU, with the areas and volume the geometry kernel works out for a 5 x 4 x 3 m box.
         /// </summary>
-        private static Room House(ScreenHost host)
+        internal static Room House(ScreenHost host)
         {
             var version = host.Version;
             Construction Add(ConstructionType type)
