@@ -15,7 +15,6 @@ using Gardavik.NuoGui.Views.GuiComponents.VariantsView;
 using Infragistics.Win.Misc;
 using Infragistics.Win.UltraWinTree;
 using Infragistics.Win.UltraWinGrid;
-using System.Threading;
 using Gardavik.Elements.PluginHost;
 using Gardavik.NuoGui.DomainModel.Library.Attributes;
 using Gardavik.NuoGui.DomainModel.ProjectModel;
@@ -24,19 +23,19 @@ using Gardavik.NuoGui.DomainModel.ProjectModel.EmissionModel;
 using Gardavik.NuoGui.DomainModel.QuantityTypeModel;
 using Gardavik.NuoGui.ExternalSystems.CalculationEngines.BuildingSimulation;
 using Gardavik.NuoGui.Views.GuiComponents.AspectsOperations;
+using Gardavik.NuoGui.Views.GuiComponents.CalculationControlPanel;
 using Gardavik.NuoGui.DomainModel.ProjectModel.OrganisationModel;
 using Gardavik.NuoGui.Views.GuiComponents.ResultsView;
 using Gardavik.NuoGui.Presenters.Library.DisplayControl;
 using Gardavik.NuoGui.Presenters.Library.DisplayControl.LoadCurve;
-using Gardavik.NuoGui.Views.Library.Results;
 using AreaType = Gardavik.NuoGui.DomainModel.ProjectModel.BuildingPartModel.AreaType;
 using Xunit;
 
 namespace Gardavik.NuoGui.Views.GuiComponents.Tests
 {
     /// <summary>
-    /// The time schedule, calendar, template, library, variant, start page, environment, calculation control and results
-    /// screens, each opened as the main window's child form opens it on the host's small project.
+    /// The start page, navigation, calculation panel, time schedule library, template, variant and results screens, each
+    /// opened as the main window's child form opens it on the host's small project.
     /// </summary>
     public class ResultsAndLibraryScreenTests
     {
@@ -62,6 +61,20 @@ namespace Gardavik.NuoGui.Views.GuiComponents.Tests
                 var node = All(view).OfType<UltraTree>().Select(x => x.GetNodeByKey("Variants")).Single(x => x != null);
                 node.TreeView.SelectedNode = node;
                 Assert.Equal("Variants", launched.Id);
+            }
+        }
+
+        [Fact]
+        public void WithoutALicensedModuleTheCalculationPanelOffersNoCalculationAndGreysOutStartAll()
+        {
+            using (var host = new ScreenHost())
+            {
+                var view = host.Open<CalculationControlPanelUserControl>();
+
+                Assert.Empty(All(view).OfType<CalculationControlUserControl>());
+                var startAll = ScreenHost.Find<StartAllCalculationsControlUserControl>(view);
+                // The paler, disabled form of the not-yet-calculated colour.
+                Assert.Equal(System.Drawing.Color.FromArgb(230, 230, 230), ScreenHost.Find<UltraPanel>(startAll, "ultraPanelContent").Appearance.BackColor);
             }
         }
 
@@ -157,10 +170,10 @@ namespace Gardavik.NuoGui.Views.GuiComponents.Tests
                 Assert.Equal(2, host.Version.Variants.Count);
             }
         }
-    
+
         /// <summary>
         /// A one-room building whose template gives the floor, roof and walls their constructions and whose room is served
-        /// by an AHU, with the areas and volume the geometry kernel works out for a 5 x 4 x 3 m box.
+        /// by an AHU, with the face areas and volume of its 5 x 4 x 3 m box set on the building parts and the room.
         /// </summary>
         internal static Room House(ScreenHost host)
         {
@@ -200,7 +213,7 @@ namespace Gardavik.NuoGui.Views.GuiComponents.Tests
 
             var room = host.AddRoom("Living");
             var variant = version.CurrentVariant;
-            var areas = new Dictionary<int, double> { { 0, 20 }, { 1, 12 }, { 2, 15 }, { 3, 12 }, { 4, 15 }, { 5, 20 } };
+            var areas = new[] { 20.0, 12, 15, 12, 15, 20 };
             var parts = room.GetBuildingParts().ToList();
             for (var i = 0; i < parts.Count; i++)
             {
@@ -216,22 +229,33 @@ namespace Gardavik.NuoGui.Views.GuiComponents.Tests
             return room;
         }
 
+        /// <summary>
+        /// The house with the building simulation licensed and active, calculated as the calculation panel starts it: the
+        /// engine's results imported on the room and the building.
+        /// </summary>
+        private static Room SimulatedHouse(ScreenHost host)
+        {
+            host.Climate();
+            host.Activate(CalculationModuleType.BuildingSimulation);
+            var room = House(host);
+            var module = ServiceLocator.Container.Resolve<PluginModuleInfoContainer>().LicensedAndActiveModules.OfType<BuildingSimulationModule>().Single();
+            var process = new CalculationProcess(module.CalculationDefinition, host.Version.CurrentVariant, host.Events, host.Version);
+            process.Init();
+            process.StartCalculationAsync().GetAwaiter().GetResult();
+            return room;
+        }
+
         [Fact]
         public void TheLoadCurveShowsTheHeatingPeakThatTheBuildingSimulationImportedForTheRoom()
         {
             using (var host = new ScreenHost(licensed: true))
             {
-                host.Climate();
-                host.Activate(CalculationModuleType.BuildingSimulation);
-                var room = House(host);
-                var module = ServiceLocator.Container.Resolve<PluginModuleInfoContainer>().LicensedAndActiveModules.OfType<BuildingSimulationModule>().Single();
-                var process = new CalculationProcess(module.CalculationDefinition, host.Version.CurrentVariant, host.Events, host.Version);
-                process.Init();
-                process.StartCalculationAsync().GetAwaiter().GetResult();
+                var room = SimulatedHouse(host);
                 var results = new ProjectVersionDataFacade(host.Version, ServiceLocator.Container.Resolve<DataDefinitionFilter>()).GetPluginData<DetailedRoomResults>(room, host.Version.CurrentVariant);
                 var peak = results.HourlyResults.Values.Max(x => x.GetLocalDevicesHeatSupply().Value);
                 Assert.True(peak > 0);
 
+                // The user's saved load curve settings: the room's heating.
                 var settings = ServiceLocator.Container.Resolve<DisplayControlSettings>().ResultsDisplaySettings.LoadCurveDisplaySettings;
                 settings.Level = ResultsLoadCurveLevelType.Room;
                 settings.SystemType = ResultsLoadCurveSystemType.Heating;
@@ -239,6 +263,22 @@ namespace Gardavik.NuoGui.Views.GuiComponents.Tests
                 var view = host.Open<ResultsLoadCurveUserControl>();
 
                 Assert.Equal(Convert.ToInt32(peak), (int)ScreenHost.Find<UltraNumericEditor>(view, "uneMaximumPowerLimit").MaxValue);
+            }
+        }
+        [Theory]
+        [InlineData(typeof(ResultsFrequencyTemperatureUserControl))]
+        [InlineData(typeof(ResultsProductivityUserControl))]
+        [InlineData(typeof(ResultsAtgUserControl))]
+        [InlineData(typeof(ResultsEnergyDemandProfileUserControl))]
+        public void AResultsScreenShowsItsChartOfTheResultsTheBuildingSimulationImported(Type screen)
+        {
+            using (var host = new ScreenHost(licensed: true))
+            {
+                SimulatedHouse(host);
+                var view = (Control)typeof(ScreenHost).GetMethod(nameof(ScreenHost.Open)).MakeGenericMethod(screen).Invoke(host, new object[] { null, null });
+
+                Assert.True(ScreenHost.Find<Control>(view, "egbChart").Visible);
+                Assert.False(ScreenHost.Find<Control>(view, "lblError").Visible);
             }
         }
     }

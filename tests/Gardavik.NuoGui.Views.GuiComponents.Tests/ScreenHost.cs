@@ -88,6 +88,7 @@ namespace Gardavik.NuoGui.Views.GuiComponents.Tests
             {
                 var answer = new Mock<LicenseProvider>(new LicenseLoader(null)) { CallBase = true };
                 answer.Setup(l => l.GetModuleLicenseType(It.IsAny<Guid>())).Returns(ModuleLicenseType.Full);
+                answer.Setup(l => l.CheckActivityAllowance(ProjectActivity.Calculate)).Returns(true);
                 licenseProvider = answer.Object;
             }
             container.Register(licenseProvider);
@@ -136,7 +137,7 @@ namespace Gardavik.NuoGui.Views.GuiComponents.Tests
             guard.Init();
             container.Register<IProjectConsistencyGuard>(guard);
             var imageProducers = new ImageProducerFactory(Events.GetEvent<ProjectClosingEvent>(), Events.GetEvent<ProjectChangedEvent>());
-            imageProducers.Init(false);
+            imageProducers.Init(true);
             container.Register<IImageProducerFactory>(imageProducers);
             var reports = new ReportDefinitionFilter(_modules.LicensedAndActiveModules);
             reports.Init();

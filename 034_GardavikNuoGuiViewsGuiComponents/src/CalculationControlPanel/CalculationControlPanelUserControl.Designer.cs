@@ -107,6 +107,10 @@ namespace Gardavik.NuoGui.Views.GuiComponents.CalculationControlPanel
             // tableLayoutPanelCalculations
             // 
             resources.ApplyResources(tableLayoutPanelCalculations, "tableLayoutPanelCalculations");
+            tableLayoutPanelCalculations.ColumnCount = 1;
+            tableLayoutPanelCalculations.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.AutoSize));
+            tableLayoutPanelCalculations.RowCount = 1;
+            tableLayoutPanelCalculations.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.AutoSize));
             tableLayoutPanelCalculations.Name = "tableLayoutPanelCalculations";
             // 
             // CalculationControlPanelUserControl

@@ -162,7 +162,13 @@ namespace Infragistics.Win.UltraWinChart
                 DrawBars(g, area, table, out minX, out maxX, out minY, out maxY);
             }
 
-            var sceneGraph = new SceneGraph();
+            // The chart's own primitives (its context and axis lines) lead the scene graph; custom layers insert after them.
+            var sceneGraph = new SceneGraph
+            {
+                new Infragistics.UltraChart.Core.Primitives.GraphicsContext(),
+                new Infragistics.UltraChart.Core.Primitives.Line(new Point(area.Left, area.Bottom), new Point(area.Right, area.Bottom)),
+                new Infragistics.UltraChart.Core.Primitives.Line(new Point(area.Left, area.Top), new Point(area.Left, area.Bottom))
+            };
             var grid = new Hashtable
             {
                 ["X"] = new MappedAxis(minX, maxX, area.Left, area.Right),

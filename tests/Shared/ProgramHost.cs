@@ -1,3 +1,4 @@
+global using Gardavik.Tests;
 using System;
 using System.Collections.Specialized;
 using System.IO;
@@ -20,12 +21,14 @@ using ProjectChangedEvent = Gardavik.Elements.Operations.ProjectChangedEvent;
 
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
 
-namespace Gardavik.Elements.Views.Plugin.Tests
+namespace Gardavik.Tests
 {
     /// <summary>
-    /// The program's start as the container initializer does it, with PluginMock1's module one licensed and active.
+    /// The program's start as the container initializer does it: settings, project manager, a plug-in folder holding
+    /// PluginMock1 and the plug-in modules; the licence provider is the test's own, licensing module one only. What a test
+    /// project adds to it stands in that project's part of this class.
     /// </summary>
-    public sealed class ProgramHost : IDisposable
+    public sealed partial class ProgramHost : IDisposable
     {
         public static readonly Guid ModuleOneId = new Guid("DE07EDDD-EB82-4F05-B630-FA3EFB72CD64");
 
@@ -34,7 +37,7 @@ namespace Gardavik.Elements.Views.Plugin.Tests
         public readonly ProjectManager ProjectManager;
         public readonly PluginModuleInfoContainer Modules;
         public readonly GroupDefinitionFilter GroupDefinitions;
-        private readonly string _pluginFolder = Path.Combine(Path.GetTempPath(), "GardavikViewsPlugin_" + Guid.NewGuid().ToString("N"));
+        private readonly string _pluginFolder = Path.Combine(Path.GetTempPath(), "GardavikPluginHost_" + Guid.NewGuid().ToString("N"));
 
         public ProgramHost()
         {
@@ -58,43 +61,30 @@ namespace Gardavik.Elements.Views.Plugin.Tests
             var guard = new ProjectConsistencyGuard(Events.GetEvent<ProjectChangedEvent>(), GroupDefinitions);
             guard.Init();
             ServiceLocator.Container.Register<IProjectConsistencyGuard>(guard);
-            // The module data filters and templates, as the container initializer registers them for the views.
-            AspectDefinitions = new AspectDefinitionFilter(Modules.LicensedAndActiveModules);
-            AspectDefinitions.Init();
-            ServiceLocator.Container.Register(AspectDefinitions);
-            DataDefinitions = new DataDefinitionFilter(Modules.LicensedAndActiveModules);
-            DataDefinitions.Init();
-            ServiceLocator.Container.Register(DataDefinitions);
-            var templates = new AspectTemplateContainer(AspectDefinitions.Definitions, Events.GetEvent<ProjectChangedEvent>());
-            templates.Init();
-            ServiceLocator.Container.Register(templates);
-            ServiceLocator.Container.Register(new FrameworkItemFilter());
+            Opening();
             ProjectManager.CurrentProject = new Project { Name = "House" };
-            Modules.ActivateModule(ModuleOneId);
+            Opened();
         }
-
-        public readonly AspectDefinitionFilter AspectDefinitions;
-        public readonly DataDefinitionFilter DataDefinitions;
 
         public ProjectVersion Version => ProjectManager.CurrentProjectVersion;
 
         /// <summary>
         /// A box-shaped room added to the geometry as the geometry wizard adds a rectangular room.
         /// </summary>
-        public Room AddRoom(string name)
+        public Room AddRoom(double width, double depth, double height)
         {
             var geometry = Version.Geometry;
             var cell = new Cell(geometry);
             using (Area.Start("Geometry wizard"))
             {
                 var a = new Vertex(geometry, 0, 0, 0);
-                var b = new Vertex(geometry, 0, 4, 0);
-                var c = new Vertex(geometry, 5, 4, 0);
-                var d = new Vertex(geometry, 5, 0, 0);
-                var e = new Vertex(geometry, 0, 0, 3);
-                var f = new Vertex(geometry, 5, 0, 3);
-                var g = new Vertex(geometry, 5, 4, 3);
-                var h = new Vertex(geometry, 0, 4, 3);
+                var b = new Vertex(geometry, 0, depth, 0);
+                var c = new Vertex(geometry, width, depth, 0);
+                var d = new Vertex(geometry, width, 0, 0);
+                var e = new Vertex(geometry, 0, 0, height);
+                var f = new Vertex(geometry, width, 0, height);
+                var g = new Vertex(geometry, width, depth, height);
+                var h = new Vertex(geometry, 0, depth, height);
                 foreach (var face in new[] { new[] { a, b, c, d }, new[] { a, e, h, b }, new[] { b, h, g, c }, new[] { c, g, f, d }, new[] { d, f, e, a }, new[] { e, f, g, h } })
                 {
                     cell.CreateMainFace(face);
@@ -102,8 +92,17 @@ namespace Gardavik.Elements.Views.Plugin.Tests
                 geometry.AddCell(cell);
                 Area.Commit();
             }
-            cell.Room.Name = name;
             return cell.Room;
+        }
+
+        /// <summary>
+        /// A named room of 5 by 4 by 3 metres.
+        /// </summary>
+        public Room AddRoom(string name)
+        {
+            var room = AddRoom(5, 4, 3);
+            room.Name = name;
+            return room;
         }
 
         public void Dispose()
@@ -113,5 +112,11 @@ namespace Gardavik.Elements.Views.Plugin.Tests
             ServiceLocator.Container.ReleaseAll();
             Directory.Delete(_pluginFolder, true);
         }
+
+        /// <summary>Runs before the project is opened.</summary>
+        partial void Opening();
+
+        /// <summary>Runs after the project is opened.</summary>
+        partial void Opened();
     }
 }
