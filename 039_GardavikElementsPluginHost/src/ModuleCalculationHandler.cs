@@ -141,9 +141,14 @@ namespace Gardavik.Elements.PluginHost
 					case CalculationChangeState.Calculating:
 					case CalculationChangeState.Restricted:
 					case CalculationChangeState.Completed:
+					case CalculationChangeState.NeverStarted:
+					case CalculationChangeState.StartByMaster:
+					case CalculationChangeState.Started:
+					case CalculationChangeState.Success:
 						break;
 					// A terminal state removes the process before disposing it, so later lookups
 					// cannot return a disposed process.
+					case CalculationChangeState.Error:
 					case CalculationChangeState.Faulted:
 					case CalculationChangeState.Canceled:
 					case CalculationChangeState.Disposed:

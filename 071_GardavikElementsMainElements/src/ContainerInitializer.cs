@@ -2,9 +2,11 @@ namespace Gardavik.Elements.Main.Elements
 {
     using System.Windows.Forms;
     using Common;
+    using Config;
     using Operations;
     using PluginHost;
     using Shared;
+    using Views.Forms;
 
     /// <summary>
     /// Container initializer of the main window's program.
@@ -61,6 +63,7 @@ namespace Gardavik.Elements.Main.Elements
         {
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
+            ServiceContainer.Register<IFormSizeContext>(new FormSizeContext(ServiceContainer.Resolve<UserSettings>()));
         }
     }
 }

@@ -2,6 +2,8 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Reflection;
+using System.Threading;
 using System.Windows.Forms;
 using Infragistics.Win.UltraWinEditors;
 using Gardavik.Elements.Common;
@@ -175,7 +177,7 @@ namespace Gardavik.NuoGui.Views.GuiComponents.Tests
         /// A one-room building whose template gives the floor, roof and walls their constructions and whose room is served
         /// by an AHU, with the face areas and volume of its 5 x 4 x 3 m box set on the building parts and the room.
         /// </summary>
-        internal static Room House(ScreenHost host)
+        private static Room House(ScreenHost host)
         {
             var version = host.Version;
             Construction Add(ConstructionType type)
@@ -230,18 +232,22 @@ namespace Gardavik.NuoGui.Views.GuiComponents.Tests
         }
 
         /// <summary>
-        /// The house with the building simulation licensed and active, calculated as the calculation panel starts it: the
-        /// engine's results imported on the room and the building.
+        /// The house with the building simulation licensed and active, calculated from the calculation panel until the
+        /// calculation ends: the engine's results imported on the room and the building.
         /// </summary>
         private static Room SimulatedHouse(ScreenHost host)
         {
             host.Climate();
             host.Activate(CalculationModuleType.BuildingSimulation);
             var room = House(host);
-            var module = ServiceLocator.Container.Resolve<PluginModuleInfoContainer>().LicensedAndActiveModules.OfType<BuildingSimulationModule>().Single();
-            var process = new CalculationProcess(module.CalculationDefinition, host.Version.CurrentVariant, host.Events, host.Version);
-            process.Init();
-            process.StartCalculationAsync().GetAwaiter().GetResult();
+            var panel = host.Open<CalculationControlPanelUserControl>();
+            var ended = false;
+            host.Events.GetEvent<CalculationChangedEvent>().Subscribe(x => ended |= x.ChangeState == CalculationChangeState.Success || x.ChangeState == CalculationChangeState.Error);
+            typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(ScreenHost.Find<CalculationControlUserControl>(panel), new object[] { EventArgs.Empty });
+            for (var wait = DateTime.Now.AddMinutes(1); !ended && DateTime.Now < wait; Thread.Sleep(50))
+            {
+                Application.DoEvents();
+            }
             return room;
         }
 
@@ -252,6 +258,7 @@ namespace Gardavik.NuoGui.Views.GuiComponents.Tests
             {
                 var room = SimulatedHouse(host);
                 var results = new ProjectVersionDataFacade(host.Version, ServiceLocator.Container.Resolve<DataDefinitionFilter>()).GetPluginData<DetailedRoomResults>(room, host.Version.CurrentVariant);
+                Assert.NotNull(results);
                 var peak = results.HourlyResults.Values.Max(x => x.GetLocalDevicesHeatSupply().Value);
                 Assert.True(peak > 0);
 

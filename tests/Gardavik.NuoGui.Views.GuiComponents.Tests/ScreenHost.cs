@@ -88,7 +88,7 @@ namespace Gardavik.NuoGui.Views.GuiComponents.Tests
             {
                 var answer = new Mock<LicenseProvider>(new LicenseLoader(null)) { CallBase = true };
                 answer.Setup(l => l.GetModuleLicenseType(It.IsAny<Guid>())).Returns(ModuleLicenseType.Full);
-                answer.Setup(l => l.CheckActivityAllowance(ProjectActivity.Calculate)).Returns(true);
+                answer.Setup(l => l.CheckActivityAllowance(Gardavik.NuoGui.DomainModel.Interfaces.ProjectActivity.Calculate)).Returns(true);
                 licenseProvider = answer.Object;
             }
             container.Register(licenseProvider);
@@ -193,6 +193,7 @@ namespace Gardavik.NuoGui.Views.GuiComponents.Tests
         /// </summary>
         public T Open<T>(string id = null, Type modelObjectType = null) where T : UserControl
         {
+            Close();
             var type = typeof(T);
             var control = type.GetConstructor(new[] { typeof(ComponentInputModeType) }) != null
                 ? (T)Activator.CreateInstance(type, ComponentInputModeType.Edit)
@@ -285,7 +286,10 @@ namespace Gardavik.NuoGui.Views.GuiComponents.Tests
             return cell.Room;
         }
 
-        public void Dispose()
+        /// <summary>
+        /// Closes the open screen, as the main window closes its current tab before it opens another.
+        /// </summary>
+        private void Close()
         {
             if (_form != null)
             {
@@ -294,7 +298,13 @@ namespace Gardavik.NuoGui.Views.GuiComponents.Tests
                     view.DeInit();
                 }
                 _form.Dispose();
+                _form = null;
             }
+        }
+
+        public void Dispose()
+        {
+            Close();
             ProjectManager.CurrentProject = null;
             _modules.Dispose();
             ServiceLocator.Container.ReleaseAll();

@@ -867,7 +867,7 @@ namespace Gardavik.NuoGui.DomainModel.Interfaces.Modules
 					{
 						throw new Exception(Properties.Resources.LicenseLoader_InvalidLicenseFile);
 					}
-					myZip.ExtractAll(xmlFile.Substring(0, xmlFile.LastIndexOf(@"\", StringComparison.Ordinal)), ExtractExistingFileAction.OverwriteSilently);
+					myZip.ExtractAll(System.IO.Path.GetDirectoryName(xmlFile), ExtractExistingFileAction.OverwriteSilently);
 				}
 			}
 			catch (Exception)
