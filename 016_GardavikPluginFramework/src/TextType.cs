@@ -20,12 +20,6 @@ namespace Gardavik.Plugin.Framework
         /// <summary>
         /// Define as plain text file
         /// </summary>
-        Txt,
-        Rtf,
-        RichText,
-        Placeholder,
-        Razor,
-        ROTMTemplate,
-        Scab
+        Txt
     }
 }

@@ -26,7 +26,7 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.HeatLossCalculation
         }
 
         public override string Caption => Resources.VentilationSystemCaption;
-        public override TextType TextType => TextType.Placeholder;
+        public override TextType TextType => TextType.Txt;
     
         // NOTE: This type ID is used in the report, in case it changes make sure to update the report.
         public override Guid TypeId { get; } = new Guid("ABBF3DF0-FA51-4708-98F3-DACCDF573D45");

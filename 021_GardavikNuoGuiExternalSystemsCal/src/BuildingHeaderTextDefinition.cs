@@ -28,7 +28,7 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.HeatLossCalculation
             };
         }
 
-        public override TextType TextType => TextType.Placeholder;
+        public override TextType TextType => TextType.Txt;
 
         public override Guid TypeId { get; } = new Guid("EB2F016A-7E0B-4806-BEB9-98904C64B4D4");
 

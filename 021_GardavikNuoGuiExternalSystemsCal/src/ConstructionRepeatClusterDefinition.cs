@@ -83,7 +83,7 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.HeatLossCalculation
 			return new DataWrapper { Name = construction.ToString() };
 		}
 
-		public override TextType TextType => TextType.RichText;
+		public override TextType TextType => TextType.Txt;
 
 		public sealed override Guid TypeId { get; } = new Guid("E059A285-5566-4EBA-8E43-4C4AE61118C1");
 	}

@@ -74,7 +74,7 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.HeatLossCalculation
 
         public override TextType TextType
         {
-            get { return TextType.Placeholder; }
+            get { return TextType.Txt; }
         }
 
         /// <summary>

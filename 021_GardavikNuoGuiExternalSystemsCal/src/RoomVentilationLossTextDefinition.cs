@@ -51,7 +51,7 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.HeatLossCalculation
 
         public override TextType TextType
         {
-            get { return TextType.RichText; }
+            get { return TextType.Txt; }
         }
     }
 }

@@ -43,6 +43,6 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.HeatLossCalculation
     /// </summary>
     public override IDictionary<string, string> NullDisplayTexts { get; } = new Dictionary<string, string> { { nameof(VentilationLossRoomResults2023.VentilationRequirementRateAsText), Resources.IsNotApplicable } };
 
-    public override TextType TextType => TextType.RichText;
+    public override TextType TextType => TextType.Txt;
   }
 }

@@ -41,7 +41,7 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.HeatLossCalculation
             public string Name { get; set; }
         }
         
-        public override TextType TextType => TextType.Rtf;
+        public override TextType TextType => TextType.Txt;
 
         public override Guid TypeId { get; } = new Guid("BFBF023C-7E05-4E96-A87C-DF0B2D69AED3");
     }

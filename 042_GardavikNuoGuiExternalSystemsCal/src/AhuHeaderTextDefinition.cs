@@ -27,7 +27,7 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.BuildingSimulation
         /// <summary>
         /// Placeholder type means the resource text is filled from the object that GetData returns.
         /// </summary>
-        public override TextType TextType => TextType.Placeholder;
+        public override TextType TextType => TextType.Txt;
 
         public override System.Guid TypeId { get; } = new System.Guid("D1BCC059-754C-48C8-92E4-02BD0DE1D897");
 

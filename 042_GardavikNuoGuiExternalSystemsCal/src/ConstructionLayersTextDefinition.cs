@@ -90,7 +90,7 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.BuildingSimulation
             return Resources.ConstructionLayersText;
         }
 
-        public override TextType TextType => TextType.ROTMTemplate;
+        public override TextType TextType => TextType.Txt;
 
         /// <summary>
         /// Data comes from the last construction in the context, read for the context's calculation

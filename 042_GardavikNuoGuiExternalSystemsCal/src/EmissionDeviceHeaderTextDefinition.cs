@@ -23,7 +23,7 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.BuildingSimulation
             return Resources.EmissionDeviceHeaderText;
         }
 
-        public override TextType TextType => TextType.Razor;
+        public override TextType TextType => TextType.Txt;
 
         /// <summary>
         /// The last data container must be an emission device group with EmissionDeviceData for the

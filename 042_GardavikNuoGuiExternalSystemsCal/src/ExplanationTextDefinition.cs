@@ -28,6 +28,6 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.BuildingSimulation
             return null;
         }
 
-        public override TextType TextType => TextType.Rtf;
+        public override TextType TextType => TextType.Txt;
     }
 }

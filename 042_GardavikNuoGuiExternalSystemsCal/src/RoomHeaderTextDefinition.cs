@@ -26,7 +26,7 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.BuildingSimulation
         /// <summary>
         /// The resource text is treated as a template whose placeholders are filled from GetData.
         /// </summary>
-        public override TextType TextType => TextType.Placeholder;
+        public override TextType TextType => TextType.Txt;
 
         public override System.Guid TypeId { get; } = new System.Guid("40453E12-16E6-4D6D-A1F5-ABE68A0C1C10");
 

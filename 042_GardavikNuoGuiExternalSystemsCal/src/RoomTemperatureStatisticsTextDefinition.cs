@@ -132,7 +132,7 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.BuildingSimulation
 
         public override TextType TextType
         {
-            get { return TextType.Scab; }
+            get { return TextType.Txt; }
         }
     }
 }

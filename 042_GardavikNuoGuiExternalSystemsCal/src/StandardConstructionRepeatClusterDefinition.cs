@@ -97,7 +97,7 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.BuildingSimulation
       return Resources.OpaqueConstructionFinishText;
     }
 
-    public override TextType TextType => TextType.RichText;
+    public override TextType TextType => TextType.Txt;
 
     /// <summary>
     /// Reads the results of the last construction in the context for the current calculation
@@ -161,7 +161,7 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.BuildingSimulation
       return Resources.TransparentConstructionOutputText;
     }
 
-    public override TextType TextType => TextType.RichText;
+    public override TextType TextType => TextType.Txt;
 
     public override object GetData(DataContainerContext dataContainerContext)
     {
@@ -215,7 +215,7 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.BuildingSimulation
       return Resources.TransparentConstructionInputText;
     }
 
-    public override TextType TextType => TextType.RichText;
+    public override TextType TextType => TextType.Txt;
 
     public override object GetData(DataContainerContext dataContainerContext)
     {
