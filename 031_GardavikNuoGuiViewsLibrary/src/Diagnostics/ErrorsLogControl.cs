@@ -26,8 +26,11 @@ namespace Gardavik.NuoGui.Views.Library.Diagnostics
             AutoGenerateColumns = false,
             RowHeadersVisible = false,
             SelectionMode = DataGridViewSelectionMode.FullRowSelect,
-            AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.Fill
+            AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.Fill,
+            VirtualMode = true
         };
+
+        private BindingList<ErrorLogItemBase> _items = new BindingList<ErrorLogItemBase>();
 
         public ErrorsLogControl()
         {
@@ -36,6 +39,8 @@ namespace Gardavik.NuoGui.Views.Library.Diagnostics
             _grid.Columns.Add(new DataGridViewTextBoxColumn { DataPropertyName = nameof(ErrorLogItemBase.Timestamp), HeaderText = ErrorsLogControlResources.Timestamp, FillWeight = 20 });
             _grid.Columns.Add(new DataGridViewTextBoxColumn { DataPropertyName = nameof(ErrorLogItemBase.FacilityAreaName), HeaderText = ErrorsLogControlResources.Area, FillWeight = 20 });
             _grid.Columns.Add(new DataGridViewTextBoxColumn { DataPropertyName = nameof(ErrorLogItemBase.Description), HeaderText = ErrorsLogControlResources.Description, FillWeight = 60 });
+            // The rows hold items of several kinds, so each cell's value is read from its own item.
+            _grid.CellValueNeeded += (sender, e) => e.Value = TypeDescriptor.GetProperties(_items[e.RowIndex])[_grid.Columns[e.ColumnIndex].DataPropertyName].GetValue(_items[e.RowIndex]);
             Controls.Add(_grid);
             Controls.Add(_toolStrip);
             _btnErrors.CheckedChanged += (sender, e) => FilterChanged?.Invoke(this, EventArgs.Empty);
@@ -86,7 +91,22 @@ namespace Gardavik.NuoGui.Views.Library.Diagnostics
 
         public void SetItems(BindingList<ErrorLogItemBase> items)
         {
-            this.InvokeSafely(c => _grid.DataSource = items);
+            this.InvokeSafely(c =>
+            {
+                _items.ListChanged -= ItemsListChanged;
+                _items = items;
+                _items.ListChanged += ItemsListChanged;
+                ItemsListChanged(items, null);
+            });
+        }
+
+        private void ItemsListChanged(object sender, ListChangedEventArgs e)
+        {
+            this.InvokeSafely(c =>
+            {
+                _grid.RowCount = _items.Count;
+                _grid.Invalidate();
+            });
         }
 
         public void Alert(ErrorLogItemBase alertItem)
@@ -95,7 +115,7 @@ namespace Gardavik.NuoGui.Views.Library.Diagnostics
             {
                 foreach (DataGridViewRow row in _grid.Rows)
                 {
-                    row.Selected = row.DataBoundItem == alertItem;
+                    row.Selected = _items[row.Index] == alertItem;
                     if (row.Selected)
                     {
                         _grid.FirstDisplayedScrollingRowIndex = row.Index;

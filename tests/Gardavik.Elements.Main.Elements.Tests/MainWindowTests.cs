@@ -1,0 +1,189 @@
+using System;
+using System.Drawing;
+using System.Linq;
+using System.Windows.Forms;
+using Gardavik.Elements.Config;
+using Gardavik.Elements.PluginHost;
+using Gardavik.NuoGui.DomainModel.Interfaces;
+using Gardavik.NuoGui.DomainModel.Library.Modules;
+using Gardavik.NuoGui.DomainModel.ProjectManagementModel;
+using Xunit;
+
+namespace Gardavik.Elements.Main.Elements.Tests
+{
+    /// <summary>
+    /// The jobs of the main window, as a user does them; the login always refuses, so the program runs as Demo.
+    /// </summary>
+    public class MainWindowTests
+    {
+        private static bool StartDemo(Form dialog) => MainWindow.Disclaimer(dialog, "Start demo");
+
+        private static MainWindow WithNewProject(Func<Form, bool> answer = null)
+        {
+            var window = new MainWindow(answer ?? StartDemo);
+            window.Click("New empty project");
+            return window;
+        }
+
+        [Fact]
+        public void TheProgramStartsBehindTheDemoNoticeOnTheStartPage()
+        {
+            using (var window = new MainWindow(StartDemo))
+            {
+                Assert.Equal("LicenseDisclaimerForm", Assert.Single(window.Dialogs).GetType().Name);
+                Assert.True(window.Form.Visible);
+                Assert.Equal("StartPageUserControl", window.Screen.GetType().Name);
+                Assert.Equal(LicenseType.Demo, window.Resolve<LicenseProvider>().LicenseType);
+            }
+        }
+
+        [Fact]
+        public void ANewProjectOpensOnItsProjectDataAndCannotBeSavedInDemo()
+        {
+            using (var window = WithNewProject())
+            {
+                Assert.Equal("ProjectDetailsUserControl", window.Screen.GetType().Name);
+                Assert.EndsWith("New project", window.Form.Text);
+                Assert.False(window.Click("Save"));
+                Assert.False(window.Click("Save As...", "File"));
+                Assert.True(window.Click("Close"));
+                Assert.Null(window.Resolve<IProjectManager>().CurrentProject);
+            }
+        }
+
+        [Fact]
+        public void TheNavigationBarOpensTheChosenScreen()
+        {
+            using (var window = WithNewProject())
+            {
+                Assert.Equal("RoomListUserControl", window.Navigate("Properties", "Rooms").GetType().Name);
+                Assert.Equal("CalculationControlPanelUserControl", window.Navigate("Results", "CalculationControlPanel").GetType().Name);
+            }
+        }
+
+        [Fact]
+        public void AnEditOnAScreenIsUndoneAndRedoneFromTheToolbar()
+        {
+            using (var window = WithNewProject())
+            {
+                var project = window.Resolve<IProjectManager>().CurrentProject;
+                MainWindow.Find<TextBox>(window.Screen).Single(x => x.Name == "txtName").Text = "Villa";
+                Assert.EndsWith("Villa", window.Form.Text);
+
+                Assert.True(window.Click("Undo"));
+                Assert.Equal("New project", project.Name);
+                Assert.EndsWith("New project", window.Form.Text);
+
+                Assert.True(window.Click("Redo"));
+                Assert.Equal("Villa", project.Name);
+            }
+        }
+
+        [Fact]
+        public void ClosingTheNoticeLeavesDemoWhereACalculationStopsAtTheLicenceCheck()
+        {
+            using (var window = WithNewProject(dialog => false))
+            {
+                Assert.Equal(LicenseType.Demo, window.Resolve<LicenseProvider>().LicenseType);
+                var cell = MainWindow.Find<Control>(window.Navigate("Results", "CalculationControlPanel")).First(c => c.GetType().Name == "CalculationControlUserControl");
+
+                typeof(Control).GetMethod("OnClick", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(cell, new object[] { EventArgs.Empty });
+                MainWindow.Pump();
+
+                Assert.Contains(window.Messages, m => m.StartsWith("Calculation is not allowed"));
+                Assert.False(window.Resolve<ModuleCalculationHandler>().IsCalculationRunning());
+            }
+        }
+
+        [Fact]
+        public void LoggingInFromTheNoticeIsRefusedAndTheNoticeReturns()
+        {
+            var answers = 0;
+            using (var window = new MainWindow(dialog => MainWindow.Disclaimer(dialog, answers++ == 0 ? "Log in" : "Start demo")))
+            {
+                Assert.Equal(2, window.Dialogs.Count(d => d.GetType().Name == "LicenseDisclaimerForm"));
+                Assert.Equal(LicenseType.Demo, window.Resolve<LicenseProvider>().LicenseType);
+                Assert.True(window.Form.Visible);
+            }
+        }
+
+        [Fact]
+        public void TheCentralLibraryWindowNeedsTheLibraryFileAndOpensWhereItWasLastClosed()
+        {
+            var closedAt = UserSettings.Default.UISettings.FormSettingsCentralLibrary;
+            closedAt.WindowPosition = new Rectangle(40, 30, 900, 600);
+            using (var window = new MainWindow(StartDemo))
+            {
+                Rectangle? shownAt = null;
+                window.Answer = dialog =>
+                {
+                    shownAt = dialog.Bounds;
+                    return false;
+                };
+
+                Assert.True(window.Click("Show central library", "Libraries"));
+                Assert.Contains(window.Messages, m => m.StartsWith("Library file not found"));
+                Assert.Null(shownAt);
+
+                window.Resolve<IProjectManager>().CentralLibrary = new CentralLibrary();
+                window.Click("Show central library", "Libraries");
+                closedAt.WindowPosition = Rectangle.Empty;
+                Assert.Equal("MainForm", window.Dialogs.Last().GetType().Name);
+                Assert.Equal(new Rectangle(40, 30, 900, 600), shownAt);
+            }
+        }
+
+        [Fact]
+        public void TheActivationDialogKeepsTheProxySettingsAndTheLicenceServerRefuses()
+        {
+            var settings = UserSettings.Default;
+            using (var window = new MainWindow(StartDemo))
+            {
+                try
+                {
+                    window.Answer = dialog =>
+                    {
+                        if (dialog.GetType().Name == "ModulesActivationForm")
+                        {
+                            var proxy = MainWindow.Find<Button>(dialog).Single(b => b.Name == "btProxySettings");
+                            dialog.BeginInvoke(new Action(proxy.PerformClick));
+                            return true;
+                        }
+                        if (dialog.GetType().Name != "ProxySettingsDialog")
+                        {
+                            return false;
+                        }
+                        var useProxy = MainWindow.Find<CheckBox>(dialog).Single();
+                        useProxy.Focus();
+                        useProxy.Checked = true;
+                        MainWindow.Find<TextBox>(dialog).Single(x => x.Name == "tbProxyAddress").Text = "proxy.local";
+                        MainWindow.Find<TextBox>(dialog).Single(x => x.Name == "tbProxyPort").Text = "3128";
+                        MainWindow.Find<Button>(dialog).Single(b => b.Text == "OK").Focus();
+                        MainWindow.Press(dialog, "OK");
+                        var activation = (Form)dialog.Owner;
+                        activation.BeginInvoke(new Action(() =>
+                        {
+                            MainWindow.Find<TextBox>(activation).Single(x => x.Name == "txtEmail").Text = "user@example.org";
+                            MainWindow.Find<TextBox>(activation).Single(x => x.Name == "txtPass").Text = "secret";
+                            MainWindow.Find<Control>(activation).Single(x => x.Name == "numClientNr").Text = "1234";
+                            MainWindow.Press(activation, "Update licence");
+                            activation.Close();
+                        }));
+                        return true;
+                    };
+                    Assert.True(window.Click("Activation", "Tools"));
+
+                    Assert.Equal(new[] { "ModulesActivationForm", "ProxySettingsDialog", "MessageBoxForm" }, window.Dialogs.Skip(1).Select(d => d.GetType().Name));
+                    Assert.True(settings.UseProxy);
+                    Assert.Equal("proxy.local:3128", settings.ProxyAddress + ":" + settings.ProxyPort);
+                    Assert.Equal(LicenseType.Demo, window.Resolve<LicenseProvider>().LicenseType);
+                }
+                finally
+                {
+                    settings.UseProxy = false;
+                    settings.ProxyAddress = settings.ProxyPort = null;
+                }
+            }
+        }
+    }
+}
