@@ -30,8 +30,7 @@ namespace Gardavik.Elements.Main.Elements
 
         /// <summary>
         /// The screens list the framework items (actions, flow visualizations, tables, aspects, reports,
-        /// groups, clusters) of the
-        /// licensed and active modules; nothing else creates them.
+        /// groups, clusters) of the licensed and active modules; nothing else creates them.
         /// </summary>
         internal void InitializeFrameworkItems()
         {

@@ -108,7 +108,7 @@ namespace Gardavik.Elements.Main.Elements.Tests
         }
 
         [Fact]
-        public void TheCentralLibraryWindowNeedsTheLibraryFileAndOpensWhereItWasLastClosed()
+        public void TheCentralLibraryWindowOpensTheShippedLibraryWhereItWasLastClosed()
         {
             var closedAt = UserSettings.Default.UISettings.FormSettingsCentralLibrary;
             closedAt.WindowPosition = new Rectangle(40, 30, 900, 600);
@@ -122,14 +122,23 @@ namespace Gardavik.Elements.Main.Elements.Tests
                 };
 
                 Assert.True(window.Click("Show central library", "Libraries"));
-                Assert.Contains(window.Messages, m => m.StartsWith("Library file not found"));
-                Assert.Null(shownAt);
-
-                window.Resolve<IProjectManager>().CentralLibrary = new CentralLibrary();
-                window.Click("Show central library", "Libraries");
                 closedAt.WindowPosition = Rectangle.Empty;
                 Assert.Equal("MainForm", window.Dialogs.Last().GetType().Name);
                 Assert.Equal(new Rectangle(40, 30, 900, 600), shownAt);
+                Assert.NotNull(window.Resolve<IProjectManager>().CentralLibrary);
+            }
+        }
+
+        [Fact]
+        public void TheNewProjectWizardOpensWithTheShippedLibrary()
+        {
+            using (var window = new MainWindow(StartDemo))
+            {
+                window.Answer = dialog => false;
+
+                Assert.True(window.Click("New project"));
+                Assert.Equal("WizardNewProjectForm", window.Dialogs.Last().GetType().Name);
+                Assert.NotNull(window.Resolve<IProjectManager>().CentralLibrary);
             }
         }
 
