@@ -7,6 +7,7 @@ using System.Threading;
 using System.Windows.Forms;
 using System.Xml.Serialization;
 using Gardavik.Elements.Common;
+using Gardavik.Tests;
 using Gardavik.Elements.Config;
 using Gardavik.Elements.Main.Shared;
 using Gardavik.Elements.Operations;
@@ -266,22 +267,7 @@ namespace Gardavik.NuoGui.Views.GuiComponents.Tests
         {
             var geometry = Version.Geometry;
             var cell = new Cell(geometry);
-            Edit("Geometry wizard", () =>
-            {
-                var a = new Vertex(geometry, 0, 0, 0);
-                var b = new Vertex(geometry, 0, depth, 0);
-                var c = new Vertex(geometry, width, depth, 0);
-                var d = new Vertex(geometry, width, 0, 0);
-                var e = new Vertex(geometry, 0, 0, height);
-                var f = new Vertex(geometry, width, 0, height);
-                var g = new Vertex(geometry, width, depth, height);
-                var h = new Vertex(geometry, 0, depth, height);
-                foreach (var face in new[] { new[] { a, b, c, d }, new[] { a, e, h, b }, new[] { b, h, g, c }, new[] { c, g, f, d }, new[] { d, f, e, a }, new[] { e, f, g, h } })
-                {
-                    cell.CreateMainFace(face);
-                }
-                geometry.AddCell(cell);
-            });
+            Edit("Geometry wizard", () => Box.Add(geometry, cell, 0, 0, width, depth, height));
             Edit("Name", () => cell.Room.Name = name);
             return cell.Room;
         }

@@ -170,16 +170,7 @@ namespace Gardavik.Tests
             var cell = new Cell(geometry);
             using (Area.Start("Geometry wizard"))
             {
-                var a = new Vertex(geometry, x, y, 0);
-                var b = new Vertex(geometry, x, y + depth, 0);
-                var c = new Vertex(geometry, x + width, y + depth, 0);
-                var d = new Vertex(geometry, x + width, y, 0);
-                var e = new Vertex(geometry, x, y, height);
-                var f = new Vertex(geometry, x + width, y, height);
-                var g = new Vertex(geometry, x + width, y + depth, height);
-                var h = new Vertex(geometry, x, y + depth, height);
-                var faces = new[] { new[] { a, b, c, d }, new[] { a, e, h, b }, new[] { b, h, g, c }, new[] { c, g, f, d }, new[] { d, f, e, a }, new[] { e, f, g, h } }.Select(cell.CreateMainFace).ToList();
-                geometry.AddCell(cell);
+                var faces = Box.Add(geometry, cell, x, y, width, depth, height);
                 Area.Commit();
                 var areas = new[] { width * depth, depth * height, width * height, depth * height, width * height, width * depth };
                 for (var i = 0; i < faces.Count; i++)

@@ -77,19 +77,7 @@ namespace Gardavik.Tests
             var cell = new Cell(geometry);
             using (Area.Start("Geometry wizard"))
             {
-                var a = new Vertex(geometry, 0, 0, 0);
-                var b = new Vertex(geometry, 0, depth, 0);
-                var c = new Vertex(geometry, width, depth, 0);
-                var d = new Vertex(geometry, width, 0, 0);
-                var e = new Vertex(geometry, 0, 0, height);
-                var f = new Vertex(geometry, width, 0, height);
-                var g = new Vertex(geometry, width, depth, height);
-                var h = new Vertex(geometry, 0, depth, height);
-                foreach (var face in new[] { new[] { a, b, c, d }, new[] { a, e, h, b }, new[] { b, h, g, c }, new[] { c, g, f, d }, new[] { d, f, e, a }, new[] { e, f, g, h } })
-                {
-                    cell.CreateMainFace(face);
-                }
-                geometry.AddCell(cell);
+                Box.Add(geometry, cell, 0, 0, width, depth, height);
                 Area.Commit();
             }
             return cell.Room;
