@@ -353,6 +353,8 @@ namespace Gardavik.Elements.Views.Console
             else
             {
                 ShowMessage(string.Format(Resources._failed), ProblemLevel.Error);
+                // Exit code 1 matches the console's ExitCode.Failed; Program keeps a code set here.
+                Environment.ExitCode = 1;
             }
         }
 
@@ -507,6 +509,8 @@ namespace Gardavik.Elements.Views.Console
             else
             {
                 ShowMessage(string.Format(Resources._failed), ProblemLevel.Error);
+                // Exit code 1 matches the console's ExitCode.Failed; Program keeps a code set here.
+                Environment.ExitCode = 1;
             }
         }
 
