@@ -77,13 +77,13 @@ namespace Gardavik.Elements.Main.ElementsConsole.Tests
 
         private static string[] Lines(string text) => text.Split(new[] { '\n' }, StringSplitOptions.RemoveEmptyEntries);
 
-        private static List<string> Rooms(string project)
+        private static List<string> Rooms(string project, string query = "SELECT RoomNumber || ':' || Name FROM Room ORDER BY RoomNumber")
         {
             var zipper = new ProjectFileZipper { FilePath = project };
             zipper.Extract(Path.Combine(Path.GetDirectoryName(project), "open"));
             var rooms = new List<string>();
             using (var connection = (SQLiteConnection)zipper.OpenDbConnection())
-            using (var command = new SQLiteCommand("SELECT RoomNumber || ':' || Name FROM Room ORDER BY RoomNumber", connection))
+            using (var command = new SQLiteCommand(query, connection))
             using (var reader = command.ExecuteReader())
             {
                 while (reader.Read())
@@ -144,6 +144,26 @@ namespace Gardavik.Elements.Main.ElementsConsole.Tests
             Assert.Equal(new[] { "Importing project: project.vp", "...succes", "Exporting project " + copy, "...succes" }, Lines(run.Output));
             Assert.Equal(0, run.ExitCode);
             Assert.Equal(new[] { "1.01:Woonkamer", "1.02:Keuken" }, Rooms(copy));
+        }
+
+        [Fact]
+        public void AProjectExportedToTestDataIsImportedIntoANewProjectWithItsRoomsAndAnUnreadableFileFails()
+        {
+            var export = StartOnProject(_cadImport.Project, "-import", "project.vp", "-export", "house.tst");
+            var import = Start(export.Folder, "-import", "house.tst", "-export", "back.vp");
+
+            Assert.Equal(new[] { "Importing project: house.tst", "...succes", "Exporting project " + Path.Combine(export.Folder, "back.vp"), "...succes" }, Lines(import.Output));
+            Assert.Equal(0, export.ExitCode + import.ExitCode);
+            Assert.Equal(new[] { "1.01:Woonkamer:20.0", "1.02:Keuken:16.0" }, Rooms(Path.Combine(export.Folder, "back.vp"),
+                "SELECT r.RoomNumber || ':' || r.Name || ':' || SUM(t.AreaPriority) FROM Room r JOIN CellFace f ON f.CellID = r.CellID " +
+                "JOIN BuildingPart p ON p.ID = f.BuildingPartID AND p.BuildingPartType = 'Floor' JOIN VariantAreaInfo v ON v.AreaInfoID = p.AreaInfoID " +
+                "JOIN TypedAreaData t ON t.VariantAreaInfoID = v.ID AND t.Type = 'CentreToCentreDimensions' GROUP BY r.ID ORDER BY r.RoomNumber"));
+
+            File.WriteAllText(Path.Combine(export.Folder, "sketch.tst"), "a drawing from another program");
+            var unreadable = Start(export.Folder, "-import", "sketch.tst");
+
+            Assert.Equal(new[] { "Importing project: sketch.tst", "...failed" }, Lines(unreadable.Output));
+            Assert.Equal(1, unreadable.ExitCode);
         }
 
         [Fact]
