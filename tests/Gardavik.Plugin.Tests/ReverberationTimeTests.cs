@@ -1,6 +1,10 @@
 using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
+using System.Drawing;
+using System.Linq;
+using System.Windows.Forms;
+using System.Windows.Forms.DataVisualization.Charting;
 using Gardavik.Plugin.Framework;
 using Gardavik.Plugin.HostModules.HostBuildingModule;
 using Gardavik.Plugin.ReverberationTime;
@@ -16,6 +20,42 @@ namespace Gardavik.Plugin.Tests
 
         [Fact]
         public void CalculatesAbsorptionAndReverberationTimeOfEachRoom()
+        {
+            CalculateOneRoom();
+
+            // 500 Hz: walls 0.1 x 100 + floor 0.05 x 50 + the floor above, seen as ceiling, 0.7 x 50 + air 4 x 0.0006 x 200 m3 = 47.98 m2.
+            var absorption = (AbsorptionResultData)_results[typeof(AbsorptionResultData)];
+            Assert.Equal(47.98, absorption.Absorptions[FrequencyType.F500Hz], 6);
+            Assert.Equal(25, absorption.Requirement, 6);
+            var reverberation = (ReverberationTimeResultData)_results[typeof(ReverberationTimeResultData)];
+            Assert.Equal(0.16 * 200 / 47.98, reverberation.ReverberationTimes[FrequencyType.F500Hz], 3);
+            Assert.False(reverberation.Comply);
+        }
+
+        [Fact]
+        public void ChartsReportDrawsTheCalculatedRoom()
+        {
+            var module = CalculateOneRoom();
+            var view = module.ReportDefinitions.OfType<ReverberationTimeChartsReportDefinition>().Single().CreateControl();
+            var control = (Control)view;
+            control.Dock = DockStyle.Fill;
+            using (var form = new Form { Size = new Size(900, 600) })
+            using (var bitmap = new Bitmap(900, 600))
+            {
+                form.Controls.Add(control);
+                view.Populate();
+                var chart = (Chart)control.Controls.Find("chart", true).Single();
+                chart.DrawToBitmap(bitmap, chart.ClientRectangle);
+
+                // Absorption and its requirement on the left axis, reverberation time and its requirement on the right one.
+                Assert.Equal(new[] { false, false, true, true }, chart.Series.Select(s => s.YAxisType == AxisType.Secondary));
+                var absorption = chart.Series[0].Points.Single(p => p.AxisLabel == FrequencyType.F500Hz.GetShortName());
+                Assert.Equal(47.98, absorption.YValues[0], 6);
+                Assert.All(chart.Series[1].Points, p => Assert.Equal(25, p.YValues[0], 6));
+            }
+        }
+
+        private Module CalculateOneRoom()
         {
             var template = new ReverberationTemplate { ReverberationTimeRequirement = ReverberationTimeRequirementType.UserDefined, ReverberationTimeRequirementValue = 0.6 };
             SetCoefficient(template.InteriorFinishMaterials[0], 0.7);
@@ -33,20 +73,14 @@ namespace Gardavik.Plugin.Tests
             });
             room.Setup(r => r.SetResultData(It.IsAny<Type>(), It.IsAny<CalculationProcessBase>(), It.IsAny<object>()))
                 .Callback<Type, CalculationProcessBase, object>((type, process, data) => _results[type] = data);
+            room.Setup(r => r.GetResultData(It.IsAny<Type>())).Returns<Type>(type => _results.TryGetValue(type, out var data) ? data : null);
             var buildingGroupDefinition = new BuildingGroupDefinition();
             var module = new Module { Host = CreateHost(room.Object, buildingGroupDefinition) };
             module.Init(new ReadOnlyObservableCollection<DefinitionBase>(new ObservableCollection<DefinitionBase> { buildingGroupDefinition }));
             module.Validate();
 
             module.CalculationDefinition.Calculate(new Mock<CalculationProcessBase>().Object);
-
-            // 500 Hz: walls 0.1 x 100 + floor 0.05 x 50 + the floor above, seen as ceiling, 0.7 x 50 + air 4 x 0.0006 x 200 m3 = 47.98 m2.
-            var absorption = (AbsorptionResultData)_results[typeof(AbsorptionResultData)];
-            Assert.Equal(47.98, absorption.Absorptions[FrequencyType.F500Hz], 6);
-            Assert.Equal(25, absorption.Requirement, 6);
-            var reverberation = (ReverberationTimeResultData)_results[typeof(ReverberationTimeResultData)];
-            Assert.Equal(0.16 * 200 / 47.98, reverberation.ReverberationTimes[FrequencyType.F500Hz], 3);
-            Assert.False(reverberation.Comply);
+            return module;
         }
 
         [Fact]
