@@ -1,4 +1,5 @@
-// Stand-in for the heat loss engine WvBerekening.exe: the output of the 2017 method, computed the same plain way as the 2023 one.
+// Stand-in for the heat loss engine WvBerekening.exe: the output of the 2017 method, computed the same plain way as the 2023 one,
+// from the design temperatures, infiltration and ventilation flows that the input gives per room.
 using System.Collections.Generic;
 using System.Globalization;
 using System.IO;
@@ -11,10 +12,12 @@ namespace WvBerekening
 {
     internal static class Calculation2017
     {
+        // The standard figures that the input leaves to the engine: outside and room design temperature, the infiltration
+        // where no Qv10 or flow is given, and the building decree's ventilation per m2 of floor (times the ambition factor).
         private const double DefaultOutsideTemperature = -10;
         private const double DefaultDesignTemperature = 20;
-        private const double InfiltrationAirChangeRate = 0.2;
-        private const double VentilationPerFloorArea = 0.9;
+        private const double DefaultInfiltrationAirChangeRate = 0.2;
+        private const double BuildingDecreeVentilationPerFloorArea = 0.9;
         private const double AirHeatCapacity = 1.2;
         private static readonly CultureInfo Inv = CultureInfo.InvariantCulture;
 
@@ -68,10 +71,10 @@ namespace WvBerekening
                         totals[1] += transmission;
                     }
                 }
-                var infiltrationFlow = InfiltrationAirChangeRate * sums.Volume / 3.6;
+                var infiltrationFlow = InfiltrationFlow(room, sums);
                 sums.Infiltration = AirHeatCapacity * infiltrationFlow * dT;
-                var ventilationFlow = VentilationPerFloorArea * sums.Area;
-                sums.Ventilation = AirHeatCapacity * ventilationFlow * dT;
+                var ventilation = VentilationFlows(room, sums.Area, outside, roomTemperatures).ToList();
+                sums.Ventilation = ventilation.Sum(v => AirHeatCapacity * v.Flow * (inside - v.Temperature));
                 sums.Reheat = (Dbl(room, "SpecificReheatFactor") ?? 0) * sums.Area;
                 buildingSums.Add(sums);
                 var heatingSystem = Int(room, "HeatingSystem") ?? 2;
@@ -111,8 +114,8 @@ namespace WvBerekening
                     new XElement("HasAirSupplyInstallation", 0),
                     new XElement("HasQv10", Int(room, "HasQv10") ?? 0),
                     new XElement("VentilationList",
-                        VentilationPart(1, infiltrationFlow, outside, sums.Infiltration),
-                        VentilationPart(2, ventilationFlow, outside, sums.Ventilation)),
+                        VentilationPart(1, infiltrationFlow, 1, outside, sums.Infiltration),
+                        ventilation.Select(v => VentilationPart(2, v.Flow, v.Origin, v.Temperature, AirHeatCapacity * v.Flow * (inside - v.Temperature)))),
                     new XElement("HeatUp", new XElement("OperationSchedule", 1)),
                     partsOut));
                 report.AppendLine($"Vertrek {(string)room.Element("SNumber") ?? (string)room.Element("Number")} {(string)room.Element("Description")}: {inside.ToString(Inv)} C, " +
@@ -185,12 +188,66 @@ namespace WvBerekening
                 new XElement("OperatingRestrictions", sums.Reheat),
                 new XElement("Total", ShellTotal(sums)));
 
-        private static XElement VentilationPart(int type, double flow, double temperature, double power) =>
+        /// <summary>Infiltration in dm3/s: the room's Qv10 (dm3/s per m2 of floor) or its infiltration flow, else the standard air changes.</summary>
+        private static double InfiltrationFlow(XElement room, Sums sums)
+        {
+            var qv10 = Int(room, "MaxQv10") == 1 ? null : Dbl(room, "Qv10");
+            var flow = Dbl(room, "InfiltrationFlowRate");
+            return qv10 != null ? qv10.Value * sums.Area
+                : flow != null ? Flow(flow.Value, Int(room, "UnitInfiltrationFlowRate"), sums.Area)
+                : DefaultInfiltrationAirChangeRate * sums.Volume / 3.6;
+        }
+
+        /// <summary>
+        /// The room's ventilation flows in dm3/s with their origin and the temperature they enter at: the building decree's
+        /// flow or the room's flow, and each detailed flow (origin 1 outside, 2 the air handling unit, 3 another room, 4 a
+        /// given temperature). Mechanical supply enters at the heating coil's or the heat recovery's temperature.
+        /// </summary>
+        private static IEnumerable<(double Flow, int Origin, double Temperature)> VentilationFlows(XElement room, double area, double outside,
+            Dictionary<int, double> roomTemperatures)
+        {
+            var supply = Dbl(room, "SupplyTemperature") ?? Dbl(room, "TemperatureAfterRecovery") ?? outside;
+            var origin = room.Element("HeatRecovery") != null ? 2 : 1;
+            var flow = Dbl(room, "VentilationFlowRate");
+            if (Int(room, "BuildingCode") == 1)
+            {
+                yield return (BuildingDecreeVentilationPerFloorArea * (Dbl(room, "AmbitionFactor") ?? 1) * area, origin, origin == 2 ? supply : outside);
+            }
+            else if (flow != null)
+            {
+                yield return (Flow(flow.Value, Int(room, "UnitVentilationFlowRate"), area), origin, origin == 2 ? supply : outside);
+            }
+            foreach (var ventilation in room.Elements("Ventilation"))
+            {
+                var from = Int(ventilation, "Origin") ?? 1;
+                var other = Int(ventilation, "RoomNumber");
+                var temperature = from == 2 ? supply
+                    : from == 3 && other != null && roomTemperatures.TryGetValue(other.Value, out var t) ? t
+                    : from == 4 ? Dbl(ventilation, "Temperature") ?? outside
+                    : outside;
+                yield return (Flow(Dbl(ventilation, "FlowRate") ?? 0, Int(ventilation, "UnitFlowRate"), area), from, temperature);
+            }
+        }
+
+        /// <summary>A flow in dm3/s from the input's units: 1 m3/h, 3 m3/s, 4 m3/s and 5 dm3/s per m2 of floor.</summary>
+        private static double Flow(double value, int? unit, double floorArea)
+        {
+            switch (unit)
+            {
+                case 1: return value / 3.6;
+                case 3: return value * 1000;
+                case 4: return value * 1000 * floorArea;
+                case 5: return value * floorArea;
+                default: throw new InvalidDataException($"Unknown flow rate unit {unit}.");
+            }
+        }
+
+        private static XElement VentilationPart(int type, double flow, int origin, double temperature, double power) =>
             new XElement("VentilationPart",
                 new XElement("Type", type),
                 new XElement("FlowRate", flow),
                 new XElement("UnitFlowRate", 13),
-                new XElement("Origin", 1),
+                new XElement("Origin", origin),
                 new XElement("Temperature", temperature),
                 new XElement("Total", power),
                 new XElement("Calculate", 1));

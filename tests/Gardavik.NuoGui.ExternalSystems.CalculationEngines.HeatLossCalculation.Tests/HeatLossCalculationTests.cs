@@ -25,10 +25,11 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.HeatLossCalculation
             return construction;
         }
 
-        /// <summary>Adds a 5 x 4 x 3 m room and runs the heat loss job on it as the program's calculate command does.</summary>
-        private static CalculationProcess Run(HeatLossCalculationModule module, OpenProject program)
+        /// <summary>Adds a 5 x 4 x 3 m room, sets what the test gives on it and runs the heat loss job on it as the program's calculate command does.</summary>
+        private static CalculationProcess Run(HeatLossCalculationModule module, OpenProject program, Action<Room> set = null)
         {
             var box = program.AddBox(0, 0, 5, 4, 3);
+            set?.Invoke(box);
             var variant = program.Version.CurrentVariant;
             foreach (var part in box.GetBuildingParts())
             {
@@ -53,15 +54,25 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.HeatLossCalculation
             var module = new HeatLossCalculationModule();
             using (var program = new OpenProject(Opaque(ConstructionType.Floor), Opaque(ConstructionType.FlatRoof), Opaque(ConstructionType.Wall), module))
             {
-                var process = Run(module, program);
+                var climate = program.Version.Environment.Climate.ClimateHeatLossCalculation;
+                climate.HasDefaultDesignOutsideTemperatureWinter = false;
+                climate.DesignOutsideTemperatureWinter = (AirTemperature)(-7);
+                var process = Run(module, program, room =>
+                {
+                    var winter = room.GetActualRoomRequirements(program.Version.CurrentVariant).Conditions.DesignTemperaturesWinter;
+                    winter.HasDefaultTemperature = false;
+                    winter.TemperatureDay = (AirTemperature)21;
+                    room.GetActualVentilation(program.Version.CurrentVariant).Infiltration.FlowRateHeatLoss.Qv10 = (Qv10)0.5;
+                });
 
                 Assert.True(File.Exists(Path.Combine(((HeatLossCalculationDefinition)module.CalculationDefinition).MappingDirPath, "HeatLossInput.xml")));
                 var results = module.Host.Rooms.Single().GetResultData<HeatLossRoomResults>(process);
                 Assert.NotNull(results);
-                // Walls and roof (2 x 15 + 2 x 12 + 20 m2) at the default Rc 2.5 to outside air, 20 C inside and -10 C outside.
-                var transmission = 74 / (2.5 + 0.17) * 30;
-                // Infiltration 0.2 air changes of 60 m3 and ventilation 0.9 dm3/s per m2 of the 20 m2 floor, 1.2 W s/(dm3 K).
-                var ventilation = 1.2 * 30 * (0.2 * 60 / 3.6 + 0.9 * 20);
+                // Walls and roof (2 x 15 + 2 x 12 + 20 m2) at the default Rc 2.5 to outside air, the room's 21 C inside and the project's -7 C outside.
+                var transmission = 74 / (2.5 + 0.17) * 28;
+                // Infiltration by the room's Qv10 of 0.5 dm3/s per m2 and the building decree's 0.9 dm3/s per m2 of the 20 m2 floor, 1.2 W s/(dm3 K).
+                var ventilation = 1.2 * 28 * (0.5 * 20 + 0.9 * 20);
+                Assert.Equal(21, (double)results.DesignTemperature, 6);
                 Assert.Equal(20, (double)results.Area, 6);
                 Assert.Equal(transmission, (double)results.HeatLossTransmission, 6);
                 Assert.Equal(ventilation, (double)results.HeatLossVentilation, 6);
