@@ -1,4 +1,5 @@
-// Stand-in for the building simulation engine VA114abW.exe: simulates each room hour by hour from the va114in.* files and the climate file, and writes the result files the project imports.
+// Stand-in for the building simulation engine VA114abW.exe: simulates each room hour by hour from the va114in.* files and the climate file, with
+// its ventilation, internal gains, local devices and air handling unit, and writes the result files the project imports.
 using System;
 using System.Collections.Generic;
 using System.Globalization;
@@ -9,11 +10,12 @@ using System.Xml.Linq;
 
 namespace VA114abW
 {
-    internal static class Program
+    internal static partial class Program
     {
         private static readonly CultureInfo Inv = CultureInfo.InvariantCulture;
+        // The input gives no room thermostat setpoints: local heating and cooling hold these standard ones.
         private const double HeatingSetpoint = 20;
-        private const double AirChangesPerHour = 0.5;
+        private const double CoolingSetpoint = 24;
         private const double DefaultMass = 100;
         private const string DateFormat = "dd-MM-yyyy HH:mm";
         private static string _folder;
@@ -37,15 +39,30 @@ namespace VA114abW
         private class Hour
         {
             public DateTime Time;
-            public double Air, Comfort, Outside, Heat, Solar, Pmv, Humidity, Radiation;
+            public double Air, Comfort, Outside, Heat, Cool, SupplyHeat, SupplyCool, SupplyTemperature, Solar, Persons, Equipment, Lighting, Pmv, Humidity, Radiation;
+            // Flows in m3/h.
+            public double Natural, Supply, Exhaust, Fresh;
             public bool Counted;
+            public int Mode;
+            public double Gains => Persons + Equipment + Lighting;
+        }
+
+        private class Device
+        {
+            public double HeatingPower, CoolingPower;
+            public int HeatingNet, CoolingNet;
         }
 
         private class Room
         {
-            public int Number;
-            public string Name;
-            public double Volume, FloorArea, Capacity, Temperature = HeatingSetpoint;
+            public int Number, Ahu;
+            public string Name, CountingSchedule;
+            public double Volume, FloorArea, Capacity, Natural, Metabolism, Temperature = HeatingSetpoint;
+            public double[] Wind = new double[3], Clothing = new double[2];
+            // Mechanical flows in m3/s per operation mode (day, night, night cooling): supply, fresh air, exhaust, separate exhaust.
+            public double[,] Flows = new double[3, 4];
+            public double[,] Persons = new double[9, 24], Equipment = new double[9, 24], Lighting = new double[9, 24], Local = new double[9, 24], Counting = new double[9, 24];
+            public List<Device> Devices = new List<Device>();
             public List<Surface> Surfaces = new List<Surface>();
             public List<Hour> Hours = new List<Hour>();
         }
@@ -82,7 +99,16 @@ namespace VA114abW
             var rooms = alg.SkipWhile(l => !l.StartsWith("==> Overzicht invoerfiles op vertrekniveau")).Skip(1)
                 .TakeWhile(l => !l.StartsWith("==>")).Where(l => l.Trim().Length > 0)
                 .Select(l => ReadRoom(l.Trim(), constructions)).ToList();
-            var byNumber = rooms.ToDictionary(r => r.Number);
+            var ahus = ReadAhus(alg);
+            var nets = ReadNets();
+            var panels = ReadPanels();
+            // Day types from the year file (1-7 Monday to Sunday, 8 holiday, 9 day off), and the building's use schedule.
+            var dayTypes = DataRows(Find(DataLine(alg, "Filenaam met dagnummers van jaar") ?? "va114in.jrd"), 6).Where(v => v.Length == 6)
+                .GroupBy(v => new DateTime((int)v[2], (int)v[1], (int)v[0])).ToDictionary(g => g.Key, g => (int)g.First()[3]);
+            var gbk = Find(DataLine(alg, "Filenaam bedrijfsgebruik") ?? "va114in.gbk");
+            var use = Table(gbk == null ? new string[0] : File.ReadAllLines(gbk), 0);
+            var inUse = new List<bool>();
+            var yields = new List<double>();
 
             var hours = days * 24;
             using (var progress = new StreamWriter(Path.Combine(_folder, "progress.tmp")))
@@ -91,12 +117,22 @@ namespace VA114abW
                 {
                     var time = startDate.AddHours(i);
                     var w = WeatherAt(weather, time);
-                    var counted = time.DayOfWeek != DayOfWeek.Saturday && time.DayOfWeek != DayOfWeek.Sunday && time.Hour >= 8 && time.Hour < 18;
+                    var dayType = dayTypes.TryGetValue(time.Date, out var type) && type >= 1 && type <= 9 ? type : ((int)time.DayOfWeek + 6) % 7 + 1;
                     var previous = rooms.ToDictionary(r => r.Number, r => r.Temperature);
+                    foreach (var ahu in ahus.Values)
+                    {
+                        AhuStep(ahu, rooms, previous, w, time, dayType);
+                    }
                     foreach (var room in rooms)
                     {
-                        room.Hours.Add(Step(room, constructions, previous, w, time, latitude, groundReflection, counted));
+                        room.Hours.Add(Step(room, ahus.TryGetValue(room.Ahu, out var ahu) ? ahu : null, previous, w, time, latitude, groundReflection, dayType, constructions));
                     }
+                    foreach (var net in nets)
+                    {
+                        NetStep(net, rooms, ahus.Values, w.Temperature, dayType, time.Hour);
+                    }
+                    inUse.Add(use[dayType - 1, time.Hour] == 1);
+                    yields.Add(PanelYield(panels, w, time, latitude, groundReflection));
                     if (i % 24 == 23)
                     {
                         progress.WriteLine($"Voortgang tijdens rekenperiode = {days} {i / 24 + 1}");
@@ -105,41 +141,60 @@ namespace VA114abW
                 }
             }
 
-            WriteBinaryResults(rooms, hours);
-            WriteXml(rooms, constructions, climateDescription, startDate, days, threshold1, threshold2, groundReflection);
+            WriteBinaryResults(rooms, ahus.Values, hours, inUse);
+            WriteInstallationResults(ahus.Values, nets, yields, startDate);
+            WriteXml(rooms, ahus.Values, panels, climateDescription, startDate, days, threshold1, threshold2, groundReflection);
             WriteReports(rooms, climatePath, climateDescription, startDate, days);
             File.WriteAllText(Path.Combine(_folder, "control-nuo.114"), $"VA114abW stand-in\r\nAantal vertrekken\r\n{rooms.Count}\r\nAantal uren\r\n{hours}\r\nBerekening gereed\r\n");
             return 0;
         }
 
-        /// <summary>One hour of one room: its air node, with the room's mass, exchanges heat with what lies behind each surface and with outside air; heating keeps it at the setpoint.</summary>
-        private static Hour Step(Room room, Dictionary<int, Construction> constructions, Dictionary<int, double> previous, Weather w, DateTime time,
-            double latitude, double groundReflection, bool counted)
+        /// <summary>
+        /// One hour of one room: its air node, with the room's mass, exchanges heat with what lies behind each surface, with
+        /// outside air (natural ventilation and exhaust that the supply does not make up) and with the air handling unit's
+        /// supply air, and takes up the internal gains of its schedules; local heating and cooling keep it at the setpoints, as
+        /// far as its devices' powers reach (a room without devices is heated without limit, as the input gives none).
+        /// </summary>
+        private static Hour Step(Room room, Ahu ahu, Dictionary<int, double> previous, Weather w, DateTime time,
+            double latitude, double groundReflection, int dayType, Dictionary<int, Construction> constructions)
         {
-            double conductance = 0.34 * AirChangesPerHour * room.Volume, flow = conductance * w.Temperature, solar = 0, outsideArea = 0;
+            var mode = ahu?.Mode ?? 0;
+            var running = mode == 1 || mode == 2;
+            var air = ahu?.Hours[ahu.Hours.Count - 1];
+            double supply = running ? room.Flows[mode - 1, 0] : 0, exhaust = running ? room.Flows[mode - 1, 2] : 0;
+            var natural = room.Natural * room.Volume / 3600;
+            var outsideAir = AirVolumetricHeat * (natural + Math.Max(0, exhaust - supply));
+            var supplyAir = AirVolumetricHeat * supply;
+            var supplyTemperature = air?.Supply ?? w.Temperature;
+            var d = dayType - 1;
+            var hour = new Hour
+            {
+                Time = time, Outside = w.Temperature, Humidity = w.Humidity, Radiation = w.Radiation, Counted = room.Counting[d, time.Hour] == 1, Mode = (int)room.Local[d, time.Hour],
+                Persons = room.Persons[d, time.Hour], Equipment = room.Equipment[d, time.Hour], Lighting = room.Lighting[d, time.Hour],
+                Natural = natural * 3600, Supply = supply * 3600, Exhaust = exhaust * 3600, Fresh = running ? room.Flows[mode - 1, 1] * 3600 : 0,
+                SupplyTemperature = supplyTemperature
+            };
+            double conductance = outsideAir + supplyAir, flow = outsideAir * w.Temperature + supplyAir * supplyTemperature + hour.Gains, solar = 0, outsideArea = 0;
             foreach (var surface in room.Surfaces)
             {
                 var construction = constructions.TryGetValue(surface.Construction, out var c) ? c : new Construction();
                 var h = construction.U * surface.Area;
                 double behind;
+                // Behind a surface: 0 the same room (no exchange), 1 another simulated room, 2 outside air, 3 the ground and 4 an
+                // unheated space at the temperature given in tenths of a degree.
                 switch (surface.Variant)
                 {
                     case 0:
                         continue;
                     case 1:
-                        if (surface.Other > 0)
-                        {
-                            behind = previous.TryGetValue(surface.Other, out var t) ? t : room.Temperature;
-                            break;
-                        }
+                        behind = previous.TryGetValue(surface.Other, out var t) ? t : room.Temperature;
+                        break;
+                    case 2:
                         behind = w.Temperature;
                         outsideArea += surface.Area;
                         var irradiance = Irradiance(w.Radiation, time, latitude, surface.Gamma, surface.Beta, groundReflection);
                         // Glass lets its g share in; opaque parts pass on what their outer face absorbs (absorption 0.5, outside resistance 0.04).
                         solar += surface.Kind == 1 ? 0.5 * 0.04 * h * irradiance : construction.G * surface.Area * irradiance;
-                        break;
-                    case 2:
-                        behind = (room.Temperature + w.Temperature) / 2;
                         break;
                     default:
                         behind = surface.Other / 10.0;
@@ -149,17 +204,28 @@ namespace VA114abW
                 flow += h * behind;
             }
             var storage = room.Capacity / 3600;
-            var free = (storage * room.Temperature + flow + solar) / (storage + conductance);
-            var heat = free < HeatingSetpoint ? (storage + conductance) * HeatingSetpoint - (storage * room.Temperature + flow + solar) : 0;
-            room.Temperature = heat > 0 ? HeatingSetpoint : free;
+            var known = storage * room.Temperature + flow + solar;
+            var free = known / (storage + conductance);
+            var heating = room.Devices.Sum(x => x.HeatingPower);
+            var cooling = room.Devices.Sum(x => x.CoolingPower);
+            if (free < HeatingSetpoint && (heating > 0 || room.Devices.Count == 0))
+            {
+                hour.Heat = Limit((storage + conductance) * HeatingSetpoint - known, heating);
+            }
+            else if (free > CoolingSetpoint && cooling > 0)
+            {
+                hour.Cool = Limit(known - (storage + conductance) * CoolingSetpoint, cooling);
+            }
+            room.Temperature = (known + hour.Heat - hour.Cool) / (storage + conductance);
+            hour.Air = room.Temperature;
+            hour.Solar = solar;
+            hour.SupplyHeat = Math.Max(0, supplyAir * (supplyTemperature - room.Temperature));
+            hour.SupplyCool = Math.Max(0, supplyAir * (room.Temperature - supplyTemperature));
             // Surfaces towards outside run colder or warmer than the air in proportion to their share.
             var share = room.Surfaces.Count > 0 ? outsideArea / room.Surfaces.Sum(s => s.Area) : 0;
-            var comfort = room.Temperature - 0.2 * share * (room.Temperature - w.Temperature);
-            return new Hour
-            {
-                Time = time, Air = room.Temperature, Comfort = comfort, Outside = w.Temperature, Heat = heat, Solar = solar,
-                Pmv = Math.Max(-3, Math.Min(3, (comfort - 23) / 3)), Humidity = w.Humidity, Radiation = w.Radiation, Counted = counted
-            };
+            hour.Comfort = room.Temperature - 0.2 * share * (room.Temperature - w.Temperature);
+            hour.Pmv = Math.Max(-3, Math.Min(3, (hour.Comfort - 23) / 3));
+            return hour;
         }
 
         /// <summary>Sun on a surface: gamma 0 south, 90 east; beta the normal's angle from straight up. A third of the global radiation counts as diffuse.</summary>
@@ -267,10 +333,42 @@ namespace VA114abW
             room.FloorArea = horizontal > 0 ? horizontal : room.Volume / 2.6;
             // Air plus the inner half of each surface's mass, at 840 J/kg.K.
             room.Capacity = 1200 * room.Volume + room.Surfaces.Sum(s => (constructions.TryGetValue(s.Construction, out var c) ? c.Mass : DefaultMass) * s.Area * 840 / 2);
+
+            string[] Lines(string comment) => Find(DataLine(vtr, comment) ?? "-") is string path ? File.ReadAllLines(path) : new string[0];
+            // Mechanical flows per operation mode, the first rows of each mode (the unbalance rows below repeat the modes).
+            foreach (var v in Lines("Filenaam mechanische ventilatie").Select(Numbers).Where(v => v.Length == 5 && v[0] >= 1 && v[0] <= 3).GroupBy(v => (int)v[0]).Select(g => g.First()))
+            {
+                for (var k = 0; k < 4; k++)
+                {
+                    room.Flows[(int)v[0] - 1, k] = v[k + 1];
+                }
+            }
+            // Natural ventilation as given air changes an hour, Fva + Fvb v + Fvc v2; the climate columns read here have no wind (v 0).
+            room.Wind = Numbers(DataLine(Lines("Filenaam spleetgegevens"), "FVA\tFVB\tFVC")).Concat(new double[3]).Take(3).ToArray();
+            room.Natural = room.Wind[0];
+            var iwp = Lines("Filenaam interne warmteproduktie");
+            var person = Numbers(DataLine(iwp, "RMETA\tRCLOW\tRCLOZ\tISTND\tIARBD")).Concat(new double[] { 1.2, 1, 0.5 }).ToArray();
+            room.Metabolism = person[0];
+            room.Clothing = new[] { person[1], person[2] };
+            room.Persons = Table(iwp, Array.IndexOf(iwp, "A. PERSONEN"));
+            room.Equipment = Table(iwp, Array.IndexOf(iwp, "B. APPARATEN"));
+            room.Lighting = Table(iwp, Array.IndexOf(iwp, "C. VERLICHTING"));
+            room.Local = Table(Lines("Filenaam bedrijfstijden lokale installatie"), 0);
+            var tel = Lines("Filenaam teluren op vertrekniveau");
+            room.Counting = Table(tel, 0);
+            room.CountingSchedule = DataLine(tel, "Omschrijving teluren vertrek") ?? "";
+            var tch = Lines("Filenaam technische installatie op vertrekniveau");
+            room.Ahu = (int)Number(DataLine(tch, "Luchtbehandelingskast"), 0);
+            for (var i = Array.IndexOf(tch, "Nummer\tFunctie"); i >= 0 && i + 5 < tch.Length; i = Array.IndexOf(tch, "Nummer\tFunctie", i + 1))
+            {
+                var heating = Numbers(tch[i + 3]);
+                var cooling = Numbers(tch[i + 5]);
+                room.Devices.Add(new Device { HeatingPower = heating[0], HeatingNet = (int)heating[3], CoolingPower = cooling[0], CoolingNet = (int)cooling[3] });
+            }
             return room;
         }
 
-        private static void WriteBinaryResults(List<Room> rooms, int hours)
+        private static void WriteBinaryResults(List<Room> rooms, ICollection<Ahu> ahus, int hours, List<bool> inUse)
         {
             using (var room = new BinaryWriter(File.Create(Path.Combine(_folder, "Room.qq"))))
             using (var building = new BinaryWriter(File.Create(Path.Combine(_folder, "Building.qq"))))
@@ -287,12 +385,13 @@ namespace VA114abW
                     {
                         var h = r.Hours[i];
                         WriteTime(room, h.Time, r.Number);
-                        room.Write(h.Counted ? 2 : 0);
+                        // The local installation's mode: 2 day, 1 night, 0 off.
+                        room.Write(h.Mode == 1 ? 2 : h.Mode == 2 ? 1 : 0);
                         room.Write(h.Counted ? 1 : 0);
                         Singles(room, 0, h.Air, h.Comfort, 0, 0, h.Pmv, 0, h.Comfort, 0, h.Humidity, 400, 0);
-                        Singles(room, h.Heat, 0, 0, 0, 0, 0, 0, h.Solar, 0, 0, 0, 0, 0);
+                        Singles(room, h.Heat, 0, 0, -h.Cool, 0, h.SupplyHeat, -h.SupplyCool, h.Solar, h.Gains, h.Persons, h.Equipment, h.Lighting, 0);
                         Singles(room, new double[8]);
-                        Singles(room, 0, 0, 0, 0);
+                        Singles(room, h.Natural, h.Supply, h.Exhaust, h.Fresh);
                         Singles(room, new double[14]);
                         Singles(room, new double[10]);
                     }
@@ -300,8 +399,9 @@ namespace VA114abW
                     building.Write(first.Time.Month);
                     building.Write(first.Time.Year);
                     building.Write(first.Time.Hour + 1);
-                    building.Write(first.Counted ? 1 : 0);
-                    Singles(building, first.Outside, 0, 0, 0, 0, rooms.Sum(r => r.Hours[i].Heat), 0, 0, 0);
+                    building.Write(inUse[i] ? 1 : 0);
+                    Singles(building, first.Outside, 0, 0, 0, 0, rooms.Sum(r => r.Hours[i].Heat), -rooms.Sum(r => r.Hours[i].Cool),
+                        ahus.Sum(a => a.Hours[i].Heating), -ahus.Sum(a => a.Hours[i].Cooling));
                 }
                 foreach (var r in rooms)
                 {
@@ -313,10 +413,37 @@ namespace VA114abW
                     Singles(totals, Outside(0.2), Outside(0.5), Outside(0.7), FloorOutside(19, 29), FloorOutside(19, 29), FloorOutside(17, 31), 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0);
                 }
             }
-            // No air handling units, water nets or PV panels are simulated: their result files stay empty.
-            foreach (var name in new[] { "Ahu.qq", "Waternet.qq", "PV.qq" })
+        }
+
+        /// <summary>Hour records of the air handling units, water nets and the PV panels' yield.</summary>
+        private static void WriteInstallationResults(ICollection<Ahu> ahus, List<Net> nets, List<double> yields, DateTime start)
+        {
+            using (var ahu = new BinaryWriter(File.Create(Path.Combine(_folder, "Ahu.qq"))))
+            using (var net = new BinaryWriter(File.Create(Path.Combine(_folder, "Waternet.qq"))))
+            using (var pv = new BinaryWriter(File.Create(Path.Combine(_folder, "PV.qq"))))
             {
-                File.WriteAllBytes(Path.Combine(_folder, name), new byte[0]);
+                for (var i = 0; i < yields.Count; i++)
+                {
+                    var time = start.AddHours(i);
+                    foreach (var a in ahus)
+                    {
+                        var h = a.Hours[i];
+                        WriteTime(ahu, time, a.Id);
+                        Singles(ahu, 0, h.Curve, h.Supply, h.Return, 0, 0, h.SupplyFlow * 3600, h.ExhaustFlow * 3600, h.Heating, -h.Cooling, -h.Cooling, 0);
+                        Singles(ahu, h.Fan, h.Fan, 0, 0, 0, 0, 0, 0, 0, 0);
+                    }
+                    foreach (var n in nets)
+                    {
+                        WriteTime(net, time, n.Id);
+                        Singles(net, n.Hours[i]);
+                        Singles(net, new double[6]);
+                    }
+                    pv.Write(time.Day);
+                    pv.Write(time.Month);
+                    pv.Write(time.Year);
+                    pv.Write(time.Hour + 1);
+                    Singles(pv, yields[i]);
+                }
             }
         }
 
@@ -351,25 +478,23 @@ namespace VA114abW
             return new XElement(name, new XElement("Min", value(min)), new XElement("DateMin", Date(min.Time)), new XElement("Max", value(max)), new XElement("DateMax", Date(max.Time)));
         }
 
-        private static XElement Energy(string name, double energy, Hour peak, DateTime start, bool heating)
+        /// <summary>Heating and cooling energy (kWh) of one supply, with its peak power, when and on which day of the period.</summary>
+        private static XElement Supply(string name, List<Hour> hours, Func<Hour, double> heat, Func<Hour, double> cool, DateTime start)
         {
-            var power = peak == null ? 0 : heating ? peak.Heat : 0;
-            var dayNumber = power > 0 ? (peak.Time.Date - start).Days + 1 : 0;
-            return new XElement(name,
-                new XElement(heating ? "HeatingEnergy" : "CoolingEnergy", energy),
-                new XElement(heating ? "HeatingPower" : "CoolingPower", power),
-                new XElement(heating ? "HeatingPowerDate" : "CoolingPowerDate", power > 0 ? Date(peak.Time) : ""),
-                new XElement(heating ? "HeatingPowerDateDaynr" : "CoolingPowerDateDaynr", dayNumber));
+            var element = new XElement(name);
+            foreach (var (kind, power) in new[] { ("Heating", heat), ("Cooling", cool) })
+            {
+                var peak = hours.OrderByDescending(power).FirstOrDefault();
+                var max = peak == null ? 0 : power(peak);
+                element.Add(new XElement(kind + "Energy", hours.Sum(power) / 1000),
+                    new XElement(kind + "Power", max),
+                    new XElement(kind + "PowerDate", max > 0 ? Date(peak.Time) : ""),
+                    new XElement(kind + "PowerDateDaynr", max > 0 ? (peak.Time.Date - start).Days + 1 : 0));
+            }
+            return element;
         }
 
-        private static XElement Supply(string name, double heatingEnergy, Hour peak, DateTime start)
-        {
-            var heating = Energy(name, heatingEnergy, peak, start, true);
-            heating.Add(Energy(name, 0, null, start, false).Elements());
-            return heating;
-        }
-
-        private static void WriteXml(List<Room> rooms, Dictionary<int, Construction> constructions, string climateDescription, DateTime start, int days,
+        private static void WriteXml(List<Room> rooms, ICollection<Ahu> ahus, List<Panel> panels, string climateDescription, DateTime start, int days,
             double threshold1, double threshold2, double groundReflection)
         {
             var end = start.AddDays(days - 1);
@@ -377,14 +502,11 @@ namespace VA114abW
             foreach (var r in rooms)
             {
                 var counted = r.Hours.Where(h => h.Counted).ToList();
-                var heatingEnergy = r.Hours.Sum(h => h.Heat) / 1000;
-                var peak = r.Hours.OrderByDescending(h => h.Heat).FirstOrDefault();
-                var noSupply = Supply("Central", 0, null, start);
                 roomResults.Add(new XElement("room",
                     new XElement("UNumber", r.Number),
                     new XElement("General",
-                        new XElement("FloorArea", r.FloorArea), new XElement("Volume", r.Volume), new XElement("TimeSchedule", "ma-vr 8-18"),
-                        new XElement("CloSummer", 0.5), new XElement("CloWinter", 1.0), new XElement("Metabolism", 1.2)),
+                        new XElement("FloorArea", r.FloorArea), new XElement("Volume", r.Volume), new XElement("TimeSchedule", r.CountingSchedule),
+                        new XElement("CloSummer", r.Clothing[1]), new XElement("CloWinter", r.Clothing[0]), new XElement("Metabolism", r.Metabolism)),
                     new XElement("Temperatures",
                         new XElement("TotalPeriod", MinMax("Air", r.Hours, h => h.Air), MinMax("Comfort", r.Hours, h => h.Comfort), MinMax("Outside", r.Hours, h => h.Outside)),
                         new XElement("CountingPeriod", MinMax("Air", counted, h => h.Air), MinMax("Comfort", counted, h => h.Comfort), MinMax("Outside", counted, h => h.Outside))),
@@ -398,8 +520,10 @@ namespace VA114abW
                         new XElement("OverheatingHoursPMV5", counted.Count(h => h.Pmv > 0.5)), new XElement("UnderheatingHoursPMV5", counted.Count(h => h.Pmv < -0.5)),
                         new XElement("OverheatingHoursPMV7", counted.Count(h => h.Pmv > 0.7)), new XElement("UnderheatingHoursPMV7", counted.Count(h => h.Pmv < -0.7))),
                     new XElement("Energy",
-                        Supply("Total", heatingEnergy, peak, start), Supply("RoomTotal", heatingEnergy, peak, start), noSupply,
-                        Supply("Local1", heatingEnergy, peak, start), Supply("Local2", 0, null, start))));
+                        Supply("Total", r.Hours, h => h.Heat + h.SupplyHeat, h => h.Cool + h.SupplyCool, start),
+                        Supply("RoomTotal", r.Hours, h => h.Heat + h.SupplyHeat, h => h.Cool + h.SupplyCool, start),
+                        Supply("Central", r.Hours, h => h.SupplyHeat, h => h.SupplyCool, start),
+                        Supply("Local1", r.Hours, h => h.Heat, h => h.Cool, start), Supply("Local2", r.Hours, h => 0, h => 0, start))));
             }
 
             var years = new List<XElement>();
@@ -418,25 +542,44 @@ namespace VA114abW
                             new XElement("RoomAirTemperatureMinimum", month.Min(h => h.Air)),
                             new XElement("RoomAirTemperatureMaximum", month.Max(h => h.Air)),
                             new XElement("RoomTemperatureComfort", month.Average(h => h.Comfort)),
-                            new XElement("TemperatureSupplyAir", month.Average(h => h.Outside)),
-                            new XElement("HeatingSupplyMechanicalVentilationLocal", 0),
+                            new XElement("TemperatureSupplyAir", month.Average(h => h.SupplyTemperature)),
+                            new XElement("HeatingSupplyMechanicalVentilationLocal", month.Sum(h => h.SupplyHeat) / 1000),
                             new XElement("HeatingSupplyLocalDevice1", month.Sum(h => h.Heat) / 1000),
                             new XElement("HeatingSupplyLocalDevice2", 0),
-                            new XElement("CoolingSupplyMechanicalVentilationLocal", 0),
-                            new XElement("CoolingSupplyLocalDevice1", 0),
+                            new XElement("CoolingSupplyMechanicalVentilationLocal", month.Sum(h => h.SupplyCool) / 1000),
+                            new XElement("CoolingSupplyLocalDevice1", month.Sum(h => h.Cool) / 1000),
                             new XElement("CoolingSupplyLocalDevice2", 0),
                             new XElement("SolarGainLocal", month.Sum(h => h.Solar) / 1000),
-                            new XElement("InternalHeatDissipationLocal", 0)));
+                            new XElement("InternalHeatDissipationLocal", month.Sum(h => h.Gains) / 1000)));
                     }
                     local.Add(roomElement);
                 }
-                years.Add(new XElement("year", new XAttribute("yearnr", year), local, new XElement("centralyear")));
+                var central = new XElement("centralyear", ahus.Select(a => new XElement("ahu", new XAttribute("id", a.Id),
+                    a.Hours.Where(h => h.Time.Year == year).GroupBy(h => h.Time.Month).Select(month => new XElement("month", new XAttribute("monthnr", month.Key),
+                        new XElement("TemperatureAmbientAir", month.Average(h => h.Outside)),
+                        new XElement("TemperatureExhaustAir", month.Average(h => h.Return)),
+                        new XElement("TemperatureSupplyAir", month.Average(h => h.Supply)),
+                        new XElement("HeatingSupplyHeatingCoil", month.Sum(h => h.Heating) / 1000),
+                        new XElement("CoolingSupplyCoolingCoil", month.Sum(h => h.Cooling) / 1000),
+                        new XElement("CoolingSupplyCoolingCoilLatent", 0),
+                        new XElement("DissipationFans", month.Sum(h => h.Fan) / 1000),
+                        new XElement("HumiditySupplyAirBeforeTreatment", 0), new XElement("HumiditySupplyAirAfterTreatment", 0),
+                        new XElement("HeatingSupplyHumidification", 0), new XElement("HeatingSupplyDehumidification", 0),
+                        new XElement("CoolingSupplyDehumidification", 0), new XElement("CoolingSupplyDehumidificationLatent", 0))))));
+                years.Add(new XElement("year", new XAttribute("yearnr", year), local, central));
             }
 
+            // Natural air changes an hour at wind speeds 0, 3 and 6 m/s.
             var infiltration = new XElement("In_And_Exfiltration", rooms.Select(r => new XElement("room", new XAttribute("roomunr", r.Number),
-                new XElement("VentilationRate1", AirChangesPerHour * r.Volume / 3.6),
-                new XElement("VentilationRate2", AirChangesPerHour * r.Volume / 3.6),
-                new XElement("VentilationRate3", AirChangesPerHour * r.Volume / 3.6))));
+                new[] { 0, 3, 6 }.Select((v, i) => new XElement($"VentilationRate{i + 1}", r.Wind[0] + r.Wind[1] * v + r.Wind[2] * v * v)))));
+            var mechanical = new XElement("MechanicalVentilation", rooms.Select(r => new XElement("room", new XAttribute("roomunr", r.Number),
+                Enumerable.Range(0, 3).Select(m => new XElement("controlmode", new XAttribute("nr", m + 1),
+                    new XElement("SupplyAirflow", r.Flows[m, 0] * 3600), new XElement("ExhaustAirflow", r.Flows[m, 2] * 3600))))));
+            var pvPanels = new XElement("PvPanels", panels.Select(p => new XElement("pvPanel", new XAttribute("nr", p.Number),
+                new XElement("PvPanelProductName", p.Name), new XElement("PvPanelWattPeak", p.ModuleArea > 0 ? p.PeakPower * p.Area / p.ModuleArea : 0),
+                new XElement("PvPanelArea", p.Area), new XElement("PvPanelOrientation", p.Gamma), new XElement("PvPanelSlope", p.Beta),
+                // The input numbers not, moderately, strongly ventilated 0, 1, 2; the output 1, 2, 0.
+                new XElement("PvPanelVentilation", (p.Ventilation + 1) % 3))));
 
             new XDocument(new XElement("BuildingSimulation",
                 new XElement("OutputOfInput",
@@ -459,10 +602,11 @@ namespace VA114abW
                     new XElement("HeatInjection_ExtractionBySystem", new XElement("Building", new XElement("Supply", new XElement("LocalSupplyDevices")))),
                     new XElement("AirFlow", new XElement("Building", new XElement("SimpleModel",
                         infiltration,
-                        new XElement("MechanicalVentilation"),
+                        mechanical,
                         new XElement("MechanicalUnbalance", new XElement("IsDeclared", 0)),
                         new XElement("InterzonalAirFlow", new XElement("IsDeclared", 0))))),
                     new XElement("CasualGains"),
+                    pvPanels,
                     new XElement("BuildingOperation", new XElement("Building", new XElement("EnvironmentalControlTimeSchedule"), new XElement("OccupationTimeSchedule"))),
                     new XElement("ThermalComfort", new XElement("Building", new XElement("CountingOverheatingTimeSchedule")))),
                 new XElement("OutputOfResults", roomResults, years))).Save(Path.Combine(_folder, "uitvoer.xml"));

@@ -23,7 +23,7 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.BuildingSimulation.
         }
 
         [Fact]
-        public void ABoxRoomIsExportedRunThroughTheEngineAndTheEngineResultsImportedOnTheRoom()
+        public void ABoxRoomWithEquipmentIsExportedRunThroughTheEngineAndTheEngineResultsImportedOnTheRoom()
         {
             var module = new BuildingSimulationModule();
             using (var program = new OpenProject(Opaque(ConstructionType.Floor), Opaque(ConstructionType.FlatRoof), Opaque(ConstructionType.Wall), module))
@@ -40,6 +40,7 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.BuildingSimulation.
                 {
                     box.SetVolume(type, (VolumeInMeter3)60, variant);
                 }
+                program.AddEquipment(box, 100);
                 program.Building.HasUserDefinedBuildingDimensions = true;
                 program.Building.BuildingHeight = (LengthInMeter)3;
                 var process = new CalculationProcess(module.CalculationDefinition, variant, program.Events, program.Version);
@@ -62,6 +63,10 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.BuildingSimulation.
                 Assert.True(results.SystemHeatSupply > 0);
                 Assert.Equal((double)heating.Element("HeatingEnergy"), results.SystemHeatSupply, 6);
                 Assert.Equal((double)heating.Element("HeatingPower"), results.MaximumSystemHeatSupply.Value, 6);
+                // The room's 100 W of equipment, on all hours, reaches the engine and comes back in each hour's results.
+                var hours = module.Host.Rooms.Single().GetResultData<DetailedRoomResults>(process).HourlyResults.Values;
+                Assert.Equal(366 * 24, hours.Count);
+                Assert.All(hours, hour => Assert.Equal(100, (double)hour.InternalHeatGainDevices, 3));
             }
         }
     }

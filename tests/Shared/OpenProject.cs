@@ -15,7 +15,9 @@ using Gardavik.NuoGui.DomainModel.Library.UndoRedo;
 using Gardavik.NuoGui.DomainModel.ProjectManagementModel;
 using Gardavik.NuoGui.DomainModel.ProjectModel;
 using Gardavik.NuoGui.DomainModel.ProjectModel.ArchitecturalModel;
+using Gardavik.NuoGui.DomainModel.GeneralModel;
 using Gardavik.NuoGui.DomainModel.ProjectModel.EmissionModel;
+using Gardavik.NuoGui.DomainModel.ProjectModel.OrganisationModel;
 using Gardavik.NuoGui.DomainModel.QuantityTypeModel;
 using Gardavik.Plugin.Framework;
 using AreaType = Gardavik.NuoGui.DomainModel.ProjectModel.BuildingPartModel.AreaType;
@@ -182,6 +184,16 @@ namespace Gardavik.Tests
                 }
             }
             return cell;
+        }
+
+        /// <summary>
+        /// Equipment of the given power in the room, on at every hour of its schedule, as the organisation screen adds a group.
+        /// </summary>
+        public void AddEquipment(Room room, double watt)
+        {
+            var equipment = new IhgEquipment { Data = new IhgEquipmentData { Ihg = new IhgPower { Power = watt, Unit = IhgPowerUnit.Watt } } };
+            var schedule = new FractionSchedule { Data = ScheduleData<Fraction>.CreateSchedule((Fraction)1) };
+            room.GetActualOrganization(Version.CurrentVariant).OrganisationIhg.Groups.Add(new OrganisationGroup { IhgType = IhgType.Equipment, IhgEquipment = equipment, OccupancyPeriod = schedule });
         }
 
         public void Dispose()
