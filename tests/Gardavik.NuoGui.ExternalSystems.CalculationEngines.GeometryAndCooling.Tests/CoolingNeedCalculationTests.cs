@@ -20,8 +20,16 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.GeometryAndCooling.
             return construction;
         }
 
+        private static CoolingNeedRoomResults Calculate(OpenProject program, CoolingNeedCalculationModule module)
+        {
+            var process = new CalculationProcess(module.CalculationDefinition, program.Version.CurrentVariant, program.Events, program.Version);
+            process.Init();
+            process.StartCalculationAsync().GetAwaiter().GetResult();
+            return module.Host.Rooms.Single().GetResultData<CoolingNeedRoomResults>(process);
+        }
+
         [Fact]
-        public void ABoxRoomIsExportedRunThroughTheEngineFromItsFolderAndItsPeakLoadImportedPerSquareMetreOfFloor()
+        public void ABoxRoomIsExportedRunThroughTheEngineFromItsFolderAndItsPeakLoadRisesByTheEquipmentAddedToIt()
         {
             var module = new CoolingNeedCalculationModule();
             using (var program = new OpenProject(Opaque(ConstructionType.Floor), Opaque(ConstructionType.FlatRoof), Opaque(ConstructionType.Wall), module))
@@ -34,21 +42,17 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.GeometryAndCooling.
                     part.SetArea(null, AreaType.ExternalDimensions, area, variant);
                     part.SetArea(null, AreaType.InternalDimensionsBelowPlenum, area, variant);
                 }
-                var process = new CalculationProcess(module.CalculationDefinition, variant, program.Events, program.Version);
-                process.Init();
 
-                process.StartCalculationAsync().GetAwaiter().GetResult();
+                var without = Calculate(program, module);
+                program.AddEquipment(box, 500);
+                var with = Calculate(program, module);
 
-                var folder = ((CoolingNeedCalculationDefinition)module.CalculationDefinition).MappingDirPath;
-                var input = XDocument.Load(Path.Combine(folder, "CoolingNeedInput.xml")).Descendants("Room").Single();
+                var input = XDocument.Load(Path.Combine(((CoolingNeedCalculationDefinition)module.CalculationDefinition).MappingDirPath, "CoolingNeedInput.xml")).Descendants("Room").Single();
                 Assert.Equal(6, input.Elements("Area").Count());
                 Assert.Equal(20, (double)input.Element("FloorArea"), 6);
-                var output = XDocument.Load(Path.Combine(folder, "CoolingNeedInputOutput.xml")).Descendants("ForRoomTotal").Single();
-                var results = module.Host.Rooms.Single().GetResultData<CoolingNeedRoomResults>(process);
-                Assert.Equal((double)output.Element("CoolingLoadMax"), (double)results.MaxCoolingNeed, 6);
-                Assert.True((double)results.MaxCoolingNeed > 0);
-                Assert.Equal((double)results.MaxCoolingNeed / 20, (double)results.MaxCoolingNeedPerSquareMeter, 6);
-                Assert.Equal((int)output.Element("TimeMax"), results.HourOfDay);
+                // 500 W of equipment, on at all hours, adds its 500 W to the room's peak.
+                Assert.Equal((double)without.MaxCoolingNeed + 500, (double)with.MaxCoolingNeed, 6);
+                Assert.Equal((double)with.MaxCoolingNeed / 20, (double)with.MaxCoolingNeedPerSquareMeter, 6);
             }
         }
     }
