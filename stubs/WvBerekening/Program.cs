@@ -17,6 +17,7 @@ namespace WvBerekening
         private const double DefaultOutsideTemperature = -10;
         private const double DefaultDesignTemperature = 20;
         private const double GroundTemperature = 10;
+        // The infiltration where no Qv10 is given, and the building decree's ventilation per m2 of floor (times the ambition factor).
         private const double InfiltrationAirChangeRate = 0.2;
         private const double VentilationPerFloorArea = 0.9;
         private static readonly CultureInfo Inv = CultureInfo.InvariantCulture;
@@ -200,6 +201,30 @@ namespace WvBerekening
 
         internal static double PerUnit(double value, double unit) => unit > 0 ? value / unit : 0;
 
+        /// <summary>
+        /// The room's supplied air in dm3/s: per entry the building decree's flow, that times the ambition factor, or the flow
+        /// given (units 0 dm3/s, 2 m3/h, 3 air changes an hour, 6 m3/s); exhaust entries take air out, not in.
+        /// </summary>
+        private static double VentilationFlow2023(XElement room, Sums sums)
+        {
+            double flow = 0;
+            foreach (var ventilation in room.Element("RoomVentilations")?.Elements("RoomVentilation").Where(v => Int(v, "SupplyOrExhaust") != 1) ?? Enumerable.Empty<XElement>())
+            {
+                var rate = Dbl(ventilation, "FlowRate") ?? 0;
+                switch (Int(ventilation, "MethodFlowRate"))
+                {
+                    case 1: flow += VentilationPerFloorArea * sums.Area; break;
+                    case 2: flow += VentilationPerFloorArea * (Dbl(ventilation, "Factor") ?? 1) * sums.Area; break;
+                    default:
+                        var unit = Int(ventilation, "UnitFlowRate");
+                        flow += unit == 0 ? rate : unit == 2 ? rate / 3.6 : unit == 3 ? rate * sums.Volume / 3.6 : unit == 6 ? rate * 1000
+                            : throw new InvalidDataException($"Unknown flow rate unit {unit}.");
+                        break;
+                }
+            }
+            return flow;
+        }
+
         private static XDocument Calculate2023(XElement heatLoss, StringBuilder report)
         {
             var uValues = UValues(heatLoss.Element("Constructions"));
@@ -214,9 +239,13 @@ namespace WvBerekening
             report.AppendLine("Warmteverlies (stand-in engine)");
             report.AppendLine($"Project: {(string)heatLoss.Element("Info")?.Element("Project")}");
 
+            var supplyTemperatures = heatLoss.Element("VentilationSystems")?.Elements("VentilationSystem").Where(v => Int(v, "Id") != null && Dbl(v, "SupplyTemperature") != null)
+                .GroupBy(v => Int(v, "Id").Value).ToDictionary(g => g.Key, g => Dbl(g.First(), "SupplyTemperature").Value) ?? new Dictionary<int, double>();
+
             foreach (var building in buildings)
             {
                 var outside = Dbl(building, "OutsideTemperature") ?? DefaultOutsideTemperature;
+                var buildingArea = building.Element("Rooms")?.Elements("Room").Where(r => Int(r, "Skip") != 1).Sum(r => Dbl(r, "NetArea") ?? 0) ?? 0;
                 var subIsso = Int(building, "Type") == 1 ? 1 : 2;
                 var buildingSums = new Sums();
                 report.AppendLine();
@@ -244,10 +273,14 @@ namespace WvBerekening
                                 new XElement("Transmission", transmission))));
                     }
 
-                    var infiltrationFlow = InfiltrationAirChangeRate * sums.Volume / 3.6;
+                    // Infiltration by the building's specific Qv10 (dm3/s per m2) or its measured Qv10 shared by floor area.
+                    var qv10 = Int(building, "MethodQV10") == 2 ? Dbl(building, "QV10Specific") * sums.Area
+                        : Int(building, "MethodQV10") == 1 ? Dbl(building, "QV10Value") * PerUnit(sums.Area, buildingArea) : null;
+                    var infiltrationFlow = qv10 ?? InfiltrationAirChangeRate * sums.Volume / 3.6;
                     sums.Infiltration = AirHeatCapacity * infiltrationFlow * dT;
-                    var ventilationFlow = VentilationPerFloorArea * sums.Area;
-                    sums.Ventilation = AirHeatCapacity * ventilationFlow * dT;
+                    var ventilationTemperature = supplyTemperatures.TryGetValue(Int(room, "VentilationSystemId") ?? -1, out var supplied) ? supplied : outside;
+                    var ventilationFlow = VentilationFlow2023(room, sums);
+                    sums.Ventilation = AirHeatCapacity * ventilationFlow * (inside - ventilationTemperature);
                     sums.Reheat = (Dbl(room, "SpecificReheatFactor") ?? 0) * sums.Area;
                     buildingSums.Add(sums);
 
@@ -278,7 +311,7 @@ namespace WvBerekening
                             new XElement("Ventilation", sums.Ventilation),
                             new XElement("OperatingRestrictions", sums.Reheat)),
                         new XElement("Infiltration",
-                            new XElement("InfiltrationRate", InfiltrationAirChangeRate),
+                            new XElement("InfiltrationRate", PerUnit(infiltrationFlow * 3.6, sums.Volume)),
                             new XElement("NetVolumeInfiltration", sums.Volume),
                             new XElement("VolumeFlow", infiltrationFlow)),
                         new XElement("TotalVentilation",
@@ -287,7 +320,7 @@ namespace WvBerekening
                                 new XElement("FlowRate", ventilationFlow),
                                 new XElement("UnitFlowRate", 0),
                                 new XElement("Origin", 0),
-                                new XElement("Temperature", outside),
+                                new XElement("Temperature", ventilationTemperature),
                                 new XElement("Power", sums.Ventilation)),
                             new XElement("Total", sums.Ventilation)),
                         new XElement("HeatUp", new XElement("OperationSchedule", 0), new XElement("Total", sums.Reheat)),
