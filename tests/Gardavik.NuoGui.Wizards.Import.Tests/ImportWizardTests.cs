@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Specialized;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -10,6 +11,7 @@ using Gardavik.Elements.ExternalSystems.IFC.Import;
 using Gardavik.Elements.Operations;
 using Gardavik.Elements.Wizards.Interface;
 using Gardavik.NuoGui.DomainModel.Interfaces;
+using Gardavik.NuoGui.DomainModel.Interfaces.Modules;
 using Gardavik.NuoGui.DomainModel.Library.UndoRedo;
 using Gardavik.NuoGui.DomainModel.ProjectManagementModel;
 using Gardavik.NuoGui.DomainModel.ProjectModel;
@@ -36,6 +38,8 @@ namespace Gardavik.NuoGui.Wizards.Import.Tests
             ServiceLocator.Container.ReleaseAll();
             ServiceLocator.Container.Register(UndoRedoManager.Instance.CurrentArea);
             ServiceLocator.Container.Register(new UserSettings { DefaultLayerHeight = 3000 });
+            ServiceLocator.Container.Register(new LicenseProvider(new LicenseLoader(null)));
+            ServiceLocator.Container.Register(new ApplicationSettings(new NameValueCollection { { "CommonDataFolder", BaseDir } }));
             var projectManager = new Gardavik.Elements.Operations.ProjectManager(new EventAggregator()) { CurrentProject = new Project() };
             ServiceLocator.Container.Register<IProjectManager>(projectManager);
             _version = projectManager.CurrentProjectVersion;
@@ -144,27 +148,71 @@ namespace Gardavik.NuoGui.Wizards.Import.Tests
             }
         }
 
+        /// <summary>
+        /// Clicks the file step's browse button and answers the file dialog that it opens (Mono's own dialog form) with the file.
+        /// </summary>
+        private static void Browse(WizardBaseForm wizard, string file)
+        {
+            const BindingFlags field = BindingFlags.NonPublic | BindingFlags.Instance;
+            var timer = new Timer { Interval = 100 };
+            timer.Tick += (sender, e) =>
+            {
+                var form = Application.OpenForms.Cast<Form>().Last();
+                if (!(form.GetType().GetField("owner", field)?.GetValue(form) is FileDialog dialog)) return;
+                timer.Dispose();
+                ((ComboBox)typeof(FileDialog).GetField("fileNameComboBox", field).GetValue(dialog)).Text = file;
+                ((Button)typeof(FileDialog).GetField("openSaveButton", field).GetValue(dialog)).PerformClick();
+            };
+            timer.Start();
+            Find<Infragistics.Win.Misc.UltraButton>(Find<UctrlWizardStep1SelectFiles>(wizard)).PerformClick();
+        }
+
+        /// <summary>two_rooms.ifc: in millimetres, a 5 x 4 m space beside a 4 x 4 m one, 2.7 m high.</summary>
         [Fact]
-        public void AnIfcFileThatTheBimLibraryCannotOpenStopsTheWizardAtItsFirstStep()
+        public void TheSpacesOfAnIfcFileBecomeRoomsThroughTheWizardsSteps()
+        {
+            using (var wizard = new WizardIFCImportForm(_version.Geometry, null))
+            {
+                var steps = new int[4];
+                var result = Run(wizard, () =>
+                {
+                    Browse(wizard, Input("two_rooms.ifc"));
+                    for (var i = 0; i < steps.Length; i++)
+                    {
+                        steps[i] = wizard.CurrentStep;
+                        wizard.ProceedToNextStep();
+                    }
+                    wizard.FinishWizard();
+                });
+
+                Assert.Equal(DialogResult.OK, result);
+                Assert.Equal(new[] { 2, 3, 4, 5 }, steps);
+            }
+
+            var rooms = _version.Geometry.Cells.Select(cell => cell.Room).OrderBy(room => room.RoomNumber).ToList();
+            Assert.Equal(new[] { "1.01 Office", "1.02 Kitchen" }, rooms.Select(room => room.RoomNumber + " " + room.Name));
+            Assert.Equal(new[] { 54.0, 43.2 }, rooms.Select(room => Math.Round((double)room.GetVolume(VolumeType.CentreToCentreDimensions, _version.CurrentVariant), 6)));
+        }
+
+        [Fact]
+        public void AFileThatIsNoIfcModelStopsTheWizardAtItsFirstStep()
         {
             using (var wizard = new WizardIFCImportForm(_version.Geometry, null))
             {
                 var data = (IFCImportData)wizard.WizardDataObject;
-                bool couldProceed = true, opened = true;
+                bool couldProceed = true;
                 Run(wizard, () =>
                 {
                     couldProceed = wizard.CanProceed;
-                    // What the file step's browse button does with the chosen file.
-                    opened = data.ImportAgent.OpenFile(Input("office.ifc"));
+                    Browse(wizard, Input("notes.ifc", "no model"));
                     wizard.ProceedToNextStep();
                 });
 
                 Assert.False(couldProceed);
-                Assert.False(opened);
                 Assert.Equal(1, wizard.CurrentStep);
                 Assert.False(wizard.CanProceed);
                 var message = Assert.Single(data.Messages);
-                Assert.Equal(BIMMessage.IdString.BIM000, message.Id);
+                Assert.Equal(BIMMessage.IdString.BIM001, message.Id);
                 Assert.Equal(BIMMessage.LevelTypes.Error, message.Level);
                 Assert.Null(data.FileName);
             }
