@@ -21,7 +21,7 @@ namespace Gardavik.Elements.Views.Plugin
             // or it throws.
             switch (activationType)
             {
-                case ActivationType.Project:
+                case ActivationType.AppliedAspect:
                     return new ProjectDataControl();
                 case ActivationType.AspectTemplates:
                     return new ModuleAspectTemplatesUserControl();

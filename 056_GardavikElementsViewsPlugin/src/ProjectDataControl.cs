@@ -32,7 +32,7 @@ namespace Gardavik.Elements.Views.Plugin
 
         public ActivationType ActivationType
         {
-            get { return ActivationType.Project; }
+            get { return ActivationType.AppliedAspect; }
         }
 
         public IFrameworkItem FrameworkItem
@@ -41,7 +41,7 @@ namespace Gardavik.Elements.Views.Plugin
         }
 
         /// <summary>
-        /// Rejects a null payload or one whose item is not project-activated; the item is then cast
+        /// Rejects a null payload or one whose item is not an applied aspect; the item is then cast
         /// to AppliedAspectItem.
         /// </summary>
         public void SetPayload(IActivationPayload payload)

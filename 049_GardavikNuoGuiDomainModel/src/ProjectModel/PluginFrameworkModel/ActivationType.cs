@@ -22,7 +22,6 @@ namespace Gardavik.NuoGui.DomainModel.ProjectModel.PluginFrameworkModel
         ClusterDefinition,
         ClusterConfiguration,
         Action,
-        Project,
         Cad,
     }
 }
