@@ -205,6 +205,7 @@ namespace Gardavik.NuoGui.Views.Library
                         throw new ArgumentOutOfRangeException("type");
                 }
 
+                dataSource = ChildBindingSource.Of(dataSource, ref dataMember);
                 control.DataBindings.Add(property, dataSource, dataMember, true, mode);
 
                 // For list data the combo's ValueMember is set to "//", the same value

@@ -76,63 +76,63 @@ namespace Gardavik.NuoGui.Views.GuiComponents.AirHandlingView
             // Each source chains to its parent by property name, so the child lists follow the
             // current parent object. They must be created parent first, and every source is
             // disposed with the control.
-            _bsAirHandlingData = new BindingSource(_bsAirHandling, "Data");
+            _bsAirHandlingData = new ChildBindingSource(_bsAirHandling, "Data");
             _disposableControls.Add(_bsAirHandlingData);
-            _bsFansSystem = new BindingSource(_bsAirHandlingData, "FansSystem");
+            _bsFansSystem = new ChildBindingSource(_bsAirHandlingData, "FansSystem");
             _disposableControls.Add(_bsFansSystem);
-            _bsSupplyFans = new BindingSource(_bsFansSystem, "SupplyFans");
+            _bsSupplyFans = new ChildBindingSource(_bsFansSystem, "SupplyFans");
             _disposableControls.Add(_bsSupplyFans);
-            _bsExhaustFans = new BindingSource(_bsFansSystem, "ReturnFans");
+            _bsExhaustFans = new ChildBindingSource(_bsFansSystem, "ReturnFans");
             _disposableControls.Add(_bsExhaustFans);
-            _bsResidentialMethodology = new BindingSource(_bsAirHandlingData, "ResidentialMethodology");
+            _bsResidentialMethodology = new ChildBindingSource(_bsAirHandlingData, "ResidentialMethodology");
             _disposableControls.Add(_bsResidentialMethodology);
-            _bsHeatingCoil = new BindingSource(_bsAirHandlingData, "HeatingCoil");
+            _bsHeatingCoil = new ChildBindingSource(_bsAirHandlingData, "HeatingCoil");
             _disposableControls.Add(_bsHeatingCoil);
-            _bsHeatingCoilPower = new BindingSource(_bsHeatingCoil, "HeatingCoilPower");
+            _bsHeatingCoilPower = new ChildBindingSource(_bsHeatingCoil, "HeatingCoilPower");
             _disposableControls.Add(_bsHeatingCoilPower);
-            _bsCoolingCoil = new BindingSource(_bsAirHandlingData, "CoolingCoil");
+            _bsCoolingCoil = new ChildBindingSource(_bsAirHandlingData, "CoolingCoil");
             _disposableControls.Add(_bsCoolingCoil);
-            _bsCoolingCoilPower = new BindingSource(_bsCoolingCoil, "CoolingCoilPower");
+            _bsCoolingCoilPower = new ChildBindingSource(_bsCoolingCoil, "CoolingCoilPower");
             _disposableControls.Add(_bsCoolingCoilPower);
-            _bsAdiabaticCooling = new BindingSource(_bsAirHandlingData, "AdiabaticCooling");
+            _bsAdiabaticCooling = new ChildBindingSource(_bsAirHandlingData, "AdiabaticCooling");
             _disposableControls.Add(_bsAdiabaticCooling);
-            _bsHeatRecovery = new BindingSource(_bsAirHandlingData, "HeatRecovery");
+            _bsHeatRecovery = new ChildBindingSource(_bsAirHandlingData, "HeatRecovery");
             _disposableControls.Add(_bsHeatRecovery);
-            _bsRecirculation = new BindingSource(_bsAirHandlingData, "Recirculation");
+            _bsRecirculation = new ChildBindingSource(_bsAirHandlingData, "Recirculation");
             _disposableControls.Add(_bsRecirculation);
-            _bsHumidification = new BindingSource(_bsAirHandlingData, "Humidification");
+            _bsHumidification = new ChildBindingSource(_bsAirHandlingData, "Humidification");
             _disposableControls.Add(_bsHumidification);
-            _bsDehumidification = new BindingSource(_bsAirHandlingData, "Dehumidification");
+            _bsDehumidification = new ChildBindingSource(_bsAirHandlingData, "Dehumidification");
             _disposableControls.Add(_bsDehumidification);
-            _bsNightHeatingControl = new BindingSource(_bsAirHandlingData, "NightHeatingControl");
+            _bsNightHeatingControl = new ChildBindingSource(_bsAirHandlingData, "NightHeatingControl");
             _disposableControls.Add(_bsNightHeatingControl);
-            _bsNightCoolingControl = new BindingSource(_bsAirHandlingData, "NightCoolingControl");
+            _bsNightCoolingControl = new ChildBindingSource(_bsAirHandlingData, "NightCoolingControl");
             _disposableControls.Add(_bsNightCoolingControl);
-            _bsAirDistribution = new BindingSource(_bsAirHandlingData, "AirDistribution");
+            _bsAirDistribution = new ChildBindingSource(_bsAirHandlingData, "AirDistribution");
             _disposableControls.Add(_bsAirDistribution);
-            _bsDistributionTemperature = new BindingSource(_bsAirDistribution, "DistributionTemperature");
+            _bsDistributionTemperature = new ChildBindingSource(_bsAirDistribution, "DistributionTemperature");
             _disposableControls.Add(_bsDistributionTemperature);
             // The day and night supply curves and the return curves each get their own chain down
             // to their points list. This lets four grids and four charts bind independently.
-            _bsTemperatureCurveDay = new BindingSource(_bsDistributionTemperature, "TemperatureCurveDay");
+            _bsTemperatureCurveDay = new ChildBindingSource(_bsDistributionTemperature, "TemperatureCurveDay");
             _disposableControls.Add(_bsTemperatureCurveDay);
-            _bsTemperaturePointsDay = new BindingSource(_bsTemperatureCurveDay, "AirTemperatureCurvePoints");
+            _bsTemperaturePointsDay = new ChildBindingSource(_bsTemperatureCurveDay, "AirTemperatureCurvePoints");
             _disposableControls.Add(_bsTemperaturePointsDay);
-            _bsTemperatureCurveNight = new BindingSource(_bsDistributionTemperature, "TemperatureCurveNight");
+            _bsTemperatureCurveNight = new ChildBindingSource(_bsDistributionTemperature, "TemperatureCurveNight");
             _disposableControls.Add(_bsTemperatureCurveNight);
-            _bsTemperaturePointsNight = new BindingSource(_bsTemperatureCurveNight, "AirTemperatureCurvePoints");
+            _bsTemperaturePointsNight = new ChildBindingSource(_bsTemperatureCurveNight, "AirTemperatureCurvePoints");
             _disposableControls.Add(_bsTemperaturePointsNight);
             _bsReturnTemperatureCurveDay =
-                new BindingSource(_bsDistributionTemperature, "ReturnTemperatureCurveDay");
+                new ChildBindingSource(_bsDistributionTemperature, "ReturnTemperatureCurveDay");
             _disposableControls.Add(_bsReturnTemperatureCurveDay);
             _bsReturnTemperaturePointsDay =
-                new BindingSource(_bsReturnTemperatureCurveDay, "AirTemperatureCurvePoints");
+                new ChildBindingSource(_bsReturnTemperatureCurveDay, "AirTemperatureCurvePoints");
             _disposableControls.Add(_bsReturnTemperaturePointsDay);
             _bsReturnTemperatureCurveNight =
-                new BindingSource(_bsDistributionTemperature, "ReturnTemperatureCurveNight");
+                new ChildBindingSource(_bsDistributionTemperature, "ReturnTemperatureCurveNight");
             _disposableControls.Add(_bsReturnTemperatureCurveNight);
             _bsReturnTemperaturePointsNight =
-                new BindingSource(_bsReturnTemperatureCurveNight, "AirTemperatureCurvePoints");
+                new ChildBindingSource(_bsReturnTemperatureCurveNight, "AirTemperatureCurvePoints");
             _disposableControls.Add(_bsReturnTemperaturePointsNight);
         }
         

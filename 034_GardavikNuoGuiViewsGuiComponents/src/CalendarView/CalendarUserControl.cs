@@ -20,6 +20,7 @@ using Gardavik.NuoGui.DomainModel.ProjectModel.EnvironmentModel;
 using Gardavik.NuoGui.Presenters.GuiComponents.CalendarView;
 using Gardavik.NuoGui.Presenters.Library;
 using Gardavik.NuoGui.Views.Library.InheritedControls;
+using Gardavik.NuoGui.Views.Library;
 using Gardavik.NuoGui.Views.Library.List;
 
 namespace Gardavik.NuoGui.Views.GuiComponents.CalendarView
@@ -214,15 +215,15 @@ namespace Gardavik.NuoGui.Views.GuiComponents.CalendarView
 
         private void CreateBindingSources()
         {
-            _bindingCalendar = new BindingSource(typeof(Calendar), null);
+            _bindingCalendar = new BindingSource(typeof(Calendar), string.Empty);
             _disposableControls.Add(_bindingCalendar);
 
             // Chained to the calendar binding, so Current follows the calendar's Data property
             // whenever SetCalendarDataSource swaps the calendar.
-            _bindingCalendarData = new BindingSource(_bindingCalendar, "Data");
+            _bindingCalendarData = new ChildBindingSource(_bindingCalendar, "Data");
             _disposableControls.Add(_bindingCalendarData);
 
-            _bindingClimateSummary = new BindingSource(typeof(ClimateSummary), null);
+            _bindingClimateSummary = new BindingSource(typeof(ClimateSummary), string.Empty);
             _disposableControls.Add(_bindingClimateSummary);
         }
 

@@ -48,63 +48,63 @@ namespace Gardavik.NuoGui.Views.GuiComponents.ConstructionView
          // Each BindingSource is chained to its parent's current item by property name, so a child
          // must be created after the source it reads from. Reordering these lines would bind a
          // child to a null or stale parent.
-         _bsConstructionData = new BindingSource(_bsConstruction, "Data");
+         _bsConstructionData = new ChildBindingSource(_bsConstruction, "Data");
          // Every source goes into _disposableControls so they are released together with the
          // control; a new source added here needs the same registration.
          _disposableControls.Add(_bsConstructionData);
 
-         _bsOpaqueConstructionData = new BindingSource(_bsConstructionData, "OpaqueConstructionData");
+         _bsOpaqueConstructionData = new ChildBindingSource(_bsConstructionData, "OpaqueConstructionData");
          _disposableControls.Add(_bsOpaqueConstructionData);
 
-         _bsOpaqueLayeredConstruction = new BindingSource(_bsOpaqueConstructionData, "LayeredConstruction");
+         _bsOpaqueLayeredConstruction = new ChildBindingSource(_bsOpaqueConstructionData, "LayeredConstruction");
          _disposableControls.Add(_bsOpaqueLayeredConstruction);
 
-         _bsOpaqueLayeredConstructionLayers = new BindingSource(_bsOpaqueLayeredConstruction, "Layers");
+         _bsOpaqueLayeredConstructionLayers = new ChildBindingSource(_bsOpaqueLayeredConstruction, "Layers");
          _disposableControls.Add(_bsOpaqueLayeredConstructionLayers);
 
-         _bsOpaqueFinishInside = new BindingSource(_bsOpaqueConstructionData, "FinishInside");
+         _bsOpaqueFinishInside = new ChildBindingSource(_bsOpaqueConstructionData, "FinishInside");
          _disposableControls.Add(_bsOpaqueFinishInside);
 
-         _bsOpaqueFinishOutside = new BindingSource(_bsOpaqueConstructionData, "FinishOutside");
+         _bsOpaqueFinishOutside = new ChildBindingSource(_bsOpaqueConstructionData, "FinishOutside");
          _disposableControls.Add(_bsOpaqueFinishOutside);
 
-         _bsOpaqueStandardConstruction = new BindingSource(_bsOpaqueConstructionData, "StandardConstruction");
+         _bsOpaqueStandardConstruction = new ChildBindingSource(_bsOpaqueConstructionData, "StandardConstruction");
          _disposableControls.Add(_bsOpaqueStandardConstruction);
 
-         _bsTransparentConstructionData = new BindingSource(_bsConstructionData, "TransparentConstructionData");
+         _bsTransparentConstructionData = new ChildBindingSource(_bsConstructionData, "TransparentConstructionData");
          _disposableControls.Add(_bsTransparentConstructionData);
 
-         _bsTransparentStandardWindow = new BindingSource(_bsTransparentConstructionData, "StandardWindow");
+         _bsTransparentStandardWindow = new ChildBindingSource(_bsTransparentConstructionData, "StandardWindow");
          _disposableControls.Add(_bsTransparentStandardWindow);
 
-         _bsTransparentStandardWindowGlazing = new BindingSource(_bsTransparentStandardWindow, "Glazing");
+         _bsTransparentStandardWindowGlazing = new ChildBindingSource(_bsTransparentStandardWindow, "Glazing");
          _disposableControls.Add(_bsTransparentStandardWindowGlazing);
 
-         _bsTransparentClimateWindow = new BindingSource(_bsTransparentConstructionData, "ClimateWindow");
+         _bsTransparentClimateWindow = new ChildBindingSource(_bsTransparentConstructionData, "ClimateWindow");
          _disposableControls.Add(_bsTransparentClimateWindow);
          // Inside and outside glazing of a climate window each get their own source so both panes
          // can be edited at once.
-         _bsTransparentClimateWindowGlazingInside = new BindingSource(_bsTransparentClimateWindow, "GlazingInside");
+         _bsTransparentClimateWindowGlazingInside = new ChildBindingSource(_bsTransparentClimateWindow, "GlazingInside");
          _disposableControls.Add(_bsTransparentClimateWindowGlazingInside);
 
-         _bsTransparentClimateWindowGlazingOutside = new BindingSource(_bsTransparentClimateWindow, "GlazingOutside");
+         _bsTransparentClimateWindowGlazingOutside = new ChildBindingSource(_bsTransparentClimateWindow, "GlazingOutside");
          _disposableControls.Add(_bsTransparentClimateWindowGlazingOutside);
 
-         _bsTransparentClimateWindowVentilation = new BindingSource(_bsTransparentClimateWindow, "Ventilation");
+         _bsTransparentClimateWindowVentilation = new ChildBindingSource(_bsTransparentClimateWindow, "Ventilation");
          _disposableControls.Add(_bsTransparentClimateWindowVentilation);
 
-         _bsTransparentBlinds = new BindingSource(_bsTransparentConstructionData, "Blinds");
+         _bsTransparentBlinds = new ChildBindingSource(_bsTransparentConstructionData, "Blinds");
          _disposableControls.Add(_bsTransparentBlinds);
 
-         _bsFrame = new BindingSource(_bsTransparentConstructionData, "Frame");
+         _bsFrame = new ChildBindingSource(_bsTransparentConstructionData, "Frame");
          _disposableControls.Add(_bsFrame);
 
          // Frame finishes hang off _bsFrame rather than the opaque finish sources, so window
          // frames keep their own inside and outside covering.
-         _bsFrameFinishInside = new BindingSource(_bsFrame, "FinishInside");
+         _bsFrameFinishInside = new ChildBindingSource(_bsFrame, "FinishInside");
          _disposableControls.Add(_bsFrameFinishInside);
 
-         _bsFrameFinishOutside = new BindingSource(_bsFrame, "FinishOutside");
+         _bsFrameFinishOutside = new ChildBindingSource(_bsFrame, "FinishOutside");
          _disposableControls.Add(_bsFrameFinishOutside);
       }
 

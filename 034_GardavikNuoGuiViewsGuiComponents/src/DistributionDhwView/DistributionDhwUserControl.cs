@@ -271,13 +271,13 @@ namespace Gardavik.NuoGui.Views.GuiComponents.DistributionDhwView
         /// </summary>
         private void CreateBindingSources()
         {
-            _bsDistributionDhwData = new BindingSource(_bsDistributionDhw, "Data");
+            _bsDistributionDhwData = new ChildBindingSource(_bsDistributionDhw, "Data");
             _disposableControls.Add(_bsDistributionDhwData);
 
-            _bsCirculationPumps = new BindingSource(_bsDistributionDhwData, "CirculationPumps");
+            _bsCirculationPumps = new ChildBindingSource(_bsDistributionDhwData, "CirculationPumps");
             _disposableControls.Add(_bsCirculationPumps);
 
-            _bsDetailedInsulationData = new BindingSource(_bsDistributionDhwData, "DetailedInsulationData");
+            _bsDetailedInsulationData = new ChildBindingSource(_bsDistributionDhwData, "DetailedInsulationData");
             _disposableControls.Add(_bsDetailedInsulationData);
         }
 

@@ -412,13 +412,13 @@ namespace Gardavik.NuoGui.Views.GuiComponents.DistributionView
       // Binding sources form a chain: net, then Data, then InternalDistribution, CirculationPumps
       // and DistributionTemperature, then the day and night curves, then their points. Each one
       // follows the Current item of its parent.
-      _bsDistributionNetData = new BindingSource(_bsDistributionNet, "Data");
+      _bsDistributionNetData = new ChildBindingSource(_bsDistributionNet, "Data");
       _disposableControls.Add(_bsDistributionNetData);
 
-      _bsInternalDistribution = new BindingSource(_bsDistributionNetData, "InternalDistribution");
+      _bsInternalDistribution = new ChildBindingSource(_bsDistributionNetData, "InternalDistribution");
       _disposableControls.Add(_bsInternalDistribution);
 
-      _bsCirculationPumps = new BindingSource(_bsDistributionNetData, "CirculationPumps");
+      _bsCirculationPumps = new ChildBindingSource(_bsDistributionNetData, "CirculationPumps");
       _disposableControls.Add(_bsCirculationPumps);
 
       // This source is created and disposed here but has no parent member; generation items are
@@ -426,19 +426,19 @@ namespace Gardavik.NuoGui.Views.GuiComponents.DistributionView
       _bsGenerationLibrary = new BindingSource();
       _disposableControls.Add(_bsGenerationLibrary);
 
-      _bsDistributionTemperature = new BindingSource(_bsDistributionNetData, "DistributionTemperature");
+      _bsDistributionTemperature = new ChildBindingSource(_bsDistributionNetData, "DistributionTemperature");
       _disposableControls.Add(_bsDistributionTemperature);
 
-      _bsTemperatureCurveDay = new BindingSource(_bsDistributionTemperature, "TemperatureCurveDay");
+      _bsTemperatureCurveDay = new ChildBindingSource(_bsDistributionTemperature, "TemperatureCurveDay");
       _disposableControls.Add(_bsTemperatureCurveDay);
 
-      _bsTemperaturePointsDay = new BindingSource(_bsTemperatureCurveDay, "WaterTemperatureCurvePoints");
+      _bsTemperaturePointsDay = new ChildBindingSource(_bsTemperatureCurveDay, "WaterTemperatureCurvePoints");
       _disposableControls.Add(_bsTemperaturePointsDay);
 
-      _bsTemperatureCurveNight = new BindingSource(_bsDistributionTemperature, "TemperatureCurveNight");
+      _bsTemperatureCurveNight = new ChildBindingSource(_bsDistributionTemperature, "TemperatureCurveNight");
       _disposableControls.Add(_bsTemperatureCurveNight);
 
-      _bsTemperaturePointsNight = new BindingSource(_bsTemperatureCurveNight, "WaterTemperatureCurvePoints");
+      _bsTemperaturePointsNight = new ChildBindingSource(_bsTemperatureCurveNight, "WaterTemperatureCurvePoints");
       _disposableControls.Add(_bsTemperaturePointsNight);
     }
 

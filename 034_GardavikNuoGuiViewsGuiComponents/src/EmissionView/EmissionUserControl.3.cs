@@ -67,19 +67,19 @@ public partial class EmissionUserControl : ViewComponentBase, IEmissionView
         // In FixedValue mode the emission block binds to "ActualData" rather than "Data", so every
         // control below shows the fixed values; all later binding sources chain from this one, so
         // this choice decides what the whole panel edits.
-        _bsEmission = new BindingSource(base.ViewBindingSource, (base.ViewInputMode != Gardavik.NuoGui.Presenters.Library.ComponentInputModeType.FixedValue) ? "Data" : "ActualData");
+        _bsEmission = new ChildBindingSource(base.ViewBindingSource, (base.ViewInputMode != Gardavik.NuoGui.Presenters.Library.ComponentInputModeType.FixedValue) ? "Data" : "ActualData");
         // Chained binding sources follow the current item of their parent: selecting another row
         // in the device list re-points every per-device source below without rebinding any
         // control.
-        _bsEmissionDevice = new BindingSource(_bsEmission, "EmissionDevices");
+        _bsEmissionDevice = new ChildBindingSource(_bsEmission, "EmissionDevices");
         // Heating and cooling setpoints, the CO2 upper limit and both power blocks are child
         // members of the selected device, so they must be created after _bsEmissionDevice and
         // change whenever the device selection changes.
-        _bsSetPointTemperaturesHeating = new BindingSource(_bsEmissionDevice, "SetPointTemperaturesHeating");
-        _bsSetPointTemperaturesCooling = new BindingSource(_bsEmissionDevice, "SetPointTemperaturesCooling");
-        _bsCarbonDioxideSetPointUpper = new BindingSource(_bsEmissionDevice, "CarbonDioxideSetPointUpper");
-        _bsPowerHeating = new BindingSource(_bsEmissionDevice, "PowerHeating");
-        _bsPowerCooling = new BindingSource(_bsEmissionDevice, "PowerCooling");
+        _bsSetPointTemperaturesHeating = new ChildBindingSource(_bsEmissionDevice, "SetPointTemperaturesHeating");
+        _bsSetPointTemperaturesCooling = new ChildBindingSource(_bsEmissionDevice, "SetPointTemperaturesCooling");
+        _bsCarbonDioxideSetPointUpper = new ChildBindingSource(_bsEmissionDevice, "CarbonDioxideSetPointUpper");
+        _bsPowerHeating = new ChildBindingSource(_bsEmissionDevice, "PowerHeating");
+        _bsPowerCooling = new ChildBindingSource(_bsEmissionDevice, "PowerCooling");
         // The binding sources are owned by this control and released through _disposableControls
         // together with the time schedule, so any source added here must also be registered here.
         _disposableControls.Add(_bsEmission);

@@ -376,22 +376,22 @@ namespace Gardavik.NuoGui.Views.GuiComponents.EnvironmentView
 		{
 			// CreateBindingSources
 			// ReSharper disable ObjectCreationAsStatement
-			_bindingEnvironment = new BindingSource(typeof(Environment), null);
+			_bindingEnvironment = new BindingSource(typeof(Environment), string.Empty);
 			_disposableControls.Add(_bindingEnvironment);
 
-			_bindingClimate = new BindingSource(_bindingEnvironment, "Climate");
+			_bindingClimate = new ChildBindingSource(_bindingEnvironment, "Climate");
 			_disposableControls.Add(_bindingClimate);
 
-			_bindingClimateBuildingSimulation = new BindingSource(_bindingClimate, "ClimateBuildingSimulation");
+			_bindingClimateBuildingSimulation = new ChildBindingSource(_bindingClimate, "ClimateBuildingSimulation");
 			_disposableControls.Add(_bindingClimateBuildingSimulation);
 
-			_bindingClimateHeatLossCalculation = new BindingSource(_bindingClimate, "ClimateHeatLossCalculation");
+			_bindingClimateHeatLossCalculation = new ChildBindingSource(_bindingClimate, "ClimateHeatLossCalculation");
 			_disposableControls.Add(_bindingClimateHeatLossCalculation);
 
-			_bindingClimateCoolingNeedCalculation = new BindingSource(_bindingClimate, "ClimateCoolingNeedCalculation");
+			_bindingClimateCoolingNeedCalculation = new ChildBindingSource(_bindingClimate, "ClimateCoolingNeedCalculation");
 			_disposableControls.Add(_bindingClimateCoolingNeedCalculation);
 
-			_bindingDaysOutput = new BindingSource(_bindingClimateBuildingSimulation, "DaysOutput");
+			_bindingDaysOutput = new ChildBindingSource(_bindingClimateBuildingSimulation, "DaysOutput");
 			_disposableControls.Add(_bindingDaysOutput);
 			// ReSharper enable ObjectCreationAsStatement
 		}

@@ -394,14 +394,14 @@ namespace Gardavik.NuoGui.Views.GuiComponents.GenerationView
         /// </summary>
         private void CreateBindingSources()
         {
-            _bsGenerationData = new BindingSource(_bsGeneration, nameof(Generation.Data));
+            _bsGenerationData = new ChildBindingSource(_bsGeneration, nameof(Generation.Data));
             // Collected so the binding sources are disposed together with the control.
             _disposableControls.Add(_bsGenerationData);
 
-            _bsGenerators = new BindingSource(_bsGenerationData, nameof(GenerationData.Generators));
+            _bsGenerators = new ChildBindingSource(_bsGenerationData, nameof(GenerationData.Generators));
             _disposableControls.Add(_bsGenerators);
 
-            _bsGeneratorPower = new BindingSource(_bsGenerators, nameof(Generator.Power));
+            _bsGeneratorPower = new ChildBindingSource(_bsGenerators, nameof(Generator.Power));
             _disposableControls.Add(_bsGeneratorPower);
 
             // The type-specific sources all hang off _bsGenerators, which is created above, so
@@ -420,31 +420,31 @@ namespace Gardavik.NuoGui.Views.GuiComponents.GenerationView
         private void CreateBindingSourcesHeat()
         {
             // Heat generation
-            _bsHeatGeneratorData = new BindingSource(_bsGenerators, nameof(Generator.HeatGeneratorData));
+            _bsHeatGeneratorData = new ChildBindingSource(_bsGenerators, nameof(Generator.HeatGeneratorData));
             _disposableControls.Add(_bsHeatGeneratorData);
 
-            _bsBoilerHeat = new BindingSource(_bsHeatGeneratorData, nameof(HeatGeneratorData.BoilerData));
+            _bsBoilerHeat = new ChildBindingSource(_bsHeatGeneratorData, nameof(HeatGeneratorData.BoilerData));
             _disposableControls.Add(_bsBoilerHeat);
 
-            _bsAuxiliaryEnergyHeat = new BindingSource(_bsHeatGeneratorData, nameof(HeatGeneratorData.AuxiliaryEnergyForHeating));
+            _bsAuxiliaryEnergyHeat = new ChildBindingSource(_bsHeatGeneratorData, nameof(HeatGeneratorData.AuxiliaryEnergyForHeating));
             _disposableControls.Add(_bsAuxiliaryEnergyHeat);
 
-            _bsSolarBoilerHeat = new BindingSource(_bsHeatGeneratorData, nameof(HeatGeneratorData.SolarEnergySystemData));
+            _bsSolarBoilerHeat = new ChildBindingSource(_bsHeatGeneratorData, nameof(HeatGeneratorData.SolarEnergySystemData));
             _disposableControls.Add(_bsSolarBoilerHeat);
 
             // Created after _bsSolarBoilerHeat because it uses that source as its parent.
-            _bsAuxiliaryEnergySolarBoilerHeat = new BindingSource(_bsSolarBoilerHeat, nameof(SolarBoilerData.AuxiliaryEnergySolarBoiler));
+            _bsAuxiliaryEnergySolarBoilerHeat = new ChildBindingSource(_bsSolarBoilerHeat, nameof(SolarBoilerData.AuxiliaryEnergySolarBoiler));
             _disposableControls.Add(_bsAuxiliaryEnergySolarBoilerHeat);
 
-            _bsStorageTankHeat = new BindingSource(_bsSolarBoilerHeat, nameof(SolarBoilerData.StorageTank));
+            _bsStorageTankHeat = new ChildBindingSource(_bsSolarBoilerHeat, nameof(SolarBoilerData.StorageTank));
             _disposableControls.Add(_bsStorageTankHeat);
 
             // "ChpData" and "HeatPumpData" are given as literals. A mismatch with the property
             // name is not caught by the compiler.
-            _bsCombinedHeatPowerHeat = new BindingSource(_bsHeatGeneratorData, "ChpData");
+            _bsCombinedHeatPowerHeat = new ChildBindingSource(_bsHeatGeneratorData, "ChpData");
             _disposableControls.Add(_bsCombinedHeatPowerHeat);
 
-            _bsHeatPumpHeat = new BindingSource(_bsHeatGeneratorData, "HeatPumpData");
+            _bsHeatPumpHeat = new ChildBindingSource(_bsHeatGeneratorData, "HeatPumpData");
             _disposableControls.Add(_bsHeatPumpHeat);
         }
 
@@ -456,18 +456,18 @@ namespace Gardavik.NuoGui.Views.GuiComponents.GenerationView
         private void CreateBindingSourcesCold()
         {
             // Cold generation
-            _bsColdGeneratorData = new BindingSource(_bsGenerators, nameof(Generator.ColdGeneratorData));
+            _bsColdGeneratorData = new ChildBindingSource(_bsGenerators, nameof(Generator.ColdGeneratorData));
             _disposableControls.Add(_bsColdGeneratorData);
 
             // Data member names here are literals and must match the properties of the cold
             // generator data exactly.
-            _bsCompressionChiller = new BindingSource(_bsColdGeneratorData, "CompressionChillerData");
+            _bsCompressionChiller = new ChildBindingSource(_bsColdGeneratorData, "CompressionChillerData");
             _disposableControls.Add(_bsCompressionChiller);
 
-            _bsAbsorptionChiller = new BindingSource(_bsColdGeneratorData, "AbsorptionChillerData");
+            _bsAbsorptionChiller = new ChildBindingSource(_bsColdGeneratorData, "AbsorptionChillerData");
             _disposableControls.Add(_bsAbsorptionChiller);
 
-            _bsColdStorage = new BindingSource(_bsColdGeneratorData, "ColdStorageData");
+            _bsColdStorage = new ChildBindingSource(_bsColdGeneratorData, "ColdStorageData");
             _disposableControls.Add(_bsColdStorage);
         }
 

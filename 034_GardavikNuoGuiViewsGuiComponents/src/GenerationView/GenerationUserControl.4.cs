@@ -1,6 +1,7 @@
 using System.Windows.Forms;
 using Gardavik.NuoGui.Presenters.GuiComponents.GenerationView;
 using Gardavik.NuoGui.Views.GuiComponents.Forms;
+using Gardavik.NuoGui.Views.Library;
 
 namespace Gardavik.NuoGui.Views.GuiComponents.GenerationView {
 
@@ -13,43 +14,43 @@ namespace Gardavik.NuoGui.Views.GuiComponents.GenerationView {
         /// them. Each parent must exist before its children, so keep the creation order.
         /// </summary>
         private void CreateBindingSourcesDhw() {
-            _bsDhwGeneratorData = new BindingSource(_bsGenerators, "DomesticHotWaterGeneratorData");
+            _bsDhwGeneratorData = new ChildBindingSource(_bsGenerators, "DomesticHotWaterGeneratorData");
             // Sources go into _disposableControls so they are released together with the editors
             // that use them.
             _disposableControls.Add(_bsDhwGeneratorData);
 
-            _bsBoilerDhw = new BindingSource(_bsDhwGeneratorData, "BoilerData");
+            _bsBoilerDhw = new ChildBindingSource(_bsDhwGeneratorData, "BoilerData");
             _disposableControls.Add(_bsBoilerDhw);
 
-            _bsDhwGasBoilerDhw = new BindingSource(_bsDhwGeneratorData, "DhwGasBoilerData");
+            _bsDhwGasBoilerDhw = new ChildBindingSource(_bsDhwGeneratorData, "DhwGasBoilerData");
             _disposableControls.Add(_bsDhwGasBoilerDhw);
 
-            _bsSolarBoilerDhw = new BindingSource(_bsDhwGeneratorData, "SolarEnergySystemData");
+            _bsSolarBoilerDhw = new ChildBindingSource(_bsDhwGeneratorData, "SolarEnergySystemData");
             _disposableControls.Add(_bsSolarBoilerDhw);
 
             // Chained from the solar boiler source rather than the generator data. This source and
             // the storage tank below follow whichever solar system is current.
-            _bsAuxiliaryEnergySolarBoilerDhw = new BindingSource(_bsSolarBoilerDhw, "AuxiliaryEnergySolarBoiler");
+            _bsAuxiliaryEnergySolarBoilerDhw = new ChildBindingSource(_bsSolarBoilerDhw, "AuxiliaryEnergySolarBoiler");
             _disposableControls.Add(_bsAuxiliaryEnergySolarBoilerDhw);
 
-            _bsStorageTankDhw = new BindingSource(_bsSolarBoilerDhw, "StorageTank");
+            _bsStorageTankDhw = new ChildBindingSource(_bsSolarBoilerDhw, "StorageTank");
             _disposableControls.Add(_bsStorageTankDhw);
 
-            _bsCombinedHeatPowerDhw = new BindingSource(_bsDhwGeneratorData, "ChpData");
+            _bsCombinedHeatPowerDhw = new ChildBindingSource(_bsDhwGeneratorData, "ChpData");
             _disposableControls.Add(_bsCombinedHeatPowerDhw);
 
-            _bsDirectCollectiveDhw = new BindingSource(_bsDhwGeneratorData, "DhwGasBoilerCollectiveDirectData");
+            _bsDirectCollectiveDhw = new ChildBindingSource(_bsDhwGeneratorData, "DhwGasBoilerCollectiveDirectData");
             _disposableControls.Add(_bsDirectCollectiveDhw);
 
-            _bsHeatPumpDhw = new BindingSource(_bsDhwGeneratorData, "HeatPumpData");
+            _bsHeatPumpDhw = new ChildBindingSource(_bsDhwGeneratorData, "HeatPumpData");
             _disposableControls.Add(_bsHeatPumpDhw);
 
-            _bsIndirectCollectiveDhw = new BindingSource(_bsDhwGeneratorData, "IndirectCollectiveDhwSystem");
+            _bsIndirectCollectiveDhw = new ChildBindingSource(_bsDhwGeneratorData, "IndirectCollectiveDhwSystem");
             _disposableControls.Add(_bsIndirectCollectiveDhw);
 
             // Here the biomass tank is read directly from the DHW generator data. The combi group
             // reads it from BoilerData instead.
-            _bsStorageTankBiomassDhw = new BindingSource(_bsDhwGeneratorData, "StorageTankBiomass");
+            _bsStorageTankBiomassDhw = new ChildBindingSource(_bsDhwGeneratorData, "StorageTankBiomass");
             _disposableControls.Add(_bsStorageTankBiomassDhw);
         }
 
@@ -58,40 +59,40 @@ namespace Gardavik.NuoGui.Views.GuiComponents.GenerationView {
         /// _bsGenerators must already exist.
         /// </summary>
         private void CreateBindingSourcesCombi() {
-            _bsCombiGeneratorData = new BindingSource(_bsGenerators, "CombiHeatGeneratorData");
+            _bsCombiGeneratorData = new ChildBindingSource(_bsGenerators, "CombiHeatGeneratorData");
             _disposableControls.Add(_bsCombiGeneratorData);
 
-            _bsBoilerCombi = new BindingSource(_bsCombiGeneratorData, "BoilerData");
+            _bsBoilerCombi = new ChildBindingSource(_bsCombiGeneratorData, "BoilerData");
             _disposableControls.Add(_bsBoilerCombi);
 
-            _bsDhwGasBoilerCombi = new BindingSource(_bsCombiGeneratorData, "DhwGasBoilerData");
+            _bsDhwGasBoilerCombi = new ChildBindingSource(_bsCombiGeneratorData, "DhwGasBoilerData");
             _disposableControls.Add(_bsDhwGasBoilerCombi);
 
-            _bsAuxiliaryEnergyCombi = new BindingSource(_bsCombiGeneratorData, "AuxiliaryEnergyForHeating");
+            _bsAuxiliaryEnergyCombi = new ChildBindingSource(_bsCombiGeneratorData, "AuxiliaryEnergyForHeating");
             _disposableControls.Add(_bsAuxiliaryEnergyCombi);
 
-            _bsSolarBoilerCombi = new BindingSource(_bsCombiGeneratorData, "SolarEnergySystemData");
+            _bsSolarBoilerCombi = new ChildBindingSource(_bsCombiGeneratorData, "SolarEnergySystemData");
             _disposableControls.Add(_bsSolarBoilerCombi);
 
-            _bsAuxiliaryEnergySolarBoilerCombi = new BindingSource(_bsSolarBoilerCombi, "AuxiliaryEnergySolarBoiler");
+            _bsAuxiliaryEnergySolarBoilerCombi = new ChildBindingSource(_bsSolarBoilerCombi, "AuxiliaryEnergySolarBoiler");
             _disposableControls.Add(_bsAuxiliaryEnergySolarBoilerCombi);
 
-            _bsStorageTankCombi = new BindingSource(_bsSolarBoilerCombi, "StorageTank");
+            _bsStorageTankCombi = new ChildBindingSource(_bsSolarBoilerCombi, "StorageTank");
             _disposableControls.Add(_bsStorageTankCombi);
 
-            _bsCombinedHeatPowerCombi = new BindingSource(_bsCombiGeneratorData, "ChpData");
+            _bsCombinedHeatPowerCombi = new ChildBindingSource(_bsCombiGeneratorData, "ChpData");
             _disposableControls.Add(_bsCombinedHeatPowerCombi);
 
-            _bsHeatPumpCombi = new BindingSource(_bsCombiGeneratorData, "HeatPumpData");
+            _bsHeatPumpCombi = new ChildBindingSource(_bsCombiGeneratorData, "HeatPumpData");
             _disposableControls.Add(_bsHeatPumpCombi);
 
             // This is a second source on the same BoilerData member as _bsBoilerCombi. The biomass
             // tank below is chained from this one, not from _bsBoilerCombi.
-            _bsBoilerDataCombi = new BindingSource(_bsCombiGeneratorData, "BoilerData");
+            _bsBoilerDataCombi = new ChildBindingSource(_bsCombiGeneratorData, "BoilerData");
             _disposableControls.Add(_bsBoilerDataCombi);
 
             // Depends on _bsBoilerDataCombi, so it must be created after it.
-            _bsStorageTankBiomassCombi = new BindingSource(_bsBoilerDataCombi, "StorageTankBiomass");
+            _bsStorageTankBiomassCombi = new ChildBindingSource(_bsBoilerDataCombi, "StorageTankBiomass");
             _disposableControls.Add(_bsStorageTankBiomassCombi);
         }
 

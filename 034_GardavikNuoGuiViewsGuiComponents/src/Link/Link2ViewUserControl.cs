@@ -16,6 +16,7 @@ using Gardavik.NuoGui.DomainModel.Components;
 using Gardavik.NuoGui.DomainModel.Library.DomainObject;
 using Gardavik.NuoGui.Presenters.GuiComponents.Link;
 using Gardavik.NuoGui.Presenters.Library;
+using Gardavik.NuoGui.Views.Library;
 
 namespace Gardavik.NuoGui.Views.GuiComponents.Link
 {
@@ -76,6 +77,7 @@ namespace Gardavik.NuoGui.Views.GuiComponents.Link
 			// The items are copied into a list so that the subscribe and unsubscribe steps can
 			// cast the data source back to IList<T>.
 			cmbObjectItems.DataSource = listItems.ToList();
+			dataSource = ChildBindingSource.Of(dataSource, ref dataMember);
 			cmbObjectItems.DataBindings.Add("Value", dataSource, dataMember, true, DataSourceUpdateMode.OnPropertyChanged);
 
 			SubscribeToDisplayMemberChangedEvent<T>();

@@ -1,0 +1,68 @@
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Linq;
+using System.Runtime.CompilerServices;
+using System.Windows.Forms;
+
+namespace Gardavik.NuoGui.Views.Library
+{
+    /// <summary>
+    /// A binding source on a member of the current item of another binding source, as Windows Forms chains
+    /// them: it follows that item, and while there is none a list member shows its elements' properties.
+    /// Mono's BindingSource(dataSource, dataMember) reads the member once and then lists the member's own
+    /// type, and Mono binds no path of members through a binding source (one of two parts it doesn't follow).
+    /// </summary>
+    public class ChildBindingSource : BindingSource
+    {
+        private static readonly ConditionalWeakTable<BindingSource, Dictionary<string, BindingSource>> PathSources =
+            new ConditionalWeakTable<BindingSource, Dictionary<string, BindingSource>>();
+
+        public ChildBindingSource(BindingSource parent, string dataMember)
+            : base(parent, dataMember)
+        {
+            // While the parent resets its list, it tells of its position before it has one.
+            parent.PositionChanged += (sender, e) =>
+            {
+                if (parent.Position >= 0 || parent.Count == 0)
+                {
+                    ((ISupportInitialize)this).EndInit();
+                }
+            };
+        }
+
+        /// <summary>
+        /// What a binding of a path of members ("Data.Requirements.Schedule") through a binding source binds
+        /// to: the source of the path's last object, one for each path, with the last member left in
+        /// dataMember. Any other data source stays as it is.
+        /// </summary>
+        public static object Of(object dataSource, ref string dataMember)
+        {
+            int dot = dataMember?.LastIndexOf('.') ?? -1;
+            if (dot < 0 || !(dataSource is BindingSource source))
+            {
+                return dataSource;
+            }
+            string path = dataMember.Substring(0, dot);
+            dataMember = dataMember.Substring(dot + 1);
+            Dictionary<string, BindingSource> sources = PathSources.GetOrCreateValue(source);
+            if (!sources.TryGetValue(path, out BindingSource child))
+            {
+                string member = path;
+                sources[path] = child = new ChildBindingSource((BindingSource)Of(source, ref member), member);
+            }
+            return child;
+        }
+
+        public override PropertyDescriptorCollection GetItemProperties(PropertyDescriptor[] listAccessors)
+        {
+            Type type = Count == 0 && (listAccessors == null || listAccessors.Length == 0)
+                ? ((ITypedList)DataSource).GetItemProperties(null).Find(DataMember, true)?.PropertyType
+                : null;
+            Type element = type == null || type == typeof(string)
+                ? null
+                : new[] { type }.Concat(type.GetInterfaces()).FirstOrDefault(x => x.IsGenericType && x.GetGenericTypeDefinition() == typeof(IEnumerable<>))?.GetGenericArguments()[0];
+            return element != null ? TypeDescriptor.GetProperties(element) : base.GetItemProperties(listAccessors);
+        }
+    }
+}
