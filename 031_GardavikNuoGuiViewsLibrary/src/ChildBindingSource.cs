@@ -18,15 +18,31 @@ namespace Gardavik.NuoGui.Views.Library
         private static readonly ConditionalWeakTable<BindingSource, Dictionary<string, BindingSource>> PathSources =
             new ConditionalWeakTable<BindingSource, Dictionary<string, BindingSource>>();
 
+        private bool _following;
+
         public ChildBindingSource(BindingSource parent, string dataMember)
             : base(parent, dataMember)
         {
-            // While the parent resets its list, it tells of its position before it has one.
             parent.PositionChanged += (sender, e) =>
             {
-                if (parent.Position >= 0 || parent.Count == 0)
+                // While the parent resets its list, it tells of its position twice, first before it has one.
+                if (parent.Position < 0 && parent.Count > 0)
                 {
-                    ((ISupportInitialize)this).EndInit();
+                    return;
+                }
+                PropertyDescriptor member = ((ITypedList)parent).GetItemProperties(null).Find(DataMember, true);
+                object value = parent.Count > 0 ? member?.GetValue(parent.Current) : null;
+                if (member == null || (value == null ? Count > 0 : !ReferenceEquals(value, List) && !(Count == 1 && ReferenceEquals(value, this[0]))))
+                {
+                    _following = true;
+                    try
+                    {
+                        ((ISupportInitialize)this).EndInit();
+                    }
+                    finally
+                    {
+                        _following = false;
+                    }
                 }
             };
         }
@@ -52,6 +68,16 @@ namespace Gardavik.NuoGui.Views.Library
                 sources[path] = child = new ChildBindingSource((BindingSource)Of(source, ref member), member);
             }
             return child;
+        }
+
+        /// <summary>The item's type stays as it was when the source follows its parent: no news of it, which would
+        /// come before the news of the new item.</summary>
+        protected override void OnListChanged(ListChangedEventArgs e)
+        {
+            if (!_following || e.ListChangedType != ListChangedType.PropertyDescriptorChanged)
+            {
+                base.OnListChanged(e);
+            }
         }
 
         public override PropertyDescriptorCollection GetItemProperties(PropertyDescriptor[] listAccessors)

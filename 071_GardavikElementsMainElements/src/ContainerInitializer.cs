@@ -7,6 +7,7 @@ namespace Gardavik.Elements.Main.Elements
     using PluginHost;
     using Shared;
     using Views.Forms;
+    using WinForms.Control;
 
     /// <summary>
     /// Container initializer of the main window's program.
@@ -63,6 +64,8 @@ namespace Gardavik.Elements.Main.Elements
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
             ServiceContainer.Register<IFormSizeContext>(new FormSizeContext(ServiceContainer.Resolve<UserSettings>()));
+            // The plug-ins' aspect screens compile their data controls with it.
+            ServiceContainer.Register(new ControlFactory(new ControlCompileUnitBuilder(), new ControlAssemblyBuilder()));
         }
     }
 }

@@ -140,8 +140,8 @@ namespace Gardavik.Elements.Main.Elements.Tests
             return Screen;
         }
 
-        /// <summary>The screen on the active tab.</summary>
-        public Control Screen => (Control)Form.ActiveMdiChild?.GetType().GetProperty("UserControl").GetValue(Form.ActiveMdiChild);
+        /// <summary>The screen on the active tab (a plug-in's screen is its form).</summary>
+        public Control Screen => (Control)Form.ActiveMdiChild?.GetType().GetProperty("UserControl")?.GetValue(Form.ActiveMdiChild) ?? Form.ActiveMdiChild;
 
         /// <summary>The descriptions in the messages pane.</summary>
         public IEnumerable<string> Messages => Find<DataGridView>(Find<ErrorsLogControl>(Form).Single()).Single().Rows.Cast<DataGridViewRow>()

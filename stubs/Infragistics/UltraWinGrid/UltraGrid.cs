@@ -1,6 +1,7 @@
 // Stand-in for the Infragistics grid: a DataGridView whose layout, bands, columns, rows and cells wrap the grid's own.
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.Runtime.CompilerServices;
 using System.Windows.Forms;
 using Infragistics.Shared;
@@ -13,6 +14,7 @@ namespace Infragistics.Win.UltraWinGrid
         private int _activeRowIndex = -1;
         private bool _layoutPending;
         private object _layoutSource;
+        private DataGridViewColumn _layoutColumn;
 
         public UltraGrid()
         {
@@ -217,10 +219,13 @@ namespace Infragistics.Win.UltraWinGrid
         protected override void OnDataBindingComplete(DataGridViewBindingCompleteEventArgs e)
         {
             base.OnDataBindingComplete(e);
-            if (_layoutPending || !ReferenceEquals(_layoutSource, DataSource))
+            // Each binding of Mono's grid (also when its handle or binding context comes) makes its columns anew.
+            DataGridViewColumn generated = Columns.Cast<DataGridViewColumn>().FirstOrDefault(x => !string.IsNullOrEmpty(x.DataPropertyName));
+            if (_layoutPending || !ReferenceEquals(_layoutSource, DataSource) || generated != _layoutColumn)
             {
                 _layoutPending = false;
                 _layoutSource = DataSource;
+                _layoutColumn = generated;
                 InitializeLayout?.Invoke(this, new InitializeLayoutEventArgs(DisplayLayout));
             }
             if (InitializeRow != null)

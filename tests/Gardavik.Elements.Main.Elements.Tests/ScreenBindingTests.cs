@@ -1,0 +1,144 @@
+using System;
+using System.Linq;
+using System.Windows.Forms;
+using Gardavik.NuoGui.DomainModel.Interfaces;
+using Gardavik.NuoGui.DomainModel.ProjectModel.EmissionModel;
+using Gardavik.NuoGui.Views.Library.List;
+using Gardavik.Plugin.Framework;
+using Infragistics.Win.UltraWinEditors;
+using Infragistics.Win.UltraWinExplorerBar;
+using Infragistics.Win.UltraWinGrid;
+using Xunit;
+
+namespace Gardavik.Elements.Main.Elements.Tests
+{
+    /// <summary>
+    /// Screens of the navigation bar that bind their fields through chains of binding sources and paths of members,
+    /// opened in a new project as a user does, and their fields following the item that the user adds.
+    /// </summary>
+    public class ScreenBindingTests
+    {
+        /// <summary>In a new project; the project is closed at the end, which closes its screens, as their views stay
+        /// subscribed to the program's undo steps until they are closed.</summary>
+        private static void WithNewProject(Action<MainWindow> job)
+        {
+            using (var window = new MainWindow(dialog => MainWindow.Disclaimer(dialog, "Start demo")))
+            {
+                window.Click("New empty project");
+                try
+                {
+                    job(window);
+                }
+                finally
+                {
+                    window.Answer = dialog =>
+                    {
+                        var yes = MainWindow.Find<Button>(dialog).FirstOrDefault(b => b.Text == "Yes");
+                        yes?.PerformClick();
+                        return yes != null;
+                    };
+                    window.Click("Close");
+                }
+            }
+        }
+
+        private static T Field<T>(Control screen, string name) where T : Control => MainWindow.Find<T>(screen).First(x => x.Name == name);
+
+        /// <summary>The New button of the screen's list of library items or templates.</summary>
+        private static void New(Control screen) =>
+            MainWindow.Find<ToolStrip>(MainWindow.Find<GridListControlBase>(screen).First(g => g.GetType().Name.StartsWith("LibraryItems") || g.GetType().Name.StartsWith("Aspects")))
+                .SelectMany(s => s.Items.Cast<ToolStripItem>()).First(i => i.Name == "New").PerformClick();
+
+        [Fact]
+        public void APlugInsProjectDataOpensOnItsAppliedAspect()
+        {
+            WithNewProject(window =>
+            {
+                var bar = MainWindow.Find<UltraExplorerBar>(window.Form).Single();
+                var node = MainWindow.Find<TreeView>(bar.Groups["ProjectData"].Container).SelectMany(t => t.Nodes.Cast<TreeNode>()).Single(n => n.Text == "Project A data (plugin 1)");
+
+                var screen = window.Navigate("ProjectData", node.Name);
+
+                Assert.Contains(MainWindow.Find<Control>(screen), c => c.GetType().Name == "ProjectDataControl");
+                Assert.Equal("ProjectDataA", MainWindow.Find<Control>(screen).OfType<IDataView>().Single().DataItem.GetType().Name);
+            });
+        }
+
+        [Fact]
+        public void EnvironmentAndCalendarShowAndEditTheProjectsClimateAndCalendar()
+        {
+            WithNewProject(window =>
+            {
+                var version = window.Resolve<IProjectManager>().CurrentProjectVersion;
+                var screen = window.Navigate("ProjectData", "Environment");
+                var winter = Field<UltraNumericEditor>(screen, "uneDefaultWinterDesignTemperature");
+                Assert.Equal(-10.0, Convert.ToDouble(winter.Value));
+                Field<UltraComboEditor>(screen, "cmbHasDefaultWinterDesignTemperature").Value = false;
+                winter.Value = -12.0;
+                Assert.Equal(-12.0, (double)version.Environment.Climate.ClimateHeatLossCalculation.DesignOutsideTemperatureWinter);
+
+                var daysOff = Field<UltraCheckEditor>(window.Navigate("ProjectData", "Calendar"), "chkHasDaysOffAndHolidays");
+                daysOff.Checked = !daysOff.Checked;
+                Assert.Equal(daysOff.Checked, version.CalendarLibraryItem.Data.HasDaysOffAndHolidays);
+            });
+        }
+
+        [Fact]
+        public void ToolGridsOfListMembersHaveTheColumnsOfTheirElements()
+        {
+            WithNewProject(window =>
+            {
+                foreach (var tool in new[] { "Distribution", "DistributionDhw", "AirHandling", "Constructions" })
+                {
+                    Assert.EndsWith("OperationsUserControl", window.Navigate("Tools", tool).GetType().Name);
+                }
+
+                New(window.Screen);
+                MainWindow.Pump();
+
+                var layers = MainWindow.Find<UltraGrid>(window.Screen).Single(g => g.Parent.Parent.GetType().Name == "ConstructionLayerGridListUserControl");
+                Assert.Equal("####0", layers.DisplayLayout.Bands[0].Columns["Thickness"].Format);
+            });
+        }
+
+        [Fact]
+        public void ChainsThroughListMembersOpenAndFollowTheNewTemplate()
+        {
+            WithNewProject(window =>
+            {
+                Assert.Equal("GenerationOperationsUserControl", window.Navigate("Tools", "Generation").GetType().Name);
+
+                var screen = window.Navigate("Templates", "Emission");
+                New(screen);
+                MainWindow.Pump();
+
+                var template = Assert.Single(window.Resolve<IProjectManager>().CurrentProjectVersion.Templates.EmissionTemplates);
+                var cooling = Field<UltraCheckEditor>(screen, "chkHasCooling");
+                Assert.Equal(template.Data.HasCooling, cooling.Checked);
+                cooling.Checked = !cooling.Checked;
+                Assert.Equal(cooling.Checked, template.Data.HasCooling);
+            });
+        }
+
+        [Fact]
+        public void PathsOfThreeMembersShowAndEditTheNewTemplate()
+        {
+            WithNewProject(window =>
+            {
+                New(window.Navigate("Templates", "RoomRequirements"));
+                MainWindow.Pump();
+                Assert.Equal(1, Field<UltraComboEditor>(window.Screen, "cmbObjectItems").DataBindings.Count);
+
+                var screen = window.Navigate("Templates", "EmissionDhw");
+                New(screen);
+                MainWindow.Pump();
+
+                var recovery = Assert.Single(window.Resolve<IProjectManager>().CurrentProjectVersion.Templates.EmissionDhwTemplates).Data.ShowerHeatRecovery;
+                var connection = Field<UltraComboEditor>(screen, "cmbConnectionType");
+                Assert.Equal(recovery.ConnectionType, connection.Value);
+                connection.Value = ShowerHeatRecoveryConnectionType.ToGenerator;
+                Assert.Equal(ShowerHeatRecoveryConnectionType.ToGenerator, recovery.ConnectionType);
+            });
+        }
+    }
+}
