@@ -4,6 +4,7 @@ using System.Collections.Generic;
 using System.Linq;
 using DataExchangeClr;
 using Gardavik.NuoGui.DomainModel.GeometryModel;
+using Gardavik.NuoGui.DomainModel.Library.UndoRedo;
 using Gardavik.NuoGui.DomainModel.ProjectManagementModel;
 using Gardavik.NuoGui.DomainModel.ProjectModel;
 using Gardavik.NuoGui.DomainModel.ProjectModel.BuildingPartModel;
@@ -103,7 +104,18 @@ namespace Gardavik.Elements.ExternalSystems.WorldBuilder
             }
         }
 
+        // The figures are written back as one invisible undo step (joining an open one), as derived data of the change
+        // that asked for them, not one step for each value.
         private void Write()
+        {
+            using (UndoRedoManager.Instance.StartInvisible("Geometry figures"))
+            {
+                WriteFigures();
+                UndoRedoManager.Instance.Commit();
+            }
+        }
+
+        private void WriteFigures()
         {
             var variant = _variant ?? _geometry.Project?.CurrentVariant;
             foreach (var face in _geometry.ShadingFaces.Cast<Face>().Concat(_geometry.PvPanels))
