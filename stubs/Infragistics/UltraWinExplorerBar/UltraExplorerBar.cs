@@ -200,6 +200,7 @@ namespace Infragistics.Win.UltraWinExplorerBar
             get => _enabled;
             set
             {
+                if (_enabled == value) return;
                 _enabled = value;
                 ExplorerBar?.RefreshItems();
             }
