@@ -24,7 +24,12 @@ namespace Gardavik.Elements.Main.Elements.Tests
                         MainWindow.Press(dialog, "Next >");
                     }
                     MainWindow.Press(dialog, "Generate rooms");
-                    return true;
+                    // The wizard closes itself once its rooms are made; one that stays open is closed.
+                    for (var i = 0; i < 100 && dialog.DialogResult != DialogResult.OK; i++)
+                    {
+                        MainWindow.Pump(100);
+                    }
+                    return dialog.DialogResult == DialogResult.OK;
                 };
                 Assert.True(window.Click("House wizard", "Wizards"));
 
