@@ -45,6 +45,7 @@ namespace Infragistics.Win.UltraWinExplorerBar
             {
                 if (_activeGroup == value) return;
                 _activeGroup = value;
+                RefreshItems();
                 ActiveGroupChanged?.Invoke(this, new GroupEventArgs(value));
             }
         }
@@ -200,6 +201,8 @@ namespace Infragistics.Win.UltraWinExplorerBar
             get => _enabled;
             set
             {
+                // The main window sets it after each change to the model; only a change redraws the bar.
+                if (_enabled == value) return;
                 _enabled = value;
                 ExplorerBar?.RefreshItems();
             }
