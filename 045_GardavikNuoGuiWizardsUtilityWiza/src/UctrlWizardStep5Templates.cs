@@ -304,9 +304,9 @@ namespace Gardavik.NuoGui.Wizards.Utility.WizardPages
         private static IEnumerable<AspectDefinitionBase> GetAspectDefinitions()
         {
             AspectDefinitionFilter aspectDefinitionFilter = ServiceLocator.Container.Resolve<AspectDefinitionFilter>();
-            // Only template aspects coupled at project level get a row. ToList fixes the set so
-            // enumeration happens once.
-            return aspectDefinitionFilter.Definitions.Where(x => x.IsTemplate && x.CouplingSpecification.CouplingLevel == CouplingLevel.Project).ToList();
+            // Only template aspects coupled at room level get a row, as their templates are given
+            // to the rooms. ToList fixes the set so enumeration happens once.
+            return aspectDefinitionFilter.Definitions.Where(x => x.IsTemplate && x.CouplingSpecification.CouplingLevel == CouplingLevel.Room).ToList();
         }
 
         /// <summary>

@@ -289,12 +289,12 @@ namespace Gardavik.NuoGui.Wizards.House.WizardPages
         }
         
         /// <summary>
-        /// Only template aspects coupled at module level get a row here. The list is materialised,
-        /// so the filter runs once per page.
+        /// Only template aspects coupled at room level get a row here, as their templates are given
+        /// to the rooms. The list is materialised, so the filter runs once per page.
         /// </summary>
         private static IEnumerable<AspectDefinitionBase> GetAspectDefinitions()
         {
-            return ServiceLocator.Container.Resolve<AspectDefinitionFilter>().Definitions.Where(x => x.IsTemplate && x.CouplingSpecification.CouplingLevel == CouplingLevel.Project).ToList();
+            return ServiceLocator.Container.Resolve<AspectDefinitionFilter>().Definitions.Where(x => x.IsTemplate && x.CouplingSpecification.CouplingLevel == CouplingLevel.Room).ToList();
         }
     
         /// <summary>
