@@ -173,12 +173,14 @@ namespace Gardavik.NuoGui.Wizards.Library
             TitleLabel.Text = info.Title;
             if (info.Icon != null)
                 Icon = info.Icon;
-            StepLabel.Text = Resources.WizardBaseForm_StapXvanX.Replace("[T1]", CurrentStep.ToString()).Replace("[T2]", _userControls.Count.ToString());
             UpdateButtons();
         }
 
         protected virtual void UpdateButtons()
         {
+            // Steps are added after the first is shown, so the count is written with each change.
+            if (_currentIndex >= 0)
+                StepLabel.Text = Resources.WizardBaseForm_StapXvanX.Replace("[T1]", CurrentStep.ToString()).Replace("[T2]", _userControls.Count.ToString());
             BackButton.Enabled = NextStepIndex(-1) >= 0;
             NextButton.Enabled = CanProceed;
             FinishButton.Enabled = CanFinish;
