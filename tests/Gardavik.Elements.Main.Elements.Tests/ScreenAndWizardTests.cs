@@ -1,0 +1,89 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using Gardavik.NuoGui.DomainModel.Interfaces;
+using Gardavik.NuoGui.Wizards.Library;
+using Xunit;
+
+namespace Gardavik.Elements.Main.Elements.Tests
+{
+    /// <summary>
+    /// What a user meets in the main window's screens, menus and wizards, under Mono: room for the screens' fields,
+    /// the windows the menus open.
+    /// </summary>
+    public class ScreenAndWizardTests
+    {
+        private static MainWindow WithNewProject()
+        {
+            var window = new MainWindow(dialog => MainWindow.Disclaimer(dialog, "Start demo"));
+            window.Click("New empty project");
+            return window;
+        }
+
+        [Fact]
+        public void TheViewMenuOpensTheCalculationControlPanelOnlyWithAProjectOpen()
+        {
+            using (var window = new MainWindow(dialog => MainWindow.Disclaimer(dialog, "Start demo")))
+            {
+                Assert.False(window.Click("CalculationControlPanel", "View"));
+                window.Click("New empty project");
+                Assert.True(window.Click("CalculationControlPanel", "View"));
+                Assert.Equal("CalculationControlPanelUserControl", window.Screen.GetType().Name);
+            }
+        }
+
+        [Fact]
+        public void TheHouseWizardCountsItsStepsAndPutsItsRoomsIntoTheProject()
+        {
+            // The program's plug-in folder (setting PluginFolder) with a plug-in whose template aspects the wizard offers.
+            var plugins = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Plugins");
+            Directory.CreateDirectory(plugins);
+            File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Gardavik.Plugin.PluginMock1.dll"), Path.Combine(plugins, "Gardavik.Plugin.PluginMock1.dll"), true);
+            try
+            {
+                using (var window = WithNewProject())
+                {
+                    var steps = new List<string>();
+                    var result = DialogResult.None;
+                    window.Answer = dialog =>
+                    {
+                        if (!(dialog is WizardBaseForm wizard))
+                        {
+                            return false;
+                        }
+                        var label = MainWindow.Find<Label>(wizard).Single(l => l.Text.StartsWith("Step"));
+                        steps.Add(label.Text);
+                        while (wizard.CanProceed)
+                        {
+                            MainWindow.Press(wizard, "Next >");
+                            steps.Add(label.Text);
+                        }
+                        // A wizard that doesn't end by itself is closed, as a user gives up.
+                        var giveUp = new Timer { Interval = 30000, Enabled = true };
+                        giveUp.Tick += (sender, e) => wizard.Close();
+                        wizard.FormClosed += (sender, e) =>
+                        {
+                            giveUp.Dispose();
+                            result = wizard.DialogResult;
+                        };
+                        MainWindow.Press(wizard, "Generate rooms");
+                        return true;
+                    };
+
+                    Assert.True(window.Click("House wizard", "Wizards"));
+
+                    Assert.Equal(DialogResult.OK, result);
+                    Assert.Equal(new[] { "Step 1 of 6", "Step 2 of 6", "Step 3 of 6", "Step 4 of 6", "Step 5 of 6", "Step 6 of 6" }, steps);
+                    Assert.NotEmpty(window.Resolve<IProjectManager>().CurrentProjectVersion.Rooms);
+                    Assert.Equal("OgreCadPanel", window.Screen.GetType().Name);
+                }
+            }
+            finally
+            {
+                Directory.Delete(plugins, true);
+            }
+        }
+    }
+}
