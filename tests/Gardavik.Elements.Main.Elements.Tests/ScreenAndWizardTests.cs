@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
@@ -20,6 +21,30 @@ namespace Gardavik.Elements.Main.Elements.Tests
             var window = new MainWindow(dialog => MainWindow.Disclaimer(dialog, "Start demo"));
             window.Click("New empty project");
             return window;
+        }
+
+        /// <summary>The part of the control that its parents up to the window leave in view, on the screen.</summary>
+        private static Rectangle InView(Control control, Control window)
+        {
+            var area = control.RectangleToScreen(control.ClientRectangle);
+            for (var parent = control.Parent; parent != window.Parent; parent = parent.Parent)
+            {
+                area.Intersect(parent.RectangleToScreen(parent.ClientRectangle));
+            }
+            return area;
+        }
+
+        [Fact]
+        public void AScreenTakesTheRoomOfItsWindowAndShowsItsFields()
+        {
+            using (var window = WithNewProject())
+            {
+                var form = window.Form.ActiveMdiChild;
+                var name = MainWindow.Find<TextBox>(window.Screen).Single(x => x.Name == "txtName");
+
+                Assert.True(InView(window.Screen, form).Height > form.ClientSize.Height / 2);
+                Assert.Equal(name.ClientSize, InView(name, form).Size);
+            }
         }
 
         [Fact]
