@@ -1,0 +1,106 @@
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.Linq;
+using System.Windows.Forms;
+using Gardavik.NuoGui.DomainModel.Interfaces;
+using Gardavik.NuoGui.DomainModel.Library.UndoRedo;
+using Gardavik.NuoGui.Wizards.Library;
+using Xunit;
+
+namespace Gardavik.Elements.Main.Elements.Tests
+{
+    /// <summary>
+    /// What a user meets in the main window's screens, menus and wizards, under Mono: room for the screens' fields,
+    /// the windows the menus open.
+    /// </summary>
+    public class ScreenAndWizardTests
+    {
+        private static MainWindow WithNewProject()
+        {
+            var window = new MainWindow(dialog => MainWindow.Disclaimer(dialog, "Start demo"));
+            window.Click("New empty project");
+            return window;
+        }
+
+        /// <summary>The part of the control that its parents up to the window leave in view, on the screen.</summary>
+        private static Rectangle InView(Control control, Control window)
+        {
+            var area = control.RectangleToScreen(control.ClientRectangle);
+            for (var parent = control.Parent; parent != window.Parent; parent = parent.Parent)
+            {
+                area.Intersect(parent.RectangleToScreen(parent.ClientRectangle));
+            }
+            return area;
+        }
+
+        [Fact]
+        public void AScreenTakesTheRoomOfItsWindowAndShowsItsFields()
+        {
+            using (var window = WithNewProject())
+            {
+                var form = window.Form.ActiveMdiChild;
+                var name = MainWindow.Find<TextBox>(window.Screen).Single(x => x.Name == "txtName");
+
+                Assert.True(InView(window.Screen, form).Height > form.ClientSize.Height / 2);
+                Assert.Equal(name.ClientSize, InView(name, form).Size);
+            }
+        }
+
+        [Fact]
+        public void TheViewMenuOpensTheCalculationControlPanelOnlyWithAProjectOpen()
+        {
+            using (var window = new MainWindow(dialog => MainWindow.Disclaimer(dialog, "Start demo")))
+            {
+                Assert.False(window.Click("CalculationControlPanel", "View"));
+                window.Click("New empty project");
+                Assert.True(window.Click("CalculationControlPanel", "View"));
+                Assert.Equal("CalculationControlPanelUserControl", window.Screen.GetType().Name);
+            }
+        }
+
+        [Fact]
+        public void TheHouseWizardCountsItsStepsAndPutsItsRoomsIntoTheProject()
+        {
+            // The program's plug-in folder (setting PluginFolder) holds a plug-in whose template aspects the wizard offers
+            // (the project copies it there).
+            using (var window = WithNewProject())
+            {
+                var steps = new List<string>();
+                var result = DialogResult.None;
+                window.Answer = dialog =>
+                {
+                    if (!(dialog is WizardBaseForm wizard))
+                    {
+                        return false;
+                    }
+                    var label = MainWindow.Find<Label>(wizard).Single(l => l.Text.StartsWith("Step"));
+                    steps.Add(label.Text);
+                    while (wizard.CanProceed)
+                    {
+                        MainWindow.Press(wizard, "Next >");
+                        steps.Add(label.Text);
+                    }
+                    // A wizard that doesn't end by itself is closed, as a user gives up.
+                    var giveUp = new Timer { Interval = 30000, Enabled = true };
+                    giveUp.Tick += (sender, e) => wizard.Close();
+                    wizard.FormClosed += (sender, e) =>
+                    {
+                        giveUp.Dispose();
+                        result = wizard.DialogResult;
+                    };
+                    MainWindow.Press(wizard, "Generate rooms");
+                    return true;
+                };
+
+                Assert.True(window.Click("House wizard", "Wizards"));
+
+                Assert.Equal(DialogResult.OK, result);
+                Assert.Equal(new[] { "Step 1 of 6", "Step 2 of 6", "Step 3 of 6", "Step 4 of 6", "Step 5 of 6", "Step 6 of 6" }, steps);
+                Assert.NotEmpty(window.Resolve<IProjectManager>().CurrentProjectVersion.Rooms);
+                Assert.Equal(new[] { "Geometry wizard" }, UndoRedoManager.Instance.CurrentArea.GetUndoCommands());
+                Assert.Equal("OgreCadPanel", window.Screen.GetType().Name);
+            }
+        }
+    }
+}
