@@ -153,13 +153,15 @@ namespace Gardavik.Elements.Main.Elements.Tests
 
         public void Dispose()
         {
-            // Closing a changed project asks whether to close it unsaved: yes.
+            // Closing a changed project asks whether to close it unsaved: yes. The project is closed first, which closes
+            // its screens, as their views stay subscribed to the program's undo steps until they are closed.
             Answer = dialog =>
             {
                 var yes = Find<Button>(dialog).FirstOrDefault(b => b.Text == "Yes");
                 yes?.PerformClick();
                 return yes != null;
             };
+            Click("Close");
             Form.Close();
             Form.Dispose();
             _timer.Dispose();

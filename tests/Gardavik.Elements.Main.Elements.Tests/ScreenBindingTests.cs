@@ -18,27 +18,13 @@ namespace Gardavik.Elements.Main.Elements.Tests
     /// </summary>
     public class ScreenBindingTests
     {
-        /// <summary>In a new project; the project is closed at the end, which closes its screens, as their views stay
-        /// subscribed to the program's undo steps until they are closed.</summary>
+        /// <summary>In a new project (closed when the window is).</summary>
         private static void WithNewProject(Action<MainWindow> job)
         {
             using (var window = new MainWindow(dialog => MainWindow.Disclaimer(dialog, "Start demo")))
             {
                 window.Click("New empty project");
-                try
-                {
-                    job(window);
-                }
-                finally
-                {
-                    window.Answer = dialog =>
-                    {
-                        var yes = MainWindow.Find<Button>(dialog).FirstOrDefault(b => b.Text == "Yes");
-                        yes?.PerformClick();
-                        return yes != null;
-                    };
-                    window.Click("Close");
-                }
+                job(window);
             }
         }
 
