@@ -46,6 +46,7 @@ namespace Infragistics.Win.UltraWinTabbedMdi
     public partial class UltraTabbedMdiManager : Component
     {
         private Form _mdiParent;
+        private Form _activeChild;
 
         public UltraTabbedMdiManager()
         {
@@ -105,7 +106,11 @@ namespace Infragistics.Win.UltraWinTabbedMdi
 
         private void OnMdiChildActivate(object sender, EventArgs e)
         {
+            // A tab is activated when the active child changes; activating the active one again reports nothing.
             var child = _mdiParent.ActiveMdiChild;
+            if (child == _activeChild)
+                return;
+            _activeChild = child;
             if (child != null)
                 TabActivated?.Invoke(this, new MdiTabEventArgs(new MdiTab(child)));
         }

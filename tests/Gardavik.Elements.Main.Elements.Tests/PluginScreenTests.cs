@@ -1,0 +1,57 @@
+using System;
+using System.Collections.Generic;
+using System.Diagnostics;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Gardavik.Elements.Common;
+using Gardavik.Elements.PluginHost;
+using Gardavik.Elements.Presenters.Plugin;
+using Gardavik.Elements.Views.Plugin;
+using Infragistics.Win.UltraWinExplorerBar;
+using Xunit;
+
+namespace Gardavik.Elements.Main.Elements.Tests
+{
+    /// <summary>
+    /// The plug-ins' screens of the navigation bar (from the plug-ins in the program's Plugins folder), opened one
+    /// after the other as a user does.
+    /// </summary>
+    public class PluginScreenTests
+    {
+        /// <summary>A click on the navigation bar's group and then on its item with this text; the window it shows.</summary>
+        private static Form Open(MainWindow window, string group, string text)
+        {
+            var bar = MainWindow.Find<UltraExplorerBar>(window.Form).Single();
+            var header = MainWindow.Find<Label>(bar).First(l => ((UltraExplorerBarGroup)l.Tag).Key == group);
+            typeof(Control).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(header, new object[] { EventArgs.Empty });
+            var node = MainWindow.Find<TreeView>(bar.Groups[group].Container).SelectMany(t => t.Nodes.Cast<TreeNode>()).First(n => n.Text == text);
+            node.TreeView.SelectedNode = node;
+            MainWindow.Pump();
+            return window.Form.ActiveMdiChild;
+        }
+
+        // A second screen of a kind takes the first one's window. Reactivating that window once looped back into
+        // opening the screen until the stack overflowed, which ends the test run: a check that comes first on each
+        // opening fails the test instead.
+        [Fact]
+        public void ASecondAspectTemplateOrGroupItemTakesTheWindowOfTheFirst()
+        {
+            using (var window = new MainWindow(dialog => MainWindow.Disclaimer(dialog, "Start demo")))
+            {
+                var opening = window.Resolve<EventAggregator>().GetEvent<DefinitionActivatedEvent>();
+                var handlers = (List<Action<IActivationPayload>>)typeof(CompositeEvent<IActivationPayload>).GetField("_subscribers", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(opening);
+                handlers.Insert(0, payload => Assert.True(new StackTrace().FrameCount < 500, "opening the screen opens it again"));
+                window.Click("New empty project");
+
+                var template = Open(window, "Templates", "Building-part aspect A");
+                Assert.Same(template, Open(window, "Templates", "Building-part aspect B"));
+                Assert.Equal("Building-part aspect B", ((ModuleChildForm)template).FrameworkItem.Caption);
+
+                var group = Open(window, "Properties", "Building complex");
+                Assert.Same(group, Open(window, "Properties", "Habitable space"));
+                Assert.Equal("Habitable space", ((ModuleChildForm)group).FrameworkItem.Caption);
+            }
+        }
+    }
+}
