@@ -41,6 +41,17 @@ namespace Infragistics.Win.Misc
 
         public Panel ClientArea { get; }
 
+        /// <summary>Scrolls the client area, which holds the panel's controls.</summary>
+        public override bool AutoScroll
+        {
+            get => ClientArea.AutoScroll;
+            set => ClientArea.AutoScroll = value;
+        }
+
+        /// <summary>As large as the client area's controls want (for AutoSize).</summary>
+        public override Size GetPreferredSize(Size proposedSize) =>
+            ClientArea.GetPreferredSize(proposedSize) + (Size - ClientSize);
+
         public new UIElementBorderStyle BorderStyle
         {
             get => base.BorderStyle == System.Windows.Forms.BorderStyle.None ? UIElementBorderStyle.None : UIElementBorderStyle.Solid;
@@ -124,6 +135,18 @@ namespace Infragistics.Win.Misc
 
         /// <summary>The panel inside the box that holds its controls.</summary>
         public UltraExpandableGroupBoxPanel Panel => Controls.OfType<UltraExpandableGroupBoxPanel>().FirstOrDefault();
+
+        /// <summary>With AutoSize, as tall as its header and the preferred height of its panel's controls.</summary>
+        public override Size GetPreferredSize(Size proposedSize)
+        {
+            var panel = Panel;
+            if (panel == null)
+                return base.GetPreferredSize(proposedSize);
+            var width = panel.Width - panel.Padding.Horizontal;
+            var content = panel.Controls.Cast<Control>().Where(c => c.Visible)
+                .Select(c => c.GetPreferredSize(new Size(width, 0)).Height + c.Margin.Vertical).DefaultIfEmpty(0).Max();
+            return new Size(Width, content + panel.Padding.Vertical + Height - panel.Height);
+        }
 
         public void BeginInit()
         {
