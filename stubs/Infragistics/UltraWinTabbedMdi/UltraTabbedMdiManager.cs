@@ -1,4 +1,5 @@
-// Stand-in for the Infragistics tabbed MDI manager: it follows the MDI children of its parent form and reports their activation and closing as tabs.
+// Stand-in for the Infragistics tabbed MDI manager: it follows the MDI children of its parent form, shows each filling the MDI area,
+// and reports their activation and closing as tabs.
 using System;
 using System.ComponentModel;
 using System.Windows.Forms;
@@ -89,13 +90,25 @@ namespace Infragistics.Win.UltraWinTabbedMdi
         private void OnControlAdded(object sender, ControlEventArgs e)
         {
             if (e.Control is MdiClient client)
-                client.ControlAdded += (s, a) => WatchChild(a.Control as Form);
+            {
+                client.ControlAdded += (s, a) => WatchChild(a.Control as Form, client);
+                client.Resize += (s, a) =>
+                {
+                    foreach (Form child in client.Controls)
+                        child.Bounds = client.ClientRectangle;
+                };
+            }
         }
 
-        private void WatchChild(Form child)
+        private void WatchChild(Form child, MdiClient client)
         {
             if (child == null)
                 return;
+            // A tab fills the parent's MDI area, without a window frame of its own.
+            child.FormBorderStyle = FormBorderStyle.None;
+            child.StartPosition = FormStartPosition.Manual;
+            child.Bounds = client.ClientRectangle;
+            child.Shown += (sender, e) => child.Bounds = client.ClientRectangle;
             child.FormClosing += (sender, e) =>
             {
                 var args = new CancelableMdiTabEventArgs(new MdiTab(child));
