@@ -125,6 +125,19 @@ namespace Infragistics.Win.Misc
         /// <summary>The panel inside the box that holds its controls.</summary>
         public UltraExpandableGroupBoxPanel Panel => Controls.OfType<UltraExpandableGroupBoxPanel>().FirstOrDefault();
 
+        /// <summary>The header and borders take this much of the box's height, as the screens count that size a box by
+        /// its panel (TableLayoutPanelExtended).</summary>
+        private const int HeaderHeight = 33;
+
+        public override Rectangle DisplayRectangle =>
+            new Rectangle(Padding.Left, HeaderHeight - Padding.Bottom, Width - Padding.Horizontal, Math.Max(0, Height - HeaderHeight));
+
+        /// <summary>As high as its panel wants and the header; Mono's group box counts the header of a filling panel
+        /// twice and so grows at each layout.</summary>
+        public override Size GetPreferredSize(Size proposedSize) => Panel == null
+            ? base.GetPreferredSize(proposedSize)
+            : new Size(base.GetPreferredSize(proposedSize).Width, Panel.GetPreferredSize(proposedSize).Height + HeaderHeight);
+
         public void BeginInit()
         {
         }
