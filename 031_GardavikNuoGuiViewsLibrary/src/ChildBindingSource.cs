@@ -88,7 +88,11 @@ namespace Gardavik.NuoGui.Views.Library
             Type element = type == null || type == typeof(string)
                 ? null
                 : new[] { type }.Concat(type.GetInterfaces()).FirstOrDefault(x => x.IsGenericType && x.GetGenericTypeDefinition() == typeof(IEnumerable<>))?.GetGenericArguments()[0];
-            return element != null ? TypeDescriptor.GetProperties(element) : base.GetItemProperties(listAccessors);
+            // A domain collection (an ITypedList) lists its items' browsable properties by name, and a grid reads its
+            // columns by their place in the list they were made from.
+            return element == null ? base.GetItemProperties(listAccessors)
+                : typeof(ITypedList).IsAssignableFrom(type) ? TypeDescriptor.GetProperties(element, new Attribute[] { BrowsableAttribute.Yes }).Sort()
+                : TypeDescriptor.GetProperties(element);
         }
     }
 }
