@@ -24,18 +24,18 @@ namespace Gardavik.NuoGui.Views.GuiComponents.BuildingControlView
             // In the template tree the bound object is an aspect wrapping the data, so the chain
             // starts from its "ActualData" member; elsewhere it starts from "Data". Every child
             // source below inherits this choice.
-            _bsBuildingControl = new BindingSource(
+            _bsBuildingControl = new ChildBindingSource(
                 ViewBindingSource,
                 ViewInputMode != ComponentInputModeType.Template ? "Data" : "ActualData");
             // The child sources form a chain of data members, so each one follows the current item
             // of its parent when the parent's position or object changes.
-            _bsOpenableWindowsControl = new BindingSource(_bsBuildingControl, "OpenableWindowControl");
-            _bsOpenableWindowsControlSettingsDay = new BindingSource(_bsOpenableWindowsControl, "ControlDay");
-            _bsOpenableWindowsControlSettingsNight = new BindingSource(_bsOpenableWindowsControl, "ControlNight");
-            _bsBlindsControl = new BindingSource(_bsBuildingControl, "BlindsControl");
-            _bsBlindsControlDay = new BindingSource(_bsBlindsControl, "ControlDay");
-            _bsBlindsControlNight = new BindingSource(_bsBlindsControl, "ControlNight");
-            _bsPhotoVoltaicSystem = new BindingSource(_bsBuildingControl, "PvSystems");
+            _bsOpenableWindowsControl = new ChildBindingSource(_bsBuildingControl, "OpenableWindowControl");
+            _bsOpenableWindowsControlSettingsDay = new ChildBindingSource(_bsOpenableWindowsControl, "ControlDay");
+            _bsOpenableWindowsControlSettingsNight = new ChildBindingSource(_bsOpenableWindowsControl, "ControlNight");
+            _bsBlindsControl = new ChildBindingSource(_bsBuildingControl, "BlindsControl");
+            _bsBlindsControlDay = new ChildBindingSource(_bsBlindsControl, "ControlDay");
+            _bsBlindsControlNight = new ChildBindingSource(_bsBlindsControl, "ControlNight");
+            _bsPhotoVoltaicSystem = new ChildBindingSource(_bsBuildingControl, "PvSystems");
 
             // Adding the sources to the component container ties their disposal to the control's
             // own.

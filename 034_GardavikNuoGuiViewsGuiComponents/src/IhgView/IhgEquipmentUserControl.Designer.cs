@@ -227,9 +227,9 @@ namespace Gardavik.NuoGui.Views.GuiComponents.IhgView
 
         private void CreateBindingSources()
         {
-            _bsIhgEquipmentData = new BindingSource(_bsIhgEquipment, "Data");
+            _bsIhgEquipmentData = new ChildBindingSource(_bsIhgEquipment, "Data");
             _disposableControls.Add(_bsIhgEquipmentData);
-            _bsIhgPowerEquipment = new BindingSource(_bsIhgEquipmentData, "Ihg");
+            _bsIhgPowerEquipment = new ChildBindingSource(_bsIhgEquipmentData, "Ihg");
             _disposableControls.Add(_bsIhgPowerEquipment);
         }
     }

@@ -283,13 +283,13 @@ namespace Gardavik.NuoGui.Views.GuiComponents.IhgView
 
         private void CreateBindingSources()
         {
-            _bsIhgLightingData = new BindingSource(_bsIhgLighting, "Data");
+            _bsIhgLightingData = new ChildBindingSource(_bsIhgLighting, "Data");
             _disposableControls.Add(_bsIhgLightingData);
 
-            _bsIhgPower = new BindingSource(_bsIhgLightingData, "Ihg");
+            _bsIhgPower = new ChildBindingSource(_bsIhgLightingData, "Ihg");
             _disposableControls.Add(_bsIhgPower);
 
-            _bsIhgDayLightControl = new BindingSource(_bsIhgLightingData, "DayLightControl");
+            _bsIhgDayLightControl = new ChildBindingSource(_bsIhgLightingData, "DayLightControl");
             _disposableControls.Add(_bsIhgDayLightControl);
         }
 

@@ -79,7 +79,7 @@ namespace Gardavik.NuoGui.Views.GuiComponents.IhgView
             // Child binding source that follows the Ihg property of the current item in
             // ViewBindingSource. The power, clothing and activity fields bind here, while both
             // fractions bind to the parent source.
-            _bsIhgPowerPersons = new BindingSource(ViewBindingSource, "Ihg");
+            _bsIhgPowerPersons = new ChildBindingSource(ViewBindingSource, "Ihg");
 
             // ComboBoxes
             ControlsHelper.BindLocalizedEnum(cmbUnit, typeof(IhgPowerPersonsUnit));

@@ -289,12 +289,12 @@ namespace Gardavik.NuoGui.Views.GuiComponents.IhgView
             // The binding sources are chained: this one follows the "Data" member of the current
             // item in the caller's source. When the current item changes, everything bound below
             // it follows.
-            _bsIhgPersonsData = new BindingSource(_bsIhgPersons, "Data");
+            _bsIhgPersonsData = new ChildBindingSource(_bsIhgPersons, "Data");
             _disposableControls.Add(_bsIhgPersonsData);
 
             // This source follows the "Ihg" member of "Data", two levels under the caller's
             // source. It must be created after its parent.
-            _bsIhgPowerPersons = new BindingSource(_bsIhgPersonsData, "Ihg");
+            _bsIhgPowerPersons = new ChildBindingSource(_bsIhgPersonsData, "Ihg");
             _disposableControls.Add(_bsIhgPowerPersons);
         }
 

@@ -592,7 +592,7 @@ namespace Gardavik.NuoGui.Views.GuiComponents.MaterialView
 		/// </summary>
 		private void CreateBindingSources()
 		{
-			_bsMaterialData = new System.Windows.Forms.BindingSource(_bsMaterial, "Data");
+			_bsMaterialData = new Gardavik.NuoGui.Views.Library.ChildBindingSource(_bsMaterial, "Data");
 			_disposableControls.Add(_bsMaterialData);
 		}
 

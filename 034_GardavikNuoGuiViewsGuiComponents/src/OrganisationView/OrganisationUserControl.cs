@@ -232,13 +232,13 @@ namespace Gardavik.NuoGui.Views.GuiComponents.OrganisationView
             // In ExtendedSchedule mode the current item is an Aspect whose payload is ActualData;
             // otherwise it is a NamedItem with Data. The member name must match the cast used in
             // OrganisationData and UpdateControls, or the chain binds to nothing.
-            _bsOrganisationData = new BindingSource(ViewBindingSource, ViewInputMode == ComponentInputModeType.ExtendedSchedule ? "ActualData" : "Data");
-            _bsOrganisationIhg = new BindingSource(_bsOrganisationData, "OrganisationIhg");
+            _bsOrganisationData = new ChildBindingSource(ViewBindingSource, ViewInputMode == ComponentInputModeType.ExtendedSchedule ? "ActualData" : "Data");
+            _bsOrganisationIhg = new ChildBindingSource(_bsOrganisationData, "OrganisationIhg");
             // The three sources form a chain: data, then its OrganisationIhg, then that object's
             // Groups list. Changing the current item of ViewBindingSource moves all three, so the
             // group list and the group detail editors follow the selected profile without extra
             // wiring.
-            _bsOrganisationGroup = new BindingSource(_bsOrganisationIhg, "Groups");
+            _bsOrganisationGroup = new ChildBindingSource(_bsOrganisationIhg, "Groups");
 
             // Name, description and colour belong to the NamedItem wrapper, not to the aspect
             // payload, so they are only bound when the mode is not ExtendedSchedule.

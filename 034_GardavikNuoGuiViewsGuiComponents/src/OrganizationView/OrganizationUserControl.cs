@@ -544,15 +544,15 @@ namespace Gardavik.NuoGui.Views.GuiComponents.OrganizationView
             // This binding source chain is Data (or ActualData in template mode), then
             // OrganisationIhg, then Groups. Each source is a child of the previous one, so they
             // must be created in this order. Positioning the organization source moves all three.
-            this._bsOrganizationData = new BindingSource(
+            this._bsOrganizationData = new ChildBindingSource(
                 this._bsOrganization,
                 this.ComponentInputModeType == ComponentInputModeType.ModeB ? "ActualData" : "Data");
             this._disposableControls.Add(this._bsOrganizationData);
 
-            this._bsOrganizationIhg = new BindingSource(this._bsOrganizationData, "OrganisationIhg");
+            this._bsOrganizationIhg = new ChildBindingSource(this._bsOrganizationData, "OrganisationIhg");
             this._disposableControls.Add(this._bsOrganizationIhg);
 
-            this._bsOrganizationGroup = new BindingSource(this._bsOrganizationIhg, "Groups");
+            this._bsOrganizationGroup = new ChildBindingSource(this._bsOrganizationIhg, "Groups");
             this._disposableControls.Add(this._bsOrganizationGroup);
         }
 

@@ -426,12 +426,12 @@ namespace Gardavik.NuoGui.Views.GuiComponents.PhotoVoltaicView
 			// changing the current panel moves both child sources with it. They must exist before
 			// EndInitView composes its containers, which use them as dictionary keys; created
 			// later, those keys would be null.
-			_bsPhotoVoltaicOnlyData = new BindingSource(_bsPhotoVoltaic, "Data");
+			_bsPhotoVoltaicOnlyData = new ChildBindingSource(_bsPhotoVoltaic, "Data");
 			_disposableControls.Add(_bsPhotoVoltaicOnlyData);
 
 			// Geometry is chained to the Data source, not to the panel source, so it follows
 			// whatever Data is current.
-			_bsPhotoVoltaicGeometry = new BindingSource(_bsPhotoVoltaicOnlyData, "Geometry");
+			_bsPhotoVoltaicGeometry = new ChildBindingSource(_bsPhotoVoltaicOnlyData, "Geometry");
 			_disposableControls.Add(_bsPhotoVoltaicGeometry);
 		}
 

@@ -319,17 +319,17 @@ namespace Gardavik.NuoGui.Views.GuiComponents.SolarCollectorView
         private void CreateBindingSources()
         {
             // set binding sources 
-            _bsSolarCollectorData = new BindingSource(_bsSolarCollector, "Data");
+            _bsSolarCollectorData = new ChildBindingSource(_bsSolarCollector, "Data");
             // Each child source is recorded here so Dispose can release it; the designer container
             // does not own it.
             _disposableControls.Add(_bsSolarCollectorData);
             // Geometry and PvtSystem hang off Data, not off the collector itself, so Data must be
             // created first; these sources follow the current item of the one above them.
-            _bsSolarCollectorGeometry = new BindingSource(_bsSolarCollectorData, "Geometry");
+            _bsSolarCollectorGeometry = new ChildBindingSource(_bsSolarCollectorData, "Geometry");
             _disposableControls.Add(_bsSolarCollectorGeometry);
             // PvtSystem is bound as its own source so its fields can be shown, hidden and
             // highlighted apart from the rest of the collector data.
-            _bsPhotoVoltaicThermalData = new BindingSource(_bsSolarCollectorData, "PvtSystem");
+            _bsPhotoVoltaicThermalData = new ChildBindingSource(_bsSolarCollectorData, "PvtSystem");
             _disposableControls.Add(_bsPhotoVoltaicThermalData);
         }
         #endregion subviews filling

@@ -109,66 +109,66 @@ namespace Gardavik.NuoGui.Views.GuiComponents.VentilationView
             // In BuildingSimulation mode and for the room's own aspect (BuildingDesignerTemplate)
             // the panel binds to ActualData; in every other mode it binds to Data. All child
             // sources follow this choice.
-            _bsVentilationData = new System.Windows.Forms.BindingSource(_bsVentilation, ComponentInputModeType == ComponentInputModeType.BuildingSimulation || ComponentInputModeType == ComponentInputModeType.BuildingDesignerTemplate ? "ActualData" : "Data");
+            _bsVentilationData = new ChildBindingSource(_bsVentilation, ComponentInputModeType == ComponentInputModeType.BuildingSimulation || ComponentInputModeType == ComponentInputModeType.BuildingDesignerTemplate ? "ActualData" : "Data");
             // Each source is added to _disposableControls so that all of them are released
             // together with the control.
             _disposableControls.Add(_bsVentilationData);
 
-            _bsInfiltration = new System.Windows.Forms.BindingSource(_bsVentilationData, "Infiltration");
+            _bsInfiltration = new ChildBindingSource(_bsVentilationData, "Infiltration");
             _disposableControls.Add(_bsInfiltration);
 
-            _bsInfiltrationHeatLoss = new System.Windows.Forms.BindingSource(_bsInfiltration, "FlowRateHeatLoss");
+            _bsInfiltrationHeatLoss = new ChildBindingSource(_bsInfiltration, "FlowRateHeatLoss");
             _disposableControls.Add(_bsInfiltrationHeatLoss);
 
-            _bsInfiltrationHeatLossFlowRate = new System.Windows.Forms.BindingSource(_bsInfiltrationHeatLoss, "FlowRate");
+            _bsInfiltrationHeatLossFlowRate = new ChildBindingSource(_bsInfiltrationHeatLoss, "FlowRate");
             _disposableControls.Add(_bsInfiltrationHeatLossFlowRate);
 
-            _bsInfiltrationCoolingNeed = new System.Windows.Forms.BindingSource(_bsInfiltration, "FlowRateCoolingNeed");
+            _bsInfiltrationCoolingNeed = new ChildBindingSource(_bsInfiltration, "FlowRateCoolingNeed");
             _disposableControls.Add(_bsInfiltrationCoolingNeed);
 
-            _bsInfiltrationCoolingNeedFlowRate = new System.Windows.Forms.BindingSource(_bsInfiltrationCoolingNeed, "FlowRate");
+            _bsInfiltrationCoolingNeedFlowRate = new ChildBindingSource(_bsInfiltrationCoolingNeed, "FlowRate");
             _disposableControls.Add(_bsInfiltrationCoolingNeedFlowRate);
 
-            _bsInfiltrationBuildingSimulation = new System.Windows.Forms.BindingSource(_bsInfiltration, "FlowRateBuildingSimulation");
+            _bsInfiltrationBuildingSimulation = new ChildBindingSource(_bsInfiltration, "FlowRateBuildingSimulation");
             _disposableControls.Add(_bsInfiltrationBuildingSimulation);
 
-            _bsInfiltrationBuildingSimulationFlowRate = new System.Windows.Forms.BindingSource(_bsInfiltrationBuildingSimulation, "FlowRate");
+            _bsInfiltrationBuildingSimulationFlowRate = new ChildBindingSource(_bsInfiltrationBuildingSimulation, "FlowRate");
             _disposableControls.Add(_bsInfiltrationBuildingSimulationFlowRate);
 
-            _bsInfiltrationEpg = new System.Windows.Forms.BindingSource(_bsInfiltration, "FlowRateEpg");
+            _bsInfiltrationEpg = new ChildBindingSource(_bsInfiltration, "FlowRateEpg");
             _disposableControls.Add(_bsInfiltrationEpg);
 
-            _bsVentilationProperties = new System.Windows.Forms.BindingSource(_bsVentilationData, "Ventilation");
+            _bsVentilationProperties = new ChildBindingSource(_bsVentilationData, "Ventilation");
             _disposableControls.Add(_bsVentilationProperties);
 
-            _bsVentilationHeatLoss = new System.Windows.Forms.BindingSource(_bsVentilationProperties, "FlowRatesHeatLoss");
+            _bsVentilationHeatLoss = new ChildBindingSource(_bsVentilationProperties, "FlowRatesHeatLoss");
             _disposableControls.Add(_bsVentilationHeatLoss);
 
-            _bsVentilationHeatLossFlowRate = new System.Windows.Forms.BindingSource(_bsVentilationHeatLoss, "FlowRate");
+            _bsVentilationHeatLossFlowRate = new ChildBindingSource(_bsVentilationHeatLoss, "FlowRate");
             _disposableControls.Add(_bsVentilationHeatLossFlowRate);
 
-            _bsVentilationBuildingSimulation = new System.Windows.Forms.BindingSource(_bsVentilationProperties, "FlowRatesBuildingSimulation");
+            _bsVentilationBuildingSimulation = new ChildBindingSource(_bsVentilationProperties, "FlowRatesBuildingSimulation");
             _disposableControls.Add(_bsVentilationBuildingSimulation);
 
-            _bsVentilationBuildingSimulationFlowRates = new System.Windows.Forms.BindingSource(_bsVentilationBuildingSimulation, "FlowRates");
+            _bsVentilationBuildingSimulationFlowRates = new ChildBindingSource(_bsVentilationBuildingSimulation, "FlowRates");
             _disposableControls.Add(_bsVentilationBuildingSimulationFlowRates);
 
-            _bsVentilationBuildingSimulationFlowRateOpenWindows = new System.Windows.Forms.BindingSource(_bsVentilationBuildingSimulation, "FlowRateOpenWindows");
+            _bsVentilationBuildingSimulationFlowRateOpenWindows = new ChildBindingSource(_bsVentilationBuildingSimulation, "FlowRateOpenWindows");
             _disposableControls.Add(_bsVentilationBuildingSimulationFlowRateOpenWindows);
 
-            _bsVentilationEpg = new System.Windows.Forms.BindingSource(_bsVentilationProperties, "FlowRatesEpg");
+            _bsVentilationEpg = new ChildBindingSource(_bsVentilationProperties, "FlowRatesEpg");
             _disposableControls.Add(_bsVentilationEpg);
 
-            _bsVentilationEpgFlowRate = new System.Windows.Forms.BindingSource(_bsVentilationEpg, "FlowRate");
+            _bsVentilationEpgFlowRate = new ChildBindingSource(_bsVentilationEpg, "FlowRate");
             _disposableControls.Add(_bsVentilationEpgFlowRate);
 
-            _bsPersonDensity = new System.Windows.Forms.BindingSource(_bsVentilationData, "PersonDensity");
+            _bsPersonDensity = new ChildBindingSource(_bsVentilationData, "PersonDensity");
             _disposableControls.Add(_bsPersonDensity);
 
-            _bsVentilationOpenCombustionUnit = new System.Windows.Forms.BindingSource(_bsVentilationProperties, "OpenCombustionUnit");
+            _bsVentilationOpenCombustionUnit = new ChildBindingSource(_bsVentilationProperties, "OpenCombustionUnit");
             _disposableControls.Add(_bsVentilationOpenCombustionUnit);
 
-            _bsVentilationLocalHeatRecoverySystemX = new System.Windows.Forms.BindingSource(_bsVentilationProperties, "LocalHeatRecoverySystemX");
+            _bsVentilationLocalHeatRecoverySystemX = new ChildBindingSource(_bsVentilationProperties, "LocalHeatRecoverySystemX");
             _disposableControls.Add(_bsVentilationLocalHeatRecoverySystemX);
         }
 

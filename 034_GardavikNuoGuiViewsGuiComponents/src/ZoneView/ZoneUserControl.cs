@@ -85,9 +85,9 @@ namespace Gardavik.NuoGui.Views.GuiComponents.ZoneView
 
             // All three children get their own BindingSource on ZoneData of the same parent
             // source, so they follow the current zone without being rebound.
-            _uctrAreaCorrection = new AreaCorrectionUserControl(ComponentInputModeType.View, new BindingSource(ViewBindingSource, "ZoneData"));
-            _uctrPerimeterCorrection = new PerimeterCorrectionUserControl(ComponentInputModeType.View, new BindingSource(ViewBindingSource, "ZoneData"));
-            _uctrZoneLayout = new ZoneLayoutUserControl(ComponentInputModeType.View, new BindingSource(ViewBindingSource, "ZoneData"));
+            _uctrAreaCorrection = new AreaCorrectionUserControl(ComponentInputModeType.View, new ChildBindingSource(ViewBindingSource, "ZoneData"));
+            _uctrPerimeterCorrection = new PerimeterCorrectionUserControl(ComponentInputModeType.View, new ChildBindingSource(ViewBindingSource, "ZoneData"));
+            _uctrZoneLayout = new ZoneLayoutUserControl(ComponentInputModeType.View, new ChildBindingSource(ViewBindingSource, "ZoneData"));
 
             egbpCorrection.Controls.Add(_uctrAreaCorrection);
             egbpPerimeter.Controls.Add(_uctrPerimeterCorrection);
