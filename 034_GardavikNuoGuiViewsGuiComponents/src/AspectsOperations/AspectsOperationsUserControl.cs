@@ -117,6 +117,7 @@ namespace Gardavik.NuoGui.Views.GuiComponents.AspectsOperations
 				SaveUserSettings();
 				UnsubscribeToExternalEvents();
 				_ocPanel?.DeInit();
+				(_userControl as ViewBase)?.DeInit();
 				_grdAspects.Dispose();
 				components?.Dispose();
 			}
@@ -327,6 +328,7 @@ public event EventHandler<CellListEventArgs> RequestApplyAspectToCells;
 				// The previous form is removed and disposed before a new one is created for the
 				// same binding source.
 				pnlAspectsInput.ClientArea.Controls.Remove(_userControl);
+				(_userControl as ViewBase)?.DeInit();
 				_userControl.Dispose();
 			}
 
