@@ -1,6 +1,7 @@
 using System.Windows.Forms;
 using Gardavik.Plugin.Framework;
 using Gardavik.Plugin.ReverberationTime.Model;
+using Gardavik.NuoGui.Views.Library;
 
 namespace Gardavik.Plugin.ReverberationTime.ViewControl {
     public partial class ConstructionsToolControl : UserControl, IDataView {
@@ -36,9 +37,9 @@ namespace Gardavik.Plugin.ReverberationTime.ViewControl {
             // rebinding.
             _bsConstructionsTool = new BindingSource {DataSource = typeof(ConstructionsTool)};
             _bsFinishOutsideUpMaterials =
-                new BindingSource(_bsConstructionsTool, "FinishOutsideUpMaterial");
+                new ChildBindingSource(_bsConstructionsTool, "FinishOutsideUpMaterial");
             _bsFinishInsideBelowMaterials =
-                new BindingSource(_bsConstructionsTool, "FinishInsideBelowMaterial");
+                new ChildBindingSource(_bsConstructionsTool, "FinishInsideBelowMaterial");
             ctrFinishOutsideUpMaterial.CreateDataBindings(_bsFinishOutsideUpMaterials);
             ctrFinishInsideBelowMaterial.CreateDataBindings(_bsFinishInsideBelowMaterials);
         }

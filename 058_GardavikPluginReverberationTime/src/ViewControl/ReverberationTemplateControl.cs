@@ -9,6 +9,7 @@ using Infragistics.Win.Misc;
 using Infragistics.Win.UltraWinGrid;
 using Infragistics.Win.UltraWinToolTip;
 using Gardavik.Plugin.ReverberationTime.Model;
+using Gardavik.NuoGui.Views.Library;
 using Appearance = Infragistics.Win.Appearance;
 
 namespace Gardavik.Plugin.ReverberationTime.ViewControl
@@ -213,8 +214,8 @@ namespace Gardavik.Plugin.ReverberationTime.ViewControl
             _bsReverberationTemplate = new BindingSource { DataSource = typeof(ReverberationTemplate) };
             // Child binding sources follow the current template, so replacing DataItem also
             // switches both material lists.
-            _bsInteriorFinishMaterials = new BindingSource(_bsReverberationTemplate, nameof(ReverberationTemplate.InteriorFinishMaterials));
-            _bsExtraAbsorptionsMaterials = new BindingSource(_bsReverberationTemplate, nameof(ReverberationTemplate.ExtraAbsorptionMaterials));
+            _bsInteriorFinishMaterials = new ChildBindingSource(_bsReverberationTemplate, nameof(ReverberationTemplate.InteriorFinishMaterials));
+            _bsExtraAbsorptionsMaterials = new ChildBindingSource(_bsReverberationTemplate, nameof(ReverberationTemplate.ExtraAbsorptionMaterials));
         }
 
         /// <summary>
