@@ -20,7 +20,7 @@ namespace Gardavik.Elements.Main.Elements.Tests
     {
         /// <summary>In a new project; the project is closed at the end, which closes its screens, as their views stay
         /// subscribed to the program's undo steps until they are closed.</summary>
-        private static void WithNewProject(Action<MainWindow> job)
+        internal static void WithNewProject(Action<MainWindow> job)
         {
             using (var window = new MainWindow(dialog => MainWindow.Disclaimer(dialog, "Start demo")))
             {

@@ -1,0 +1,99 @@
+using System.ComponentModel;
+using System.Drawing;
+using System.Linq;
+using System.Windows.Forms;
+using Gardavik.NuoGui.DomainModel.ProjectModel.EmissionModel;
+using Gardavik.NuoGui.DomainModel.ProjectModel.VentilationModel;
+using Gardavik.NuoGui.Views.Library.List;
+using Infragistics.Win.Misc;
+using Infragistics.Win.UltraWinEditors;
+using Infragistics.Win.UltraWinGrid;
+using Xunit;
+
+namespace Gardavik.Elements.Main.Elements.Tests
+{
+    /// <summary>
+    /// List screens whose detail fields follow the item the user selects, and the generation screen with what the user adds
+    /// to it, opened in a new project from the program's start.
+    /// </summary>
+    public class ScreenFollowTests
+    {
+        private static GridListControlBase List(Control screen, string type) => MainWindow.Find<GridListControlBase>(screen).First(g => g.GetType().Name.StartsWith(type));
+
+        private static void Press(GridListControlBase list, string tool)
+        {
+            MainWindow.Find<ToolStrip>(list).SelectMany(s => s.Items.Cast<ToolStripItem>()).First(i => i.Name == tool).PerformClick();
+            MainWindow.Pump();
+        }
+
+        [Fact]
+        public void ATemplatesFieldsShowAndEditTheSelectedTemplate()
+        {
+            ScreenBindingTests.WithNewProject(window =>
+            {
+                var screen = window.Navigate("Templates", "Ventilation");
+                var list = List(screen, "Aspects");
+                Press(list, "New");
+                Press(list, "New");
+                var rows = MainWindow.Find<UltraGrid>(list).Single().Rows;
+                var purge = MainWindow.Find<UltraCheckEditor>(screen).Single(c => c.Name == "chkUsesMaximumPurgeCapacityForCoolingNeed");
+
+                rows[0].Activate();
+                MainWindow.Pump();
+                purge.Checked = !purge.Checked;
+                var first = ((VentilationTemplate)rows[0].ListObject).Data.Ventilation;
+                Assert.Equal(purge.Checked, first.UsesMaximumPurgeCapacityForCoolingNeed);
+
+                rows[1].Activate();
+                MainWindow.Pump();
+                Assert.NotEqual(first.UsesMaximumPurgeCapacityForCoolingNeed, purge.Checked);
+                Assert.Equal(((VentilationTemplate)rows[1].ListObject).Data.Ventilation.UsesMaximumPurgeCapacityForCoolingNeed, purge.Checked);
+            });
+        }
+
+        /// <summary>Each shown group box is as high as it wants to be, so that laying the screen out again changes nothing
+        /// (a box that wants more grows at each layout, and with it the panels that size their boxes).</summary>
+        private static void AssertSettled(Control screen)
+        {
+            foreach (var box in MainWindow.Find<UltraExpandableGroupBox>(screen).Where(b => b.Visible))
+            {
+                Assert.Equal(box.Height, box.GetPreferredSize(Size.Empty).Height);
+            }
+        }
+
+        [Fact]
+        public void TheGenerationScreenLaysOutItsGroupsOnceAGenerationIsAdded()
+        {
+            ScreenBindingTests.WithNewProject(window =>
+            {
+                var screen = window.Navigate("Tools", "Generation");
+                AssertSettled(screen);
+
+                Press(List(screen, "LibraryItems"), "New");
+
+                AssertSettled(screen);
+            });
+        }
+
+        [Fact]
+        public void AnAddedHeatGeneratorIsListedByItsTypeAndBrand()
+        {
+            ScreenBindingTests.WithNewProject(window =>
+            {
+                var screen = window.Navigate("Tools", "Generation");
+                Press(List(screen, "LibraryItems"), "New");
+                var generators = List(screen, "GeneratorGrid");
+
+                Press(generators, "GeneratorHeat");
+
+                var grid = MainWindow.Find<UltraGrid>(generators).Single();
+                var generator = (Generator)Assert.Single(grid.Rows).ListObject;
+                Assert.Equal(GeneratorType.HeatGenerator, generator.Type);
+                foreach (var column in grid.Columns.Cast<DataGridViewColumn>().Where(c => c.Visible && c.DataPropertyName != ""))
+                {
+                    Assert.Equal(TypeDescriptor.GetProperties(generator)[column.DataPropertyName].GetValue(generator), ((DataGridView)grid).Rows[0].Cells[column.Index].Value);
+                }
+            });
+        }
+    }
+}
