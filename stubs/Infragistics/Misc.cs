@@ -136,7 +136,15 @@ namespace Infragistics.Win.Misc
         /// <summary>The panel inside the box that holds its controls.</summary>
         public UltraExpandableGroupBoxPanel Panel => Controls.OfType<UltraExpandableGroupBoxPanel>().FirstOrDefault();
 
-        /// <summary>With AutoSize, as tall as its header and the preferred height of its panel's controls.</summary>
+        /// <summary>The header and borders take this much of the box's height, as the screens count that size a box by
+        /// its panel (TableLayoutPanelExtended).</summary>
+        private const int HeaderHeight = 33;
+
+        public override Rectangle DisplayRectangle =>
+            new Rectangle(Padding.Left, HeaderHeight - Padding.Bottom, Width - Padding.Horizontal, Math.Max(0, Height - HeaderHeight));
+
+        /// <summary>As tall as its header and the preferred height of its panel's controls (Mono's group box counts the
+        /// header of a filling panel twice and so grows at each layout).</summary>
         public override Size GetPreferredSize(Size proposedSize)
         {
             var panel = Panel;
@@ -145,7 +153,7 @@ namespace Infragistics.Win.Misc
             var width = panel.Width - panel.Padding.Horizontal;
             var content = panel.Controls.Cast<Control>().Where(c => c.Visible)
                 .Select(c => c.GetPreferredSize(new Size(width, 0)).Height + c.Margin.Vertical).DefaultIfEmpty(0).Max();
-            return new Size(Width, content + panel.Padding.Vertical + Height - panel.Height);
+            return new Size(Width, content + panel.Padding.Vertical + HeaderHeight);
         }
 
         public void BeginInit()

@@ -19,7 +19,7 @@ namespace Gardavik.Elements.Main.Elements.Tests
     public class ScreenBindingTests
     {
         /// <summary>In a new project (closed when the window is).</summary>
-        private static void WithNewProject(Action<MainWindow> job)
+        internal static void WithNewProject(Action<MainWindow> job)
         {
             using (var window = new MainWindow(dialog => MainWindow.Disclaimer(dialog, "Start demo")))
             {
