@@ -42,7 +42,7 @@ namespace Gardavik.NuoGui.Views.GuiOgreCAD.Tests
             ServiceLocator.Container.Register(events);
             ServiceLocator.Container.Register(area);
             ServiceLocator.Container.Register(new UserSettings());
-            ServiceLocator.Container.Register(new ApplicationSettings(new NameValueCollection { { "PluginFolder", Path.GetTempPath() } }));
+            ServiceLocator.Container.Register(new ApplicationSettings(new NameValueCollection { { "PluginFolder", Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), Path.GetRandomFileName())).FullName } }));
             var projectManager = new ProjectManager(events);
             ServiceLocator.Container.Register<IProjectManager>(projectManager);
             var modules = new PluginModuleInfoContainer(events.GetEvent<ProjectChangedEvent>(), new Mock<LicenseProvider>(new LicenseLoader(null)).Object, area);
