@@ -50,7 +50,7 @@ namespace Gardavik.NuoGui.Views.GuiComponents.OrganizationView
                 // aspect instead of using the one passed in. It adds that source to
                 // _disposableControls because it owns it. A source supplied by the caller is never
                 // disposed here.
-                this._bsOrganization = new BindingSource(typeof(Aspect<OrganisationData, OrganizationTemplate>), null);
+                this._bsOrganization = new BindingSource(typeof(Aspect<OrganisationData, OrganizationTemplate>), string.Empty);
                 this._disposableControls.Add(this._bsOrganization);
             }
             else

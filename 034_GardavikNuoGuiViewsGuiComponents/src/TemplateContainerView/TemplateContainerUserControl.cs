@@ -31,7 +31,7 @@ namespace Gardavik.NuoGui.Views.GuiComponents.TemplateContainerView
         {
             TemplateAspectType = templateAspectType;
             TemplateUserControl = templateUserControl;
-            _bsAspect = new BindingSource(templateAspectType, null);
+            _bsAspect = new BindingSource(templateAspectType, string.Empty);
             pnlContainer.Controls.Add(TemplateUserControl);
             ControlsHelper.AddBindings(chkFollowTemplate, _bsAspect, nameof(Aspect<TData, TTemplateItem>.UsesTemplate), false);
             ControlsHelper.AddBindings(cmbTemplate, _bsAspect, nameof(Aspect<TData, TTemplateItem>.TemplateData), true);
@@ -58,7 +58,7 @@ namespace Gardavik.NuoGui.Views.GuiComponents.TemplateContainerView
             UserControl.Init();   
             ViewBindingSource = UserControl.ViewBindingSource;
             pnlContainer.Controls.Add(UserControl);
-            _bsAspect = new BindingSource(templateAspectType, null);
+            _bsAspect = new BindingSource(templateAspectType, string.Empty);
 
             ControlsHelper.AddBindings(chkFollowTemplate, _bsAspect, nameof(Aspect<TData, TTemplateItem>.UsesTemplate), false);
             ControlsHelper.AddBindings(cmbTemplate, _bsAspect, nameof(Aspect<TData, TTemplateItem>.TemplateData), true);

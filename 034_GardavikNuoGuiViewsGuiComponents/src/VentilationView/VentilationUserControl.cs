@@ -252,7 +252,7 @@ namespace Gardavik.NuoGui.Views.GuiComponents.VentilationView
                 // its own, so it is added to _disposableControls to be released in Dispose. In the
                 // other modes the source passed in is only referenced and never disposed here, so
                 // its owner stays responsible for it.
-                _bsVentilation = new BindingSource(typeof(Aspect<VentilationData, VentilationTemplate>), null);
+                _bsVentilation = new BindingSource(typeof(Aspect<VentilationData, VentilationTemplate>), string.Empty);
                 _disposableControls.Add(_bsVentilation);
             }
             else
