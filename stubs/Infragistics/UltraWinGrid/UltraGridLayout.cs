@@ -162,7 +162,7 @@ namespace Infragistics.Win.UltraWinGrid
 
         public Appearance GroupByRowAppearance { get; set; }
 
-        public Appearance HeaderAppearance { get; set; }
+        public Appearance HeaderAppearance { get; set; } = new Appearance();
 
         public Appearance TemplateAddRowAppearance { get; set; }
     }
