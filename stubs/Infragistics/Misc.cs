@@ -143,18 +143,11 @@ namespace Infragistics.Win.Misc
         public override Rectangle DisplayRectangle =>
             new Rectangle(Padding.Left, HeaderHeight - Padding.Bottom, Width - Padding.Horizontal, Math.Max(0, Height - HeaderHeight));
 
-        /// <summary>As tall as its header and the preferred height of its panel's controls (Mono's group box counts the
-        /// header of a filling panel twice and so grows at each layout).</summary>
-        public override Size GetPreferredSize(Size proposedSize)
-        {
-            var panel = Panel;
-            if (panel == null)
-                return base.GetPreferredSize(proposedSize);
-            var width = panel.Width - panel.Padding.Horizontal;
-            var content = panel.Controls.Cast<Control>().Where(c => c.Visible)
-                .Select(c => c.GetPreferredSize(new Size(width, 0)).Height + c.Margin.Vertical).DefaultIfEmpty(0).Max();
-            return new Size(Width, content + panel.Padding.Vertical + HeaderHeight);
-        }
+        /// <summary>As high as its panel wants and the header; Mono's group box counts the header of a filling panel
+        /// twice and so grows at each layout.</summary>
+        public override Size GetPreferredSize(Size proposedSize) => Panel == null
+            ? base.GetPreferredSize(proposedSize)
+            : new Size(base.GetPreferredSize(proposedSize).Width, Panel.GetPreferredSize(proposedSize).Height + HeaderHeight);
 
         public void BeginInit()
         {

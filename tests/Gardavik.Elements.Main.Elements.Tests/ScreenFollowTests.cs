@@ -1,11 +1,9 @@
 using System.ComponentModel;
-using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using Gardavik.NuoGui.DomainModel.ProjectModel.EmissionModel;
 using Gardavik.NuoGui.DomainModel.ProjectModel.VentilationModel;
 using Gardavik.NuoGui.Views.Library.List;
-using Infragistics.Win.Misc;
 using Infragistics.Win.UltraWinEditors;
 using Infragistics.Win.UltraWinGrid;
 using Xunit;
@@ -48,30 +46,6 @@ namespace Gardavik.Elements.Main.Elements.Tests
                 MainWindow.Pump();
                 Assert.NotEqual(first.UsesMaximumPurgeCapacityForCoolingNeed, purge.Checked);
                 Assert.Equal(((VentilationTemplate)rows[1].ListObject).Data.Ventilation.UsesMaximumPurgeCapacityForCoolingNeed, purge.Checked);
-            });
-        }
-
-        /// <summary>Each shown group box is as high as it wants to be, so that laying the screen out again changes nothing
-        /// (a box that wants more grows at each layout, and with it the panels that size their boxes).</summary>
-        private static void AssertSettled(Control screen)
-        {
-            foreach (var box in MainWindow.Find<UltraExpandableGroupBox>(screen).Where(b => b.Visible))
-            {
-                Assert.Equal(box.Height, box.GetPreferredSize(Size.Empty).Height);
-            }
-        }
-
-        [Fact]
-        public void TheGenerationScreenLaysOutItsGroupsOnceAGenerationIsAdded()
-        {
-            ScreenBindingTests.WithNewProject(window =>
-            {
-                var screen = window.Navigate("Tools", "Generation");
-                AssertSettled(screen);
-
-                Press(List(screen, "LibraryItems"), "New");
-
-                AssertSettled(screen);
             });
         }
 

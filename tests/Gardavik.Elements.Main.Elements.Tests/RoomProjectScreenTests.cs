@@ -1,0 +1,71 @@
+using System;
+using System.Linq;
+using System.Windows.Forms;
+using Gardavik.NuoGui.DomainModel.Interfaces;
+using Gardavik.NuoGui.DomainModel.Library.UndoRedo;
+using Gardavik.NuoGui.DomainModel.ProjectModel;
+using Infragistics.Win.UltraWinGrid;
+using Xunit;
+
+namespace Gardavik.Elements.Main.Elements.Tests
+{
+    /// <summary>
+    /// Screens of the navigation bar opened on a project that holds the house wizard's rooms, as a user meets them.
+    /// </summary>
+    public class RoomProjectScreenTests
+    {
+        /// <summary>A new project with the house wizard's rooms; the project is closed at the end.</summary>
+        private static void WithRooms(Action<MainWindow> job)
+        {
+            using (var window = new MainWindow(dialog => MainWindow.Disclaimer(dialog, "Start demo")))
+            {
+                window.Click("New empty project");
+                window.Answer = dialog =>
+                {
+                    while (MainWindow.Find<Button>(dialog).First(b => b.Text == "Next >").Enabled)
+                    {
+                        MainWindow.Press(dialog, "Next >");
+                    }
+                    MainWindow.Press(dialog, "Generate rooms");
+                    for (var i = 0; i < 100 && dialog.DialogResult != DialogResult.OK; i++)
+                    {
+                        MainWindow.Pump(100);
+                    }
+                    return dialog.DialogResult == DialogResult.OK;
+                };
+                window.Click("House wizard", "Wizards");
+                try
+                {
+                    job(window);
+                }
+                finally
+                {
+                    window.Answer = dialog =>
+                    {
+                        var yes = MainWindow.Find<Button>(dialog).FirstOrDefault(b => b.Text == "Yes");
+                        yes?.PerformClick();
+                        return yes != null;
+                    };
+                    window.Click("Close");
+                }
+            }
+        }
+
+        [Fact]
+        public void RoomAndZoneListsShowTheProjectsItemsAndLeaveTheProjectAsItIs()
+        {
+            WithRooms(window =>
+            {
+                var rooms = window.Resolve<IProjectManager>().CurrentProjectVersion.Rooms.ToList();
+                Assert.True(rooms.Count > 1);
+
+                window.Navigate("Properties", "Zones");
+                var grid = MainWindow.Find<UltraGrid>(window.Navigate("Properties", "Rooms")).Single(g => g.Name == "grdRooms");
+
+                Assert.Equal(rooms, grid.Rows.Select(r => (Room)r.ListObject));
+                Assert.All(grid.Rows, r => Assert.Same(((Room)r.ListObject).GetBuilding(), r.Cells["Building"].Value));
+                Assert.Equal(new[] { "Geometry wizard" }, UndoRedoManager.Instance.CurrentArea.GetUndoCommands());
+            });
+        }
+    }
+}
