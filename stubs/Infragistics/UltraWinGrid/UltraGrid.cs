@@ -237,6 +237,16 @@ namespace Infragistics.Win.UltraWinGrid
             }
         }
 
+        /// <summary>A disposed grid lets go of its list, as Mono's grid kept following it and failed on the rows it had cleared.</summary>
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing)
+            {
+                DataSource = null;
+            }
+            base.Dispose(disposing);
+        }
+
         /// <summary>Text that does not convert to the cell's type is refused without the grid's message box.</summary>
         protected override void OnDataError(bool displayErrorDialogIfNoHandler, DataGridViewDataErrorEventArgs e)
         {
