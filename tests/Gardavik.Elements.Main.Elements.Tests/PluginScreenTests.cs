@@ -8,6 +8,7 @@ using Gardavik.Elements.Common;
 using Gardavik.Elements.PluginHost;
 using Gardavik.Elements.Presenters.Plugin;
 using Gardavik.Elements.Views.Plugin;
+using Gardavik.NuoGui.DomainModel.Interfaces;
 using Infragistics.Win.UltraWinExplorerBar;
 using Xunit;
 
@@ -51,6 +52,23 @@ namespace Gardavik.Elements.Main.Elements.Tests
                 var group = Open(window, "Properties", "Building complex");
                 Assert.Same(group, Open(window, "Properties", "Habitable space"));
                 Assert.Equal("Habitable space", ((ModuleChildForm)group).FrameworkItem.Caption);
+            }
+        }
+
+        // Closing the project empties the plug-in's template list while its screen, closed first, still listened to it.
+        [Fact]
+        public void TheProjectClosesWithAPlugInTemplateScreenOpen()
+        {
+            using (var window = new MainWindow(dialog => MainWindow.Disclaimer(dialog, "Start demo")))
+            {
+                window.Click("New empty project");
+                var screen = Open(window, "Templates", "Reverberation time");
+                MainWindow.Find<ToolStrip>(screen).SelectMany(s => s.Items.Cast<ToolStripItem>()).First(i => i.Name == "New").PerformClick();
+                MainWindow.Pump();
+
+                window.Answer = dialog => { MainWindow.Press(dialog, "Yes"); return true; };
+                window.Click("Close");
+                Assert.Null(window.Resolve<IProjectManager>().CurrentProject);
             }
         }
     }

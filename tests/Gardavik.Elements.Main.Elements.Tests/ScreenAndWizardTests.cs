@@ -60,6 +60,20 @@ namespace Gardavik.Elements.Main.Elements.Tests
         }
 
         [Fact]
+        public void TheCalculationPanelsCaptionsStandBesideAndAboveTheirCells()
+        {
+            using (var window = WithNewProject())
+            {
+                window.Click("CalculationControlPanel", "View");
+                var table = MainWindow.Find<TableLayoutPanel>(window.Screen).Single(t => t.Name == "tableLayoutPanelCalculations");
+                Assert.Equal("StartAllCalculationsControlUserControl", table.GetControlFromPosition(1, 1).GetType().Name);
+                Assert.Equal("OH", table.GetControlFromPosition(1, 0)?.Text);
+                var caption = table.GetControlFromPosition(0, 1);
+                Assert.Equal(caption.PreferredSize.Width, caption.Width);
+            }
+        }
+
+        [Fact]
         public void TheHouseWizardCountsItsStepsAndPutsItsRoomsIntoTheProject()
         {
             // The program's plug-in folder (setting PluginFolder) holds a plug-in whose template aspects the wizard offers
