@@ -50,7 +50,7 @@ namespace Gardavik.Elements.Main.Elements.Tests
         }
 
         [Fact]
-        public void AnAddedHeatGeneratorIsListedByItsTypeAndBrand()
+        public void AnAddedHeatGeneratorIsListedByItsTypeAndBrandAndItsHiddenPartsTakeNoRoom()
         {
             ScreenBindingTests.WithNewProject(window =>
             {
@@ -67,6 +67,10 @@ namespace Gardavik.Elements.Main.Elements.Tests
                 {
                     Assert.Equal(TypeDescriptor.GetProperties(generator)[column.DataPropertyName].GetValue(generator), ((DataGridView)grid).Rows[0].Cells[column.Index].Value);
                 }
+                // The generator's part editors whose group boxes are hidden take no room.
+                var editors = MainWindow.Find<UserControl>(MainWindow.Find<Control>(screen).Single(c => c.Name == "tblGeneratorData")).Where(e => e.Visible).ToList();
+                Assert.Contains(editors, e => e.Name == "HeatPumpUserControl");
+                Assert.All(editors.Where(e => !e.Controls.Cast<Control>().Any(c => c.Visible)), e => Assert.Equal(0, e.Height));
             });
         }
     }
