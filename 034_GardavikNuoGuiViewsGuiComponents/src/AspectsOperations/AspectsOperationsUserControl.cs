@@ -335,6 +335,7 @@ public event EventHandler<CellListEventArgs> RequestApplyAspectToCells;
 			_userControl = CreateUserControl(ModelObjectType);
 			if(_userControl != null)
 			{
+				_userControl.Dock = DockStyle.Fill;
 				if (_userControl is BindingUserControl)
 				{
 					pnlAspectsInput.ClientArea.Controls.Add(_userControl);
