@@ -55,6 +55,26 @@ namespace Gardavik.Plugin.Tests
             }
         }
 
+        [Fact]
+        public void TemplateAndConstructionsToolKeepTheirFieldsWithinTheWindowWidth()
+        {
+            foreach (var definition in CalculateOneRoom().AspectDefinitions)
+            {
+                using (var form = new Form { ClientSize = new Size(820, 600) })
+                {
+                    var control = (Control)definition.CreateControl();
+                    control.Dock = DockStyle.Fill;
+                    form.Controls.Add(control);
+                    form.Show();
+                    Application.DoEvents();
+
+                    Assert.Empty(All(control).Where(c => c.Visible && form.RectangleToClient(c.RectangleToScreen(c.ClientRectangle)).Right > form.ClientSize.Width).Select(c => c.Name));
+                }
+            }
+        }
+
+        private static IEnumerable<Control> All(Control parent) => parent.Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(All(c)));
+
         private Module CalculateOneRoom()
         {
             var template = new ReverberationTemplate { ReverberationTimeRequirement = ReverberationTimeRequirementType.UserDefined, ReverberationTimeRequirementValue = 0.6 };
