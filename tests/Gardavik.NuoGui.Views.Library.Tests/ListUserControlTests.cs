@@ -40,6 +40,8 @@ namespace Gardavik.NuoGui.Views.Library.Tests
                 UltraGrid grid = Find<UltraGrid>(view);
                 Assert.Equal(new[] { "Kitchen tiles", "Oak floor", "Kitchen wall" }, grid.Rows.Select(x => x.Cells["Name"].Text));
 
+                // The filter box takes the width its tool is given (40), so that a user can type in it.
+                Assert.Equal(40, FindItem(form, "Filter value").Width);
                 ((TextBoxTool)view.Toolbars.Tools["Filter value"]).Text = "kitchen";
                 Assert.Equal(new[] { "Kitchen tiles", "Kitchen wall" }, grid.Rows.Where(x => !x.Hidden).Select(x => x.Cells["Name"].Text));
                 ((TextBoxTool)view.Toolbars.Tools["Filter value"]).Text = string.Empty;

@@ -96,12 +96,22 @@ namespace Infragistics.Win.UltraWinToolbars
         internal override ToolStripItem CreateItem(UltraToolbarsManager manager)
         {
             Manager = manager;
-            _textBox = new ToolStripTextBox(Key) { Text = _text };
-            if (SharedProps.Width > 0) _textBox.Width = SharedProps.Width;
+            _textBox = new WidthTextBox(Key, SharedProps.Width > 0 ? SharedProps.Width : 100) { Text = _text };
             _textBox.TextChanged += (sender, e) => Text = _textBox.Text;
             _textBox.KeyUp += (sender, e) => manager.OnToolKeyUp(this, e);
             SharedProps.Add(_textBox);
             return _textBox;
+        }
+
+        /// <summary>A text box that keeps the tool's width on the strip (Mono's own reports a width of 0 to the strip's layout).</summary>
+        private sealed class WidthTextBox : ToolStripTextBox
+        {
+            public WidthTextBox(string name, int width) : base(name)
+            {
+                TextBox.Width = width;
+            }
+
+            public override Size GetPreferredSize(Size constrainingSize) => new Size(TextBox.Width, base.GetPreferredSize(constrainingSize).Height);
         }
     }
 
