@@ -6,6 +6,7 @@ using System.Windows.Forms;
 using Gardavik.NuoGui.DomainModel.Interfaces;
 using Gardavik.NuoGui.DomainModel.Library.UndoRedo;
 using Gardavik.NuoGui.Wizards.Library;
+using Infragistics.Win.UltraWinExplorerBar;
 using Xunit;
 
 namespace Gardavik.Elements.Main.Elements.Tests
@@ -44,6 +45,29 @@ namespace Gardavik.Elements.Main.Elements.Tests
 
                 Assert.True(InView(window.Screen, form).Height > form.ClientSize.Height / 2);
                 Assert.Equal(name.ClientSize, InView(name, form).Size);
+            }
+        }
+
+        [Fact]
+        public void TheReportSettingsDialogShowsItsButtonsWhole()
+        {
+            using (var window = WithNewProject())
+            {
+                List<string> clipped = null;
+                window.Answer = dialog =>
+                {
+                    // The dialog fills its tree once it is shown.
+                    MainWindow.Pump();
+                    clipped = MainWindow.Find<Control>(dialog).Where(b => b is IButtonControl && b.Visible && InView(b, dialog).Width < b.PreferredSize.Width).Select(b => b.Name).ToList();
+                    return false;
+                };
+                var bar = MainWindow.Find<UltraExplorerBar>(window.Form).Single();
+                var edit = MainWindow.Find<TreeView>(bar.Groups["Results"].Container).SelectMany(t => t.Nodes.Cast<TreeNode>())
+                    .SelectMany(n => n.Nodes.Cast<TreeNode>()).First(n => n.Text == "Edit Heat loss calculation report");
+                edit.TreeView.SelectedNode = edit;
+                MainWindow.Pump();
+
+                Assert.Equal(new string[0], clipped);
             }
         }
 
