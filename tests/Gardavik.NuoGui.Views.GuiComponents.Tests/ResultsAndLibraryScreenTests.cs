@@ -116,6 +116,15 @@ namespace Gardavik.NuoGui.Views.GuiComponents.Tests
                 var schedule = library.Last();
                 Assert.Equal(schedule.Name, ScreenHost.Find<UltraTextEditor>(view, "txtName").Text);
 
+                // The OK button for a percentage of one's own is whole in view: none of its parents clips it.
+                var ok = ScreenHost.Find<UltraButton>(view, "btnPercentageOk");
+                var shown = ok.RectangleToScreen(ok.ClientRectangle);
+                for (var parent = ok.Parent; parent != null; parent = parent.Parent)
+                {
+                    shown.Intersect(parent.RectangleToScreen(parent.ClientRectangle));
+                }
+                Assert.Equal(ok.ClientSize, shown.Size);
+
                 var hours = ScreenHost.Find<UltraGrid>(view, "grdTimeSchedule");
                 hours.ClearSelection();
                 hours[13, 2].Selected = true;
