@@ -44,6 +44,11 @@ namespace Gardavik.Elements.Main.Elements.Tests
 
                 Assert.True(InView(window.Screen, form).Height > form.ClientSize.Height / 2);
                 Assert.Equal(name.ClientSize, InView(name, form).Size);
+
+                // A plug-in's project data: the panel that holds the aspect's fields fills its screen.
+                var node = MainWindow.Find<TreeView>(window.Form).SelectMany(t => t.Nodes.Cast<TreeNode>()).First(n => n.Text == "Project A data (plugin 1)");
+                var aspect = MainWindow.Find<Control>(window.Navigate("ProjectData", node.Name)).Single(c => c.GetType().Name == "ModuleAspectUserControl");
+                Assert.Equal(window.Form.ActiveMdiChild.ClientSize.Height, InView(aspect, window.Form.ActiveMdiChild).Height);
             }
         }
 
