@@ -1,6 +1,7 @@
 using System.ComponentModel;
 using System.Linq;
 using System.Windows.Forms;
+using Gardavik.NuoGui.DomainModel.ProjectModel.ArchitecturalModel;
 using Gardavik.NuoGui.DomainModel.ProjectModel.EmissionModel;
 using Gardavik.NuoGui.DomainModel.ProjectModel.VentilationModel;
 using Gardavik.NuoGui.Views.Library.List;
@@ -46,6 +47,25 @@ namespace Gardavik.Elements.Main.Elements.Tests
                 MainWindow.Pump();
                 Assert.NotEqual(first.UsesMaximumPurgeCapacityForCoolingNeed, purge.Checked);
                 Assert.Equal(((VentilationTemplate)rows[1].ListObject).Data.Ventilation.UsesMaximumPurgeCapacityForCoolingNeed, purge.Checked);
+            });
+        }
+
+        [Fact]
+        public void ANewMaterialsEmptyFieldsBindAndItsFieldsEditIt()
+        {
+            ScreenBindingTests.WithNewProject(window =>
+            {
+                var screen = window.Navigate("Tools", "Materials");
+                var list = List(screen, "LibraryItems");
+
+                // Its empty phase-change material type binds as null, as Windows Forms binds an empty control.
+                Press(list, "New");
+
+                var material = (Material)Assert.Single(MainWindow.Find<UltraGrid>(list).Single().Rows).ListObject;
+                var name = MainWindow.Find<UltraTextEditor>(screen).Single(c => c.Name == "txtName");
+                Assert.Equal(material.Name, name.Text);
+                name.Text = "Brick";
+                Assert.Equal("Brick", material.Name);
             });
         }
 

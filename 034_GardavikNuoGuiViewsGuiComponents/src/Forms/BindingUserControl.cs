@@ -215,8 +215,9 @@ namespace Gardavik.NuoGui.Views.GuiComponents.Forms
         private void AddBindingControl(Control control, string propertyName, BindingSource bindingSource, string dataMember)
         {
             // Formatting is enabled, and OnPropertyChanged writes every edit straight to the data
-            // member, not only on validation.
-            control.DataBindings.Add(new Binding(propertyName, bindingSource, dataMember, true, DataSourceUpdateMode.OnPropertyChanged));
+            // member, not only on validation. An empty control writes null, as Windows Forms does for a
+            // reference type (Mono would write DBNull).
+            control.DataBindings.Add(new Binding(propertyName, bindingSource, dataMember, true, DataSourceUpdateMode.OnPropertyChanged) { DataSourceNullValue = null });
         }
 
         protected virtual void ComposeVisibilityComponentControlContainer()
