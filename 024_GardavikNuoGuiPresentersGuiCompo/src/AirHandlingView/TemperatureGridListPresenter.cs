@@ -45,6 +45,8 @@ namespace Gardavik.NuoGui.Presenters.GuiComponents.AirHandlingView
             base.InitView();
 
             SubscribeToExternalEvents();
+            // The owner's view tells of its curves only once subscribed, after it opened: no curve yet, no New.
+            CheckEnabledGridListButtons();
         }
 
         /// <summary>

@@ -61,6 +61,8 @@ namespace Gardavik.NuoGui.Presenters.GuiComponents.DistributionView
 		{
 			base.InitView();
 			SubscribeToExternalEvents();
+			// The owner's view tells of its curves only once subscribed, after it opened: no curve yet, no New.
+			CheckEnabledGridListButtons();
 		}
 
 		/// <summary>
