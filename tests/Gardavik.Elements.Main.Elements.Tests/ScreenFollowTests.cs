@@ -4,6 +4,8 @@ using System.Windows.Forms;
 using Gardavik.NuoGui.DomainModel.ProjectModel.ArchitecturalModel;
 using Gardavik.NuoGui.DomainModel.ProjectModel.EmissionModel;
 using Gardavik.NuoGui.DomainModel.ProjectModel.VentilationModel;
+using Gardavik.NuoGui.DomainModel.Interfaces;
+using Gardavik.NuoGui.Views.GuiComponents.DistributionView;
 using Gardavik.NuoGui.Views.Library.List;
 using Infragistics.Win.UltraWinEditors;
 using Infragistics.Win.UltraWinGrid;
@@ -19,9 +21,11 @@ namespace Gardavik.Elements.Main.Elements.Tests
     {
         private static GridListControlBase List(Control screen, string type) => MainWindow.Find<GridListControlBase>(screen).First(g => g.GetType().Name.StartsWith(type));
 
-        private static void Press(GridListControlBase list, string tool)
+        private static ToolStripItem Tool(Control list, string tool) => MainWindow.Find<ToolStrip>(list).SelectMany(s => s.Items.Cast<ToolStripItem>()).First(i => i.Name == tool);
+
+        private static void Press(Control list, string tool)
         {
-            MainWindow.Find<ToolStrip>(list).SelectMany(s => s.Items.Cast<ToolStripItem>()).First(i => i.Name == tool).PerformClick();
+            Tool(list, tool).PerformClick();
             MainWindow.Pump();
         }
 
@@ -66,6 +70,48 @@ namespace Gardavik.Elements.Main.Elements.Tests
                 Assert.Equal(material.Name, name.Text);
                 name.Text = "Brick";
                 Assert.Equal("Brick", material.Name);
+            });
+        }
+
+        [Fact]
+        public void TemperatureCurvesTakeNewPointsOnlyWhileTheirItemHasACurve()
+        {
+            ScreenBindingTests.WithNewProject(window =>
+            {
+                Assert.False(Tool(List(window.Navigate("Tools", "AirHandling"), "TemperatureGridList"), "New").Enabled);
+                var screen = window.Navigate("Tools", "Distribution");
+                var day = MainWindow.Find<WaterTemperatureGridListUserControl>(screen).Single(l => l.Parent.Parent.Name == "pnlTemperaturePointsDay");
+                Assert.False(Tool(day, "New").Enabled);
+
+                Press(List(screen, "LibraryItems"), "New");
+                MainWindow.Find<UltraComboEditor>(screen).Single(c => c.Name == "cmbTemperatures").Value = DistributionTemperatureType.Curve;
+                MainWindow.Pump();
+                var points = day.WaterTemperatureCurvePoints;
+                var count = points.Count;
+                Press(day, "New");
+
+                Assert.Equal(count + 1, points.Count);
+                Assert.Equal(points.Count, MainWindow.Find<UltraGrid>(day).Single().Rows.Count);
+            });
+        }
+
+        [Fact]
+        public void ANewTemplatesFieldsShowAndItsDeviceListAddsToIt()
+        {
+            ScreenBindingTests.WithNewProject(window =>
+            {
+                var screen = window.Navigate("Templates", "BuildingControl");
+                Press(List(screen, "Aspects"), "New");
+                Assert.True(MainWindow.Find<UltraTextEditor>(screen).Single(c => c.Name == "txtName").Visible);
+
+                screen = window.Navigate("Templates", "Emission");
+                Press(List(screen, "Aspects"), "New");
+                var devices = MainWindow.Find<ListUserControl>(screen).Single(c => c.Name == "lstEmissionDevices");
+                Assert.True(devices.Visible);
+                Press(devices, "New");
+
+                var template = Assert.Single(window.Resolve<IProjectManager>().CurrentProjectVersion.Templates.EmissionTemplates);
+                Assert.Single(template.Data.EmissionDevices);
             });
         }
 

@@ -205,6 +205,8 @@ public event EventHandler<CellListEventArgs> RequestApplyAspectToCells;
 
 		private void AspectsModelChanged(object sender, NuoGui.DomainModel.Library.ModelChange.ModelChangedEventArgs e)
 		{
+			// As when it opened: the input form shows while the list has a current template (outside the apply state).
+			pnlAspectsInput.Visible = _userControl != null && _grdAspects.BindingSource.Current != null && ViewState != AspectsOperationsViewState.Apply;
 			(_userControl as BindingUserControl)?.UpdateAll();
 		}
 
