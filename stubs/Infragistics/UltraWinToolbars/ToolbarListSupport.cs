@@ -35,7 +35,7 @@ namespace Infragistics.Win.UltraWinToolbars
             control.ContextMenuStrip = popup.CreateContextMenu(this);
         }
 
-        /// <summary>Shows a toolbar added after set-up in the top dock area.</summary>
+        /// <summary>Shows a toolbar added after set-up in the top dock area, in a row below the others.</summary>
         internal void BuildToolbar(UltraToolbar toolbar)
         {
             UltraToolbarsDockArea area = _dockAreas.FirstOrDefault(x => x.DockedPosition == DockedPosition.Top);
@@ -51,6 +51,7 @@ namespace Infragistics.Win.UltraWinToolbars
             }
             toolbar.Strip = strip;
             area.Controls.Add(strip);
+            strip.BringToFront();
             area.Height = area.Controls.Cast<Control>().Sum(x => x.Visible ? x.PreferredSize.Height : 0);
             area.Visible = Visible;
             strip.VisibleChanged += (sender, e) => area.Height = area.Controls.Cast<Control>().Sum(x => x.Visible ? x.PreferredSize.Height : 0);

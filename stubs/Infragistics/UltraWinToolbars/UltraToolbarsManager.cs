@@ -86,7 +86,7 @@ namespace Infragistics.Win.UltraWinToolbars
         {
         }
 
-        /// <summary>Builds a ToolStrip per toolbar, docked at the top; the buttons take caption, image and state from the manager's tool with the same key.</summary>
+        /// <summary>Builds a ToolStrip per toolbar, one row each at the top in the toolbars' order; the buttons take caption, image and state from the manager's tool with the same key.</summary>
         public void EndInit()
         {
             foreach (UltraToolbar toolbar in Toolbars)
@@ -96,7 +96,7 @@ namespace Infragistics.Win.UltraWinToolbars
                 {
                     continue;
                 }
-                var strip = new ToolStrip { Dock = DockStyle.Fill, GripStyle = ToolStripGripStyle.Hidden, Text = toolbar.Text, Visible = toolbar.Visible };
+                var strip = new ToolStrip { Dock = DockStyle.Top, GripStyle = ToolStripGripStyle.Hidden, Text = toolbar.Text, Visible = toolbar.Visible };
                 foreach (ToolBase tool in toolbar.NonInheritedTools)
                 {
                     ToolBase root = Tools.Exists(tool.Key) ? Tools[tool.Key] : tool;
@@ -106,7 +106,8 @@ namespace Infragistics.Win.UltraWinToolbars
                 }
                 toolbar.Strip = strip;
                 area.Controls.Add(strip);
-                area.Height = strip.PreferredSize.Height;
+                strip.BringToFront();
+                area.Height = Toolbars.Where(x => x.Strip?.Parent == area && x.Visible).Sum(x => x.Strip.PreferredSize.Height);
                 area.Visible = _visible;
             }
         }
