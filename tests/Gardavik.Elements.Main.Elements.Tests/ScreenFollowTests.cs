@@ -50,7 +50,7 @@ namespace Gardavik.Elements.Main.Elements.Tests
         }
 
         [Fact]
-        public void AnAddedHeatGeneratorIsListedByItsTypeAndBrandAndItsHiddenPartsTakeNoRoom()
+        public void AnAddedHeatGeneratorIsListedByItsTypeAndBrandAndItsFieldsFitWhereItsHiddenPartsTakeNoRoom()
         {
             ScreenBindingTests.WithNewProject(window =>
             {
@@ -71,6 +71,12 @@ namespace Gardavik.Elements.Main.Elements.Tests
                 var editors = MainWindow.Find<UserControl>(MainWindow.Find<Control>(screen).Single(c => c.Name == "tblGeneratorData")).Where(e => e.Visible).ToList();
                 Assert.Contains(editors, e => e.Name == "HeatPumpUserControl");
                 Assert.All(editors.Where(e => !e.Controls.Cast<Control>().Any(c => c.Visible)), e => Assert.Equal(0, e.Height));
+                // Its type fields lie within the generator's pane, and the list's toolbars lie one below the other.
+                var pane = MainWindow.Find<Control>(screen).Single(c => c.Name == "pnlGeneratorsData");
+                var type = MainWindow.Find<Control>(screen).Single(c => c.Name == "cmbTypeHeatGenerator");
+                Assert.InRange(type.RectangleToScreen(type.ClientRectangle).Right, 0, pane.RectangleToScreen(pane.ClientRectangle).Right);
+                var strips = MainWindow.Find<ToolStrip>(generators).Where(s => s.Visible).ToList();
+                Assert.All(strips, a => Assert.DoesNotContain(strips, b => b != a && b.Bounds.IntersectsWith(a.Bounds)));
             });
         }
     }
