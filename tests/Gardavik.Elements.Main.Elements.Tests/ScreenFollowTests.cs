@@ -91,7 +91,17 @@ namespace Gardavik.Elements.Main.Elements.Tests
                 Press(day, "New");
 
                 Assert.Equal(count + 1, points.Count);
-                Assert.Equal(points.Count, MainWindow.Find<UltraGrid>(day).Single().Rows.Count);
+                var grid = MainWindow.Find<UltraGrid>(day).Single();
+                Assert.Equal(points.Count, grid.Rows.Count);
+
+                // Another item, and back, show each item's curve, though the current point lies beyond the other's.
+                grid.Rows[points.Count - 1].Activate();
+                var items = MainWindow.Find<UltraGrid>(List(screen, "LibraryItems")).Single().Rows;
+                Press(List(screen, "LibraryItems"), "New");
+                Assert.Equal(day.WaterTemperatureCurvePoints.Count, grid.Rows.Count);
+                items[0].Activate();
+                MainWindow.Pump();
+                Assert.Equal(points.Count, grid.Rows.Count);
             });
         }
 

@@ -1,3 +1,4 @@
+using System.ComponentModel;
 using System.Windows.Forms;
 using Gardavik.NuoGui.DomainModel.Library.ModelChange;
 
@@ -9,5 +10,15 @@ namespace Gardavik.NuoGui.Views.Library.List
     public class DomainBindingSource : BindingSource
     {
         public INotifyModelChanged DataSourceAsList => DataSource as INotifyModelChanged;
+
+        /// <summary>On another binding source, no news of new item properties: Mono reads that source anew as it moves to
+        /// another item and tells of them first, which its grid takes for a new list while its position is in the old one.</summary>
+        protected override void OnListChanged(ListChangedEventArgs e)
+        {
+            if (e.ListChangedType != ListChangedType.PropertyDescriptorChanged || !(DataSource is BindingSource))
+            {
+                base.OnListChanged(e);
+            }
+        }
     }
 }
