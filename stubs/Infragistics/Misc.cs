@@ -147,7 +147,7 @@ namespace Infragistics.Win.Misc
         /// twice and so grows at each layout.</summary>
         public override Size GetPreferredSize(Size proposedSize) => Panel == null
             ? base.GetPreferredSize(proposedSize)
-            : new Size(base.GetPreferredSize(proposedSize).Width, Panel.GetPreferredSize(proposedSize).Height + HeaderHeight);
+            : Panel.GetPreferredSize(proposedSize) + new Size(Padding.Horizontal, HeaderHeight);
 
         public void BeginInit()
         {
@@ -160,6 +160,18 @@ namespace Infragistics.Win.Misc
 
     public class UltraExpandableGroupBoxPanel : Panel
     {
+        /// <summary>Also as wide as an auto-sized child docked to its top, bottom or across it wants, as .NET's layout
+        /// counts it (Mono's counts only the heights of docked children).</summary>
+        public override Size GetPreferredSize(Size proposedSize)
+        {
+            var size = base.GetPreferredSize(proposedSize);
+            foreach (Control child in Controls)
+            {
+                if (child.AutoSize && (child.Dock == DockStyle.Top || child.Dock == DockStyle.Bottom || child.Dock == DockStyle.Fill))
+                    size.Width = Math.Max(size.Width, child.GetPreferredSize(Size.Empty).Width + Padding.Horizontal);
+            }
+            return size;
+        }
     }
 
     public enum GroupBoxHeaderClickAction { Default, None, ToggleExpansion, SelectOnClick, AnywhereInHeader, TogglesExpansion, Select, ToggleExpansionWithoutCapture, Toggle, Expansion, ToggleExpansionAndActivateGroupBox, TogglePanelExpansionByClickAnywhere }

@@ -50,6 +50,11 @@ namespace Gardavik.Elements.Main.Elements.Tests
                 var node = MainWindow.Find<TreeView>(window.Form).SelectMany(t => t.Nodes.Cast<TreeNode>()).First(n => n.Text == "Project A data (plugin 1)");
                 var aspect = MainWindow.Find<Control>(window.Navigate("ProjectData", node.Name)).Single(c => c.GetType().Name == "ModuleAspectUserControl");
                 Assert.Equal(window.Form.ActiveMdiChild.ClientSize.Height, InView(aspect, window.Form.ActiveMdiChild).Height);
+
+                // An expandable box is as wide as the table docked to its top: the principal's house number addition beside the street.
+                node = MainWindow.Find<TreeView>(window.Form).SelectMany(t => t.Nodes.Cast<TreeNode>()).First(n => n.Text == "Principal");
+                var addition = MainWindow.Find<Control>(window.Navigate("ProjectData", node.Name)).Single(c => c.Name == "txtVisitorNrAddition");
+                Assert.Equal(addition.ClientSize, InView(addition, addition.Parent.Parent.Parent).Size);
             }
         }
 
