@@ -24,13 +24,14 @@ namespace Gardavik.Elements.Main.Elements.Tests
             return window;
         }
 
-        /// <summary>The part of the control that its parents up to the window leave in view, on the screen.</summary>
+        /// <summary>The part of the control that its parents up to the window leave in view, on the screen (a scrolling
+        /// window: in its scrolling area).</summary>
         private static Rectangle InView(Control control, Control window)
         {
             var area = control.RectangleToScreen(control.ClientRectangle);
             for (var parent = control.Parent; parent != window.Parent; parent = parent.Parent)
             {
-                area.Intersect(parent.RectangleToScreen(parent.ClientRectangle));
+                area.Intersect(parent.RectangleToScreen(parent == window && window is ScrollableControl scroll && scroll.AutoScroll ? scroll.DisplayRectangle : parent.ClientRectangle));
             }
             return area;
         }
@@ -50,6 +51,13 @@ namespace Gardavik.Elements.Main.Elements.Tests
                 var node = MainWindow.Find<TreeView>(window.Form).SelectMany(t => t.Nodes.Cast<TreeNode>()).First(n => n.Text == "Project A data (plugin 1)");
                 var aspect = MainWindow.Find<Control>(window.Navigate("ProjectData", node.Name)).Single(c => c.GetType().Name == "ModuleAspectUserControl");
                 Assert.Equal(window.Form.ActiveMdiChild.ClientSize.Height, InView(aspect, window.Form.ActiveMdiChild).Height);
+
+                // An air handling unit, wider than its screen: every field lies in the screen's scrolling area.
+                var units = window.Navigate("Tools", "AirHandling");
+                var unit = MainWindow.Find<Control>(units).Single(c => c.GetType().Name == "AirHandlingUserControl");
+                MainWindow.Find<ToolStrip>(units).Where(s => !unit.Contains(s)).SelectMany(s => s.Items.Cast<ToolStripItem>()).First(i => i.Name == "New").PerformClick();
+                MainWindow.Pump();
+                Assert.Empty(MainWindow.Find<Control>(unit).Where(c => c.Visible && c.TabStop && !(c is Panel) && InView(c, unit).Width < Math.Min(8, c.Width)).Select(c => c.Name));
             }
         }
 
