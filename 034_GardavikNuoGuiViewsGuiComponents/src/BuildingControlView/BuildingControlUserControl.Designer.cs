@@ -193,7 +193,6 @@ public partial class BuildingControlUserControl
         resources.ApplyResources(pnlTimeSchedule, "pnlTimeSchedule");
         pnlTimeSchedule.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
         helpProvider1.SetShowHelp(pnlTimeSchedule.ClientArea, (bool)resources.GetObject("pnlTimeSchedule.ClientArea.ShowHelp"));
-        tblRoomRequirements.SetColumnSpan(pnlTimeSchedule, 3);
         pnlTimeSchedule.Name = "pnlTimeSchedule";
         helpProvider1.SetShowHelp(pnlTimeSchedule, (bool)resources.GetObject("pnlTimeSchedule.ShowHelp"));
         // 
@@ -1244,6 +1243,8 @@ public partial class BuildingControlUserControl
         tblRoomRequirements.BackColor = System.Drawing.Color.Transparent;
         tblRoomRequirements.Controls.Add(lblAveragePercentage, 0, 2);
         tblRoomRequirements.Controls.Add(pnlTimeSchedule, 0, 1);
+        // After the table's resources: Mono keeps a span in the table's settings, which its LayoutSettings entry replaces.
+        tblRoomRequirements.SetColumnSpan(pnlTimeSchedule, 3);
         tblRoomRequirements.Controls.Add(lblTimescheduleInput, 0, 0);
         tblRoomRequirements.Controls.Add(lnk2TimescheduleLibrary, 1, 0);
         tblRoomRequirements.Name = "tblRoomRequirements";
