@@ -33,6 +33,8 @@ namespace Gardavik.NuoGui.Views.Library.Tests
                 data[1, 9] = 50;
                 presenter.TimeScheduleData = data;
                 UltraGrid grid = Find<UltraGrid>(view, "grdTimeSchedule");
+                // Shown, the grid keeps its hours sized to their contents.
+                Assert.True(grid.DisplayLayout.Bands[0].Columns[1].Width < 50);
                 Assert.Equal(System.Drawing.Color.FromArgb(0, 255, 0), grid.Rows[0].Cells[9].Appearance.BackColor);
                 Assert.Equal(50, presenter.TimeScheduleData[1, 9]);
 

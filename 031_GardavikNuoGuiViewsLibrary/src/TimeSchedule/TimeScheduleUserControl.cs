@@ -195,6 +195,20 @@ namespace Gardavik.NuoGui.Views.Library.TimeSchedule
             var table = CreateDataTable();
             grdTimeSchedule.DataSource = table;
 
+            InitializeColumns(band);
+            // Mono's grid makes its columns and rows anew when it gets its handle or binding context:
+            // they are set up, shown or hidden and sized again then.
+            grdTimeSchedule.InitializeLayout += (sender, e) =>
+            {
+                InitializeColumns(e.Layout.Bands[0]);
+                UpdateTimeScheduleAndLegend();
+            };
+
+            TimeScheduleRowDependencyModule();
+        }
+
+        private static void InitializeColumns(UltraGridBand band)
+        {
             // The day-name column cannot be edited; the hour columns get their values only through
             // buttons, the menu and the TimeScheduleData setter.
             band.Columns[DayKey].CellActivation = Activation.NoEdit;
@@ -204,8 +218,6 @@ namespace Gardavik.NuoGui.Views.Library.TimeSchedule
                 band.Columns[column].CellAppearance.TextHAlign = HAlign.Center;
                 band.Columns[column].CellAppearance.TextVAlign = VAlign.Middle;
             }
-
-            TimeScheduleRowDependencyModule();
         }
 
         /// <summary>
