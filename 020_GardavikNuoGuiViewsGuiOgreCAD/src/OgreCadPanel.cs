@@ -1334,8 +1334,9 @@ namespace Gardavik.NuoGui.Views.GuiOgreCAD
                 helpProvider1.SetShowHelp(OgreContentPanel, true);
                 OgreContentPanel.Dock = DockStyle.Fill;
                 // This is added after InitializeComponent has docked the toolbars and status bar,
-                // so it fills the space that is left.
+                // and laid out after them, so it fills the space that is left.
                 Controls.Add(OgreContentPanel);
+                OgreContentPanel.BringToFront();
             }
         }
 

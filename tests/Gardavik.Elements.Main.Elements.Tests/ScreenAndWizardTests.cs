@@ -54,6 +54,21 @@ namespace Gardavik.Elements.Main.Elements.Tests
         }
 
         [Fact]
+        public void AListScreenWithThe3DViewShowsItsListAcrossAndTheViewsCommandFieldInItsWindow()
+        {
+            using (var window = WithNewProject())
+            {
+                var screen = window.Navigate("Properties", "Buildings");
+                var form = window.Form.ActiveMdiChild;
+                var list = MainWindow.Find<Control>(screen).Single(c => c.Name == "grdBuildings");
+                var command = MainWindow.Find<Control>(screen).Single(c => c.Name == "txtKeyboardCommand");
+
+                Assert.True(InView(list, form).Width > form.ClientSize.Width * 3 / 4);
+                Assert.Equal(command.ClientSize, InView(command, form).Size);
+            }
+        }
+
+        [Fact]
         public void TheReportSettingsDialogShowsItsButtonsWhole()
         {
             using (var window = WithNewProject())

@@ -197,7 +197,14 @@ namespace Infragistics.Win.UltraWinToolbars
         public bool Visible
         {
             get => _visible;
-            set { _visible = value; if (Strip != null) Strip.Visible = value; }
+            set
+            {
+                // The dock area keeps the height of the toolbars it shows.
+                if (Strip?.Parent != null && value != _visible)
+                    Strip.Parent.Height += (value ? 1 : -1) * Strip.PreferredSize.Height;
+                _visible = value;
+                if (Strip != null) Strip.Visible = value;
+            }
         }
 
         internal ToolStrip Strip { get; set; }
