@@ -111,7 +111,7 @@ namespace Gardavik.WinForms.Control
         throw new ArgumentNullException(nameof(types));
       }
 
-      foreach (PropertyInfo property in dataType.GetProperties().Where(x => x.PropertyType.IsGenericIList()).ToArray())
+      foreach (PropertyInfo property in dataType.GetProperties().Where(x => x.PropertyType.IsGenericIList() && new PropertyInfoWrapper(x).Visible).ToArray())
       {
         foreach (Type type in property.PropertyType.GetGenericArguments())
         {

@@ -171,11 +171,12 @@ namespace Gardavik.WinForms.Control
 
         private void AddStatementsToFormatEventHandler()
         {
-            // The generated handler casts e.Value to DateTime, so whatever value the binding
-            // passes in must be a DateTime for the cast to succeed.
-            var cast = new CodeVariableReferenceExpression(EventArgsName).ToProperty("Value").ToCast(typeof(DateTime));
-            var invoke = DateTimePickerField.ToReference().ToInvokeWithParameters(x => DateTimePickerExtensions.SetNullableValue(x, null), cast);
+            // The generated handler casts e.Value to DateTime?, so an unset date (null) empties the
+            // picker, and hands the binding the picker's value, which it then sets unchanged.
+            var property = new CodeVariableReferenceExpression(EventArgsName).ToProperty("Value");
+            var invoke = DateTimePickerField.ToReference().ToInvokeWithParameters(x => DateTimePickerExtensions.SetNullableValue(x, null), property.ToCast(typeof(DateTime?)));
             _formatEventHandler.Statements.Add(invoke);
+            _formatEventHandler.Statements.Add(new CodeAssignStatement(property, DateTimePickerField.ToReference().ToProperty(x => x.Value)));
         }
 
         private void AddStatementsToParseEventHandler()

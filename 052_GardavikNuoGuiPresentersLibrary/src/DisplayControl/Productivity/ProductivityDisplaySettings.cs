@@ -4,6 +4,7 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Linq;
 using System.ComponentModel.DataAnnotations;
+using Gardavik.ComponentModel.DataAnnotations;
 using Gardavik.Elements.DomainModel;
 using Gardavik.NuoGui.Presenters.Library.DisplayControl;
 using Gardavik.NuoGui.Presenters.Library.DisplayControl.DailyGraph;
@@ -71,6 +72,8 @@ namespace Gardavik.NuoGui.Presenters.Library.DisplayControl.Productivity
     /// <summary>
     /// Settings of the productivity chart.
     /// </summary>
+    [Serializable]
+    [TypeName(Name = "DailyGraphDisplaySettingsCaption", ResourceType = typeof(ResultsDailyGraphResources))]
     public class ProductivityDisplaySettings : DisplaySettingsBase, IEquatable<ProductivityDisplaySettings>, ICloneable
     {
         #region Properties
@@ -78,14 +81,19 @@ namespace Gardavik.NuoGui.Presenters.Library.DisplayControl.Productivity
         /// <summary>
         /// PeriodType gives the length of the shown interval, Period the actual dates.
         /// </summary>
+        [Visible(false)]
         public DateRange Period { get; set; }
+        [Display(Name = "PeriodCaption", ResourceType = typeof(ResultsDailyGraphResources))]
         public ResultsPeriodType PeriodType { get; set; }
 
         /// <summary>
         /// The entries are nullable, so a null entry may appear beside None.
         /// </summary>
+        [Visible(false)]
         public List<ResultsProductivityDataType?> DataTypes { get; set; }
+        [Visible(false)]
         public ResultsProductivityLevelType LevelType { get; set; }
+        [Visible(false)]
         public GraphicsSettingType GraphicsSetting { get; set; }
 
         /// <summary>
@@ -94,6 +102,8 @@ namespace Gardavik.NuoGui.Presenters.Library.DisplayControl.Productivity
         /// <value>
         /// The user interface selected room.
         /// </value>
+        [Visible(false)]
+        [field: NonSerialized]
         public object UiRoom { get; set; }
 
         /// <summary>
@@ -102,23 +112,30 @@ namespace Gardavik.NuoGui.Presenters.Library.DisplayControl.Productivity
         /// <value>
         /// The user interface selected building.
         /// </value>
+        [Visible(false)]
+        [field: NonSerialized]
         public Building UiBuilding { get; set; }
 
+        [Display(Name = "CalendarDateCaption", ResourceType = typeof(ResultsDailyGraphResources))]
         public DateTime? CalendarDate { get; set; }
 
         /// <summary>
         /// The one data type drawn for every enabled room in compare mode.
         /// </summary>
+        [Visible(false)]
         public ResultsProductivityDataType RoomResultSelected { get; set; }
 
         /// <summary>
         /// The rooms enabled in compare mode with their line colours; not part of equality.
         /// </summary>
+        [Visible(false)]
+        [field: NonSerialized]
         public Dictionary<Room, Color> RoomColorDictionary { get; private set; } = new Dictionary<Room, Color>();
 
         /// <summary>
         /// LevelType and GraphicsSetting as one value; Building has no compare variant.
         /// </summary>
+        [Visible(false)]
         public ExtendedProductivityLevel ExtendedLevel
         {
             get => ConstructExtendedLevel(LevelType, GraphicsSetting);
