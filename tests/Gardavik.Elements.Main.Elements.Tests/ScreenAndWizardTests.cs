@@ -77,6 +77,30 @@ namespace Gardavik.Elements.Main.Elements.Tests
         }
 
         [Fact]
+        public void TheBuildingSimulationReportSettingsShowTheProductivityChartsPeriodAndAreKeptWithOk()
+        {
+            using (var window = WithNewProject())
+            {
+                string[] fields = null;
+                window.Answer = dialog =>
+                {
+                    MainWindow.Pump();
+                    var settings = MainWindow.Find<Control>(dialog).Single(c => c.GetType().Name == "ProductivityDisplaySettingsControl");
+                    fields = MainWindow.Find<Control>(settings).Where(c => c is ComboBox || c is DateTimePicker).Select(c => c.Name).ToArray();
+                    MainWindow.Press(dialog, "Ok");
+                    return true;
+                };
+                var bar = MainWindow.Find<UltraExplorerBar>(window.Form).Single();
+                var edit = MainWindow.Find<TreeView>(bar.Groups["Results"].Container).SelectMany(t => t.Nodes.Cast<TreeNode>())
+                    .Where(n => n.Text == "Building simulation display name").SelectMany(n => n.Nodes.Cast<TreeNode>()).Single(n => n.Text == "Edit Report");
+                edit.TreeView.SelectedNode = edit;
+                MainWindow.Pump();
+
+                Assert.Equal(new[] { "comboBoxPeriodType", "dateTimePickerCalendarDate" }, fields);
+            }
+        }
+
+        [Fact]
         public void TheViewMenuOpensTheCalculationControlPanelOnlyWithAProjectOpen()
         {
             using (var window = new MainWindow(dialog => MainWindow.Disclaimer(dialog, "Start demo")))
