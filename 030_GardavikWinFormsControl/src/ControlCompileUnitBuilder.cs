@@ -71,7 +71,7 @@ namespace Gardavik.WinForms.Control
 
       _codeNamespace.Types.Add(codeType);
 
-      // Each element type of a generic list property, at any depth, also gets its own control type
+      // Each element type of a visible generic list property, at any depth, also gets its own control type
       // in the same namespace.
       foreach (Type genericType in GetGenericTypeArgumentsFromGenericListProperties(DataType))
       {
