@@ -71,7 +71,7 @@ namespace Gardavik.WinForms.Control
 
       _codeNamespace.Types.Add(codeType);
 
-      // Each element type of a generic list property, at any depth, also gets its own control type
+      // Each element type of a visible generic list property, at any depth, also gets its own control type
       // in the same namespace.
       foreach (Type genericType in GetGenericTypeArgumentsFromGenericListProperties(DataType))
       {
@@ -111,7 +111,7 @@ namespace Gardavik.WinForms.Control
         throw new ArgumentNullException(nameof(types));
       }
 
-      foreach (PropertyInfo property in dataType.GetProperties().Where(x => x.PropertyType.IsGenericIList()).ToArray())
+      foreach (PropertyInfo property in dataType.GetProperties().Where(x => x.PropertyType.IsGenericIList() && new PropertyInfoWrapper(x).Visible).ToArray())
       {
         foreach (Type type in property.PropertyType.GetGenericArguments())
         {
