@@ -109,6 +109,7 @@ namespace Gardavik.Elements.Views.Plugin
             // The handler is attached after the editors are bound, so the aspect editor is
             // refreshed whenever the selected template changes.
             _grdAspectTemplates.BindingSource.CurrentChanged += BindingSourceItemsCurrentChanged;
+            _grdAspectTemplates.BindingSource.ListChanged += BindingSourceItemsListChanged;
 		}
 
 		private void SetLayout()
@@ -149,6 +150,19 @@ namespace Gardavik.Elements.Views.Plugin
             moduleAspectUserControl.SetAspectValues(Definition, aspect);
 
 			tblModuleAspectTemplates.Visible = templ != null;
+		}
+
+		/// <summary>
+		/// Mono's binding source tells no change of its current item when an empty list gets its first template, and its
+		/// bindings don't follow the current template's fields (a new template is named once it is in the list).
+		/// </summary>
+		private void BindingSourceItemsListChanged(object sender, ListChangedEventArgs e)
+		{
+			BindingSourceItemsCurrentChanged(sender, e);
+			foreach (Binding binding in _grdAspectTemplates.BindingSource.CurrencyManager.Bindings)
+			{
+				binding.ReadValue();
+			}
 		}
 
 		#endregion

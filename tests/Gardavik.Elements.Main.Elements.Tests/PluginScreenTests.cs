@@ -9,6 +9,7 @@ using Gardavik.Elements.PluginHost;
 using Gardavik.Elements.Presenters.Plugin;
 using Gardavik.Elements.Views.Plugin;
 using Gardavik.NuoGui.DomainModel.Interfaces;
+using Infragistics.Win.UltraWinEditors;
 using Infragistics.Win.UltraWinExplorerBar;
 using Xunit;
 
@@ -69,6 +70,27 @@ namespace Gardavik.Elements.Main.Elements.Tests
                 window.Answer = dialog => { MainWindow.Press(dialog, "Yes"); return true; };
                 window.Click("Close");
                 Assert.Null(window.Resolve<IProjectManager>().CurrentProject);
+            }
+        }
+
+        // Mono's binding source told no change of its current template when the empty list got its first one: the
+        // template's own fields stayed hidden, its control was never made, and the name field kept the unnumbered name.
+        [Fact]
+        public void ANewPlugInTemplatesFieldsShowAndEditIt()
+        {
+            using (var window = new MainWindow(dialog => MainWindow.Disclaimer(dialog, "Start demo")))
+            {
+                window.Click("New empty project");
+                var screen = Open(window, "Templates", "Reverberation time");
+                MainWindow.Find<ToolStrip>(screen).SelectMany(s => s.Items.Cast<ToolStripItem>()).First(i => i.Name == "New").PerformClick();
+                MainWindow.Pump();
+
+                var template = window.Resolve<IProjectManager>().CurrentProjectVersion.ModuleAspectTemplates.Single();
+                Assert.Equal(template.Name, MainWindow.Find<UltraTextEditor>(screen).Last(c => c.Name == "txtName").Value);
+                var hard = MainWindow.Find<UltraCheckEditor>(screen).Single(c => c.Name == "chkHasHardObjects");
+                Assert.True(hard.Visible);
+                hard.Checked = !hard.Checked;
+                Assert.Equal(hard.Checked, template.Data.Data.GetType().GetProperty("HasHardObjects").GetValue(template.Data.Data));
             }
         }
     }
