@@ -27,7 +27,7 @@ namespace Gardavik.Elements.Main.Elements.Tests
             var bar = MainWindow.Find<UltraExplorerBar>(window.Form).Single();
             var header = MainWindow.Find<Label>(bar).First(l => ((UltraExplorerBarGroup)l.Tag).Key == group);
             typeof(Control).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(header, new object[] { EventArgs.Empty });
-            var node = MainWindow.Find<TreeView>(bar.Groups[group].Container).SelectMany(t => t.Nodes.Cast<TreeNode>()).First(n => n.Text == text);
+            var node = MainWindow.Find<TreeView>(bar.Groups[group].Container).SelectMany(t => t.Nodes.Cast<TreeNode>()).SelectMany(n => new[] { n }.Concat(n.Nodes.Cast<TreeNode>())).First(n => n.Text == text);
             node.TreeView.SelectedNode = node;
             MainWindow.Pump();
             return window.Form.ActiveMdiChild;
@@ -91,6 +91,28 @@ namespace Gardavik.Elements.Main.Elements.Tests
                 Assert.True(hard.Visible);
                 hard.Checked = !hard.Checked;
                 Assert.Equal(hard.Checked, template.Data.Data.GetType().GetProperty("HasHardObjects").GetValue(template.Data.Data));
+            }
+        }
+
+        // Closing the project takes the plug-ins' items out of the navigation bar; the selected one's neighbour was
+        // selected in its place and opened, the comfort charts with no project (NullReferenceException).
+        [Fact]
+        public void TheProjectClosesWithAPlugInResultsItemSelected()
+        {
+            using (var window = new MainWindow(dialog => MainWindow.Disclaimer(dialog, "Start demo")))
+            {
+                window.Click("New empty project");
+                try
+                {
+                    Open(window, "Results", "Edit Report");
+                }
+                catch (InvalidOperationException)
+                {
+                    // The report settings dialog it opens may fault under Mono (issue 22); the item stays selected.
+                }
+                window.Answer = dialog => { MainWindow.Press(dialog, "Yes"); return true; };
+                window.Click("Close");
+                Assert.Null(window.Resolve<IProjectManager>().CurrentProject);
             }
         }
     }

@@ -346,7 +346,19 @@ namespace Infragistics.Win.UltraWinTree
 
         public bool Contains(UltraTreeNode node) => _nodes.Contains(node);
 
-        public void Remove(UltraTreeNode node) => _nodes.Remove(node);
+        public void Remove(UltraTreeNode node)
+        {
+            // UltraTree selects no other node in place of a removed selected one (Mono's tree view does, and tells it).
+            for (var selected = node.TreeView?.SelectedNode; selected != null; selected = selected.Parent)
+            {
+                if (selected == node)
+                {
+                    node.TreeView.SelectedNode = null;
+                    break;
+                }
+            }
+            _nodes.Remove(node);
+        }
 
         public void Insert(int index, UltraTreeNode node) => _nodes.Insert(index, node);
 
