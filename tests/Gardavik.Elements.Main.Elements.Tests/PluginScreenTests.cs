@@ -9,6 +9,7 @@ using Gardavik.Elements.PluginHost;
 using Gardavik.Elements.Presenters.Plugin;
 using Gardavik.Elements.Views.Plugin;
 using Gardavik.NuoGui.DomainModel.Interfaces;
+using Infragistics.Win.UltraWinEditors;
 using Infragistics.Win.UltraWinExplorerBar;
 using Xunit;
 
@@ -26,7 +27,7 @@ namespace Gardavik.Elements.Main.Elements.Tests
             var bar = MainWindow.Find<UltraExplorerBar>(window.Form).Single();
             var header = MainWindow.Find<Label>(bar).First(l => ((UltraExplorerBarGroup)l.Tag).Key == group);
             typeof(Control).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(header, new object[] { EventArgs.Empty });
-            var node = MainWindow.Find<TreeView>(bar.Groups[group].Container).SelectMany(t => t.Nodes.Cast<TreeNode>()).First(n => n.Text == text);
+            var node = MainWindow.Find<TreeView>(bar.Groups[group].Container).SelectMany(t => t.Nodes.Cast<TreeNode>()).SelectMany(n => new[] { n }.Concat(n.Nodes.Cast<TreeNode>())).First(n => n.Text == text);
             node.TreeView.SelectedNode = node;
             MainWindow.Pump();
             return window.Form.ActiveMdiChild;
@@ -66,6 +67,49 @@ namespace Gardavik.Elements.Main.Elements.Tests
                 MainWindow.Find<ToolStrip>(screen).SelectMany(s => s.Items.Cast<ToolStripItem>()).First(i => i.Name == "New").PerformClick();
                 MainWindow.Pump();
 
+                window.Answer = dialog => { MainWindow.Press(dialog, "Yes"); return true; };
+                window.Click("Close");
+                Assert.Null(window.Resolve<IProjectManager>().CurrentProject);
+            }
+        }
+
+        // Mono's binding source told no change of its current template when the empty list got its first one: the
+        // template's own fields stayed hidden, its control was never made, and the name field kept the unnumbered name.
+        [Fact]
+        public void ANewPlugInTemplatesFieldsShowAndEditIt()
+        {
+            using (var window = new MainWindow(dialog => MainWindow.Disclaimer(dialog, "Start demo")))
+            {
+                window.Click("New empty project");
+                var screen = Open(window, "Templates", "Reverberation time");
+                MainWindow.Find<ToolStrip>(screen).SelectMany(s => s.Items.Cast<ToolStripItem>()).First(i => i.Name == "New").PerformClick();
+                MainWindow.Pump();
+
+                var template = window.Resolve<IProjectManager>().CurrentProjectVersion.ModuleAspectTemplates.Single();
+                Assert.Equal(template.Name, MainWindow.Find<UltraTextEditor>(screen).Last(c => c.Name == "txtName").Value);
+                var hard = MainWindow.Find<UltraCheckEditor>(screen).Single(c => c.Name == "chkHasHardObjects");
+                Assert.True(hard.Visible);
+                hard.Checked = !hard.Checked;
+                Assert.Equal(hard.Checked, template.Data.Data.GetType().GetProperty("HasHardObjects").GetValue(template.Data.Data));
+            }
+        }
+
+        // Closing the project takes the plug-ins' items out of the navigation bar; the selected one's neighbour was
+        // selected in its place and opened, the comfort charts with no project (NullReferenceException).
+        [Fact]
+        public void TheProjectClosesWithAPlugInResultsItemSelected()
+        {
+            using (var window = new MainWindow(dialog => MainWindow.Disclaimer(dialog, "Start demo")))
+            {
+                window.Click("New empty project");
+                try
+                {
+                    Open(window, "Results", "Edit Report");
+                }
+                catch (InvalidOperationException)
+                {
+                    // The report settings dialog it opens may fault under Mono (issue 22); the item stays selected.
+                }
                 window.Answer = dialog => { MainWindow.Press(dialog, "Yes"); return true; };
                 window.Click("Close");
                 Assert.Null(window.Resolve<IProjectManager>().CurrentProject);
