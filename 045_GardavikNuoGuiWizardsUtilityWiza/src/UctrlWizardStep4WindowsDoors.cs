@@ -886,7 +886,7 @@ namespace Gardavik.NuoGui.Wizards.Utility.WizardPages
             // 
             resources.ApplyResources(this.tableLayoutPanel3, "tableLayoutPanel3");
             this.tableLayoutPanelParent.SetColumnSpan(this.tableLayoutPanel3, 4);
-            this.tableLayoutPanel3.Controls.Add(this.lblLeftPercentage, 0, 0);
+            this.tableLayoutPanel3.Controls.Add(this.lblLeftPercentage, 1, 0);
             this.tableLayoutPanel3.Controls.Add(this.uneLeftPercentage, 0, 0);
             this.tableLayoutPanel3.Controls.Add(this.uneLeftWidth, 2, 0);
             this.tableLayoutPanel3.Controls.Add(this.lblLeftX, 3, 0);
