@@ -1,4 +1,5 @@
-// Stand-in for the Infragistics grid-bag layout panel: lays its children side by side, each as wide as its preferred share.
+// Stand-in for the Infragistics grid-bag layout panel: lays its children in the cells of their constraints (a negative origin,
+// the default, is the cell after the previous child), each column and row as wide as its preferred share.
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
@@ -13,9 +14,9 @@ namespace Infragistics.Win.Layout
     {
         public FillType Fill { get; set; }
 
-        public int OriginX { get; set; }
+        public int OriginX { get; set; } = -1;
 
-        public int OriginY { get; set; }
+        public int OriginY { get; set; } = -1;
 
         public int SpanX { get; set; } = 1;
 
@@ -54,16 +55,56 @@ namespace Infragistics.Win.Misc
         {
             base.OnLayout(levent);
             var children = Controls.Cast<Control>().Where(c => c.Visible).Reverse().ToList();
-            int total = children.Sum(c => _preferredSizes.TryGetValue(c, out var size) ? size.Width : c.Width);
-            int x = 0;
+            var cells = new Dictionary<Control, Rectangle>();
+            int nextX = 0, lastY = 0;
             foreach (var child in children)
             {
-                int preferred = _preferredSizes.TryGetValue(child, out var size) ? size.Width : child.Width;
-                int width = total > 0 ? preferred * ClientSize.Width / total : 0;
-                bool fill = _constraints.TryGetValue(child, out var constraint) && constraint.Fill != FillType.None;
-                child.SetBounds(x, 0, fill ? width : preferred, fill ? ClientSize.Height : child.Height);
-                x += width;
+                var constraint = _constraints.TryGetValue(child, out var given) ? given : new GridBagConstraint();
+                var cell = new Rectangle(constraint.OriginX >= 0 ? constraint.OriginX : nextX, constraint.OriginY >= 0 ? constraint.OriginY : lastY,
+                                         System.Math.Max(1, constraint.SpanX), System.Math.Max(1, constraint.SpanY));
+                cells[child] = cell;
+                nextX = cell.Right;
+                lastY = cell.Y;
             }
+            var widths = new int[cells.Values.Select(c => c.Right).DefaultIfEmpty(0).Max()];
+            var heights = new int[cells.Values.Select(c => c.Bottom).DefaultIfEmpty(0).Max()];
+            // Single cells first; a spanning child then widens the last column (row) it spans by what it lacks.
+            foreach (var spanning in new[] { false, true })
+            {
+                foreach (var child in children)
+                {
+                    var cell = cells[child];
+                    var preferred = _preferredSizes.TryGetValue(child, out var size) ? size : child.Size;
+                    if (cell.Width > 1 == spanning) Grow(widths, cell.X, cell.Right, preferred.Width);
+                    if (cell.Height > 1 == spanning) Grow(heights, cell.Y, cell.Bottom, preferred.Height);
+                }
+            }
+            int[] xs = Offsets(widths, ClientSize.Width), ys = Offsets(heights, ClientSize.Height);
+            foreach (var child in children)
+            {
+                var cell = cells[child];
+                var preferred = _preferredSizes.TryGetValue(child, out var size) ? size : child.Size;
+                var fill = _constraints.TryGetValue(child, out var constraint) ? constraint.Fill : FillType.None;
+                int width = xs[cell.Right] - xs[cell.X], height = ys[cell.Bottom] - ys[cell.Y];
+                child.SetBounds(xs[cell.X], ys[cell.Y], fill == FillType.Both || fill == FillType.Horizontal ? width : preferred.Width,
+                                fill == FillType.Both || fill == FillType.Vertical ? height : child.Height);
+            }
+        }
+
+        private static void Grow(int[] sizes, int from, int to, int wanted)
+        {
+            int have = 0;
+            for (int i = from; i < to; i++) have += sizes[i];
+            if (wanted > have) sizes[to - 1] += wanted - have;
+        }
+
+        /// <summary>Where each column (row) starts, the sizes scaled to the room there is; the last entry is the end.</summary>
+        private static int[] Offsets(int[] sizes, int room)
+        {
+            int total = sizes.Sum();
+            var offsets = new int[sizes.Length + 1];
+            for (int i = 0; i < sizes.Length; i++) offsets[i + 1] = offsets[i] + (total > 0 ? sizes[i] * room / total : 0);
+            return offsets;
         }
     }
 }
