@@ -333,7 +333,6 @@ namespace Gardavik.NuoGui.Views.GuiComponents.EmissionView
             resources.ApplyResources(this.pnlTimeSchedule, "pnlTimeSchedule");
             this.pnlTimeSchedule.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
             this.helpProvider1.SetShowHelp(this.pnlTimeSchedule.ClientArea, ((bool)(resources.GetObject("pnlTimeSchedule.ClientArea.ShowHelp"))));
-            this.doubleBufferedTableLayoutPanel1.SetColumnSpan(this.pnlTimeSchedule, 2);
             this.pnlTimeSchedule.Name = "pnlTimeSchedule";
             this.helpProvider1.SetShowHelp(this.pnlTimeSchedule, ((bool)(resources.GetObject("pnlTimeSchedule.ShowHelp"))));
             // 
@@ -1908,6 +1907,8 @@ namespace Gardavik.NuoGui.Views.GuiComponents.EmissionView
             this.doubleBufferedTableLayoutPanel1.Controls.Add(this.lnk2OperatingTimesLibrary, 1, 3);
             this.doubleBufferedTableLayoutPanel1.Controls.Add(this.cmbControlOn, 1, 2);
             this.doubleBufferedTableLayoutPanel1.Controls.Add(this.pnlTimeSchedule, 0, 4);
+            // After the table's resources: Mono keeps a span in the table's settings, which its LayoutSettings entry replaces.
+            this.doubleBufferedTableLayoutPanel1.SetColumnSpan(this.pnlTimeSchedule, 2);
             this.doubleBufferedTableLayoutPanel1.Name = "doubleBufferedTableLayoutPanel1";
             this.helpProvider1.SetShowHelp(this.doubleBufferedTableLayoutPanel1, ((bool)(resources.GetObject("doubleBufferedTableLayoutPanel1.ShowHelp"))));
             // 

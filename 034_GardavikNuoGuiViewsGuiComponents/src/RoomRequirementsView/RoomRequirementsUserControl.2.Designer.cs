@@ -285,7 +285,6 @@ namespace Gardavik.NuoGui.Views.GuiComponents.RoomRequirementsView
 			resources.ApplyResources(this.pnlTimeSchedule, "pnlTimeSchedule");
 			this.pnlTimeSchedule.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
 			this.helpProvider1.SetShowHelp(this.pnlTimeSchedule.ClientArea, ((bool)(resources.GetObject("pnlTimeSchedule.ClientArea.ShowHelp"))));
-			this.tblRoomRequirements.SetColumnSpan(this.pnlTimeSchedule, 4);
 			this.pnlTimeSchedule.Name = "pnlTimeSchedule";
 			this.helpProvider1.SetShowHelp(this.pnlTimeSchedule, ((bool)(resources.GetObject("pnlTimeSchedule.ShowHelp"))));
 			// 
@@ -1280,6 +1279,8 @@ namespace Gardavik.NuoGui.Views.GuiComponents.RoomRequirementsView
 			this.tblRoomRequirements.BackColor = System.Drawing.Color.Transparent;
 			this.tblRoomRequirements.Controls.Add(this.lblAveragePercentage, 0, 5);
 			this.tblRoomRequirements.Controls.Add(this.pnlTimeSchedule, 0, 4);
+			// After the table's resources: Mono keeps a span in the table's settings, which its LayoutSettings entry replaces.
+			this.tblRoomRequirements.SetColumnSpan(this.pnlTimeSchedule, 4);
 			this.tblRoomRequirements.Controls.Add(this.lblTimescheduleInput, 0, 3);
 			this.tblRoomRequirements.Controls.Add(this.chkHumidityOfAir, 0, 6);
 			this.tblRoomRequirements.Controls.Add(this.chkFanAirflowRateCompliesWithBuildingCode, 0, 7);
