@@ -57,12 +57,15 @@ namespace Gardavik.Elements.Main.Elements.Tests
                 var addition = MainWindow.Find<Control>(window.Navigate("ProjectData", node.Name)).Single(c => c.Name == "txtVisitorNrAddition");
                 Assert.Equal(addition.ClientSize, InView(addition, addition.Parent.Parent.Parent).Size);
 
-                // An air handling unit, wider than its screen: every field lies in the screen's scrolling area.
-                var units = window.Navigate("Tools", "AirHandling");
-                var unit = MainWindow.Find<Control>(units).Single(c => c.GetType().Name == "AirHandlingUserControl");
-                MainWindow.Find<ToolStrip>(units).Where(s => !unit.Contains(s)).SelectMany(s => s.Items.Cast<ToolStripItem>()).First(i => i.Name == "New").PerformClick();
-                MainWindow.Pump();
-                Assert.Empty(MainWindow.Find<Control>(unit).Where(c => c.Visible && c.TabStop && !(c is Panel) && InView(c, unit).Width < Math.Min(8, c.Width)).Select(c => c.Name));
+                // An air handling unit and an architectural template, wider than their screens: every field lies in the screen's scrolling area.
+                foreach (var item in new[] { "Tools/AirHandling/AirHandlingUserControl", "Templates/Architectural/ArchitecturalUserControl" }.Select(x => x.Split('/')))
+                {
+                    var units = window.Navigate(item[0], item[1]);
+                    var unit = MainWindow.Find<Control>(units).Single(c => c.GetType().Name == item[2]);
+                    MainWindow.Find<ToolStrip>(units).Where(s => !unit.Contains(s)).SelectMany(s => s.Items.Cast<ToolStripItem>()).First(i => i.Name == "New").PerformClick();
+                    MainWindow.Pump();
+                    Assert.Empty(MainWindow.Find<Control>(unit).Where(c => c.Visible && c.TabStop && !(c is Panel) && InView(c, unit).Width < Math.Min(8, c.Width)).Select(c => c.Name));
+                }
             }
         }
 
