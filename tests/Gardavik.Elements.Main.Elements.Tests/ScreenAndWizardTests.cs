@@ -117,7 +117,8 @@ namespace Gardavik.Elements.Main.Elements.Tests
                 {
                     MainWindow.Pump();
                     var settings = MainWindow.Find<Control>(dialog).Single(c => c.GetType().Name == "ProductivityDisplaySettingsControl");
-                    fields = MainWindow.Find<Control>(settings).Where(c => c is ComboBox || c is DateTimePicker).Select(c => c.Name).ToArray();
+                    // Each field whole in view at the dialog's first size.
+                    fields = MainWindow.Find<Control>(settings).Where(c => (c is ComboBox || c is DateTimePicker) && InView(c, dialog).Size == c.ClientSize).Select(c => c.Name).ToArray();
                     MainWindow.Press(dialog, "Ok");
                     return true;
                 };
