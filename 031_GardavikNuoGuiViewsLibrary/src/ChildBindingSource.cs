@@ -23,7 +23,8 @@ namespace Gardavik.NuoGui.Views.Library
         public ChildBindingSource(BindingSource parent, string dataMember)
             : base(parent, dataMember)
         {
-            parent.PositionChanged += (sender, e) =>
+            // The current item also changes in place, without a new position, when the item at the position is removed.
+            EventHandler follow = (sender, e) =>
             {
                 // While the parent resets its list, it tells of its position twice, first before it has one.
                 if (parent.Position < 0 && parent.Count > 0)
@@ -45,6 +46,8 @@ namespace Gardavik.NuoGui.Views.Library
                     }
                 }
             };
+            parent.PositionChanged += follow;
+            parent.CurrentChanged += follow;
         }
 
         /// <summary>

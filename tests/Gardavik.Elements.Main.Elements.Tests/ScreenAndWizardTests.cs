@@ -150,5 +150,32 @@ namespace Gardavik.Elements.Main.Elements.Tests
                 Assert.Equal("OgreCadPanel", window.Screen.GetType().Name);
             }
         }
+
+        [Fact]
+        public void DeletingGeneratorsLeavesTheFieldsOnTheOneThatTakesTheirPlace()
+        {
+            using (var window = WithNewProject())
+            {
+                var screen = window.Navigate("Tools", "Generation");
+                Action<string, string> press = (list, tool) =>
+                {
+                    MainWindow.Find<ToolStrip>(MainWindow.Find<Control>(screen).First(g => g.GetType().Name.StartsWith(list)))
+                        .SelectMany(s => s.Items.Cast<ToolStripItem>()).First(i => i.Name == tool).PerformClick();
+                    MainWindow.Pump();
+                };
+                press("LibraryItems", "New");
+                press("GeneratorGrid", "GeneratorHeat");
+                press("GeneratorGrid", "Copy");
+
+                // The copy moves into the deleted generator's place; the fields follow it, not the one that left.
+                press("GeneratorGrid", "Delete");
+                var generators = window.Resolve<IProjectManager>().CurrentProjectVersion.Libraries.GenerationLibrary.Single().Data.Generators;
+                Assert.Single(generators);
+
+                // The last one leaves the list empty.
+                press("GeneratorGrid", "Delete");
+                Assert.Empty(generators);
+            }
+        }
     }
 }
