@@ -234,6 +234,12 @@ namespace Gardavik.Plugin.ReverberationTime
       // room.
       chart.Series.Clear();
 
+      // Without a room in the combo box (no rooms, or none calculated) the chart stays empty.
+      if (cmbRoom.SelectedItem == null)
+      {
+        return;
+      }
+
       // Absorption uses the primary Y axis and reverberation time uses the secondary axis, because
       // the two quantities have different units and scales; dashed lines mark the requirements.
       AddSeries(ReverberationTimeChartsReportControlResource.AbsorptionLegend, AbsorptionData, AbsorptionUnit, Color.CornflowerBlue, AxisType.Primary, ChartDashStyle.Solid);

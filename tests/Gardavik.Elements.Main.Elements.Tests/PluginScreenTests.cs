@@ -94,6 +94,55 @@ namespace Gardavik.Elements.Main.Elements.Tests
             }
         }
 
+        // A results table with no results yet shows its row type's columns: its grid was handed the type itself,
+        // which Mono's grid refused (NotSupportedException: Type cannot be bound).
+        [Fact]
+        public void AResultsTableShowsItsColumnsWithNoResults()
+        {
+            using (var window = new MainWindow(dialog => MainWindow.Disclaimer(dialog, "Start demo")))
+            {
+                window.Click("New empty project");
+                var grid = MainWindow.Find<DataGridView>(Open(window, "Results", "Room table")).First(g => g.Visible);
+                Assert.Contains(grid.Columns.Cast<DataGridViewColumn>(), c => c.HeaderText.StartsWith("Name"));
+                Assert.Equal(0, grid.Rows.Count);
+            }
+        }
+
+        // A results table handed its rows as a list asked each column for its property, which the grid knew only
+        // through a binding source (ArgumentNullException), and kept the properties' names as captions.
+        [Fact]
+        public void AResultsTableWithRowsShowsItsCaptions()
+        {
+            using (var window = new MainWindow(dialog => MainWindow.Disclaimer(dialog, "Start demo")))
+            {
+                window.Click("New empty project");
+                var grids = MainWindow.Find<DataGridView>(Open(window, "Results", "Energy statistics")).ToList();
+                Assert.Contains(grids.SelectMany(g => g.Columns.Cast<DataGridViewColumn>()), c => c.HeaderText.StartsWith("Heat supply"));
+            }
+        }
+
+        // With no calculated room the charts read the room of an empty room list (NullReferenceException).
+        [Fact]
+        public void TheReverberationTimeChartsOpenWithNoResults()
+        {
+            using (var window = new MainWindow(dialog => MainWindow.Disclaimer(dialog, "Start demo")))
+            {
+                window.Click("New empty project");
+                Assert.Equal("Reverberation time charts", Open(window, "Results", "Reverberation time charts").Text);
+            }
+        }
+
+        // The temperature statistics' image list had no image to name for its export button (IndexOutOfRangeException).
+        [Fact]
+        public void TheTemperatureStatisticsOpen()
+        {
+            using (var window = new MainWindow(dialog => MainWindow.Disclaimer(dialog, "Start demo")))
+            {
+                window.Click("New empty project");
+                Assert.Equal("Temperature statistics", Open(window, "Results", "Temperature statistics").Text);
+            }
+        }
+
         // Closing the project takes the plug-ins' items out of the navigation bar; the selected one's neighbour was
         // selected in its place and opened, the comfort charts with no project (NullReferenceException).
         [Fact]

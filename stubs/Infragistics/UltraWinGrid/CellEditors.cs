@@ -65,9 +65,9 @@ namespace Infragistics.Win.UltraWinGrid
         }
 
         /// <summary>The bound property of the grid's list items that the column shows; null for an unbound column.</summary>
-        public PropertyDescriptor PropertyDescriptor => _grid.DataSource is BindingSource source
-            ? source.GetItemProperties(null).Find(GridColumn.DataPropertyName, false)
-            : null;
+        public PropertyDescriptor PropertyDescriptor => _grid.DataSource == null || string.IsNullOrEmpty(GridColumn.DataPropertyName)
+            ? null
+            : ((CurrencyManager)_grid.BindingContext[_grid.DataSource, _grid.DataMember]).GetItemProperties().Find(GridColumn.DataPropertyName, false);
     }
 
     public partial class UltraGridRow

@@ -47,6 +47,13 @@ namespace Infragistics.Win.UltraWinGrid
 
         public Selected Selected { get; }
 
+        /// <summary>A Type as data source shows the columns of its public properties and no rows, through an empty binding source over the type.</summary>
+        public new object DataSource
+        {
+            get => base.DataSource;
+            set => base.DataSource = value is Type ? new BindingSource { DataSource = value } : value;
+        }
+
         public UltraGridRow ActiveRow
         {
             get => base.CurrentRow == null || base.CurrentRow.IsNewRow ? null : new UltraGridRow(this, base.CurrentRow);
