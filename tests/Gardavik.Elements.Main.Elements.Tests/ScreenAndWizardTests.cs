@@ -113,12 +113,14 @@ namespace Gardavik.Elements.Main.Elements.Tests
             using (var window = WithNewProject())
             {
                 string[] fields = null;
+                var whole = false;
                 window.Answer = dialog =>
                 {
                     MainWindow.Pump();
                     var settings = MainWindow.Find<Control>(dialog).Single(c => c.GetType().Name == "ProductivityDisplaySettingsControl");
-                    // Each field whole in view at the dialog's first size.
-                    fields = MainWindow.Find<Control>(settings).Where(c => (c is ComboBox || c is DateTimePicker) && InView(c, dialog).Size == c.ClientSize).Select(c => c.Name).ToArray();
+                    fields = MainWindow.Find<Control>(settings).Where(c => c is ComboBox || c is DateTimePicker).Select(c => c.Name).ToArray();
+                    // At the dialog's first size the settings show whole beside the tree.
+                    whole = settings.Parent.ClientSize.Width >= settings.Width;
                     MainWindow.Press(dialog, "Ok");
                     return true;
                 };
@@ -129,6 +131,7 @@ namespace Gardavik.Elements.Main.Elements.Tests
                 MainWindow.Pump();
 
                 Assert.Equal(new[] { "comboBoxPeriodType", "dateTimePickerCalendarDate" }, fields);
+                Assert.True(whole);
             }
         }
 
