@@ -173,12 +173,13 @@ namespace Gardavik.Elements.Presenters.Plugin
 
         /// <summary>
         /// Throws unless exactly one shown aspect definition has the applied aspect's definition
-        /// id. A template aspect cannot stay overridden when custom data is not allowed.
+        /// id. A template aspect cannot stay overridden when custom data is not allowed and it has a
+        /// template to use.
         /// </summary>
         public void CheckAndAdjustAppliedAspect(AppliedAspectBase appliedAspect)
         {
             AspectDefinitionBase aspectDefinition = _addedAspectDefinitions.Single(def => def.TypeId == appliedAspect.DefinitionId);
-            if (aspectDefinition.IsTemplate && !_allowCustomData && appliedAspect.IsOverridden)
+            if (aspectDefinition.IsTemplate && !_allowCustomData && appliedAspect.IsOverridden && appliedAspect.Template != null)
             {
                 appliedAspect.IsOverridden = false;
             }

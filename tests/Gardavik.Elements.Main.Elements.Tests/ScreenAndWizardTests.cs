@@ -228,5 +228,25 @@ namespace Gardavik.Elements.Main.Elements.Tests
                 Assert.Empty(generators);
             }
         }
+
+        [Fact]
+        public void CopyingANewConstructionShowsTheCopysFields()
+        {
+            using (var window = WithNewProject())
+            {
+                var screen = window.Navigate("Tools", "Constructions");
+                var tools = MainWindow.Find<ToolStrip>(MainWindow.Find<Control>(screen).First(g => g.GetType().Name.StartsWith("LibraryItems")))
+                    .SelectMany(s => s.Items.Cast<ToolStripItem>()).ToList();
+                tools.First(i => i.Name == "New").PerformClick();
+                MainWindow.Pump();
+
+                // Its construction aspect has custom data and no template to fall back on.
+                tools.First(i => i.Name == "Copy").PerformClick();
+                MainWindow.Pump();
+                var constructions = window.Resolve<IProjectManager>().CurrentProjectVersion.Libraries.ConstructionLibrary;
+                Assert.Equal(2, constructions.Count);
+                Assert.Contains(MainWindow.Find<TextBox>(screen), t => t.Visible && t.Text == constructions.Last().Name);
+            }
+        }
     }
 }
