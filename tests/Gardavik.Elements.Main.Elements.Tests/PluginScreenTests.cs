@@ -109,7 +109,8 @@ namespace Gardavik.Elements.Main.Elements.Tests
         }
 
         // A results table handed its rows as a list asked each column for its property, which the grid knew only
-        // through a binding source (ArgumentNullException), and kept the properties' names as captions.
+        // through a binding source (ArgumentNullException), and kept the properties' names as captions; the unit
+        // stands on its own line.
         [Fact]
         public void AResultsTableWithRowsShowsItsCaptions()
         {
@@ -117,7 +118,7 @@ namespace Gardavik.Elements.Main.Elements.Tests
             {
                 window.Click("New empty project");
                 var grids = MainWindow.Find<DataGridView>(Open(window, "Results", "Energy statistics")).ToList();
-                Assert.Contains(grids.SelectMany(g => g.Columns.Cast<DataGridViewColumn>()), c => c.HeaderText.StartsWith("Heat supply"));
+                Assert.Contains(grids.SelectMany(g => g.Columns.Cast<DataGridViewColumn>()), c => c.HeaderText.StartsWith("Heat supply\n["));
             }
         }
 
