@@ -143,8 +143,8 @@ namespace Infragistics.Win.Misc
         public override Rectangle DisplayRectangle =>
             new Rectangle(Padding.Left, HeaderHeight - Padding.Bottom, Width - Padding.Horizontal, Math.Max(0, Height - HeaderHeight));
 
-        /// <summary>As high as its panel wants and the header; Mono's group box counts the header of a filling panel
-        /// twice and so grows at each layout.</summary>
+        /// <summary>As large as its panel wants, with the header and borders; Mono's group box counts the header of a
+        /// filling panel twice and so grows at each layout.</summary>
         public override Size GetPreferredSize(Size proposedSize) => Panel == null
             ? base.GetPreferredSize(proposedSize)
             : Panel.GetPreferredSize(proposedSize) + new Size(Padding.Horizontal, HeaderHeight);
