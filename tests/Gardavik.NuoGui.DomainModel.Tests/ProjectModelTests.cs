@@ -1,5 +1,6 @@
 using Gardavik.NuoGui.DomainModel.ProjectModel;
 using Gardavik.NuoGui.DomainModel.ProjectModel.ArchitecturalModel;
+using Gardavik.NuoGui.DomainModel.ProjectModel.EmissionModel;
 using Xunit;
 
 namespace Gardavik.NuoGui.DomainModel.Tests
@@ -30,6 +31,13 @@ namespace Gardavik.NuoGui.DomainModel.Tests
                 Assert.Equal(2.7, room.GetMaxHeight(LengthType.InternalDimensionsBelowPlenum, program.Variant), 6);
                 Assert.Equal(3.5, room.GetMaxHeight(LengthType.ExternalDimensions, program.Variant), 6);
             }
+        }
+
+        // The emission and air handling screens show this text as the ventilation system; it began with a description.
+        [Fact]
+        public void TheVentilationSystemReadsAsSystemAndItsType()
+        {
+            Assert.Equal("System C (Exhaust (Type C))", AhuData.GetVentilationSystemTypeAsString(VentilationSystemType.C, true));
         }
     }
 }

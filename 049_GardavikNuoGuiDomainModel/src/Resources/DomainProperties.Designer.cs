@@ -88,7 +88,7 @@ namespace Gardavik.NuoGui.DomainModel.Resources {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Identifies the system the domain object belongs to;.
+        ///   Looks up a localized string similar to System.
         /// </summary>
         internal static string System {
             get {
