@@ -122,6 +122,22 @@ namespace Gardavik.Elements.Main.Elements.Tests
             }
         }
 
+        // The plug-ins' captions carried a unit of their own, which the header shows on its line below the caption.
+        [Fact]
+        public void ResultsTableHeadersShowTheirUnitOnce()
+        {
+            using (var window = new MainWindow(dialog => MainWindow.Disclaimer(dialog, "Start demo")))
+            {
+                window.Click("New empty project");
+                foreach (var item in new[] { "Absorption and reverberation time", "Ventilation check results" })
+                {
+                    var headers = MainWindow.Find<DataGridView>(Open(window, "Results", item)).SelectMany(g => g.Columns.Cast<DataGridViewColumn>()).Select(c => c.HeaderText).ToList();
+                    Assert.Contains(headers, h => h.Contains("\n["));
+                    Assert.DoesNotContain(headers, h => h.Split('[').Length > 2);
+                }
+            }
+        }
+
         // With no calculated room the charts read the room of an empty room list (NullReferenceException).
         [Fact]
         public void TheReverberationTimeChartsOpenWithNoResults()
