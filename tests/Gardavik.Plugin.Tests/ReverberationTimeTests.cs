@@ -73,6 +73,29 @@ namespace Gardavik.Plugin.Tests
             }
         }
 
+        // Mono drops a span set before its table's settings: a material's combo boxes kept one narrow column.
+        [Fact]
+        public void AMaterialsComboBoxesSpanItsCoefficientsColumns()
+        {
+            foreach (var definition in CalculateOneRoom().AspectDefinitions)
+            {
+                using (var form = new Form { ClientSize = new Size(820, 600) })
+                {
+                    var control = (Control)definition.CreateControl();
+                    control.Dock = DockStyle.Fill;
+                    form.Controls.Add(control);
+                    form.Show();
+                    Application.DoEvents();
+
+                    foreach (var material in All(control).Where(c => c.Name == "tblMaterial" && c.Visible))
+                    {
+                        var coefficients = All(material).Single(c => c.Name == "tblAbsorptionCoefficients");
+                        Assert.All(All(material).Where(c => c.Name == "cmbType" || c.Name == "cmbMaterialInputChoice"), c => Assert.Equal(coefficients.Width, c.Width));
+                    }
+                }
+            }
+        }
+
         private static IEnumerable<Control> All(Control parent) => parent.Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(All(c)));
 
         private Module CalculateOneRoom()

@@ -241,7 +241,6 @@ namespace Gardavik.Plugin.ReverberationTime.ViewControl
             // 
             // cmbMaterialInputChoice
             // 
-            this.tblMaterial.SetColumnSpan(this.cmbMaterialInputChoice, 2);
             this.cmbMaterialInputChoice.DropDownListWidth = -1;
             this.cmbMaterialInputChoice.DropDownStyle = Infragistics.Win.DropDownStyle.DropDownList;
             this.helpProvider1.SetHelpKeyword(this.cmbMaterialInputChoice, resources.GetString("cmbMaterialInputChoice.HelpKeyword"));
@@ -261,7 +260,6 @@ namespace Gardavik.Plugin.ReverberationTime.ViewControl
             // 
             // cmbType
             // 
-            this.tblMaterial.SetColumnSpan(this.cmbType, 2);
             this.cmbType.DropDownListWidth = -1;
             this.cmbType.DropDownStyle = Infragistics.Win.DropDownStyle.DropDownList;
             this.helpProvider1.SetHelpKeyword(this.cmbType, resources.GetString("cmbType.HelpKeyword"));
@@ -272,7 +270,6 @@ namespace Gardavik.Plugin.ReverberationTime.ViewControl
             // 
             // txtDescription
             // 
-            this.tblMaterial.SetColumnSpan(this.txtDescription, 2);
             this.helpProvider1.SetHelpKeyword(this.txtDescription, resources.GetString("txtDescription.HelpKeyword"));
             this.helpProvider1.SetHelpNavigator(this.txtDescription, ((System.Windows.Forms.HelpNavigator)(resources.GetObject("txtDescription.HelpNavigator"))));
             resources.ApplyResources(this.txtDescription, "txtDescription");
@@ -292,6 +289,10 @@ namespace Gardavik.Plugin.ReverberationTime.ViewControl
             // tblMaterial
             // 
             resources.ApplyResources(this.tblMaterial, "tblMaterial");
+            // After the table's resources: Mono keeps a span in the table's settings, which its LayoutSettings entry replaces.
+            this.tblMaterial.SetColumnSpan(this.cmbMaterialInputChoice, 2);
+            this.tblMaterial.SetColumnSpan(this.cmbType, 2);
+            this.tblMaterial.SetColumnSpan(this.txtDescription, 2);
             this.tblMaterial.BackColor = System.Drawing.Color.Transparent;
             this.tblMaterial.Controls.Add(this.lblName, 0, 0);
             this.tblMaterial.Controls.Add(this.txtName, 1, 0);
