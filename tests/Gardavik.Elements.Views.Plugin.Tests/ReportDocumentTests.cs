@@ -49,5 +49,21 @@ namespace Gardavik.Elements.Views.Plugin.Tests
             Assert.Equal("heading 8", document.Sections.SelectMany(s => s.Blocks.OfType<Paragraph>()).Single(p => p.Inlines.OfType<Run>().Any()).ParagraphFormat.Style.Name);
             Assert.Throws<System.ArgumentOutOfRangeException>(() => factory.CreateHeading("None", 0, false));
         }
+
+        [Fact]
+        public void TheReportsHeadingsAreFoundForItsNavigationByTheirStyles()
+        {
+            var factory = new DocumentPartFactory(new ImageSupport());
+            var report = factory.Concatenate(new[] { factory.CreateHeading("Rooms", 1, true), factory.CreatePlainText("Kitchen 20 m2"), factory.CreateHeading("Walls", 2, false) });
+            using (var text = new TXTextControl.TextControl())
+            {
+                text.Load(report.GetDocumentText(), TXTextControl.BinaryStreamType.WordprocessingML);
+                var headings = new HeadingEnumerator(text);
+                var found = new System.Collections.Generic.List<string>();
+                while (headings.MoveNext()) found.Add(headings.Current.Level + " " + headings.Current.Text);
+
+                Assert.Equal(new[] { "1 Rooms", "2 Walls" }, found);
+            }
+        }
     }
 }
