@@ -60,14 +60,14 @@ namespace Gardavik.NuoGui.Views.Library.Inputlevel
         {
             int selected = comboBox.SelectedIndex;
             comboBox.Items.Clear();
-            comboBox.Items.Add(LevelType.Simple);
+            comboBox.Items.Add(nameof(LevelType.Simple));
             if (levels == 3)
             {
-                comboBox.Items.Add(LevelType.Medium);
+                comboBox.Items.Add(nameof(LevelType.Medium));
             }
             if (levels > 1)
             {
-                comboBox.Items.Add(LevelType.Extended);
+                comboBox.Items.Add(nameof(LevelType.Extended));
             }
             comboBox.SelectedIndex = Math.Max(0, Math.Min(selected, levels - 1));
         }
