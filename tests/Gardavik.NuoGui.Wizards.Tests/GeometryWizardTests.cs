@@ -34,7 +34,9 @@ namespace Gardavik.NuoGui.Wizards.Tests
             {
                 form.Show();
                 var step1 = Program.Step<House.WizardPages.UctrlWizardStep1BasicShape>(form);
-                Program.Named<UltraComboEditor>(step1, "cmbRoofType").Value = RoofType.FlatRoof;
+                var roofType = Program.Named<UltraComboEditor>(step1, "cmbRoofType");
+                roofType.Value = RoofType.FlatRoof;
+                Assert.Equal("Flat roof", roofType.Text);
                 Program.Named<UltraOptionSet>(step1, "uosStoreys").Value = "2";
                 Enter(step1, "uneWidth", 6);
                 Enter(step1, "uneDepth", 8);

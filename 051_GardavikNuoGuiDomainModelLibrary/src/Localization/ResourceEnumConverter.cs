@@ -8,7 +8,8 @@ using System.Resources;
 namespace Gardavik.NuoGui.DomainModel.Library.Localization
 {
     /// <summary>
-    /// Shows enum values as the text of the resource named "{EnumType}_{Value}"; a value without
+    /// Shows enum values as the text of the resource named "{EnumType}_{Value}", in any case (some are
+    /// named in lower case, such as "rooftype_flatroof"); a value without
     /// such a resource shows its name. Flag combinations are joined with ", ".
     /// </summary>
     public class ResourceEnumConverter : EnumConverter
@@ -19,6 +20,7 @@ namespace Gardavik.NuoGui.DomainModel.Library.Localization
             : base(type)
         {
             _resourceManager = resourceManager;
+            _resourceManager.IgnoreCase = true;
         }
 
         public override object ConvertTo(ITypeDescriptorContext context, CultureInfo culture, object value, Type destinationType)
