@@ -256,6 +256,11 @@ namespace Gardavik.Plugin.BuildingSimulation.ViewControl
             //set general properties of grid
             grdReadingsCalibration.Height = grdReadingsCalibration.ColumnHeadersHeight + (7*grdReadingsCalibration.Rows[0].Height) + 5; // 5: margin/footer for form
             grdReadingsCalibration.Width = 975;
+            // The size leaves 5 px to spare, less than a scroll bar. Mono's grid sets its scroll bars in its paint,
+            // each from the other's current state, so a vertical bar left from an earlier size brings the horizontal
+            // one, that one the vertical again, on every paint without end: the paints queued behind the grid (the
+            // rows below it) never came. All seven rows fit and can't be resized, so only the horizontal bar is offered.
+            grdReadingsCalibration.ScrollBars = ScrollBars.Horizontal;
 
         }
 
@@ -304,6 +309,8 @@ namespace Gardavik.Plugin.BuildingSimulation.ViewControl
             // The width is the 190-pixel row header plus ten year columns plus a 5-pixel margin.
             // With 65-pixel columns that gives 190 + 650 + 5 = 845.
             grdAnnualReadings.Width =  190 + (10 * grdAnnualReadings.Columns[0].Width) + 5;
+            // As for the calibration grid: under Mono its scroll bars would flip on every paint at this size.
+            grdAnnualReadings.ScrollBars = ScrollBars.Horizontal;
         }
 
         /// <summary>

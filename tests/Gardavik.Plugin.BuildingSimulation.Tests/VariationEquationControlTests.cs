@@ -1,0 +1,50 @@
+using System;
+using System.Drawing;
+using System.Linq;
+using System.Windows.Forms;
+using Gardavik.Plugin.BuildingSimulation.Model;
+using Gardavik.Plugin.Framework;
+using Xunit;
+
+namespace Gardavik.Plugin.BuildingSimulation.Tests
+{
+    /// <summary>
+    /// The variation equation's screen, made by its aspect definition and shown in a window as the project data screen hosts it.
+    /// </summary>
+    public class VariationEquationControlTests
+    {
+        // Shown before its item came, the readings grid painted at its first size; sized to its rows then, with less than
+        // a scroll bar to spare, Mono's grid flipped its scroll bars on every paint and the rest of the screen was never painted.
+        [Fact]
+        public void TheReadingsGridStopsPaintingOnceItsRowsAreIn()
+        {
+            var control = (Control)new VariationEquationDefinition().CreateControl();
+            control.Dock = DockStyle.Fill;
+            var grid = control.Controls.Find("grdReadingsCalibration", true).Single();
+            var paints = 0;
+            grid.Paint += (sender, e) => paints++;
+            using (var form = new Form { Size = new Size(1100, 800) })
+            using (var timer = new Timer { Interval = 500 })
+            {
+                // The program's own loop, as a paint that never ends holds up a pump of the pending messages.
+                var ticks = 0;
+                timer.Tick += (sender, e) =>
+                {
+                    if (ticks++ == 0)
+                    {
+                        ((IDataView)control).DataItem = new VariationEquation();
+                        paints = 0;
+                    }
+                    else
+                    {
+                        form.Close();
+                    }
+                };
+                form.Controls.Add(control);
+                timer.Start();
+                Application.Run(form);
+            }
+            Assert.InRange(paints, 1, 10);
+        }
+    }
+}
