@@ -37,6 +37,18 @@ namespace Gardavik.Elements.Main.Elements.Tests
             }
         }
 
+        // The main window passed a wheel turn on to the control under the pointer through user32, which only Windows has:
+        // under Mono a user's first turn of the wheel ended the program.
+        [Fact]
+        public void AWheelTurnGoesOnToTheControlUnderThePointer()
+        {
+            using (var window = new MainWindow(StartDemo))
+            {
+                var wheel = Message.Create(window.Screen.Handle, 0x020A, (IntPtr)(-120 << 16), IntPtr.Zero);
+                Assert.False(Application.FilterMessage(ref wheel));
+            }
+        }
+
         [Fact]
         public void ANewProjectOpensOnItsProjectDataAndCannotBeSavedInDemo()
         {

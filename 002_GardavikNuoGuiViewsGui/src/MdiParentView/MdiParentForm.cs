@@ -130,8 +130,13 @@ namespace Gardavik.NuoGui.Views.Gui.MdiParentView
             _redoTool = (PopupToolBase)tlbrsmngrMain.Tools["Redo"];
 
             // Registers this form as an application-wide message filter. Every message in the
-            // application's loop then passes through this form.
-            Application.AddMessageFilter(this);
+            // application's loop then passes through this form. It forwards the wheel through user32, which
+            // only Windows has; Mono gives the wheel to the window under the pointer itself (through the
+            // filter, its first wheel message ended the program).
+            if (Environment.OSVersion.Platform == PlatformID.Win32NT)
+            {
+                Application.AddMessageFilter(this);
+            }
 
             // Dutch labels for the Infragistics menu, dock context-menu and pane-button strings.
             // Any other culture keeps the library defaults.
