@@ -69,24 +69,8 @@ namespace Gardavik.Plugin.Tests
                     Application.DoEvents();
 
                     Assert.Empty(All(control).Where(c => c.Visible && form.RectangleToClient(c.RectangleToScreen(c.ClientRectangle)).Right > form.ClientSize.Width).Select(c => c.Name));
-                }
-            }
-        }
 
-        // Mono drops a span set before its table's settings: a material's combo boxes kept one narrow column.
-        [Fact]
-        public void AMaterialsComboBoxesSpanItsCoefficientsColumns()
-        {
-            foreach (var definition in CalculateOneRoom().AspectDefinitions)
-            {
-                using (var form = new Form { ClientSize = new Size(820, 600) })
-                {
-                    var control = (Control)definition.CreateControl();
-                    control.Dock = DockStyle.Fill;
-                    form.Controls.Add(control);
-                    form.Show();
-                    Application.DoEvents();
-
+                    // Mono drops a span set before its table's settings: a material's combo boxes kept one narrow column.
                     foreach (var material in All(control).Where(c => c.Name == "tblMaterial" && c.Visible))
                     {
                         var coefficients = All(material).Single(c => c.Name == "tblAbsorptionCoefficients");
