@@ -71,7 +71,7 @@ namespace Infragistics.Win.UltraWinToolbars
 
         internal override ToolStripItem CreateItem(UltraToolbarsManager manager)
         {
-            var menu = new ToolStripMenuItem(SharedProps.Caption ?? Key) { Name = Key };
+            var menu = new ToolStripMenuItem(SharedProps.Caption) { Name = Key };
             var root = manager.Tools.Exists(Key) ? (ListTool)manager.Tools[Key] : this;
             menu.DropDownOpening += (sender, e) =>
             {
@@ -98,7 +98,7 @@ namespace Infragistics.Win.UltraWinToolbars
 
         internal override ToolStripItem CreateItem(UltraToolbarsManager manager)
         {
-            var menu = new ToolStripMenuItem(SharedProps.Caption ?? Key) { Name = Key };
+            var menu = new ToolStripMenuItem(SharedProps.Caption) { Name = Key };
             menu.DropDownOpening += (sender, e) =>
             {
                 menu.DropDownItems.Clear();
@@ -130,7 +130,7 @@ namespace Infragistics.Win.UltraWinToolbars
             Manager = manager;
             Control control = Control;
             Control = control;
-            ToolStripItem item = control != null ? (ToolStripItem)new ToolStripControlHost(control) { Name = Key } : new ToolStripLabel(SharedProps.Caption ?? Key) { Name = Key };
+            ToolStripItem item = control != null ? (ToolStripItem)new ToolStripControlHost(control) { Name = Key } : new ToolStripLabel(SharedProps.Caption) { Name = Key };
             SharedProps.Add(item);
             return item;
         }

@@ -52,7 +52,7 @@ namespace Infragistics.Win.UltraWinToolbars
 
         internal override ToolStripItem CreateItem(UltraToolbarsManager manager)
         {
-            var button = new ToolStripDropDownButton(SharedProps.Caption ?? Key) { Name = Key };
+            var button = new ToolStripDropDownButton(SharedProps.Caption) { Name = Key };
             button.DropDownOpening += (sender, e) =>
             {
                 button.DropDownItems.Clear();
@@ -123,7 +123,7 @@ namespace Infragistics.Win.UltraWinToolbars
 
         internal override ToolStripItem CreateItem(UltraToolbarsManager manager)
         {
-            var label = new ToolStripLabel(SharedProps.Caption ?? Key) { Name = Key };
+            var label = new ToolStripLabel(SharedProps.Caption) { Name = Key };
             SharedProps.Add(label);
             return label;
         }
@@ -139,7 +139,7 @@ namespace Infragistics.Win.UltraWinToolbars
         internal override ToolStripItem CreateItem(UltraToolbarsManager manager)
         {
             Manager = manager;
-            var button = new ToolStripDropDownButton(SharedProps.Caption ?? Key) { Name = Key };
+            var button = new ToolStripDropDownButton(SharedProps.Caption) { Name = Key };
             object image = SharedProps.AppearancesSmall.Appearance?.Image;
             button.Image = image as Image ?? (image is string imageKey && manager.ImageListSmall != null ? manager.ImageListSmall.Images[imageKey] : null);
             button.DropDownOpening += (sender, e) =>

@@ -36,7 +36,7 @@ namespace Infragistics.Win.UltraWinToolbars
 
         internal override ToolStripItem CreateItem(UltraToolbarsManager manager)
         {
-            var button = new ToolStripButton(SharedProps.Caption ?? Key) { Name = Key };
+            var button = new ToolStripButton(SharedProps.Caption) { Name = Key };
             object image = SharedProps.AppearancesSmall.Appearance?.Image;
             button.Image = image as Image ?? (image is string imageKey && manager.ImageListSmall != null ? manager.ImageListSmall.Images[imageKey] : null);
             button.Click += (sender, e) => manager.OnToolClick(this);
@@ -87,7 +87,7 @@ namespace Infragistics.Win.UltraWinToolbars
         {
             Manager = manager;
             manager.RegisterStateTool(this);
-            _button = new ToolStripButton(SharedProps.Caption ?? Key) { Name = Key, Checked = _checked };
+            _button = new ToolStripButton(SharedProps.Caption) { Name = Key, Checked = _checked };
             object image = SharedProps.AppearancesSmall.Appearance?.Image;
             _button.Image = image as Image ?? (image is string imageKey && manager.ImageListSmall != null ? manager.ImageListSmall.Images[imageKey] : null);
             _button.Click += (sender, e) => Checked = !Checked;
@@ -191,6 +191,7 @@ namespace Infragistics.Win.UltraWinToolbars
         {
             item.Visible = _visible;
             item.Enabled = _enabled;
+            item.ToolTipText = ToolTipText;
             _items.Add(item);
         }
     }
