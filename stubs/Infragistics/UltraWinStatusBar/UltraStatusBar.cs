@@ -81,7 +81,7 @@ namespace Infragistics.Win.UltraWinStatusBar
                     if (panel.Style == PanelStyle.Control && panel.Control != null)
                         item = new ToolStripControlHost(panel.Control) { AutoSize = false, Width = panel.Width > 0 ? panel.Width : 100 };
                     else if (panel.Style == PanelStyle.Button)
-                        item = new ToolStripButton(panel.Text ?? panel.Key);
+                        item = new ToolStripButton(panel.Text);
                     else
                         item = new ToolStripStatusLabel(panel.Text) { Spring = panel.SizingMode == PanelSizingMode.Spring, TextAlign = ContentAlignment.MiddleLeft };
                     item.Name = panel.Key;
