@@ -1,5 +1,6 @@
 using System;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using Gardavik.NuoGui.DomainModel.Interfaces;
 using Gardavik.NuoGui.DomainModel.Library.UndoRedo;
@@ -65,6 +66,23 @@ namespace Gardavik.Elements.Main.Elements.Tests
                 Assert.Equal(rooms, grid.Rows.Select(r => (Room)r.ListObject));
                 Assert.All(grid.Rows, r => Assert.Same(((Room)r.ListObject).GetBuilding(), r.Cells["Building"].Value));
                 Assert.Equal(new[] { "Geometry wizard" }, UndoRedoManager.Instance.CurrentArea.GetUndoCommands());
+            });
+        }
+
+        // Mono hands a wheel turn on as plain MouseEventArgs, which the lists' wheel handlers took for HandledMouseEventArgs:
+        // a user's wheel over a list while one of its drop-down cells was active faulted.
+        [Fact]
+        public void AWheelTurnOverTheRoomListLeavesItsDropDownCell()
+        {
+            WithRooms(window =>
+            {
+                var grid = MainWindow.Find<UltraGrid>(window.Navigate("Properties", "Rooms")).Single(g => g.Name == "grdRooms");
+                grid.ActiveCell = grid.Rows[0].Cells["Building"];
+
+                typeof(Control).GetMethod("OnMouseWheel", BindingFlags.Instance | BindingFlags.NonPublic)
+                    .Invoke(grid, new object[] { new MouseEventArgs(MouseButtons.None, 0, 10, 10, -120) });
+
+                Assert.Null(grid.ActiveCell);
             });
         }
     }

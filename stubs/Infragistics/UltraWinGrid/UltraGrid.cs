@@ -98,6 +98,9 @@ namespace Infragistics.Win.UltraWinGrid
 
         internal UltraGridColumn Wrap(DataGridViewColumn column) => _columns.GetValue(column, x => new UltraGridColumn(this, x));
 
+        // Windows Forms hands the wheel on as HandledMouseEventArgs, which the grids' handlers set Handled on; Mono as plain MouseEventArgs.
+        protected override void OnMouseWheel(MouseEventArgs e) => base.OnMouseWheel(e as HandledMouseEventArgs ?? new HandledMouseEventArgs(e.Button, e.Clicks, e.X, e.Y, e.Delta));
+
         protected override void OnSelectionChanged(EventArgs e)
         {
             base.OnSelectionChanged(e);
