@@ -49,6 +49,22 @@ namespace Gardavik.Elements.Main.Elements.Tests
             }
         }
 
+        // The building's Building control tab took its item in template mode, the building's own aspect, for a named
+        // template: a click on a building's edit button in the building list faulted and left the building's screen half filled.
+        [Fact]
+        public void ABuildingOpensOnItsOwnScreen()
+        {
+            using (var window = WithNewProject())
+            {
+                var list = window.Navigate("Properties", "Buildings");
+                MainWindow.Find<ToolStrip>(list).SelectMany(s => s.Items.Cast<ToolStripItem>()).First(i => i.Name == "btnNew").PerformClick();
+
+                window.Form.ShowBuildingTab(window.Resolve<IProjectManager>().CurrentProjectVersion.Buildings.Single());
+
+                Assert.Equal("BuildingUserControl", window.Screen.GetType().Name);
+            }
+        }
+
         [Fact]
         public void ANewProjectOpensOnItsProjectDataAndCannotBeSavedInDemo()
         {

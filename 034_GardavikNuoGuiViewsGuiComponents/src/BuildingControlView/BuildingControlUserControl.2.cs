@@ -63,7 +63,7 @@ namespace Gardavik.NuoGui.Views.GuiComponents.BuildingControlView
 		    bool existsCopyingValues = FollowTemplate();
 
 			// Description
-			egbDescription.Visible = ViewInputMode != (ComponentInputModeType.View) &&
+			egbDescription.Visible = ViewInputMode != (ComponentInputModeType.Template) &&
 									 IsVisible(((NamedItem<BuildingControlData>)ViewBindingSource.Current), "Name", usedNativeModules, usedExposedTypes);
 
 			if (egbDescription.Visible)
