@@ -51,6 +51,7 @@ namespace Gardavik.Elements.Main.Elements.Tests
 
         // The building's Building control tab took its item in template mode, the building's own aspect, for a named
         // template: a click on a building's edit button in the building list faulted and left the building's screen half filled.
+        // Under Mono its table kept the height of its title and tabs' first sizes, 100 px each, so its fields lay out of reach.
         [Fact]
         public void ABuildingOpensOnItsOwnScreen()
         {
@@ -62,6 +63,12 @@ namespace Gardavik.Elements.Main.Elements.Tests
                 window.Form.ShowBuildingTab(window.Resolve<IProjectManager>().CurrentProjectVersion.Buildings.Single());
 
                 Assert.Equal("BuildingUserControl", window.Screen.GetType().Name);
+
+                var form = window.Form.ActiveMdiChild;
+                var tabs = MainWindow.Find<Control>(window.Screen).Single(c => c.Name == "ultraTabControl1");
+                var shown = tabs.RectangleToScreen(tabs.ClientRectangle);
+                shown.Intersect(form.RectangleToScreen(form.ClientRectangle));
+                Assert.True(shown.Height > form.ClientSize.Height / 2);
             }
         }
 
