@@ -65,9 +65,10 @@ namespace Gardavik.Elements.ExternalSystems.ExportAutoCad.Tests
             timer.Tick += (sender, e) =>
             {
                 var dialog = Application.OpenForms.Cast<Form>().FirstOrDefault();
-                if (dialog == null) return;
+                var fileName = dialog == null ? null : Find(dialog, c => c is ComboBox box && box.DropDownStyle == ComboBoxStyle.DropDown && c.Enabled);
+                if (fileName == null || dialog.AcceptButton == null) return;
                 timer.Stop();
-                Find(dialog, c => c is ComboBox box && box.DropDownStyle == ComboBoxStyle.DropDown && c.Enabled).Text = _file;
+                fileName.Text = _file;
                 dialog.AcceptButton.PerformClick();
             };
             timer.Start();
