@@ -51,7 +51,9 @@ namespace Gardavik.Elements.Main.Elements.Tests
 
         // The building's Building control tab took its item in template mode, the building's own aspect, for a named
         // template: a click on a building's edit button in the building list faulted and left the building's screen half filled.
-        // Under Mono its table kept the height of its title and tabs' first sizes, 100 px each, so its fields lay out of reach.
+        // Under Mono its table kept the height of its title and tabs' first sizes, 100 px each, so its fields lay out of reach;
+        // the title strip kept its 100 px and the tab headers had no captions. A zone's Area box was as narrow as a user
+        // control's first size, so its fields lay outside it.
         [Fact]
         public void ABuildingOpensOnItsOwnScreen()
         {
@@ -69,6 +71,21 @@ namespace Gardavik.Elements.Main.Elements.Tests
                 var shown = tabs.RectangleToScreen(tabs.ClientRectangle);
                 shown.Intersect(form.RectangleToScreen(form.ClientRectangle));
                 Assert.True(shown.Height > form.ClientSize.Height / 2);
+                Assert.InRange(MainWindow.Find<Control>(window.Screen).Single(c => c.Name == "ultraPanel1").Height, 16, 40);
+                Assert.Equal(new[] { "General", "Building requirements", "Building control" }, MainWindow.Find<ToolStrip>(tabs).First().Items.Cast<ToolStripItem>().Select(i => i.Text));
+
+                list = window.Navigate("Properties", "Zones");
+                MainWindow.Find<ToolStrip>(list).SelectMany(s => s.Items.Cast<ToolStripItem>()).First(i => i.Name == "btnNew").PerformClick();
+                window.Form.ShowZoneTab(window.Resolve<IProjectManager>().CurrentProjectVersion.EpgSpaces.Single());
+                MainWindow.Pump();
+
+                var field = MainWindow.Find<Control>(window.Screen).Single(c => c.Name == "uneCalculatedAreaCentreToCentre");
+                shown = field.RectangleToScreen(field.ClientRectangle);
+                for (var parent = field.Parent; parent != null; parent = parent.Parent)
+                {
+                    shown.Intersect(parent.RectangleToScreen(parent.ClientRectangle));
+                }
+                Assert.True(shown.Width > field.Width / 2 && shown.Height > 8);
             }
         }
 

@@ -88,7 +88,6 @@ namespace Gardavik.NuoGui.Views.GuiComponents.ZoneView
             appearance4.ForceApplyResources = "FontData|";
             this.pnlUnderlineAbove.Appearance = appearance4;
             this.helpProvider1.SetShowHelp(this.pnlUnderlineAbove.ClientArea, ((bool)(resources.GetObject("pnlUnderlineAbove.ClientArea.ShowHelp"))));
-            this.tblAreaCorrection.SetColumnSpan(this.pnlUnderlineAbove, 3);
             resources.ApplyResources(this.pnlUnderlineAbove, "pnlUnderlineAbove");
             this.pnlUnderlineAbove.ForeColor = System.Drawing.SystemColors.ControlText;
             this.pnlUnderlineAbove.Name = "pnlUnderlineAbove";
@@ -102,7 +101,6 @@ namespace Gardavik.NuoGui.Views.GuiComponents.ZoneView
             appearance5.ForceApplyResources = "FontData|";
             this.pnlUnderlineUnder.Appearance = appearance5;
             this.helpProvider1.SetShowHelp(this.pnlUnderlineUnder.ClientArea, ((bool)(resources.GetObject("pnlUnderlineUnder.ClientArea.ShowHelp"))));
-            this.tblAreaCorrection.SetColumnSpan(this.pnlUnderlineUnder, 3);
             resources.ApplyResources(this.pnlUnderlineUnder, "pnlUnderlineUnder");
             this.pnlUnderlineUnder.ForeColor = System.Drawing.SystemColors.ControlText;
             this.pnlUnderlineUnder.Name = "pnlUnderlineUnder";
@@ -111,6 +109,9 @@ namespace Gardavik.NuoGui.Views.GuiComponents.ZoneView
             // tblAreaCorrection
             // 
             resources.ApplyResources(this.tblAreaCorrection, "tblAreaCorrection");
+            // After the table's resources: Mono keeps a span in the table's settings, which its LayoutSettings entry replaces.
+            this.tblAreaCorrection.SetColumnSpan(this.pnlUnderlineAbove, 3);
+            this.tblAreaCorrection.SetColumnSpan(this.pnlUnderlineUnder, 3);
             this.tblAreaCorrection.Controls.Add(this.lblAreaCorrectionMinPlus, 1, 6);
             this.tblAreaCorrection.Controls.Add(this.lblAreaVentilationMin, 1, 3);
             this.tblAreaCorrection.Controls.Add(this.lblAreaEnvelopeWallMin, 1, 1);
