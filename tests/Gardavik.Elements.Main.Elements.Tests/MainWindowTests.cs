@@ -53,7 +53,8 @@ namespace Gardavik.Elements.Main.Elements.Tests
         // template: a click on a building's edit button in the building list faulted and left the building's screen half filled.
         // Under Mono its table kept the height of its title and tabs' first sizes, 100 px each, so its fields lay out of reach;
         // the title strip kept its 100 px and the tab headers had no captions. A zone's Area box was as narrow as a user
-        // control's first size, so its fields lay outside it.
+        // control's first size, so its fields lay outside it. Every control of the building's screen showed an error icon
+        // ("Error"), which widened its tables past the window.
         [Fact]
         public void ABuildingOpensOnItsOwnScreen()
         {
@@ -73,6 +74,8 @@ namespace Gardavik.Elements.Main.Elements.Tests
                 Assert.True(shown.Height > form.ClientSize.Height / 2);
                 Assert.InRange(MainWindow.Find<Control>(window.Screen).Single(c => c.Name == "ultraPanel1").Height, 16, 40);
                 Assert.Equal(new[] { "General", "Building requirements", "Building control" }, MainWindow.Find<ToolStrip>(tabs).First().Items.Cast<ToolStripItem>().Select(i => i.Text));
+                var name = MainWindow.Find<Control>(window.Screen).Single(c => c.Name == "txtName" && c.Visible);
+                Assert.True(form.RectangleToScreen(form.ClientRectangle).Contains(name.RectangleToScreen(name.ClientRectangle)));
 
                 list = window.Navigate("Properties", "Zones");
                 MainWindow.Find<ToolStrip>(list).SelectMany(s => s.Items.Cast<ToolStripItem>()).First(i => i.Name == "btnNew").PerformClick();
