@@ -60,6 +60,10 @@ namespace Gardavik.Elements.ExternalSystems.ExportAutoCad.Tests
             ServiceLocator.Container.Register<IProjectManager>(projectManager);
             AddLShapedRoom(projectManager.CurrentProjectVersion.Geometry);
 
+            // Mono's dialog opens in the folder it last showed, kept in ~/.mono/mwf_config; where that folder is gone it
+            // falls back to the desktop, and without a desktop folder it waits on a message box that nothing answers.
+            Directory.CreateDirectory(Environment.GetFolderPath(Environment.SpecialFolder.Desktop));
+
             // Answers the save dialog with the file name, as the user would.
             var timer = new Timer { Interval = 100 };
             timer.Tick += (sender, e) =>
