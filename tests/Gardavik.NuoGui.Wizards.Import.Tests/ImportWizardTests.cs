@@ -154,6 +154,9 @@ namespace Gardavik.NuoGui.Wizards.Import.Tests
         private static void Browse(WizardBaseForm wizard, string file)
         {
             const BindingFlags field = BindingFlags.NonPublic | BindingFlags.Instance;
+            // Mono's dialog falls back to the desktop where the folder it last showed (~/.mono/mwf_config) is gone, and
+            // without a desktop folder it waits on a message box that nothing answers.
+            Directory.CreateDirectory(Environment.GetFolderPath(Environment.SpecialFolder.Desktop));
             var timer = new Timer { Interval = 100 };
             timer.Tick += (sender, e) =>
             {
