@@ -13,8 +13,9 @@ namespace Gardavik.Plugin.BuildingSimulation.Tests
     /// </summary>
     public class VariationEquationControlTests
     {
-        // Shown before its item came, the readings grid painted at its first size; sized to its rows then, with less than
-        // a scroll bar to spare, Mono's grid flipped its scroll bars on every paint and the rest of the screen was never painted.
+        // Shown before its item (set up for calibration, which shows the grid) came, the readings grid painted at its first
+        // size; sized to its rows then, with less than a scroll bar to spare, Mono's grid flipped its scroll bars on every
+        // paint and the rest of the screen was never painted.
         [Fact]
         public void TheReadingsGridStopsPaintingOnceItsRowsAreIn()
         {
@@ -32,7 +33,7 @@ namespace Gardavik.Plugin.BuildingSimulation.Tests
                 {
                     if (ticks++ == 0)
                     {
-                        ((IDataView)control).DataItem = new VariationEquation();
+                        ((IDataView)control).DataItem = new VariationEquation { EquationSetup = EquationSetupType.Calibration };
                         paints = 0;
                     }
                     else
@@ -45,6 +46,22 @@ namespace Gardavik.Plugin.BuildingSimulation.Tests
                 Application.Run(form);
             }
             Assert.InRange(paints, 1, 10);
+        }
+
+        // The setup box selects nothing until the item's setup (None for a new project) is bound, which raises the
+        // selection change the screen hides the groups of the other setups on; a box that selected None on filling didn't.
+        [Fact]
+        public void ANewItemsSetupNoneHidesTheReferenceConsumption()
+        {
+            var control = (Control)new VariationEquationDefinition().CreateControl();
+            using (var form = new Form())
+            {
+                form.Controls.Add(control);
+                ((IDataView)control).DataItem = new VariationEquation();
+                form.Show();
+                Assert.Equal("None", control.Controls.Find("cmbEquationSetup", true).Single().Text);
+                Assert.False(control.Controls.Find("egbReferenceConsumption", true).Single().Visible);
+            }
         }
     }
 }

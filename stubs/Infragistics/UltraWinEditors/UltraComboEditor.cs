@@ -84,37 +84,42 @@ namespace Infragistics.Win.UltraWinEditors
 
         private bool _connectingDataSource;
 
-        /// <summary>Connecting a data source selects its first item without a user's change, so no ValueChanged is raised then.</summary>
-        protected override void OnBindingContextChanged(EventArgs e)
+        private bool _connectingUnselected;
+
+        /// <summary>Connecting a data source, or its members, is no user's change, so no ValueChanged is raised then. The combo
+        /// follows no list position: where no item was selected, none is after (the base selects the list's current one), and
+        /// no SelectionChanged is raised; the bound value or a set index selects one, raising SelectionChanged.</summary>
+        private void ConnectDataSource(Action connect)
         {
+            var connecting = _connectingDataSource;
+            var unselected = _connectingUnselected;
             _connectingDataSource = true;
+            _connectingUnselected = unselected || base.SelectedIndex == -1;
             try
             {
-                base.OnBindingContextChanged(e);
+                connect();
+                if (_connectingUnselected) base.SelectedIndex = -1;
             }
             finally
             {
-                _connectingDataSource = false;
+                _connectingDataSource = connecting;
+                _connectingUnselected = unselected;
             }
         }
 
-        protected override void OnDataSourceChanged(EventArgs e)
-        {
-            _connectingDataSource = true;
-            try
-            {
-                base.OnDataSourceChanged(e);
-            }
-            finally
-            {
-                _connectingDataSource = false;
-            }
-        }
+        protected override void OnBindingContextChanged(EventArgs e) => ConnectDataSource(() => base.OnBindingContextChanged(e));
+
+        protected override void OnDataSourceChanged(EventArgs e) => ConnectDataSource(() => base.OnDataSourceChanged(e));
+
+        protected override void OnDisplayMemberChanged(EventArgs e) => ConnectDataSource(() => base.OnDisplayMemberChanged(e));
+
+        protected override void OnValueMemberChanged(EventArgs e) => ConnectDataSource(() => base.OnValueMemberChanged(e));
 
         protected override void OnSelectedIndexChanged(EventArgs e)
         {
             base.OnSelectedIndexChanged(e);
-            SelectionChanged?.Invoke(this, EventArgs.Empty);
+            if (!_connectingUnselected)
+                SelectionChanged?.Invoke(this, EventArgs.Empty);
             if (!_connectingDataSource)
                 ValueChanged?.Invoke(this, EventArgs.Empty);
         }
