@@ -6,6 +6,7 @@ using Gardavik.NuoGui.DomainModel.Interfaces;
 using Gardavik.NuoGui.DomainModel.Library.UndoRedo;
 using Gardavik.NuoGui.DomainModel.ProjectModel;
 using Infragistics.Win.UltraWinGrid;
+using Infragistics.Win.UltraWinTabControl;
 using Xunit;
 
 namespace Gardavik.Elements.Main.Elements.Tests
@@ -66,6 +67,27 @@ namespace Gardavik.Elements.Main.Elements.Tests
                 Assert.Equal(rooms, grid.Rows.Select(r => (Room)r.ListObject));
                 Assert.All(grid.Rows, r => Assert.Same(((Room)r.ListObject).GetBuilding(), r.Cells["Building"].Value));
                 Assert.Equal(new[] { "Geometry wizard" }, UndoRedoManager.Instance.CurrentArea.GetUndoCommands());
+            });
+        }
+
+        // A click on a room's edit button faulted (its Emission tab took the room's aspect for a named item, its Ventilation
+        // tab bound the name that the aspect lacks), and the box around each tab's fields kept 200 x 100 px.
+        [Fact]
+        public void ARoomsEditButtonOpensItsScreenWithItsTabsFields()
+        {
+            WithRooms(window =>
+            {
+                var grid = MainWindow.Find<UltraGrid>(window.Navigate("Properties", "Rooms")).Single(g => g.Name == "grdRooms");
+                var click = new DataGridViewCellMouseEventArgs(((DataGridView)grid).Columns["EditRoom"].Index, 0, 5, 5, new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0));
+                typeof(DataGridView).GetMethod("OnCellMouseClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(grid, new object[] { click });
+                MainWindow.Pump();
+
+                var tabs = MainWindow.Find<UltraTabControl>(window.Screen).First();
+                tabs.SelectedTab = tabs.Tabs["Ventilation"];
+                MainWindow.Pump();
+                var page = tabs.SelectedTab.TabPage;
+                var fields = MainWindow.Find<Control>(page).Single(c => c.Name == "VentilationUserControl");
+                Assert.True(fields.Height > page.Height / 2);
             });
         }
 

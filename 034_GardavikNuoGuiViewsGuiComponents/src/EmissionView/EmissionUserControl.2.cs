@@ -55,9 +55,10 @@ namespace Gardavik.NuoGui.Views.GuiComponents.EmissionView
             var nativeModuleEmission = presenter.LicensedAndUsedNativeModules;
             var exposedTypes = presenter.UsedExposedTypes;
 
-            // In ReadMode the name, description and colour group is hidden whatever the field
+            // In FixedValue mode the item is the room's aspect and the name, description and colour
+            // are not bound (see SetBindingsDescription), so the group is hidden whatever the field
             // rules say. The fields inside are only evaluated when the group itself is shown.
-            egbDescription.Visible = ViewInputMode != ComponentInputModeType.ReadMode && 
+            egbDescription.Visible = ViewInputMode != ComponentInputModeType.FixedValue && 
                                      IsVisible((NamedItem<EmissionData>) ViewBindingSource.Current, "Name", nativeModuleEmission, exposedTypes);
             if (egbDescription.Visible)
             {

@@ -31,6 +31,7 @@ namespace Gardavik.NuoGui.Views.GuiComponents.TemplateContainerView
         {
             TemplateAspectType = templateAspectType;
             TemplateUserControl = templateUserControl;
+            TemplateUserControl.Dock = DockStyle.Fill;
             _bsAspect = new BindingSource(templateAspectType, string.Empty);
             pnlContainer.Controls.Add(TemplateUserControl);
             ControlsHelper.AddBindings(chkFollowTemplate, _bsAspect, nameof(Aspect<TData, TTemplateItem>.UsesTemplate), false);

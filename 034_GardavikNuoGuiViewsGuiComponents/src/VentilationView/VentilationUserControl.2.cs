@@ -28,10 +28,10 @@ namespace Gardavik.NuoGui.Views.GuiComponents.VentilationView
             // hits a duplicate-key error.
             this.BindingControlContainer = new Dictionary<BindingSource, IList<BindingControlSet>>();
 
-            // In wizard mode the name, description and colour controls get no entry at all. This
-            // means _bsVentilation has no key in the map in that mode, and any code that reads the
-            // container by that key has to allow for the key being absent.
-            if (ComponentInputModeType != ComponentInputModeType.Wizard)
+            // For the room's own aspect (ModeB) the name, description and colour controls get no
+            // entry at all. This means _bsVentilation has no key in the map in that mode, and any
+            // code that reads the container by that key has to allow for the key being absent.
+            if (ComponentInputModeType != ComponentInputModeType.ModeB)
             {
                 // The colour picker is bound through the same PropertyNameValue as the text boxes.
                 // The Colour member must therefore be readable and writable through that property

@@ -27,9 +27,9 @@ namespace Gardavik.NuoGui.Views.GuiComponents.VentilationView
         {
             HighlightComponentControlContainer = new Dictionary<BindingSource, IList<ComponentControlSet>>();
 
-            // When copying from a variant, name, description and colour are not highlighted, which
+            // For the room's own aspect (ModeB), name, description and colour are not highlighted, which
             // matches the description box being hidden in UpdateAll.
-            if (ComponentInputModeType != ComponentInputModeType.CopyFromVariant)
+            if (ComponentInputModeType != ComponentInputModeType.ModeB)
             {
                 HighlightComponentControlContainer.Add(_bsVentilation, new List<ComponentControlSet> {
                 new ComponentControlSet("Name", new List<Control>(){ lblName }),
@@ -133,7 +133,7 @@ namespace Gardavik.NuoGui.Views.GuiComponents.VentilationView
             PerformVisibilityGroupBoxControlContainer();
 
             // &= can only hide the description box, never show one the group-box pass hid.
-            egbDescription.Visible &= (ComponentInputModeType != ComponentInputModeType.CopyFromVariant);
+            egbDescription.Visible &= (ComponentInputModeType != ComponentInputModeType.ModeB);
 
             OverallResumeLayout();
         }

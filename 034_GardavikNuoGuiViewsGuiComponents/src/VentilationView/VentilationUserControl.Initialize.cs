@@ -30,10 +30,10 @@ namespace Gardavik.NuoGui.Views.GuiComponents.VentilationView
             // may be registered only once.
             VisibilityComponentControlContainer = new Dictionary<BindingSource, IList<ComponentControlSet>>();
 
-            // In single-component mode the Ventilation binding source is never registered, so the
+            // For the room's own aspect (ModeB) the Ventilation binding source is never registered, so the
             // name, description and colour controls are left out of visibility handling entirely
             // rather than hidden through it.
-            if (ComponentInputModeType != ComponentInputModeType.SingleComponentMode)
+            if (ComponentInputModeType != ComponentInputModeType.ModeB)
             {
                 // Ventilation.
                 VisibilityComponentControlContainer.Add(_bsVentilation, new List<ComponentControlSet>
