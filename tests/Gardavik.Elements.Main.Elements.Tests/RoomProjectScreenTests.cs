@@ -66,6 +66,8 @@ namespace Gardavik.Elements.Main.Elements.Tests
 
                 Assert.Equal(rooms, grid.Rows.Select(r => (Room)r.ListObject));
                 Assert.All(grid.Rows, r => Assert.Same(((Room)r.ListObject).GetBuilding(), r.Cells["Building"].Value));
+                // The building's list item is the building itself ("//"), so its cell shows the building's name.
+                Assert.All(((DataGridView)grid).Rows.Cast<DataGridViewRow>(), r => Assert.Equal(((Room)r.DataBoundItem).GetBuilding().Name, r.Cells["Building"].FormattedValue));
                 Assert.Equal(new[] { "Geometry wizard" }, UndoRedoManager.Instance.CurrentArea.GetUndoCommands());
             });
         }

@@ -178,6 +178,17 @@ namespace Infragistics.Win.UltraWinGrid
         protected override void OnCellPainting(DataGridViewCellPaintingEventArgs e)
         {
             base.OnCellPainting(e);
+            // A button column's cell shows its button with the column's button image.
+            if (!e.Handled && e.RowIndex >= 0 && e.ColumnIndex >= 0 && Wrap(Columns[e.ColumnIndex]) is UltraGridColumn column &&
+                (column.Style == ColumnStyle.Button || column.Style == ColumnStyle.EditButton) && column.CellButtonAppearance.Image is System.Drawing.Image image)
+            {
+                e.PaintBackground(e.ClipBounds, false);
+                var button = System.Drawing.Rectangle.Inflate(e.CellBounds, -1, -1);
+                ControlPaint.DrawButton(e.Graphics, button, ButtonState.Normal);
+                e.Graphics.DrawImage(image, button.X + (button.Width - image.Width) / 2, button.Y + (button.Height - image.Height) / 2, image.Width, image.Height);
+                e.Handled = true;
+                return;
+            }
             if (DrawFilter == null || e.Handled || e.RowIndex < 0 || e.ColumnIndex < 0 || base.Rows[e.RowIndex].IsNewRow) return;
 
             var element = new EditorWithTextUIElement(null, e.CellBounds, this);
