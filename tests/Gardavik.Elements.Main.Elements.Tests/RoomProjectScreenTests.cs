@@ -90,6 +90,11 @@ namespace Gardavik.Elements.Main.Elements.Tests
                 var page = tabs.SelectedTab.TabPage;
                 var fields = MainWindow.Find<Control>(page).Single(c => c.Name == "VentilationUserControl");
                 Assert.True(fields.Height > page.Height / 2);
+
+                // Mono kept the building parts' list scrolled sideways past its first columns once it had grown wide enough.
+                tabs.SelectedTab = tabs.Tabs["BuildingParts"];
+                MainWindow.Pump();
+                Assert.Equal(0, MainWindow.Find<UltraGrid>(tabs.SelectedTab.TabPage).Single().HorizontalScrollingOffset);
             });
         }
 

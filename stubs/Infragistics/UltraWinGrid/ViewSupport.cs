@@ -175,6 +175,20 @@ namespace Infragistics.Win.UltraWinGrid
             BindingContext?[DataSource, DataMember]?.EndCurrentEdit();
         }
 
+        protected override void OnSizeChanged(EventArgs e)
+        {
+            base.OnSizeChanged(e);
+            // Mono's grid stays scrolled sideways when it grows wide enough for its columns and drops its scroll bar, so
+            // its first columns stayed out of sight with no way to scroll back (the room's building parts).
+            var bar = Controls.OfType<HScrollBar>().FirstOrDefault();
+            if (bar != null && bar.Value > 0 && Columns.GetColumnsWidth(DataGridViewElementStates.Visible) + (RowHeadersVisible ? RowHeadersWidth : 0) <= ClientSize.Width)
+            {
+                bar.Value = 0;
+                HorizontalScrollingOffset = 0;
+                Invalidate();
+            }
+        }
+
         protected override void OnCellPainting(DataGridViewCellPaintingEventArgs e)
         {
             base.OnCellPainting(e);
