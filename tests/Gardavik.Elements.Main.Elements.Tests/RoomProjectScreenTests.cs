@@ -95,6 +95,12 @@ namespace Gardavik.Elements.Main.Elements.Tests
                 tabs.SelectedTab = tabs.Tabs["BuildingParts"];
                 MainWindow.Pump();
                 Assert.Equal(0, MainWindow.Find<UltraGrid>(tabs.SelectedTab.TabPage).Single().HorizontalScrollingOffset);
+
+                // An internal heat gain's fields below the organisation's list had no height.
+                tabs.SelectedTab = tabs.Tabs["Organization"];
+                MainWindow.Find<ToolStrip>(tabs.SelectedTab.TabPage).SelectMany(s => s.Items.Cast<ToolStripItem>()).First(i => i.Text == "Add a persons user type").PerformClick();
+                MainWindow.Pump();
+                Assert.True(MainWindow.Find<Control>(tabs.SelectedTab.TabPage).Single(c => c.Name == "pnlIntenalHeatGainGroup").Height > 50);
             });
         }
 
