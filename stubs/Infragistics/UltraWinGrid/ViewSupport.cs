@@ -175,9 +175,34 @@ namespace Infragistics.Win.UltraWinGrid
             BindingContext?[DataSource, DataMember]?.EndCurrentEdit();
         }
 
+        protected override void OnSizeChanged(EventArgs e)
+        {
+            base.OnSizeChanged(e);
+            // Mono's grid stays scrolled sideways when it grows wide enough for its columns and drops its scroll bar, so
+            // its first columns stayed out of sight with no way to scroll back (the room's building parts).
+            var bar = Controls.OfType<HScrollBar>().FirstOrDefault();
+            if (bar != null && bar.Value > 0 && Columns.GetColumnsWidth(DataGridViewElementStates.Visible) + (RowHeadersVisible ? RowHeadersWidth : 0) <= ClientSize.Width)
+            {
+                bar.Value = 0;
+                HorizontalScrollingOffset = 0;
+                Invalidate();
+            }
+        }
+
         protected override void OnCellPainting(DataGridViewCellPaintingEventArgs e)
         {
             base.OnCellPainting(e);
+            // A button column's cell shows its button with the column's button image.
+            if (!e.Handled && e.RowIndex >= 0 && e.ColumnIndex >= 0 && Wrap(Columns[e.ColumnIndex]) is UltraGridColumn column &&
+                (column.Style == ColumnStyle.Button || column.Style == ColumnStyle.EditButton) && column.CellButtonAppearance.Image is System.Drawing.Image image)
+            {
+                e.PaintBackground(e.ClipBounds, false);
+                var button = System.Drawing.Rectangle.Inflate(e.CellBounds, -1, -1);
+                ControlPaint.DrawButton(e.Graphics, button, ButtonState.Normal);
+                e.Graphics.DrawImage(image, button.X + (button.Width - image.Width) / 2, button.Y + (button.Height - image.Height) / 2, image.Width, image.Height);
+                e.Handled = true;
+                return;
+            }
             if (DrawFilter == null || e.Handled || e.RowIndex < 0 || e.ColumnIndex < 0 || base.Rows[e.RowIndex].IsNewRow) return;
 
             var element = new EditorWithTextUIElement(null, e.CellBounds, this);
