@@ -101,6 +101,17 @@ namespace Gardavik.Elements.Main.Elements.Tests
                 MainWindow.Find<ToolStrip>(tabs.SelectedTab.TabPage).SelectMany(s => s.Items.Cast<ToolStripItem>()).First(i => i.Text == "Add a persons user type").PerformClick();
                 MainWindow.Pump();
                 Assert.True(MainWindow.Find<Control>(tabs.SelectedTab.TabPage).Single(c => c.Name == "pnlIntenalHeatGainGroup").Height > 50);
+
+                // Captions read like the controls' names ("Extended persons library", "Activity additional").
+                tabs.SelectedTab = tabs.Tabs["Room requirements"];
+                MainWindow.Pump();
+                Assert.DoesNotContain(new[] { "Organization", "Room requirements" }.SelectMany(k => MainWindow.Find<Control>(tabs.Tabs[k].TabPage)),
+                    c => c.Text.StartsWith("Extended ") || c.Text.EndsWith(" additional"));
+
+                // The emission device list filled the 1300 px of its spanned rows.
+                tabs.SelectedTab = tabs.Tabs["Emission"];
+                MainWindow.Pump();
+                Assert.InRange(MainWindow.Find<Control>(tabs.SelectedTab.TabPage).Single(c => c.Name == "lstEmissionDevices").Height, 100, 500);
             });
         }
 
