@@ -69,6 +69,17 @@ namespace Gardavik.Elements.Main.Elements.Tests
                 // The building's list item is the building itself ("//"), so its cell shows the building's name.
                 Assert.All(((DataGridView)grid).Rows.Cast<DataGridViewRow>(), r => Assert.Equal(((Room)r.DataBoundItem).GetBuilding().Name, r.Cells["Building"].FormattedValue));
                 Assert.Equal(new[] { "Geometry wizard" }, UndoRedoManager.Instance.CurrentArea.GetUndoCommands());
+
+                // The columns stand in the order the list sets them; the input state shows its icon, no text.
+                var view = (DataGridView)grid;
+                Assert.Equal(new[] { "InputState", "EditRoom", "UseInCalculations", "Building", "EpgSpace", "RoomNumber", "Name" },
+                    view.Columns.Cast<DataGridViewColumn>().Where(c => c.Visible).OrderBy(c => c.DisplayIndex).Take(7).Select(c => c.Name));
+                var cell = view.GetCellDisplayRectangle(view.Columns["InputState"].Index, 0, false);
+                using (var shot = new System.Drawing.Bitmap(view.Width, view.Height))
+                {
+                    view.DrawToBitmap(shot, new System.Drawing.Rectangle(System.Drawing.Point.Empty, view.Size));
+                    Assert.Equal(System.Drawing.Color.Gray.ToArgb(), shot.GetPixel(cell.X + cell.Width / 2, cell.Y + cell.Height / 2).ToArgb());
+                }
             });
         }
 

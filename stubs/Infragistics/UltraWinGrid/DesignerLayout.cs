@@ -105,7 +105,7 @@ namespace Infragistics.Win.UltraWinGrid
             }
             foreach (var pair in added.Where(x => x.Item2.Header.DeclaredPosition.HasValue).OrderBy(x => x.Item2.Header.DeclaredPosition.Value))
             {
-                pair.Item1.DisplayIndex = Math.Min(pair.Item2.Header.DeclaredPosition.Value, grid.Columns.Count - 1);
+                ColumnHeader.MoveTo(pair.Item1, Math.Min(pair.Item2.Header.DeclaredPosition.Value, grid.Columns.Count - 1));
             }
             foreach (var pair in added.Where(x => x.Item2.DeclaredSortIndicator.HasValue))
             {

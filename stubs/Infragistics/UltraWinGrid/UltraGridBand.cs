@@ -283,7 +283,27 @@ namespace Infragistics.Win.UltraWinGrid
                 }
                 else
                 {
-                    _column.DisplayIndex = Math.Min(value, _column.DataGridView.Columns.Count - 1);
+                    MoveTo(_column, Math.Min(value, _column.DataGridView.Columns.Count - 1));
+                }
+            }
+        }
+
+        /// <summary>
+        /// Puts the column at this display position, the others keeping their order, as .NET's grid does. Mono's grid puts a
+        /// column given another's position before or after that one as its sort happens to, so there each column in turn is
+        /// given the place after the last.
+        /// </summary>
+        internal static void MoveTo(DataGridViewColumn column, int position)
+        {
+            DataGridViewColumnCollection columns = column.DataGridView.Columns;
+            List<DataGridViewColumn> order = columns.Cast<DataGridViewColumn>().Where(x => x != column).OrderBy(x => x.DisplayIndex).ToList();
+            order.Insert(position, column);
+            column.DisplayIndex = position;
+            if (!columns.Cast<DataGridViewColumn>().OrderBy(x => x.DisplayIndex).SequenceEqual(order))
+            {
+                foreach (DataGridViewColumn x in order)
+                {
+                    x.DisplayIndex = columns.Count;
                 }
             }
         }

@@ -89,7 +89,6 @@ namespace Infragistics.Win.UltraWinGrid
             Row = row;
             Column = column;
             GridCell = row.GridRow.Cells[column.GridColumn.Index];
-            Appearance = new Appearance { ForeColor = GridCell.Style.ForeColor, BackColor = GridCell.Style.BackColor };
         }
 
         internal DataGridViewCell GridCell { get; }
@@ -106,26 +105,40 @@ namespace Infragistics.Win.UltraWinGrid
 
         public UltraGridBand Band => Column.Band;
 
-        private Appearance _appearance;
-
-        /// <summary>The cell's own colours; a new appearance is applied at once and follows later changes.</summary>
+        /// <summary>
+        /// The cell's own colours and image, kept with the grid's cell (the image shows on it); a new appearance is applied at
+        /// once and follows later changes.
+        /// </summary>
         public Appearance Appearance
         {
-            get => _appearance;
+            get
+            {
+                System.Drawing.Color foreColor = GridCell.Style.ForeColor, backColor = GridCell.Style.BackColor;
+                Appearance appearance = CellAppearance(GridCell) ?? (Appearance = new Appearance());
+                appearance.ForeColor = foreColor;
+                appearance.BackColor = backColor;
+                return appearance;
+            }
             set
             {
-                _appearance = value ?? new Appearance();
-                _appearance.Changed += (sender, e) => ApplyAppearance(_appearance);
-                ApplyAppearance(_appearance);
+                Appearance appearance = value ?? new Appearance();
+                CellState state = States.GetOrCreateValue(GridCell);
+                DataGridViewCell cell = GridCell;
+                if (!ReferenceEquals(state.Appearance, appearance))
+                {
+                    state.Appearance = appearance;
+                    appearance.Changed += (sender, e) => ApplyAppearance(cell, ReferenceEquals(state.Appearance, appearance) ? appearance : null);
+                }
+                ApplyAppearance(cell, appearance);
             }
         }
 
-        private void ApplyAppearance(Appearance appearance)
+        private static void ApplyAppearance(DataGridViewCell cell, Appearance appearance)
         {
-            if (ReferenceEquals(appearance, _appearance))
+            if (appearance != null)
             {
-                GridCell.Style.ForeColor = appearance.ForeColor;
-                GridCell.Style.BackColor = appearance.BackColor;
+                cell.Style.ForeColor = appearance.ForeColor;
+                cell.Style.BackColor = appearance.BackColor;
             }
         }
 

@@ -203,6 +203,26 @@ namespace Infragistics.Win.UltraWinGrid
                 e.Handled = true;
                 return;
             }
+            // A cell shows its appearance's background image under its text; an image column's cell shows its image value, no text.
+            if (!e.Handled && e.RowIndex >= 0 && e.ColumnIndex >= 0)
+            {
+                bool imageStyle = Wrap(Columns[e.ColumnIndex]).Style == ColumnStyle.Image;
+                System.Drawing.Image cellImage = UltraGridCell.CellAppearance(base.Rows[e.RowIndex].Cells[e.ColumnIndex])?.ImageBackground ?? (imageStyle ? e.Value as System.Drawing.Image : null);
+                if (cellImage != null || imageStyle)
+                {
+                    e.Paint(e.ClipBounds, DataGridViewPaintParts.All & ~DataGridViewPaintParts.ContentForeground);
+                    if (cellImage != null)
+                    {
+                        e.Graphics.DrawImage(cellImage, e.CellBounds.X + (e.CellBounds.Width - cellImage.Width) / 2, e.CellBounds.Y + (e.CellBounds.Height - cellImage.Height) / 2, cellImage.Width, cellImage.Height);
+                    }
+                    if (!imageStyle)
+                    {
+                        e.Paint(e.ClipBounds, DataGridViewPaintParts.ContentForeground);
+                    }
+                    e.Handled = true;
+                    return;
+                }
+            }
             if (DrawFilter == null || e.Handled || e.RowIndex < 0 || e.ColumnIndex < 0 || base.Rows[e.RowIndex].IsNewRow) return;
 
             var element = new EditorWithTextUIElement(null, e.CellBounds, this);
