@@ -100,9 +100,9 @@ namespace Gardavik.NuoGui.Presenters.GuiComponents.VentilationView
         private async void VentilationBalanceUpdatedEventHandler((Room room, CalculationModuleType calculationModuleType) payload)
         {
             (Room room, CalculationModuleType calculationModuleType) = payload;
-            // The event is shared with the heat loss presenter, so only building simulation requests are
+            // The event is shared with the heat loss presenter, so only Ventilation requests are
             // handled here.
-            if (calculationModuleType != CalculationModuleType.BuildingSimulation)
+            if (calculationModuleType != CalculationModuleType.Ventilation)
             {
                 return;
             }
@@ -180,7 +180,7 @@ namespace Gardavik.NuoGui.Presenters.GuiComponents.VentilationView
                 await Task.Run(() =>
                 {
                     if (this._room.TryDetermineActualFlowRatesVentilation(
-                        CalculationModuleType.BuildingSimulation,
+                        CalculationModuleType.Ventilation,
                         timeOfDayType,
                         variant,
                         out var ventilationBalanceFlows))
