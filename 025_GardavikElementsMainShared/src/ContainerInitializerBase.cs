@@ -301,6 +301,10 @@ namespace Gardavik.Elements.Main.Shared
                 eventAggregator.GetEvent<ProjectChangedEvent>(),
                 licenseProvider,
                 undoRedoArea);
+            // The group slots listen for project changes before the modules do: the slots of the
+            // modules a new project activates are made while that change is told, too late to
+            // hear it, and are given the project's groups that their container already holds.
+            IGroupDefinitionFilter groupDefinitionFilter = InitModuleGroups(eventAggregator, projectManager, pluginModuleInfoContainer);
             // Modules come from three sources: host, native and plugin providers; every later
             // filter works on LicensedAndActiveModules produced here.
             pluginModuleInfoContainer.Init(new HostModuleInfoProvider(), new NativeModuleInfoProvider(), new PluginInfoProvider());
@@ -317,8 +321,6 @@ namespace Gardavik.Elements.Main.Shared
                 dataDefinitionFilter,
                 calculationDefinitionFilter,
                 pluginModuleInfoContainer);
-
-            IGroupDefinitionFilter groupDefinitionFilter = InitModuleGroups(eventAggregator, projectManager, pluginModuleInfoContainer);
 
             InitModuleOutput(pluginModuleInfoContainer);
 

@@ -264,17 +264,12 @@ namespace Gardavik.Elements.Views.Plugin
         }
 
         /// <summary>
-        /// Shows the group with its aspects in a dialog owned by the grid's form.
+        /// Shows the group with its aspects on its own tab of the main window, the MDI parent of
+        /// the grid's form; nothing opens outside it.
         /// </summary>
-        private static void ShowGroupForm(UltraGrid grid, Group group)
+        private void ShowGroupForm(UltraGrid grid, Group group)
         {
-            using (var form = new Form { Text = group.Name, StartPosition = FormStartPosition.CenterParent, Size = new System.Drawing.Size(640, 480) })
-            {
-                var groupControl = new GroupUserControl { Dock = DockStyle.Fill };
-                form.Controls.Add(groupControl);
-                groupControl.SetGroup(group);
-                form.ShowDialog(GetParentForm(grid));
-            }
+            (GetParentForm(grid)?.MdiParent as NuoGui.Presenters.Library.BaseClasses.IMdiParentView)?.ShowGroupTab(group, Definition.Caption);
         }
 
         /// <summary>

@@ -56,6 +56,35 @@ namespace Gardavik.Elements.Main.Elements.Tests
             }
         }
 
+        // A group's edit button opens the group with its aspects on its own tab of the main window, as the room, zone and
+        // building lists do (it was a dialog of its own). The groups grid stayed empty: the group slots of the modules a new
+        // project activates were made while the project change was told, too late to be given the project's groups.
+        // The group's table kept the tabs at 100 px, so their fields lay below them.
+        [Fact]
+        public void AGroupsEditButtonOpensTheGroupOnItsOwnTab()
+        {
+            using (var window = new MainWindow(dialog => MainWindow.Disclaimer(dialog, "Start demo")))
+            {
+                window.Click("New empty project");
+                var screen = Open(window, "Properties", "Building complex");
+                MainWindow.Find<ToolStrip>(screen).SelectMany(s => s.Items.Cast<ToolStripItem>()).First(i => i.Name == "New").PerformClick();
+                MainWindow.Pump();
+
+                var grid = MainWindow.Find<DataGridView>(screen).Single(g => g.Name == "grdList");
+                var edit = grid.Columns["EditGroup"];
+                Assert.True(edit.Visible);
+                typeof(DataGridView).GetMethod("OnCellMouseClick", BindingFlags.Instance | BindingFlags.NonPublic)
+                    .Invoke(grid, new object[] { new DataGridViewCellMouseEventArgs(edit.Index, 0, 5, 5, new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0)) });
+                MainWindow.Pump();
+
+                Assert.IsType<GroupUserControl>(window.Screen);
+                Assert.Equal("Building complex Building complex 00001", window.Form.ActiveMdiChild.Text);
+                var tabs = MainWindow.Find<Control>(window.Screen).Single(c => c.Name == "ultraTabControl1");
+                var height = MainWindow.Find<TextBox>(tabs).Single(t => t.Name == "textBoxHeight");
+                Assert.True(tabs.RectangleToScreen(tabs.ClientRectangle).Contains(height.RectangleToScreen(height.ClientRectangle)));
+            }
+        }
+
         // Closing the project empties the plug-in's template list while its screen, closed first, still listened to it.
         [Fact]
         public void TheProjectClosesWithAPlugInTemplateScreenOpen()
