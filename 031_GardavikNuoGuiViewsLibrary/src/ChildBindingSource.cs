@@ -20,6 +20,8 @@ namespace Gardavik.NuoGui.Views.Library
 
         private bool _following;
 
+        private bool _reading;
+
         public ChildBindingSource(BindingSource parent, string dataMember)
             : base(parent, dataMember)
         {
@@ -74,12 +76,28 @@ namespace Gardavik.NuoGui.Views.Library
         }
 
         /// <summary>The item's type stays as it was when the source follows its parent: no news of it, which would
-        /// come before the news of the new item.</summary>
+        /// come before the news of the new item. A change of the current item is read into its fields, as Windows Forms'
+        /// currency manager does and Mono's doesn't (but for the field that is being edited).</summary>
         protected override void OnListChanged(ListChangedEventArgs e)
         {
             if (!_following || e.ListChangedType != ListChangedType.PropertyDescriptorChanged)
             {
                 base.OnListChanged(e);
+            }
+            if (e.ListChangedType == ListChangedType.ItemChanged && e.NewIndex == Position && !_reading)
+            {
+                _reading = true;
+                try
+                {
+                    foreach (Binding binding in CurrencyManager.Bindings.Cast<Binding>().Where(b => b.Control?.ContainsFocus != true).ToList())
+                    {
+                        binding.ReadValue();
+                    }
+                }
+                finally
+                {
+                    _reading = false;
+                }
             }
         }
 

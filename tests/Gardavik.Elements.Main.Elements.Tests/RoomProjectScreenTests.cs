@@ -122,7 +122,14 @@ namespace Gardavik.Elements.Main.Elements.Tests
                 // The emission device list filled the 1300 px of its spanned rows.
                 tabs.SelectedTab = tabs.Tabs["Emission"];
                 MainWindow.Pump();
-                Assert.InRange(MainWindow.Find<Control>(tabs.SelectedTab.TabPage).Single(c => c.Name == "lstEmissionDevices").Height, 100, 500);
+                var list = MainWindow.Find<Control>(tabs.SelectedTab.TabPage).Single(c => c.Name == "lstEmissionDevices");
+                Assert.InRange(list.Height, 100, 500);
+
+                // A new device's name box kept the placeholder name after the presenter named the device (Mono's currency
+                // manager doesn't read a change of its current item into its fields).
+                MainWindow.Find<ToolStrip>(list).SelectMany(s => s.Items.Cast<ToolStripItem>()).First(i => i.Name == "New").PerformClick();
+                MainWindow.Pump();
+                Assert.Equal("Heating - Radiator", MainWindow.Find<Control>(tabs.SelectedTab.TabPage).Single(c => c.Name == "txtDeviceName").Text);
             });
         }
 
