@@ -126,10 +126,11 @@ namespace Gardavik.Elements.Main.Elements.Tests
                 Assert.InRange(list.Height, 100, 500);
 
                 // A new device's name box kept the placeholder name after the presenter named the device (Mono's currency
-                // manager doesn't read a change of its current item into its fields).
+                // manager doesn't read a change of its current item into its fields); its list showed all properties but the name.
                 MainWindow.Find<ToolStrip>(list).SelectMany(s => s.Items.Cast<ToolStripItem>()).First(i => i.Name == "New").PerformClick();
                 MainWindow.Pump();
                 Assert.Equal("Heating - Radiator", MainWindow.Find<Control>(tabs.SelectedTab.TabPage).Single(c => c.Name == "txtDeviceName").Text);
+                Assert.Equal(new[] { "Name" }, ((DataGridView)MainWindow.Find<UltraGrid>(list).Single()).Columns.Cast<DataGridViewColumn>().Where(c => c.Visible).Select(c => c.Name));
             });
         }
 

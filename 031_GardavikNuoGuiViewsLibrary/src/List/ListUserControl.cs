@@ -38,6 +38,8 @@ namespace Gardavik.NuoGui.Views.Library.List
         public ListUserControl()
         {
             InitializeComponent();
+            // The grid stand-in makes its columns when it is first bound under Mono, after the data source was set.
+            gridList.InitializeLayout += (sender, e) => UpdateVisibleColumns();
         }
 
         protected UltraGrid List
