@@ -251,5 +251,19 @@ namespace Gardavik.Elements.Main.Elements.Tests
                 Assert.Contains(MainWindow.Find<TextBox>(screen), t => t.Visible && t.Text == constructions.Last().Name);
             }
         }
+
+        // The equipment library's yes/no boxes of sensible and convective part showed True.
+        [Fact]
+        public void ANewEquipmentItemsDefaultFractionsReadAsWords()
+        {
+            using (var window = WithNewProject())
+            {
+                var screen = window.Navigate("Tools", "IhgEquipment");
+                MainWindow.Find<ToolStrip>(screen).SelectMany(s => s.Items.Cast<ToolStripItem>()).First(i => i.Name == "New").PerformClick();
+                MainWindow.Pump();
+
+                Assert.Equal(new[] { "Default", "Default" }, new[] { "cmbSensible", "cmbConvectivePart" }.Select(n => MainWindow.Find<ComboBox>(screen).Single(c => c.Name == n).Text));
+            }
+        }
     }
 }
