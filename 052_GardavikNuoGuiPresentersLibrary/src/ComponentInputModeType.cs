@@ -31,7 +31,7 @@ namespace Gardavik.NuoGui.Presenters.Library
         ProjectSimulation = Edit,
         None = Edit,
         Normal = Edit,
-        BuildingSimulation = ComponentEdit,
+        BuildingSimulation = BuildingDesignerTemplate,
         New = TemplateLibraryEdit,
         Administration = CentralLibraryEdit,
         Central = CentralLibraryEdit,

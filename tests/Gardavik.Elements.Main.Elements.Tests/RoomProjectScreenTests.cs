@@ -101,6 +101,14 @@ namespace Gardavik.Elements.Main.Elements.Tests
                 var page = tabs.SelectedTab.TabPage;
                 var fields = MainWindow.Find<Control>(page).Single(c => c.Name == "VentilationUserControl");
                 Assert.True(fields.Height > page.Height / 2);
+                // Its boxes of air exchange by building parts and ventilation balance held no grid and no balance for the
+                // room (made only in a mode that the room's screen was not given), and the room reached the grid's
+                // presenter before the tab's first showing started it.
+                var airExchange = MainWindow.Find<UltraGrid>(fields).First(g => g.Visible && g.Name == "grdList");
+                Assert.Equal(6, airExchange.Rows.Count);
+                Assert.False(airExchange.DisplayLayout.Bands[0].Columns["NetSupplyFlowRateDay"].Hidden);
+                var balance = MainWindow.Find<Control>(fields).Single(c => c.Name == "VentilationBalanceBuildingSimulationUserControl");
+                Assert.False(MainWindow.Find<Control>(balance).Single(c => c.Name == "lblVentilationBalanceCalculating").Visible);
 
                 // Mono kept the building parts' list scrolled sideways past its first columns once it had grown wide enough.
                 tabs.SelectedTab = tabs.Tabs["BuildingParts"];

@@ -100,9 +100,9 @@ namespace Gardavik.NuoGui.Presenters.GuiComponents.VentilationView
         private async void VentilationBalanceUpdatedEventHandler((Room room, CalculationModuleType calculationModuleType) payload)
         {
             (Room room, CalculationModuleType calculationModuleType) = payload;
-            // The event is shared with the heat loss presenter, so only Ventilation requests are
+            // The event is shared with the heat loss presenter, so only building simulation requests are
             // handled here.
-            if (calculationModuleType != CalculationModuleType.Ventilation)
+            if (calculationModuleType != CalculationModuleType.BuildingSimulation)
             {
                 return;
             }
@@ -180,7 +180,7 @@ namespace Gardavik.NuoGui.Presenters.GuiComponents.VentilationView
                 await Task.Run(() =>
                 {
                     if (this._room.TryDetermineActualFlowRatesVentilation(
-                        CalculationModuleType.Ventilation,
+                        CalculationModuleType.BuildingSimulation,
                         timeOfDayType,
                         variant,
                         out var ventilationBalanceFlows))

@@ -382,6 +382,19 @@ namespace Gardavik.NuoGui.Views.GuiComponents.VentilationView
             UpdateFollowTemplateDependencies();
         }
 
+        /// <summary>
+        /// The room screen sets its room when it opens, before this tab is first shown and its presenter starts
+        /// listening, so the room is handed on again then (the air exchange grids had no rows or columns).
+        /// </summary>
+        protected override void OnLoad(EventArgs e)
+        {
+            base.OnLoad(e);
+            if (_room != null)
+            {
+                RoomChanged?.Invoke(this, new RoomEventArgs(_room));
+            }
+        }
+
         #endregion
     }
 }
