@@ -7,6 +7,7 @@ using Gardavik.Elements.PluginHost;
 using Gardavik.NuoGui.DomainModel.Interfaces;
 using Gardavik.NuoGui.DomainModel.Library.Modules;
 using Gardavik.NuoGui.DomainModel.ProjectManagementModel;
+using Infragistics.Win.UltraWinTabControl;
 using Xunit;
 
 namespace Gardavik.Elements.Main.Elements.Tests
@@ -76,6 +77,11 @@ namespace Gardavik.Elements.Main.Elements.Tests
                 Assert.Equal(new[] { "General", "Building requirements", "Building control" }, MainWindow.Find<ToolStrip>(tabs).First().Items.Cast<ToolStripItem>().Select(i => i.Text));
                 var name = MainWindow.Find<Control>(window.Screen).Single(c => c.Name == "txtName" && c.Visible);
                 Assert.True(form.RectangleToScreen(form.ClientRectangle).Contains(name.RectangleToScreen(name.ClientRectangle)));
+                // Its requirements' yes/no box read False, and its control's time schedule showed 200 of its 670 px.
+                ((UltraTabControl)tabs).SelectedTab = ((UltraTabControl)tabs).Tabs["Building control"];
+                MainWindow.Pump();
+                Assert.Equal("No", MainWindow.Find<Control>(window.Screen).Single(c => c.Name == "cmbHeatContentBuildingBasedOnFlatRate").Text);
+                Assert.True(MainWindow.Find<Control>(window.Screen).Single(c => c.Name == "pnlTimeSchedule").Width > 600);
 
                 list = window.Navigate("Properties", "Zones");
                 MainWindow.Find<ToolStrip>(list).SelectMany(s => s.Items.Cast<ToolStripItem>()).First(i => i.Name == "btnNew").PerformClick();
