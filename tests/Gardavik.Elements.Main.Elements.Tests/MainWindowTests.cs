@@ -82,6 +82,12 @@ namespace Gardavik.Elements.Main.Elements.Tests
                 MainWindow.Pump();
                 Assert.Equal("No", MainWindow.Find<Control>(window.Screen).Single(c => c.Name == "cmbHeatContentBuildingBasedOnFlatRate").Text);
                 Assert.True(MainWindow.Find<Control>(window.Screen).Single(c => c.Name == "pnlTimeSchedule").Width > 600);
+                // An hour's tip showed under the pointer, which left the schedule and entered it again, without end.
+                var hours = MainWindow.Find<Control>(window.Screen).Single(c => c.Name == "grdTimeSchedule");
+                Cursor.Position = hours.PointToScreen(new Point(hours.Width / 2, hours.Height / 2));
+                MainWindow.Pump();
+                Cursor.Position = hours.PointToScreen(new Point(hours.Width / 2 + 30, hours.Height / 2 + 10));
+                MainWindow.Pump();
 
                 list = window.Navigate("Properties", "Zones");
                 MainWindow.Find<ToolStrip>(list).SelectMany(s => s.Items.Cast<ToolStripItem>()).First(i => i.Name == "btnNew").PerformClick();

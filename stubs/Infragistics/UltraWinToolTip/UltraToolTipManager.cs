@@ -30,13 +30,14 @@ namespace Infragistics.Win.UltraWinToolTip
             _toolTip.SetToolTip(control, info.ToolTipText);
         }
 
-        /// <summary>Shows the control's tip now, at the given screen point.</summary>
+        /// <summary>Shows the control's tip now, below the given screen point (a tip under the pointer takes the pointer from
+        /// the control, which enters it again and shows the tip again, without end under Mono).</summary>
         public void ShowToolTip(Control control, Point screenPoint)
         {
             string text = _toolTip.GetToolTip(control);
             if (!string.IsNullOrEmpty(text))
             {
-                _toolTip.Show(text, control, control.PointToClient(screenPoint));
+                _toolTip.Show(text, control, control.PointToClient(screenPoint) + new Size(0, SystemInformation.CursorSize.Height));
             }
         }
 
