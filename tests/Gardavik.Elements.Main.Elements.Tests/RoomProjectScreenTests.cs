@@ -109,6 +109,12 @@ namespace Gardavik.Elements.Main.Elements.Tests
                 Assert.False(airExchange.DisplayLayout.Bands[0].Columns["NetSupplyFlowRateDay"].Hidden);
                 var balance = MainWindow.Find<Control>(fields).Single(c => c.Name == "VentilationBalanceBuildingSimulationUserControl");
                 Assert.False(MainWindow.Find<Control>(balance).Single(c => c.Name == "lblVentilationBalanceCalculating").Visible);
+                // A building part's air exchange dialog (its edit button) put Cancel across OK's cell: Mono left OK over a label.
+                var buttons = new System.Collections.Generic.List<System.Drawing.Rectangle>();
+                window.Answer = dialog => { buttons.AddRange(MainWindow.Find<Control>(dialog).Where(c => c.Name == "btnOk" || c.Name == "btnCancel").Select(c => c.Bounds)); return false; };
+                var edit = new DataGridViewCellMouseEventArgs(((DataGridView)airExchange).Columns["UnboundEdit"].Index, 0, 5, 5, new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0));
+                typeof(DataGridView).GetMethod("OnCellMouseClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(airExchange, new object[] { edit });
+                Assert.True(buttons[0].Top > 0 && buttons[0].Width > 0 && buttons[1].Width > 0 && !buttons[0].IntersectsWith(buttons[1]));
 
                 // Mono kept the building parts' list scrolled sideways past its first columns once it had grown wide enough.
                 tabs.SelectedTab = tabs.Tabs["BuildingParts"];

@@ -60,7 +60,7 @@ namespace Gardavik.NuoGui.Views.GuiComponents.VentilationView {
             this.tblAirFlowSummer.Controls.Add(this.lblDay, 0, 1);
             this.tblAirFlowSummer.Controls.Add(this.btnOk, 4, 3);
             this.tblAirFlowSummer.Controls.Add(this.uneAirExchange, 3, 2);
-            this.tblAirFlowSummer.Controls.Add(this.btnCancel, 2, 3);
+            this.tblAirFlowSummer.Controls.Add(this.btnCancel, 5, 3);
             this.tblAirFlowSummer.Controls.Add(this.lblAirFlowSummerExtendedUnit, 4, 0);
             this.tblAirFlowSummer.Controls.Add(this.lblExchangeFlowRate, 3, 0);
             this.tblAirFlowSummer.Controls.Add(this.lblNetSupplyFlowRate, 0, 0);
@@ -150,7 +150,6 @@ namespace Gardavik.NuoGui.Views.GuiComponents.VentilationView {
             // btnCancel
             // 
             resources.ApplyResources(this.btnCancel, "btnCancel");
-            this.tblAirFlowSummer.SetColumnSpan(this.btnCancel, 4);
             this.btnCancel.DialogResult = System.Windows.Forms.DialogResult.Cancel;
             this.helpProvider1.SetHelpKeyword(this.btnCancel, resources.GetString("btnCancel.HelpKeyword"));
             this.helpProvider1.SetHelpNavigator(this.btnCancel, ((System.Windows.Forms.HelpNavigator)(resources.GetObject("btnCancel.HelpNavigator"))));
