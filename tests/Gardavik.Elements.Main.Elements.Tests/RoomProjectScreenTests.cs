@@ -101,6 +101,20 @@ namespace Gardavik.Elements.Main.Elements.Tests
                 var page = tabs.SelectedTab.TabPage;
                 var fields = MainWindow.Find<Control>(page).Single(c => c.Name == "VentilationUserControl");
                 Assert.True(fields.Height > page.Height / 2);
+                // Its boxes of air exchange by building parts and ventilation balance held no grid and no balance for the
+                // room (made only in a mode that the room's screen was not given), and the room reached the grid's
+                // presenter before the tab's first showing started it.
+                var airExchange = MainWindow.Find<UltraGrid>(fields).First(g => g.Visible && g.Name == "grdList");
+                Assert.Equal(6, airExchange.Rows.Count);
+                Assert.False(airExchange.DisplayLayout.Bands[0].Columns["NetSupplyFlowRateDay"].Hidden);
+                var balance = MainWindow.Find<Control>(fields).Single(c => c.Name == "VentilationBalanceBuildingSimulationUserControl");
+                Assert.False(MainWindow.Find<Control>(balance).Single(c => c.Name == "lblVentilationBalanceCalculating").Visible);
+                // A building part's air exchange dialog (its edit button) put Cancel across OK's cell: Mono left OK over a label.
+                var buttons = new System.Collections.Generic.List<System.Drawing.Rectangle>();
+                window.Answer = dialog => { buttons.AddRange(MainWindow.Find<Control>(dialog).Where(c => c.Name == "btnOk" || c.Name == "btnCancel").Select(c => c.Bounds)); return false; };
+                var edit = new DataGridViewCellMouseEventArgs(((DataGridView)airExchange).Columns["UnboundEdit"].Index, 0, 5, 5, new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0));
+                typeof(DataGridView).GetMethod("OnCellMouseClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(airExchange, new object[] { edit });
+                Assert.True(buttons[0].Top > 0 && buttons[0].Width > 0 && buttons[1].Width > 0 && !buttons[0].IntersectsWith(buttons[1]));
 
                 // Mono kept the building parts' list scrolled sideways past its first columns once it had grown wide enough.
                 tabs.SelectedTab = tabs.Tabs["BuildingParts"];
