@@ -131,6 +131,12 @@ namespace Gardavik.Elements.Main.Elements.Tests
                 MainWindow.Pump();
                 Assert.Equal("Heating - Radiator", MainWindow.Find<Control>(tabs.SelectedTab.TabPage).Single(c => c.Name == "txtDeviceName").Text);
                 Assert.Equal(new[] { "Name" }, ((DataGridView)MainWindow.Find<UltraGrid>(list).Single()).Columns.Cast<DataGridViewColumn>().Where(c => c.Visible).Select(c => c.Name));
+
+                // The device's editors kept 121 px, cutting their texts off, and the view was wider than its tab.
+                var location = MainWindow.Find<ComboBox>(tabs.SelectedTab.TabPage).Single(c => c.Name == "cmbRadiatorLocation");
+                Assert.True(location.Width > TextRenderer.MeasureText(location.Text, location.Font).Width + 20);
+                var view = (ScrollableControl)MainWindow.Find<Control>(tabs.SelectedTab.TabPage).Single(c => c.Name == "EmissionUserControl");
+                Assert.InRange(view.DisplayRectangle.Width, 0, view.ClientSize.Width);
             });
         }
 

@@ -263,6 +263,9 @@ namespace Gardavik.Elements.Main.Elements.Tests
                 MainWindow.Pump();
 
                 Assert.Equal(new[] { "Default", "Default" }, new[] { "cmbSensible", "cmbConvectivePart" }.Select(n => MainWindow.Find<ComboBox>(screen).Single(c => c.Name == n).Text));
+                // The unit combo and the convective part's value lay past the right of their box.
+                var table = MainWindow.Find<Control>(screen).Single(c => c.Name == "tblExtendedTechnicalData");
+                Assert.All(table.Controls.Cast<Control>(), c => Assert.InRange(c.Right, 0, table.ClientSize.Width));
             }
         }
     }
