@@ -112,6 +112,10 @@ namespace Gardavik.Elements.Main.Elements.Tests
                 MainWindow.Find<ToolStrip>(tabs.SelectedTab.TabPage).SelectMany(s => s.Items.Cast<ToolStripItem>()).First(i => i.Text == "Add a persons user type").PerformClick();
                 MainWindow.Pump();
                 Assert.True(MainWindow.Find<Control>(tabs.SelectedTab.TabPage).Single(c => c.Name == "pnlIntenalHeatGainGroup").Height > 50);
+                // Its heat gain rows' icon column took a share of the list's width (about 230 px) where the code gives it 25.
+                var rows = (DataGridView)MainWindow.Find<UltraGrid>(tabs.SelectedTab.TabPage).Single(g => ((DataGridView)g).Columns.Contains("IhgName"));
+                Assert.Equal(25, rows.Columns["UnboundType"].Width);
+                Assert.InRange(rows.Columns["IhgName"].Width, rows.ClientSize.Width - 60, rows.ClientSize.Width - 25);
 
                 // Captions read like the controls' names ("Extended persons library", "Activity additional").
                 tabs.SelectedTab = tabs.Tabs["Room requirements"];
@@ -130,7 +134,10 @@ namespace Gardavik.Elements.Main.Elements.Tests
                 MainWindow.Find<ToolStrip>(list).SelectMany(s => s.Items.Cast<ToolStripItem>()).First(i => i.Name == "New").PerformClick();
                 MainWindow.Pump();
                 Assert.Equal("Heating - Radiator", MainWindow.Find<Control>(tabs.SelectedTab.TabPage).Single(c => c.Name == "txtDeviceName").Text);
-                Assert.Equal(new[] { "Name" }, ((DataGridView)MainWindow.Find<UltraGrid>(list).Single()).Columns.Cast<DataGridViewColumn>().Where(c => c.Visible).Select(c => c.Name));
+                var devices = (DataGridView)MainWindow.Find<UltraGrid>(list).Single();
+                Assert.Equal(new[] { "Name" }, devices.Columns.Cast<DataGridViewColumn>().Where(c => c.Visible).Select(c => c.Name));
+                // The name column kept 100 px of the list's 220 ("Heating - Radia..."): the last column extends to the list's width.
+                Assert.InRange(devices.Columns["Name"].Width, devices.ClientSize.Width - 30, devices.ClientSize.Width);
             });
         }
 

@@ -15,6 +15,7 @@ namespace Infragistics.Win.UltraWinGrid
         private bool _layoutPending;
         private object _layoutSource;
         private DataGridViewColumn _layoutColumn;
+        private bool _fitting;
 
         public UltraGrid()
         {
@@ -220,6 +221,60 @@ namespace Infragistics.Win.UltraWinGrid
             }
         }
 
+        protected override void OnLayout(LayoutEventArgs e)
+        {
+            base.OnLayout(e);
+            FitColumns();
+        }
+
+        protected override void OnColumnWidthChanged(DataGridViewColumnEventArgs e)
+        {
+            base.OnColumnWidthChanged(e);
+            if (!_fitting)
+            {
+                Wrap(e.Column).OwnWidth = e.Column.Width;
+            }
+        }
+
+        /// <summary>
+        /// The layout's AutoFitStyle, once a layout: ExtendLastColumn widens the last visible column to the rest of the grid's
+        /// width (never below its own width); ResizeAllColumns scales the visible columns that have no MaxWidth to it, in
+        /// proportion to their own widths.
+        /// </summary>
+        private void FitColumns()
+        {
+            AutoFitStyle style = DisplayLayout?.AutoFitStyle ?? AutoFitStyle.None;
+            if (_fitting || style == AutoFitStyle.None)
+            {
+                return;
+            }
+            _fitting = true;
+            try
+            {
+                List<UltraGridColumn> visible = Columns.Cast<DataGridViewColumn>().Where(x => x.Visible).OrderBy(x => x.DisplayIndex).Select(Wrap).ToList();
+                List<UltraGridColumn> fitted = style == AutoFitStyle.ExtendLastColumn ? visible.Skip(visible.Count - 1).ToList() : visible.Where(x => x.MaxWidth <= 0).ToList();
+                VScrollBar bar = Controls.OfType<VScrollBar>().FirstOrDefault();
+                int rest = ClientSize.Width - (BorderStyle == BorderStyle.None ? 0 : BorderStyle == BorderStyle.FixedSingle ? 2 : 4) - (RowHeadersVisible ? RowHeadersWidth : 0)
+                    - (bar != null && bar.Visible ? bar.Width : 0) - visible.Except(fitted).Sum(x => x.Width);
+                fitted.ForEach(x => x.OwnWidth = x.OwnWidth > 0 ? x.OwnWidth : x.Width);
+                int own = fitted.Sum(x => x.OwnWidth), done = 0, given = 0;
+                foreach (UltraGridColumn column in fitted)
+                {
+                    done += column.OwnWidth;
+                    int width = style == AutoFitStyle.ExtendLastColumn ? Math.Max(column.OwnWidth, rest) : Math.Max(column.MinWidth, rest * done / own - given);
+                    given += width;
+                    if (width > 0 && column.Width != width)
+                    {
+                        column.Width = width;
+                    }
+                }
+            }
+            finally
+            {
+                _fitting = false;
+            }
+        }
+
         protected override void OnDataSourceChanged(EventArgs e)
         {
             _layoutPending = !ReferenceEquals(_layoutSource, DataSource);
@@ -245,6 +300,7 @@ namespace Infragistics.Win.UltraWinGrid
                     InitializeRow(this, new InitializeRowEventArgs(row, false));
                 }
             }
+            FitColumns();
         }
 
         /// <summary>A disposed grid lets go of its list, as Mono's grid kept following it and failed on the rows it had cleared.</summary>

@@ -150,6 +150,9 @@ namespace Infragistics.Win.UltraWinGrid
             set => GridColumn.Width = value;
         }
 
+        /// <summary>The width the code, the user or an auto size gave the column, which the layout's AutoFitStyle fits from.</summary>
+        internal int OwnWidth { get; set; }
+
         public Type DataType
         {
             get => GridColumn.ValueType;

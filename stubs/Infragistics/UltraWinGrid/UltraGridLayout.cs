@@ -56,7 +56,7 @@ namespace Infragistics.Win.UltraWinGrid
             set
             {
                 _autoFitStyle = value;
-                _grid.AutoSizeColumnsMode = value == AutoFitStyle.ResizeAllColumns ? DataGridViewAutoSizeColumnsMode.Fill : DataGridViewAutoSizeColumnsMode.None;
+                _grid.PerformLayout();
             }
         }
 
