@@ -112,10 +112,11 @@ namespace Gardavik.Elements.Main.Elements.Tests
                 MainWindow.Find<ToolStrip>(tabs.SelectedTab.TabPage).SelectMany(s => s.Items.Cast<ToolStripItem>()).First(i => i.Text == "Add a persons user type").PerformClick();
                 MainWindow.Pump();
                 Assert.True(MainWindow.Find<Control>(tabs.SelectedTab.TabPage).Single(c => c.Name == "pnlIntenalHeatGainGroup").Height > 50);
-                // Its heat gain rows' icon column took a share of the list's width (about 230 px) where the code gives it 25.
+                // Its heat gain rows' icon column took a share of the list's width (about 230 px) where the code gives it 25, and
+                // stood twice; the name column takes the rest.
                 var rows = (DataGridView)MainWindow.Find<UltraGrid>(tabs.SelectedTab.TabPage).Single(g => ((DataGridView)g).Columns.Contains("IhgName"));
                 Assert.Equal(25, rows.Columns["UnboundType"].Width);
-                Assert.InRange(rows.Columns["IhgName"].Width, rows.ClientSize.Width - 60, rows.ClientSize.Width - 25);
+                Assert.Equal(rows.ClientSize.Width - 2 - 25, rows.Columns["IhgName"].Width);
 
                 // Captions read like the controls' names ("Extended persons library", "Activity additional").
                 tabs.SelectedTab = tabs.Tabs["Room requirements"];

@@ -56,10 +56,15 @@ namespace Infragistics.Win.UltraWinGrid
 
         public bool Exists(string key) => this.Any(x => x.Key == key);
 
-        /// <summary>Adds an unbound column.</summary>
+        /// <summary>Adds an unbound column; one of this key already there (InitializeLayout is raised again when Mono's grid makes its columns anew) is kept.</summary>
         public UltraGridColumn Add(string key)
         {
-            var column = new DataGridViewTextBoxColumn { Name = key, HeaderText = key };
+            DataGridViewColumn column = _grid.Columns.Cast<DataGridViewColumn>().FirstOrDefault(x => !x.IsDataBound && x.Name == key);
+            if (column != null)
+            {
+                return _grid.Wrap(column);
+            }
+            column = new DataGridViewTextBoxColumn { Name = key, HeaderText = key };
             _grid.Columns.Add(column);
             return _grid.Wrap(column);
         }
