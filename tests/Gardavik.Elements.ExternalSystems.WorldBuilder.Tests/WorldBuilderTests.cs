@@ -1,3 +1,4 @@
+using System;
 using System.Collections.Generic;
 using System.Linq;
 using DataExchangeClr;
@@ -112,6 +113,36 @@ namespace Gardavik.Elements.ExternalSystems.WorldBuilder.Tests
             Assert.Equal(FailureType.TopologyError, failure.Type);
             Assert.Equal(broken.GetHashCode(), failure.HashCodeCell1);
             Assert.True(failure.IsCellRemoved1);
+            WorldBuilderManager.Instance.Destroy(world);
+        }
+
+        [Fact]
+        public void AWallSharedInPartIsSplitItsWindowsAndDoorsStayingOnTheirPieceAndTheRoomStaysClosed()
+        {
+            var version = new Project().CurrentProjectVersion;
+            var geometry = version.Geometry;
+            var hall = AddBoxRoom(version, 0, 10, 5, 3);
+            var storage = AddBoxRoom(version, 10, 4, 3, 2);
+            var wall = hall.Cell.Faces[3];
+            foreach (var y in new[] { 1.0, 3.5 })
+            {
+                wall.CreateChildFace(new[] { new[] { y, 1 }, new[] { y + 1, 1 }, new[] { y + 1, 1.8 }, new[] { y, 1.8 } }
+                    .Select(p => new Vertex(geometry, 10, p[0], p[1])).ToList(), y < 3 ? BuildingPartType.Window : BuildingPartType.Door);
+            }
+            var failures = new List<Failure>();
+            var world = WorldBuilderManager.Instance.FirstOrCreate(geometry);
+            world.SetVariant(version.CurrentVariant);
+            world.Synchronise(SyncType.FULL_SYNC);
+            world.Failures += (sender, failure) => failures.Add(failure);
+            world.Synchronise(SyncType.FULL_SYNC);
+
+            var shared = hall.Cell.Faces.Single(face => face.Stitch != null);
+            Assert.Same(storage.Cell, shared.Stitch.Cell);
+            Assert.Equal(new[] { 6.0, 9.0 }, new[] { shared, wall }.Select(face => Math.Round((double)face.FaceGeometryEngine.Area, 6)));
+            Assert.Equal(BuildingPartType.Window, shared.ChildFaces.Single().BuildingPart.BuildingPartType);
+            Assert.Equal(BuildingPartType.Door, wall.ChildFaces.Single().BuildingPart.BuildingPartType);
+            Assert.Equal(150.0, (double)hall.GetVolume(VolumeType.CentreToCentreDimensions, version.CurrentVariant), 6);
+            Assert.Empty(failures);
             WorldBuilderManager.Instance.Destroy(world);
         }
 

@@ -45,7 +45,10 @@ namespace Gardavik.Elements.Main.ElementsConsole.Tests
         private static string NewFolder()
         {
             var folder = Directory.CreateDirectory(Path.Combine(Root, Guid.NewGuid().ToString("N"))).FullName;
-            File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "drawing.dxf"), Path.Combine(folder, "drawing.dxf"));
+            foreach (var drawing in new[] { "drawing.dxf", "house.dxf" })
+            {
+                File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, drawing), Path.Combine(folder, drawing));
+            }
             return folder;
         }
 
@@ -133,6 +136,23 @@ namespace Gardavik.Elements.Main.ElementsConsole.Tests
             Assert.Equal(new[] { "Importing project: drawing.dxf", "Warning: layer Kelder not found", "...succes", "Exporting project " + _cadImport.Project, "...succes" }, Lines(run.Output));
             Assert.Equal(0, run.ExitCode);
             Assert.Equal(new[] { "1.01:Woonkamer", "1.02:Keuken" }, Rooms(_cadImport.Project));
+        }
+
+        /// <summary>
+        /// house.dxf: a hall 6 x 5 m (0.01) and a storage room 4 x 5 m (0.02) on layer BG, an attic 10 x 5 m (1.01) over
+        /// both on V1. The attic's floor is split over the two ceilings and each part linked to its room below.
+        /// </summary>
+        [Fact]
+        public void RoomsOfADrawingAreLinkedWhereTheyTouchAlsoInPart()
+        {
+            var run = Start(NewFolder(), "-import", "house.dxf", "-names", "1", "-layers", "BG|V1", "-export", "house.vp");
+
+            Assert.Equal(0, run.ExitCode);
+            Assert.Equal(new[] { "0.01-0.02:Wall:16.25", "0.01-1.01:Floor:30.0", "0.02-1.01:Floor:20.0" }, Rooms(Path.Combine(run.Folder, "house.vp"),
+                "SELECT r.RoomNumber || '-' || o.RoomNumber || ':' || p.BuildingPartType || ':' || t.AreaPriority FROM CellFace f " +
+                "JOIN Room r ON r.CellID = f.CellID JOIN CellFace s ON s.ID = f.StitchID JOIN Room o ON o.CellID = s.CellID AND o.RoomNumber > r.RoomNumber " +
+                "JOIN BuildingPart p ON p.ID = f.BuildingPartID JOIN VariantAreaInfo v ON v.AreaInfoID = p.AreaInfoID " +
+                "JOIN TypedAreaData t ON t.VariantAreaInfoID = v.ID AND t.Type = 'CentreToCentreDimensions' ORDER BY r.RoomNumber, o.RoomNumber"));
         }
 
         [Fact]

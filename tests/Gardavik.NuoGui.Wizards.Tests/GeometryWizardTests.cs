@@ -1,5 +1,6 @@
 using System.Linq;
 using System.Windows.Forms;
+using Gardavik.NuoGui.DomainModel.GeometryModel;
 using Gardavik.NuoGui.DomainModel.ProjectManagementModel;
 using Gardavik.NuoGui.DomainModel.ProjectModel;
 using Gardavik.NuoGui.DomainModel.ProjectModel.BuildingPartModel;
@@ -51,7 +52,13 @@ namespace Gardavik.NuoGui.Wizards.Tests
 
             var rooms = geometry.Cells.Select(cell => cell.Room).ToList();
             Assert.Equal(new[] { 6 * 8 * 2.5, 6 * 8 * 3.0 }, rooms.Select(r => System.Math.Round((double)r.GetVolume(VolumeType.CentreToCentreDimensions, geometry.Project.CurrentVariant), 6)));
+            Assert.Equal(new[] { rooms[1] }, rooms[0].Cell.Faces.Select(OtherSide).Where(other => other != null));
         }
+
+        /// <summary>
+        /// The room on the other side of a face, which its building part shows (Properties > Building parts); null for outside.
+        /// </summary>
+        private static Room OtherSide(MainFace face) => face.GetOtherCell()?.Room;
 
         [Fact]
         public void UtilityWizardBuildsRoomsAlongAHallwayWithWindowsInTheFront()
@@ -66,7 +73,7 @@ namespace Gardavik.NuoGui.Wizards.Tests
                 Enter(measurements, "uneWidth", 20);
                 Enter(measurements, "uneDepth", 12);
                 Enter(measurements, "uneHeight", 3);
-                Enter(measurements, "uneStoreys", 1);
+                Enter(measurements, "uneStoreys", 2);
                 form.ProceedToNextStep();
 
                 var rooms = Program.Step<UctrlWizardStep3Rooms>(form);
@@ -84,7 +91,13 @@ namespace Gardavik.NuoGui.Wizards.Tests
                 Program.FinishAndWait(form);
             }
 
-            Assert.True(geometry.Cells.Count() > 2);
+            // The hallway in the centre, 2 x 2 m, has the storey's spaces around it; each room lies under the one of its outline.
+            var spaces = geometry.Cells.Select(cell => cell.Room).ToList();
+            Assert.Equal(20 * 12 * 3 * 2, spaces.Sum(room => System.Math.Round((double)room.GetVolume(VolumeType.CentreToCentreDimensions, geometry.Project.CurrentVariant), 6)));
+            Assert.All(spaces.Where(room => room.Name.StartsWith("Hallway")).SelectMany(hallway => hallway.Cell.Faces
+                .Where(face => face.BuildingPart.BuildingPartType == BuildingPartType.Wall).Select(OtherSide)), Assert.NotNull);
+            var storey = spaces.Count / 2;
+            Assert.All(spaces.Take(storey), room => Assert.Contains(spaces[spaces.IndexOf(room) + storey], room.Cell.Faces.Select(OtherSide)));
             Assert.Contains(geometry.Cells.SelectMany(c => c.Faces).SelectMany(f => f.ChildFaces), f => f.BuildingPart.BuildingPartType == BuildingPartType.Window);
         }
 
