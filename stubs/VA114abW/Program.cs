@@ -1,5 +1,7 @@
 // Stand-in for the building simulation engine VA114abW.exe: simulates each room hour by hour from the va114in.* files and the climate file, with
 // its ventilation, internal gains, local devices and air handling unit, and writes the result files the project imports.
+// The room air's CO2 comes from the persons' heat and the outside air that enters, at the engine's standard outdoor level (the
+// input gives none).
 using System;
 using System.Collections.Generic;
 using System.Globalization;
@@ -17,6 +19,10 @@ namespace VA114abW
         private const double HeatingSetpoint = 20;
         private const double CoolingSetpoint = 24;
         private const double DefaultMass = 100;
+        // The input gives no outdoor CO2 level: the engine's standard one, in ppm.
+        private const double OutdoorCo2 = 400;
+        // CO2 that persons breathe out per watt of their heat, m3/h: 0.0052 l/s for a person of 1.8 m2 at 1.2 met (126 W).
+        private const double Co2PerWatt = 0.0052 * 3.6 / 126;
         private const string DateFormat = "dd-MM-yyyy HH:mm";
         private static string _folder;
 
@@ -39,7 +45,7 @@ namespace VA114abW
         private class Hour
         {
             public DateTime Time;
-            public double Air, Comfort, Outside, Heat, Cool, SupplyHeat, SupplyCool, SupplyTemperature, Solar, Persons, Equipment, Lighting, Pmv, Humidity, Radiation;
+            public double Air, Comfort, Outside, Heat, Cool, SupplyHeat, SupplyCool, SupplyTemperature, Solar, Persons, Equipment, Lighting, Pmv, Humidity, Radiation, Co2;
             // Flows in m3/h.
             public double Natural, Supply, Exhaust, Fresh;
             public bool Counted;
@@ -57,7 +63,7 @@ namespace VA114abW
         {
             public int Number, Ahu;
             public string Name, CountingSchedule;
-            public double Volume, FloorArea, Capacity, Natural, Metabolism, Temperature = HeatingSetpoint;
+            public double Volume, FloorArea, Capacity, Natural, Metabolism, Temperature = HeatingSetpoint, Co2 = OutdoorCo2;
             public double[] Wind = new double[3], Clothing = new double[2];
             // Mechanical flows in m3/s per operation mode (day, night, night cooling): supply, fresh air, exhaust, separate exhaust.
             public double[,] Flows = new double[3, 4];
@@ -225,6 +231,10 @@ namespace VA114abW
             var share = room.Surfaces.Count > 0 ? outsideArea / room.Surfaces.Sum(s => s.Area) : 0;
             hour.Comfort = room.Temperature - 0.2 * share * (room.Temperature - w.Temperature);
             hour.Pmv = Math.Max(-3, Math.Min(3, (hour.Comfort - 23) / 3));
+            // The room's CO2 over the hour, mixed with the outside air that enters (natural, the supply's fresh share and
+            // exhaust that the supply doesn't make up), with what the persons breathe out.
+            var fresh = hour.Natural + hour.Fresh + Math.Max(0, hour.Exhaust - hour.Supply);
+            room.Co2 = hour.Co2 = (room.Volume * room.Co2 + hour.Persons * Co2PerWatt * 1e6 + fresh * OutdoorCo2) / (room.Volume + fresh);
             return hour;
         }
 
@@ -388,7 +398,7 @@ namespace VA114abW
                         // The local installation's mode: 2 day, 1 night, 0 off.
                         room.Write(h.Mode == 1 ? 2 : h.Mode == 2 ? 1 : 0);
                         room.Write(h.Counted ? 1 : 0);
-                        Singles(room, 0, h.Air, h.Comfort, 0, 0, h.Pmv, 0, h.Comfort, 0, h.Humidity, 400, 0);
+                        Singles(room, 0, h.Air, h.Comfort, 0, 0, h.Pmv, 0, h.Comfort, 0, h.Humidity, h.Co2, 0);
                         Singles(room, h.Heat, 0, 0, -h.Cool, 0, h.SupplyHeat, -h.SupplyCool, h.Solar, h.Gains, h.Persons, h.Equipment, h.Lighting, 0);
                         Singles(room, new double[8]);
                         Singles(room, h.Natural, h.Supply, h.Exhaust, h.Fresh);
@@ -408,9 +418,12 @@ namespace VA114abW
                     var counted = r.Hours.Where(h => h.Counted).ToList();
                     double Outside(double limit) => counted.Count(h => Math.Abs(h.Pmv) > limit);
                     double FloorOutside(double low, double high) => counted.Count(h => h.Comfort < low || h.Comfort > high);
+                    double Co2Above(double limit) => counted.Count(h => h.Co2 - OutdoorCo2 > limit);
                     totals.Write(r.Number);
                     Singles(totals, new double[8]);
-                    Singles(totals, Outside(0.2), Outside(0.5), Outside(0.7), FloorOutside(19, 29), FloorOutside(19, 29), FloorOutside(17, 31), 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0);
+                    Singles(totals, Outside(0.2), Outside(0.5), Outside(0.7), FloorOutside(19, 29), FloorOutside(19, 29), FloorOutside(17, 31), 0, 0, 0, 0, 0,
+                        // CO2 classes in ppm above outside: NPR-CR 1752 A, B, C, then the fresh schools' A, B, C.
+                        Co2Above(460), Co2Above(660), Co2Above(1190), Co2Above(400), Co2Above(550), Co2Above(800));
                 }
             }
         }

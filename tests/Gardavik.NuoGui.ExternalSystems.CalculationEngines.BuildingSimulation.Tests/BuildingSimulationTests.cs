@@ -4,11 +4,13 @@ using System.IO;
 using System.Linq;
 using System.Xml.Linq;
 using Gardavik.Elements.PluginHost;
+using Gardavik.NuoGui.DomainModel.GeneralModel;
 using Gardavik.NuoGui.DomainModel.ProjectModel;
 using Gardavik.NuoGui.DomainModel.ProjectModel.ArchitecturalModel;
+using Gardavik.NuoGui.DomainModel.ProjectModel.OrganisationModel;
+using Gardavik.NuoGui.DomainModel.ProjectModel.VentilationModel;
 using Gardavik.NuoGui.DomainModel.QuantityTypeModel;
 using Xunit;
-using AreaType = Gardavik.NuoGui.DomainModel.ProjectModel.BuildingPartModel.AreaType;
 
 namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.BuildingSimulation.Tests
 {
@@ -22,31 +24,35 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.BuildingSimulation.
             return construction;
         }
 
+        private static OpenProject Open(BuildingSimulationModule module) =>
+            new OpenProject(Opaque(ConstructionType.Floor), Opaque(ConstructionType.FlatRoof), Opaque(ConstructionType.Wall), module);
+
+        /// <summary>A room of 5 x 4 x 3 m (60 m3) in a building as high.</summary>
+        private static Room AddBox(OpenProject program)
+        {
+            program.Building.HasUserDefinedBuildingDimensions = true;
+            program.Building.BuildingHeight = (LengthInMeter)3;
+            return program.AddMeasuredBox(5, 4, 3);
+        }
+
+        private static CalculationProcess Calculate(OpenProject program, BuildingSimulationModule module)
+        {
+            var process = new CalculationProcess(module.CalculationDefinition, program.Version.CurrentVariant, program.Events, program.Version);
+            process.Init();
+            process.StartCalculationAsync().GetAwaiter().GetResult();
+            return process;
+        }
+
         [Fact]
-        public void ABoxRoomWithEquipmentIsExportedRunThroughTheEngineAndTheEngineResultsImportedOnTheRoom()
+        public void ABoxRoomIsExportedRunThroughTheEngineAndItsEquipmentLowersTheHeatingImportedOnTheRoom()
         {
             var module = new BuildingSimulationModule();
-            using (var program = new OpenProject(Opaque(ConstructionType.Floor), Opaque(ConstructionType.FlatRoof), Opaque(ConstructionType.Wall), module))
+            using (var program = Open(module))
             {
-                var box = program.AddBox(0, 0, 5, 4, 3);
-                var variant = program.Version.CurrentVariant;
-                foreach (var part in box.GetBuildingParts())
-                {
-                    var area = part.GetArea(box, AreaType.CentreToCentreDimensions, variant);
-                    part.SetArea(null, AreaType.ExternalDimensions, area, variant);
-                    part.SetArea(null, AreaType.InternalDimensionsBelowPlenum, area, variant);
-                }
-                foreach (VolumeType type in Enum.GetValues(typeof(VolumeType)))
-                {
-                    box.SetVolume(type, (VolumeInMeter3)60, variant);
-                }
+                var box = AddBox(program);
+                var without = module.Host.Rooms.Single().GetResultData<RoomResults>(Calculate(program, module)).SystemHeatSupply;
                 program.AddEquipment(box, 100);
-                program.Building.HasUserDefinedBuildingDimensions = true;
-                program.Building.BuildingHeight = (LengthInMeter)3;
-                var process = new CalculationProcess(module.CalculationDefinition, variant, program.Events, program.Version);
-                process.Init();
-
-                process.StartCalculationAsync().GetAwaiter().GetResult();
+                var process = Calculate(program, module);
 
                 var folder = ((BuildingSimulationCalculationDefinition)module.CalculationDefinition).MappingDirPath;
                 var room = File.ReadAllLines(Path.Combine(folder, "va114in001.vtr"));
@@ -60,13 +66,44 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.BuildingSimulation.
                 Assert.Equal(20, results.FloorArea, 6);
                 Assert.Equal((double)output.Element("Temperatures").Element("TotalPeriod").Element("Air").Element("Max"), results.MaximumIndoorAirTemperature, 6);
                 var heating = output.Element("Energy").Element("RoomTotal");
-                Assert.True(results.SystemHeatSupply > 0);
                 Assert.Equal((double)heating.Element("HeatingEnergy"), results.SystemHeatSupply, 6);
                 Assert.Equal((double)heating.Element("HeatingPower"), results.MaximumSystemHeatSupply.Value, 6);
-                // The room's 100 W of equipment, on all hours, reaches the engine and comes back in each hour's results.
+                // The room's 100 W of equipment, on all hours, reaches the engine and comes back in each hour's results; it
+                // saves heating, at most its own 100 W x 8784 h.
                 var hours = module.Host.Rooms.Single().GetResultData<DetailedRoomResults>(process).HourlyResults.Values;
                 Assert.Equal(366 * 24, hours.Count);
                 Assert.All(hours, hour => Assert.Equal(100, (double)hour.InternalHeatGainDevices, 3));
+                Assert.InRange(without - results.SystemHeatSupply, 1, 878.4);
+            }
+        }
+
+        [Fact]
+        public void ThePersonsInARoomRaiseItsCo2AboveOutsideByTheirBreathOverItsVentilation()
+        {
+            var module = new BuildingSimulationModule();
+            using (var program = Open(module))
+            {
+                var box = AddBox(program);
+                var variant = program.Version.CurrentVariant;
+                var infiltration = box.GetActualVentilation(variant).Infiltration.FlowRateBuildingSimulation.FlowRate;
+                infiltration.Unit = FlowRateUnit.PerHour;
+                double MaximumCo2(double airChanges)
+                {
+                    infiltration.FlowRateAtWindSpeed0 = infiltration.FlowRateAtWindSpeed3 = infiltration.FlowRateAtWindSpeed6 = airChanges;
+                    return (double)module.Host.Rooms.Single().GetResultData<DetailedRoomResults>(Calculate(program, module)).MaximumCo2Concentration.Value;
+                }
+
+                var outside = MaximumCo2(1);
+                // Four persons at all hours, as the organisation screen adds them.
+                var persons = new IhgPersons { Data = new IhgPersonsData { Ihg = new IhgPowerPersons { Power = 4, Unit = IhgPowerPersonsUnit.Persons } } };
+                var schedule = new FractionSchedule { Data = ScheduleData<Fraction>.CreateSchedule((Fraction)1) };
+                box.GetActualOrganization(variant).OrganisationIhg.Groups.Add(new OrganisationGroup { IhgType = IhgType.Persons, IhgPersons = persons, OccupancyPeriod = schedule });
+                var once = MaximumCo2(1);
+                var twice = MaximumCo2(2);
+
+                // What they breathe out raises the room's CO2 over outside's, by half as much at twice the air change.
+                Assert.True(twice > outside + 100);
+                Assert.Equal(2, (once - outside) / (twice - outside), 2);
             }
         }
     }

@@ -21,6 +21,7 @@ using Gardavik.NuoGui.DomainModel.ProjectModel.OrganisationModel;
 using Gardavik.NuoGui.DomainModel.QuantityTypeModel;
 using Gardavik.Plugin.Framework;
 using AreaType = Gardavik.NuoGui.DomainModel.ProjectModel.BuildingPartModel.AreaType;
+using VolumeType = Gardavik.NuoGui.DomainModel.ProjectModel.VolumeType;
 using ProjectManager = Gardavik.Elements.Operations.ProjectManager;
 using ProjectChangedEvent = Gardavik.Elements.Operations.ProjectChangedEvent;
 using Xunit;
@@ -161,6 +162,20 @@ namespace Gardavik.Tests
         /// </summary>
         public Room AddBox(double x, double y, double width, double depth, double height) =>
             AddCell(x, y, width, depth, height, AreaType.CentreToCentreDimensions).Room;
+
+        /// <summary>
+        /// A box-shaped room at the origin, as the geometry wizard adds it, with its parts' outside and inside areas and its volumes
+        /// of every type set, as the calculations read them.
+        /// </summary>
+        public Room AddMeasuredBox(double width, double depth, double height)
+        {
+            var room = AddCell(0, 0, width, depth, height, AreaType.CentreToCentreDimensions, AreaType.ExternalDimensions, AreaType.InternalDimensionsBelowPlenum).Room;
+            foreach (VolumeType type in Enum.GetValues(typeof(VolumeType)))
+            {
+                room.SetVolume(type, (VolumeInMeter3)(width * depth * height), Version.CurrentVariant);
+            }
+            return room;
+        }
 
         /// <summary>
         /// A box-shaped cell added to the geometry as the geometry wizard adds a rectangular room, each face's area set
