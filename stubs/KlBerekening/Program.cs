@@ -1,4 +1,6 @@
 // Stand-in for the cooling need engine KlBerekening.exe: reads the exported CoolingNeedInput.xml and writes the output, error and report files the project's importer reads.
+// Each room's peak from May to September: air flow (in the unit the export gives it) and conduction at the outside temperatures of the
+// export's design profile, the moisture the air brings in, sun on glass, and the internal gains of their schedules.
 using System;
 using System.Collections.Generic;
 using System.Globalization;
@@ -12,11 +14,18 @@ namespace KlBerekening
 {
     internal static class Program
     {
-        // Heat capacity of air per volume flow, W per dm3/s per K.
+        // Heat capacity of air per volume flow, W per dm3/s per K, and the latent heat it carries, W per dm3/s per g/kg of moisture.
         private const double AirHeatCapacity = 1.2;
+        private const double AirLatentHeat = 3.0;
         private const double PeakSolarIrradiance = 600;
-        private const double PersonPower = 100;
+        // A person's heat: met by the export's activity code (1-7, its activities ranked from rest to heavy sport), 104.7 W a met
+        // (58.2 W/m2 over 1.8 m2 of skin), of which the engine's standard share is sensible.
+        private static readonly double[] ActivityMet = { 0.81, 1.24, 1.52, 2.0, 2.86, 3.81, 4.76 };
+        private const double PowerPerMet = 104.7;
         private const double PersonSensibleFraction = 0.7;
+        // July's peak outside temperature by the export's design profile (1 NEN 5067, 2-4 NEN 5060 references 1, 2 and 5): the
+        // stand-in's own round figures, warmer the rarer the reference; the project's default profile, reference 2, where none is given.
+        private static readonly double[] PeakOutsideTemperatures = { 29, 31, 30, 28 };
         private static readonly int[] Months = { 5, 6, 7, 8, 9 };
         private static readonly CultureInfo Inv = CultureInfo.InvariantCulture;
 
@@ -84,9 +93,32 @@ namespace KlBerekening
             return int.TryParse(value, NumberStyles.Integer, Inv, out var result) ? result : (int?)null;
         }
 
-        /// <summary>Design outside temperature: warmest in July, daily peak at 15 h.</summary>
-        private static double OutsideTemperature(int month, int hour) =>
-            22 + 4 * Math.Cos(2 * Math.PI * (month - 7) / 12) + 5 * Math.Cos(2 * Math.PI * (hour - 15) / 24);
+        /// <summary>Design outside temperature: warmest in July, daily peak at 15 h, 10 K over the day.</summary>
+        private static double OutsideTemperature(double peak, int month, int hour) =>
+            peak - 9 + 4 * Math.Cos(2 * Math.PI * (month - 7) / 12) + 5 * Math.Cos(2 * Math.PI * (hour - 15) / 24);
+
+        /// <summary>
+        /// A flow in dm3/s from its value and the export's unit code: 2 air changes an hour, 3 dm3/s, 7, 9 and 10 dm3/s per m2 of
+        /// floor, envelope (the main parts towards outside and the ground) and facade (its walls towards outside).
+        /// </summary>
+        private static double Flow(double value, int? unit, double volume, double floorArea, XElement[] envelope)
+        {
+            switch (unit)
+            {
+                case 2:
+                    return value * volume / 3.6;
+                case 7:
+                    return value * floorArea;
+                case 9:
+                    return value * envelope.Sum(Area);
+                case 10:
+                    return value * envelope.Where(a => Int(a, "Adjacent") == 1 && Math.Abs(Math.Cos((Dbl(a, "Slope") ?? 90) * Math.PI / 180)) < 0.5).Sum(Area);
+                default:
+                    return value;
+            }
+        }
+
+        private static double Area(XElement area) => Dbl(area, "AreaInside") ?? Dbl(area, "AreaOutside") ?? 0;
 
         /// <summary>Sun on a surface facing <paramref name="orientation"/> degrees from north: the sun moves 15 degrees an hour, south at noon.</summary>
         private static double Irradiance(int month, int hour, double orientation, double slope)
@@ -118,6 +150,10 @@ namespace KlBerekening
         private static XDocument Calculate(XElement root, XElement errors, StringBuilder report)
         {
             var building = root.Descendants("Building").First();
+            var settings = root.Element("ProjectSettings");
+            var profile = Int(settings, "OutsideTemperatures") ?? 3;
+            var peakOutside = PeakOutsideTemperatures[profile >= 1 && profile <= 4 ? profile - 1 : 2];
+            var moistureOutside = Dbl(settings, "MoistureOutside") ?? 0;
             var constructions = new Dictionary<int, Construction>();
             foreach (var construction in building.Element("Constructions")?.Elements("Construction") ?? Enumerable.Empty<XElement>())
             {
@@ -159,10 +195,13 @@ namespace KlBerekening
                 var inside = Dbl(room, "DesignTemperature") ?? 24;
                 var floorArea = Dbl(room, "FloorArea") ?? 0;
                 var volume = Dbl(room, "Volume") ?? 0;
-                var airFlow = (Dbl(room, "InfiltrationFlowRate") ?? 0) + (Dbl(room, "VentilationFlowRate") ?? 0);
+                var outsideAreas = room.Elements("Area").Where(a => Int(a, "Adjacent") == 1 && Int(a, "Imaginary") != 1).ToArray();
+                var envelope = room.Elements("Area").Where(a => (Int(a, "Adjacent") == 1 || Int(a, "Adjacent") == 7) && Int(a, "Imaginary") != 1 && (Int(a, "Inside") ?? 0) == 0).ToArray();
+                var airFlow = Flow(Dbl(room, "InfiltrationFlowRate") ?? 0, Int(room, "UnitInfiltrationFlowRate"), volume, floorArea, envelope)
+                              + Flow(Dbl(room, "VentilationFlowRate") ?? 0, Int(room, "UnitVentilationFlowRate"), volume, floorArea, envelope);
+                var airLatent = Math.Max(0, AirLatentHeat * airFlow * (moistureOutside - (Dbl(room, "MoistureInside") ?? moistureOutside)));
                 buildingArea += floorArea;
                 buildingVolume += volume;
-                var outsideAreas = room.Elements("Area").Where(a => Int(a, "Adjacent") == 1 && Int(a, "Imaginary") != 1).ToArray();
                 if (floorArea <= 0)
                 {
                     errors.Add(Error(1, 3, number));
@@ -178,11 +217,11 @@ namespace KlBerekening
                 {
                     for (var hour = 0; hour < 24; hour++)
                     {
-                        var outside = OutsideTemperature(month, hour);
-                        var load = new Load { Sensible = AirHeatCapacity * airFlow * (outside - inside) };
+                        var outside = OutsideTemperature(peakOutside, month, hour);
+                        var load = new Load { Sensible = AirHeatCapacity * airFlow * (outside - inside), Latent = airLatent };
                         foreach (var area in outsideAreas)
                         {
-                            var a = Dbl(area, "AreaInside") ?? Dbl(area, "AreaOutside") ?? 0;
+                            var a = Area(area);
                             var construction = constructions.TryGetValue(Int(area, "ConstrucNr") ?? -1, out var found) ? found : new Construction();
                             load.Sensible += a * construction.U * (outside - inside);
                             load.Sensible += a * construction.G * Irradiance(month, hour, Dbl(area, "Orientation") ?? 180, Dbl(area, "Slope") ?? 90);
@@ -251,7 +290,8 @@ namespace KlBerekening
                 if (gain.Name == "Persons")
                 {
                     var persons = unit == 3;
-                    power = persons ? (Dbl(gain, "Identical") ?? 0) * PersonPower : Dbl(gain, "Power") ?? 0;
+                    var activity = Int(gain, "Activity") ?? 2;
+                    power = persons ? (Dbl(gain, "Identical") ?? 0) * ActivityMet[Math.Max(1, Math.Min(7, activity)) - 1] * PowerPerMet : Dbl(gain, "Power") ?? 0;
                     sensible = persons ? PersonSensibleFraction : Dbl(gain, "Sensible") ?? 1;
                 }
                 else

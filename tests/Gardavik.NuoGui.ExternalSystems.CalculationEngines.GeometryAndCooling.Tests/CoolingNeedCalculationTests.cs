@@ -4,9 +4,10 @@ using System.Linq;
 using System.Xml.Linq;
 using Gardavik.Elements.PluginHost;
 using Gardavik.NuoGui.DomainModel.ProjectModel.ArchitecturalModel;
+using Gardavik.NuoGui.DomainModel.ProjectModel.EnvironmentModel;
+using Gardavik.NuoGui.DomainModel.ProjectModel.VentilationModel;
 using Gardavik.NuoGui.ExternalSystems.CalculationEngines.CoolingNeedCalculation;
 using Xunit;
-using AreaType = Gardavik.NuoGui.DomainModel.ProjectModel.BuildingPartModel.AreaType;
 
 namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.GeometryAndCooling.Tests
 {
@@ -28,21 +29,16 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.GeometryAndCooling.
             return module.Host.Rooms.Single().GetResultData<CoolingNeedRoomResults>(process);
         }
 
+        private static OpenProject Open(CoolingNeedCalculationModule module) =>
+            new OpenProject(Opaque(ConstructionType.Floor), Opaque(ConstructionType.FlatRoof), Opaque(ConstructionType.Wall), module);
+
         [Fact]
         public void ABoxRoomIsExportedRunThroughTheEngineFromItsFolderAndItsPeakLoadRisesByTheEquipmentAddedToIt()
         {
             var module = new CoolingNeedCalculationModule();
-            using (var program = new OpenProject(Opaque(ConstructionType.Floor), Opaque(ConstructionType.FlatRoof), Opaque(ConstructionType.Wall), module))
+            using (var program = Open(module))
             {
-                var box = program.AddBox(0, 0, 5, 4, 3);
-                var variant = program.Version.CurrentVariant;
-                foreach (var part in box.GetBuildingParts())
-                {
-                    var area = part.GetArea(box, AreaType.CentreToCentreDimensions, variant);
-                    part.SetArea(null, AreaType.ExternalDimensions, area, variant);
-                    part.SetArea(null, AreaType.InternalDimensionsBelowPlenum, area, variant);
-                }
-
+                var box = program.AddMeasuredBox(5, 4, 3);
                 var without = Calculate(program, module);
                 program.AddEquipment(box, 500);
                 var with = Calculate(program, module);
@@ -53,6 +49,47 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.GeometryAndCooling.
                 // 500 W of equipment, on at all hours, adds its 500 W to the room's peak.
                 Assert.Equal((double)without.MaxCoolingNeed + 500, (double)with.MaxCoolingNeed, 6);
                 Assert.Equal((double)with.MaxCoolingNeed / 20, (double)with.MaxCoolingNeedPerSquareMeter, 6);
+            }
+        }
+    
+        [Fact]
+        public void TheRoomsInfiltrationCountsAlikeInEachUnitItIsGivenIn()
+        {
+            var module = new CoolingNeedCalculationModule();
+            using (var program = Open(module))
+            {
+                var box = program.AddMeasuredBox(5, 4, 3);
+                var infiltration = box.GetActualVentilation(program.Version.CurrentVariant).Infiltration.FlowRateCoolingNeed;
+                var without = (double)Calculate(program, module).MaxCoolingNeed;
+                infiltration.TypeForCoolingNeed = InfiltrationTypeCoolingNeed.InfiltrationAmount;
+                double MaxCoolingNeed(double flow, FlowRateUnit unit)
+                {
+                    infiltration.FlowRate.FlowRate = flow;
+                    infiltration.FlowRate.Unit = unit;
+                    return (double)Calculate(program, module).MaxCoolingNeed;
+                }
+
+                // 20 dm3/s: in the 60 m3 room 1.2 air changes an hour, on its 20 m2 floor 1 dm3/s a m2.
+                var perSecond = MaxCoolingNeed(20, FlowRateUnit.DeciMeter3PerSec);
+                Assert.True(perSecond > without + 20);
+                Assert.Equal(perSecond, MaxCoolingNeed(1.2, FlowRateUnit.PerHour), 6);
+                Assert.Equal(perSecond, MaxCoolingNeed(1, FlowRateUnit.DeciMeter3PerSecPerMeter2Floor), 6);
+            }
+        }
+
+        [Fact]
+        public void TheProjectsDesignOutsideTemperaturesSetTheRoomsPeakLoad()
+        {
+            var module = new CoolingNeedCalculationModule();
+            using (var program = Open(module))
+            {
+                program.AddMeasuredBox(5, 4, 3);
+                var climate = program.Version.Environment.Climate.ClimateCoolingNeedCalculation;
+                climate.DesignOutsideTemperatureType = DesignOutsideTemperatureType.Nen5060RefTo5;
+                var mild = (double)Calculate(program, module).MaxCoolingNeed;
+                climate.DesignOutsideTemperatureType = DesignOutsideTemperatureType.Nen5060RefTo1;
+
+                Assert.True((double)Calculate(program, module).MaxCoolingNeed > mild + 10);
             }
         }
     }
