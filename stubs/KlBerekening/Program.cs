@@ -1,6 +1,7 @@
 // Stand-in for the cooling need engine KlBerekening.exe: reads the exported CoolingNeedInput.xml and writes the output, error and report files the project's importer reads.
-// Each room's peak from May to September: air flow (in the unit the export gives it) and conduction at the outside temperatures of the
-// export's design profile, the moisture the air brings in, sun on glass, and the internal gains of their schedules.
+// Each room's peak from May to September: air flow (in the unit the export gives it) and conduction (each part's own area, less the
+// windows, doors and glazing that lie in it) at the outside temperatures of the export's design profile, against the room's design
+// temperature plus its permitted rise, the moisture the air brings in, sun on glass, and the internal gains of their schedules.
 using System;
 using System.Collections.Generic;
 using System.Globalization;
@@ -120,6 +121,13 @@ namespace KlBerekening
 
         private static double Area(XElement area) => Dbl(area, "AreaInside") ?? Dbl(area, "AreaOutside") ?? 0;
 
+        /// <summary>
+        /// An area less those that lie in it: the export writes a part's full area and each window, door or glazing in it
+        /// (Inside, its number) once more, so that a wall's or a frame's own area is what is left.
+        /// </summary>
+        private static double NetArea(XElement area, XElement room) =>
+            Area(area) - room.Elements("Area").Where(a => Int(a, "Inside") == Int(area, "Number")).Sum(Area);
+
         /// <summary>Sun on a surface facing <paramref name="orientation"/> degrees from north: the sun moves 15 degrees an hour, south at noon.</summary>
         private static double Irradiance(int month, int hour, double orientation, double slope)
         {
@@ -192,7 +200,8 @@ namespace KlBerekening
             foreach (var room in building.Elements("Room").Where(r => Int(r, "Skip") != 1))
             {
                 var number = Int(room, "Number") ?? 0;
-                var inside = Dbl(room, "DesignTemperature") ?? 24;
+                // The room may warm by its permitted rise over its design temperature before it is cooled.
+                var inside = (Dbl(room, "DesignTemperature") ?? 24) + (Dbl(room, "PermittedTemperatureRise") ?? 0);
                 var floorArea = Dbl(room, "FloorArea") ?? 0;
                 var volume = Dbl(room, "Volume") ?? 0;
                 var outsideAreas = room.Elements("Area").Where(a => Int(a, "Adjacent") == 1 && Int(a, "Imaginary") != 1).ToArray();
@@ -221,7 +230,7 @@ namespace KlBerekening
                         var load = new Load { Sensible = AirHeatCapacity * airFlow * (outside - inside), Latent = airLatent };
                         foreach (var area in outsideAreas)
                         {
-                            var a = Area(area);
+                            var a = NetArea(area, room);
                             var construction = constructions.TryGetValue(Int(area, "ConstrucNr") ?? -1, out var found) ? found : new Construction();
                             load.Sensible += a * construction.U * (outside - inside);
                             load.Sensible += a * construction.G * Irradiance(month, hour, Dbl(area, "Orientation") ?? 180, Dbl(area, "Slope") ?? 90);

@@ -6,6 +6,7 @@ using Gardavik.Elements.PluginHost;
 using Gardavik.NuoGui.DomainModel.ProjectModel.ArchitecturalModel;
 using Gardavik.NuoGui.DomainModel.ProjectModel.EnvironmentModel;
 using Gardavik.NuoGui.DomainModel.ProjectModel.VentilationModel;
+using Gardavik.NuoGui.DomainModel.QuantityTypeModel;
 using Gardavik.NuoGui.ExternalSystems.CalculationEngines.CoolingNeedCalculation;
 using Xunit;
 
@@ -90,6 +91,46 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.GeometryAndCooling.
                 climate.DesignOutsideTemperatureType = DesignOutsideTemperatureType.Nen5060RefTo1;
 
                 Assert.True((double)Calculate(program, module).MaxCoolingNeed > mild + 10);
+            }
+        }
+
+        [Fact]
+        public void ADoorInAWallOfTheWallsOwnMakeLeavesThePeakLoadAsItWasItsAreaCountingOnce()
+        {
+            var module = new CoolingNeedCalculationModule();
+            var wall = Opaque(ConstructionType.Wall);
+            using (var program = new OpenProject(Opaque(ConstructionType.Floor), Opaque(ConstructionType.FlatRoof), wall, module))
+            {
+                var box = program.AddMeasuredBox(5, 4, 3);
+                var without = (double)Calculate(program, module).MaxCoolingNeed;
+                program.AddDoor(box, wall);
+
+                var with = (double)Calculate(program, module).MaxCoolingNeed;
+                var areas = XDocument.Load(Path.Combine(((CoolingNeedCalculationDefinition)module.CalculationDefinition).MappingDirPath, "CoolingNeedInput.xml")).Descendants("Area");
+                Assert.Equal(7, areas.Count());
+                Assert.Equal(without, with, 6);
+            }
+        }
+
+        [Fact]
+        public void TheRoomsPermittedTemperatureRiseLowersItsPeakLoadByTheHeatThatNoLongerFlowsIn()
+        {
+            var module = new CoolingNeedCalculationModule();
+            using (var program = Open(module))
+            {
+                var box = program.AddMeasuredBox(5, 4, 3);
+                var without = (double)Calculate(program, module).MaxCoolingNeed;
+                var parameters = box.GetActualRoomRequirements(program.Version.CurrentVariant).Conditions.OtherDesignParameters;
+                double MaxCoolingNeed(double rise)
+                {
+                    parameters.HasPermittedTemperatureRiseSummer = true;
+                    parameters.PermittedTemperatureRiseSummer = (AirTemperature)rise;
+                    return (double)Calculate(program, module).MaxCoolingNeed;
+                }
+
+                var once = without - MaxCoolingNeed(1);
+                Assert.True(once > 10);
+                Assert.Equal(2 * once, without - MaxCoolingNeed(2), 6);
             }
         }
     }

@@ -21,6 +21,8 @@ using Gardavik.NuoGui.DomainModel.ProjectModel.OrganisationModel;
 using Gardavik.NuoGui.DomainModel.QuantityTypeModel;
 using Gardavik.Plugin.Framework;
 using AreaType = Gardavik.NuoGui.DomainModel.ProjectModel.BuildingPartModel.AreaType;
+using BuildingPart = Gardavik.NuoGui.DomainModel.ProjectModel.BuildingPartModel.BuildingPart;
+using BuildingPartType = Gardavik.NuoGui.DomainModel.ProjectModel.BuildingPartModel.BuildingPartType;
 using VolumeType = Gardavik.NuoGui.DomainModel.ProjectModel.VolumeType;
 using ProjectManager = Gardavik.Elements.Operations.ProjectManager;
 using ProjectChangedEvent = Gardavik.Elements.Operations.ProjectChangedEvent;
@@ -112,7 +114,7 @@ namespace Gardavik.Tests
             }
         }
 
-        private Construction Add(Construction construction)
+        public Construction Add(Construction construction)
         {
             using (Area.Start("Add construction"))
             {
@@ -199,6 +201,28 @@ namespace Gardavik.Tests
                 }
             }
             return cell;
+        }
+
+        /// <summary>
+        /// A door of 1 x 2 m in the west wall of a box at the origin, with its areas of every type a calculation reads, of the
+        /// given construction of the project's library.
+        /// </summary>
+        public BuildingPart AddDoor(Room room, Construction construction)
+        {
+            var geometry = Version.Geometry;
+            using (Area.Start("Add door"))
+            {
+                var corners = new[] { new Vertex(geometry, 0, 1, 0), new Vertex(geometry, 0, 2, 0), new Vertex(geometry, 0, 2, 2), new Vertex(geometry, 0, 1, 2) };
+                var door = room.Cell.Faces[1].CreateChildFace(corners, BuildingPartType.Door).BuildingPart;
+                foreach (var type in new[] { AreaType.CentreToCentreDimensions, AreaType.ExternalDimensions, AreaType.InternalDimensionsBelowPlenum })
+                {
+                    door.SetArea(null, type, (Area)2, Version.CurrentVariant);
+                }
+                door.HasConstruction = true;
+                door.Construction = construction;
+                Area.Commit();
+                return door;
+            }
         }
 
         /// <summary>
