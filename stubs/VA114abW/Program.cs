@@ -1,7 +1,8 @@
 // Stand-in for the building simulation engine VA114abW.exe: simulates each room hour by hour from the va114in.* files and the climate file, with
 // its ventilation, internal gains, local devices and air handling unit, and writes the result files the project imports.
 // The room air's CO2 comes from the persons' heat and the outside air that enters, at the engine's standard outdoor level (the
-// input gives none).
+// input gives none); its moisture from the latent share of the persons' and equipment's heat and the outside air that enters;
+// its radiation asymmetry (ISO 7730) from the inner surface temperatures.
 using System;
 using System.Collections.Generic;
 using System.Globalization;
@@ -23,6 +24,13 @@ namespace VA114abW
         private const double OutdoorCo2 = 400;
         // CO2 that persons breathe out per watt of their heat, m3/h: 0.0052 l/s for a person of 1.8 m2 at 1.2 met (126 W).
         private const double Co2PerWatt = 0.0052 * 3.6 / 126;
+        // Water that latent heat evaporates, g per J; air's density, kg/m3; the air pressure, Pa; the inside surface resistance, m2K/W.
+        private const double WaterPerJoule = 1 / 2450.0;
+        private const double AirDensity = 1.2;
+        private const double AirPressure = 101325;
+        private const double InsideSurfaceResistance = 0.13;
+        // Radiation asymmetry limits, K, of ISO 7730's classes A, B and C: warm ceiling, cool ceiling, cool wall, warm wall.
+        private static readonly double[,] AsymmetryLimits = { { 5, 14, 10, 23 }, { 5, 14, 10, 23 }, { 7, 18, 13, 35 } };
         private const string DateFormat = "dd-MM-yyyy HH:mm";
         private static string _folder;
 
@@ -46,6 +54,8 @@ namespace VA114abW
         {
             public DateTime Time;
             public double Air, Comfort, Outside, Heat, Cool, SupplyHeat, SupplyCool, SupplyTemperature, Solar, Persons, Equipment, Lighting, Pmv, Humidity, Radiation, Co2;
+            // Plane radiant temperature differences: ceiling less floor, and the largest between opposite walls (less than 0 where a wall runs cool).
+            public double Ceiling, Wall;
             // Flows in m3/h.
             public double Natural, Supply, Exhaust, Fresh;
             public bool Counted;
@@ -63,7 +73,9 @@ namespace VA114abW
         {
             public int Number, Ahu;
             public string Name, CountingSchedule;
-            public double Volume, FloorArea, Capacity, Natural, Metabolism, Temperature = HeatingSetpoint, Co2 = OutdoorCo2;
+            public double Volume, FloorArea, Capacity, Natural, Metabolism, Temperature = HeatingSetpoint, Co2 = OutdoorCo2, Moisture = -1;
+            // Latent shares of the persons' and the equipment's heat.
+            public double[] Latent = new double[2];
             public double[] Wind = new double[3], Clothing = new double[2];
             // Mechanical flows in m3/s per operation mode (day, night, night cooling): supply, fresh air, exhaust, separate exhaust.
             public double[,] Flows = new double[3, 4];
@@ -181,8 +193,12 @@ namespace VA114abW
                 SupplyTemperature = supplyTemperature
             };
             double conductance = outsideAir + supplyAir, flow = outsideAir * w.Temperature + supplyAir * supplyTemperature + hour.Gains, solar = 0, outsideArea = 0;
-            foreach (var surface in room.Surfaces)
+            // Per surface, what lies behind it and the share of the difference with it that its inner face takes (U x Rsi).
+            var behinds = new double[room.Surfaces.Count];
+            var inner = new double[room.Surfaces.Count];
+            for (var i = 0; i < room.Surfaces.Count; i++)
             {
+                var surface = room.Surfaces[i];
                 var construction = constructions.TryGetValue(surface.Construction, out var c) ? c : new Construction();
                 var h = construction.U * surface.Area;
                 double behind;
@@ -208,6 +224,8 @@ namespace VA114abW
                 }
                 conductance += h;
                 flow += h * behind;
+                behinds[i] = behind;
+                inner[i] = construction.U * InsideSurfaceResistance;
             }
             var storage = room.Capacity / 3600;
             var known = storage * room.Temperature + flow + solar;
@@ -235,7 +253,57 @@ namespace VA114abW
             // exhaust that the supply doesn't make up), with what the persons breathe out.
             var fresh = hour.Natural + hour.Fresh + Math.Max(0, hour.Exhaust - hour.Supply);
             room.Co2 = hour.Co2 = (room.Volume * room.Co2 + hour.Persons * Co2PerWatt * 1e6 + fresh * OutdoorCo2) / (room.Volume + fresh);
+            // Its moisture (g/kg) the same way, with the water that the persons' and equipment's latent heat evaporates.
+            var outsideMoisture = Moisture(w.Humidity, w.Temperature);
+            var water = (hour.Persons * room.Latent[0] + hour.Equipment * room.Latent[1]) * 3600 * WaterPerJoule;
+            room.Moisture = (AirDensity * room.Volume * (room.Moisture < 0 ? outsideMoisture : room.Moisture) + water + AirDensity * fresh * outsideMoisture) / (AirDensity * (room.Volume + fresh));
+            hour.Humidity = Math.Min(100, 100 * room.Moisture * AirPressure / (622 + room.Moisture) / Saturation(hour.Air));
+            (hour.Ceiling, hour.Wall) = Asymmetry(room.Surfaces, behinds.Select((b, i) => hour.Air - inner[i] * (hour.Air - b)).ToArray(), hour.Air);
             return hour;
+        }
+
+        /// <summary>Water vapour's saturation pressure over water at a temperature, Pa (Magnus).</summary>
+        private static double Saturation(double temperature) => 611.2 * Math.Exp(17.62 * temperature / (243.12 + temperature));
+
+        /// <summary>Air's moisture, g/kg, at a relative humidity (%) and temperature.</summary>
+        private static double Moisture(double relative, double temperature)
+        {
+            var vapour = relative / 100 * Saturation(temperature);
+            return 622 * vapour / (AirPressure - vapour);
+        }
+
+        /// <summary>
+        /// An hour's radiation asymmetries (ISO 7730): the plane radiant temperature towards a direction is that of the surfaces
+        /// facing it, each by its area projected on it. Ceiling less floor, and the largest difference between opposite walls, less
+        /// than 0 where the side further from the air's temperature is the cooler. Normals out of the room: gamma 0 south, 90 east,
+        /// beta from straight up.
+        /// </summary>
+        private static (double Ceiling, double Wall) Asymmetry(List<Surface> surfaces, double[] temperatures, double air)
+        {
+            var normals = surfaces.Select(s => new[] { s.Gamma * Math.PI / 180, s.Beta * Math.PI / 180 })
+                .Select(a => new[] { Math.Sin(a[1]) * Math.Sin(a[0]), -Math.Sin(a[1]) * Math.Cos(a[0]), Math.Cos(a[1]) }).ToList();
+            double Plane(double x, double y, double z)
+            {
+                double weight = 0, sum = 0;
+                for (var i = 0; i < surfaces.Count; i++)
+                {
+                    var projected = surfaces[i].Area * Math.Max(0, normals[i][0] * x + normals[i][1] * y + normals[i][2] * z);
+                    weight += projected;
+                    sum += projected * temperatures[i];
+                }
+                return weight > 0 ? sum / weight : air;
+            }
+            var wall = 0.0;
+            foreach (var n in normals.Where(n => Math.Abs(n[2]) < 0.5))
+            {
+                var length = Math.Sqrt(n[0] * n[0] + n[1] * n[1]);
+                double front = Plane(n[0] / length, n[1] / length, 0), back = Plane(-n[0] / length, -n[1] / length, 0);
+                if (Math.Abs(front - back) > Math.Abs(wall))
+                {
+                    wall = Math.Abs(front - back) * (air - Math.Min(front, back) > Math.Max(front, back) - air ? -1 : 1);
+                }
+            }
+            return (Plane(0, 0, 1) - Plane(0, 0, -1), wall);
         }
 
         /// <summary>Sun on a surface: gamma 0 south, 90 east; beta the normal's angle from straight up. A third of the global radiation counts as diffuse.</summary>
@@ -360,6 +428,8 @@ namespace VA114abW
             var person = Numbers(DataLine(iwp, "RMETA\tRCLOW\tRCLOZ\tISTND\tIARBD")).Concat(new double[] { 1.2, 1, 0.5 }).ToArray();
             room.Metabolism = person[0];
             room.Clothing = new[] { person[1], person[2] };
+            // The persons' latent share is written less than 0 where they are counted by number (the default share).
+            room.Latent = Numbers(DataLine(iwp, "VPERS\tVAPPA\tVVERL\tVZON")).Concat(new double[2]).Take(2).Select(Math.Abs).ToArray();
             room.Persons = Table(iwp, Array.IndexOf(iwp, "A. PERSONEN"));
             room.Equipment = Table(iwp, Array.IndexOf(iwp, "B. APPARATEN"));
             room.Lighting = Table(iwp, Array.IndexOf(iwp, "C. VERLICHTING"));
@@ -419,9 +489,14 @@ namespace VA114abW
                     double Outside(double limit) => counted.Count(h => Math.Abs(h.Pmv) > limit);
                     double FloorOutside(double low, double high) => counted.Count(h => h.Comfort < low || h.Comfort > high);
                     double Co2Above(double limit) => counted.Count(h => h.Co2 - OutdoorCo2 > limit);
+                    double AsymmetryOutside(int c) => counted.Count(h => h.Ceiling > AsymmetryLimits[c, 0] || -h.Ceiling > AsymmetryLimits[c, 1]
+                                                                          || -h.Wall > AsymmetryLimits[c, 2] || h.Wall > AsymmetryLimits[c, 3]);
                     totals.Write(r.Number);
                     Singles(totals, new double[8]);
-                    Singles(totals, Outside(0.2), Outside(0.5), Outside(0.7), FloorOutside(19, 29), FloorOutside(19, 29), FloorOutside(17, 31), 0, 0, 0, 0, 0,
+                    Singles(totals, Outside(0.2), Outside(0.5), Outside(0.7), FloorOutside(19, 29), FloorOutside(19, 29), FloorOutside(17, 31),
+                        // Radiation asymmetry: the counted hours outside ISO 7730's classes, the largest of the whole period.
+                        AsymmetryOutside(0), AsymmetryOutside(1), AsymmetryOutside(2),
+                        r.Hours.Select(h => Math.Abs(h.Ceiling)).DefaultIfEmpty().Max(), r.Hours.Select(h => Math.Abs(h.Wall)).DefaultIfEmpty().Max(),
                         // CO2 classes in ppm above outside: NPR-CR 1752 A, B, C, then the fresh schools' A, B, C.
                         Co2Above(460), Co2Above(660), Co2Above(1190), Co2Above(400), Co2Above(550), Co2Above(800));
                 }

@@ -78,7 +78,30 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.BuildingSimulation.
         }
 
         [Fact]
-        public void ThePersonsInARoomRaiseItsCo2AboveOutsideByTheirBreathOverItsVentilation()
+        public void ADoorOfAPoorerMakeThanItsWallRunsCoolerThanTheWallOppositeMakingTheRoomRadiationAsymmetric()
+        {
+            var module = new BuildingSimulationModule();
+            var wall = Opaque(ConstructionType.Wall);
+            using (var program = new OpenProject(Opaque(ConstructionType.Floor), Opaque(ConstructionType.FlatRoof), wall, module))
+            {
+                var door = program.AddDoor(AddBox(program), wall);
+                AggregatedResultsPerRoom Results() => module.Host.Rooms.Single().GetResultData<AggregatedResultsPerRoom>(Calculate(program, module));
+                var alike = Results().MaximumWallsRadiationAsymmetry;
+                var poorer = Opaque(ConstructionType.Door);
+                poorer.Data.OpaqueConstructionData.StandardConstruction.RcValue = (HeatResistance)0.2;
+                door.Construction = program.Add(poorer);
+                var results = Results();
+
+                // Walls all alike face each other at one temperature; the door's 2 m2 in the west wall's 12, at Rc 0.2 to the
+                // wall's 2.5, run colder on a cold day. The roof, to outside, and the floor, over a space at 10 C, differ too.
+                Assert.Equal(0, alike, 6);
+                Assert.InRange(results.MaximumWallsRadiationAsymmetry, 0.3, 10);
+                Assert.True(results.MaximumFloorCeilingRadiationAsymmetry > 0.1);
+            }
+        }
+
+        [Fact]
+        public void ThePersonsInARoomRaiseItsCo2AboveOutsideByTheirBreathOverItsVentilationAndItsHumidityByTheirMoisture()
         {
             var module = new BuildingSimulationModule();
             using (var program = Open(module))
@@ -87,23 +110,27 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.BuildingSimulation.
                 var variant = program.Version.CurrentVariant;
                 var infiltration = box.GetActualVentilation(variant).Infiltration.FlowRateBuildingSimulation.FlowRate;
                 infiltration.Unit = FlowRateUnit.PerHour;
-                double MaximumCo2(double airChanges)
+                (double Co2, double Humidity) Maximum(double airChanges)
                 {
                     infiltration.FlowRateAtWindSpeed0 = infiltration.FlowRateAtWindSpeed3 = infiltration.FlowRateAtWindSpeed6 = airChanges;
-                    return (double)module.Host.Rooms.Single().GetResultData<DetailedRoomResults>(Calculate(program, module)).MaximumCo2Concentration.Value;
+                    var results = module.Host.Rooms.Single().GetResultData<DetailedRoomResults>(Calculate(program, module));
+                    return ((double)results.MaximumCo2Concentration.Value, (double)results.MinimumRelativeAirHumidity.Value);
                 }
 
-                var outside = MaximumCo2(1);
+                var (outside, dry) = Maximum(1);
                 // Four persons at all hours, as the organisation screen adds them.
                 var persons = new IhgPersons { Data = new IhgPersonsData { Ihg = new IhgPowerPersons { Power = 4, Unit = IhgPowerPersonsUnit.Persons } } };
                 var schedule = new FractionSchedule { Data = ScheduleData<Fraction>.CreateSchedule((Fraction)1) };
                 box.GetActualOrganization(variant).OrganisationIhg.Groups.Add(new OrganisationGroup { IhgType = IhgType.Persons, IhgPersons = persons, OccupancyPeriod = schedule });
-                var once = MaximumCo2(1);
-                var twice = MaximumCo2(2);
+                var (once, humid) = Maximum(1);
+                var twice = Maximum(2).Co2;
 
                 // What they breathe out raises the room's CO2 over outside's, by half as much at twice the air change.
                 Assert.True(twice > outside + 100);
                 Assert.Equal(2, (once - outside) / (twice - outside), 2);
+                // Outside air at 70 % comes in and warms: the room is drier at its driest, less so with the persons' moisture.
+                Assert.InRange(dry, 20, 60);
+                Assert.True(humid > dry + 5, $"{humid} {dry}");
             }
         }
     }

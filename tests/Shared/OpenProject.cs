@@ -212,7 +212,7 @@ namespace Gardavik.Tests
             var geometry = Version.Geometry;
             using (Area.Start("Add door"))
             {
-                var corners = new[] { new Vertex(geometry, 0, 1, 0), new Vertex(geometry, 0, 2, 0), new Vertex(geometry, 0, 2, 2), new Vertex(geometry, 0, 1, 2) };
+                var corners = new[] { new Vertex(geometry, 0, 1, 0), new Vertex(geometry, 0, 1, 2), new Vertex(geometry, 0, 2, 2), new Vertex(geometry, 0, 2, 0) };
                 var door = room.Cell.Faces[1].CreateChildFace(corners, BuildingPartType.Door).BuildingPart;
                 foreach (var type in new[] { AreaType.CentreToCentreDimensions, AreaType.ExternalDimensions, AreaType.InternalDimensionsBelowPlenum })
                 {
