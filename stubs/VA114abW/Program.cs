@@ -36,7 +36,7 @@ namespace VA114abW
 
         private class Surface
         {
-            public int Number, Kind, Construction, Variant, Other;
+            public int Number, Kind, Construction, Variant, Other, Parent;
             public double Area, Gamma, Beta;
         }
 
@@ -403,9 +403,15 @@ namespace VA114abW
                 var boundary = boundaries.TryGetValue(n, out var b) ? b : new double[] { n, 1, 0, 0 };
                 room.Surfaces.Add(new Surface
                 {
-                    Number = n, Area = v[1], Gamma = v[2], Beta = v[3],
+                    Number = n, Area = v[1], Gamma = v[2], Beta = v[3], Parent = (int)v[4],
                     Kind = (int)kind[1], Construction = (int)kind[2], Variant = (int)boundary[1], Other = (int)boundary[2]
                 });
+            }
+            // Each surface's full area is given, and each window, door or glazing in it (its surface, Invlk) once more: its own area is what they leave.
+            var inside = room.Surfaces.Select(s => room.Surfaces.Where(o => o != s && o.Parent == s.Number).Sum(o => o.Area)).ToList();
+            for (var i = 0; i < inside.Count; i++)
+            {
+                room.Surfaces[i].Area -= inside[i];
             }
             var horizontal = room.Surfaces.Where(s => Math.Abs(Math.Cos(s.Beta * Math.PI / 180)) > 0.9).Sum(s => s.Area) / 2;
             room.FloorArea = horizontal > 0 ? horizontal : room.Volume / 2.6;

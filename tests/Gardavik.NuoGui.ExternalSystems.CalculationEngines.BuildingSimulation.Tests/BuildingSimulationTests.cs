@@ -78,20 +78,26 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.BuildingSimulation.
         }
 
         [Fact]
-        public void ADoorOfAPoorerMakeThanItsWallRunsCoolerThanTheWallOppositeMakingTheRoomRadiationAsymmetric()
+        public void ADoorCountsByItsOwnAreaInItsWallAndOfAPoorerMakeRunsCoolerThanTheWallOppositeMakingTheRoomRadiationAsymmetric()
         {
             var module = new BuildingSimulationModule();
             var wall = Opaque(ConstructionType.Wall);
             using (var program = new OpenProject(Opaque(ConstructionType.Floor), Opaque(ConstructionType.FlatRoof), wall, module))
             {
-                var door = program.AddDoor(AddBox(program), wall);
+                var box = AddBox(program);
+                var without = module.Host.Rooms.Single().GetResultData<RoomResults>(Calculate(program, module)).SystemHeatSupply;
+                var door = program.AddDoor(box, wall);
+                var process = Calculate(program, module);
+                var withDoor = module.Host.Rooms.Single().GetResultData<RoomResults>(process).SystemHeatSupply;
+                var alike = module.Host.Rooms.Single().GetResultData<AggregatedResultsPerRoom>(process).MaximumWallsRadiationAsymmetry;
                 AggregatedResultsPerRoom Results() => module.Host.Rooms.Single().GetResultData<AggregatedResultsPerRoom>(Calculate(program, module));
-                var alike = Results().MaximumWallsRadiationAsymmetry;
                 var poorer = Opaque(ConstructionType.Door);
                 poorer.Data.OpaqueConstructionData.StandardConstruction.RcValue = (HeatResistance)0.2;
                 door.Construction = program.Add(poorer);
                 var results = Results();
 
+                // A door of the wall's own make takes its area from the wall's: the room loses as much heat as without it.
+                Assert.Equal(without, withDoor, 6);
                 // Walls all alike face each other at one temperature; the door's 2 m2 in the west wall's 12, at Rc 0.2 to the
                 // wall's 2.5, run colder on a cold day. The roof, to outside, and the floor, over a space at 10 C, differ too.
                 Assert.Equal(0, alike, 6);
