@@ -2,7 +2,7 @@
 // its ventilation, internal gains, local devices and air handling unit, and writes the result files the project imports.
 // The room air's CO2 comes from the persons' heat and the outside air that enters, at the engine's standard outdoor level (the
 // input gives none); its moisture from the latent share of the persons' and equipment's heat and the outside air that enters;
-// its radiation asymmetry (ISO 7730) from the inner surface temperatures.
+// its radiation asymmetry (ISO 7730) and floor temperature from the inner surface temperatures.
 using System;
 using System.Collections.Generic;
 using System.Globalization;
@@ -54,8 +54,9 @@ namespace VA114abW
         {
             public DateTime Time;
             public double Air, Comfort, Outside, Heat, Cool, SupplyHeat, SupplyCool, SupplyTemperature, Solar, Persons, Equipment, Lighting, Pmv, Humidity, Radiation, Co2;
-            // Plane radiant temperature differences: ceiling less floor, and the largest between opposite walls (less than 0 where a wall runs cool).
-            public double Ceiling, Wall;
+            // Plane radiant temperature differences: ceiling less floor, and the largest between opposite walls (less than 0 where a wall runs cool);
+            // the floor's surface temperature.
+            public double Ceiling, Wall, Floor;
             // Flows in m3/h.
             public double Natural, Supply, Exhaust, Fresh;
             public bool Counted;
@@ -258,7 +259,7 @@ namespace VA114abW
             var water = (hour.Persons * room.Latent[0] + hour.Equipment * room.Latent[1]) * 3600 * WaterPerJoule;
             room.Moisture = (AirDensity * room.Volume * (room.Moisture < 0 ? outsideMoisture : room.Moisture) + water + AirDensity * fresh * outsideMoisture) / (AirDensity * (room.Volume + fresh));
             hour.Humidity = Math.Min(100, 100 * room.Moisture * AirPressure / (622 + room.Moisture) / Saturation(hour.Air));
-            (hour.Ceiling, hour.Wall) = Asymmetry(room.Surfaces, behinds.Select((b, i) => hour.Air - inner[i] * (hour.Air - b)).ToArray(), hour.Air);
+            (hour.Ceiling, hour.Wall, hour.Floor) = Asymmetry(room.Surfaces, behinds.Select((b, i) => hour.Air - inner[i] * (hour.Air - b)).ToArray(), hour.Air);
             return hour;
         }
 
@@ -275,10 +276,10 @@ namespace VA114abW
         /// <summary>
         /// An hour's radiation asymmetries (ISO 7730): the plane radiant temperature towards a direction is that of the surfaces
         /// facing it, each by its area projected on it. Ceiling less floor, and the largest difference between opposite walls, less
-        /// than 0 where the side further from the air's temperature is the cooler. Normals out of the room: gamma 0 south, 90 east,
-        /// beta from straight up.
+        /// than 0 where the side further from the air's temperature is the cooler, and the floor's (the plane facing down). Normals
+        /// out of the room: gamma 0 south, 90 east, beta from straight up.
         /// </summary>
-        private static (double Ceiling, double Wall) Asymmetry(List<Surface> surfaces, double[] temperatures, double air)
+        private static (double Ceiling, double Wall, double Floor) Asymmetry(List<Surface> surfaces, double[] temperatures, double air)
         {
             var normals = surfaces.Select(s => new[] { s.Gamma * Math.PI / 180, s.Beta * Math.PI / 180 })
                 .Select(a => new[] { Math.Sin(a[1]) * Math.Sin(a[0]), -Math.Sin(a[1]) * Math.Cos(a[0]), Math.Cos(a[1]) }).ToList();
@@ -303,7 +304,7 @@ namespace VA114abW
                     wall = Math.Abs(front - back) * (air - Math.Min(front, back) > Math.Max(front, back) - air ? -1 : 1);
                 }
             }
-            return (Plane(0, 0, 1) - Plane(0, 0, -1), wall);
+            return (Plane(0, 0, 1) - Plane(0, 0, -1), wall, Plane(0, 0, -1));
         }
 
         /// <summary>Sun on a surface: gamma 0 south, 90 east; beta the normal's angle from straight up. A third of the global radiation counts as diffuse.</summary>
@@ -474,7 +475,7 @@ namespace VA114abW
                         // The local installation's mode: 2 day, 1 night, 0 off.
                         room.Write(h.Mode == 1 ? 2 : h.Mode == 2 ? 1 : 0);
                         room.Write(h.Counted ? 1 : 0);
-                        Singles(room, 0, h.Air, h.Comfort, 0, 0, h.Pmv, 0, h.Comfort, 0, h.Humidity, h.Co2, 0);
+                        Singles(room, 0, h.Air, h.Comfort, 0, 0, h.Pmv, 0, h.Floor, 0, h.Humidity, h.Co2, 0);
                         Singles(room, h.Heat, 0, 0, -h.Cool, 0, h.SupplyHeat, -h.SupplyCool, h.Solar, h.Gains, h.Persons, h.Equipment, h.Lighting, 0);
                         Singles(room, new double[8]);
                         Singles(room, h.Natural, h.Supply, h.Exhaust, h.Fresh);
