@@ -193,7 +193,9 @@ namespace VA114abW
                 Natural = natural * 3600, Supply = supply * 3600, Exhaust = exhaust * 3600, Fresh = running ? room.Flows[mode - 1, 1] * 3600 : 0,
                 SupplyTemperature = supplyTemperature
             };
-            double conductance = outsideAir + supplyAir, flow = outsideAir * w.Temperature + supplyAir * supplyTemperature + hour.Gains, solar = 0, outsideArea = 0;
+            // The latent share of the persons' and equipment's heat evaporates water (below) and doesn't warm the air.
+            var sensible = hour.Gains - hour.Persons * room.Latent[0] - hour.Equipment * room.Latent[1];
+            double conductance = outsideAir + supplyAir, flow = outsideAir * w.Temperature + supplyAir * supplyTemperature + sensible, solar = 0, outsideArea = 0;
             // Per surface, what lies behind it and the share of the difference with it that its inner face takes (U x Rsi).
             var behinds = new double[room.Surfaces.Count];
             var inner = new double[room.Surfaces.Count];
