@@ -74,7 +74,8 @@ namespace Gardavik.NuoGui.Wizards.CADImport.WizardPages
             iconGridLayers.grdMain.SetDataBinding(_bs, "");
             // The null entry comes first so both lookup columns can be set back to no layer. It
             // pairs with NullText and Nullable.Nothing in the layout, so a cleared cell holds
-            // null.
+            // null. Back and Next load the step again, so the list is filled anew.
+            _layersValueList.ValueListItems.Clear();
             _layersValueList.ValueListItems.Add(new ValueListItem(null, WizardCADImportFormResources.None));
             // The two lookup columns share this one list, so each offers the same choices: None
             // followed by every layer in model order.

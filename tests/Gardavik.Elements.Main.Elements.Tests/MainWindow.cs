@@ -111,6 +111,18 @@ namespace Gardavik.Elements.Main.Elements.Tests
             }
         }
 
+        /// <summary>A click of the left mouse button at this point of the control, as the control's window receives it.</summary>
+        public static void ClickAt(Control control, System.Drawing.Point point)
+        {
+            var process = typeof(Control).GetMethod("WndProc", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic);
+            var position = (IntPtr)((point.Y << 16) | point.X);
+            foreach (var message in new[] { Message.Create(control.Handle, 0x201, (IntPtr)1, position), Message.Create(control.Handle, 0x202, IntPtr.Zero, position) })
+            {
+                process.Invoke(control, new object[] { message });
+            }
+            Pump();
+        }
+
         /// <summary>The toolbar button, or the menu entry after its menu is opened; a disabled one can't be clicked.</summary>
         public bool Click(string tool, string menu = null)
         {

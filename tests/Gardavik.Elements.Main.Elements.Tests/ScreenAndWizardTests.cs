@@ -268,5 +268,48 @@ namespace Gardavik.Elements.Main.Elements.Tests
                 Assert.All(table.Controls.Cast<Control>(), c => Assert.InRange(c.Right, 0, table.ClientSize.Width));
             }
         }
+
+        /// <summary>house.dxf: on layer BG a hall of 6 x 5 m and a storage room of 4 x 5 m, on V1 an attic of 10 x 5 m over both;
+        /// each room's number and name in a text inside it.</summary>
+        [Fact]
+        public void TheCadImportWizardTakesEveryTickedLayerWithItsRoomNames()
+        {
+            using (var window = WithNewProject())
+            {
+                var shown = new List<string>();
+                window.Answer = dialog =>
+                {
+                    if (!(dialog is WizardBaseForm wizard))
+                    {
+                        return false;
+                    }
+                    MainWindow.Find<TextBox>(wizard).First(t => t.Visible).Text = System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "house.dxf");
+                    MainWindow.Press(wizard, "Next >");
+                    var names = MainWindow.Find<CheckBox>(wizard).Single(c => c.Visible && c.Text == "Import room names");
+                    MainWindow.ClickAt(names, new Point(5, names.Height / 2));
+                    MainWindow.Press(wizard, "Next >");
+                    // The floor levels: a click in each layer's "Use as building layer" box.
+                    var grid = MainWindow.Find<DataGridView>(wizard).Single(g => g.Visible);
+                    var column = grid.Columns["UseAsBuildingLayer"].Index;
+                    foreach (DataGridViewRow row in grid.Rows)
+                    {
+                        var cell = grid.GetCellDisplayRectangle(column, row.Index, false);
+                        MainWindow.ClickAt(grid, new Point(cell.X + cell.Width / 2, cell.Y + cell.Height / 2));
+                        shown.Add(string.Join(" ", grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[column].EditedFormattedValue)));
+                    }
+                    MainWindow.Press(wizard, "< Back");
+                    MainWindow.Press(wizard, "Next >");
+                    shown.Add(string.Join(" ", grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["LayerWithRoomNames"].FormattedValue)));
+                    MainWindow.Press(wizard, "Next >");
+                    MainWindow.Press(wizard, "Finish");
+                    return true;
+                };
+                window.Click("CADImportWizard", "Wizards");
+
+                Assert.Equal(new[] { "True False", "True True", "BG V1" }, shown);
+                var rooms = window.Resolve<IProjectManager>().CurrentProjectVersion.Rooms;
+                Assert.Equal(new[] { "0.01 Hal", "0.02 Berging", "1.01 Zolder" }, rooms.Select(r => r.RoomNumber + " " + r.Name).OrderBy(n => n));
+            }
+        }
     }
 }

@@ -26,7 +26,7 @@ namespace Gardavik.NuoGui.Wizards.Import.Tests
 {
     /// <summary>
     /// The CAD and IFC import wizards as the main window opens them, over a new current project.
-    /// house.dxf: on layer BeganeGrond a room of 6 x 4 m beside one of 3 x 4 m; on layer Maten one loose line.
+    /// house.dxf: on layer BG two rooms side by side, on layer V1 one over both.
     /// </summary>
     public class ImportWizardTests
     {
@@ -90,33 +90,6 @@ namespace Gardavik.NuoGui.Wizards.Import.Tests
         }
 
         [Fact]
-        public void TheRoomsOfTheChosenFloorAreBuiltInTheProjectOnFinish()
-        {
-            using (var wizard = new WizardCADImportForm(null))
-            {
-                var steps = new int[3];
-                var result = Run(wizard, () =>
-                {
-                    Find<UctrlWizardStep1SelectFile>(wizard).FileName = Input("house.dxf");
-                    wizard.ProceedToNextStep();
-                    steps[0] = wizard.CurrentStep;
-                    wizard.ProceedToNextStep();
-                    steps[1] = wizard.CurrentStep;
-                    ClickBuildingLayer(Find<UctrlWizardStep3FloorLevels>(wizard), "BeganeGrond");
-                    wizard.ProceedToNextStep();
-                    steps[2] = wizard.CurrentStep;
-                    wizard.FinishWizard();
-                });
-
-                Assert.Equal(DialogResult.OK, result);
-                Assert.Equal(new[] { 2, 3, 4 }, steps);
-            }
-
-            var volumes = _version.Geometry.Cells.Select(cell => Math.Round((double)cell.Room.GetVolume(VolumeType.CentreToCentreDimensions, _version.CurrentVariant), 6));
-            Assert.Equal(new[] { 36.0, 72.0 }, volumes.OrderBy(v => v));
-        }
-
-        [Fact]
         public void TheCadStepsGoOnOnlyWithADrawingAndABuildingLayer()
         {
             using (var wizard = new WizardCADImportForm(null))
@@ -138,9 +111,9 @@ namespace Gardavik.NuoGui.Wizards.Import.Tests
                     wizard.ProceedToNextStep();
                     var floors = Find<UctrlWizardStep3FloorLevels>(wizard);
                     Assert.False(wizard.CanProceed);
-                    ClickBuildingLayer(floors, "Maten");
+                    ClickBuildingLayer(floors, "V1");
                     Assert.True(wizard.CanProceed);
-                    ClickBuildingLayer(floors, "Maten");
+                    ClickBuildingLayer(floors, "V1");
                     Assert.False(wizard.CanProceed);
                     wizard.ProceedToNextStep();
                     Assert.Equal(3, wizard.CurrentStep);

@@ -38,8 +38,10 @@ namespace Gardavik.Elements.ExternalSystems.AutoCad.ImportModel {
 			get { return _importRoomNames; }
 			set {
 				_importRoomNames = value;
-				foreach( var layer in Layers ) {
-					layer.LayerWithRoomNames = null;
+				if( !_importRoomNames ) {
+					foreach( var layer in Layers ) {
+						layer.LayerWithRoomNames = null;
+					}
 				}
 			}
 		}

@@ -36,13 +36,33 @@ namespace Infragistics.Win.UltraWinGrid
 
         private void RaiseDoubleClickCell(UltraGridCell cell) => DoubleClickCell?.Invoke(this, new DoubleClickCellEventArgs(cell));
 
+        private DataGridViewCell _clickedCell;
+        private object _clickedValue;
+
+        /// <summary>Raised on the button's press, before a check box cell turns (Mono's grid turns it on the release).</summary>
         protected override void OnCellClick(DataGridViewCellEventArgs e)
         {
             base.OnCellClick(e);
             if (e.RowIndex >= 0 && e.ColumnIndex >= 0 && !base.Rows[e.RowIndex].IsNewRow)
             {
+                _clickedCell = base.Rows[e.RowIndex].Cells[e.ColumnIndex];
+                _clickedValue = _clickedCell.Value;
                 ClickCell?.Invoke(this, new ClickCellEventArgs(CellAt(e.RowIndex, e.ColumnIndex)));
             }
+        }
+
+        /// <summary>
+        /// A check box cell turns from the value it had when clicked, also where a ClickCell handler has set the row's item to
+        /// the new value itself (Mono's grid turns the value the cell holds by then, which undid the handler's change).
+        /// </summary>
+        protected override void OnCellContentClick(DataGridViewCellEventArgs e)
+        {
+            base.OnCellContentClick(e);
+            if (CurrentCell is DataGridViewCheckBoxCell cell && cell == _clickedCell && cell.IsInEditMode && _clickedValue is bool value)
+            {
+                cell.EditingCellFormattedValue = !value;
+            }
+            _clickedCell = null;
         }
     }
 }

@@ -191,7 +191,7 @@ namespace Infragistics.Win.UltraWinGrid
         /// <summary>The edited text in the column's type, through its type converter; the text itself where none converts it.</summary>
         internal object Parse(object formattedValue)
         {
-            Type type = Nullable.GetUnderlyingType(GridColumn.ValueType ?? typeof(string)) ?? GridColumn.ValueType ?? typeof(string);
+            Type type = System.Nullable.GetUnderlyingType(GridColumn.ValueType ?? typeof(string)) ?? GridColumn.ValueType ?? typeof(string);
             if (Editor is EditorWithText editor)
             {
                 object converted = editor.Convert(ConversionDirection.DisplayToEditor, formattedValue, out bool handled);
@@ -218,7 +218,7 @@ namespace Infragistics.Win.UltraWinGrid
         /// <summary>True when the edited text lies within MinValue..MaxValue, both compared in the column's type.</summary>
         internal bool Accepts(object formattedValue)
         {
-            Type type = Nullable.GetUnderlyingType(GridColumn.ValueType ?? typeof(string)) ?? GridColumn.ValueType ?? typeof(string);
+            Type type = System.Nullable.GetUnderlyingType(GridColumn.ValueType ?? typeof(string)) ?? GridColumn.ValueType ?? typeof(string);
             string text = Convert.ToString(formattedValue);
             if (string.IsNullOrEmpty(text) || !typeof(IComparable).IsAssignableFrom(type))
             {
