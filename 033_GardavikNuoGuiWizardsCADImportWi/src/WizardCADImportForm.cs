@@ -12,6 +12,7 @@ namespace Gardavik.NuoGui.Wizards.CADImport
     {
         public WizardCADImportForm(IViewBase view) : base(view)
         {
+            Text = WizardCADImportFormResources.CADImportWizard;
             WizardDataObject = new CADImportData();
             WizardDataObject.SetDefaultValues();
 

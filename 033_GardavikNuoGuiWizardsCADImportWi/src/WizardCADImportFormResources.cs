@@ -16,6 +16,7 @@ namespace Gardavik.NuoGui.Wizards.CADImport
 
         private static string Get(string name) => ResourceManager.GetString(name, Culture);
 
+        internal static string CADImportWizard => Get(nameof(CADImportWizard));
         internal static string SelectFile => Get(nameof(SelectFile));
         internal static string Settings => Get(nameof(Settings));
         internal static string FloorLevels => Get(nameof(FloorLevels));
