@@ -27,7 +27,7 @@ namespace Gardavik.NuoGui.Views.Library.Tests
             var door = new DxfLine(new Point2D(0, 8), new Point2D(10, 8));
             model.Entities.Add(wall);
             model.Entities.Add(door);
-            using (var form = new Form { ClientSize = new System.Drawing.Size(300, 300) })
+            using (var form = new Form { ClientSize = new System.Drawing.Size(400, 300) })
             using (var view = new ClickableView { Dock = DockStyle.Fill })
             {
                 form.Controls.Add(view);
@@ -39,6 +39,9 @@ namespace Gardavik.NuoGui.Views.Library.Tests
                 Vector2D perPixelX = view.GetModelSpaceCoordinates(new Point2D(1, 0)) - origin;
                 Vector2D perPixelY = view.GetModelSpaceCoordinates(new Point2D(0, 1)) - origin;
                 Assert.True(perPixelX.X > 0 && perPixelY.Y < 0);
+                // The drawing's middle in the view's middle.
+                Point2D middle = view.GetModelSpaceCoordinates(new Point2D(view.ClientSize.Width / 2, view.ClientSize.Height / 2));
+                Assert.Equal(new[] { 5.0, 4.0 }, new[] { System.Math.Round(middle.X, 1), System.Math.Round(middle.Y, 1) });
 
                 DxfEntity selected = null;
                 view.EntitySelected += (sender, e) => selected = e.Entity;

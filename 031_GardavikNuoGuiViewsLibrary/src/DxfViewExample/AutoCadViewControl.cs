@@ -122,8 +122,8 @@ namespace DxfViewExample
 			Matrix4D perspectiveTransform = Matrix4D.Identity;
 			if ( model != null && bounds != null )
 			{
-				double cx = ClientSize.Height / 2;
-				double cy = ClientSize.Width / 2;
+				double cx = ClientSize.Width / 2;
+				double cy = ClientSize.Height / 2;
 				double offset = 5;
 				perspectiveTransform = 
 					Transformation4D.Translation( translation ) *
