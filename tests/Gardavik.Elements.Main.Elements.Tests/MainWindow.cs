@@ -111,6 +111,19 @@ namespace Gardavik.Elements.Main.Elements.Tests
             }
         }
 
+        /// <summary>The user's answer to a file dialog (Mono's own dialog form): the file's name, then Open or Save.</summary>
+        public static bool ChooseFile(Form dialog, string file)
+        {
+            const System.Reflection.BindingFlags field = System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance;
+            if (!(dialog.GetType().GetField("owner", field)?.GetValue(dialog) is FileDialog owner))
+            {
+                return false;
+            }
+            ((ComboBox)typeof(FileDialog).GetField("fileNameComboBox", field).GetValue(owner)).Text = file;
+            ((Button)typeof(FileDialog).GetField("openSaveButton", field).GetValue(owner)).PerformClick();
+            return true;
+        }
+
         /// <summary>A click of the left mouse button at this point of the control, as the control's window receives it.</summary>
         public static void ClickAt(Control control, System.Drawing.Point point)
         {

@@ -311,5 +311,22 @@ namespace Gardavik.Elements.Main.Elements.Tests
                 Assert.Equal(new[] { "0.01 Hal", "0.02 Berging", "1.01 Zolder" }, rooms.Select(r => r.RoomNumber + " " + r.Name).OrderBy(n => n));
             }
         }
+
+        /// <summary>Wizards > Place 2D underlay with house.dxf: the 3D view's impression (its Save image) shows the drawing's lines.</summary>
+        [Fact]
+        public void APlacedUnderlayLiesInThe3DView()
+        {
+            using (var window = WithNewProject())
+            {
+                window.Answer = dialog => MainWindow.ChooseFile(dialog, System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "house.dxf"));
+                Assert.True(window.Click("Plaats2DOnderlegger", "Wizards"));
+                window.Navigate("Geometry", "BuildingsRooms");
+                window.Click("saveImageButtonTool");
+
+                var impression = (Bitmap)window.Resolve<IProjectManager>().CurrentProject.ProjectData.ProjectMedia.Single().Image;
+                var lines = Enumerable.Range(0, impression.Width * impression.Height).Count(i => impression.GetPixel(i % impression.Width, i / impression.Width).ToArgb() != Color.White.ToArgb());
+                Assert.InRange(lines, impression.Width, impression.Width * impression.Height / 10);
+            }
+        }
     }
 }
