@@ -89,8 +89,10 @@ namespace Gardavik.NuoGui.Wizards.IFCImport.WizardPages
 
 				// remove the IFC conversion messages. They are not relevant anymore.
 				// Plus, they pop-up on message 18 
+				// The errors stay: the agent raises a space without a solid (BIM103) to an error for this page to show.
 				foreach (var message in IfcImportData.Messages.Where(message => message.Id >= BIMMessage.IdString.BIM100 &&
-																				message.Id <= BIMMessage.IdString.BIM100Max).ToList())
+																				message.Id <= BIMMessage.IdString.BIM100Max &&
+																				message.Level != BIMMessage.LevelTypes.Error).ToList())
 				{
 					IfcImportData.Messages.Remove(message);
 				}

@@ -18,8 +18,9 @@ namespace Infragistics.Win.UltraWinGrid
 
     public partial class BandsCollection
     {
-        /// <summary>The top band, whatever key the designer gave it.</summary>
-        public UltraGridBand this[string key] => _band;
+        /// <summary>The band of the child rows that a list property of the top band's items holds (Infragistics shows such a
+        /// property as a child band, not as a column); any other key, such as the one the designer gave it, the top band.</summary>
+        public UltraGridBand this[string key] => ChildBand(key) ?? _band;
     }
 
     public partial class UltraGridBand

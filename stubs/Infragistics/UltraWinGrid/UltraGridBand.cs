@@ -57,7 +57,10 @@ namespace Infragistics.Win.UltraWinGrid
         public bool Exists(string key) => this.Any(x => x.Key == key);
 
         /// <summary>Adds an unbound column; one of this key already there (InitializeLayout is raised again when Mono's grid makes its columns anew) is kept.</summary>
-        public UltraGridColumn Add(string key)
+        public UltraGridColumn Add(string key) => Insert(_grid.Columns.Count, key);
+
+        /// <summary>Adds an unbound column at this position; one of this key already there is kept, as with Add.</summary>
+        public UltraGridColumn Insert(int index, string key)
         {
             DataGridViewColumn column = _grid.Columns.Cast<DataGridViewColumn>().FirstOrDefault(x => !x.IsDataBound && x.Name == key);
             if (column != null)
@@ -65,14 +68,6 @@ namespace Infragistics.Win.UltraWinGrid
                 return _grid.Wrap(column);
             }
             column = new DataGridViewTextBoxColumn { Name = key, HeaderText = key };
-            _grid.Columns.Add(column);
-            return _grid.Wrap(column);
-        }
-
-        /// <summary>Adds an unbound column at this position.</summary>
-        public UltraGridColumn Insert(int index, string key)
-        {
-            var column = new DataGridViewTextBoxColumn { Name = key, HeaderText = key };
             _grid.Columns.Insert(Math.Min(index, _grid.Columns.Count), column);
             return _grid.Wrap(column);
         }

@@ -103,10 +103,21 @@ namespace Infragistics.Win.UltraWinGrid
         /// <summary>The column of the parent band that holds this band's rows; the one band shown has none.</summary>
         public UltraGridColumn ParentColumn => null;
 
+        /// <summary>Hiding the top band hides the grid; a child band's rows are not shown, so hiding it hides nothing else.</summary>
         public bool Hidden
         {
-            get => !_grid.Visible;
-            set => _grid.Visible = !value;
+            get => _childKey == null ? !_grid.Visible : _childHidden;
+            set
+            {
+                if (_childKey == null)
+                {
+                    _grid.Visible = !value;
+                }
+                else
+                {
+                    _childHidden = value;
+                }
+            }
         }
     }
 
