@@ -74,7 +74,8 @@ namespace Gardavik.Elements.Main.Elements.Tests
                     var grid = Named<DataGridView>(step, "grdStatusInfo");
                     var label = Named<Control>(step, "lblFileStatus");
                     failure = grid.Visible ? Texts(grid) : new string[0];
-                    captioned = label.Visible && Apart(label, grid) && Apart(label, Named<Control>(step, "linkLabelBIMHelp"));
+                    var link = Named<Control>(step, "linkLabelBIMHelp");
+                    captioned = label.Visible && Apart(label, grid) && !(link.Visible && !Apart(label, link));
 
                     Browse(wizard, oneBody);
                     wizard.ProceedToNextStep();
