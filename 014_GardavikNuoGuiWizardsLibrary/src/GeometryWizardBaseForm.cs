@@ -26,6 +26,7 @@ namespace Gardavik.NuoGui.Wizards.Library
         public GeometryWizardBaseForm(IViewBase view) : base(view)
         {
             FinishButton.Text = Resources.GenerateRooms;
+            FinishButton.AutoSize = true;
             _viewPointComboBox.Items.AddRange(new object[] { Viewpoint.Top, Viewpoint.Side });
             _viewPointComboBox.SelectedIndex = 0;
             _viewPointComboBox.SelectedIndexChanged += (sender, e) => Preview.ViewPoint = (Viewpoint)_viewPointComboBox.SelectedItem;

@@ -45,6 +45,9 @@ namespace Gardavik.NuoGui.Wizards.Tests
                 for (var step = 1; step < 6; step++)
                     form.ProceedToNextStep();
                 Assert.Equal(6, form.CurrentStep);
+                Assert.Equal("House wizard", form.Text);
+                var generate = Program.Find<Button>(form).Single(b => b.Text == "Generate rooms");
+                Assert.True(generate.Width > TextRenderer.MeasureText(generate.Text, generate.Font).Width);
 
                 Program.FinishAndWait(form);
             }
