@@ -182,9 +182,11 @@ namespace Gardavik.Elements.Main.Elements.Tests
             using (var window = new MainWindow(StartDemo))
             {
                 Rectangle? shownAt = null;
+                var bareButtons = -1;
                 window.Answer = dialog =>
                 {
                     shownAt = dialog.Bounds;
+                    bareButtons = MainWindow.Find<ButtonBase>(dialog).Count(b => b.Visible && b.Text == "" && b.Image == null);
                     return false;
                 };
 
@@ -192,6 +194,7 @@ namespace Gardavik.Elements.Main.Elements.Tests
                 closedAt.WindowPosition = Rectangle.Empty;
                 Assert.Equal("MainForm", window.Dialogs.Last().GetType().Name);
                 Assert.Equal(new Rectangle(40, 30, 900, 600), shownAt);
+                Assert.Equal(0, bareButtons);
                 Assert.NotNull(window.Resolve<IProjectManager>().CentralLibrary);
             }
         }

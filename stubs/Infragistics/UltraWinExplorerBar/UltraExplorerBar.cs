@@ -1,4 +1,5 @@
-// Stand-in for the Infragistics explorer bar: a panel that lists each group's header with its items as buttons; a click makes an item the active one.
+// Stand-in for the Infragistics explorer bar: a panel that lists each group's header with its items as buttons (a separator item as a
+// line); a click makes an item the active one.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -105,6 +106,13 @@ namespace Infragistics.Win.UltraWinExplorerBar
 
                 foreach (var item in group.Items.Where(i => i.Visible))
                 {
+                    if (item.Settings.Style == ItemStyle.Separator)
+                    {
+                        Controls.Add(new Label { BorderStyle = BorderStyle.Fixed3D, Location = new Point(4, top + 5), Size = new Size(ClientSize.Width - 8, 2), Anchor = AnchorStyles.Left | AnchorStyles.Right | AnchorStyles.Top });
+                        top += 12;
+                        continue;
+                    }
+
                     var button = new Button
                     {
                         Text = item.Text,
