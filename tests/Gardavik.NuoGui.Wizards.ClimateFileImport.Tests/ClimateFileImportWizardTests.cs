@@ -102,6 +102,7 @@ namespace Gardavik.NuoGui.Wizards.ClimateFileImport.Tests
         [Fact]
         public void TheFileStepGoesOnOnlyWithAKnownExistingFile()
         {
+            Assert.Equal("Climate file import wizard", _wizard.Text);
             Assert.False(_wizard.CanProceed);
             _wizard.ProceedToNextStep();
             Assert.Equal(1, _wizard.CurrentStep);

@@ -12,6 +12,7 @@ namespace Gardavik.NuoGui.Wizards.ClimateFileImport.View
     {
         public WizardClimateFileImportForm(IView view) : base(view as IViewBase)
         {
+            Text = "Climate file import wizard";
             WizardDataObject = new ClimateFileImportData(new ClimateFile(), new AnalysisTool(), new ConversionTool());
             AddUserControl(new UctrlWizardStep1SelectFile(), WizardClimateFileImportFormResources.Select);
             AddUserControl(new UctrlWizardStep2Properties(), WizardClimateFileImportFormResources.Properties);
