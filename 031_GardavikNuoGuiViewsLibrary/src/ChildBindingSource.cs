@@ -84,7 +84,7 @@ namespace Gardavik.NuoGui.Views.Library
             {
                 base.OnListChanged(e);
             }
-            if (e.ListChangedType == ListChangedType.ItemChanged && e.NewIndex == Position && !_reading)
+            if (e.ListChangedType == ListChangedType.ItemChanged && e.NewIndex == Position && !_reading && RaiseListChangedEvents)
             {
                 _reading = true;
                 try
@@ -99,6 +99,14 @@ namespace Gardavik.NuoGui.Views.Library
                     _reading = false;
                 }
             }
+        }
+
+        /// <summary>A disposed source tells of no more changes, as Windows Forms' lets go of its list (Mono's went on reading
+        /// its item's changes into a closed screen's fields, whose drop-downs, with the items they had, wrote theirs back).</summary>
+        protected override void Dispose(bool disposing)
+        {
+            RaiseListChangedEvents = false;
+            base.Dispose(disposing);
         }
 
         public override PropertyDescriptorCollection GetItemProperties(PropertyDescriptor[] listAccessors)
