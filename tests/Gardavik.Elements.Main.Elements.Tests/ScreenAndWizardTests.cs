@@ -328,5 +328,46 @@ namespace Gardavik.Elements.Main.Elements.Tests
                 Assert.InRange(lines, impression.Width, impression.Width * impression.Height / 10);
             }
         }
+
+        /// <summary>Project Data > Environment, Import... with the KNMI file knmi.txt (De Bilt, 1 to 3 January 2023): the
+        /// converted file is offered under Location and is the project's climate file; so is the next one imported after
+        /// the screen is opened again (Eelde), beside the first.</summary>
+        [Fact]
+        public void AnImportedClimateFileIsTheLocationThatTheEnvironmentShows()
+        {
+            using (var window = WithNewProject())
+            {
+                var folder = AppDomain.CurrentDomain.BaseDirectory;
+                // No climate file is there before (the program's build makes its folder empty).
+                Array.ForEach(System.IO.Directory.GetFiles(System.IO.Path.Combine(folder, "ClimateFiles")), System.IO.File.Delete);
+                System.IO.File.WriteAllText(System.IO.Path.Combine(folder, "eelde.txt"), System.IO.File.ReadAllText(System.IO.Path.Combine(folder, "knmi.txt")).Replace("De Bilt", "Eelde"));
+                var climate = window.Resolve<IProjectManager>().CurrentProjectVersion.Environment.Climate.ClimateBuildingSimulation;
+                var shown = new List<string>();
+                foreach (var file in new[] { "knmi", "eelde" })
+                {
+                    window.Navigate("ProjectData", "Calendar");
+                    var screen = window.Navigate("ProjectData", "Environment");
+                    window.Answer = dialog =>
+                    {
+                        if (!(dialog is WizardBaseForm wizard))
+                        {
+                            return false;
+                        }
+                        MainWindow.Find<TextBox>(wizard).First(t => t.Visible).Text = System.IO.Path.Combine(folder, file + ".txt");
+                        MainWindow.Press(wizard, "Next >");
+                        MainWindow.Press(wizard, "Next >");
+                        MainWindow.Press(wizard, "Finish");
+                        return true;
+                    };
+                    MainWindow.Press(screen, "Import...");
+
+                    var location = MainWindow.Find<Infragistics.Win.UltraWinEditors.UltraComboEditor>(screen).Single(c => c.Name == "cmbLocation");
+                    shown.Add(string.Join(", ", location.Items.Cast<Infragistics.Win.ValueListItem>().Select(i => i.DisplayText).OrderBy(n => n)) + ": " + location.Text + " " + climate.FileReference);
+                }
+
+                Assert.Equal(new[] { "De Bilt: De Bilt knmi_2023010120230103", "De Bilt, Eelde: Eelde eelde_2023010120230103" }, shown);
+                Assert.Equal(new DateTime(2023, 1, 1), climate.PeriodStart);
+            }
+        }
     }
 }
