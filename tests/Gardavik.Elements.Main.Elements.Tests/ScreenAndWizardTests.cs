@@ -329,6 +329,24 @@ namespace Gardavik.Elements.Main.Elements.Tests
             }
         }
 
+        /// <summary>Results > Cooling need > Rich text report, before any calculation: the report's window opens with its
+        /// title and an empty document.</summary>
+        [Fact]
+        public void TheRichTextReportOpensWithItsTitle()
+        {
+            using (var window = WithNewProject())
+            {
+                var bar = MainWindow.Find<UltraExplorerBar>(window.Form).Single();
+                var report = MainWindow.Find<TreeView>(bar.Groups["Results"].Container).SelectMany(t => t.Nodes.Cast<TreeNode>())
+                    .Where(n => n.Text == "Cooling need").SelectMany(n => n.Nodes.Cast<TreeNode>()).Single(n => n.Text == "Rich text report");
+                report.TreeView.SelectedNode = report;
+                MainWindow.Pump();
+
+                Assert.Equal("WordReportOutputUserControl", window.Screen.GetType().Name);
+                Assert.Equal("Report Cooling Need Report (Rtf)", window.Form.ActiveMdiChild.Text);
+            }
+        }
+
         /// <summary>Project Data > Environment, Import... with the KNMI file knmi.txt (De Bilt, 1 to 3 January 2023): the
         /// converted file is offered under Location and is the project's climate file; so is the next one imported after
         /// the screen is opened again (Eelde), beside the first.</summary>

@@ -94,7 +94,7 @@ namespace Gardavik.NuoGui.DomainModel.Library.Attributes
         SystemEffects = All,
         SystemSizing = All,
         Techniek = All,
-        Unknown = All,
+        Unknown = None,
         Utiliteit = All,
         Validation = All,
         Ventilation = All,
