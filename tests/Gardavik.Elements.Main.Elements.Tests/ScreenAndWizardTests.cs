@@ -291,6 +291,8 @@ namespace Gardavik.Elements.Main.Elements.Tests
                     // The floor levels: a click in each layer's "Use as building layer" box.
                     var grid = MainWindow.Find<DataGridView>(wizard).Single(g => g.Visible);
                     var column = grid.Columns["UseAsBuildingLayer"].Index;
+                    // Doors and windows are not imported: their layer column is hidden from the first visit on.
+                    shown.Add(string.Join(" ", grid.Columns.Cast<DataGridViewColumn>().Where(c => c.Visible).OrderBy(c => c.DisplayIndex).Select(c => c.Name)));
                     foreach (DataGridViewRow row in grid.Rows)
                     {
                         var cell = grid.GetCellDisplayRectangle(column, row.Index, false);
@@ -306,7 +308,7 @@ namespace Gardavik.Elements.Main.Elements.Tests
                 };
                 window.Click("CADImportWizard", "Wizards");
 
-                Assert.Equal(new[] { "True False", "True True", "BG V1" }, shown);
+                Assert.Equal(new[] { "UseAsBuildingLayer Name LayerHeight NumberOfBuildingLayers LayerWithRoomNames", "True False", "True True", "BG V1" }, shown);
                 var rooms = window.Resolve<IProjectManager>().CurrentProjectVersion.Rooms;
                 Assert.Equal(new[] { "0.01 Hal", "0.02 Berging", "1.01 Zolder" }, rooms.Select(r => r.RoomNumber + " " + r.Name).OrderBy(n => n));
             }

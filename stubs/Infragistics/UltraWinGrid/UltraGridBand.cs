@@ -56,7 +56,7 @@ namespace Infragistics.Win.UltraWinGrid
 
         public bool Exists(string key) => this.Any(x => x.Key == key);
 
-        /// <summary>Adds an unbound column; one of this key already there (InitializeLayout is raised again when Mono's grid makes its columns anew) is kept.</summary>
+        /// <summary>Adds an unbound column; one of this key already there (InitializeLayout is raised again when the list's items change their type) is kept.</summary>
         public UltraGridColumn Add(string key) => Insert(_grid.Columns.Count, key);
 
         /// <summary>Adds an unbound column at this position; one of this key already there is kept, as with Add.</summary>
