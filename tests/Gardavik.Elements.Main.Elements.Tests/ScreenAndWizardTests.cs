@@ -24,6 +24,16 @@ namespace Gardavik.Elements.Main.Elements.Tests
             return window;
         }
 
+        /// <summary>A click on an item under a module's node in the Results group of the navigation bar.</summary>
+        private static void OpenResult(MainWindow window, string module, string item)
+        {
+            var bar = MainWindow.Find<UltraExplorerBar>(window.Form).Single();
+            var node = MainWindow.Find<TreeView>(bar.Groups["Results"].Container).SelectMany(t => t.Nodes.Cast<TreeNode>())
+                .Where(n => n.Text == module).SelectMany(n => n.Nodes.Cast<TreeNode>()).Single(n => n.Text == item);
+            node.TreeView.SelectedNode = node;
+            MainWindow.Pump();
+        }
+
         /// <summary>The part of the control that its parents up to the window leave in view, on the screen (a scrolling
         /// window: in its scrolling area).</summary>
         private static Rectangle InView(Control control, Control window)
@@ -124,11 +134,7 @@ namespace Gardavik.Elements.Main.Elements.Tests
                     MainWindow.Press(dialog, "Ok");
                     return true;
                 };
-                var bar = MainWindow.Find<UltraExplorerBar>(window.Form).Single();
-                var edit = MainWindow.Find<TreeView>(bar.Groups["Results"].Container).SelectMany(t => t.Nodes.Cast<TreeNode>())
-                    .Where(n => n.Text == "Building simulation display name").SelectMany(n => n.Nodes.Cast<TreeNode>()).Single(n => n.Text == "Edit Report");
-                edit.TreeView.SelectedNode = edit;
-                MainWindow.Pump();
+                OpenResult(window, "Building simulation display name", "Edit Report");
 
                 Assert.Equal(new[] { "comboBoxPeriodType", "dateTimePickerCalendarDate" }, fields);
                 Assert.True(whole);
@@ -336,14 +342,25 @@ namespace Gardavik.Elements.Main.Elements.Tests
         {
             using (var window = WithNewProject())
             {
-                var bar = MainWindow.Find<UltraExplorerBar>(window.Form).Single();
-                var report = MainWindow.Find<TreeView>(bar.Groups["Results"].Container).SelectMany(t => t.Nodes.Cast<TreeNode>())
-                    .Where(n => n.Text == "Cooling need").SelectMany(n => n.Nodes.Cast<TreeNode>()).Single(n => n.Text == "Rich text report");
-                report.TreeView.SelectedNode = report;
-                MainWindow.Pump();
+                OpenResult(window, "Cooling need", "Rich text report");
 
                 Assert.Equal("WordReportOutputUserControl", window.Screen.GetType().Name);
                 Assert.Equal("Report Cooling Need Report (Rtf)", window.Form.ActiveMdiChild.Text);
+            }
+        }
+
+        /// <summary>Results > Cooling need > Plain text report, before any calculation: the report's window opens with its
+        /// title and says that there is no report output.</summary>
+        [Fact]
+        public void ThePlainTextReportOpensWithItsTitle()
+        {
+            using (var window = WithNewProject())
+            {
+                OpenResult(window, "Cooling need", "Plain text report");
+
+                Assert.Equal("Report Cooling Need Report (Text)", window.Form.ActiveMdiChild.Text);
+                var text = MainWindow.Find<Control>(window.Screen).Single(c => c.Name == "textControl");
+                Assert.Equal("No report output was found.", text.Text);
             }
         }
 

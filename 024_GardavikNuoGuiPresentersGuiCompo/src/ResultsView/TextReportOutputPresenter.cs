@@ -215,7 +215,7 @@ namespace Gardavik.NuoGui.Presenters.GuiComponents.ResultsView
             // This compares the character count with the limit. For example, a setting of 5 gives
             // 5 * 1024 * 1024 = 5242880, so a report of 5242880 characters or more is not
             // displayed.
-            return reportText.Length < FromMegaByteToByte(_applicationSettings.MaximumReportSizeForDisplay);
+            return (reportText?.Length ?? 0) < FromMegaByteToByte(_applicationSettings.MaximumReportSizeForDisplay);
         }
 
         private static int FromMegaByteToByte(int value)
