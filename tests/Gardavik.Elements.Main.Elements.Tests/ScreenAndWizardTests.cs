@@ -349,18 +349,21 @@ namespace Gardavik.Elements.Main.Elements.Tests
             }
         }
 
-        /// <summary>Results > Cooling need > Plain text report, before any calculation: the report's window opens with its
-        /// title and says that there is no report output.</summary>
-        [Fact]
-        public void ThePlainTextReportOpensWithItsTitle()
+        /// <summary>A report under Results, before any calculation: its window opens with its title and says that there is
+        /// no report output (Cooling need > Plain text report: 024's text report; Building simulation > Report: the
+        /// plug-in framework's formatted report, which 040's report generator makes).</summary>
+        [Theory]
+        [InlineData("Cooling need", "Plain text report", "Report Cooling Need Report (Text)", "No report output was found.")]
+        [InlineData("Building simulation display name", "Report", "Report", "The requested output is not found")]
+        public void AReportOpensWithItsTitleAndSaysThatThereIsNoOutput(string module, string item, string title, string message)
         {
             using (var window = WithNewProject())
             {
-                OpenResult(window, "Cooling need", "Plain text report");
+                OpenResult(window, module, item);
 
-                Assert.Equal("Report Cooling Need Report (Text)", window.Form.ActiveMdiChild.Text);
+                Assert.Equal(title, window.Form.ActiveMdiChild.Text);
                 var text = MainWindow.Find<Control>(window.Screen).Single(c => c.Name == "textControl");
-                Assert.Equal("No report output was found.", text.Text);
+                Assert.Contains(message, text.Text);
             }
         }
 
