@@ -346,6 +346,8 @@ namespace Gardavik.Elements.Main.Elements.Tests
 
                 Assert.Equal("WordReportOutputUserControl", window.Screen.GetType().Name);
                 Assert.Equal("Report Cooling Need Report (Rtf)", window.Form.ActiveMdiChild.Text);
+                // The report versions' list is as wide as its designer gives it.
+                Assert.Equal(150, MainWindow.Find<ToolStrip>(window.Screen).SelectMany(s => s.Items.OfType<ToolStripComboBox>()).Single().Width);
             }
         }
 

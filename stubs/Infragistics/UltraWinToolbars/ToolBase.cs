@@ -141,6 +141,7 @@ namespace Infragistics.Win.UltraWinToolbars
         internal override ToolStripItem CreateItem(UltraToolbarsManager manager)
         {
             _comboBox = new ToolStripComboBox(Key) { DropDownStyle = ComboBoxStyle.DropDownList };
+            if (SharedProps.Width > 0) _comboBox.Width = SharedProps.Width;
             _comboBox.Items.AddRange(ValueList.ValueListItems.Cast<object>().ToArray());
             _comboBox.SelectedItem = ValueList.ValueListItems.FirstOrDefault(x => Equals(x.DataValue, _value));
             _comboBox.SelectedIndexChanged += (sender, e) => Value = (_comboBox.SelectedItem as Infragistics.Win.ValueListItem)?.DataValue;
