@@ -366,6 +366,8 @@ namespace Gardavik.Elements.Main.Elements.Tests
                 Assert.Equal(title, window.Form.ActiveMdiChild.Text);
                 var text = MainWindow.Find<Control>(window.Screen).Single(c => c.Name == "textControl");
                 Assert.Contains(message, text.Text);
+                // The report's text takes the window's room below its toolbars.
+                Assert.True(text.Height > window.Screen.Height / 2);
             }
         }
 
