@@ -134,7 +134,7 @@ namespace Gardavik.Elements.Main.Elements.Tests
                     MainWindow.Press(dialog, "Ok");
                     return true;
                 };
-                OpenResult(window, "Building simulation display name", "Edit Report");
+                OpenResult(window, "Building simulation", "Edit Report");
 
                 Assert.Equal(new[] { "comboBoxPeriodType", "dateTimePickerCalendarDate" }, fields);
                 Assert.True(whole);
@@ -356,7 +356,7 @@ namespace Gardavik.Elements.Main.Elements.Tests
         /// plug-in framework's formatted report, which 040's report generator makes).</summary>
         [Theory]
         [InlineData("Cooling need", "Plain text report", "Report Cooling Need Report (Text)", "No report output was found.")]
-        [InlineData("Building simulation display name", "Report", "Report", "The requested output is not found")]
+        [InlineData("Building simulation", "Report", "Report", "The requested output is not found")]
         public void AReportOpensWithItsTitleAndSaysThatThereIsNoOutput(string module, string item, string title, string message)
         {
             using (var window = WithNewProject())
