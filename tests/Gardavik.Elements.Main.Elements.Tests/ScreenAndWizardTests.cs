@@ -124,6 +124,7 @@ namespace Gardavik.Elements.Main.Elements.Tests
             {
                 string[] fields = null;
                 var whole = false;
+                var tall = false;
                 window.Answer = dialog =>
                 {
                     MainWindow.Pump();
@@ -131,6 +132,8 @@ namespace Gardavik.Elements.Main.Elements.Tests
                     fields = MainWindow.Find<Control>(settings).Where(c => c is ComboBox || c is DateTimePicker).Select(c => c.Name).ToArray();
                     // At the dialog's first size the settings show whole beside the tree.
                     whole = settings.Parent.ClientSize.Width >= settings.Width;
+                    // The report's parts list takes the dialog's height.
+                    tall = MainWindow.Find<Control>(dialog).Single(c => c.Name == "checkBoxTreeViewControlSettings").Height > dialog.ClientSize.Height * 3 / 4;
                     MainWindow.Press(dialog, "Ok");
                     return true;
                 };
@@ -138,6 +141,7 @@ namespace Gardavik.Elements.Main.Elements.Tests
 
                 Assert.Equal(new[] { "comboBoxPeriodType", "dateTimePickerCalendarDate" }, fields);
                 Assert.True(whole);
+                Assert.True(tall);
             }
         }
 
