@@ -24,6 +24,16 @@ namespace Gardavik.Elements.Main.Elements.Tests
             return window;
         }
 
+        /// <summary>A click on an item under a module's node in the Results group of the navigation bar.</summary>
+        private static void OpenResult(MainWindow window, string module, string item)
+        {
+            var bar = MainWindow.Find<UltraExplorerBar>(window.Form).Single();
+            var node = MainWindow.Find<TreeView>(bar.Groups["Results"].Container).SelectMany(t => t.Nodes.Cast<TreeNode>())
+                .Where(n => n.Text == module).SelectMany(n => n.Nodes.Cast<TreeNode>()).Single(n => n.Text == item);
+            node.TreeView.SelectedNode = node;
+            MainWindow.Pump();
+        }
+
         /// <summary>The part of the control that its parents up to the window leave in view, on the screen (a scrolling
         /// window: in its scrolling area).</summary>
         private static Rectangle InView(Control control, Control window)
@@ -114,6 +124,7 @@ namespace Gardavik.Elements.Main.Elements.Tests
             {
                 string[] fields = null;
                 var whole = false;
+                var tall = false;
                 window.Answer = dialog =>
                 {
                     MainWindow.Pump();
@@ -121,17 +132,16 @@ namespace Gardavik.Elements.Main.Elements.Tests
                     fields = MainWindow.Find<Control>(settings).Where(c => c is ComboBox || c is DateTimePicker).Select(c => c.Name).ToArray();
                     // At the dialog's first size the settings show whole beside the tree.
                     whole = settings.Parent.ClientSize.Width >= settings.Width;
+                    // The report's parts list takes the dialog's height.
+                    tall = MainWindow.Find<Control>(dialog).Single(c => c.Name == "checkBoxTreeViewControlSettings").Height > dialog.ClientSize.Height * 3 / 4;
                     MainWindow.Press(dialog, "Ok");
                     return true;
                 };
-                var bar = MainWindow.Find<UltraExplorerBar>(window.Form).Single();
-                var edit = MainWindow.Find<TreeView>(bar.Groups["Results"].Container).SelectMany(t => t.Nodes.Cast<TreeNode>())
-                    .Where(n => n.Text == "Building simulation display name").SelectMany(n => n.Nodes.Cast<TreeNode>()).Single(n => n.Text == "Edit Report");
-                edit.TreeView.SelectedNode = edit;
-                MainWindow.Pump();
+                OpenResult(window, "Building simulation", "Edit Report");
 
                 Assert.Equal(new[] { "comboBoxPeriodType", "dateTimePickerCalendarDate" }, fields);
                 Assert.True(whole);
+                Assert.True(tall);
             }
         }
 
@@ -338,14 +348,32 @@ namespace Gardavik.Elements.Main.Elements.Tests
         {
             using (var window = WithNewProject())
             {
-                var bar = MainWindow.Find<UltraExplorerBar>(window.Form).Single();
-                var report = MainWindow.Find<TreeView>(bar.Groups["Results"].Container).SelectMany(t => t.Nodes.Cast<TreeNode>())
-                    .Where(n => n.Text == "Cooling need").SelectMany(n => n.Nodes.Cast<TreeNode>()).Single(n => n.Text == "Rich text report");
-                report.TreeView.SelectedNode = report;
-                MainWindow.Pump();
+                OpenResult(window, "Cooling need", "Rich text report");
 
                 Assert.Equal("WordReportOutputUserControl", window.Screen.GetType().Name);
                 Assert.Equal("Report Cooling Need Report (Rtf)", window.Form.ActiveMdiChild.Text);
+                // The report versions' list is as wide as its designer gives it.
+                Assert.Equal(150, MainWindow.Find<ToolStrip>(window.Screen).SelectMany(s => s.Items.OfType<ToolStripComboBox>()).Single().Width);
+            }
+        }
+
+        /// <summary>A report under Results, before any calculation: its window opens with its title and says that there is
+        /// no report output (Cooling need > Plain text report: 024's text report; Building simulation > Report: the
+        /// plug-in framework's formatted report, which 040's report generator makes).</summary>
+        [Theory]
+        [InlineData("Cooling need", "Plain text report", "Report Cooling Need Report (Text)", "No report output was found.")]
+        [InlineData("Building simulation", "Report", "Report", "The requested output is not found")]
+        public void AReportOpensWithItsTitleAndSaysThatThereIsNoOutput(string module, string item, string title, string message)
+        {
+            using (var window = WithNewProject())
+            {
+                OpenResult(window, module, item);
+
+                Assert.Equal(title, window.Form.ActiveMdiChild.Text);
+                var text = MainWindow.Find<Control>(window.Screen).Single(c => c.Name == "textControl");
+                Assert.Contains(message, text.Text);
+                // The report's text takes the window's room below its toolbars.
+                Assert.True(text.Height > window.Screen.Height / 2);
             }
         }
 
