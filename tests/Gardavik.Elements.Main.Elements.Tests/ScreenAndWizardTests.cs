@@ -165,8 +165,10 @@ namespace Gardavik.Elements.Main.Elements.Tests
                 window.Click("CalculationControlPanel", "View");
                 var table = MainWindow.Find<TableLayoutPanel>(window.Screen).Single(t => t.Name == "tableLayoutPanelCalculations");
                 Assert.Equal("StartAllCalculationsControlUserControl", table.GetControlFromPosition(1, 1).GetType().Name);
-                Assert.Equal("OH", table.GetControlFromPosition(1, 0)?.Text);
+                Assert.Equal("All variants", table.GetControlFromPosition(1, 0)?.Text);
                 var caption = table.GetControlFromPosition(0, 1);
+                Assert.Equal("All calculations", caption.Text);
+                Assert.Equal("Start all calculations", MainWindow.Find<Control>(table.GetControlFromPosition(1, 1)).Single(c => c.Name == "ultraLabelCalculationTime").Text);
                 Assert.Equal(caption.PreferredSize.Width, caption.Width);
             }
         }
