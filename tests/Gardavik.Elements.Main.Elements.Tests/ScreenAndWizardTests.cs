@@ -125,6 +125,7 @@ namespace Gardavik.Elements.Main.Elements.Tests
                 string[] fields = null;
                 var whole = false;
                 var tall = false;
+                var wide = false;
                 window.Answer = dialog =>
                 {
                     MainWindow.Pump();
@@ -133,7 +134,10 @@ namespace Gardavik.Elements.Main.Elements.Tests
                     // At the dialog's first size the settings show whole beside the tree.
                     whole = settings.Parent.ClientSize.Width >= settings.Width;
                     // The report's parts list takes the dialog's height.
-                    tall = MainWindow.Find<Control>(dialog).Single(c => c.Name == "checkBoxTreeViewControlSettings").Height > dialog.ClientSize.Height * 3 / 4;
+                    var tree = MainWindow.Find<Control>(dialog).Single(c => c.Name == "checkBoxTreeViewControlSettings");
+                    tall = tree.Height > dialog.ClientSize.Height * 3 / 4;
+                    // ... and, beside its buttons' column, the room to show its parts' names.
+                    wide = tree.Width >= 240;
                     MainWindow.Press(dialog, "Ok");
                     return true;
                 };
@@ -142,6 +146,7 @@ namespace Gardavik.Elements.Main.Elements.Tests
                 Assert.Equal(new[] { "comboBoxPeriodType", "dateTimePickerCalendarDate" }, fields);
                 Assert.True(whole);
                 Assert.True(tall);
+                Assert.True(wide);
             }
         }
 
