@@ -250,13 +250,14 @@ namespace Gardavik.NuoGui.Views.GuiComponents.Tests
             host.Activate(CalculationModuleType.BuildingSimulation);
             var room = House(host);
             var panel = host.Open<CalculationControlPanelUserControl>();
-            var ended = false;
-            host.Events.GetEvent<CalculationChangedEvent>().Subscribe(x => ended |= x.ChangeState == CalculationChangeState.Success || x.ChangeState == CalculationChangeState.Error);
+            var ended = CalculationChangeState.None;
+            host.Events.GetEvent<CalculationChangedEvent>().Subscribe(x => ended = x.ChangeState == CalculationChangeState.Success || x.ChangeState == CalculationChangeState.Error ? x.ChangeState : ended);
             typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(ScreenHost.Find<CalculationControlUserControl>(panel), new object[] { EventArgs.Empty });
-            for (var wait = DateTime.Now.AddMinutes(1); !ended && DateTime.Now < wait; Thread.Sleep(50))
+            for (var wait = DateTime.Now.AddMinutes(1); ended == CalculationChangeState.None && DateTime.Now < wait; Thread.Sleep(50))
             {
                 Application.DoEvents();
             }
+            Assert.Equal(CalculationChangeState.Success, ended);
             return room;
         }
 

@@ -1185,7 +1185,7 @@ namespace Gardavik.Elements.PluginHost.Properties {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to {0} {1}, {2} {3}, {4}.
+        ///   Looks up a localized string similar to {0} {1}{2}.
         /// </summary>
         internal static string StreetFormat {
             get {
