@@ -141,6 +141,8 @@ namespace Gardavik.Elements.Main.Elements.Tests
                     MainWindow.Press(dialog, "Ok");
                     return true;
                 };
+                // The dialog's first size: no width that an earlier run's user dragged and saved.
+                window.Resolve<Gardavik.Elements.Config.UserSettings>().UISettings.ReportConfiguratorSettings.TreeWidth = 0;
                 OpenResult(window, "Building simulation", "Edit Report");
 
                 Assert.Equal(new[] { "comboBoxPeriodType", "dateTimePickerCalendarDate" }, fields);
