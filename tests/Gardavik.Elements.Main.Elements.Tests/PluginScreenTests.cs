@@ -22,7 +22,7 @@ namespace Gardavik.Elements.Main.Elements.Tests
     public class PluginScreenTests
     {
         /// <summary>A click on the navigation bar's group and then on its item with this text; the window it shows.</summary>
-        private static Form Open(MainWindow window, string group, string text)
+        internal static Form Open(MainWindow window, string group, string text)
         {
             var bar = MainWindow.Find<UltraExplorerBar>(window.Form).Single();
             var header = MainWindow.Find<Label>(bar).First(l => ((UltraExplorerBarGroup)l.Tag).Key == group);

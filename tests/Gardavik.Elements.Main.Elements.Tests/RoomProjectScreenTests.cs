@@ -83,6 +83,21 @@ namespace Gardavik.Elements.Main.Elements.Tests
             });
         }
 
+        // The room module registered none of its per-room actions, so Results held none; their screens then faulted on
+        // result types that the 3D view does not know, and Envelope area hid its chart for a chart type it does not draw.
+        [Fact]
+        public void TheRoomModulesPerRoomActionsOpenTheirScreens()
+        {
+            WithRooms(window =>
+            {
+                PluginScreenTests.Open(window, "Results", "Occupancy template");
+                Assert.Equal("ResultsGeometryUserControl", window.Screen.GetType().Name);
+
+                PluginScreenTests.Open(window, "Results", "Envelope area");
+                Assert.True(MainWindow.Find<Infragistics.Win.UltraWinChart.UltraChart>(window.Screen).Single().Visible);
+            });
+        }
+
         // A click on a room's edit button faulted (its Emission tab took the room's aspect for a named item, its Ventilation
         // tab bound the name that the aspect lacks), and the box around each tab's fields kept 200 x 100 px.
         [Fact]

@@ -94,7 +94,7 @@ namespace Gardavik.NuoGui.Views.Gui.MdiChildView
 					case "Action_4D48F318-CB7F-4F12-87B6-240610D27559":
 						return ChartType.ElectricEnergy;
 					case "Action_3DDE22CC-D25A-462D-92DC-FE76F3E024F8":
-						return ChartType.HeatDistribution;
+						return ChartType.InputConstructionType;
 					case "Action_C476CE4F-5FA2-475B-A5EE-68AAD2553FD9":
 						return ChartType.NuoHeatingCurve;
 					default: return ChartType.ElectricEnergy;
@@ -109,19 +109,19 @@ namespace Gardavik.NuoGui.Views.Gui.MdiChildView
 				switch (UserControlInformation.Id)
 				{
 					case "Action_128524F1-CE55-43D0-A163-F68E83FE7E58":
-						return GeometryResultsType.ResidentialResults;
+						return GeometryResultsType.InputTemplatesRoomRequirements;
 					case "Action_668FF415-8244-4B01-966A-C44FD8613E3D":
-						return GeometryResultsType.EnergyPerformanceResults;
+						return GeometryResultsType.InputTemplatesOrganisation;
 					case "Action_2D637D94-40C2-478F-944F-0B26D5589D9B":
-						return GeometryResultsType.VentilationPerformanceResults;
+						return GeometryResultsType.InputTemplatesArchitectural;
 					case "Action_80DE4495-81F1-4CD1-95BD-82753E44EC81":
-						return GeometryResultsType.EnvironmentalResults;
+						return GeometryResultsType.InputTemplatesVentilation;
 					case "Action_A2B853D3-70F7-4FBF-9C83-799FF836289C":
-						return GeometryResultsType.EnvironmentalResults2;
+						return GeometryResultsType.InputTemplatesEmission;
 					case "Action_EA7664C1-F86E-4619-89BD-1E7B4C20C960":
-						return GeometryResultsType.CoolingResults;
+						return GeometryResultsType.InputTemplatesEmissionDhw;
 					case "Action_CBBDE1BE-09CB-4255-8609-06CA81CA2CEF":
-						return GeometryResultsType.OverheatingResults;
+						return GeometryResultsType.InputCentralInstallationAhu;
 					default:
 						return GeometryResultsType.HeatingLoadOverview;
 				}
