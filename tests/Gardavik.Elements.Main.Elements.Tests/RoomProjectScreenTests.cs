@@ -94,7 +94,10 @@ namespace Gardavik.Elements.Main.Elements.Tests
                 Assert.Equal("ResultsGeometryUserControl", window.Screen.GetType().Name);
 
                 PluginScreenTests.Open(window, "Results", "Envelope area");
-                Assert.True(MainWindow.Find<Infragistics.Win.UltraWinChart.UltraChart>(window.Screen).Single().Visible);
+                var chart = MainWindow.Find<Infragistics.Win.UltraWinChart.UltraChart>(window.Screen).Single();
+                Assert.True(chart.Visible);
+                // It lay in a strip 150 px high at the top of the screen.
+                Assert.True(chart.Height > window.Screen.Height * 3 / 4);
             });
         }
 
