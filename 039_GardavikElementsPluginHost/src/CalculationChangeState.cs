@@ -9,8 +9,6 @@ namespace Gardavik.Elements.PluginHost
         Success,
         Error,
         Canceled,
-        Cancelled,
-        Failure,
         Invalid,
         Running,
         Blocked,
@@ -34,6 +32,8 @@ namespace Gardavik.Elements.PluginHost
         Complete,
         ChangedAndNeverStarted,
         PluginRegistered,
-        Busy
+        Busy,
+        Cancelled = Canceled,
+        Failure = Error
     }
 }

@@ -152,15 +152,15 @@ namespace Gardavik.Elements.PluginHost
             calculationState.State = calculationChange.ChangeState;
             switch (calculationChange.ChangeState)
             {
-                case CalculationChangeState.Success:
-                case CalculationChangeState.Failure:
+                case CalculationChangeState.Started:
                 case CalculationChangeState.Invalid:
-                // These states leave the caller blocked; only Started, Blocked and Cancelled
-                // release it.
+                // These states leave the caller blocked; the calculation's end (Success, Failure,
+                // Cancelled) or Blocked releases it.
                 case CalculationChangeState.Running:
                     break;
 
-                case CalculationChangeState.Started:
+                case CalculationChangeState.Success:
+                case CalculationChangeState.Failure:
                 case CalculationChangeState.Blocked:
                 case CalculationChangeState.Cancelled:
                     calculationState.Unblock();
@@ -279,8 +279,8 @@ namespace Gardavik.Elements.PluginHost
             _eventAggregator.GetEvent<CalculationActivatedEvent>()
                 .Publish(new CalculationActivation(calculationDefinition, processWrapper.Variant));
 
-            // Blocks the calling thread until a Started, Blocked or Cancelled change arrives;
-            // without such a change it waits forever.
+            // Blocks the calling thread until a Success, Failure, Blocked or Cancelled change
+            // arrives; without such a change it waits forever.
             state.Block();
         }
 
