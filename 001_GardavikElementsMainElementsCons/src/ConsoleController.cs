@@ -239,8 +239,8 @@ namespace Gardavik.Elements.Main.ElementsConsole
                     View.Export(inputParameters);
             }
 
-            // Failures show up as exceptions, or as the exit code that the view sets when an import or export fails
-            // (Program keeps it), so success is returned here.
+            // Failures show up as exceptions, or as the exit code that the view sets when an import, export or
+            // calculation fails (Program keeps it), so success is returned here.
             return ExitCode.Success;
         }
 

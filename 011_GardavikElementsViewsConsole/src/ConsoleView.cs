@@ -135,6 +135,7 @@ namespace Gardavik.Elements.Views.Console
                 else
                 {
                     ShowMessage(@"Heat-loss calculation failed for project '" + projectPath + @"'", ProblemLevel.Error);
+                    Environment.ExitCode = 1;
                 }
             }
         }
@@ -173,6 +174,7 @@ namespace Gardavik.Elements.Views.Console
                 else
                 {
                     ShowMessage(@"Cooling-need calculation failed for project '" + projectPath + @"'", ProblemLevel.Error);
+                    Environment.ExitCode = 1;
                 }
             }
         }
@@ -211,6 +213,7 @@ namespace Gardavik.Elements.Views.Console
                 else
                 {
                     ShowMessage(@"Building simulation failed for project '" + projectPath + @"'", ProblemLevel.Error);
+                    Environment.ExitCode = 1;
                 }
             }
         }

@@ -18,6 +18,14 @@ using Infragistics.Win.Misc;
 using Infragistics.Win.UltraWinTree;
 using Infragistics.Win.UltraWinGrid;
 using Gardavik.Elements.PluginHost;
+using Gardavik.Elements.Views.Console;
+using Gardavik.Elements.Diagnostics;
+using Gardavik.NuoGui.DataAccess.ModelManager;
+using Gardavik.NuoGui.DataAccess.SessionManager;
+using Gardavik.NuoGui.DomainModel.Interfaces;
+using Gardavik.NuoGui.DomainModel.Library.ActiveComponent;
+using Gardavik.NuoGui.DomainModel.ProjectManagementModel;
+using Gardavik.NuoGui.Wizards.Library;
 using Gardavik.NuoGui.DomainModel.Library.Attributes;
 using Gardavik.NuoGui.DomainModel.ProjectModel;
 using Gardavik.NuoGui.DomainModel.ProjectModel.ArchitecturalModel;
@@ -296,6 +304,56 @@ namespace Gardavik.NuoGui.Views.GuiComponents.Tests
 
                 Assert.True(ScreenHost.Find<Control>(view, "egbChart").Visible);
                 Assert.False(ScreenHost.Find<Control>(view, "lblError").Visible);
+            }
+        }
+
+        /// <summary>
+        /// The console run on the house saved with the building simulation in use (licensed by the test's own answer, as
+        /// the screens' tests run it), the view factor engine that the simulation runs first missing from its folder: the
+        /// console's calculation host reads the calculation's failure, and the console reports it and ends with exit code 1.
+        /// </summary>
+        [Fact]
+        public void AConsoleCalculationWhoseEngineIsMissingEndsWithTheConsolesFailureMessageAndExitCode()
+        {
+            using (var host = new ScreenHost(licensed: true))
+            {
+                ServiceLocator.Container.Register(new SessionFactoryFactory(new ConfigurationBuilder { ActiveComponentSetting = ActiveComponentSetting.Instance, MappingsAssembly = typeof(Project).Assembly }.Build()));
+                var modelManager = new NHibernateModelManager(host.ProjectManager);
+                ServiceLocator.Container.Register<IModelManager>(modelManager);
+                ServiceLocator.Container.Register(new UserLoggingAppender());
+                // A new project as the console's start makes one, using the building simulation only.
+                var data = new NewProjectData();
+                data.SetDefaultValues();
+                data.UsedPluginModules.Clear();
+                var project = modelManager.CreateProject(data);
+                host.Climate();
+                host.Activate(CalculationModuleType.BuildingSimulation);
+                House(host);
+                var folder = host.Settings["TempLocation"];
+                host.Settings["GeometryExportCalculationEngineFolder"] = folder;
+                var path = Path.Combine(folder, "house.vp");
+                // The console's start makes no floor plans: their 3D view would take the console's thread for a window's.
+                ((ImageProducerFactory)ServiceLocator.Container.Resolve<IImageProducerFactory>()).Dispose();
+                modelManager.SaveProjectAs(project, path, true);
+                modelManager.CloseProject();
+                var output = new StringWriter();
+                var standardOutput = Console.Out;
+                var windows = SynchronizationContext.Current;
+                Console.SetOut(output);
+                // The console's thread has no window's synchronization context, to which the calculation would hand its end.
+                SynchronizationContext.SetSynchronizationContext(null);
+                try
+                {
+                    new ConsoleView().Run(path);
+                    Assert.Contains("Building simulation failed for project '" + path + "'", output.ToString());
+                    Assert.Equal(1, Environment.ExitCode);
+                }
+                finally
+                {
+                    Console.SetOut(standardOutput);
+                    SynchronizationContext.SetSynchronizationContext(windows);
+                    Environment.ExitCode = 0;
+                }
             }
         }
     }

@@ -54,6 +54,8 @@ namespace Gardavik.NuoGui.Views.GuiComponents.Tests
         public readonly EventAggregator Events = new EventAggregator();
         public readonly UndoRedoArea Area = UndoRedoManager.Instance.CurrentArea;
         public readonly ProjectManager ProjectManager;
+        /// <summary>The program's settings, as its config file gives them; a test may change one.</summary>
+        public readonly NameValueCollection Settings;
         private readonly string _folder = Path.Combine(Path.GetTempPath(), "screens" + Guid.NewGuid().ToString("N"));
         private readonly PluginModuleInfoContainer _modules;
         private Form _form;
@@ -65,7 +67,7 @@ namespace Gardavik.NuoGui.Views.GuiComponents.Tests
             Directory.CreateDirectory(_folder);
             var container = ServiceLocator.Container;
             container.ReleaseAll();
-            container.Register(new ApplicationSettings(new NameValueCollection { { "TempLocation", _folder }, { "ClimateFiles", _folder }, { "LocalApplicationFolder", _folder }, { "PluginFolder", _folder }, { "SampleFilesFolder", _folder }, { "GeometryExportCalculationEngineFolder", Path.Combine(Engines, "VA114gmW") }, { "BuildingSimulationEngineFolder", Path.Combine(Engines, "VA114abW") }, { "HeatTransferCoefficientConvectionIncreasedForPcm", "5" }, { "MaxNumRoomsForDetailedOutput", "10" }, { "ReportGenerationType", "Sequential" }, { "PhaseChangeMaterialDataPath", Path.Combine(_folder, "pcm.json") } }));
+            container.Register(new ApplicationSettings(Settings = new NameValueCollection { { "TempLocation", _folder }, { "ClimateFiles", _folder }, { "LocalApplicationFolder", _folder }, { "PluginFolder", _folder }, { "SampleFilesFolder", _folder }, { "GeometryExportCalculationEngineFolder", Path.Combine(Engines, "VA114gmW") }, { "BuildingSimulationEngineFolder", Path.Combine(Engines, "VA114abW") }, { "HeatTransferCoefficientConvectionIncreasedForPcm", "5" }, { "MaxNumRoomsForDetailedOutput", "10" }, { "ReportGenerationType", "Sequential" }, { "PhaseChangeMaterialDataPath", Path.Combine(_folder, "pcm.json") } }));
             container.Register(UserSettings.Default);
             container.Register(Events);
             container.Register(new PersistEditLock());
