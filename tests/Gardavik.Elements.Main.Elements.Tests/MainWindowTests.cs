@@ -177,10 +177,11 @@ namespace Gardavik.Elements.Main.Elements.Tests
         [Fact]
         public void TheCentralLibraryWindowOpensTheShippedLibraryWhereItWasLastClosed()
         {
-            var closedAt = UserSettings.Default.UISettings.FormSettingsCentralLibrary;
-            closedAt.WindowPosition = new Rectangle(40, 30, 900, 600);
             using (var window = new MainWindow(StartDemo))
             {
+                // Set once the program has loaded its settings, which hold where an earlier run closed the window.
+                var closedAt = window.Resolve<UserSettings>().UISettings.FormSettingsCentralLibrary;
+                closedAt.WindowPosition = new Rectangle(40, 30, 900, 600);
                 Rectangle? shownAt = null;
                 var bareButtons = -1;
                 window.Answer = dialog =>
