@@ -7,6 +7,7 @@ using Gardavik.Elements.PluginHost;
 using Gardavik.NuoGui.DomainModel.Interfaces;
 using Gardavik.NuoGui.DomainModel.Library.Modules;
 using Gardavik.NuoGui.DomainModel.ProjectManagementModel;
+using Infragistics.Win.UltraWinExplorerBar;
 using Infragistics.Win.UltraWinTabControl;
 using Xunit;
 
@@ -184,10 +185,12 @@ namespace Gardavik.Elements.Main.Elements.Tests
                 closedAt.WindowPosition = new Rectangle(40, 30, 900, 600);
                 Rectangle? shownAt = null;
                 var bareButtons = -1;
+                string[] groups = null;
                 window.Answer = dialog =>
                 {
                     shownAt = dialog.Bounds;
                     bareButtons = MainWindow.Find<ButtonBase>(dialog).Count(b => b.Visible && b.Text == "" && b.Image == null);
+                    groups = MainWindow.Find<Label>(dialog).Where(l => l.Tag is UltraExplorerBarGroup).Select(l => l.Text).ToArray();
                     return false;
                 };
 
@@ -196,6 +199,8 @@ namespace Gardavik.Elements.Main.Elements.Tests
                 Assert.Equal("MainForm", window.Dialogs.Last().GetType().Name);
                 Assert.Equal(new Rectangle(40, 30, 900, 600), shownAt);
                 Assert.Equal(0, bareButtons);
+                // The Templates group read Profiles, and the Profiles group had no caption.
+                Assert.Equal(new[] { "Tools", "Templates", "Profiles" }, groups);
                 Assert.NotNull(window.Resolve<IProjectManager>().CentralLibrary);
             }
         }
