@@ -1,13 +1,19 @@
 using System;
 using System.Drawing;
+using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using Gardavik.Elements.Config;
 using Gardavik.Elements.PluginHost;
 using Gardavik.NuoGui.DomainModel.Interfaces;
 using Gardavik.NuoGui.DomainModel.Library.Modules;
 using Gardavik.NuoGui.DomainModel.ProjectManagementModel;
+using Gardavik.NuoGui.DomainModel.ProjectModel.ArchitecturalModel;
+using Gardavik.NuoGui.Views.Library.CentralLibrary;
+using Infragistics.Win.UltraWinEditors;
 using Infragistics.Win.UltraWinExplorerBar;
+using Infragistics.Win.UltraWinGrid;
 using Infragistics.Win.UltraWinTabControl;
 using Xunit;
 
@@ -215,6 +221,82 @@ namespace Gardavik.Elements.Main.Elements.Tests
                 Assert.True(window.Click("New project"));
                 Assert.Equal("WizardNewProjectForm", window.Dialogs.Last().GetType().Name);
                 Assert.NotNull(window.Resolve<IProjectManager>().CentralLibrary);
+            }
+        }
+
+        /// <summary>
+        /// The copy box of a profile, of Libraries > Copy to project and of the new project wizard's step 3: checks the central
+        /// library's item, presses ">>" and answers the items that the box lists on its right, under its destination.
+        /// </summary>
+        private static string[] CopyFromTheLibrary(Control screen, string item)
+        {
+            var copy = MainWindow.Find<CopyLibraryUserControl>(screen).Single();
+            var trees = MainWindow.Find<TreeView>(copy).ToList();
+            trees.Single(t => t.CheckBoxes).Nodes.Cast<TreeNode>().SelectMany(n => n.Nodes.Cast<TreeNode>()).Single(n => n.Text == item).Checked = true;
+            MainWindow.Press(copy, ">>");
+            return trees.Single(t => !t.CheckBoxes).Nodes.Cast<TreeNode>().SelectMany(n => n.Nodes.Cast<TreeNode>()).Select(n => n.Text).ToArray();
+        }
+
+        /// <summary>New in the toolbar of the list in view.</summary>
+        private static void New(Control parent)
+        {
+            MainWindow.Find<ToolStrip>(parent).Where(s => s.Visible).SelectMany(s => s.Items.Cast<ToolStripItem>()).First(i => i.Text == "New").PerformClick();
+            MainWindow.Pump();
+        }
+
+        private static Material Brick(MainWindow window) =>
+            window.Resolve<IProjectManager>().CurrentProjectVersion.Libraries.MaterialLibrary.SingleOrDefault(m => m.Name == "Brick");
+
+        // The copy box listed the central library's profiles whatever it copied into, and copied only into a project: a profile
+        // took nothing, and a project took nothing from an empty profile.
+        [Fact]
+        public void AMaterialOfTheCentralLibraryGoesIntoAProfileAndIntoTheProject()
+        {
+            var library = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Data", "GardavikLibrary.vl");
+            var shipped = File.ReadAllBytes(library);
+            try
+            {
+                using (var window = WithNewProject())
+                {
+                    string[] profile = null;
+                    window.Answer = dialog =>
+                    {
+                        New(dialog);
+                        MainWindow.Find<TextBox>(dialog).Single(x => x.Name == "txtName").Text = "Brick";
+                        MainWindow.Find<UltraNumericEditor>(dialog).Single(x => x.Name == "uneThermalConduction").Value = 0.9;
+                        var header = MainWindow.Find<Label>(dialog).Single(l => (l.Tag as UltraExplorerBarGroup)?.Key == "Profiles");
+                        typeof(Control).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(header, new object[] { EventArgs.Empty });
+                        MainWindow.Pump();
+                        New(dialog);
+                        MainWindow.Find<TextBox>(dialog).Single(x => x.Name == "txtName").Text = "Office";
+                        profile = CopyFromTheLibrary(dialog, "Brick");
+                        // Closing the window saves the library.
+                        window.Answer = question =>
+                        {
+                            MainWindow.Press(question, "Yes");
+                            return true;
+                        };
+                        dialog.BeginInvoke(new Action(dialog.Close));
+                        return true;
+                    };
+                    Assert.True(window.Click("Show central library", "Libraries"));
+                    Assert.Equal(new[] { "Brick" }, profile);
+                    Assert.NotEqual(shipped, File.ReadAllBytes(library));
+
+                    window.Answer = StartDemo;
+                    Assert.True(window.Click("Copy to project", "Libraries"));
+                    Assert.Equal(new[] { "Brick" }, CopyFromTheLibrary(window.Screen, "Brick"));
+                    // The profile holds the library's material, the project a copy of its own.
+                    var central = window.Resolve<IProjectManager>().CentralLibrary;
+                    Assert.Same(central.Libraries.MaterialLibrary.Single(), central.CentralLibrariesSelections.Single().MaterialLibrary.Single());
+                    Assert.NotSame(central.Libraries.MaterialLibrary.Single(), Brick(window));
+                    Assert.Equal(0.9, (double)Brick(window).Data.HeatConductivity, 6);
+                    Assert.Equal(new object[] { Brick(window) }, MainWindow.Find<UltraGrid>(window.Navigate("Tools", "Materials")).Single().Rows.Select(r => r.ListObject));
+                }
+            }
+            finally
+            {
+                File.WriteAllBytes(library, shipped);
             }
         }
 
