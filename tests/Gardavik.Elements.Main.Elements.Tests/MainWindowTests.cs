@@ -11,9 +11,11 @@ using Gardavik.NuoGui.DomainModel.Library.Modules;
 using Gardavik.NuoGui.DomainModel.ProjectManagementModel;
 using Gardavik.NuoGui.DomainModel.ProjectModel.ArchitecturalModel;
 using Gardavik.NuoGui.Views.Library.CentralLibrary;
+using Gardavik.NuoGui.Wizards.Library;
 using Infragistics.Win.UltraWinEditors;
 using Infragistics.Win.UltraWinExplorerBar;
 using Infragistics.Win.UltraWinGrid;
+using Infragistics.Win.UltraWinListView;
 using Infragistics.Win.UltraWinTabControl;
 using Xunit;
 
@@ -292,6 +294,45 @@ namespace Gardavik.Elements.Main.Elements.Tests
                     Assert.NotSame(central.Libraries.MaterialLibrary.Single(), Brick(window));
                     Assert.Equal(0.9, (double)Brick(window).Data.HeatConductivity, 6);
                     Assert.Equal(new object[] { Brick(window) }, MainWindow.Find<UltraGrid>(window.Navigate("Tools", "Materials")).Single().Rows.Select(r => r.ListObject));
+
+                    // File > New project: the profile Office ticked on the second step (it lay under the step's check box), then
+                    // with Custom selection, the material copied on the third.
+                    var inView = false;
+                    string[] copied = null;
+                    window.Answer = dialog =>
+                    {
+                        if (!(dialog is WizardBaseForm wizard))
+                        {
+                            MainWindow.Press(dialog, "Yes");
+                            return true;
+                        }
+                        wizard.ProceedToNextStep();
+                        var custom = MainWindow.Find<UltraCheckEditor>(wizard).Single();
+                        if (copied == null)
+                        {
+                            var list = MainWindow.Find<UltraListView>(wizard).Single();
+                            var office = list.Items.Single(i => i.Text == "Office");
+                            inView = !custom.RectangleToScreen(custom.ClientRectangle).IntersectsWith(list.RectangleToScreen(office.Bounds));
+                            office.CheckState = CheckState.Checked;
+                        }
+                        else
+                        {
+                            custom.Checked = true;
+                            wizard.ProceedToNextStep();
+                            copied = CopyFromTheLibrary(wizard, "Brick");
+                        }
+                        wizard.ProceedToNextStep();
+                        wizard.FinishWizard();
+                        return true;
+                    };
+                    Assert.True(window.Click("New project"));
+                    Assert.True(inView);
+                    Assert.NotNull(Brick(window));
+
+                    copied = new string[0];
+                    Assert.True(window.Click("New project"));
+                    Assert.Equal(new[] { "Brick" }, copied);
+                    Assert.NotNull(Brick(window));
                 }
             }
             finally
