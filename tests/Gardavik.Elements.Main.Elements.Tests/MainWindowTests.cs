@@ -1,12 +1,21 @@
 using System;
 using System.Drawing;
+using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using Gardavik.Elements.Config;
 using Gardavik.Elements.PluginHost;
 using Gardavik.NuoGui.DomainModel.Interfaces;
 using Gardavik.NuoGui.DomainModel.Library.Modules;
 using Gardavik.NuoGui.DomainModel.ProjectManagementModel;
+using Gardavik.NuoGui.DomainModel.ProjectModel.ArchitecturalModel;
+using Gardavik.NuoGui.Views.Library.CentralLibrary;
+using Gardavik.NuoGui.Wizards.Library;
+using Infragistics.Win.UltraWinEditors;
+using Infragistics.Win.UltraWinExplorerBar;
+using Infragistics.Win.UltraWinGrid;
+using Infragistics.Win.UltraWinListView;
 using Infragistics.Win.UltraWinTabControl;
 using Xunit;
 
@@ -177,16 +186,19 @@ namespace Gardavik.Elements.Main.Elements.Tests
         [Fact]
         public void TheCentralLibraryWindowOpensTheShippedLibraryWhereItWasLastClosed()
         {
-            var closedAt = UserSettings.Default.UISettings.FormSettingsCentralLibrary;
-            closedAt.WindowPosition = new Rectangle(40, 30, 900, 600);
             using (var window = new MainWindow(StartDemo))
             {
+                // Set once the program has loaded its settings, which hold where an earlier run closed the window.
+                var closedAt = window.Resolve<UserSettings>().UISettings.FormSettingsCentralLibrary;
+                closedAt.WindowPosition = new Rectangle(40, 30, 900, 600);
                 Rectangle? shownAt = null;
                 var bareButtons = -1;
+                string[] groups = null;
                 window.Answer = dialog =>
                 {
                     shownAt = dialog.Bounds;
                     bareButtons = MainWindow.Find<ButtonBase>(dialog).Count(b => b.Visible && b.Text == "" && b.Image == null);
+                    groups = MainWindow.Find<Label>(dialog).Where(l => l.Tag is UltraExplorerBarGroup).Select(l => l.Text).ToArray();
                     return false;
                 };
 
@@ -195,6 +207,8 @@ namespace Gardavik.Elements.Main.Elements.Tests
                 Assert.Equal("MainForm", window.Dialogs.Last().GetType().Name);
                 Assert.Equal(new Rectangle(40, 30, 900, 600), shownAt);
                 Assert.Equal(0, bareButtons);
+                // The Templates group read Profiles, and the Profiles group had no caption.
+                Assert.Equal(new[] { "Tools", "Templates", "Profiles" }, groups);
                 Assert.NotNull(window.Resolve<IProjectManager>().CentralLibrary);
             }
         }
@@ -209,6 +223,121 @@ namespace Gardavik.Elements.Main.Elements.Tests
                 Assert.True(window.Click("New project"));
                 Assert.Equal("WizardNewProjectForm", window.Dialogs.Last().GetType().Name);
                 Assert.NotNull(window.Resolve<IProjectManager>().CentralLibrary);
+            }
+        }
+
+        /// <summary>
+        /// The copy box of a profile, of Libraries > Copy to project and of the new project wizard's step 3: checks the central
+        /// library's item, presses ">>" and answers the items that the box lists on its right, under its destination.
+        /// </summary>
+        private static string[] CopyFromTheLibrary(Control screen, string item)
+        {
+            var copy = MainWindow.Find<CopyLibraryUserControl>(screen).Single();
+            var trees = MainWindow.Find<TreeView>(copy).ToList();
+            trees.Single(t => t.CheckBoxes).Nodes.Cast<TreeNode>().SelectMany(n => n.Nodes.Cast<TreeNode>()).Single(n => n.Text == item).Checked = true;
+            MainWindow.Press(copy, ">>");
+            return trees.Single(t => !t.CheckBoxes).Nodes.Cast<TreeNode>().SelectMany(n => n.Nodes.Cast<TreeNode>()).Select(n => n.Text).ToArray();
+        }
+
+        /// <summary>New in the toolbar of the list in view.</summary>
+        private static void New(Control parent)
+        {
+            MainWindow.Find<ToolStrip>(parent).Where(s => s.Visible).SelectMany(s => s.Items.Cast<ToolStripItem>()).First(i => i.Text == "New").PerformClick();
+            MainWindow.Pump();
+        }
+
+        private static Material Brick(MainWindow window) =>
+            window.Resolve<IProjectManager>().CurrentProjectVersion.Libraries.MaterialLibrary.SingleOrDefault(m => m.Name == "Brick");
+
+        // The copy box listed the central library's profiles whatever it copied into, and copied only into a project: a profile
+        // took nothing, and a project took nothing from an empty profile.
+        [Fact]
+        public void AMaterialOfTheCentralLibraryGoesIntoAProfileAndIntoTheProject()
+        {
+            var library = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Data", "GardavikLibrary.vl");
+            var shipped = File.ReadAllBytes(library);
+            try
+            {
+                using (var window = WithNewProject())
+                {
+                    string[] profile = null;
+                    window.Answer = dialog =>
+                    {
+                        New(dialog);
+                        MainWindow.Find<TextBox>(dialog).Single(x => x.Name == "txtName").Text = "Brick";
+                        MainWindow.Find<UltraNumericEditor>(dialog).Single(x => x.Name == "uneThermalConduction").Value = 0.9;
+                        var header = MainWindow.Find<Label>(dialog).Single(l => (l.Tag as UltraExplorerBarGroup)?.Key == "Profiles");
+                        typeof(Control).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(header, new object[] { EventArgs.Empty });
+                        MainWindow.Pump();
+                        New(dialog);
+                        MainWindow.Find<TextBox>(dialog).Single(x => x.Name == "txtName").Text = "Office";
+                        profile = CopyFromTheLibrary(dialog, "Brick");
+                        // Closing the window saves the library.
+                        window.Answer = question =>
+                        {
+                            MainWindow.Press(question, "Yes");
+                            return true;
+                        };
+                        dialog.BeginInvoke(new Action(dialog.Close));
+                        return true;
+                    };
+                    Assert.True(window.Click("Show central library", "Libraries"));
+                    Assert.Equal(new[] { "Brick" }, profile);
+                    Assert.NotEqual(shipped, File.ReadAllBytes(library));
+
+                    window.Answer = StartDemo;
+                    Assert.True(window.Click("Copy to project", "Libraries"));
+                    Assert.Equal(new[] { "Brick" }, CopyFromTheLibrary(window.Screen, "Brick"));
+                    // The profile holds the library's material, the project a copy of its own.
+                    var central = window.Resolve<IProjectManager>().CentralLibrary;
+                    Assert.Same(central.Libraries.MaterialLibrary.Single(), central.CentralLibrariesSelections.Single().MaterialLibrary.Single());
+                    Assert.NotSame(central.Libraries.MaterialLibrary.Single(), Brick(window));
+                    Assert.Equal(0.9, (double)Brick(window).Data.HeatConductivity, 6);
+                    Assert.Equal(new object[] { Brick(window) }, MainWindow.Find<UltraGrid>(window.Navigate("Tools", "Materials")).Single().Rows.Select(r => r.ListObject));
+
+                    // File > New project: the profile Office ticked on the second step (it lay under the step's check box), then
+                    // with Custom selection, the material copied on the third.
+                    var inView = false;
+                    string[] copied = null;
+                    window.Answer = dialog =>
+                    {
+                        if (!(dialog is WizardBaseForm wizard))
+                        {
+                            MainWindow.Press(dialog, "Yes");
+                            return true;
+                        }
+                        wizard.ProceedToNextStep();
+                        var custom = MainWindow.Find<UltraCheckEditor>(wizard).Single();
+                        if (copied == null)
+                        {
+                            var list = MainWindow.Find<UltraListView>(wizard).Single();
+                            var office = list.Items.Single(i => i.Text == "Office");
+                            inView = !custom.RectangleToScreen(custom.ClientRectangle).IntersectsWith(list.RectangleToScreen(office.Bounds));
+                            office.CheckState = CheckState.Checked;
+                        }
+                        else
+                        {
+                            custom.Checked = true;
+                            wizard.ProceedToNextStep();
+                            copied = CopyFromTheLibrary(wizard, "Brick");
+                        }
+                        wizard.ProceedToNextStep();
+                        wizard.FinishWizard();
+                        return true;
+                    };
+                    Assert.True(window.Click("New project"));
+                    Assert.True(inView);
+                    Assert.NotNull(Brick(window));
+
+                    copied = new string[0];
+                    Assert.True(window.Click("New project"));
+                    Assert.Equal(new[] { "Brick" }, copied);
+                    Assert.NotNull(Brick(window));
+                }
+            }
+            finally
+            {
+                File.WriteAllBytes(library, shipped);
             }
         }
 
