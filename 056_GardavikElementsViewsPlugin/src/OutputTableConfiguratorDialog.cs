@@ -113,10 +113,11 @@ namespace Gardavik.Elements.Views.Plugin
         public void SetMemberDefinitions(IEnumerable<VGPluginHost.MemberDefinition> memberDefinitions)
         {
             // Binding the type for null or empty input keeps the designer-defined band, so
-            // RepairDisplayLayoutOfAvailableColumnsGrid still finds its columns by key.
+            // RepairDisplayLayoutOfAvailableColumnsGrid still finds its columns by key. The list
+            // is bound, as Mono's binding source resets an enumerable, which a query refuses.
             bindingSourceMemberDefinitions.DataSource = memberDefinitions == null || !memberDefinitions.Any()
                 ? typeof (VGPluginHost.MemberDefinition)
-                : (object) memberDefinitions;
+                : (object) memberDefinitions.ToList();
 
             // Widths are fitted only to the rows now visible. Rows filtered out or scrolled off
             // later do not widen the columns.

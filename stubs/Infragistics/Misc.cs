@@ -244,6 +244,22 @@ namespace Infragistics.Win.Misc
             }
         }
 
+        /// <summary>Its Click handlers run before its DialogResult closes the form, as on Windows: Mono's button closed a
+        /// modal form first, so a dialog that reads its OK button's click when it is closed took OK for Cancel. A result
+        /// that a handler gave the form stands.</summary>
+        protected override void OnClick(EventArgs e)
+        {
+            var result = DialogResult;
+            DialogResult = DialogResult.None;
+            base.OnClick(e);
+            DialogResult = result;
+            var form = FindForm();
+            if (result != DialogResult.None && form != null && form.DialogResult == DialogResult.None)
+            {
+                form.DialogResult = result;
+            }
+        }
+
         public UIElementButtonStyle ButtonStyle
         {
             get => FlatStyle == FlatStyle.Flat ? UIElementButtonStyle.Flat : UIElementButtonStyle.Default;

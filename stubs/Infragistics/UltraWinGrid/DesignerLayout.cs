@@ -29,6 +29,8 @@ namespace Infragistics.Win.UltraWinGrid
         public UltraGridBand(string key, int parentIndex) : this((UltraGrid)null)
         {
         }
+
+        internal bool? DeclaredColHeadersVisible { get; private set; }
     }
 
     public partial class ColumnsCollection
@@ -88,6 +90,10 @@ namespace Infragistics.Win.UltraWinGrid
         {
             Attach(_grid, band.Columns.Declared);
             band.Columns.Declared.Clear();
+            if (band.DeclaredColHeadersVisible.HasValue)
+            {
+                _grid.ColumnHeadersVisible = band.DeclaredColHeadersVisible.Value;
+            }
         }
 
         /// <summary>Adds the declared columns to the grid (an image column where the type is an image), in their declared order, with their sort indicators.</summary>

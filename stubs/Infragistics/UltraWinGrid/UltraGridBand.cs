@@ -36,10 +36,21 @@ namespace Infragistics.Win.UltraWinGrid
 
         public SortedColumnsCollection SortedColumns { get; }
 
+        /// <summary>A band that the designer declares keeps it until it is added to a grid's layout.</summary>
         public bool ColHeadersVisible
         {
-            get => _grid.ColumnHeadersVisible;
-            set => _grid.ColumnHeadersVisible = value;
+            get => _grid?.ColumnHeadersVisible ?? DeclaredColHeadersVisible ?? true;
+            set
+            {
+                if (_grid == null)
+                {
+                    DeclaredColHeadersVisible = value;
+                }
+                else
+                {
+                    _grid.ColumnHeadersVisible = value;
+                }
+            }
         }
     }
 
