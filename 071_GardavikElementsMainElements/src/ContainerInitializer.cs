@@ -3,6 +3,7 @@ namespace Gardavik.Elements.Main.Elements
     using System.Windows.Forms;
     using Common;
     using Config;
+    using NuoGui.DomainModel.Interfaces;
     using Operations;
     using PluginHost;
     using Shared;
@@ -31,7 +32,8 @@ namespace Gardavik.Elements.Main.Elements
 
         /// <summary>
         /// The screens list the framework items (actions, flow visualizations, tables, aspects, reports,
-        /// groups, clusters) of the licensed and active modules; nothing else creates them.
+        /// groups, clusters) of the licensed and active modules, and the open project's table
+        /// configurations; nothing else creates them.
         /// </summary>
         internal void InitializeFrameworkItems()
         {
@@ -55,6 +57,13 @@ namespace Gardavik.Elements.Main.Elements
             frameworkItemFilter.InitForFormattedReport(reportDefinitions);
             frameworkItemFilter.Init(ServiceContainer.Resolve<IGroupDefinitionFilter>().Definitions);
             frameworkItemFilter.Init(ServiceContainer.Resolve<ClusterDefinitionFilter>().Definitions);
+
+            var projectChangedEvent = ServiceContainer.Resolve<EventAggregator>().GetEvent<ProjectChangedEvent>();
+            var projectVersion = ServiceContainer.Resolve<IProjectManager>().CurrentProjectVersion;
+            var tableConfigurationContainer = new TableConfigurationContainer(ServiceContainer.Resolve<DataDefinitionFilter>().Definitions, projectChangedEvent);
+            tableConfigurationContainer.InitWithProjectVersion(projectVersion);
+            ServiceContainer.Register(tableConfigurationContainer);
+            frameworkItemFilter.Init(tableConfigurationContainer.ProjectItems);
             ServiceContainer.Register(frameworkItemFilter);
         }
 

@@ -137,6 +137,45 @@ namespace Gardavik.Elements.Main.Elements.Tests
             }
         }
 
+        // New on a results table's toolbar, then OK in the table configurator, lists the user's table in the navigation
+        // bar and opens it; Copy on it lists a second; both are listed again when the saved project is opened. The
+        // program's start never handed the project's table configurations to the framework item filter, so the
+        // configurator's OK found no item for the new table ("Sequence contains no matching element") and the table
+        // was never listed.
+        [Fact]
+        public void NewAndCopyOnAResultsTableListTheUsersTables()
+        {
+            using (var window = new MainWindow(dialog => MainWindow.Disclaimer(dialog, "Start demo")))
+            {
+                window.Click("New empty project");
+                var table = Open(window, "Results", "Room table");
+                window.Answer = dialog => { MainWindow.Press(dialog, "Ok"); return true; };
+                MainWindow.Find<ToolStrip>(table).SelectMany(s => s.Items.Cast<ToolStripItem>()).First(i => i.Name == "New").PerformClick();
+                MainWindow.Pump();
+
+                var version = window.Resolve<IProjectManager>().CurrentProjectVersion;
+                var configuration = Assert.Single(version.TableConfigurations);
+                Assert.Equal(configuration.Name, ((ModuleChildForm)window.Form.ActiveMdiChild).FrameworkItem.Caption);
+                var copy = Open(window, "Results", configuration.Name);
+                MainWindow.Find<ToolStrip>(copy).SelectMany(s => s.Items.Cast<ToolStripItem>()).First(i => i.Name == "Copy").PerformClick();
+                MainWindow.Pump();
+                Assert.Equal(2, version.TableConfigurations.Count);
+                Assert.All(version.TableConfigurations, c => Open(window, "Results", c.Name));
+
+                // Saved as the program saves it (saving stays refused in Demo), closed and opened again.
+                var names = version.TableConfigurations.Select(c => c.Name).ToList();
+                var file = System.IO.Path.Combine(System.IO.Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".vp");
+                window.Resolve<IModelManager>().SaveProjectAs(window.Resolve<IProjectManager>().CurrentProject, file, true);
+                window.Answer = dialog => { MainWindow.Press(dialog, "Yes"); return true; };
+                window.Click("Close");
+                window.Answer = dialog => MainWindow.ChooseFile(dialog, file);
+                window.Click("Open project");
+                System.IO.File.Delete(file);
+                Assert.NotSame(version, window.Resolve<IProjectManager>().CurrentProjectVersion);
+                Assert.All(names, name => Assert.Equal(name, ((ModuleChildForm)Open(window, "Results", name)).FrameworkItem.Caption));
+            }
+        }
+
         // A results table handed its rows as a list asked each column for its property, which the grid knew only
         // through a binding source (ArgumentNullException), and kept the properties' names as captions; the unit
         // stands on its own line.

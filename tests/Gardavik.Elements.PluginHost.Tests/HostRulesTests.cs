@@ -21,14 +21,29 @@ namespace Gardavik.Elements.PluginHost.Tests
             {
                 var aspectFilter = new AspectDefinitionFilter(program.Modules.LicensedAndActiveModules);
                 aspectFilter.Init();
+                var dataFilter = new DataDefinitionFilter(program.Modules.LicensedAndActiveModules);
+                dataFilter.Init();
+                var tables = new TableConfigurationContainer(dataFilter.Definitions, program.Events.GetEvent<ProjectChangedEvent>());
+                tables.InitWithProjectVersion(program.Version);
 
                 program.Modules.ActivateModule(ProgramHost.ModuleOneId);
                 Assert.Equal(6, aspectFilter.Definitions.Count);
                 Assert.NotNull(aspectFilter.FindAspectDefinition(typeof(RoomAspectAData)));
+                // A user's table of the module's data is listed while the module is active.
+                var table = new TableConfiguration { Name = "Windows" };
+                table.Properties.Add(new TableProperty { DataDefinitionId = dataFilter.FindDataDefinition(typeof(RoomAspectAData)).TypeId, PropertyName = nameof(RoomAspectAData.NumberOfWindows) });
+                using (program.Area.Start("New table"))
+                {
+                    program.Version.TableConfigurations.Add(table);
+                    program.Area.Commit();
+                }
+                Assert.Same(table, Assert.Single(tables.ProjectItems));
 
                 program.Modules.DeactivateModule(ProgramHost.ModuleOneId);
                 Assert.Empty(aspectFilter.Definitions);
                 Assert.Empty(program.Version.Settings.UsedPluginModules);
+                Assert.Empty(tables.ProjectItems);
+                tables.Dispose();
             }
         }
 
