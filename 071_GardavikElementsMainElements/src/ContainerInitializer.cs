@@ -32,7 +32,7 @@ namespace Gardavik.Elements.Main.Elements
 
         /// <summary>
         /// The screens list the framework items (actions, flow visualizations, tables, aspects, reports,
-        /// groups, clusters) of the licensed and active modules, and the open project's table
+        /// groups, clusters) of the licensed and active modules, and the open project's table and cluster
         /// configurations; nothing else creates them.
         /// </summary>
         internal void InitializeFrameworkItems()
@@ -64,6 +64,10 @@ namespace Gardavik.Elements.Main.Elements
             tableConfigurationContainer.InitWithProjectVersion(projectVersion);
             ServiceContainer.Register(tableConfigurationContainer);
             frameworkItemFilter.Init(tableConfigurationContainer.ProjectItems);
+            var clusterConfigurationContainer = new ClusterConfigurationContainer(frameworkItemFilter.Items, projectChangedEvent);
+            clusterConfigurationContainer.InitWithProjectVersion(projectVersion);
+            ServiceContainer.Register(clusterConfigurationContainer);
+            frameworkItemFilter.Init(clusterConfigurationContainer.ProjectItems);
             ServiceContainer.Register(frameworkItemFilter);
         }
 

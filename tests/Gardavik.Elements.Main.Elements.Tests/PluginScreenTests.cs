@@ -176,6 +176,27 @@ namespace Gardavik.Elements.Main.Elements.Tests
             }
         }
 
+        // Copy on a results cluster lists the user's copy in the navigation bar and opens it, its tables copied with it.
+        // The program's start created no container of the project's cluster configurations, so the copy found no item
+        // for it ("Sequence contains no matching element").
+        [Fact]
+        public void CopyOnAResultsClusterListsTheUsersCluster()
+        {
+            using (var window = new MainWindow(dialog => MainWindow.Disclaimer(dialog, "Start demo")))
+            {
+                window.Click("New empty project");
+                var cluster = Open(window, "Results", "Energy statistics");
+                MainWindow.Find<ToolStrip>(cluster).SelectMany(s => s.Items.Cast<ToolStripItem>()).First(i => i.Name == "Copy" && i.Visible).PerformClick();
+                MainWindow.Pump();
+
+                var version = window.Resolve<IProjectManager>().CurrentProjectVersion;
+                var copy = Assert.Single(version.ClusterConfigurations);
+                Assert.Equal(copy.Name, ((ModuleChildForm)Open(window, "Results", copy.Name)).FrameworkItem.Caption);
+                Assert.NotEmpty(version.TableConfigurations);
+                Assert.All(version.TableConfigurations, table => Assert.Same(copy, table.ClusterConfiguration));
+            }
+        }
+
         // A results table handed its rows as a list asked each column for its property, which the grid knew only
         // through a binding source (ArgumentNullException), and kept the properties' names as captions; the unit
         // stands on its own line.
