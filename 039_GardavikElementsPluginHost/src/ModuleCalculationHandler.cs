@@ -144,10 +144,10 @@ namespace Gardavik.Elements.PluginHost
 					case CalculationChangeState.NeverStarted:
 					case CalculationChangeState.StartByMaster:
 					case CalculationChangeState.Started:
-					case CalculationChangeState.Success:
 						break;
 					// A terminal state removes the process before disposing it, so later lookups
 					// cannot return a disposed process.
+					case CalculationChangeState.Success:
 					case CalculationChangeState.Error:
 					case CalculationChangeState.Faulted:
 					case CalculationChangeState.Canceled:

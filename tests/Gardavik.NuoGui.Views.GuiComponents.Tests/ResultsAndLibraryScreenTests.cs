@@ -257,16 +257,49 @@ namespace Gardavik.NuoGui.Views.GuiComponents.Tests
             host.Climate();
             host.Activate(CalculationModuleType.BuildingSimulation);
             var room = House(host);
-            var panel = host.Open<CalculationControlPanelUserControl>();
-            var ended = CalculationChangeState.None;
-            host.Events.GetEvent<CalculationChangedEvent>().Subscribe(x => ended = x.ChangeState == CalculationChangeState.Success || x.ChangeState == CalculationChangeState.Error ? x.ChangeState : ended);
+            Assert.Equal(CalculationChangeState.Success, Calculate(host, host.Open<CalculationControlPanelUserControl>()).LastOrDefault()?.ChangeState);
+            return room;
+        }
+
+        /// <summary>
+        /// Clicks the calculation cell of the panel and waits until the calculation ends: the changes it went through.
+        /// </summary>
+        private static List<CalculationChange> Calculate(ScreenHost host, Control panel)
+        {
+            var changes = new List<CalculationChange>();
+            Action<CalculationChange> changed = changes.Add;
+            host.Events.GetEvent<CalculationChangedEvent>().Subscribe(changed);
             typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(ScreenHost.Find<CalculationControlUserControl>(panel), new object[] { EventArgs.Empty });
-            for (var wait = DateTime.Now.AddMinutes(1); ended == CalculationChangeState.None && DateTime.Now < wait; Thread.Sleep(50))
+            for (var wait = DateTime.Now.AddMinutes(1); !changes.Any(x => x.ChangeState == CalculationChangeState.Success || x.ChangeState == CalculationChangeState.Error) && DateTime.Now < wait; Thread.Sleep(50))
             {
                 Application.DoEvents();
             }
-            Assert.Equal(CalculationChangeState.Success, ended);
-            return room;
+            host.Events.GetEvent<CalculationChangedEvent>().Unsubscribe(changed);
+            return changes;
+        }
+
+        /// <summary>
+        /// The building simulation started again from the calculation panel after it succeeded runs again, from a new
+        /// start time to its end; the panel opened again shows the cell calculated at that time, not busy.
+        /// </summary>
+        [Fact]
+        public void ACalculationStartedAgainFromThePanelRunsAgainAndTheReopenedPanelShowsItDone()
+        {
+            using (var host = new ScreenHost(licensed: true))
+            {
+                host.Climate();
+                host.Activate(CalculationModuleType.BuildingSimulation);
+                House(host);
+                var panel = host.Open<CalculationControlPanelUserControl>();
+                var first = Calculate(host, panel);
+                var second = Calculate(host, panel);
+
+                Assert.Equal(new[] { CalculationChangeState.Started, CalculationChangeState.Success }, second.Select(x => x.ChangeState).ToArray());
+                Assert.True(second[0].Time > first[0].Time);
+                var cell = ScreenHost.Find<CalculationControlUserControl>(host.Open<CalculationControlPanelUserControl>());
+                Assert.Equal(CalculationControlBase.SuccessColor, ScreenHost.Find<UltraPanel>(cell, "ultraPanelContent").Appearance.BackColor);
+                Assert.Equal(second[0].Time.ToString("g"), ScreenHost.Find<Control>(cell, "ultraLabelCalculationTime").Text);
+            }
         }
 
         [Fact]
