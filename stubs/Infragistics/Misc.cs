@@ -77,6 +77,22 @@ namespace Infragistics.Win.Misc
 
         public int RestoreExtent { get; set; }
 
+        /// <summary>Keeps its thickness when it is docked to another edge, as on Windows (Mono's kept its size, so a
+        /// splitter 6 px high, docked to the left instead, stood 640 px wide).</summary>
+        public override DockStyle Dock
+        {
+            get => base.Dock;
+            set
+            {
+                var thickness = Dock == DockStyle.Left || Dock == DockStyle.Right ? Width : Height;
+                base.Dock = value;
+                if (value == DockStyle.Left || value == DockStyle.Right)
+                    Width = thickness;
+                else
+                    Height = thickness;
+            }
+        }
+
         /// <summary>Hides the docked control that the splitter sizes, and shows it again when set back.</summary>
         public bool Collapsed
         {

@@ -178,7 +178,9 @@ namespace Gardavik.Elements.Main.Elements.Tests
 
         // Copy on a results cluster lists the user's copy in the navigation bar and opens it, its tables copied with it.
         // The program's start created no container of the project's cluster configurations, so the copy found no item
-        // for it ("Sequence contains no matching element").
+        // for it ("Sequence contains no matching element"). The tables lay side by side in strips a few pixels wide (the
+        // splitters between them kept the width of their designer's height), each with its Edit on a toolbar row that its
+        // dock area hid.
         [Fact]
         public void CopyOnAResultsClusterListsTheUsersCluster()
         {
@@ -191,9 +193,14 @@ namespace Gardavik.Elements.Main.Elements.Tests
 
                 var version = window.Resolve<IProjectManager>().CurrentProjectVersion;
                 var copy = Assert.Single(version.ClusterConfigurations);
-                Assert.Equal(copy.Name, ((ModuleChildForm)Open(window, "Results", copy.Name)).FrameworkItem.Caption);
+                var screen = Open(window, "Results", copy.Name);
+                Assert.Equal(copy.Name, ((ModuleChildForm)screen).FrameworkItem.Caption);
                 Assert.NotEmpty(version.TableConfigurations);
                 Assert.All(version.TableConfigurations, table => Assert.Same(copy, table.ClusterConfiguration));
+                Assert.All(MainWindow.Find<DataGridView>(screen).Where(g => g.Visible), g => Assert.True(g.Width > 150));
+                var tableEdits = MainWindow.Find<ToolStrip>(screen).Where(s => s.Items.ContainsKey("Edit") && !(s.Parent.Parent is ClusterControlBase)).ToList();
+                Assert.Equal(version.TableConfigurations.Count, tableEdits.Count);
+                Assert.All(tableEdits, s => Assert.True(s.Visible && s.Bottom <= s.Parent.Height));
             }
         }
 

@@ -86,13 +86,15 @@ namespace Infragistics.Win.UltraWinToolbars
         {
         }
 
-        /// <summary>Builds a ToolStrip per toolbar, one row each at the top in the toolbars' order; the buttons take caption, image and state from the manager's tool with the same key.</summary>
+        /// <summary>Builds a ToolStrip per toolbar, one row each at the top in the toolbars' order; the buttons take caption, image and state from the manager's tool with the same key.
+        /// A toolbar that a control added at run time before a derived designer's EndInit keeps its one row (it got a second
+        /// row, with only the tools added later, which the dock area did not count: a results table in a cluster hid its Edit).</summary>
         public void EndInit()
         {
             foreach (UltraToolbar toolbar in Toolbars)
             {
                 UltraToolbarsDockArea area = _dockAreas.FirstOrDefault(x => x.DockedPosition == DockedPosition.Top);
-                if (area == null)
+                if (area == null || toolbar.Strip != null)
                 {
                     continue;
                 }
