@@ -201,6 +201,53 @@ namespace Gardavik.Elements.Main.Elements.Tests
                 var tableEdits = MainWindow.Find<ToolStrip>(screen).Where(s => s.Items.ContainsKey("Edit") && !(s.Parent.Parent is ClusterControlBase)).ToList();
                 Assert.Equal(version.TableConfigurations.Count, tableEdits.Count);
                 Assert.All(tableEdits, s => Assert.True(s.Visible && s.Bottom <= s.Parent.Height));
+
+                // Edit on the cluster and on one of its tables opens its configurator: the whole name in view, the tabs
+                // captioned and OK inside the dialog (the dialogs opened at their default size, the name cut and OK half out).
+                // The table's configurator lists the table's columns as selected (it listed none) and Add puts the chosen
+                // available column into the table, captioned in the list (its caption was empty).
+                var readable = new List<string>();
+                var selected = new List<int>();
+                window.Answer = dialog =>
+                {
+                    var name = MainWindow.Find<UltraTextEditor>(dialog).First(t => t.Visible);
+                    var ok = MainWindow.Find<Button>(dialog).First(b => b.Text == "Ok");
+                    if (TextRenderer.MeasureText(name.Text, name.Font).Width < name.Width
+                        && dialog.RectangleToScreen(dialog.ClientRectangle).Contains(ok.RectangleToScreen(ok.ClientRectangle))
+                        && MainWindow.Find<Infragistics.Win.UltraWinTabControl.UltraTabControl>(dialog).SelectMany(t => t.Tabs).All(t => !string.IsNullOrEmpty(t.Text)))
+                    {
+                        readable.Add(name.Text);
+                    }
+                    var grids = MainWindow.Find<DataGridView>(dialog).ToDictionary(g => g.Name);
+                    if (!grids.ContainsKey("ultraGridAvailableColumns"))
+                    {
+                        MainWindow.Press(dialog, "Cancel");
+                        return true;
+                    }
+                    var tabs = MainWindow.Find<Infragistics.Win.UltraWinTabControl.UltraTabControl>(dialog).Single();
+                    tabs.SelectedTab = tabs.Tabs.Last();
+                    selected.Add(grids["ultraGridSelectedColumns"].Rows.Count);
+                    grids["ultraGridAvailableColumns"].Rows[0].Selected = true;
+                    MainWindow.Press(dialog, "Add");
+                    selected.Add(grids["ultraGridSelectedColumns"].Rows.Cast<DataGridViewRow>().Count(r => !string.IsNullOrEmpty(r.Cells["Caption"].FormattedValue as string)));
+                    MainWindow.Press(dialog, "Ok");
+                    return true;
+                };
+                var columns = version.TableConfigurations.Sum(t => t.Properties.Count);
+                var shown = MainWindow.Find<DataGridView>(screen).Sum(g => g.Columns.Cast<DataGridViewColumn>().Count(c => c.Visible));
+                var clusterEdit = MainWindow.Find<ToolStrip>(screen).First(s => s.Parent.Parent is ClusterControlBase).Items["Edit"];
+                foreach (var edit in new[] { clusterEdit, tableEdits[0].Items["Edit"] })
+                {
+                    edit.PerformClick();
+                    MainWindow.Pump();
+                }
+                Assert.Equal(2, readable.Count);
+                Assert.Equal(copy.Name, readable[0]);
+                Assert.Equal(2, selected.Count);
+                Assert.True(selected[0] > 0);
+                Assert.Equal(selected[0] + 1, selected[1]);
+                Assert.Equal(columns + 1, version.TableConfigurations.Sum(t => t.Properties.Count));
+                Assert.Equal(shown + 1, MainWindow.Find<DataGridView>(screen).Sum(g => g.Columns.Cast<DataGridViewColumn>().Count(c => c.Visible)));
             }
         }
 
