@@ -333,7 +333,8 @@ namespace Gardavik.Elements.Main.Elements.Tests
             }
         }
 
-        /// <summary>Wizards > Place 2D underlay with house.dxf: the 3D view's impression (its Save image) shows the drawing's lines.</summary>
+        /// <summary>Wizards > Place 2D underlay with house.dxf: the 3D view's impression (its Save image) shows the drawing's lines;
+        /// with an image, its size and scale are asked for and the image placed.</summary>
         [Fact]
         public void APlacedUnderlayLiesInThe3DView()
         {
@@ -347,6 +348,27 @@ namespace Gardavik.Elements.Main.Elements.Tests
                 var impression = (Bitmap)window.Resolve<IProjectManager>().CurrentProject.ProjectData.ProjectMedia.Single().Image;
                 var lines = Enumerable.Range(0, impression.Width * impression.Height).Count(i => impression.GetPixel(i % impression.Width, i / impression.Width).ToArgb() != Color.White.ToArgb());
                 Assert.InRange(lines, impression.Width, impression.Width * impression.Height / 10);
+
+                // An image as underlay: its Add image dialog shows each field, unit and button inside it (its resources,
+                // written for the gap, stacked them in a column and put the editors outside), and OK places the image.
+                var image = System.IO.Path.Combine(System.IO.Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".png");
+                new Bitmap(300, 200).Save(image, System.Drawing.Imaging.ImageFormat.Png);
+                var outside = new List<string>();
+                window.Answer = dialog =>
+                {
+                    if (MainWindow.ChooseFile(dialog, image))
+                    {
+                        return true;
+                    }
+                    var client = dialog.RectangleToScreen(dialog.ClientRectangle);
+                    outside.AddRange(MainWindow.Find<Control>(dialog).Where(c => !client.Contains(c.RectangleToScreen(c.ClientRectangle))).Select(c => c.Name));
+                    MainWindow.Press(dialog, "OK");
+                    return true;
+                };
+                window.Click("Plaats2DOnderlegger", "Wizards");
+                System.IO.File.Delete(image);
+                Assert.Empty(outside);
+                Assert.Single(window.Resolve<IProjectManager>().CurrentProjectVersion.Geometry.Image3DList);
             }
         }
 
