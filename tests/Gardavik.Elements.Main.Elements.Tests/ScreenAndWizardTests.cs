@@ -333,6 +333,30 @@ namespace Gardavik.Elements.Main.Elements.Tests
             }
         }
 
+        /// <summary>Project settings > Show modules: each module's Active and Highlighted are check boxes under their captions
+        /// (the grid's declared columns showed True and False as text, under the properties' names), and a click in Cooling
+        /// need's Active box takes the module out of the project and its results out of the navigation bar.</summary>
+        [Fact]
+        public void AModuleIsSwitchedOffInTheProjectSettings()
+        {
+            using (var window = WithNewProject())
+            {
+                var node = MainWindow.Find<TreeView>(window.Form).SelectMany(t => t.Nodes.Cast<TreeNode>()).First(n => n.Text == "Project Settings");
+                var grid = MainWindow.Find<DataGridView>(window.Navigate("ProjectData", node.Name)).Single(g => g.Name == "ultraGridModules");
+                var shown = grid.Columns.Cast<DataGridViewColumn>().Where(c => c.Visible).OrderBy(c => c.DisplayIndex).ToList();
+                Assert.Equal(new[] { "Module", "Active", "Highlighted" }, shown.Select(c => c.HeaderText));
+                Assert.All(shown.Skip(1), c => Assert.IsType<DataGridViewCheckBoxColumn>(c));
+
+                var row = grid.Rows.Cast<DataGridViewRow>().Single(r => (string)r.Cells["DisplayName"].Value == "Cooling need");
+                var cell = grid.GetCellDisplayRectangle(grid.Columns["IsActivated"].Index, row.Index, false);
+                MainWindow.ClickAt(grid, new Point(cell.X + cell.Width / 2, cell.Y + cell.Height / 2));
+                MainWindow.Pump();
+                Assert.False((bool)row.Cells["IsActivated"].Value);
+                var results = MainWindow.Find<UltraExplorerBar>(window.Form).Single().Groups["Results"].Container;
+                Assert.DoesNotContain(MainWindow.Find<TreeView>(results).SelectMany(t => t.Nodes.Cast<TreeNode>()), n => n.Text == "Cooling need");
+            }
+        }
+
         /// <summary>Wizards > Place 2D underlay with house.dxf: the 3D view's impression (its Save image) shows the drawing's lines;
         /// with an image, its size and scale are asked for and the image placed.</summary>
         [Fact]
