@@ -71,16 +71,36 @@ namespace Infragistics.Win.UltraWinEditors
             }
         }
 
+        private object _minValue;
+        private object _maxValue;
+
+        /// <summary>The least value, read back as it was set; a double below the decimal range sets no limit.</summary>
         public object MinValue
         {
-            get => Typed(Minimum);
-            set => Minimum = Convert.ToDecimal(value);
+            get => Typed(_minValue ?? Minimum);
+            set
+            {
+                _minValue = value;
+                Minimum = Bound(value, decimal.MinValue);
+            }
         }
 
+        /// <summary>The greatest value, read back as it was set; a double above the decimal range sets no limit.</summary>
         public object MaxValue
         {
-            get => Typed(Maximum);
-            set => Maximum = Convert.ToDecimal(value);
+            get => Typed(_maxValue ?? Maximum);
+            set
+            {
+                _maxValue = value;
+                Maximum = Bound(value, decimal.MaxValue);
+            }
+        }
+
+        /// <summary>The bound as a decimal, or the decimal extreme for a double beyond the decimal range.</summary>
+        private static decimal Bound(object value, decimal extreme)
+        {
+            var number = Convert.ToDouble(value);
+            return Math.Abs(number) < (double)decimal.MaxValue ? Convert.ToDecimal(value) : extreme;
         }
 
         public new object Value
@@ -90,13 +110,13 @@ namespace Infragistics.Win.UltraWinEditors
         }
 
         /// <summary>A value in the editor's NumericType, as the bounds and the value are read.</summary>
-        private object Typed(decimal value)
+        private object Typed(object value)
         {
             switch (NumericType)
             {
-                case NumericType.Double: return (double)value;
-                case NumericType.Integer: return (int)Math.Max(int.MinValue, Math.Min(int.MaxValue, value));
-                default: return value;
+                case NumericType.Double: return Convert.ToDouble(value);
+                case NumericType.Integer: return (int)Math.Max(int.MinValue, Math.Min(int.MaxValue, Convert.ToDecimal(value)));
+                default: return Convert.ToDecimal(value);
             }
         }
 
