@@ -1,4 +1,5 @@
 using System;
+using System.ComponentModel;
 using System.ComponentModel.DataAnnotations;
 using System.Reflection;
 
@@ -7,7 +8,8 @@ namespace Gardavik.Elements.Common
     public static class EnumExtensions
     {
         /// <summary>
-        /// The name of the value's DisplayAttribute (resolved through its resource type), or the value's own name.
+        /// The name of the value's DisplayAttribute (resolved through its resource type), or the value's text through the
+        /// type converter of its enum type (its own name for a plain enum).
         /// </summary>
         public static string GetDisplayName(this Enum value)
         {
@@ -18,7 +20,7 @@ namespace Gardavik.Elements.Common
 
             FieldInfo field = value.GetType().GetField(value.ToString());
             DisplayAttribute displayAttribute = field?.GetCustomAttribute<DisplayAttribute>();
-            return displayAttribute?.GetName() ?? value.ToString();
+            return displayAttribute?.GetName() ?? TypeDescriptor.GetConverter(value.GetType()).ConvertToString(value);
         }
 
         /// <summary>
