@@ -1,4 +1,5 @@
 using System;
+using System.Drawing;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
@@ -194,6 +195,37 @@ namespace Gardavik.Elements.Main.Elements.Tests
                     .Invoke(grid, new object[] { new MouseEventArgs(MouseButtons.None, 0, 10, 10, -120) });
 
                 Assert.Null(grid.ActiveCell);
+            });
+        }
+
+        // Properties > Building simulation > Air ventilation rate opened as "Module child" with no usable table: the numeric
+        // editor stand-in took no double beyond the decimal range for a limit (OverflowException). The grid's plain list of
+        // rows took no edit, its check box of an edit switch unlocked nothing, and the unit showed its enum name.
+        [Fact]
+        public void AirVentilationRateShowsTheRoomsAndKeepsATypedValue()
+        {
+            WithRooms(window =>
+            {
+                var screen = PluginScreenTests.Open(window, "Properties", "Air ventilation rate");
+                Assert.Equal("Air ventilation rate", screen.Text);
+                var grid = MainWindow.Find<DataGridView>(screen).Single(g => g.Name == "grdList");
+                Assert.Equal(new[] { "Room tag number", "Room name", "Flow rate data are overridden", "Flow rate day", "Flow rate night", "Flow rate conditional", "Flow rate unit" },
+                    grid.Columns.Cast<DataGridViewColumn>().Where(c => c.Visible).OrderBy(c => c.DisplayIndex).Select(c => c.HeaderText));
+                var rooms = window.Resolve<IProjectManager>().CurrentProjectVersion.Rooms.Select(r => r.Name).OrderBy(n => n);
+                Assert.Equal(rooms, grid.Rows.Cast<DataGridViewRow>().Select(r => (string)r.Cells["ContainerName"].Value).OrderBy(n => n));
+                Assert.Equal("Per hour", grid.Rows[0].Cells["FlowRateUnit"].FormattedValue);
+
+                // The override box unlocks the row's flow rates; a value typed into one is there when the screen opens again.
+                var box = grid.GetCellDisplayRectangle(grid.Columns["FlowRateDataAreOverridden"].Index, 0, false);
+                MainWindow.ClickAt(grid, new Point(box.X + box.Width / 2, box.Y + box.Height / 2));
+                var name = grid.Rows[0].Cells["ContainerName"].Value;
+                grid.CurrentCell = grid.Rows[0].Cells["FlowRateDay"];
+                Assert.True(grid.BeginEdit(true));
+                grid.EditingControl.Text = "12.5";
+                grid.EndEdit();
+                PluginScreenTests.Open(window, "Properties", "Setpoints");
+                grid = MainWindow.Find<DataGridView>(PluginScreenTests.Open(window, "Properties", "Air ventilation rate")).Single(g => g.Name == "grdList");
+                Assert.Equal(12.5, grid.Rows.Cast<DataGridViewRow>().Single(r => Equals(r.Cells["ContainerName"].Value, name)).Cells["FlowRateDay"].Value);
             });
         }
     }
