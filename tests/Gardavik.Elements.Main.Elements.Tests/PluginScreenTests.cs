@@ -85,6 +85,44 @@ namespace Gardavik.Elements.Main.Elements.Tests
             }
         }
 
+        // A click in a building part's cell of a plug-in aspect shows the aspect's template list over the cell; the template
+        // picked there is the one the part's aspect follows, and the cell reads its name, also when the screen is opened
+        // again. The grid gave the cell a plain text box.
+        [Fact]
+        public void ABuildingPartsAspectCellPicksTheTemplateItFollows()
+        {
+            RoomProjectScreenTests.WithRooms(window =>
+            {
+                var add = MainWindow.Find<ToolStrip>(Open(window, "Templates", "Building-part aspect A")).SelectMany(s => s.Items.Cast<ToolStripItem>()).First(i => i.Name == "New");
+                add.PerformClick();
+                add.PerformClick();
+                MainWindow.Pump();
+                var template = window.Resolve<IProjectManager>().CurrentProjectVersion.ModuleAspectTemplates.Last();
+
+                Func<DataGridView> grid = () => MainWindow.Find<DataGridView>(window.Navigate("Properties", "BuildingParts")).Single(g => g.Name == "grdList");
+                var parts = grid();
+                var column = parts.Columns.Cast<DataGridViewColumn>().Single(c => c.HeaderText == "Building-part aspect A").Index;
+                var part = parts.Rows[0].DataBoundItem;
+                parts.FirstDisplayedScrollingColumnIndex = column;
+                var cell = parts.GetCellDisplayRectangle(column, 0, false);
+                MainWindow.ClickAt(parts, new System.Drawing.Point(cell.X + cell.Width / 2, cell.Y + cell.Height / 2));
+
+                var list = MainWindow.Find<UltraComboEditor>(MainWindow.Find<AppliedAspectUserControl>(parts).Single(c => c.Visible)).Single();
+                Assert.Contains(template.Name, list.Items.Select(i => i.DisplayText));
+                list.SelectedIndex = list.Items.ToList().FindIndex(i => i.DisplayText == template.Name);
+                typeof(ComboBox).GetMethod("OnSelectionChangeCommitted", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(list, new object[] { EventArgs.Empty });
+                cell = parts.GetCellDisplayRectangle(column, 1, false);
+                MainWindow.ClickAt(parts, new System.Drawing.Point(cell.X + 5, cell.Y + cell.Height / 2));
+
+                var aspect = ((AppliedAspectWrapper)parts.Rows[0].Cells[column].Value).Aspect;
+                Assert.Same(template, aspect.Template);
+                Assert.False(aspect.IsOverridden);
+                Assert.Equal(template.Name, parts.Rows[0].Cells[column].FormattedValue);
+                window.Navigate("Properties", "Rooms");
+                Assert.Equal(template.Name, grid().Rows.Cast<DataGridViewRow>().Single(r => r.DataBoundItem == part).Cells[column].FormattedValue);
+            });
+        }
+
         // Closing the project empties the plug-in's template list while its screen, closed first, still listened to it.
         [Fact]
         public void TheProjectClosesWithAPlugInTemplateScreenOpen()

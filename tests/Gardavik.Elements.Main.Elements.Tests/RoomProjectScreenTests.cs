@@ -17,7 +17,7 @@ namespace Gardavik.Elements.Main.Elements.Tests
     public class RoomProjectScreenTests
     {
         /// <summary>A new project with the house wizard's rooms; the project is closed at the end.</summary>
-        private static void WithRooms(Action<MainWindow> job)
+        internal static void WithRooms(Action<MainWindow> job)
         {
             using (var window = new MainWindow(dialog => MainWindow.Disclaimer(dialog, "Start demo")))
             {

@@ -10,6 +10,8 @@ namespace Infragistics.Win.UltraWinEditors
     {
         public UltraComboEditor()
         {
+            if (WheelTurn != null)
+                MouseWheel -= (MouseEventHandler)Delegate.CreateDelegate(typeof(MouseEventHandler), this, WheelTurn);
             ValueList.ValueListItems.Changed += (sender, e) =>
             {
                 base.Items.Clear();
@@ -49,7 +51,41 @@ namespace Infragistics.Win.UltraWinEditors
             set => base.DropDownStyle = value == DropDownStyle.DropDownList ? ComboBoxStyle.DropDownList : ComboBoxStyle.DropDown;
         }
 
+        /// <summary>The list's width when it drops down; -1 fits the list to its widest item, never narrower than the editor.</summary>
         public int DropDownListWidth { get; set; }
+
+        // Mono's combo turns its selection on the wheel in a handler of its own, before the handlers that may mark the wheel as
+        // handled (a template list keeps its template so while it is closed): it turns it after them, where none did.
+        private static readonly System.Reflection.MethodInfo WheelTurn = typeof(ComboBox).GetMethod("OnMouseWheelCB", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic);
+
+        // Windows Forms hands the wheel on as HandledMouseEventArgs, which the combos' handlers set Handled on; Mono as plain MouseEventArgs.
+        protected override void OnMouseWheel(MouseEventArgs e)
+        {
+            var args = e as HandledMouseEventArgs ?? new HandledMouseEventArgs(e.Button, e.Clicks, e.X, e.Y, e.Delta);
+            base.OnMouseWheel(args);
+            if (!args.Handled)
+                WheelTurn?.Invoke(this, new object[] { this, args });
+        }
+
+        // Mono's combo lays out the list that a click drops down before it raises DropDown.
+        protected override void OnMouseDown(MouseEventArgs e)
+        {
+            FitDropDownWidth();
+            base.OnMouseDown(e);
+        }
+
+        protected override void OnDropDown(EventArgs e)
+        {
+            FitDropDownWidth();
+            base.OnDropDown(e);
+        }
+
+        private void FitDropDownWidth()
+        {
+            if (DropDownListWidth != 0)
+                DropDownWidth = DropDownListWidth > 0 ? DropDownListWidth
+                    : Math.Max(Width, base.Items.Cast<object>().Select(x => TextRenderer.MeasureText(GetItemText(x), Font).Width + SystemInformation.VerticalScrollBarWidth).DefaultIfEmpty(0).Max());
+        }
 
         public object Value
         {

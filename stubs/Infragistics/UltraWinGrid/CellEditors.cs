@@ -89,6 +89,8 @@ namespace Infragistics.Win.UltraWinGrid
                 Editors.Remove(GridCell);
                 if (value != null)
                     Editors.Add(GridCell, value);
+                if (value is UltraWinEditors.UltraControlContainerEditor)
+                    Column.Grid.UseContainerEditors();
             }
         }
     }

@@ -186,8 +186,6 @@ namespace Infragistics.Win.UltraWinGrid
 
         public EmbeddableEditorBase Editor { get; set; }
 
-        public Component EditorComponent { get; set; }
-
         public char PromptChar { get; set; }
 
         public object MinValue { get; set; }
