@@ -5,6 +5,7 @@ using System.Windows.Forms;
 using Gardavik.NuoGui.DomainModel.Interfaces;
 using Gardavik.NuoGui.DomainModel.Library.UndoRedo;
 using Gardavik.NuoGui.DomainModel.ProjectModel;
+using Gardavik.NuoGui.DomainModel.ProjectModel.BuildingPartModel;
 using Infragistics.Win.UltraWinGrid;
 using Infragistics.Win.UltraWinTabControl;
 using Xunit;
@@ -177,6 +178,40 @@ namespace Gardavik.Elements.Main.Elements.Tests
                 Assert.True(location.Width > TextRenderer.MeasureText(location.Text, location.Font).Width + 20);
                 var view = (ScrollableControl)MainWindow.Find<Control>(tabs.SelectedTab.TabPage).Single(c => c.Name == "EmissionUserControl");
                 Assert.InRange(view.DisplayRectangle.Width, 0, view.ClientSize.Width);
+            });
+        }
+
+        // A cell with a value list was a plain text box whose text was never taken (the grid never set the list's selected
+        // item), and a building part's Own box, once taken, left every row's room, other side and surface empty.
+        [Fact]
+        public void ABuildingPartTakesTheConstructionPickedFromItsCellsList()
+        {
+            WithRooms(window =>
+            {
+                var library = MainWindow.Find<Control>(window.Navigate("Tools", "Constructions")).First(g => g.GetType().Name.StartsWith("LibraryItems"));
+                MainWindow.Find<ToolStrip>(library).SelectMany(s => s.Items.Cast<ToolStripItem>()).First(i => i.Name == "New").PerformClick();
+                MainWindow.Pump();
+                var construction = window.Resolve<IProjectManager>().CurrentProjectVersion.Libraries.ConstructionLibrary.Single();
+
+                var grid = MainWindow.Find<UltraGrid>(window.Navigate("Properties", "BuildingParts")).Single(g => g.Name == "grdList");
+                var view = (DataGridView)grid;
+                var rooms = grid.Rows.Select(r => r.Cells["UnboundRoom"].Text).ToList();
+                // The list opens scrolled sideways to a column shown last: the row's name is made current, scrolling back.
+                grid.ActiveCell = grid.Rows[0].Cells["Name"];
+                MainWindow.Pump();
+                foreach (var key in new[] { "HasConstruction", "UnboundConstruction" })
+                {
+                    var cell = view.GetCellDisplayRectangle(view.Columns[key].Index, 0, false);
+                    MainWindow.ClickAt(view, new System.Drawing.Point(cell.X + cell.Width / 2, cell.Y + cell.Height / 2));
+                }
+                var list = (ComboBox)view.EditingControl;
+                list.SelectedIndex = list.Items.IndexOf(construction.Name);
+                MainWindow.Pump();
+
+                Assert.Same(construction, ((BuildingPart)grid.Rows[0].ListObject).Construction);
+                Assert.Equal(construction.Name, grid.Rows[0].Cells["UnboundConstruction"].Text);
+                Assert.Equal(rooms, grid.Rows.Select(r => r.Cells["UnboundRoom"].Text));
+                Assert.All(grid.Rows, r => Assert.NotEmpty(r.Cells["UnboundSurface"].Text));
             });
         }
 

@@ -216,7 +216,8 @@ namespace Infragistics.Win.UltraWinGrid
             {
                 e.Cancel = true;
             }
-            if (!e.Cancel && BeforeCellUpdate != null && e.RowIndex >= 0 && IsCurrentCellInEditMode)
+            // A value list's pick raised it as it set the value, which the edit then keeps.
+            if (!e.Cancel && BeforeCellUpdate != null && e.RowIndex >= 0 && IsCurrentCellInEditMode && !(EditingControl is ValueListEditingControl))
             {
                 var args = new BeforeCellUpdateEventArgs(new UltraGridCell(new UltraGridRow(this, base.Rows[e.RowIndex]), column), column.Parse(e.FormattedValue));
                 BeforeCellUpdate(this, args);
@@ -236,7 +237,7 @@ namespace Infragistics.Win.UltraWinGrid
 
         internal void RaiseCellParsing(DataGridViewCellParsingEventArgs e) => OnCellParsing(e);
 
-        private sealed class ParsingTextBoxCell : DataGridViewTextBoxCell
+        private sealed partial class ParsingTextBoxCell : DataGridViewTextBoxCell
         {
             public override object ParseFormattedValue(object formattedValue, DataGridViewCellStyle cellStyle, System.ComponentModel.TypeConverter formattedValueTypeConverter, System.ComponentModel.TypeConverter valueTypeConverter)
             {
@@ -425,6 +426,7 @@ namespace Infragistics.Win.UltraWinGrid
             {
                 list.ListChanged += BoundListOnListChanged;
             }
+            FollowRowChanges();
         }
 
         private void BoundListOnListChanged(object sender, System.ComponentModel.ListChangedEventArgs e)
