@@ -30,12 +30,23 @@ namespace Infragistics.Win.UltraWinGrid
         /// A row whose cell edit reached its list item is initialized anew (InitializeRow, ReInitialize), as its handlers
         /// expect: a table's edit switch turned on makes the cells it unlocks editable (they stayed locked).
         /// </summary>
-        private void ReinitializeEditedRow(int index)
+        private void ReinitializeEditedRow(int index, int column)
         {
-            if (InitializeRow != null && index == CurrentCellAddress.Y && IsCurrentCellInEditMode)
+            if (InitializeRow != null && !_reinitializing && index == CurrentCellAddress.Y && column == CurrentCellAddress.X && IsCurrentCellInEditMode && Columns[column].IsDataBound)
             {
-                InitializeRow(this, new InitializeRowEventArgs(new UltraGridRow(this, base.Rows[index]), true));
+                // What the handlers set on the row's cells is no edit of the user's.
+                _reinitializing = true;
+                try
+                {
+                    InitializeRow(this, new InitializeRowEventArgs(new UltraGridRow(this, base.Rows[index]), true));
+                }
+                finally
+                {
+                    _reinitializing = false;
+                }
             }
         }
+
+        private bool _reinitializing;
     }
 }

@@ -204,7 +204,7 @@ namespace Infragistics.Win.UltraWinGrid
             if (e.RowIndex >= 0 && e.ColumnIndex >= 0)
             {
                 AfterCellUpdate?.Invoke(this, new CellEventArgs(new UltraGridCell(new UltraGridRow(this, base.Rows[e.RowIndex]), Wrap(Columns[e.ColumnIndex]))));
-                ReinitializeEditedRow(e.RowIndex);
+                ReinitializeEditedRow(e.RowIndex, e.ColumnIndex);
             }
         }
 

@@ -24,7 +24,7 @@ namespace Infragistics.Win.UltraWinGrid
         {
             if (action == RefreshRow.ReloadData && _grid.DataSource is BindingSource bindingSource)
             {
-                _grid.ReloadRows(() => bindingSource.ResetBindings(false));
+                bindingSource.ResetBindings(false);
             }
             _grid.Invalidate();
         }
