@@ -130,17 +130,17 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.HeatLossCalculation
             set => _containerObjectId = value;
         }
 
-        [Visible(false)]
+        [Visible(false, true)]
         [Display(Name = nameof(Properties.PublicResources.RoomTagNumberCaption), ResourceType = typeof(Properties.PublicResources))]
         [CsvHelper.Configuration.Attributes.Optional]
         public string ContainerTagNumber => _room.TagNumber;
 
-        [Visible(false)]
+        [Visible(false, true)]
         [Display(Name = nameof(Properties.PublicResources.RoomNameCaption), ResourceType = typeof(Properties.PublicResources))]
         [CsvHelper.Configuration.Attributes.Optional]
         public string ContainerName => _room.Name;
 
-        [Visible(false)]
+        [Visible(false, true)]
         [Display(Name = nameof(Properties.PublicResources.FlowRateDataAreOverriddenCaption), ResourceType = typeof(Properties.PublicResources))]
         [PropertyEdit(AllowEdit = true, IsEditSwitch = true)]
         [CsvHelper.Configuration.Attributes.Ignore]
@@ -150,7 +150,7 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.HeatLossCalculation
             set => SetField(ref _flowRateDataAreOverridden, value);
         }
 
-        [Visible(false)]
+        [Visible(false, true)]
         [Display(Name = nameof(Properties.PublicResources.FlowRateCaption), ResourceType = typeof(Properties.PublicResources))]
         [MemberDisplayFormat(NullDisplayText = "---")]
         [NumericPropertyEdit(
@@ -275,7 +275,7 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.HeatLossCalculation
             return null;
         }
 
-        [Visible(false)]
+        [Visible(false, true)]
         [Display(Name = nameof(Properties.PublicResources.FlowRateUnitCaption), ResourceType = typeof(Properties.PublicResources))]
         [DisplayFormat(NullDisplayText = "---")]
         [PropertyEdit(

@@ -55,7 +55,8 @@ namespace Gardavik.ComponentModel.DataAnnotations
         public VisibleAttribute( bool isVisible = true, bool isDefaultVisible = true, bool visibleInEditor = true, bool visibleOnScreen = true, bool isReadOnly = false, bool isViennaReadOnly = false )
         {
             Visible = isVisible && isDefaultVisible && visibleInEditor && visibleOnScreen;
-            VisibleInOutput = isVisible && isDefaultVisible;
+            // isReadOnly or isViennaReadOnly shows a member hidden from input in the output, as Visible(false, true) does.
+            VisibleInOutput = isVisible && isDefaultVisible || isReadOnly || isViennaReadOnly;
         }
 
         public VisibleAttribute( bool visible, bool groups = true, bool fixedValue = false, string visiblePropertyName = null )

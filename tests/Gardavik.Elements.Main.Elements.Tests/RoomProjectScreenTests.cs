@@ -198,34 +198,64 @@ namespace Gardavik.Elements.Main.Elements.Tests
             });
         }
 
+        /// <summary>A room table of Properties, opened under its name: its grid, whose visible captions read as given and whose
+        /// rows are the rooms.</summary>
+        private static DataGridView RoomTable(MainWindow window, string text, params string[] captions)
+        {
+            var screen = PluginScreenTests.Open(window, "Properties", text);
+            Assert.Equal(text, screen.Text);
+            var grid = MainWindow.Find<DataGridView>(screen).Single(g => g.Name == "grdList");
+            Assert.Equal(new[] { "Room tag number", "Room name" }.Concat(captions),
+                grid.Columns.Cast<DataGridViewColumn>().Where(c => c.Visible).OrderBy(c => c.DisplayIndex).Select(c => c.HeaderText));
+            var rooms = window.Resolve<IProjectManager>().CurrentProjectVersion.Rooms.Select(r => r.Name).OrderBy(n => n);
+            Assert.Equal(rooms, grid.Rows.Cast<DataGridViewRow>().Select(r => (string)r.Cells["ContainerName"].Value).OrderBy(n => n));
+            return grid;
+        }
+
+        /// <summary>A click on the first row's cell of this column (a check box's tick); the row's room.</summary>
+        private static object ClickFirstRow(DataGridView grid, string column)
+        {
+            var box = grid.GetCellDisplayRectangle(grid.Columns[column].Index, 0, false);
+            MainWindow.ClickAt(grid, new Point(box.X + box.Width / 2, box.Y + box.Height / 2));
+            return grid.Rows[0].Cells["ContainerName"].Value;
+        }
+
+        private static DataGridViewRow RowOf(DataGridView grid, object room) =>
+            grid.Rows.Cast<DataGridViewRow>().Single(r => Equals(r.Cells["ContainerName"].Value, room));
+
         // Properties > Building simulation > Air ventilation rate opened as "Module child" with no usable table: the numeric
         // editor stand-in took no double beyond the decimal range for a limit (OverflowException). The grid's plain list of
         // rows took no edit, its check box of an edit switch unlocked nothing, and the unit showed its enum name.
+        // Setpoints and Heat loss calculation > Room ventilation table showed their rows under no column: their members,
+        // hidden from input, were hidden from the output too (the attribute written for the gap dropped Setpoints'
+        // isViennaReadOnly; 021's data hid them with Visible(false)).
         [Fact]
-        public void AirVentilationRateShowsTheRoomsAndKeepsATypedValue()
+        public void RoomTablesShowTheRoomsAndKeepAnEdit()
         {
             WithRooms(window =>
             {
-                var screen = PluginScreenTests.Open(window, "Properties", "Air ventilation rate");
-                Assert.Equal("Air ventilation rate", screen.Text);
-                var grid = MainWindow.Find<DataGridView>(screen).Single(g => g.Name == "grdList");
-                Assert.Equal(new[] { "Room tag number", "Room name", "Flow rate data are overridden", "Flow rate day", "Flow rate night", "Flow rate conditional", "Flow rate unit" },
-                    grid.Columns.Cast<DataGridViewColumn>().Where(c => c.Visible).OrderBy(c => c.DisplayIndex).Select(c => c.HeaderText));
-                var rooms = window.Resolve<IProjectManager>().CurrentProjectVersion.Rooms.Select(r => r.Name).OrderBy(n => n);
-                Assert.Equal(rooms, grid.Rows.Cast<DataGridViewRow>().Select(r => (string)r.Cells["ContainerName"].Value).OrderBy(n => n));
+                var flowRates = new[] { "Flow rate data are overridden", "Flow rate day", "Flow rate night", "Flow rate conditional", "Flow rate unit" };
+                var grid = RoomTable(window, "Air ventilation rate", flowRates);
                 Assert.Equal("Per hour", grid.Rows[0].Cells["FlowRateUnit"].FormattedValue);
 
                 // The override box unlocks the row's flow rates; a value typed into one is there when the screen opens again.
-                var box = grid.GetCellDisplayRectangle(grid.Columns["FlowRateDataAreOverridden"].Index, 0, false);
-                MainWindow.ClickAt(grid, new Point(box.X + box.Width / 2, box.Y + box.Height / 2));
-                var name = grid.Rows[0].Cells["ContainerName"].Value;
+                var name = ClickFirstRow(grid, "FlowRateDataAreOverridden");
                 grid.CurrentCell = grid.Rows[0].Cells["FlowRateDay"];
                 Assert.True(grid.BeginEdit(true));
                 grid.EditingControl.Text = "12.5";
                 grid.EndEdit();
+                var setpoints = new[] { "Emission setpoint data are overridden" }.Concat(from device in new[] { 1, 2 }
+                    from mode in new[] { "heating", "cooling" } from time in new[] { "day", "night" } select $"Emission device {device} {mode} setpoint {time}\n[°C]").ToArray();
+                var room = ClickFirstRow(RoomTable(window, "Setpoints", setpoints), "EmissionSetpointDataAreOverridden");
+                grid = RoomTable(window, "Air ventilation rate", flowRates);
+                Assert.Equal(12.5, RowOf(grid, name).Cells["FlowRateDay"].Value);
+
+                // These rooms have no emission device and no flow rate for the heat loss: their tables take the override's tick.
+                Assert.Equal(true, RowOf(RoomTable(window, "Setpoints", setpoints), room).Cells["EmissionSetpointDataAreOverridden"].Value);
+                var heatLoss = new[] { "Flow rate data are overridden", "Flow rate", "Flow rate unit" };
+                room = ClickFirstRow(RoomTable(window, "Room ventilation table", heatLoss), "FlowRateDataAreOverridden");
                 PluginScreenTests.Open(window, "Properties", "Setpoints");
-                grid = MainWindow.Find<DataGridView>(PluginScreenTests.Open(window, "Properties", "Air ventilation rate")).Single(g => g.Name == "grdList");
-                Assert.Equal(12.5, grid.Rows.Cast<DataGridViewRow>().Single(r => Equals(r.Cells["ContainerName"].Value, name)).Cells["FlowRateDay"].Value);
+                Assert.Equal(true, RowOf(RoomTable(window, "Room ventilation table", heatLoss), room).Cells["FlowRateDataAreOverridden"].Value);
             });
         }
     }
