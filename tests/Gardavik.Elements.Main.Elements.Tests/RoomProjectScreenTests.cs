@@ -7,6 +7,7 @@ using Gardavik.NuoGui.DomainModel.Interfaces;
 using Gardavik.NuoGui.DomainModel.Library.UndoRedo;
 using Gardavik.NuoGui.DomainModel.ProjectModel;
 using Gardavik.NuoGui.DomainModel.ProjectModel.BuildingPartModel;
+using Gardavik.NuoGui.DomainModel.ProjectModel.VentilationModel;
 using Infragistics.Win.UltraWinGrid;
 using Infragistics.Win.UltraWinTabControl;
 using Xunit;
@@ -263,7 +264,8 @@ namespace Gardavik.Elements.Main.Elements.Tests
         // rows took no edit, its check box of an edit switch unlocked nothing, and the unit showed its enum name.
         // Setpoints and Heat loss calculation > Room ventilation table showed their rows under no column: their members,
         // hidden from input, were hidden from the output too (the attribute written for the gap dropped Setpoints'
-        // isViennaReadOnly; 021's data hid them with Visible(false)).
+        // isViennaReadOnly; 021's data hid them with Visible(false)). A cell with no value read empty, not its column's
+        // NullText "---" (Mono's grid shows nothing), and a flow rate was shown without its mask's decimals.
         [Fact]
         public void RoomTablesShowTheRoomsAndKeepAnEdit()
         {
@@ -279,16 +281,32 @@ namespace Gardavik.Elements.Main.Elements.Tests
                 Assert.True(grid.BeginEdit(true));
                 grid.EditingControl.Text = "12.5";
                 grid.EndEdit();
+                // The unit cell drops down the unit's texts and takes the one picked.
+                ClickFirstRow(grid, "FlowRateUnit");
+                var units = (ComboBox)grid.EditingControl;
+                Assert.Equal(Enum.GetValues(typeof(FlowRateUnit)).Length, units.Items.Count);
+                Assert.Equal("Per hour", units.Items[0]);
+                units.SelectedIndex = units.Items.IndexOf("m³/h");
+                MainWindow.Pump();
                 var setpoints = new[] { "Emission setpoint data are overridden" }.Concat(from device in new[] { 1, 2 }
                     from mode in new[] { "heating", "cooling" } from time in new[] { "day", "night" } select $"Emission device {device} {mode} setpoint {time}\n[°C]").ToArray();
                 var room = ClickFirstRow(RoomTable(window, "Setpoints", setpoints), "EmissionSetpointDataAreOverridden");
                 grid = RoomTable(window, "Air ventilation rate", flowRates);
                 Assert.Equal(12.5, RowOf(grid, name).Cells["FlowRateDay"].Value);
+                // In the flow rate's mask, nnnnn.nnn.
+                Assert.Equal("12.500", RowOf(grid, name).Cells["FlowRateDay"].FormattedValue);
+                Assert.Equal(FlowRateUnit.Meter3PerHour, RowOf(grid, name).Cells["FlowRateUnit"].Value);
+                Assert.Equal("m³/h", RowOf(grid, name).Cells["FlowRateUnit"].FormattedValue);
 
-                // These rooms have no emission device and no flow rate for the heat loss: their tables take the override's tick.
-                Assert.Equal(true, RowOf(RoomTable(window, "Setpoints", setpoints), room).Cells["EmissionSetpointDataAreOverridden"].Value);
+                // These rooms have no emission device and no flow rate for the heat loss: their tables take the override's tick,
+                // and their values read "---".
+                var row = RowOf(RoomTable(window, "Setpoints", setpoints), room);
+                Assert.Equal(true, row.Cells["EmissionSetpointDataAreOverridden"].Value);
+                Assert.Equal("---", row.Cells["EmissionDevice1HeatingSetpointDay"].FormattedValue);
                 var heatLoss = new[] { "Flow rate data are overridden", "Flow rate", "Flow rate unit" };
-                room = ClickFirstRow(RoomTable(window, "Room ventilation table", heatLoss), "FlowRateDataAreOverridden");
+                grid = RoomTable(window, "Room ventilation table", heatLoss);
+                Assert.All(new[] { "FlowRate", "FlowRateUnit" }, key => Assert.Equal("---", grid.Rows[0].Cells[key].FormattedValue));
+                room = ClickFirstRow(grid, "FlowRateDataAreOverridden");
                 PluginScreenTests.Open(window, "Properties", "Setpoints");
                 Assert.Equal(true, RowOf(RoomTable(window, "Room ventilation table", heatLoss), room).Cells["FlowRateDataAreOverridden"].Value);
             });

@@ -91,6 +91,8 @@ namespace Infragistics.Win.UltraWinGrid
                     Editors.Add(GridCell, value);
                 if (value is UltraWinEditors.UltraControlContainerEditor)
                     Column.Grid.UseContainerEditors();
+                if (value is UltraWinEditors.UltraNumericEditor)
+                    Column.Grid.UseNumericEditors();
             }
         }
     }

@@ -254,10 +254,16 @@ namespace Infragistics.Win.UltraWinGrid
             }
         }
 
-        /// <summary>Text typed into a cell whose column has a text editor with a data filter becomes the cell's value through that filter.</summary>
+        /// <summary>Text typed into a cell whose column has a text editor with a data filter becomes the cell's value through that filter;
+        /// its column's NullText stands for no value.</summary>
         protected override void OnCellParsing(DataGridViewCellParsingEventArgs e)
         {
             base.OnCellParsing(e);
+            if (!e.ParsingApplied && e.ColumnIndex >= 0 && e.Value is string text && text.Length > 0 && text == Wrap(Columns[e.ColumnIndex]).NullText)
+            {
+                e.Value = null;
+                e.ParsingApplied = true;
+            }
             if (!e.ParsingApplied && e.ColumnIndex >= 0 && Wrap(Columns[e.ColumnIndex]).Editor is EditorWithText editor)
             {
                 object value = editor.Convert(ConversionDirection.DisplayToEditor, e.Value, out bool handled);
@@ -269,7 +275,8 @@ namespace Infragistics.Win.UltraWinGrid
             }
         }
 
-        /// <summary>A cell shows its value through its column's data filter, in the column's Format when the shown value is formattable.</summary>
+        /// <summary>A cell shows its value through its column's data filter, in the column's Format when the shown value is formattable;
+        /// no value shows its column's NullText (Mono's grid shows nothing).</summary>
         protected override void OnCellFormatting(DataGridViewCellFormattingEventArgs e)
         {
             base.OnCellFormatting(e);
@@ -282,6 +289,10 @@ namespace Infragistics.Win.UltraWinGrid
             if (column.Editor is EditorWithText editor)
             {
                 value = editor.Convert(ConversionDirection.EditorToDisplay, value, out _);
+            }
+            if ((value == null || value is DBNull) && e.DesiredType == typeof(string) && !string.IsNullOrEmpty(column.NullText))
+            {
+                value = column.NullText;
             }
             if (!ReferenceEquals(value, e.Value) || !string.IsNullOrEmpty(column.Format))
             {
