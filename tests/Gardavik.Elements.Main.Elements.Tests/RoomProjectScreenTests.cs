@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Drawing;
 using System.Linq;
 using System.Reflection;
@@ -7,6 +8,7 @@ using Gardavik.NuoGui.DomainModel.Interfaces;
 using Gardavik.NuoGui.DomainModel.Library.UndoRedo;
 using Gardavik.NuoGui.DomainModel.ProjectModel;
 using Gardavik.NuoGui.DomainModel.ProjectModel.BuildingPartModel;
+using Infragistics.Win.UltraWinEditors;
 using Infragistics.Win.UltraWinGrid;
 using Infragistics.Win.UltraWinTabControl;
 using Xunit;
@@ -110,12 +112,21 @@ namespace Gardavik.Elements.Main.Elements.Tests
         {
             WithRooms(window =>
             {
+                foreach (var kind in new[] { "RoomRequirements", "Organisation", "Organisation", "Architectural", "Ventilation", "Emission", "EmissionDhw" })
+                {
+                    ScreenBindingTests.New(window.Navigate("Templates", kind));
+                    MainWindow.Pump();
+                }
                 var grid = MainWindow.Find<UltraGrid>(window.Navigate("Properties", "Rooms")).Single(g => g.Name == "grdRooms");
-                var click = new DataGridViewCellMouseEventArgs(((DataGridView)grid).Columns["EditRoom"].Index, 0, 5, 5, new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0));
-                typeof(DataGridView).GetMethod("OnCellMouseClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(grid, new object[] { click });
-                MainWindow.Pump();
+                UltraTabControl Edit()
+                {
+                    var click = new DataGridViewCellMouseEventArgs(((DataGridView)grid).Columns["EditRoom"].Index, 0, 5, 5, new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0));
+                    typeof(DataGridView).GetMethod("OnCellMouseClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(grid, new object[] { click });
+                    MainWindow.Pump();
+                    return MainWindow.Find<UltraTabControl>(window.Screen).First();
+                }
 
-                var tabs = MainWindow.Find<UltraTabControl>(window.Screen).First();
+                var tabs = Edit();
                 tabs.SelectedTab = tabs.Tabs["Ventilation"];
                 MainWindow.Pump();
                 var page = tabs.SelectedTab.TabPage;
@@ -179,6 +190,26 @@ namespace Gardavik.Elements.Main.Elements.Tests
                 Assert.True(location.Width > TextRenderer.MeasureText(location.Text, location.Font).Width + 20);
                 var view = (ScrollableControl)MainWindow.Find<Control>(tabs.SelectedTab.TabPage).Single(c => c.Name == "EmissionUserControl");
                 Assert.InRange(view.DisplayRectangle.Width, 0, view.ClientSize.Width);
+
+                // Each tab's template box stood empty, whatever template the room followed: its presenter, which lists the
+                // project's templates of its kind, was never started. A template picked there is the room's, in the list too.
+                var templates = window.Resolve<IProjectManager>().CurrentProjectVersion.Templates;
+                ComboBox Box(string tab) => MainWindow.Find<UltraComboEditor>(tabs.Tabs[tab].TabPage).Single(c => c.Name == "cmbTemplate");
+                foreach (var kind in new (string Tab, IEnumerable<object> Templates)[] { ("Room requirements", templates.RoomRequirementsTemplates),
+                    ("Organization", templates.OrganisationTemplates), ("Architectural", templates.ArchitecturalTemplates),
+                    ("Ventilation", templates.VentilationTemplates), ("Emission", templates.EmissionTemplates), ("EmissionDhw", templates.EmissionDhwTemplates) })
+                {
+                    Assert.Equal(kind.Templates, Box(kind.Tab).Items.Cast<object>());
+                }
+                tabs.SelectedTab = tabs.Tabs["Organization"];
+                MainWindow.ClickAt(MainWindow.Find<UltraCheckEditor>(tabs.SelectedTab.TabPage).Single(c => c.Name == "chkFollowTemplate"), new Point(5, 5));
+                Box("Organization").SelectedIndex = 1;
+                MainWindow.Pump();
+                var template = templates.OrganisationTemplates.ElementAt(1);
+                Assert.Same(template, ((Room)grid.Rows[0].ListObject).Organisation.TemplateData);
+                tabs = Edit();
+                Assert.Equal(template.Name, grid.Rows[0].Cells["Organisation"].Text);
+                Assert.Equal(template.Name, Box("Organization").Text);
             });
         }
 

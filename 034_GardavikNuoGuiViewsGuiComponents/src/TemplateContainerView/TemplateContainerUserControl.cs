@@ -40,6 +40,8 @@ namespace Gardavik.NuoGui.Views.GuiComponents.TemplateContainerView
                                                              ServiceLocator.Container.Resolve<IProjectManager>(),
                                                              ServiceLocator.Container.Resolve<PluginModuleInfoContainer>(),
                                                              ServiceLocator.Container.Resolve<LicenseProvider>());
+            // No owner starts this container: its presenter lists the project's templates of its kind in the template box.
+            ViewPresenter.Init();
             SubscribeToExternalEvents();
         }
 
@@ -67,6 +69,8 @@ namespace Gardavik.NuoGui.Views.GuiComponents.TemplateContainerView
                                                            ServiceLocator.Container.Resolve<IProjectManager>(),
                                                            ServiceLocator.Container.Resolve<PluginModuleInfoContainer>(),
                                                            ServiceLocator.Container.Resolve<LicenseProvider>());
+            // No owner starts this container: its presenter lists the project's templates of its kind in the template box.
+            ViewPresenter.Init();
             SubscribeToExternalEvents();
         }
 
