@@ -183,7 +183,9 @@ namespace Gardavik.Elements.Main.Elements.Tests
         }
 
         // A cell with a value list was a plain text box whose text was never taken (the grid never set the list's selected
-        // item), and a building part's Own box, once taken, left every row's room, other side and surface empty.
+        // item), and a building part's Own box, once taken, left every row's room, other side and surface empty. The list
+        // opened with an aspect column shown far right as its current cell (the first visible one by index), so Return
+        // scrolled it sideways; the Own box's tick reached the part only when the cell was left (no CellChange for it).
         [Fact]
         public void ABuildingPartTakesTheConstructionPickedFromItsCellsList()
         {
@@ -197,19 +199,24 @@ namespace Gardavik.Elements.Main.Elements.Tests
                 var grid = MainWindow.Find<UltraGrid>(window.Navigate("Properties", "BuildingParts")).Single(g => g.Name == "grdList");
                 var view = (DataGridView)grid;
                 var rooms = grid.Rows.Select(r => r.Cells["UnboundRoom"].Text).ToList();
-                // The list opens scrolled sideways to a column shown last: the row's name is made current, scrolling back.
-                grid.ActiveCell = grid.Rows[0].Cells["Name"];
-                MainWindow.Pump();
+                Assert.Equal("Name", view.CurrentCell.OwningColumn.Name);
+                typeof(Control).GetMethod("ProcessDialogKey", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(view, new object[] { Keys.Enter });
+                Assert.Equal(new Point(view.Columns["Name"].Index, 1), view.CurrentCellAddress);
+                Assert.Equal(0, view.HorizontalScrollingOffset);
+
+                var part = (BuildingPart)grid.Rows[0].ListObject;
                 foreach (var key in new[] { "HasConstruction", "UnboundConstruction" })
                 {
                     var cell = view.GetCellDisplayRectangle(view.Columns[key].Index, 0, false);
-                    MainWindow.ClickAt(view, new System.Drawing.Point(cell.X + cell.Width / 2, cell.Y + cell.Height / 2));
+                    MainWindow.ClickAt(view, new Point(cell.X + cell.Width / 2, cell.Y + cell.Height / 2));
+                    Assert.True(part.HasConstruction);
+                    Assert.False(view.Rows[0].Cells["UnboundConstruction"].ReadOnly);
                 }
                 var list = (ComboBox)view.EditingControl;
                 list.SelectedIndex = list.Items.IndexOf(construction.Name);
                 MainWindow.Pump();
 
-                Assert.Same(construction, ((BuildingPart)grid.Rows[0].ListObject).Construction);
+                Assert.Same(construction, part.Construction);
                 Assert.Equal(construction.Name, grid.Rows[0].Cells["UnboundConstruction"].Text);
                 Assert.Equal(rooms, grid.Rows.Select(r => r.Cells["UnboundRoom"].Text));
                 Assert.All(grid.Rows, r => Assert.NotEmpty(r.Cells["UnboundSurface"].Text));
@@ -275,6 +282,9 @@ namespace Gardavik.Elements.Main.Elements.Tests
 
                 // The override box unlocks the row's flow rates; a value typed into one is there when the screen opens again.
                 var name = ClickFirstRow(grid, "FlowRateDataAreOverridden");
+                // The tick reaches the room's data at once (it waited until the cell was left).
+                Assert.Equal(true, grid.Rows[0].Cells["FlowRateDataAreOverridden"].Value);
+                Assert.False(grid.Rows[0].Cells["FlowRateDay"].ReadOnly);
                 grid.CurrentCell = grid.Rows[0].Cells["FlowRateDay"];
                 Assert.True(grid.BeginEdit(true));
                 grid.EditingControl.Text = "12.5";

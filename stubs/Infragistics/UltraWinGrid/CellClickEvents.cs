@@ -53,14 +53,20 @@ namespace Infragistics.Win.UltraWinGrid
 
         /// <summary>
         /// A check box cell turns from the value it had when clicked, also where a ClickCell handler has set the row's item to
-        /// the new value itself (Mono's grid turns the value the cell holds by then, which undid the handler's change).
+        /// the new value itself (Mono's grid turns the value the cell holds by then, which undid the handler's change), and
+        /// raises CellChange as it turns, as the real grid does: Mono's grid raises no dirty state change for it, so a
+        /// handler that takes the tick at once (Row.Update) ran only when the cell was left.
         /// </summary>
         protected override void OnCellContentClick(DataGridViewCellEventArgs e)
         {
             base.OnCellContentClick(e);
-            if (CurrentCell is DataGridViewCheckBoxCell cell && cell == _clickedCell && cell.IsInEditMode && _clickedValue is bool value)
+            if (CurrentCell is DataGridViewCheckBoxCell cell && cell == _clickedCell && cell.IsInEditMode)
             {
-                cell.EditingCellFormattedValue = !value;
+                if (_clickedValue is bool value)
+                {
+                    cell.EditingCellFormattedValue = !value;
+                }
+                CellChange?.Invoke(this, new CellEventArgs(CellAt(cell.RowIndex, cell.ColumnIndex)));
             }
             _clickedCell = null;
         }

@@ -387,6 +387,7 @@ namespace Infragistics.Win.UltraWinGrid
                 }
             }
             FollowBoundList();
+            ActivateFirstShownCell();
             FitColumns();
         }
 

@@ -60,7 +60,7 @@ namespace Infragistics.Win.UltraWinGrid
 
         public void Activate()
         {
-            DataGridViewCell cell = GridRow.Cells.Cast<DataGridViewCell>().FirstOrDefault(x => x.Visible);
+            DataGridViewCell cell = _grid.FirstShownCell(GridRow);
             if (cell != null)
             {
                 _grid.CurrentCell = cell;

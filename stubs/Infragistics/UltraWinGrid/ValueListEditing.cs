@@ -112,6 +112,7 @@ namespace Infragistics.Win.UltraWinGrid
         /// <summary>A position already current leaves the current cell as it is (Mono's grid made it current again, scrolling sideways by its column's index).</summary>
         private void RowsManagerOnPositionChanged(object sender, EventArgs e)
         {
+            ActivateFirstShownCell();
             if (CurrentCell == null || CurrentCell.RowIndex != _rowsManager.Position)
             {
                 GridPositionChanged.Invoke(this, new[] { sender, e });
