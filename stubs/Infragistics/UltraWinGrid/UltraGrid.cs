@@ -398,6 +398,7 @@ namespace Infragistics.Win.UltraWinGrid
                 }
             }
             FollowBoundList();
+            ActivateFirstShownCell();
             FitColumns();
         }
 
