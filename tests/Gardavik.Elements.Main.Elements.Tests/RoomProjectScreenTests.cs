@@ -216,6 +216,53 @@ namespace Gardavik.Elements.Main.Elements.Tests
             });
         }
 
+        // Room Thermostat faulted as it opened on an air handling unit that a control room can control: it asked the room
+        // emission module for the unit's rooms, and that name stood for the EPG calculation, no module of this product (the
+        // building simulation, whose export reads the control rooms, is the one), so the unit kept no room and offered none.
+        [Fact]
+        public void AnAirHandlingUnitTakesTheControlRoomPickedFromItsCellsList()
+        {
+            WithRooms(window =>
+            {
+                ScreenBindingTests.New(window.Navigate("Tools", "AirHandling"));
+                ScreenBindingTests.New(window.Navigate("Templates", "Emission"));
+                MainWindow.Pump();
+                var version = window.Resolve<IProjectManager>().CurrentProjectVersion;
+                var ahu = version.Libraries.AhuLibrary.Single();
+                using (UndoRedoManager.Instance.CurrentArea.Start("Humidified supply to every room"))
+                {
+                    ahu.Data.HasMechanicalAirSupply = ahu.Data.HasHumidification = true;
+                    var template = version.Templates.EmissionTemplates.Single();
+                    template.Data.AirHandlingUnit = ahu;
+                    foreach (var room in version.Rooms)
+                    {
+                        room.Emission.IsOverriden = false;
+                        room.Emission.TemplateData = template;
+                    }
+                    UndoRedoManager.Instance.CurrentArea.Commit();
+                }
+
+                Func<UltraGrid> units = () => MainWindow.Find<UltraGrid>(MainWindow.Find<Control>(window.Navigate("Properties", "RoomThermostat"))
+                    .Single(c => c.Name == "AhuGridListUserControl")).Single();
+                var view = (DataGridView)units();
+                var cell = view.GetCellDisplayRectangle(view.Columns["UnboundRoom"].Index, 0, false);
+                MainWindow.ClickAt(view, new Point(cell.X + cell.Width / 2, cell.Y + cell.Height / 2));
+                MainWindow.ClickAt(view, new Point(cell.X + cell.Width / 2, cell.Y + cell.Height / 2));
+                var list = (ComboBox)view.EditingControl;
+                list.SelectedIndex = list.Items.Count - 1;
+                MainWindow.Pump();
+
+                // The first room is the unit's own until a user picks another.
+                var picked = version.Rooms.OrderBy(r => r.ToString()).Last();
+                var unit = Assert.Single(version.AhuControlRooms);
+                Assert.Same(picked, unit.ControlRoom);
+                Assert.Equal(picked.ToString(), ((UltraGrid)view).Rows[0].Cells["UnboundRoom"].Text);
+                window.Navigate("Properties", "Rooms");
+                Assert.Equal(picked.ToString(), units().Rows[0].Cells["UnboundRoom"].Text);
+                Assert.Same(picked, unit.ControlRoom);
+            });
+        }
+
         // Mono hands a wheel turn on as plain MouseEventArgs, which the lists' wheel handlers took for HandledMouseEventArgs:
         // a user's wheel over a list while one of its drop-down cells was active faulted.
         [Fact]

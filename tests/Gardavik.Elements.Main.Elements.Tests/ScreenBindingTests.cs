@@ -31,7 +31,7 @@ namespace Gardavik.Elements.Main.Elements.Tests
         private static T Field<T>(Control screen, string name) where T : Control => MainWindow.Find<T>(screen).First(x => x.Name == name);
 
         /// <summary>The New button of the screen's list of library items or templates.</summary>
-        private static void New(Control screen) =>
+        internal static void New(Control screen) =>
             MainWindow.Find<ToolStrip>(MainWindow.Find<GridListControlBase>(screen).First(g => g.GetType().Name.StartsWith("LibraryItems") || g.GetType().Name.StartsWith("Aspects")))
                 .SelectMany(s => s.Items.Cast<ToolStripItem>()).First(i => i.Name == "New").PerformClick();
 

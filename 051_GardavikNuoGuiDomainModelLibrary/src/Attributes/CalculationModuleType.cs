@@ -187,7 +187,7 @@ namespace Gardavik.NuoGui.DomainModel.Library.Attributes
         EnergyEngineBasic = EpgCalculation,
         Design = HeatLossCalculation,
         Zone = HeatLossCalculation,
-        RoomEmission = EpgCalculation,
+        RoomEmission = BuildingSimulation,
         DynamicBuildingSimulationEngine = BuildingSimulation,
         VentilationModel = Ventilation,
         VentilationRoomBased = Ventilation,
