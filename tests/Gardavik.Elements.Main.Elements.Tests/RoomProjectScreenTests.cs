@@ -245,6 +245,8 @@ namespace Gardavik.Elements.Main.Elements.Tests
                     Assert.False(view.Rows[0].Cells["UnboundConstruction"].ReadOnly);
                 }
                 var list = (ComboBox)view.EditingControl;
+                // The drop-down showed no more of a name than the narrow cell does.
+                Assert.True(list.DropDownWidth > TextRenderer.MeasureText(construction.Name, list.Font).Width);
                 list.SelectedIndex = list.Items.IndexOf(construction.Name);
                 MainWindow.Pump();
 

@@ -50,6 +50,7 @@ namespace Infragistics.Win.UltraWinGrid
             if (e.Button == MouseButtons.Left && e.RowIndex >= 0 && CurrentCell != null && CurrentCell.RowIndex == e.RowIndex && CurrentCell.ColumnIndex == e.ColumnIndex
                 && ListOf(CurrentCell) != null && (IsCurrentCellInEditMode || BeginEdit(false)) && EditingControl is ValueListEditingControl editor)
             {
+                editor.FitDropDown();
                 editor.DroppedDown = true;
             }
         }
@@ -203,6 +204,9 @@ namespace Infragistics.Win.UltraWinGrid
             _picked = -1;
             _filling = false;
         }
+
+        /// <summary>The list is as wide as its widest text, never narrower than the cell (items alike but for their ends were cut alike).</summary>
+        internal void FitDropDown() => DropDownWidth = Math.Max(Width, Items.Cast<string>().Select(x => TextRenderer.MeasureText(x, Font).Width + SystemInformation.VerticalScrollBarWidth).DefaultIfEmpty(0).Max());
 
         protected override void OnSelectedIndexChanged(EventArgs e)
         {
