@@ -301,6 +301,8 @@ namespace Gardavik.Elements.Main.Elements.Tests
                 window.Navigate("Properties", "Rooms");
                 Assert.Equal(picked.ToString(), units().Rows[0].Cells["UnboundRoom"].Text);
                 Assert.Same(picked, unit.ControlRoom);
+                // The notice that no unit is controlled by a room stood over the unit's list, which held one.
+                Assert.Equal(0, MainWindow.Find<Control>(window.Screen).Single(c => c.Name == "tblNoControlRoomAhu").Height);
             });
         }
 
