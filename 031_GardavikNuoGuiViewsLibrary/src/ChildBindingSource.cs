@@ -50,6 +50,15 @@ namespace Gardavik.NuoGui.Views.Library
             };
             parent.PositionChanged += follow;
             parent.CurrentChanged += follow;
+            // A change of the current item's member (a template picked for an aspect changes its ActualData) is followed
+            // too, as Windows Forms' source follows its parent's CurrentItemChanged; Mono's parent raises only ItemChanged then.
+            parent.ListChanged += (sender, e) =>
+            {
+                if (e.ListChangedType == ListChangedType.ItemChanged && e.NewIndex == parent.Position)
+                {
+                    follow(sender, e);
+                }
+            };
         }
 
         /// <summary>

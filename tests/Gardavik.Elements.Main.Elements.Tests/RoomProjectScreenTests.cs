@@ -8,6 +8,7 @@ using Gardavik.NuoGui.DomainModel.Interfaces;
 using Gardavik.NuoGui.DomainModel.Library.UndoRedo;
 using Gardavik.NuoGui.DomainModel.ProjectModel;
 using Gardavik.NuoGui.DomainModel.ProjectModel.BuildingPartModel;
+using Gardavik.NuoGui.DomainModel.ProjectModel.OrganisationModel;
 using Gardavik.NuoGui.DomainModel.ProjectModel.VentilationModel;
 using Infragistics.Win.UltraWinEditors;
 using Infragistics.Win.UltraWinGrid;
@@ -113,11 +114,17 @@ namespace Gardavik.Elements.Main.Elements.Tests
         {
             WithRooms(window =>
             {
-                foreach (var kind in new[] { "RoomRequirements", "Organisation", "Organisation", "Architectural", "Ventilation", "Emission", "EmissionDhw" })
+                foreach (var kind in new[] { "RoomRequirements", "Organisation", "Architectural", "Ventilation", "Emission", "EmissionDhw", "Organisation" })
                 {
                     ScreenBindingTests.New(window.Navigate("Templates", kind));
                     MainWindow.Pump();
                 }
+                // The second organisation template's occupancy rate is set on its screen; the other templates' data differ from the room's too.
+                MainWindow.Find<UltraComboEditor>(window.Screen).Single(c => c.Name == "cmbOccupancyRate").Value = OccupancyLevel.B4;
+                var templates = window.Resolve<IProjectManager>().CurrentProjectVersion.Templates;
+                templates.RoomRequirementsTemplates.Single().Data.Conditions.DesignTemperaturesWinter.TemperatureDay = 18;
+                templates.ArchitecturalTemplates.Single().Data.Envelope.Facades.Extended.Constructions.IsRotated45Degrees = true;
+                templates.VentilationTemplates.Single().Data.Infiltration.FlowRateHeatLoss.Qv10 = 2.5;
                 var grid = MainWindow.Find<UltraGrid>(window.Navigate("Properties", "Rooms")).Single(g => g.Name == "grdRooms");
                 UltraTabControl Edit()
                 {
@@ -194,7 +201,6 @@ namespace Gardavik.Elements.Main.Elements.Tests
 
                 // Each tab's template box stood empty, whatever template the room followed: its presenter, which lists the
                 // project's templates of its kind, was never started. A template picked there is the room's, in the list too.
-                var templates = window.Resolve<IProjectManager>().CurrentProjectVersion.Templates;
                 ComboBox Box(string tab) => MainWindow.Find<UltraComboEditor>(tabs.Tabs[tab].TabPage).Single(c => c.Name == "cmbTemplate");
                 foreach (var kind in new (string Tab, IEnumerable<object> Templates)[] { ("Room requirements", templates.RoomRequirementsTemplates),
                     ("Organization", templates.OrganisationTemplates), ("Architectural", templates.ArchitecturalTemplates),
@@ -202,8 +208,20 @@ namespace Gardavik.Elements.Main.Elements.Tests
                 {
                     Assert.Equal(kind.Templates, Box(kind.Tab).Items.Cast<object>());
                 }
+                string Read(string tab, string name)
+                {
+                    var field = MainWindow.Find<Control>(tabs.Tabs[tab].TabPage).First(c => c.Name == name);
+                    return field is CheckBox box ? box.Checked.ToString() : MainWindow.Find<UltraGrid>(field).Select(g => g.Rows.Count.ToString()).SingleOrDefault() ?? field.Text;
+                }
+                void Follow(string tab)
+                {
+                    tabs.SelectedTab = tabs.Tabs[tab];
+                    MainWindow.ClickAt(MainWindow.Find<UltraCheckEditor>(tabs.SelectedTab.TabPage).Single(c => c.Name == "chkFollowTemplate"), new Point(5, 5));
+                    MainWindow.Pump();
+                }
                 tabs.SelectedTab = tabs.Tabs["Organization"];
-                MainWindow.ClickAt(MainWindow.Find<UltraCheckEditor>(tabs.SelectedTab.TabPage).Single(c => c.Name == "chkFollowTemplate"), new Point(5, 5));
+                var own = Read("Organization", "cmbOccupancyRate");
+                Follow("Organization");
                 Box("Organization").SelectedIndex = 1;
                 MainWindow.Pump();
                 var template = templates.OrganisationTemplates.ElementAt(1);
@@ -211,6 +229,23 @@ namespace Gardavik.Elements.Main.Elements.Tests
                 tabs = Edit();
                 Assert.Equal(template.Name, grid.Rows[0].Cells["Organisation"].Text);
                 Assert.Equal(template.Name, Box("Organization").Text);
+
+                // Each template tab's fields kept the room's own data after a pick, also on the screen opened again: Mono's binding
+                // source tells of its aspect's new ActualData only as a changed item, which the fields' source did not follow.
+                // Unticking Follow template shows the room's own data again.
+                foreach (var (tab, name, followed) in new[] { ("Organization", "cmbOccupancyRate", "B4"), ("Room requirements", "uneWinterCustomDay", "18.0"),
+                    ("Architectural", "chkFacadesTurnOrientationsOneEighth", "True"), ("Ventilation", "uneQv10", "2.500"), ("Emission", "lstEmissionDevices", "0") })
+                {
+                    tabs.SelectedTab = tabs.Tabs[tab];
+                    if (tab != "Organization")
+                    {
+                        own = Read(tab, name);
+                        Follow(tab);
+                    }
+                    Assert.Equal(followed, Read(tab, name));
+                    Follow(tab);
+                    Assert.Equal(own, Read(tab, name));
+                }
             });
         }
 
