@@ -135,6 +135,8 @@ namespace Gardavik.Elements.Main.Elements.Tests
                 }
 
                 var tabs = Edit();
+                // The Emission DHW tab, which the screen hides, showed: the tab control took a tab's Visible only when its tabs were made.
+                Assert.DoesNotContain("Emission DHW", tabs.Controls.OfType<ToolStrip>().Single().Items.Cast<ToolStripItem>().Where(i => i.Available).Select(i => i.Text));
                 tabs.SelectedTab = tabs.Tabs["Ventilation"];
                 MainWindow.Pump();
                 var page = tabs.SelectedTab.TabPage;

@@ -103,6 +103,14 @@ namespace Infragistics.Win.UltraWinTabControl
             foreach (ToolStripButton button in _strip.Items.OfType<ToolStripButton>())
                 button.Checked = button.Tag == _selectedTab;
         }
+
+        internal void OnTabVisibleChanged(UltraTab tab)
+        {
+            foreach (var button in _strip.Items.OfType<ToolStripButton>().Where(b => b.Tag == tab))
+                button.Visible = tab.Visible;
+            // Mono's strip, laid out for the change, moves a button from its overflow without placing it: a second layout does.
+            _strip.PerformLayout();
+        }
     }
 
     public class UltraTab
@@ -132,7 +140,20 @@ namespace Infragistics.Win.UltraWinTabControl
 
         public object Tag { get; set; }
 
-        public bool Visible { get; set; } = true;
+        private bool _visible = true;
+
+        /// <summary>A hidden tab's button leaves the strip.</summary>
+        public bool Visible
+        {
+            get => _visible;
+            set
+            {
+                if (_visible == value)
+                    return;
+                _visible = value;
+                TabControl?.OnTabVisibleChanged(this);
+            }
+        }
 
         public UltraTabControl TabControl { get; internal set; }
 
