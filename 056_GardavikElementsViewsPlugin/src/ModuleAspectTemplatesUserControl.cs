@@ -154,10 +154,16 @@ namespace Gardavik.Elements.Views.Plugin
 
 		/// <summary>
 		/// Mono's binding source tells no change of its current item when an empty list gets its first template, and its
-		/// bindings don't follow the current template's fields (a new template is named once it is in the list).
+		/// bindings don't follow the current template's fields (a new template is named once it is in the list). A new list
+		/// tells the change of its properties before its Reset, while Mono's currency manager still stands before the list
+		/// and has no current template to read: the Reset that follows tells it.
 		/// </summary>
 		private void BindingSourceItemsListChanged(object sender, ListChangedEventArgs e)
 		{
+			if (e.ListChangedType == ListChangedType.PropertyDescriptorChanged)
+			{
+				return;
+			}
 			BindingSourceItemsCurrentChanged(sender, e);
 			foreach (Binding binding in _grdAspectTemplates.BindingSource.CurrencyManager.Bindings)
 			{

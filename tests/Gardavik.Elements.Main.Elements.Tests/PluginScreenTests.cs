@@ -158,6 +158,13 @@ namespace Gardavik.Elements.Main.Elements.Tests
                 Assert.True(hard.Visible);
                 hard.Checked = !hard.Checked;
                 Assert.Equal(hard.Checked, template.Data.Data.GetType().GetProperty("HasHardObjects").GetValue(template.Data.Data));
+
+                // Opened again after another screen, it shows its template (reading the new list's current template
+                // faulted, and the fields stayed hidden).
+                window.Navigate("Templates", "RoomRequirements");
+                screen = Open(window, "Templates", "Reverberation time");
+                Assert.Equal(template.Name, MainWindow.Find<UltraTextEditor>(screen).Last(c => c.Name == "txtName").Value);
+                Assert.True(MainWindow.Find<UltraCheckEditor>(screen).Single(c => c.Name == "chkHasHardObjects").Visible);
             }
         }
 
