@@ -87,6 +87,34 @@ namespace Gardavik.Elements.Main.Elements.Tests
             });
         }
 
+        // Opened again, a schedule's hours showed empty (its list's row was made current while the list was bound, before
+        // the screen listened for it), and an hour set there wrote the empty hours over the schedule.
+        [Fact]
+        public void AScheduleOpenedAgainShowsAndKeepsItsHours()
+        {
+            WithNewProject(window =>
+            {
+                New(window.Navigate("Tools", "TimeScheduleInstallation"));
+                MainWindow.Pump();
+                Action<int> set = hour =>
+                {
+                    var grid = Field<DataGridView>(window.Screen, "grdTimeSchedule");
+                    grid.ClearSelection();
+                    grid.Rows[0].Cells[hour].Selected = true;
+                    MainWindow.Press(window.Screen, "Day operation");
+                };
+                set(9);
+                window.Navigate("Tools", "Materials");
+                window.Navigate("Tools", "TimeScheduleInstallation");
+
+                Assert.Equal(System.Drawing.Color.Lime.ToArgb(), Field<DataGridView>(window.Screen, "grdTimeSchedule").Rows[0].Cells[9].Style.BackColor.ToArgb());
+                Assert.Equal("Average: 1 %", Field<Control>(window.Screen, "lblAveragePercentage").Text);
+                set(10);
+                var hours = window.Resolve<IProjectManager>().CurrentProjectVersion.Libraries.OperationModeScheduleLibrary.Single().GetScheduleDataArray();
+                Assert.Equal(new[] { 100, 100 }, new[] { hours[0, 8], hours[0, 9] });
+            });
+        }
+
         [Fact]
         public void ChainsThroughListMembersOpenAndFollowTheNewTemplate()
         {

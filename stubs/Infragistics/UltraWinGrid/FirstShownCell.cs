@@ -1,4 +1,5 @@
 // Stand-in for the Infragistics grid's first active cell: the cell of the column shown first, at the left edge of the grid.
+using System;
 using System.Linq;
 using System.Windows.Forms;
 
@@ -15,11 +16,26 @@ namespace Infragistics.Win.UltraWinGrid
         /// visible column by index there, which the stand-in may show far to the right at the position the code gives it: the
         /// building parts list opened scrolled sideways to an aspect column, and Return scrolled to it again.
         /// </summary>
-        private void ActivateFirstShownCell()
+        /// <param name="bound">The list was just bound: its row is told activated once the code that bound it has run, as the real
+        /// grid activates a bound list's row when it shows it (the library items' screens listen for it after binding their list,
+        /// to show the item's time schedule: opened again, Installation hours showed no hours).</param>
+        private void ActivateFirstShownCell(bool bound = false)
         {
             if (CurrentCell == null && _rowsManager != null && _rowsManager.Position >= 0 && _rowsManager.Position < base.Rows.Count)
             {
-                CurrentCell = FirstShownCell(base.Rows[_rowsManager.Position]);
+                DataGridViewCell cell = FirstShownCell(base.Rows[_rowsManager.Position]);
+                if (bound && cell != null && IsHandleCreated)
+                {
+                    _activeRowIndex = cell.RowIndex;
+                    BeginInvoke((Action)(() =>
+                    {
+                        if (CurrentCell?.RowIndex == cell.RowIndex)
+                        {
+                            AfterRowActivate?.Invoke(this, EventArgs.Empty);
+                        }
+                    }));
+                }
+                CurrentCell = cell;
             }
         }
     }

@@ -398,7 +398,7 @@ namespace Infragistics.Win.UltraWinGrid
                 }
             }
             FollowBoundList();
-            ActivateFirstShownCell();
+            ActivateFirstShownCell(bound: true);
             FitColumns();
         }
 
