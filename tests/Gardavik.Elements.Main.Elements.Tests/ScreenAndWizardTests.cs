@@ -76,6 +76,23 @@ namespace Gardavik.Elements.Main.Elements.Tests
                     MainWindow.Pump();
                     Assert.Empty(MainWindow.Find<Control>(unit).Where(c => c.Visible && c.TabStop && !(c is Panel) && InView(c, unit).Width < Math.Min(8, c.Width)).Select(c => c.Name));
                 }
+
+                // Templates wider than their screens, opened again and a name typed into them, show their fields (Mono scrolled
+                // anew to the active field at each layout, measuring it in its own table, and the view moved beyond the fields).
+                ScreenBindingTests.New(window.Navigate("Templates", "Ventilation"));
+                foreach (var kind in new[] { "Ventilation", "Architectural" })
+                {
+                    window.Navigate("Tools", "AirHandling");
+                    var template = window.Navigate("Templates", kind);
+                    Func<Control> field = () => MainWindow.Find<Control>(template).Single(c => c.Name == "txtName" && c.Visible);
+                    Assert.Equal(field().RectangleToScreen(field().ClientRectangle).Left, InView(field(), window.Form.ActiveMdiChild).Left);
+                    field().Select();
+                    field().Text += "a";
+                    MainWindow.Pump();
+                    field().Text += "b";
+                    MainWindow.Pump();
+                    Assert.Equal(field().RectangleToScreen(field().ClientRectangle).Left, InView(field(), window.Form.ActiveMdiChild).Left);
+                }
             }
         }
 

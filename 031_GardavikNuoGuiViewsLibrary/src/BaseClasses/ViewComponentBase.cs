@@ -54,6 +54,12 @@ namespace Gardavik.NuoGui.Views.Library.BaseClasses
 
         public bool ShowLabelOnEmpty { private get; set; } = true;
 
+        protected override void OnLayout(LayoutEventArgs e) => ScrollPlace.Keep(this, () => base.OnLayout(e));
+
+        protected override void OnSizeChanged(System.EventArgs e) => ScrollPlace.Keep(this, () => base.OnSizeChanged(e));
+
+        protected override void OnVisibleChanged(System.EventArgs e) => ScrollPlace.Keep(this, () => base.OnVisibleChanged(e));
+
         public ControlGroupList ViewControlGroups { protected get; set; }
         protected ControlContainer ViewControlContainer { get; }
 

@@ -18,6 +18,7 @@ namespace Gardavik.NuoGui.Views.GuiComponents.Forms
     using Gardavik.NuoGui.DomainModel.Library.Attributes;
     using Gardavik.NuoGui.DomainModel.Library.DomainObject;
     using Gardavik.NuoGui.Views.Library;
+    using Gardavik.NuoGui.Views.Library.BaseClasses;
 
     public class BindingControlSet
     {
@@ -186,6 +187,12 @@ namespace Gardavik.NuoGui.Views.GuiComponents.Forms
 
             base.Dispose(disposing);
         }
+
+        protected override void OnLayout(LayoutEventArgs e) => ScrollPlace.Keep(this, () => base.OnLayout(e));
+
+        protected override void OnSizeChanged(EventArgs e) => ScrollPlace.Keep(this, () => base.OnSizeChanged(e));
+
+        protected override void OnVisibleChanged(EventArgs e) => ScrollPlace.Keep(this, () => base.OnVisibleChanged(e));
 
         protected bool ModuleIsLicensedAndActive(CalculationModuleType calculationModuleType)
         {
