@@ -167,6 +167,15 @@ namespace Gardavik.Elements.Main.Elements.Tests
                 MainWindow.Find<ToolStrip>(tabs.SelectedTab.TabPage).SelectMany(s => s.Items.Cast<ToolStripItem>()).First(i => i.Text == "Add a persons user type").PerformClick();
                 MainWindow.Pump();
                 Assert.True(MainWindow.Find<Control>(tabs.SelectedTab.TabPage).Single(c => c.Name == "pnlIntenalHeatGainGroup").Height > 50);
+                // Showing the tab set the room's occupancy rate B3 (and a template's on its screen) to B1: the binding took back
+                // the B1 it had put into the 1-to-2 scale's box, whose setter sets every scale.
+                Assert.Equal(OccupancyLevel.B3, ((Room)grid.Rows[0].ListObject).Organisation.ActualData.OccupancyLevel);
+                Assert.Equal("B3", MainWindow.Find<UltraComboEditor>(tabs.SelectedTab.TabPage).Single(c => c.Name == "cmbOccupancyRate").Text);
+                Assert.Equal(OccupancyLevel.B3, templates.OrganisationTemplates.First().Data.OccupancyLevel);
+                var rate = MainWindow.Find<UltraComboEditor>(tabs.SelectedTab.TabPage).Single(c => c.Name == "cmbOccupancyRate");
+                rate.SelectedIndex = rate.Items.Cast<Infragistics.Win.ValueListItem>().ToList().FindIndex(i => i.DisplayText == "B2");
+                MainWindow.Pump();
+                Assert.Equal(OccupancyLevel.B2, ((Room)grid.Rows[0].ListObject).Organisation.ActualData.OccupancyLevel);
                 // Its heat gain rows' icon column took a share of the list's width (about 230 px) where the code gives it 25, and
                 // stood twice; the name column takes the rest.
                 var rows = (DataGridView)MainWindow.Find<UltraGrid>(tabs.SelectedTab.TabPage).Single(g => ((DataGridView)g).Columns.Contains("IhgName"));

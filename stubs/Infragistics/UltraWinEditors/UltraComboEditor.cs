@@ -21,7 +21,26 @@ namespace Infragistics.Win.UltraWinEditors
 
         public event EventHandler SelectionChanged;
 
-        public event EventHandler ValueChanged;
+        private EventHandler _valueChanged;
+
+        /// <summary>The binding that has formatted a value to set, and the one setting it now.</summary>
+        private Binding _formatting, _setting;
+
+        /// <summary>Windows Forms' binding takes no value back from the editor while it sets the editor itself; Mono's takes back
+        /// at once, through ValueChanged, what it has just set, so a value whose setter sets others too (one occupancy scale sets
+        /// every scale) changed the data just by being shown. Mono's binding formats a value right before it sets it: the binding
+        /// that formatted the value hears nothing of the change it makes; the other handlers do, and a value set by other code or
+        /// picked by a user reaches every binding.</summary>
+        public event EventHandler ValueChanged
+        {
+            add
+            {
+                _valueChanged += value;
+                if (value?.Target is Binding binding)
+                    binding.Format += (sender, e) => _formatting = binding;
+            }
+            remove => _valueChanged -= value;
+        }
 
         public ValueList ValueList { get; } = new ValueList();
 
@@ -90,7 +109,20 @@ namespace Infragistics.Win.UltraWinEditors
         public object Value
         {
             get => SelectedItem?.DataValue;
-            set => SelectedIndex = DataSource != null ? FindBoundIndex(value) : Items.ToList().FindIndex(x => Equals(x.DataValue, value) || x.DataValue?.ToString() == value?.ToString());
+            set
+            {
+                var setting = _setting;
+                _setting = _formatting;
+                _formatting = null;
+                try
+                {
+                    SelectedIndex = DataSource != null ? FindBoundIndex(value) : Items.ToList().FindIndex(x => Equals(x.DataValue, value) || x.DataValue?.ToString() == value?.ToString());
+                }
+                finally
+                {
+                    _setting = setting;
+                }
+            }
         }
 
         private int FindBoundIndex(object value)
@@ -156,8 +188,9 @@ namespace Infragistics.Win.UltraWinEditors
             base.OnSelectedIndexChanged(e);
             if (!_connectingUnselected)
                 SelectionChanged?.Invoke(this, EventArgs.Empty);
-            if (!_connectingDataSource)
-                ValueChanged?.Invoke(this, EventArgs.Empty);
+            if (!_connectingDataSource && _valueChanged != null)
+                foreach (var handler in _valueChanged.GetInvocationList().Where(x => _setting == null || x.Target != _setting))
+                    ((EventHandler)handler)(this, EventArgs.Empty);
         }
     }
 }
