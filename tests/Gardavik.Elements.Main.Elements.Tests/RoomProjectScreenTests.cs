@@ -300,6 +300,16 @@ namespace Gardavik.Elements.Main.Elements.Tests
                 Assert.Equal(construction.Name, grid.Rows[0].Cells["UnboundConstruction"].Text);
                 Assert.Equal(rooms, grid.Rows.Select(r => r.Cells["UnboundRoom"].Text));
                 Assert.All(grid.Rows, r => Assert.NotEmpty(r.Cells["UnboundSurface"].Text));
+
+                // Envelope area drew a bar per construction type with neither its type nor its area, so none could be read.
+                var area = double.Parse(grid.Rows[0].Cells["UnboundSurface"].Text).ToString("00.##");
+                PluginScreenTests.Open(window, "Results", "Envelope area");
+                var chart = MainWindow.Find<Infragistics.Win.UltraWinChart.UltraChart>(window.Screen).Single();
+                var labels = new List<string>();
+                chart.FillSceneGraph += (sender, e) => labels.AddRange(e.SceneGraph.OfType<Infragistics.UltraChart.Core.Primitives.Text>().Select(t => t.Value));
+                chart.GetImage(chart.Width, chart.Height).Dispose();
+                Assert.Contains("Wall\n" + area, labels);
+                Assert.Equal(7, labels.Count(l => l.EndsWith("\n00")));
             });
         }
 

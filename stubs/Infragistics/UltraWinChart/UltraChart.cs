@@ -1,4 +1,4 @@
-// Stand-in for the Infragistics chart control: draws the numbers of its data table plainly (scatter points, or one bar per value).
+// Stand-in for the Infragistics chart control: draws the numbers of its data table plainly (scatter points, or one bar per value with its item and value).
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -144,6 +144,7 @@ namespace Infragistics.Win.UltraWinChart
             g.DrawLine(Pens.Black, area.Left, area.Top, area.Left, area.Bottom);
             double minX, maxX, minY, maxY;
             var table = DataSource as DataTable;
+            var labels = new List<Infragistics.UltraChart.Core.Primitives.Primitive>();
             if (CompositeChart.ChartLayers.Any(l => l.Series.Any()))
             {
                 DrawComposite(g, area, out minX, out maxX, out minY, out maxY);
@@ -159,7 +160,7 @@ namespace Infragistics.Win.UltraWinChart
             }
             else
             {
-                DrawBars(g, area, table, out minX, out maxX, out minY, out maxY);
+                DrawBars(g, area, table, labels, out minX, out maxX, out minY, out maxY);
             }
 
             // The chart's own primitives (its context and axis lines) lead the scene graph; custom layers insert after them.
@@ -169,6 +170,7 @@ namespace Infragistics.Win.UltraWinChart
                 new Infragistics.UltraChart.Core.Primitives.Line(new Point(area.Left, area.Bottom), new Point(area.Right, area.Bottom)),
                 new Infragistics.UltraChart.Core.Primitives.Line(new Point(area.Left, area.Top), new Point(area.Left, area.Bottom))
             };
+            sceneGraph.AddRange(labels);
             var grid = new Hashtable
             {
                 ["X"] = new MappedAxis(minX, maxX, area.Left, area.Right),
@@ -285,15 +287,19 @@ namespace Infragistics.Win.UltraWinChart
             }
         }
 
-        private void DrawBars(Graphics g, Rectangle area, DataTable table, out double minX, out double maxX, out double minY, out double maxY)
+        /// <summary>One bar per value, each labelled above with its item (its column's caption) and its value in the format of the value axis' labels.</summary>
+        private void DrawBars(Graphics g, Rectangle area, DataTable table, List<Infragistics.UltraChart.Core.Primitives.Primitive> labels, out double minX, out double maxX, out double minY, out double maxY)
         {
             var columns = table.Columns.Cast<DataColumn>().Where(c => c.DataType != typeof(string)).ToArray();
             var values = table.Rows.Cast<DataRow>().SelectMany(row => columns.Select(c => ToDouble(row[c]) ?? 0)).ToArray();
             minX = 0;
             maxX = Math.Max(values.Length, 1);
             Range(Axis.Y, values, out var min, out var max);
+            var font = Axis.X.Labels.Font ?? Font;
+            var label = Axis.X.Labels.Visible && area.Height > 4 * font.Height ? 2 * font.Height : 0;
+            var format = System.Text.RegularExpressions.Regex.Match(Axis.X.Labels.ItemFormatString ?? string.Empty, "<DATA_VALUE:([^>]*)>").Groups[1].Value;
             minY = min;
-            maxY = max;
+            maxY = min + (max - min) * area.Height / (area.Height - label);
             if (values.Length == 0)
             {
                 return;
@@ -302,10 +308,20 @@ namespace Infragistics.Win.UltraWinChart
             var width = (float)area.Width / values.Length;
             for (var i = 0; i < values.Length; i++)
             {
-                var height = (float)((values[i] - min) / (max - min) * area.Height);
+                var height = (float)((values[i] - min) / (max - min) * (area.Height - label));
                 using (var brush = new SolidBrush(SeriesColor(i)))
                 {
                     g.FillRectangle(brush, area.Left + i * width + 1, area.Bottom - height, Math.Max(width - 2, 1), height);
+                }
+
+                if (label > 0)
+                {
+                    var text = new Infragistics.UltraChart.Core.Primitives.Text(Point.Empty, columns[i % columns.Length].Caption + "\n" + values[i].ToString(format));
+                    var size = g.MeasureString(text.Value, font);
+                    text.Location = new Point((int)(area.Left + i * width + (width - size.Width) / 2), (int)(area.Bottom - height - size.Height));
+                    text.LabelStyle.Font = font;
+                    text.LabelStyle.FontColor = Axis.X.Labels.FontColor;
+                    labels.Add(text);
                 }
             }
         }
