@@ -86,6 +86,17 @@ namespace Gardavik.Elements.Main.Elements.Tests
                     view.DrawToBitmap(shot, new System.Drawing.Rectangle(System.Drawing.Point.Empty, view.Size));
                     Assert.Equal(System.Drawing.Color.Gray.ToArgb(), shot.GetPixel(cell.X + cell.Width / 2, cell.Y + cell.Height / 2).ToArgb());
                 }
+
+                // Scrolled to its end, the list shows its last column, a plug-in's aspect, in full: Mono's grid added up the hidden
+                // columns' widths too, in the order of their index, and left the last ones out of sight.
+                var bar = view.Controls.OfType<HScrollBar>().Single();
+                for (var i = 0; i < 3; i++)
+                {
+                    MainWindow.ClickAt(bar, new Point(bar.Width - 25, bar.Height / 2));
+                }
+                var last = view.Columns.Cast<DataGridViewColumn>().Where(c => c.Visible).OrderBy(c => c.DisplayIndex).Last();
+                var shown = view.GetColumnDisplayRectangle(last.Index, false);
+                Assert.True(shown.Width == last.Width && shown.Right <= view.ClientSize.Width, $"{last.HeaderText} at {shown}");
             });
         }
 

@@ -32,6 +32,7 @@ namespace Infragistics.Win.UltraWinGrid
             Rows = new RowsCollection(this);
             Selected = new Selected(this);
             HookListFormatting();
+            HookSideScrolling();
         }
 
         public event AfterSelectChangeEventHandler AfterSelectChange;
