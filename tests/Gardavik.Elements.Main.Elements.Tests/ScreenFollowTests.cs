@@ -70,6 +70,16 @@ namespace Gardavik.Elements.Main.Elements.Tests
                 Assert.Equal(material.Name, name.Text);
                 name.Text = "Brick";
                 Assert.Equal("Brick", material.Name);
+
+                // Its list showed the conductivity it had until another row was selected: the screen's refresh of its list on a
+                // change of the material's data never reached the grid.
+                MainWindow.Pump();
+                var grid = (DataGridView)MainWindow.Find<UltraGrid>(list).Single();
+                var shown = new System.Collections.Generic.List<object>();
+                grid.CellPainting += (sender, e) => shown.Add(e.RowIndex == 0 && e.ColumnIndex == grid.Columns["HeatConductivity"].Index ? e.FormattedValue : null);
+                MainWindow.Find<UltraNumericEditor>(screen).Single(c => c.Name == "uneThermalConduction").Value = 0.9;
+                MainWindow.Pump();
+                Assert.Contains("0.900", shown);
             });
         }
 
