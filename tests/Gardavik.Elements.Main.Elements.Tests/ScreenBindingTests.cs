@@ -74,6 +74,9 @@ namespace Gardavik.Elements.Main.Elements.Tests
         {
             WithNewProject(window =>
             {
+                New(window.Navigate("Tools", "Materials"));
+                MainWindow.Pump();
+                Field<UltraNumericEditor>(window.Screen, "uneThermalConduction").Value = 0.9;
                 foreach (var tool in new[] { "Distribution", "DistributionDhw", "AirHandling", "Constructions" })
                 {
                     Assert.EndsWith("OperationsUserControl", window.Navigate("Tools", tool).GetType().Name);
@@ -84,6 +87,12 @@ namespace Gardavik.Elements.Main.Elements.Tests
 
                 var layers = MainWindow.Find<UltraGrid>(window.Screen).Single(g => g.Parent.Parent.GetType().Name == "ConstructionLayerGridListUserControl");
                 Assert.Equal("####0", layers.DisplayLayout.Bands[0].Columns["Thickness"].Format);
+
+                // A layer of the material, given by its conductivity: its masked cells showed neither their format nor, for the
+                // material's resistance that it lacks, their null text.
+                MainWindow.Find<ToolStrip>(layers.Parent.Parent).SelectMany(s => s.Items.Cast<ToolStripItem>()).First(i => i.Name == "New").PerformClick();
+                MainWindow.Pump();
+                Assert.Equal(new[] { "-", "0.900" }, new[] { "HeatResistanceMaterial", "HeatConductivityMaterial" }.Select(x => layers.Rows[0].Cells[x].Text));
             });
         }
 
