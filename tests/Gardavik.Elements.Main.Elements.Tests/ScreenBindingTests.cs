@@ -89,10 +89,17 @@ namespace Gardavik.Elements.Main.Elements.Tests
                 Assert.Equal("####0", layers.DisplayLayout.Bands[0].Columns["Thickness"].Format);
 
                 // A layer of the material, given by its conductivity: its masked cells showed neither their format nor, for the
-                // material's resistance that it lacks, their null text.
+                // material's resistance that it lacks, their null text; the summary stood taller than the Result box, which
+                // showed its last captions and none of the values.
                 MainWindow.Find<ToolStrip>(layers.Parent.Parent).SelectMany(s => s.Items.Cast<ToolStripItem>()).First(i => i.Name == "New").PerformClick();
                 MainWindow.Pump();
                 Assert.Equal(new[] { "-", "0.900" }, new[] { "HeatResistanceMaterial", "HeatConductivityMaterial" }.Select(x => layers.Rows[0].Cells[x].Text));
+                var summary = Field<Control>(window.Screen, "ugbSummary");
+                Assert.True(summary.Parent.ClientRectangle.Contains(summary.Bounds));
+                Assert.All(summary.Controls.Cast<Control>(), x => Assert.True(summary.ClientRectangle.Contains(x.Bounds), x.Name));
+                var rc = Field<Control>(window.Screen, "lblLayersSummaryRcValue");
+                Assert.Equal("0.11 m²·K/W", rc.Text);
+                Assert.Equal(Field<Control>(window.Screen, "lblLayersSummaryRc").Top, rc.Top);
             });
         }
 
