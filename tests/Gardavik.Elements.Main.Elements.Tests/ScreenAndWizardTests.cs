@@ -66,6 +66,10 @@ namespace Gardavik.Elements.Main.Elements.Tests
                 node = MainWindow.Find<TreeView>(window.Form).SelectMany(t => t.Nodes.Cast<TreeNode>()).First(n => n.Text == "Principal");
                 var addition = MainWindow.Find<Control>(window.Navigate("ProjectData", node.Name)).Single(c => c.Name == "txtVisitorNrAddition");
                 Assert.Equal(addition.ClientSize, InView(addition, addition.Parent.Parent.Parent).Size);
+                // Its e-mail address is kept when the user comes back (the address box told its binding of no change).
+                MainWindow.Find<TextBox>(MainWindow.Find<Control>(window.Screen).Single(c => c.Name == "txtGeneralEmail")).Single().Text = "info@example.org";
+                window.Navigate("ProjectData", "ProjectData");
+                Assert.Equal("info@example.org", MainWindow.Find<TextBox>(MainWindow.Find<Control>(window.Navigate("ProjectData", node.Name)).Single(c => c.Name == "txtGeneralEmail")).Single().Text);
 
                 // An air handling unit and an architectural template, wider than their screens: every field lies in the screen's scrolling area.
                 foreach (var item in new[] { "Tools/AirHandling/AirHandlingUserControl", "Templates/Architectural/ArchitecturalUserControl" }.Select(x => x.Split('/')))
@@ -371,6 +375,10 @@ namespace Gardavik.Elements.Main.Elements.Tests
                 Assert.False((bool)row.Cells["IsActivated"].Value);
                 var results = MainWindow.Find<UltraExplorerBar>(window.Form).Single().Groups["Results"].Container;
                 Assert.DoesNotContain(MainWindow.Find<TreeView>(results).SelectMany(t => t.Nodes.Cast<TreeNode>()), n => n.Text == "Cooling need");
+
+                // The building simulation's GIW check is kept in the project's settings (the box was bound to nothing).
+                MainWindow.Find<CheckBox>(window.Screen).Single(c => c.Name == "chkBsCalculationChecksGiwRequirements").Checked = true;
+                Assert.True(window.Resolve<IProjectManager>().CurrentProjectVersion.Settings.BuildingSimulationSettings.CalculationChecksGiwRequirements);
             }
         }
 

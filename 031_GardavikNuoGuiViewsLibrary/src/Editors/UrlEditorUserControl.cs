@@ -58,6 +58,11 @@ namespace Gardavik.NuoGui.Views.Library.Editors
             set { this.txtUrl.UnderlineLinks = value; }
         }
 
+        /// <summary>
+        /// Raised when the URL text changes, so that a binding of <see cref="Url"/> takes the user's edit.
+        /// </summary>
+        public event EventHandler UrlChanged;
+
         [Description("Returns or sets the URL text.")]
         [Category("User control")]
         [Browsable(true)]
@@ -180,6 +185,7 @@ namespace Gardavik.NuoGui.Views.Library.Editors
             this.txtUrl.WrapText = false;
             this.txtUrl.EditorButtonClick += this.TxtUrlOnEditorButtonClick;
             this.txtUrl.Leave += this.TxtUrlOnLeave;
+            this.txtUrl.TextChanged += (sender, e) => this.UrlChanged?.Invoke(this, e);
 
             // UrlEditorUserControl
             this.AutoScaleDimensions = new SizeF(8f, 16f);

@@ -132,6 +132,8 @@ namespace Gardavik.NuoGui.Views.GuiComponents.ProjectView
                     new ControlSet(new ControlInfo(chkSaveResultsInProject, nameof(ProjectSettings.SaveResultsInProject))),
                     new ControlSet(new ControlInfo(chkEnableFlexibleReports, nameof(ProjectSettings.EnableFlexibleReports)))),
                 new ControlSet(egbModulesSettings,
+                    new ControlSet(new ControlInfo(chkBsInfiltrationVentilationIsOnRoomLevel, nameof(ProjectSettings.BuildingSimulationSettings) + "." + nameof(BuildingSimulationSettings.InfiltrationVentilationIsOnRoomLevel))),
+                    new ControlSet(new ControlInfo(chkBsCalculationChecksGiwRequirements, nameof(ProjectSettings.BuildingSimulationSettings) + "." + nameof(BuildingSimulationSettings.CalculationChecksGiwRequirements))),
                     new ControlSet(new ControlInfo(chkBsUseShading, nameof(ProjectSettings.UseShading))),
                     new ControlSet(new ControlInfo(chkBsUseShadingByBuildingPartShadingStructures, nameof(ProjectSettings.UseShadingByBuildingPartShadingStructures))),
                     new ControlSet(new ControlInfo(chkBsUseShadingBySunkenWindows, nameof(ProjectSettings.UseShadingBySunkenWindows))),
