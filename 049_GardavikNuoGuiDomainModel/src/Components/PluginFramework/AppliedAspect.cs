@@ -413,7 +413,7 @@ namespace Gardavik.NuoGui.DomainModel.Components.PluginFramework
         #region BackwardsCompatibility
 
         [Persistence(false)]
-        public virtual object Data => Actual.Data;
+        public virtual object Data => Actual?.Data;
 
         public virtual object GetData(Variant variant)
         {
