@@ -134,6 +134,9 @@ namespace Gardavik.Elements.Main.Elements.Tests
             {
                 Assert.Equal("RoomListUserControl", window.Navigate("Properties", "Rooms").GetType().Name);
                 Assert.Equal("CalculationControlPanelUserControl", window.Navigate("Results", "CalculationControlPanel").GetType().Name);
+                // The variant's fields have their captions.
+                var variants = window.Navigate("ProjectData", "Variants");
+                Assert.Equal(new[] { "Name", "Description", "Creation date" }, new[] { "ultraLabelName", "ultraLabelDescription", "ultraLabelCreationDate" }.Select(n => MainWindow.Find<Control>(variants).Single(c => c.Name == n).Text));
             }
         }
 
@@ -146,12 +149,24 @@ namespace Gardavik.Elements.Main.Elements.Tests
                 MainWindow.Find<TextBox>(window.Screen).Single(x => x.Name == "txtName").Text = "Villa";
                 Assert.EndsWith("Villa", window.Form.Text);
 
+                // The Undo drop-down lists the step at its list's own size (Mono's host gave it 66 x 22 pixels).
+                var undo = MainWindow.Find<ToolStrip>(window.Form).SelectMany(s => s.Items.Cast<ToolStripItem>()).OfType<ToolStripDropDownButton>().Single(i => i.Name == "Undo");
+                undo.ShowDropDown();
+                var list = ((ToolStripControlHost)undo.DropDownItems[0]).Control;
+                Assert.Equal("Change Name", ((Gardavik.NuoGui.Views.Library.UndoRedo.UndoRedoListUserControl)list).Commands.First());
+                Assert.True(list.Height > 100);
+                undo.HideDropDown();
+
                 Assert.True(window.Click("Undo"));
                 Assert.Equal("New project", project.Name);
                 Assert.EndsWith("New project", window.Form.Text);
+                // The screen shows the undone name (Mono's binding read no change of the project into its field).
+                var name = MainWindow.Find<TextBox>(window.Screen).Single(x => x.Name == "txtName");
+                Assert.Equal("New project", name.Text);
 
                 Assert.True(window.Click("Redo"));
                 Assert.Equal("Villa", project.Name);
+                Assert.Equal("Villa", name.Text);
             }
         }
 

@@ -9,6 +9,11 @@ namespace Infragistics.Win.UltraWinEditors
     {
         public event EventHandler CheckedValueChanged;
 
+        public UltraCheckEditor()
+        {
+            BoundValueFollowing.Follow(this);
+        }
+
         /// <summary>Raised before a click changes the check state; cancelling keeps the state.</summary>
         public event CancelEventHandler BeforeCheckStateChanged;
 

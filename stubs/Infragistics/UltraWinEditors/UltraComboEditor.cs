@@ -10,6 +10,7 @@ namespace Infragistics.Win.UltraWinEditors
     {
         public UltraComboEditor()
         {
+            BoundValueFollowing.Follow(this);
             if (WheelTurn != null)
                 MouseWheel -= (MouseEventHandler)Delegate.CreateDelegate(typeof(MouseEventHandler), this, WheelTurn);
             ValueList.ValueListItems.Changed += (sender, e) =>

@@ -9,6 +9,11 @@ namespace Infragistics.Win.UltraWinEditors
     {
         private string _formatString;
 
+        public UltraDateTimeEditor()
+        {
+            BoundValueFollowing.Follow(this);
+        }
+
         public char PromptChar { get; set; }
 
         public Appearance Appearance { get; set; } = new Appearance();

@@ -15,6 +15,7 @@ namespace Infragistics.Win.UltraWinEditors
         {
             Minimum = decimal.MinValue;
             Maximum = decimal.MaxValue;
+            BoundValueFollowing.Follow(this);
         }
 
         public NumericType NumericType { get; set; }

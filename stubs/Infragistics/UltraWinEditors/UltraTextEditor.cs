@@ -9,6 +9,11 @@ namespace Infragistics.Win.UltraWinEditors
     {
         public event EventHandler ValueChanged;
 
+        public UltraTextEditor()
+        {
+            BoundValueFollowing.Follow(this);
+        }
+
         public bool AlwaysInEditMode { get; set; }
 
         public ScrollBars Scrollbars

@@ -148,12 +148,31 @@ namespace Infragistics.Win.UltraWinToolbars
                 if (Control != null)
                 {
                     Control.Visible = true;
-                    button.DropDownItems.Add(new ToolStripControlHost(Control));
+                    button.DropDownItems.Add(new ControlHost(Control));
                 }
             };
             button.Click += (sender, e) => manager.OnToolClick(this);
             SharedProps.Add(button);
             return button;
+        }
+
+        /// <summary>Hosts the control at its own size (Mono's host measured a user control by its content and gave the
+        /// undo list 66 x 22 pixels, in which no entry showed).</summary>
+        private sealed class ControlHost : ToolStripControlHost
+        {
+            private readonly Size _size;
+
+            public ControlHost(Control control) : this(control, control.Size)
+            {
+            }
+
+            private ControlHost(Control control, Size size) : base(control)
+            {
+                _size = size;
+                Size = size;
+            }
+
+            public override Size GetPreferredSize(Size constrainingSize) => _size;
         }
     }
 }
