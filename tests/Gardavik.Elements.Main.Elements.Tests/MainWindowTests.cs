@@ -167,6 +167,14 @@ namespace Gardavik.Elements.Main.Elements.Tests
                 Assert.True(window.Click("Redo"));
                 Assert.Equal("Villa", project.Name);
                 Assert.Equal("Villa", name.Text);
+
+                // Edit > Undo takes it back again and closes the menu (Mono's menu stayed open over the screen).
+                var edit = MainWindow.Find<ToolStrip>(window.Form).SelectMany(s => s.Items.Cast<ToolStripItem>()).OfType<ToolStripDropDownItem>().First(i => i.Name == "Edit");
+                edit.ShowDropDown();
+                edit.DropDownItems.Cast<ToolStripItem>().First(i => i.Name == "Undo").PerformClick();
+                MainWindow.Pump();
+                Assert.False(edit.DropDown.Visible);
+                Assert.Equal("New project", name.Text);
             }
         }
 

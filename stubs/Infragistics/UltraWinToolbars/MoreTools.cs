@@ -151,7 +151,12 @@ namespace Infragistics.Win.UltraWinToolbars
                     button.DropDownItems.Add(new ControlHost(Control));
                 }
             };
-            button.Click += (sender, e) => manager.OnToolClick(this);
+            button.Click += (sender, e) =>
+            {
+                // A click in a menu (Edit > Undo) closes the menu, as a menu entry's does (Mono's menu stayed open).
+                (button.Owner as ToolStripDropDown)?.Close(ToolStripDropDownCloseReason.ItemClicked);
+                manager.OnToolClick(this);
+            };
             SharedProps.Add(button);
             return button;
         }
