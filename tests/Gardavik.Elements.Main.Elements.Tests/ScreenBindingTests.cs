@@ -72,6 +72,8 @@ namespace Gardavik.Elements.Main.Elements.Tests
                 Assert.Equal(-12.0, (double)version.Environment.Climate.ClimateHeatLossCalculation.DesignOutsideTemperatureWinter);
 
                 var daysOff = Field<UltraCheckEditor>(window.Navigate("ProjectData", "Calendar"), "chkHasDaysOffAndHolidays");
+                // Without a climate file the calendar tells why its days off are locked, in words (it read "Pr cit summary data missing.").
+                Assert.Contains("Climate summary data missing.", window.Messages);
                 daysOff.Checked = !daysOff.Checked;
                 Assert.Equal(daysOff.Checked, version.CalendarLibraryItem.Data.HasDaysOffAndHolidays);
             });
