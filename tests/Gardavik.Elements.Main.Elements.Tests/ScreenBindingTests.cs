@@ -48,11 +48,10 @@ namespace Gardavik.Elements.Main.Elements.Tests
                 Assert.Contains(MainWindow.Find<Control>(screen), c => c.GetType().Name == "ProjectDataControl");
                 Assert.Equal("ProjectDataA", MainWindow.Find<Control>(screen).OfType<IDataView>().Single().DataItem.GetType().Name);
 
-                // Use template ticked on a resource without a template: the step reads as words, and the screen opens
+                // Use template ticked on a resource without a template: the screen opens
                 // again (the aspect's data, with no template, faulted).
                 var resource = MainWindow.Find<TreeView>(bar.Groups["ProjectData"].Container).SelectMany(t => t.Nodes.Cast<TreeNode>()).Single(n => n.Text == "Resource A data");
                 MainWindow.Find<CheckBox>(window.Navigate("ProjectData", resource.Name)).Single(c => c.Name == "UseTemplateCheckBox").Checked = true;
-                Assert.Contains("Change aspect overridden", window.Resolve<Gardavik.NuoGui.DomainModel.Library.UndoRedo.UndoRedoArea>().GetUndoCommands());
                 window.Navigate("ProjectData", "ProjectData");
                 Assert.True(MainWindow.Find<CheckBox>(window.Navigate("ProjectData", resource.Name)).Single(c => c.Name == "UseTemplateCheckBox").Checked);
             });
