@@ -47,6 +47,13 @@ namespace Gardavik.Elements.Main.Elements.Tests
 
                 Assert.Contains(MainWindow.Find<Control>(screen), c => c.GetType().Name == "ProjectDataControl");
                 Assert.Equal("ProjectDataA", MainWindow.Find<Control>(screen).OfType<IDataView>().Single().DataItem.GetType().Name);
+
+                // Use template ticked on a resource without a template: the screen opens
+                // again (the aspect's data, with no template, faulted).
+                var resource = MainWindow.Find<TreeView>(bar.Groups["ProjectData"].Container).SelectMany(t => t.Nodes.Cast<TreeNode>()).Single(n => n.Text == "Resource A data");
+                MainWindow.Find<CheckBox>(window.Navigate("ProjectData", resource.Name)).Single(c => c.Name == "UseTemplateCheckBox").Checked = true;
+                window.Navigate("ProjectData", "ProjectData");
+                Assert.True(MainWindow.Find<CheckBox>(window.Navigate("ProjectData", resource.Name)).Single(c => c.Name == "UseTemplateCheckBox").Checked);
             });
         }
 
@@ -64,6 +71,8 @@ namespace Gardavik.Elements.Main.Elements.Tests
                 Assert.Equal(-12.0, (double)version.Environment.Climate.ClimateHeatLossCalculation.DesignOutsideTemperatureWinter);
 
                 var daysOff = Field<UltraCheckEditor>(window.Navigate("ProjectData", "Calendar"), "chkHasDaysOffAndHolidays");
+                // Without a climate file the calendar tells why its days off are locked, in words (it read "Pr cit summary data missing.").
+                Assert.Contains("Climate summary data missing.", window.Messages);
                 daysOff.Checked = !daysOff.Checked;
                 Assert.Equal(daysOff.Checked, version.CalendarLibraryItem.Data.HasDaysOffAndHolidays);
             });

@@ -148,12 +148,36 @@ namespace Infragistics.Win.UltraWinToolbars
                 if (Control != null)
                 {
                     Control.Visible = true;
-                    button.DropDownItems.Add(new ToolStripControlHost(Control));
+                    button.DropDownItems.Add(new ControlHost(Control));
                 }
             };
-            button.Click += (sender, e) => manager.OnToolClick(this);
+            button.Click += (sender, e) =>
+            {
+                // A click in a menu (Edit > Undo) closes the menu, as a menu entry's does (Mono's menu stayed open).
+                (button.Owner as ToolStripDropDown)?.Close(ToolStripDropDownCloseReason.ItemClicked);
+                manager.OnToolClick(this);
+            };
             SharedProps.Add(button);
             return button;
+        }
+
+        /// <summary>Hosts the control at its own size (Mono's host measured a user control by its content and gave the
+        /// undo list 66 x 22 pixels, in which no entry showed).</summary>
+        private sealed class ControlHost : ToolStripControlHost
+        {
+            private readonly Size _size;
+
+            public ControlHost(Control control) : this(control, control.Size)
+            {
+            }
+
+            private ControlHost(Control control, Size size) : base(control)
+            {
+                _size = size;
+                Size = size;
+            }
+
+            public override Size GetPreferredSize(Size constrainingSize) => _size;
         }
     }
 }
