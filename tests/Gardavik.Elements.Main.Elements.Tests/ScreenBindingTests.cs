@@ -87,6 +87,8 @@ namespace Gardavik.Elements.Main.Elements.Tests
 
                 var layers = MainWindow.Find<UltraGrid>(window.Screen).Single(g => g.Parent.Parent.GetType().Name == "ConstructionLayerGridListUserControl");
                 Assert.Equal("####0", layers.DisplayLayout.Bands[0].Columns["Thickness"].Format);
+                // The Input list read False and True.
+                Assert.Equal(new[] { "Rc value", "Material layers" }, Field<UltraComboEditor>(window.Screen, "cmbInputOpaque").Items.Select(i => i.DisplayText));
 
                 // A layer of the material, given by its conductivity: its masked cells showed neither their format nor, for the
                 // material's resistance that it lacks, their null text; the summary stood taller than the Result box, which
