@@ -9,6 +9,8 @@ namespace OgreCAD.View
 
         void helpTextUpdate();
 
+        void viewDetailUpdate();
+
         void resetMouseHandling();
 
         void showContextMenu(int x, int y);

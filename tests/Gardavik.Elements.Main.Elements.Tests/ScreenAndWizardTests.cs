@@ -410,6 +410,14 @@ namespace Gardavik.Elements.Main.Elements.Tests
                 System.IO.File.Delete(image);
                 Assert.Empty(outside);
                 Assert.Single(window.Resolve<IProjectManager>().CurrentProjectVersion.Geometry.Image3DList);
+
+                // The view's detail level, picked in its list, is kept when the view is opened again (it went back to Interior faces).
+                Func<ToolStripComboBox> detail = () => MainWindow.Find<ToolStrip>(window.Navigate("Geometry", "BuildingsRooms"))
+                    .SelectMany(t => t.Items.OfType<ToolStripComboBox>()).Single(c => c.Name == "viewDetailComboBoxTool");
+                var list = detail();
+                list.SelectedItem = list.Items.Cast<Infragistics.Win.ValueListItem>().Single(i => i.DisplayText == "Transparent");
+                window.Navigate("ProjectData", "Calendar");
+                Assert.Equal("Transparent", ((Infragistics.Win.ValueListItem)detail().SelectedItem).DisplayText);
             }
         }
 
