@@ -89,7 +89,9 @@ namespace Gardavik.NuoGui.Wizards.Library
                 g.TranslateTransform((x1 + x2) / 2, (y1 + y2) / 2);
                 if (!horizontal)
                     g.RotateTransform(location == StringLocation.Left ? -90 : 90);
-                var above = location == StringLocation.Top || location == StringLocation.Left;
+                // The caption lies outside its line: above it at the top, and beyond it at the left
+                // and right, where the turned text's top faces outward.
+                var above = location != StringLocation.Bottom;
                 g.DrawString(text, CaptionFont, brush, -size.Width / 2, above ? -size.Height - 1 : 1);
                 g.Restore(state);
             }

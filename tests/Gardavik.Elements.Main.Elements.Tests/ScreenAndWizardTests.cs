@@ -206,6 +206,7 @@ namespace Gardavik.Elements.Main.Elements.Tests
             {
                 var steps = new List<string>();
                 var result = DialogResult.None;
+                var captionPixels = 0;
                 window.Answer = dialog =>
                 {
                     if (!(dialog is WizardBaseForm wizard))
@@ -214,6 +215,14 @@ namespace Gardavik.Elements.Main.Elements.Tests
                     }
                     var label = MainWindow.Find<Label>(wizard).Single(l => l.Text.StartsWith("Step"));
                     steps.Add(label.Text);
+                    // The preview's depth caption lies right of its line, beside the blue house (it lay on it, blue on blue).
+                    var preview = MainWindow.Find<UctrlPreview>(wizard).First(p => p.Visible);
+                    using (var shot = new Bitmap(preview.Width, preview.Height))
+                    {
+                        preview.DrawToBitmap(shot, new Rectangle(Point.Empty, preview.Size));
+                        var right = Enumerable.Range(0, shot.Width).Last(x => shot.GetPixel(x, shot.Height / 4).ToArgb() == Color.FromArgb(0, 128, 255).ToArgb());
+                        captionPixels = Enumerable.Range(right + 2, 20).SelectMany(x => Enumerable.Range(0, shot.Height).Select(y => shot.GetPixel(x, y))).Count(c => c.B - c.R > 60);
+                    }
                     while (wizard.CanProceed)
                     {
                         MainWindow.Press(wizard, "Next >");
@@ -238,6 +247,25 @@ namespace Gardavik.Elements.Main.Elements.Tests
                 Assert.NotEmpty(window.Resolve<IProjectManager>().CurrentProjectVersion.Rooms);
                 Assert.Equal(new[] { "Geometry wizard" }, UndoRedoManager.Instance.CurrentArea.GetUndoCommands());
                 Assert.Equal("OgreCadPanel", window.Screen.GetType().Name);
+                Assert.InRange(captionPixels, 15, 400);
+
+                // Run again on the project's rooms, the wizard replaces them, as its warning now says (it said that it adds its geometry).
+                var rooms = window.Resolve<IProjectManager>().CurrentProjectVersion.Rooms.Count;
+                var wizardAnswer = window.Answer;
+                string warning = null;
+                window.Answer = dialog =>
+                {
+                    if (dialog.GetType().Name != "MessageBoxForm")
+                    {
+                        return wizardAnswer(dialog);
+                    }
+                    warning = (string)dialog.GetType().GetField("msgbox_text", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(dialog);
+                    MainWindow.Press(dialog, "OK");
+                    return true;
+                };
+                Assert.True(window.Click("House wizard", "Wizards"));
+                Assert.Contains("replaces the existing geometry", warning);
+                Assert.Equal(rooms, window.Resolve<IProjectManager>().CurrentProjectVersion.Rooms.Count);
             }
         }
 
