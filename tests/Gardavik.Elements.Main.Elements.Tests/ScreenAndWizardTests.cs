@@ -357,6 +357,9 @@ namespace Gardavik.Elements.Main.Elements.Tests
                     var column = grid.Columns["UseAsBuildingLayer"].Index;
                     // Doors and windows are not imported: their layer column is hidden from the first visit on.
                     shown.Add(string.Join(" ", grid.Columns.Cast<DataGridViewColumn>().Where(c => c.Visible).OrderBy(c => c.DisplayIndex).Select(c => c.Name)));
+                    // Its Up and Down buttons show (the toolbar was empty), and its captions wrap in a higher header (they were cut off).
+                    shown.Add(string.Join(" ", MainWindow.Find<ToolStrip>(wizard).Where(t => t.Visible).SelectMany(t => t.Items.Cast<ToolStripItem>()).Where(i => i.Available).Select(i => i.Text)));
+                    Assert.InRange(grid.ColumnHeadersHeight, 2 * grid.Font.Height, 6 * grid.Font.Height);
                     foreach (DataGridViewRow row in grid.Rows)
                     {
                         var cell = grid.GetCellDisplayRectangle(column, row.Index, false);
@@ -372,9 +375,16 @@ namespace Gardavik.Elements.Main.Elements.Tests
                 };
                 window.Click("CADImportWizard", "Wizards");
 
-                Assert.Equal(new[] { "UseAsBuildingLayer Name LayerHeight NumberOfBuildingLayers LayerWithRoomNames", "True False", "True True", "BG V1" }, shown);
+                Assert.Equal(new[] { "UseAsBuildingLayer Name LayerHeight NumberOfBuildingLayers LayerWithRoomNames", "Up Down", "True False", "True True", "BG V1" }, shown);
                 var rooms = window.Resolve<IProjectManager>().CurrentProjectVersion.Rooms;
                 Assert.Equal(new[] { "0.01 Hal", "0.02 Berging", "1.01 Zolder" }, rooms.Select(r => r.RoomNumber + " " + r.Name).OrderBy(n => n));
+
+                // Wizards > Export 3D CAD says where the drawing went (it read "Export auto cad 1: <file>.").
+                var export = System.IO.Path.Combine(System.IO.Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".dxf");
+                window.Answer = dialog => MainWindow.ChooseFile(dialog, export);
+                window.Click("Export_3D_CAD", "Wizards");
+                System.IO.File.Delete(export);
+                Assert.Contains("The 3D model has been exported to " + export + ".", window.Messages);
             }
         }
 

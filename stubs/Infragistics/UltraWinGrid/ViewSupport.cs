@@ -47,6 +47,40 @@ namespace Infragistics.Win.UltraWinGrid
     {
         private AllowColMoving _allowColMoving;
         private RowSizing _rowSizing;
+        private DefaultableBoolean _wrapHeaderText;
+
+        /// <summary>True: a caption wider than its column goes on in lines below, and the header row grows to hold them
+        /// (Mono's grid cut it off: the CAD import wizard's floor levels read "Use as building ...").</summary>
+        public DefaultableBoolean WrapHeaderText
+        {
+            get => _wrapHeaderText;
+            set
+            {
+                _wrapHeaderText = value;
+                var wrap = value == DefaultableBoolean.True;
+                _grid.ColumnHeadersDefaultCellStyle.WrapMode = wrap ? DataGridViewTriState.True : DataGridViewTriState.NotSet;
+                _grid.Layout -= FitHeaderHeight;
+                _grid.ColumnWidthChanged -= FitHeaderHeight;
+                if (wrap)
+                {
+                    _grid.Layout += FitHeaderHeight;
+                    _grid.ColumnWidthChanged += FitHeaderHeight;
+                }
+            }
+        }
+
+        /// <summary>The header row as high as the visible caption that takes the most lines in its column's width.</summary>
+        private void FitHeaderHeight(object sender, EventArgs e)
+        {
+            System.Drawing.Font font = _grid.ColumnHeaderFont();
+            int height = _grid.Columns.Cast<DataGridViewColumn>().Where(x => x.Visible).Select(x => TextRenderer.MeasureText(x.HeaderText, font,
+                new System.Drawing.Size(Math.Max(1, x.Width - 8), 0), TextFormatFlags.WordBreak).Height).DefaultIfEmpty(font.Height).Max() + 8;
+            if (_grid.ColumnHeadersHeight != height)
+            {
+                _grid.ColumnHeadersHeightSizeMode = DataGridViewColumnHeadersHeightSizeMode.DisableResizing;
+                _grid.ColumnHeadersHeight = height;
+            }
+        }
 
         public AllowColSwapping AllowColSwapping { get; set; }
 

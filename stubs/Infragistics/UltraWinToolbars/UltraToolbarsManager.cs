@@ -93,6 +93,8 @@ namespace Infragistics.Win.UltraWinToolbars
         {
             foreach (UltraToolbar toolbar in Toolbars)
             {
+                // A tool that the code puts on a designer's toolbar later is the manager's tool of that key.
+                toolbar.Tools.Manager = this;
                 UltraToolbarsDockArea area = _dockAreas.FirstOrDefault(x => x.DockedPosition == DockedPosition.Top);
                 if (area == null || toolbar.Strip != null)
                 {
