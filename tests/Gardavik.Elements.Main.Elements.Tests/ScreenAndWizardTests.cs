@@ -210,6 +210,7 @@ namespace Gardavik.Elements.Main.Elements.Tests
             {
                 var steps = new List<string>();
                 var result = DialogResult.None;
+                var captionPixels = 0;
                 window.Answer = dialog =>
                 {
                     if (!(dialog is WizardBaseForm wizard))
@@ -218,6 +219,14 @@ namespace Gardavik.Elements.Main.Elements.Tests
                     }
                     var label = MainWindow.Find<Label>(wizard).Single(l => l.Text.StartsWith("Step"));
                     steps.Add(label.Text);
+                    // The preview's depth caption lies right of its line, beside the blue house (it lay on it, blue on blue).
+                    var preview = MainWindow.Find<UctrlPreview>(wizard).First(p => p.Visible);
+                    using (var shot = new Bitmap(preview.Width, preview.Height))
+                    {
+                        preview.DrawToBitmap(shot, new Rectangle(Point.Empty, preview.Size));
+                        var right = Enumerable.Range(0, shot.Width).Last(x => shot.GetPixel(x, shot.Height / 4).ToArgb() == Color.FromArgb(0, 128, 255).ToArgb());
+                        captionPixels = Enumerable.Range(right + 2, 20).SelectMany(x => Enumerable.Range(0, shot.Height).Select(y => shot.GetPixel(x, y))).Count(c => c.B - c.R > 60);
+                    }
                     while (wizard.CanProceed)
                     {
                         MainWindow.Press(wizard, "Next >");
@@ -242,6 +251,25 @@ namespace Gardavik.Elements.Main.Elements.Tests
                 Assert.NotEmpty(window.Resolve<IProjectManager>().CurrentProjectVersion.Rooms);
                 Assert.Equal(new[] { "Geometry wizard" }, UndoRedoManager.Instance.CurrentArea.GetUndoCommands());
                 Assert.Equal("OgreCadPanel", window.Screen.GetType().Name);
+                Assert.InRange(captionPixels, 15, 400);
+
+                // Run again on the project's rooms, the wizard replaces them, as its warning now says (it said that it adds its geometry).
+                var rooms = window.Resolve<IProjectManager>().CurrentProjectVersion.Rooms.Count;
+                var wizardAnswer = window.Answer;
+                string warning = null;
+                window.Answer = dialog =>
+                {
+                    if (dialog.GetType().Name != "MessageBoxForm")
+                    {
+                        return wizardAnswer(dialog);
+                    }
+                    warning = (string)dialog.GetType().GetField("msgbox_text", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(dialog);
+                    MainWindow.Press(dialog, "OK");
+                    return true;
+                };
+                Assert.True(window.Click("House wizard", "Wizards"));
+                Assert.Contains("replaces the existing geometry", warning);
+                Assert.Equal(rooms, window.Resolve<IProjectManager>().CurrentProjectVersion.Rooms.Count);
             }
         }
 
@@ -333,6 +361,9 @@ namespace Gardavik.Elements.Main.Elements.Tests
                     var column = grid.Columns["UseAsBuildingLayer"].Index;
                     // Doors and windows are not imported: their layer column is hidden from the first visit on.
                     shown.Add(string.Join(" ", grid.Columns.Cast<DataGridViewColumn>().Where(c => c.Visible).OrderBy(c => c.DisplayIndex).Select(c => c.Name)));
+                    // Its Up and Down buttons show (the toolbar was empty), and its captions wrap in a higher header (they were cut off).
+                    shown.Add(string.Join(" ", MainWindow.Find<ToolStrip>(wizard).Where(t => t.Visible).SelectMany(t => t.Items.Cast<ToolStripItem>()).Where(i => i.Available).Select(i => i.Text)));
+                    Assert.InRange(grid.ColumnHeadersHeight, 2 * grid.Font.Height, 6 * grid.Font.Height);
                     foreach (DataGridViewRow row in grid.Rows)
                     {
                         var cell = grid.GetCellDisplayRectangle(column, row.Index, false);
@@ -348,9 +379,16 @@ namespace Gardavik.Elements.Main.Elements.Tests
                 };
                 window.Click("CADImportWizard", "Wizards");
 
-                Assert.Equal(new[] { "UseAsBuildingLayer Name LayerHeight NumberOfBuildingLayers LayerWithRoomNames", "True False", "True True", "BG V1" }, shown);
+                Assert.Equal(new[] { "UseAsBuildingLayer Name LayerHeight NumberOfBuildingLayers LayerWithRoomNames", "Up Down", "True False", "True True", "BG V1" }, shown);
                 var rooms = window.Resolve<IProjectManager>().CurrentProjectVersion.Rooms;
                 Assert.Equal(new[] { "0.01 Hal", "0.02 Berging", "1.01 Zolder" }, rooms.Select(r => r.RoomNumber + " " + r.Name).OrderBy(n => n));
+
+                // Wizards > Export 3D CAD says where the drawing went (it read "Export auto cad 1: <file>.").
+                var export = System.IO.Path.Combine(System.IO.Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".dxf");
+                window.Answer = dialog => MainWindow.ChooseFile(dialog, export);
+                window.Click("Export_3D_CAD", "Wizards");
+                System.IO.File.Delete(export);
+                Assert.Contains("The 3D model has been exported to " + export + ".", window.Messages);
             }
         }
 
@@ -418,6 +456,14 @@ namespace Gardavik.Elements.Main.Elements.Tests
                 System.IO.File.Delete(image);
                 Assert.Empty(outside);
                 Assert.Single(window.Resolve<IProjectManager>().CurrentProjectVersion.Geometry.Image3DList);
+
+                // The view's detail level, picked in its list, is kept when the view is opened again (it went back to Interior faces).
+                Func<ToolStripComboBox> detail = () => MainWindow.Find<ToolStrip>(window.Navigate("Geometry", "BuildingsRooms"))
+                    .SelectMany(t => t.Items.OfType<ToolStripComboBox>()).Single(c => c.Name == "viewDetailComboBoxTool");
+                var list = detail();
+                list.SelectedItem = list.Items.Cast<Infragistics.Win.ValueListItem>().Single(i => i.DisplayText == "Transparent");
+                window.Navigate("ProjectData", "Calendar");
+                Assert.Equal("Transparent", ((Infragistics.Win.ValueListItem)detail().SelectedItem).DisplayText);
             }
         }
 
