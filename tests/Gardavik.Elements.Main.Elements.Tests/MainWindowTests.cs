@@ -161,13 +161,18 @@ namespace Gardavik.Elements.Main.Elements.Tests
             using (var window = WithNewProject(dialog => false))
             {
                 Assert.Equal(LicenseType.Demo, window.Resolve<LicenseProvider>().LicenseType);
-                var cell = MainWindow.Find<Control>(window.Navigate("Results", "CalculationControlPanel")).First(c => c.GetType().Name == "CalculationControlUserControl");
+                // A calculation's cell, then Start all calculations, whose start the main window took for a state it does not
+                // handle (InvalidOperationException: The value None is not handled).
+                foreach (var kind in new[] { "CalculationControlUserControl", "StartAllCalculationsControlUserControl" })
+                {
+                    var cell = MainWindow.Find<Control>(window.Navigate("Results", "CalculationControlPanel")).First(c => c.GetType().Name == kind);
 
-                typeof(Control).GetMethod("OnClick", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(cell, new object[] { EventArgs.Empty });
-                MainWindow.Pump();
+                    typeof(Control).GetMethod("OnClick", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(cell, new object[] { EventArgs.Empty });
+                    MainWindow.Pump();
 
-                Assert.Contains(window.Messages, m => m.StartsWith("Calculation is not allowed"));
-                Assert.False(window.Resolve<ModuleCalculationHandler>().IsCalculationRunning());
+                    Assert.Contains(window.Messages, m => m.StartsWith("Calculation is not allowed"));
+                    Assert.False(window.Resolve<ModuleCalculationHandler>().IsCalculationRunning());
+                }
             }
         }
 

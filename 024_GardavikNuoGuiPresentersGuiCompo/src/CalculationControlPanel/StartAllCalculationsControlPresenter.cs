@@ -35,7 +35,7 @@ namespace Gardavik.NuoGui.Presenters.GuiComponents.CalculationControlPanel
         private readonly IImageProducerFactory _imageProducerFactory;
         private readonly CalculationChangeState _masterState;
         /// <summary>
-        /// Placeholder process used only to publish the group's None state change; it is owned
+        /// Placeholder process used only to publish the group's StartByMaster state change; it is owned
         /// and disposed here.
         /// </summary>
         private readonly CalculationProcess _stubProcess;
@@ -57,7 +57,7 @@ namespace Gardavik.NuoGui.Presenters.GuiComponents.CalculationControlPanel
             _eventAggregator = eventAggregator;
             _projectVersion = projectVersion;
             _imageProducerFactory = imageProducerFactory;
-            _masterState = CalculationChangeState.None;
+            _masterState = CalculationChangeState.StartByMaster;
             _stubProcess = new CalculationProcess(null, null, null, null);
             _setText = "column";
             CalculationControlPresenters = new List<CalculationControlPresenter>();
@@ -72,7 +72,7 @@ namespace Gardavik.NuoGui.Presenters.GuiComponents.CalculationControlPanel
             _eventAggregator = eventAggregator;
             _projectVersion = projectVersion;
             _imageProducerFactory = imageProducerFactory;
-            _masterState = CalculationChangeState.None;
+            _masterState = CalculationChangeState.StartByMaster;
             _stubProcess = new CalculationProcess(null, null, null, null);
             _setText = "row";
             CalculationControlPresenters = new List<CalculationControlPresenter>();
@@ -84,7 +84,7 @@ namespace Gardavik.NuoGui.Presenters.GuiComponents.CalculationControlPanel
             _eventAggregator = eventAggregator;
             _projectVersion = projectVersion;
             _imageProducerFactory = imageProducerFactory;
-            _masterState = CalculationChangeState.None;
+            _masterState = CalculationChangeState.StartByMaster;
             _stubProcess = new CalculationProcess(null, null, null, null);
             _setText = "master";
             CalculationControlPresenters = new List<CalculationControlPresenter>();
@@ -228,7 +228,7 @@ namespace Gardavik.NuoGui.Presenters.GuiComponents.CalculationControlPanel
 
         private void StartAllCalculations()
         {
-            // The None change is published before the children start, and progress is reset to
+            // The StartByMaster change is published before the children start, and progress is reset to
             // 0% so the new batch does not show the old average.
             var calculationChange = new CalculationChange(_stubProcess, _masterState);
             OnCalculationChanged(calculationChange);
