@@ -143,6 +143,7 @@ namespace Gardavik.Elements.Main.Elements.Tests
                 var whole = false;
                 var tall = false;
                 var wide = false;
+                var scrolls = false;
                 window.Answer = dialog =>
                 {
                     MainWindow.Pump();
@@ -155,6 +156,13 @@ namespace Gardavik.Elements.Main.Elements.Tests
                     tall = tree.Height > dialog.ClientSize.Height * 3 / 4;
                     // ... and, beside its buttons' column, the room to show its parts' names.
                     wide = tree.Width >= 240;
+                    // The daily graph's settings, taller and wider than the room beside the tree, scroll into view (the
+                    // last ones lay out of reach).
+                    var nodes = MainWindow.Find<TreeView>(tree).Single();
+                    nodes.SelectedNode = nodes.Nodes[0].Nodes.Cast<TreeNode>().First(n => n.Text == "Daily graph");
+                    MainWindow.Pump();
+                    var daily = MainWindow.Find<Control>(dialog).Single(c => c.Visible && c.GetType().Name == "DailyGraphDisplaySettingsControl");
+                    scrolls = ((ScrollableControl)daily.Parent).DisplayRectangle.Contains(daily.Bounds);
                     MainWindow.Press(dialog, "Ok");
                     return true;
                 };
@@ -166,6 +174,7 @@ namespace Gardavik.Elements.Main.Elements.Tests
                 Assert.True(whole);
                 Assert.True(tall);
                 Assert.True(wide);
+                Assert.True(scrolls);
             }
         }
 
