@@ -80,9 +80,10 @@ namespace Gardavik.Elements.Views.Plugin
             {
                 this.dataItem = value;
 
-                // With no data item, the element type is bound instead, so the grid still builds
-                // its columns from RepeatClusterSettingsBase while showing no rows.
-                this.SetDataSource(this.dataItem ?? typeof(RepeatClusterSettingsBase));
+                // The rows are the settings' containers, whose columns the layout shows; with no data
+                // item, the element type is bound instead, so the grid still builds its columns while
+                // showing no rows.
+                this.SetDataSource((object)(this.dataItem as RepeatClusterSettingsBase)?.DataContainerSelectList ?? typeof(DataContainerSelect));
             }
         }
 

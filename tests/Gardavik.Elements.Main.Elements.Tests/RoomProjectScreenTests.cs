@@ -104,6 +104,21 @@ namespace Gardavik.Elements.Main.Elements.Tests
                 Assert.True(chart.Visible);
                 // It lay in a strip 150 px high at the top of the screen.
                 Assert.True(chart.Height > window.Screen.Height * 3 / 4);
+
+                // Edit Report: the room repeat cluster's settings list the rooms to report on (the list stood empty, its grid
+                // handed the settings that hold them).
+                var listed = new List<object>();
+                window.Answer = dialog =>
+                {
+                    var tree = MainWindow.Find<TreeView>(dialog).Single();
+                    tree.SelectedNode = tree.Nodes[0].Nodes.Cast<TreeNode>().First(n => n.Text == "Report room repeat cluster");
+                    MainWindow.Pump();
+                    listed.AddRange(MainWindow.Find<UltraGrid>(MainWindow.Find<Control>(dialog).Single(c => c.Visible && c.GetType().Name == "RepeatClusterSettingsView")).Single().Rows.Select(r => r.Cells["Name"].Value));
+                    MainWindow.Press(dialog, "Cancel");
+                    return true;
+                };
+                PluginScreenTests.Open(window, "Results", "Edit Report");
+                Assert.Equal(window.Resolve<IProjectManager>().CurrentProjectVersion.Rooms.Select(r => r.Name).OrderBy(n => n), listed.Cast<string>().OrderBy(n => n));
             });
         }
 
