@@ -326,7 +326,8 @@ namespace Gardavik.Elements.Main.Elements.Tests
             }
         }
 
-        // With no calculated room the charts read the room of an empty room list (NullReferenceException).
+        // With no calculated room the charts read the room of an empty room list (NullReferenceException). The plug-ins'
+        // reports show with no results too.
         [Fact]
         public void TheReverberationTimeChartsOpenWithNoResults()
         {
@@ -334,6 +335,11 @@ namespace Gardavik.Elements.Main.Elements.Tests
             {
                 window.Click("New empty project");
                 Assert.Equal("Reverberation time charts", Open(window, "Results", "Reverberation time charts").Text);
+
+                // Plugin mock 1's Default report: each total's caption shows whole (the investment cost's, in a row 20 px
+                // high, had no room for its text below its padding and showed none).
+                Assert.All(MainWindow.Find<Label>(Open(window, "Results", "Default report")).Where(l => l.Name.StartsWith("labelTotal")),
+                    l => Assert.Equal(l.PreferredSize.Height, l.Height));
             }
         }
 
