@@ -176,9 +176,18 @@ namespace Gardavik.Elements.Main.Elements.Tests
             using (var window = new MainWindow(dialog => MainWindow.Disclaimer(dialog, "Start demo")))
             {
                 window.Click("New empty project");
-                var grid = MainWindow.Find<DataGridView>(Open(window, "Results", "Room table")).First(g => g.Visible);
+                var table = Open(window, "Results", "Room table");
+                var grid = MainWindow.Find<DataGridView>(table).First(g => g.Visible);
                 Assert.Contains(grid.Columns.Cast<DataGridViewColumn>(), c => c.HeaderText.StartsWith("Name"));
                 Assert.Equal(0, grid.Rows.Count);
+
+                // Export to csv. asks for the file and tells what it wrote there, here that the table is empty (its save
+                // dialog faulted on the file filter that its resources made: ArgumentException).
+                var file = System.IO.Path.Combine(System.IO.Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".csv");
+                window.Answer = dialog => MainWindow.ChooseFile(dialog, file);
+                MainWindow.Find<ToolStrip>(table).SelectMany(s => s.Items.Cast<ToolStripItem>()).First(i => i.Name == "CsvExport").PerformClick();
+                MainWindow.Pump();
+                Assert.Contains(window.Messages, m => m.Contains(file));
             }
         }
 
