@@ -176,9 +176,18 @@ namespace Gardavik.Elements.Main.Elements.Tests
             using (var window = new MainWindow(dialog => MainWindow.Disclaimer(dialog, "Start demo")))
             {
                 window.Click("New empty project");
-                var grid = MainWindow.Find<DataGridView>(Open(window, "Results", "Room table")).First(g => g.Visible);
+                var table = Open(window, "Results", "Room table");
+                var grid = MainWindow.Find<DataGridView>(table).First(g => g.Visible);
                 Assert.Contains(grid.Columns.Cast<DataGridViewColumn>(), c => c.HeaderText.StartsWith("Name"));
                 Assert.Equal(0, grid.Rows.Count);
+
+                // Export to csv. asks for the file and tells what it wrote there, here that the table is empty (its save
+                // dialog faulted on the file filter that its resources made: ArgumentException).
+                var file = System.IO.Path.Combine(System.IO.Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".csv");
+                window.Answer = dialog => MainWindow.ChooseFile(dialog, file);
+                MainWindow.Find<ToolStrip>(table).SelectMany(s => s.Items.Cast<ToolStripItem>()).First(i => i.Name == "CsvExport").PerformClick();
+                MainWindow.Pump();
+                Assert.Contains(window.Messages, m => m.Contains(file));
             }
         }
 
@@ -326,7 +335,8 @@ namespace Gardavik.Elements.Main.Elements.Tests
             }
         }
 
-        // With no calculated room the charts read the room of an empty room list (NullReferenceException).
+        // With no calculated room the charts read the room of an empty room list (NullReferenceException). The plug-ins'
+        // reports show with no results too.
         [Fact]
         public void TheReverberationTimeChartsOpenWithNoResults()
         {
@@ -334,6 +344,11 @@ namespace Gardavik.Elements.Main.Elements.Tests
             {
                 window.Click("New empty project");
                 Assert.Equal("Reverberation time charts", Open(window, "Results", "Reverberation time charts").Text);
+
+                // Plugin mock 1's Default report: each total's caption shows whole (the investment cost's, in a row 20 px
+                // high, had no room for its text below its padding and showed none).
+                Assert.All(MainWindow.Find<Label>(Open(window, "Results", "Default report")).Where(l => l.Name.StartsWith("labelTotal")),
+                    l => Assert.Equal(l.PreferredSize.Height, l.Height));
             }
         }
 
