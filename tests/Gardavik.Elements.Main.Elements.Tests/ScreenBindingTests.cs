@@ -98,6 +98,8 @@ namespace Gardavik.Elements.Main.Elements.Tests
                 Assert.Equal("####0", layers.DisplayLayout.Bands[0].Columns["Thickness"].Format);
                 // The Input list read False and True.
                 Assert.Equal(new[] { "Rc value", "Material layers" }, Field<UltraComboEditor>(window.Screen, "cmbInputOpaque").Items.Select(i => i.DisplayText));
+                // The units beside the numbers read nothing: the screen's resources held no texts for them.
+                Assert.Equal(new[] { "m²·K/W", "mm", "kg/m²", "W/(m·K)", "-" }, new[] { "lblRValueUnit", "lblThicknessUnit", "lblMassCustomUnit", "lblPsiUnit", "lblGFractionUnit" }.Select(x => Field<Control>(window.Screen, x).Text));
 
                 // A layer of the material, given by its conductivity: its masked cells showed neither their format nor, for the
                 // material's resistance that it lacks, their null text; the summary stood taller than the Result box, which
