@@ -129,6 +129,9 @@ namespace Gardavik.WinForms.Control
 
 			AddPropertyControlAnchorSet(UnitOfMeasurementLabelField.ToReference(), AnchorStyles.Left);
 
+			// The value panel grows to hold the whole unit, which starts right of the text box.
+			Control.InitializeComponent.Add(PanelValueField.ToReference().ToProperty(x => x.AutoSize).AssignWith(() => true));
+
 			Control.InitializeComponent.Add(
 				UnitOfMeasurementLabelField.ToReference()
 					.ToProperty(x => x.AutoSize)

@@ -61,6 +61,10 @@ namespace Gardavik.Elements.Main.Elements.Tests
                 var node = MainWindow.Find<TreeView>(window.Form).SelectMany(t => t.Nodes.Cast<TreeNode>()).First(n => n.Text == "Project A data (plugin 1)");
                 var aspect = MainWindow.Find<Control>(window.Navigate("ProjectData", node.Name)).Single(c => c.GetType().Name == "ModuleAspectUserControl");
                 Assert.Equal(window.Form.ActiveMdiChild.ClientSize.Height, InView(aspect, window.Form.ActiveMdiChild).Height);
+                // Its read-only warm water demand shows its whole unit (its value panel cut it off: "Liter per person p").
+                node = MainWindow.Find<TreeView>(window.Form).SelectMany(t => t.Nodes.Cast<TreeNode>()).First(n => n.Text == "Domestic hot water");
+                var litres = MainWindow.Find<Label>(window.Navigate("ProjectData", node.Name)).Single(c => c.Name == "labelUnitOfMeasurementWarmWaterDemand");
+                Assert.Equal(litres.Size, InView(litres, window.Form.ActiveMdiChild).Size);
 
                 // An expandable box is as wide as the table docked to its top: the principal's house number addition beside the street.
                 node = MainWindow.Find<TreeView>(window.Form).SelectMany(t => t.Nodes.Cast<TreeNode>()).First(n => n.Text == "Principal");
