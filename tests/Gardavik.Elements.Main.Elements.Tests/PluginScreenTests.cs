@@ -87,7 +87,7 @@ namespace Gardavik.Elements.Main.Elements.Tests
 
         // A click in a building part's cell of a plug-in aspect shows the aspect's template list over the cell; the template
         // picked there is the one the part's aspect follows, and the cell reads its name, also when the screen is opened
-        // again. The grid gave the cell a plain text box.
+        // again. The grid gave the cell a plain text box. The editing control reached past the cell and the grid's right edge.
         [Fact]
         public void ABuildingPartsAspectCellPicksTheTemplateItFollows()
         {
@@ -103,11 +103,19 @@ namespace Gardavik.Elements.Main.Elements.Tests
                 var parts = grid();
                 var column = parts.Columns.Cast<DataGridViewColumn>().Single(c => c.HeaderText == "Building-part aspect A").Index;
                 var part = parts.Rows[0].DataBoundItem;
+                // The grid shows the column's cells and is scrolled by its bar until the clicked cell is whole, as a user does.
+                Assert.NotNull(parts.Rows[0].Cells[column].FormattedValue);
                 parts.FirstDisplayedScrollingColumnIndex = column;
+                MainWindow.Pump();
+                var bar = (ScrollBar)typeof(DataGridView).GetProperty("HorizontalScrollBar", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(parts);
+                bar.Value = Math.Min(bar.Maximum, bar.Value + Math.Max(0, parts.GetCellDisplayRectangle(column, 0, false).Right - parts.ClientSize.Width));
+                MainWindow.Pump();
                 var cell = parts.GetCellDisplayRectangle(column, 0, false);
                 MainWindow.ClickAt(parts, new System.Drawing.Point(cell.X + cell.Width / 2, cell.Y + cell.Height / 2));
 
-                var list = MainWindow.Find<UltraComboEditor>(MainWindow.Find<AppliedAspectUserControl>(parts).Single(c => c.Visible)).Single();
+                var editing = MainWindow.Find<AppliedAspectUserControl>(parts).Single(c => c.Visible);
+                Assert.True(parts.RectangleToScreen(parts.ClientRectangle).Contains(editing.RectangleToScreen(editing.ClientRectangle)), "the editing control lies within the grid");
+                var list = MainWindow.Find<UltraComboEditor>(editing).Single();
                 Assert.Contains(template.Name, list.Items.Select(i => i.DisplayText));
                 list.SelectedIndex = list.Items.ToList().FindIndex(i => i.DisplayText == template.Name);
                 typeof(ComboBox).GetMethod("OnSelectionChangeCommitted", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(list, new object[] { EventArgs.Empty });

@@ -75,7 +75,7 @@ namespace Infragistics.Win.UltraWinGrid
             _containerEditor = editor;
             SetProperty(control, editor.EditingControlPropertyName, cell.Value);
             Rectangle bounds = GetCellDisplayRectangle(cell.ColumnIndex, cell.RowIndex, false);
-            _containerHost.Bounds = new Rectangle(bounds.Location, new Size(Math.Max(bounds.Width, control.MinimumSize.Width), Math.Max(bounds.Height, control.MinimumSize.Height)));
+            _containerHost.Bounds = new Rectangle(bounds.Location, new Size(bounds.Width, Math.Max(bounds.Height, control.MinimumSize.Height)));
             _containerHost.Controls.Add(control);
             // An editing control that would scroll its content in the cell's height gets the height of its content.
             _containerHost.Height = Math.Max(_containerHost.Height, control.DisplayRectangle.Height);
@@ -115,6 +115,8 @@ namespace Infragistics.Win.UltraWinGrid
                 return;
             }
             SetProperty(editor.RenderingControl, editor.RenderingControlPropertyName, e.Value);
+            // The column is as wide as the rendering control needs for the values it showed, so is the editing control over a cell.
+            Columns[e.ColumnIndex].Width = Math.Max(Columns[e.ColumnIndex].Width, editor.RenderingControl.MinimumSize.Width);
             Control shown = Shown(editor.RenderingControl);
             e.Value = shown?.Text ?? string.Empty;
             e.FormattingApplied = true;
