@@ -116,6 +116,33 @@ namespace Gardavik.Elements.Main.Elements.Tests
             });
         }
 
+        // Construction layer up changed the layers' sort numbers, but the bound grid, sorted on them, kept its rows in place.
+        [Fact]
+        public void AConstructionLayerMovedUpShowsAboveTheOther()
+        {
+            WithNewProject(window =>
+            {
+                New(window.Navigate("Tools", "Materials"));
+                New(window.Navigate("Tools", "Constructions"));
+                MainWindow.Pump();
+                var layers = MainWindow.Find<UltraGrid>(window.Screen).Single(g => g.Parent.Parent.GetType().Name == "ConstructionLayerGridListUserControl");
+                Action<string> click = tool =>
+                {
+                    MainWindow.Find<ToolStrip>(layers.Parent.Parent).SelectMany(s => s.Items.Cast<ToolStripItem>()).First(i => i.Name == tool).PerformClick();
+                    MainWindow.Pump();
+                };
+                click("New");
+                click("New");
+                var order = layers.Rows.Select(r => r.ListObject).ToList();
+                layers.Selected.Rows.Clear();
+                layers.Rows.Last().Selected = true;
+                click("ConstructionLayerUp");
+
+                Assert.Equal(new[] { order[1], order[0] }, layers.Rows.Select(r => r.ListObject));
+                Assert.Same(order[1], layers.Selected.Rows.Single().ListObject);
+            });
+        }
+
         // Opened again, a schedule's hours showed empty (its list's row was made current while the list was bound, before
         // the screen listened for it), and an hour set there wrote the empty hours over the schedule.
         [Fact]

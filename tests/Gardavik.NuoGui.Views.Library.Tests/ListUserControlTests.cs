@@ -38,7 +38,8 @@ namespace Gardavik.NuoGui.Views.Library.Tests
                 view.SetBinding(new BindingSource(templates, null), string.Empty);
                 Application.DoEvents();
                 UltraGrid grid = Find<UltraGrid>(view);
-                Assert.Equal(new[] { "Kitchen tiles", "Oak floor", "Kitchen wall" }, grid.Rows.Select(x => x.Cells["Name"].Text));
+                // Sorted on their names, as the list asks.
+                Assert.Equal(new[] { "Kitchen tiles", "Kitchen wall", "Oak floor" }, grid.Rows.Select(x => x.Cells["Name"].Text));
 
                 // The filter box takes the width its tool is given (40), so that a user can type in it.
                 Assert.Equal(40, FindItem(form, "Filter value").Width);

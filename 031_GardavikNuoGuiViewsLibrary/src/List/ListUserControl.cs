@@ -166,7 +166,7 @@ namespace Gardavik.NuoGui.Views.Library.List
                 {
                     if (row.ListObject == value)
                     {
-                        SelectedIndex = row.ListIndex;
+                        SelectedIndex = row.Index;
                     }
                 }
             }

@@ -55,14 +55,15 @@ namespace Infragistics.Win.UltraWinGrid
 
         public Selected Selected { get; }
 
-        /// <summary>A Type as data source shows the columns of its public properties and no rows, through an empty binding source over the type.</summary>
+        /// <summary>A Type as data source shows the columns of its public properties and no rows, through an empty binding source over the type.
+        /// A sorted grid reads the list it shows in its sorted view.</summary>
         public new object DataSource
         {
-            get => base.DataSource;
+            get => _sortedRows?.Source ?? base.DataSource;
             set
             {
                 object source = value is Type ? new BindingSource { DataSource = value } : value;
-                if (!ReferenceEquals(source, _memberSource ?? base.DataSource))
+                if (!ReferenceEquals(source, _memberSource ?? DataSource))
                 {
                     ReleaseColumns();
                 }
@@ -72,14 +73,14 @@ namespace Infragistics.Win.UltraWinGrid
 
         public new string DataMember
         {
-            get => base.DataMember;
+            get => _sortedRows?.Member ?? base.DataMember;
             set
             {
                 if (value != _dataMember)
                 {
                     ReleaseColumns();
                 }
-                Bind(_memberSource ?? base.DataSource, value);
+                Bind(_memberSource ?? DataSource, value);
             }
         }
 
@@ -94,16 +95,12 @@ namespace Infragistics.Win.UltraWinGrid
             {
                 _memberSource.CurrentChanged -= MemberSourceOnCurrentChanged;
             }
+            DropSortedRows();
             _dataMember = member ?? string.Empty;
             _memberSource = _dataMember.Length > 0 ? source as BindingSource : null;
             if (_memberSource == null)
             {
-                if (base.DataMember != _dataMember)
-                {
-                    base.DataSource = null;
-                    base.DataMember = _dataMember;
-                }
-                base.DataSource = source;
+                ShowRows(source, _dataMember);
                 return;
             }
             base.DataMember = string.Empty;
@@ -115,11 +112,11 @@ namespace Infragistics.Win.UltraWinGrid
         {
             System.ComponentModel.PropertyDescriptor property = _memberSource.GetItemProperties(null).Find(_dataMember, false);
             object list = _memberSource.Current == null ? null : property?.GetValue(_memberSource.Current);
-            if (list == null || !ReferenceEquals(list, base.DataSource))
+            if (list == null || !ReferenceEquals(list, DataSource))
             {
                 Type item = property?.PropertyType.GetInterfaces().Concat(new[] { property.PropertyType })
                     .FirstOrDefault(x => x.IsGenericType && x.GetGenericTypeDefinition() == typeof(IEnumerable<>))?.GetGenericArguments()[0];
-                base.DataSource = list ?? (item == null ? null : new BindingSource { DataSource = item });
+                ShowRows(list ?? (item == null ? null : new BindingSource { DataSource = item }), string.Empty);
             }
         }
 
@@ -368,7 +365,7 @@ namespace Infragistics.Win.UltraWinGrid
         /// them or the unbound ones after InitializeLayout (a column it hid showed again once the grid was first shown): they
         /// are kept as the grid's own columns until another list or data member is bound.
         /// </summary>
-        protected override void OnDataBindingComplete(DataGridViewBindingCompleteEventArgs e)
+        private void CompleteBinding(DataGridViewBindingCompleteEventArgs e)
         {
             base.OnDataBindingComplete(e);
             ShowYesNoColumnsAsCheckBoxes();
@@ -460,11 +457,13 @@ namespace Infragistics.Win.UltraWinGrid
             _kept.Clear();
         }
 
-        /// <summary>A disposed grid lets go of its list, as Mono's grid kept following it and failed on the rows it had cleared.</summary>
+        /// <summary>A disposed grid lets go of its list, as Mono's grid kept following it and failed on the rows it had cleared;
+        /// the selection that goes with the rows is no user's (the IFC import's results asked their closed preview to show it).</summary>
         protected override void Dispose(bool disposing)
         {
             if (disposing)
             {
+                AfterSelectChange = null;
                 DataSource = null;
                 FollowBoundList();
             }

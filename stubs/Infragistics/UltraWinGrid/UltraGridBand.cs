@@ -88,40 +88,32 @@ namespace Infragistics.Win.UltraWinGrid
         IEnumerator IEnumerable.GetEnumerator() => GetEnumerator();
     }
 
-    /// <summary>The columns with a sort indicator; an unbound grid is sorted on them with their comparers.</summary>
+    /// <summary>The columns with a sort indicator, in the order they were given one; the grid's rows are sorted on them.</summary>
     public partial class SortedColumnsCollection
     {
         private readonly UltraGrid _grid;
+        private readonly List<UltraGridColumn> _columns = new List<UltraGridColumn>();
 
         internal SortedColumnsCollection(UltraGrid grid)
         {
             _grid = grid;
         }
 
-        public void RefreshSort(bool regroup)
+        /// <summary>The grid's columns that are sorted, the first the first key.</summary>
+        internal IEnumerable<UltraGridColumn> Sorting => _columns.Where(x => x.GridColumn.DataGridView == _grid && (x.SortIndicator == SortIndicator.Ascending || x.SortIndicator == SortIndicator.Descending));
+
+        /// <summary>A column given a sort indicator joins the sorted columns, and the rows are sorted; one given none leaves them.</summary>
+        internal void Follow(UltraGridColumn column)
         {
-            UltraGridColumn column = _grid.DisplayLayout.Bands[0].Columns.FirstOrDefault(x => x.SortIndicator == SortIndicator.Ascending || x.SortIndicator == SortIndicator.Descending);
-            if (column == null || _grid.DataSource != null)
+            _columns.Remove(column);
+            if (column.SortIndicator == SortIndicator.Ascending || column.SortIndicator == SortIndicator.Descending)
             {
-                return;
+                _columns.Add(column);
+                RefreshSort(false);
             }
-            int sign = column.SortIndicator == SortIndicator.Descending ? -1 : 1;
-            _grid.Sort(new RowComparer((x, y) => sign * (column.SortComparer != null
-                ? column.SortComparer.Compare(new UltraGridCell(new UltraGridRow(_grid, x), column), new UltraGridCell(new UltraGridRow(_grid, y), column))
-                : Comparer.Default.Compare(x.Cells[column.GridColumn.Index].Value, y.Cells[column.GridColumn.Index].Value))));
         }
 
-        private class RowComparer : IComparer
-        {
-            private readonly Func<DataGridViewRow, DataGridViewRow, int> _compare;
-
-            public RowComparer(Func<DataGridViewRow, DataGridViewRow, int> compare)
-            {
-                _compare = compare;
-            }
-
-            public int Compare(object x, object y) => _compare((DataGridViewRow)x, (DataGridViewRow)y);
-        }
+        public void RefreshSort(bool regroup) => _grid.SortRows();
     }
 
     public partial class UltraGridColumn
@@ -179,7 +171,11 @@ namespace Infragistics.Win.UltraWinGrid
         public SortIndicator SortIndicator
         {
             get => GridColumn.HeaderCell.SortGlyphDirection == SortOrder.Ascending ? SortIndicator.Ascending : GridColumn.HeaderCell.SortGlyphDirection == SortOrder.Descending ? SortIndicator.Descending : SortIndicator.None;
-            set => GridColumn.HeaderCell.SortGlyphDirection = value == SortIndicator.Ascending ? SortOrder.Ascending : value == SortIndicator.Descending ? SortOrder.Descending : SortOrder.None;
+            set
+            {
+                GridColumn.HeaderCell.SortGlyphDirection = value == SortIndicator.Ascending ? SortOrder.Ascending : value == SortIndicator.Descending ? SortOrder.Descending : SortOrder.None;
+                _grid?.DisplayLayout.Bands[0].SortedColumns.Follow(this);
+            }
         }
 
         public ColumnStyle Style { get; set; }
