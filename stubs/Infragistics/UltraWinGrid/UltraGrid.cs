@@ -95,7 +95,6 @@ namespace Infragistics.Win.UltraWinGrid
             {
                 _memberSource.CurrentChanged -= MemberSourceOnCurrentChanged;
             }
-            DropSortedRows();
             _dataMember = member ?? string.Empty;
             _memberSource = _dataMember.Length > 0 ? source as BindingSource : null;
             if (_memberSource == null)
