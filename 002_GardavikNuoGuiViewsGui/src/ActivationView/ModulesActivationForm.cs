@@ -283,7 +283,7 @@ namespace Gardavik.NuoGui.Views.Gui.ActivationView
 
             // Any replacement of client number or e-mail by the loaded values also clears the
             // password.
-            if ((object)numClientNr.Value != oldClientNr || (object)txtEmail.Value != oldClientEmail)
+            if (!Equals(numClientNr.Value, oldClientNr) || !Equals(txtEmail.Value, oldClientEmail))
             {
                 txtPass.Text = string.Empty;
             }
