@@ -74,7 +74,7 @@ namespace Gardavik.NuoGui.DataAccess
         {
             var createStatements = new List<string>();
 
-            SchemaExport.Create(sql => GroupSqlByExecutionOrder(sql, createStatements), true);
+            SchemaExport.Create(sql => GroupSqlByExecutionOrder(sql, createStatements), false);
             return createStatements;
         }
 
