@@ -113,6 +113,7 @@ namespace Gardavik.NuoGui.DataAccess.ModelManager
                                            .Add(Subqueries.PropertyNotIn(
                                                     "ID",
                                                     DetachedCriteria.For<VariantAspect<TData, TTemplateItem>>()
+                                                                    .Add(Restrictions.IsNotNull("Custom"))
                                                                     .SetProjection(
                                                                          Projections.Property(
                                                                              string.Format(
