@@ -119,7 +119,9 @@ namespace Gardavik.NuoGui.DataAccess.ModelManager
 
             {
 
-                // Clearing residue first makes the next start use a full Interval.
+                Enabled = false;
+
+                // Clearing residue after stopping makes the next start use a full Interval.
                 _mResidue = 0;
 
                 Enabled = autostart;
