@@ -31,13 +31,13 @@ namespace Gardavik.NuoGui.DataAccess.UserTypes
             // NULL and zero-length blobs both read as no image.
             if (buffer != null && buffer.Any())
             {
-                using (Stream input = new MemoryStream(buffer))
+                Stream input = new MemoryStream(buffer);
                 {
                     // The stream is rewound before decoding.
                     input.Position = 0;
 
-                    // GDI+ may keep reading from the stream for the image's lifetime, but this
-                    // stream is disposed when the using block ends.
+                    // GDI+ may keep reading from the stream for the image's lifetime, so this
+                    // stream is left open and lives as long as the image.
                     var data = Image.FromStream(input);
                     input.Flush();
 
