@@ -64,9 +64,8 @@ namespace Gardavik.NuoGui.DataAccess.UserTypes
                 return null;
             }
 
-            // The stored text must be an absolute URI; otherwise the Uri constructor throws
-            // UriFormatException while loading.
-            return new Uri(value);
+            // The stored text may be an absolute or a relative URI; it is read back as written.
+            return new Uri(value, UriKind.RelativeOrAbsolute);
         }
 
         /// <summary>
