@@ -439,8 +439,19 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.GeometryExportCalcu
                             {
                                 // The text after '=' is expected to hold the total step count and
                                 // then the current step; a line without '=' or with fewer than two
-                                // values throws outside the IOException handler.
-                                var lineParts = currentLine.Split('=')[1].Split(new[] { ' ' }, StringSplitOptions.RemoveEmptyEntries);
+                                // values may still be being written and is skipped.
+                                var equalsParts = currentLine.Split('=');
+                                if (equalsParts.Length < 2)
+                                {
+                                    continue;
+                                }
+
+                                var lineParts = equalsParts[1].Split(new[] { ' ' }, StringSplitOptions.RemoveEmptyEntries);
+                                if (lineParts.Length < 2)
+                                {
+                                    continue;
+                                }
+
                                 int numStepsViewFactorsInProgressFile;
                                 if ((this._numStepsViewFactors == 0) && int.TryParse(lineParts[0], out numStepsViewFactorsInProgressFile))
                                 {
