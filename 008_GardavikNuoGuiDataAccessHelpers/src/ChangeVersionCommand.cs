@@ -15,20 +15,31 @@ namespace Gardavik.NuoGui.DataAccess.Helpers
             // Clears the previous active flag first, so the inserted row is the only one
             // ReadVersionCommand sees as active. History rows are kept, not deleted.
             const string deactivateCommandText = "UPDATE version SET actual = 0 WHERE actual = 1";
-            this.RunCommand(deactivateCommandText);
-
-            using (var command = Connection.CreateCommand())
+            using (var transaction = Connection.BeginTransaction())
             {
-                command.CommandText = "INSERT INTO Version (Major, Minor,Build,Revision, ProductID,Actual) VALUES (@mayor, @minor, @build, @revision, @productId, 1);";
+                using (var deactivateCommand = Connection.CreateCommand())
+                {
+                    deactivateCommand.Transaction = transaction;
+                    deactivateCommand.CommandText = deactivateCommandText;
+                    deactivateCommand.ExecuteNonQuery();
+                }
 
-                ExtendCommandWithParameter(command, "@mayor", activeVersion.Major);
-                ExtendCommandWithParameter(command, "@minor", activeVersion.Minor);
-                ExtendCommandWithParameter(command, "@build", activeVersion.Build);
-                ExtendCommandWithParameter(command, "@revision", activeVersion.Revision);
-                // The optional description is stored in the ProductID column and may be null.
-                ExtendCommandWithParameter(command, "@productId", description);
+                using (var command = Connection.CreateCommand())
+                {
+                    command.Transaction = transaction;
+                    command.CommandText = "INSERT INTO Version (Major, Minor,Build,Revision, ProductID,Actual) VALUES (@mayor, @minor, @build, @revision, @productId, 1);";
 
-                command.ExecuteNonQuery();
+                    ExtendCommandWithParameter(command, "@mayor", activeVersion.Major);
+                    ExtendCommandWithParameter(command, "@minor", activeVersion.Minor);
+                    ExtendCommandWithParameter(command, "@build", activeVersion.Build);
+                    ExtendCommandWithParameter(command, "@revision", activeVersion.Revision);
+                    // The optional description is stored in the ProductID column and may be null.
+                    ExtendCommandWithParameter(command, "@productId", description);
+
+                    command.ExecuteNonQuery();
+                }
+
+                transaction.Commit();
             }
         }
     }
