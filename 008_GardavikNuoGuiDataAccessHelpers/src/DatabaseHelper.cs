@@ -188,6 +188,13 @@ namespace Gardavik.NuoGui.DataAccess.Helpers
                 throw new ProjectVersionException(currentVersion, OldestSupportedVersion);
             }
 
+            // A file saved by a newer release is refused too, so it is never restamped with an
+            // older version.
+            if (currentVersion > CurrentVersion)
+            {
+                throw new ProjectVersionException(currentVersion, CurrentVersion);
+            }
+
             // Checked before the backup and the upgrade so a read-only file is never partly
             // processed.
             if (FileIsWriteProtected(filePath))
