@@ -68,10 +68,8 @@ namespace Gardavik.NuoGui.DataAccess.Helpers
 
     private IList<string> ReadNamesOfForeignKeyBasedIndices(IEnumerable<string> tableNames)
     {
-      // Tables are read in parallel over one shared connection, and the order of the resulting
-      // names is not fixed.
+      // Tables are read one after another, as they share one connection.
       return tableNames
-        .AsParallel()
         .SelectMany(_readIndexNamesCommand.Read)
         .Where(n => n.StartsWith("IX_FK_", StringComparison.InvariantCulture))
         .ToArray();
@@ -80,7 +78,6 @@ namespace Gardavik.NuoGui.DataAccess.Helpers
     private IList<ForeignKeyReference> ReadAllForeignKeyReferences(IEnumerable<string> tableNames)
     {
       return tableNames
-        .AsParallel()
         .SelectMany(_readForeignKeyCommand.Read)
         .ToArray();
     }
