@@ -19,7 +19,7 @@ namespace Gardavik.NuoGui.DataAccess.Helpers
             {
                 command.CommandText = "SELECT name " +
                                       " FROM sqlite_master " +
-                                      " WHERE type='table' " +
+                                      " WHERE type='table' AND substr(name, 1, 7) <> 'sqlite_' " +
                                       " ORDER BY name;";
 
                 using (var reader = command.ExecuteReader())
