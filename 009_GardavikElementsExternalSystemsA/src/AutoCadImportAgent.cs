@@ -425,6 +425,10 @@ namespace Gardavik.Elements.ExternalSystems.AutoCad
                                                                             (v.Y - center.Y) *
                                                                             unitConversionFactor, z));
                                 }
+                                if (reverseNormal)
+                                {
+                                    childFace.AcVertices.Reverse();
+                                }
                                 childFace.MainFace = mainface;
                                 mainface.CreateChildFace(childFace.DomainVertices, childFace.ChildFaceType);
                             }
@@ -437,6 +441,10 @@ namespace Gardavik.Elements.ExternalSystems.AutoCad
                         }
                     }
                 }
+            }
+            if (reverseNormal)
+            {
+                polygon.Vectors.Reverse();
             }
             // Mesh for roof
             roofpolygon.Reverse();
