@@ -302,9 +302,9 @@ namespace Gardavik.Elements.ExternalSystems.AutoCad.ImportModel
         /// <returns></returns>
         public static double Angle(Vector3D v1, Vector3D v2)
         {
-            // Throws for zero vectors. Rounding can push the dot product just past ±1, which makes
-            // Acos return NaN.
-            return Math.Acos(Normalize(v1).DotProduct(Normalize(v2)));
+            // Throws for zero vectors. The dot product is clamped to [-1, 1], since rounding can
+            // push it just past ±1.
+            return Math.Acos(Math.Max(-1.0, Math.Min(1.0, Normalize(v1).DotProduct(Normalize(v2)))));
         }
 
         public double Angle(Vector3D other)
