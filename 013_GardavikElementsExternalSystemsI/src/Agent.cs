@@ -467,12 +467,6 @@ namespace Gardavik.Elements.ExternalSystems.IFC.Import
                 BooleanToDomainModel(building, grouplist, BooleanOperationNames.Union);
             }
             
-            // Adds one empty cell for each Error-level message.
-            foreach (var error in _messages.Where(m => m.Level == BIMMessage.LevelTypes.Error).ToList())
-            {
-                ((List<ModelCell>)building.Cells).Add(new ModelCell());
-            }
-
             project.Buildings.Add(building);
 
             var importer = new Importer();
