@@ -95,6 +95,7 @@ namespace Gardavik.NuoGui.Wizards.Library
                                     ref drawParams,
                                     drawParams.Element.Rect,
                                     drawParams.InvalidRect);
+                                return true;
                             }
                         }
                     }
