@@ -55,9 +55,9 @@ namespace Gardavik.NuoGui.Wizards.Library
 
             // Distinct drops a repeated height, such as eaves equal to the first storey or a ridge
             // height of 0. This prevents a zero-height room. It also shifts the later levels down,
-            // so startIuck + 1 and startIuck + 2 point at the eaves and ridge that really exist.
-            // For example, with 2 storeys, HeightFirstStorey 3 and eaves 3, the list becomes {0,
-            // 3, 8.5}, and the ridge is at startIuck + 1.
+            // so startIuck + 1 points at the eaves that really exist, and the ridge is the last
+            // level. For example, with 2 storeys, HeightFirstStorey 3 and eaves 3, the list
+            // becomes {0, 3, 8.5}, and the ridge is at startIuck + 1.
             var paramHeightsStoreys = heightsStoreys.Distinct().ToArray();
             // With 3 storeys this creates 0..HeightFirstStorey and HeightFirstStorey..eaves, so
             // the attic floor lands on the eaves.
@@ -139,9 +139,9 @@ namespace Gardavik.NuoGui.Wizards.Library
                 if (HouseData.RidgeInLengthDirection)
                 {
                     var halfWidth = HouseData.Width / 2;
-                    var firstRidge = new Vertex(Geometry, halfWidth, 0, paramHeightsStoreys[startIuck + 2]);
+                    var firstRidge = new Vertex(Geometry, halfWidth, 0, paramHeightsStoreys[paramHeightsStoreys.Length - 1]);
                     var secondRidge = new Vertex(Geometry, halfWidth, HouseData.Depth,
-                        paramHeightsStoreys[startIuck + 2]);
+                        paramHeightsStoreys[paramHeightsStoreys.Length - 1]);
                     RotateVertices(HouseData.OrientationAngle, firstRidge, secondRidge);
 
                     CreateMainFace(cell, firstVertex, backVertex, frontVertex, secondVertex);
@@ -158,9 +158,9 @@ namespace Gardavik.NuoGui.Wizards.Library
                 else
                 {
                     var halfDepth = HouseData.Depth / 2;
-                    var firstRidge = new Vertex(Geometry, 0, halfDepth, paramHeightsStoreys[startIuck + 2]);
+                    var firstRidge = new Vertex(Geometry, 0, halfDepth, paramHeightsStoreys[paramHeightsStoreys.Length - 1]);
                     var secondRidge = new Vertex(Geometry, HouseData.Width, halfDepth,
-                        paramHeightsStoreys[startIuck + 2]);
+                        paramHeightsStoreys[paramHeightsStoreys.Length - 1]);
                     RotateVertices(HouseData.OrientationAngle, firstRidge, secondRidge);
 
                     CreateMainFace(cell, firstVertex, backVertex, firstRidge, frontVertex, secondVertex);
