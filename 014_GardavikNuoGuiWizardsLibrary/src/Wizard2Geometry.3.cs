@@ -126,9 +126,9 @@ namespace Gardavik.NuoGui.Wizards.Library
 														  zHeight[2] - zHeight[0]);
 							vec1 = new Vector3D((xDimensionStart - xDimensionEnd), 0, 0);
 							// Same example on the right: the slope is atan(4/6), so the inset is 2
-							// / 0.667 = 3. With zero orientation coord3.X is 10, giving an edge at
+							// / 0.667 = 3. xDimensionEnd is 10, giving an edge at
 							// x 7. The ceiling therefore spans from x 2 to x 7.
-							double xDeltaToRightFirstFloorMiddle = coord3.X - ((zHeightMiddle - zHeight[0]) / Math.Tan(vec0.Angle(vec1)));
+							double xDeltaToRightFirstFloorMiddle = xDimensionEnd - ((zHeightMiddle - zHeight[0]) / Math.Tan(vec0.Angle(vec1)));
 
 							// create the four first floor cell vertices for the cell and add them to the geometry
 							Vertex coordMiddle0 = new Vertex(Geometry,
@@ -192,9 +192,9 @@ namespace Gardavik.NuoGui.Wizards.Library
 							vec0 = new Vector3D(0, (HouseData.DistanceToRidge - yDimensionEnd), zHeight[2] - zHeight[0]);
 							vec1 = new Vector3D(0, (yDimensionStart - yDimensionEnd), zHeight[0] - zHeight[0]);
 							// Here the ridge runs along x and the roof slopes along y. The rear
-							// edge is measured back from coord1.Y, mirroring the right-hand x
+							// edge is measured back from yDimensionEnd, mirroring the right-hand x
 							// case.
-							double yDeltaToRightFirstFloorMiddle = coord1.Y - ((zHeightMiddle - zHeight[0]) / Math.Tan(vec0.Angle(vec1)));
+							double yDeltaToRightFirstFloorMiddle = yDimensionEnd - ((zHeightMiddle - zHeight[0]) / Math.Tan(vec0.Angle(vec1)));
 
 							// create the four first floor cell vertices for the cell and add them to the geometry
 							Vertex coordMiddle0 = new Vertex(Geometry,
@@ -715,19 +715,19 @@ namespace Gardavik.NuoGui.Wizards.Library
 					Vertex vertexMiddle0 = new Vertex(Geometry,
 													 (LengthInMeter)xDimensionStart,
 													 (LengthInMeter)yDimensionStart,
-													 (LengthInMeter)zHeight[3]);
+													 (LengthInMeter)zHeight[1]);
 					Vertex vertexMiddle1 = new Vertex(Geometry,
 													 (LengthInMeter)xDimensionEnd,
 													 (LengthInMeter)yDimensionStart,
-													 (LengthInMeter)zHeight[1]);
+													 (LengthInMeter)zHeight[3]);
 					Vertex vertexMiddle2 = new Vertex(Geometry,
 													 (LengthInMeter)xDimensionEnd,
 													 (LengthInMeter)yDimensionEnd,
-													 (LengthInMeter)zHeight[1]);
+													 (LengthInMeter)zHeight[3]);
 					Vertex vertexMiddle3 = new Vertex(Geometry,
 													 (LengthInMeter)xDimensionStart,
 													 (LengthInMeter)yDimensionEnd,
-													 (LengthInMeter)zHeight[3]);
+													 (LengthInMeter)zHeight[1]);
 					Vertex vertexMiddle4 = new Vertex(Geometry,
 													 (LengthInMeter)HouseData.DistanceToRidge,
 													 (LengthInMeter)yDimensionStart,
