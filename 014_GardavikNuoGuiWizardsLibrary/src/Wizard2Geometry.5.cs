@@ -89,7 +89,7 @@ namespace Gardavik.NuoGui.Wizards.Library
                         CreateMainFace(cell, vertexMain7, vertexMain15, vertexMain14, vertexMain8);
                         CreateMainFace(cell, vertexMain8, vertexMain14, vertexMain13, vertexMain5);
                         CreateMainFace(cell, vertexMain9, vertexMain10, vertexMain11, vertexMain15, vertexMain16, vertexMain13);
-                        CreateMainFace(cell, vertexMain9, vertexMain13, vertexMain14, vertexMain12, vertexMain11, vertexMain15);
+                        CreateMainFace(cell, vertexMain9, vertexMain13, vertexMain14, vertexMain15, vertexMain11, vertexMain12);
 
                         Geometry.AddCell(cell);
                         _cells.Add(cell);
