@@ -82,17 +82,10 @@ namespace Gardavik.Plugin.Framework
 
         public override int GetHashCode()
         {
-            // Coordinates are rounded to two decimals before hashing. For example, 1.004 and 1.006
-            // round to 1.00 and 1.01, so two points that count as equal can still hash
-            // differently.
-            unchecked
-            {
-                int result = 0;
-                result = (result * 397) ^ Math.Round(X, 2).GetHashCode();
-                result = (result * 397) ^ Math.Round(Y, 2).GetHashCode();
-                result = (result * 397) ^ Math.Round(Z, 2).GetHashCode();
-                return result;
-            }
+            // Equality uses a distance tolerance and is not transitive, so no hash derived from the
+            // coordinates can agree with it. All vertices share one hash code so that points that
+            // count as equal always hash equally.
+            return 0;
         }
 
         public static bool operator ==(VertexBase left, VertexBase right)
