@@ -92,6 +92,7 @@ namespace Gardavik.Elements.Config
                 using (var memoryStream = new MemoryStream(value))
                 {
                     var formatter = new BinaryFormatter();
+                    formatter.Binder = new UISettingsBinder();
                     var deserialized = formatter.Deserialize(memoryStream);
                     return (deserialized is T) ? (T)deserialized : default(T);
                 }
@@ -99,6 +100,56 @@ namespace Gardavik.Elements.Config
             catch (Exception e) when (e is ArgumentNullException || e is SerializationException || e is System.Security.SecurityException)
             {
                 return default(T);
+            }
+        }
+
+        /// <summary>
+        /// Limits the types that may be created while reading the stored UI settings.
+        /// </summary>
+        private sealed class UISettingsBinder : SerializationBinder
+        {
+            public override Type BindToType(string assemblyName, string typeName)
+            {
+                var type = Type.GetType(typeName + ", " + assemblyName, false);
+                if (type == null || !IsAllowed(type))
+                {
+                    throw new SerializationException(typeName);
+                }
+
+                return type;
+            }
+
+            private static bool IsAllowed(Type type)
+            {
+                if (type.IsArray)
+                {
+                    return IsAllowed(type.GetElementType());
+                }
+
+                if (type.IsGenericType)
+                {
+                    foreach (var argument in type.GetGenericArguments())
+                    {
+                        if (!IsAllowed(argument))
+                        {
+                            return false;
+                        }
+                    }
+
+                    type = type.GetGenericTypeDefinition();
+                }
+
+                return type.Assembly == typeof(UISettings).Assembly
+                    || type.IsPrimitive
+                    || type.IsEnum
+                    || type == typeof(string)
+                    || type == typeof(decimal)
+                    || type == typeof(DateTime)
+                    || type == typeof(TimeSpan)
+                    || type == typeof(Guid)
+                    || type == typeof(Nullable<>)
+                    || type.Namespace == "System.Drawing"
+                    || type.Namespace == "System.Collections.Generic";
             }
         }
 
