@@ -301,7 +301,7 @@ namespace Gardavik.NuoGui.Views.GuiOgreCAD
 
             // In click mode the move carries _clickedButtons rather than the buttons really held,
             // so the presenter sees a drag even though the button was released.
-            if (GetClickModus(e.Button))
+            if (GetClickModus(MouseButtons.Left))
             {
                 var args = new MouseEventArgs(_clickedButtons, e.Clicks, e.X, e.Y, e.Delta);
                 _presenter.MouseMoveEvent(Handle, args, ModifierKeys);
