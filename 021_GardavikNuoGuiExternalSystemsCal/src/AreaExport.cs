@@ -277,7 +277,7 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.HeatLossCalculation
                         situation = 2;
                     break;
                 case BuildingPartType.Wall:
-                    situation = 5;
+                    situation = bpData.IsAdjacentToOutsideAir(CalculationModuleType.HeatLoss) ? 1 : 2;
                     break;
                 case BuildingPartType.Floor:
                     situation = 4;
