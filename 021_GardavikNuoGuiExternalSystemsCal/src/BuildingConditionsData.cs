@@ -1179,7 +1179,7 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.HeatLossCalculation
 
             // Version 4
             _specificQv10CalculatedNonResidential = info.GetBackingFieldValue<double?>(nameof(_specificQv10CalculatedNonResidential));
-            _fractionZInfiltrationNonResidential = info.GetBackingFieldValue<double>(nameof(_fractionZInfiltrationNonResidential));
+            _fractionZInfiltrationNonResidential = info.GetBackingFieldValue<double?>(nameof(_fractionZInfiltrationNonResidential));
         }
 
         /// <summary>
