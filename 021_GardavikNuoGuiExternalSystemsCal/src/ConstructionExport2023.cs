@@ -46,7 +46,7 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.HeatLossCalculation
             // Only transparent constructions can be climate windows; the IsTransparent check comes
             // first so TransparentConstructionData is not read for opaque ones.
             var isClimateWindow = _constructionData.IsTransparent &&
-                                  _constructionData.TransparentConstructionData.IsClimateWindow;
+                                  _constructionData.TransparentConstructionData?.IsClimateWindow == true;
             var constructionType = _constructionData.Type;
             var constructionTypeForExport = GetConstructionType(constructionType, isClimateWindow);
             constructionElement.Add(new XElement("Type", constructionTypeForExport));
