@@ -151,7 +151,7 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.HeatLossCalculation
             this._powerFractionCeiling = info.GetBackingFieldValue<double?>("_powerFractionCeiling");
             this._additionalCeilingHeating = info.GetBackingFieldValue<double>("_additionalCeilingHeating");
             this._ventilationSystemPreheating = info.GetBackingFieldValue<string>("_ventilationSystemPreheating");
-            this._ventilationSystemTypePreheating = info.GetBackingFieldValue<VentilationSystemType>("_ventilationSystemTypePreheating");
+            this._ventilationSystemTypePreheating = info.GetBackingFieldValue<VentilationSystemType?>("_ventilationSystemTypePreheating");
             this._hasHeatingCoilPreheating = info.GetBackingFieldValue<bool?>("_hasHeatingCoilPreheating");
             this._supplyAirTemperaturePreheating = info.GetBackingFieldValue<double?>("_supplyAirTemperaturePreheating");
             this._hasHeatRecoveryPreheating = info.GetBackingFieldValue<bool?>("_hasHeatRecoveryPreheating");
