@@ -296,6 +296,7 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.HeatLossCalculation
             catch (DiagnosticException diagnosticException)
             {
                 Logger.NotifyUser(diagnosticException);
+                _calculationProcess.ReportError();
             }
         }
 
