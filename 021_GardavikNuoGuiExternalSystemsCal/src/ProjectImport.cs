@@ -731,9 +731,8 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.HeatLossCalculation
 
             roomResults.MultiStoreyZoneType = roomElement.GetNullableValue("./Floor51", GetMultiStoreyZoneTypeIsso51Mapping);
             // Both mappings write the same property, so a Floor5357 element overrides a Floor51
-            // value. If Floor5357 is absent, whether the Floor51 value survives depends on
-            // GetNullableValue returning null.
-            roomResults.MultiStoreyZoneType = roomElement.GetNullableValue("./Floor5357", GetMultiStoreyZoneTypeIsso5357Mapping);
+            // value. If Floor5357 is absent, the Floor51 value is kept.
+            roomResults.MultiStoreyZoneType = roomElement.GetNullableValue("./Floor5357", GetMultiStoreyZoneTypeIsso5357Mapping) ?? roomResults.MultiStoreyZoneType;
             return (issoPublication, heatingSystemType);
 
             MultiStoreyZoneType GetMultiStoreyZoneTypeIsso51Mapping(string value)
