@@ -65,7 +65,7 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.HeatLossCalculation
       // Neither is null-checked here.
       var building = dataContainerContext.GetLastDataContainer<GroupBase>();
       var data = building.GetResultData<BuildingConditionsData>(dataContainerContext.CalculationProcess);
-      return !data.IsUnheatedOutsideThermalEnvelope.HasValue;
+      return data.IsUnheatedOutsideThermalEnvelope != true;
     }
   }
 }
