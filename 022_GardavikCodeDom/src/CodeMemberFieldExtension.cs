@@ -30,9 +30,10 @@ namespace Gardavik.CodeDom
                 throw new ArgumentNullException("field");
             }
 
-            // Instance fields are qualified with "this"; static ones get no target object and
+            // Instance fields are qualified with "this"; static and constant ones get no target object and
             // render as the bare field name.
-            if (!field.Attributes.HasFlag(MemberAttributes.Static))
+            if (!field.Attributes.HasFlag(MemberAttributes.Static)
+                && (field.Attributes & MemberAttributes.ScopeMask) != MemberAttributes.Const)
             {
                 return new CodeFieldReferenceExpression(new CodeThisReferenceExpression(), field.Name);
             }
