@@ -200,7 +200,7 @@ namespace Gardavik.CodeDom
         case ExpressionType.New:
           var newExpression = (NewExpression)expression;
           var parameters = ConvertToCodeParameters(newExpression.Arguments);
-          result = new CodeObjectCreateExpression(newExpression.Constructor.DeclaringType, parameters);
+          result = new CodeObjectCreateExpression(newExpression.Type, parameters);
           break;
         case ExpressionType.MemberAccess:
           var memberExpression = (MemberExpression)expression;
@@ -276,7 +276,8 @@ namespace Gardavik.CodeDom
           var parameters = ConvertToCodeParameters(methodCallExpression.Arguments);
           result = new CodeMethodInvokeExpression<TResult>(method, parameters);
           break;
-        // Unlike the untyped overload, this one unwraps UnaryPlus and not Convert.
+        // Like the untyped overload, this one unwraps Convert, and UnaryPlus as well.
+        case ExpressionType.Convert:
         case ExpressionType.UnaryPlus:
           var unaryExpression = (UnaryExpression)lambdaBody;
           result = ConvertToCodeExpression<TResult>(unaryExpression.Operand);
