@@ -40,16 +40,17 @@ namespace Gardavik.Collections
       {
          if (obj == null) return 0;
          var hashCode = 0;
-         // The keys are sorted so that the hash does not depend on the order of insertion. This
-         // needs TKey to be comparable, otherwise Comparer.Default throws.
-         foreach (var key in obj.Keys.OrderBy(x => x, Comparer<TKey>.Default))
+         // Each entry is hashed on its own and the results are summed, so the hash does not
+         // depend on the order of insertion and TKey need not be comparable.
+         foreach (var key in obj.Keys)
          {
             // Keys are hashed with their own GetHashCode and not with the dictionary's key
             // comparer, so dictionaries that use a case-insensitive key comparer can hash
             // differently while comparing equal.
-            hashCode = hashCode * 397 + key.GetHashCode();
+            var entryHash = key.GetHashCode();
             var value = obj[key];
-            hashCode = hashCode * 397 + (value != null ? _valueComparer.GetHashCode(value) : 0);
+            entryHash = entryHash * 397 + (value != null ? _valueComparer.GetHashCode(value) : 0);
+            hashCode += entryHash;
          }
          return hashCode;
       }
