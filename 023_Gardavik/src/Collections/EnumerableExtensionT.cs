@@ -410,7 +410,7 @@ namespace Gardavik.Collections
 
                         // The continuation gives the slot back when the action finishes, whether
                         // it succeeded or failed.
-                        var task = asyncAction(item).ContinueWith(t => semaphore.Release(), cancellationToken);
+                        var task = asyncAction(item).ContinueWith(t => { semaphore.Release(); return t; }, cancellationToken).Unwrap();
                         tasks.Add(task);
                     }
 
