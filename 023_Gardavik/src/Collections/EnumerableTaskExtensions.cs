@@ -16,7 +16,7 @@ namespace Gardavik.Collections
                 throw new ArgumentNullException(nameof(source));
             }
 
-            var taskList = source as ICollection<Task<TResult>> ?? source.ToList();
+            ICollection<Task<TResult>> taskList = source.ToList();
 
 
             if (taskList.Count == 0)
