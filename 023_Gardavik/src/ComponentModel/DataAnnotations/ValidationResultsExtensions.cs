@@ -12,9 +12,9 @@ namespace Gardavik.ComponentModel.DataAnnotations
       {
          if (validationResults == null) throw new ArgumentNullException(nameof(validationResults));
 
-         // Only the first result is reported. Success (null) entries are not skipped here, unlike
+         // Only the first result is reported. Success (null) entries are skipped here, as
          // in IfAnyThrowArgumentException.
-         var invalidResult = validationResults.FirstOrDefault();
+         var invalidResult = validationResults.FirstOrDefault(x => x != ValidationResult.Success);
          if (invalidResult != null)
             throw new ValidationException(invalidResult, null, null);
       }
