@@ -568,10 +568,14 @@ namespace Gardavik.NuoGui.Presenters.GuiComponents.AspectsOperations
                 object aspectData = View.SelectedAspectsFromList.FirstOrDefault();
                 if (aspectData != null)
                 {
-                    // cell.Room is dereferenced without a null check here, unlike in
-                    // SelectAspectsInList.
+                    // Cells without a room are skipped, as in SelectAspectsInList.
                     foreach (Cell cell in cells)
                     {
+                        if (cell.Room == null)
+                        {
+                            continue;
+                        }
+
                         // The dispatch uses the exact runtime template type, so a subclass of one
                         // of these template types reaches the exception below.
                         if (aspectData.GetType() == typeof(OrganizationTemplate))
