@@ -174,7 +174,7 @@ namespace Gardavik.NuoGui.Presenters.GuiComponents.ConstructionView
         {
           var anyMoved = false;
           var constructionLayerComparer = new ConstructionLayerComparer(View.ConstructionName);
-          foreach (var layer in selectedConstructionLayers)
+          foreach (var layer in up ? selectedConstructionLayers.OrderBy(l => l.SortNumber).ToList() : selectedConstructionLayers.OrderByDescending(l => l.SortNumber).ToList())
           {
             var layerToSwapWith = up ? GetPreviousLayer(layer, constructionLayerComparer) : GetNextLayer(layer, constructionLayerComparer);
             // Only layers on different sides of a comparer boundary are swapped. When the comparer
