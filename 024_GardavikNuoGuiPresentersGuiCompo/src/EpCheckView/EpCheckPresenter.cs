@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
 using System.Windows.Forms;
@@ -133,9 +134,9 @@ namespace Gardavik.NuoGui.Presenters.GuiComponents.EpCheckView
             {
                 try 
                 {
-                    // Searches every subfolder and takes the first match, so with several copies
+                    // Searches every readable subfolder and takes the first match, so with several copies
                     // the choice follows file system order.
-                    string[] found = Directory.GetFiles(folder, file, SearchOption.AllDirectories);
+                    string[] found = FindFilesInReadableFolders(folder, file);
                     if (found.Length > 0)
                     {
                         return found[0];
@@ -146,6 +147,28 @@ namespace Gardavik.NuoGui.Presenters.GuiComponents.EpCheckView
                 
             }
             return string.Empty;
+        }
+
+        private static string[] FindFilesInReadableFolders(string folder, string file)
+        {
+            var result = new List<string>();
+            var pending = new Queue<string>();
+            pending.Enqueue(folder);
+            while (pending.Count > 0)
+            {
+                string current = pending.Dequeue();
+                try
+                {
+                    result.AddRange(Directory.GetFiles(current, file));
+                    foreach (string sub in Directory.GetDirectories(current))
+                    {
+                        pending.Enqueue(sub);
+                    }
+                }
+                catch (DirectoryNotFoundException) {}
+                catch (UnauthorizedAccessException) {}
+            }
+            return result.ToArray();
         }
 
         private static string GetRegistryKeyValue(string registryKeyPath, string registryKey)
