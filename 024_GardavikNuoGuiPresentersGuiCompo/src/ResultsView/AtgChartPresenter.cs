@@ -365,9 +365,9 @@ namespace Gardavik.NuoGui.Presenters.GuiComponents.ResultsView
                 if (DisplaySettings.CalculationMethodologyType != value)
                 {
                     DisplaySettings.CalculationMethodologyType = value;
-                    // Passing false keeps the existing rows and only hands the table to the view
-                    // again. The hourly results are not read again.
-                    UpdateData(false);
+                    // The rows are rebuilt from the loaded results so the classification texts
+                    // follow the new methodology. The results are not loaded again.
+                    UpdateData(true);
                 }
             }
         }
@@ -380,8 +380,8 @@ namespace Gardavik.NuoGui.Presenters.GuiComponents.ResultsView
                 if (DisplaySettings.ClassType != value)
                 {
                     DisplaySettings.ClassType = value;
-                    // Passing false keeps the existing rows, as for a methodology change.
-                    UpdateData(false);
+                    // The rows are rebuilt, as for a methodology change.
+                    UpdateData(true);
                 }
             }
         }
