@@ -384,6 +384,8 @@ namespace Gardavik.NuoGui.Presenters.GuiComponents.ResultsView
             }
 
             _isUpdating = true;
+            try
+            {
 
             // Runs before the chart rebuild, so the owning presenter can refresh its AHU data
             // first.
@@ -414,8 +416,11 @@ namespace Gardavik.NuoGui.Presenters.GuiComponents.ResultsView
 
             // All charts are generated, now update the area power limits
             CalculateAreaPowerLimits();
-
-            _isUpdating = false;
+            }
+            finally
+            {
+                _isUpdating = false;
+            }
         }
 
         private void UpdateAhuData()
