@@ -166,6 +166,10 @@ namespace Gardavik.NuoGui.Presenters.GuiComponents.ResultsView
         /// </summary>
         private static double GetMaximumProductivityValue(DetailedRoomResults result)
         {
+            if (result == null || !result.HourlyResults.Any())
+            {
+                return 0.0;
+            }
             return (double)result.HourlyResults.Max(x => new[]
                 {
                     x.Value.ProductivityLossDueToShortSickLeave,
@@ -262,9 +266,9 @@ namespace Gardavik.NuoGui.Presenters.GuiComponents.ResultsView
                     break;
                 case ExtendedProductivityLevel.Building:
                     _centralSystemResults[BasicVariantKey] = _dataFacade.GetPluginProjectData<DetailedCentralSystemResults>(_variant);
-                    // The central-system results are read here without a null check.
-                    _minimumDate = _centralSystemResults[BasicVariantKey].GetStartDate();
-                    _maximumDate = _centralSystemResults[BasicVariantKey].GetEndDate();
+                    // Without central-system results, both date bounds become null.
+                    _minimumDate = _centralSystemResults[BasicVariantKey]?.GetStartDate();
+                    _maximumDate = _centralSystemResults[BasicVariantKey]?.GetEndDate();
                     break;
                 default:
                     throw new InvalidOperationException(string.Format(
