@@ -262,6 +262,7 @@ namespace Gardavik.NuoGui.Presenters.GuiComponents.ResultsView
       this._variant = variantChange.NewVariant;
       this.CompleteSettings(this._dailyGraphPresenter.DisplaySettings);
       bool flag = this._dailyGraphPresenter.ChangeBasicVariantGraphData(this._variant);
+      this.SetCheckBoxTreeViewNodes();
       if (flag)
       {
         this.InitViewControls();
