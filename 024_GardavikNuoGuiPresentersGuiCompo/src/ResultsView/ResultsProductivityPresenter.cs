@@ -370,6 +370,7 @@ namespace Gardavik.NuoGui.Presenters.GuiComponents.ResultsView
                 InitDisplayControlSettings();
             }
 
+            SetCheckBoxTreeViewNodes();
             View.SetViewAppearance(isResultDataAvailable);
         }
 
