@@ -145,9 +145,9 @@ namespace Gardavik.NuoGui.Presenters.GuiComponents.VentilationView
 
         private void SetDefaultBuildingSimulationUnit(FlowRateUnit defaultUnit)
         {
-            // All three building simulation flows share one unit, so all must be zero before it
-            // can change.
-            if (IsZero(this.NetSupplyFlowRateDayValue) && IsZero(this.NetSupplyFlowRateNightValue) && IsZero(this.NetSupplyFlowRateNightVentilationValue))
+            // All three building simulation flows and the exchange flow share one unit, so all
+            // must be zero before it can change.
+            if (IsZero(this.NetSupplyFlowRateDayValue) && IsZero(this.NetSupplyFlowRateNightValue) && IsZero(this.NetSupplyFlowRateNightVentilationValue) && IsZero(this.ExchangeFlowRateValue))
             {
                 this.BuildingSimulationUnit = defaultUnit;
             }
