@@ -128,6 +128,7 @@ namespace Gardavik.Elements.Operations
                 TryGetEpgSpaceGroup(epgSpace, out Group foundGroup))
             {
                 group = (GroupOfRooms) foundGroup;
+                _groupCache.TryRemove(epgSpace, out _);
             }
 
             if (group != null)
