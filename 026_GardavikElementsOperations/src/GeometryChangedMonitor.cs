@@ -97,6 +97,8 @@ namespace Gardavik.Elements.Operations
     /// </summary>
     private static bool _processing;
 
+    private static readonly object ProcessingLock = new object();
+
     public event EventHandler<GeometryChangedObjectsArgs> ObjectsChanged;
 
     public GeometryChangedMonitor(UndoRedoArea undoRedoArea, ProjectChangedEvent projectChangedEvent, GeometryRecalculationEvent geometryRecalculationEvent, IBuildingPartConstructionCache constructionCache = null)
@@ -336,9 +338,11 @@ namespace Gardavik.Elements.Operations
 
     private void HandleGeometryRecalculationEvent(GeometryRecalculationEventArgs geometryRecalculationEventArgs)
     {
-      // WaitOne and ReleaseMutex are not in try/finally; an exception in between leaves the mutex
-      // owned by this thread.
+      // ReleaseMutex runs in finally, so an exception in between does not leave the mutex owned
+      // by this thread.
       GeometryRecalculationMutex.WaitOne();
+      try
+      {
 
       if (!geometryRecalculationEventArgs.TryGetChangedObjects(out var changedObjects))
       {
@@ -367,8 +371,11 @@ namespace Gardavik.Elements.Operations
       }
 
       ProcessChangedObjects(geometryRecalculationEventArgs.Variant);
-
-      GeometryRecalculationMutex.ReleaseMutex();
+      }
+      finally
+      {
+        GeometryRecalculationMutex.ReleaseMutex();
+      }
     }
 
     private void AddChangedObject(INotifyModelChanged changedObject)
@@ -397,9 +404,17 @@ namespace Gardavik.Elements.Operations
         return;
       }
 
-      if (_processing == false)
+      bool startProcessing;
+      lock (ProcessingLock)
       {
+        startProcessing = !_processing;
         _processing = true;
+      }
+
+      if (startProcessing)
+      {
+        try
+        {
         List<object> workerObjects = ChangedObjects.ToList();
 
         lock (_lockObject)
@@ -455,7 +470,14 @@ namespace Gardavik.Elements.Operations
         }
 
         _syncData = false;
-        _processing = false;
+        }
+        finally
+        {
+          lock (ProcessingLock)
+          {
+            _processing = false;
+          }
+        }
       }
     }
     #endregion Private methods
