@@ -124,7 +124,7 @@ namespace Gardavik.NuoGui.DomainModel.Interfaces
 			}
 			// Exact type match: an instance of a derived class never equals a base instance
 			// through this overload, though the typed Equals compares only Id.
-			if (obj.GetType() != typeof(CalculationModuleInfo))
+			if (obj.GetType() != GetType())
 			{
 				return false;
 			}
