@@ -218,7 +218,7 @@ namespace Gardavik.Plugin.BuildingSimulation
 
         private double? GetMbe(ConsumptionType consumptionType)
         {
-            if (!HasCalculationTableResults(CalculationType.Mbe, consumptionType))
+            if (!HasCalculationTableResults(CalculationType.Measured, consumptionType))
             {
                 return null;
             }
