@@ -397,7 +397,7 @@ namespace Gardavik.Plugin.BuildingSimulation.ViewControl
             resources.ApplyResources(this.grdAnnualReadings, "grdAnnualReadings");
             this.grdAnnualReadings.Name = "grdAnnualReadings";
             this.helpProvider1.SetShowHelp(this.grdAnnualReadings, ((bool)(resources.GetObject("grdAnnualReadings.ShowHelp"))));
-            this.grdAnnualReadings.CellValidating += new System.Windows.Forms.DataGridViewCellValidatingEventHandler(this.GrdCellValidating);
+            this.grdAnnualReadings.CellEndEdit += new System.Windows.Forms.DataGridViewCellEventHandler(this.GrdCellEndEdit);
             this.grdAnnualReadings.CellValueChanged += new System.Windows.Forms.DataGridViewCellEventHandler(this.GrdAnnualReadingsCellValueChanged);
             // 
             // grdReadingsCalibration
@@ -412,7 +412,7 @@ namespace Gardavik.Plugin.BuildingSimulation.ViewControl
             resources.ApplyResources(this.grdReadingsCalibration, "grdReadingsCalibration");
             this.grdReadingsCalibration.Name = "grdReadingsCalibration";
             this.helpProvider1.SetShowHelp(this.grdReadingsCalibration, ((bool)(resources.GetObject("grdReadingsCalibration.ShowHelp"))));
-            this.grdReadingsCalibration.CellValidating += new System.Windows.Forms.DataGridViewCellValidatingEventHandler(this.GrdCellValidating);
+            this.grdReadingsCalibration.CellEndEdit += new System.Windows.Forms.DataGridViewCellEventHandler(this.GrdCellEndEdit);
             // 
             // lblReferenceConsumption
             // 

@@ -447,12 +447,12 @@ namespace Gardavik.Plugin.BuildingSimulation.ViewControl
             }
         }
 
-        private void GrdCellValidating(object sender, DataGridViewCellValidatingEventArgs e)
+        private void GrdCellEndEdit(object sender, DataGridViewCellEventArgs e)
         {
             var grid = (DataGridView)sender;
-            // The cast assumes the current cell holds a boxed double; any other cell content
-            // throws here. The value is clamped into MinValue..MaxValue, 0 to 10,000,000, rather
-            // than rejected, so validation never cancels the edit.
+            // The edit is committed by now, so the current cell holds the entered value, a boxed
+            // double. The value is clamped into MinValue..MaxValue, 0 to 10,000,000, rather
+            // than rejected, so the edit is never cancelled.
             var currentcellValue= (double)grid.CurrentCell.Value;
             if (currentcellValue < MinValue)
                 {grid.CurrentCell.Value = MinValue;}
