@@ -118,11 +118,11 @@ namespace Gardavik.WinForms.Control
           if (!types.Contains(type.Name))
           {
             types.Add(type.Name, type);
-          }
 
-          // Recursion runs even for names already seen, so a type whose list properties refer back
-          // to itself recurses without end.
-          AddGenericTypeArgumentsFromGenericListPropertiesToDictionary(type, types);
+            // Recursion runs only for names not seen before, so a type whose list properties refer
+            // back to itself stops once its name is recorded.
+            AddGenericTypeArgumentsFromGenericListPropertiesToDictionary(type, types);
+          }
         }
       }
     }
@@ -149,8 +149,8 @@ namespace Gardavik.WinForms.Control
       Assembly dataTypeAssembly = dataType.Assembly;
       var concatenatedAssemblies = new Dictionary<string, string>
       {
-        { dataTypeAssembly.GetName().Name, dataTypeAssembly.Location },
-        { executingAssembly.GetName().Name, executingAssembly.Location },
+        [dataTypeAssembly.GetName().Name] = dataTypeAssembly.Location,
+        [executingAssembly.GetName().Name] = executingAssembly.Location,
       };
 
       Assembly[] currentAssemblies = AppDomain.CurrentDomain.GetAssemblies();
