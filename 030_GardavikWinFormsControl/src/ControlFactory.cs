@@ -31,9 +31,12 @@ namespace Gardavik.WinForms.Control
         public virtual DataItemControlBase Create(Type dataType)
         {
             // The compiled type is cached, so each data type is compiled only once per factory.
-            if (!_dataTypeWithControlType.ContainsKey(dataType))
+            lock (_dataTypeWithControlType)
             {
-                _dataTypeWithControlType[dataType] = BuildControlType(dataType);
+                if (!_dataTypeWithControlType.ContainsKey(dataType))
+                {
+                    _dataTypeWithControlType[dataType] = BuildControlType(dataType);
+                }
             }
             return (DataItemControlBase)CreateInstance(dataType);
         }
@@ -91,7 +94,12 @@ namespace Gardavik.WinForms.Control
                 // The handler is attached only while the instance is created, so generated code
                 // can bind to assemblies already loaded in the domain.
                 AppDomain.CurrentDomain.AssemblyResolve += CurrentDomainOnAssemblyResolve;
-                return Activator.CreateInstance(_dataTypeWithControlType[dataType]);
+                Type controlType;
+                lock (_dataTypeWithControlType)
+                {
+                    controlType = _dataTypeWithControlType[dataType];
+                }
+                return Activator.CreateInstance(controlType);
             }
             finally
             {
