@@ -187,9 +187,8 @@ namespace Gardavik.WinForms.Control.Extension {
                 throw new ArgumentNullException("expression");
             }
 
-            // Only the body is converted, and it takes the typed path, which accepts UnaryPlus
-            // rather than Convert, so a lambda whose body is a boxing or cast conversion is
-            // rejected here.
+            // Only the body is converted, and it takes the typed path, which unwraps UnaryPlus
+            // and Convert nodes, so a boxing or cast conversion in the body is dropped.
             return this.ConvertToCodeExpression<TResult>(expression.Body);
         }
 
@@ -221,10 +220,9 @@ namespace Gardavik.WinForms.Control.Extension {
                 case ExpressionType.New: {
                         var newExpression = (NewExpression)expression;
                         var parameters = ConvertToCodeParameters(newExpression.Arguments);
-                        // The type comes from the constructor, so an expression created with no
-                        // constructor, as for a default value type, has a null Constructor and
-                        // fails here.
-                        return new CodeObjectCreateExpression(newExpression.Constructor.DeclaringType, parameters);
+                        // The type comes from the expression, as one created with no constructor,
+                        // as for a default value type, has a null Constructor.
+                        return new CodeObjectCreateExpression(newExpression.Type, parameters);
                     }
 
                 case ExpressionType.MemberAccess: {
@@ -300,8 +298,9 @@ namespace Gardavik.WinForms.Control.Extension {
                         var parameters = ConvertToCodeParameters(methodCallExpression.Arguments);
                         return new CodeMethodInvokeExpression<TResult>(methodExpression, parameters);
                     }
-                // Unary plus is the only unary node unwrapped in the typed path; Convert falls to
-                // the default case.
+                // Unary plus and Convert are unwrapped in the typed path; the operand is converted
+                // as-is.
+                case ExpressionType.Convert:
                 case ExpressionType.UnaryPlus: {
                         var unaryExpression = (UnaryExpression)lambdaBody;
                         return this.ConvertToCodeExpression<TResult>(unaryExpression.Operand);
