@@ -91,7 +91,7 @@ namespace Gardavik.WinForms.Control
             var codeTypeReference = new CodeTypeReference(ListTypeUserControlTypeName);
             // The field is typed DataItemControlBase for the helper calls, but its emitted type is
             // replaced with the named editor class.
-            ListTypeControlField = new CodeMemberField<DataItemControlBase>(ListTypeUserControlTypeName.ToCamelCase()) { Type = codeTypeReference };
+            ListTypeControlField = new CodeMemberField<DataItemControlBase>(ListTypeUserControlTypeName.ToCamelCase() + Info.Name) { Type = codeTypeReference };
             Members.Add(ListTypeControlField);
         }
 
