@@ -51,8 +51,8 @@ namespace Gardavik.NuoGui.Views.Library
 			using (Bitmap bitmap = new Bitmap(size.Width, size.Height))
 			{
 				chart.DrawToBitmap(bitmap, new Rectangle(0, 0, size.Width, size.Height));
-				// Only these three exact lower-case extensions produce a file.
-				switch (Path.GetExtension(filePath))
+				// The extension is matched without regard to case; any other extension is saved as PNG.
+				switch (Path.GetExtension(filePath).ToLowerInvariant())
 				{
 					case @".jpg":
 						bitmap.Save(filePath, ImageFormat.Jpeg);
@@ -61,6 +61,9 @@ namespace Gardavik.NuoGui.Views.Library
 						bitmap.Save(filePath, ImageFormat.Bmp);
 						break;
 					case @".png":
+						bitmap.Save(filePath, ImageFormat.Png);
+						break;
+					default:
 						bitmap.Save(filePath, ImageFormat.Png);
 						break;
 				}
