@@ -111,8 +111,8 @@ namespace Gardavik.NuoGui.Views.Library
                     if (parsed.Length == 3)
                     {
                         // Booleans match "true" case-insensitively after trimming, and any other
-                        // text reads as false. The label part is kept untrimmed.
-                        ret = new ComponentStatus(parsed[0].Trim().ToLower() == "true", parsed[1].Trim().ToLower() == "true", parsed[2]);
+                        // text reads as false. The label part is trimmed as well.
+                        ret = new ComponentStatus(parsed[0].Trim().ToLower() == "true", parsed[1].Trim().ToLower() == "true", parsed[2].Trim());
                     }
                 }
             }
