@@ -25,16 +25,19 @@ namespace Gardavik.NuoGui.Views.Library.DashboardPanel
         }
 
         /// <summary>
-        /// Runs DeInit and disposes the wrapped view before the base dispose, regardless of the
-        /// disposing flag.
+        /// Runs DeInit and disposes the wrapped view before the base dispose, only when the
+        /// disposing flag is set.
         /// </summary>
         protected override void Dispose(bool disposing)
         {
             // DeInit may already have run through DashboardPanel, which calls it before disposing
             // this panel.
-            ResultsUserControl.DeInit();
-            Controls.Remove(ResultsUserControl);
-            ResultsUserControl.Dispose();
+            if (disposing)
+            {
+                ResultsUserControl.DeInit();
+                Controls.Remove(ResultsUserControl);
+                ResultsUserControl.Dispose();
+            }
             base.Dispose(disposing);
         }
     }
