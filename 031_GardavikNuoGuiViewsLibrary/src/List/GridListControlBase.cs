@@ -1326,7 +1326,7 @@ namespace Gardavik.NuoGui.Views.Library.List
             else
             {
                 // The worksheet name is the current local date and time.
-                ExportToExcel(DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"));
+                ExportToExcel(DateTime.Now.ToString("yyyy-MM-dd HH-mm-ss"));
             }
         }
 
