@@ -131,11 +131,12 @@ namespace Gardavik.NuoGui.Views.Library.List
 
         private void ClearUnboundColumns()
         {
+            bool hasDefault = HasDefaultOption;
             List.DisplayLayout.Bands[0].Columns.ClearUnbound();
             VisibleColumns.Clear();
             // Clearing unbound columns will also reset the hasDefault flag
             // Set the default option again
-            SetDefaultOption();
+            SetDefaultOption(hasDefault);
         }
 
         public List<object> GetSelectedObjects()
