@@ -129,7 +129,7 @@ namespace Gardavik.NuoGui.Views.Library.OgreCadDialogs
                 parameters.Name = txtName.Text;
                 // The value is null after the type is cleared. In that case TypeId is not touched
                 // and keeps its previous value.
-                parameters.Type = (DomainModel.ProjectModel.EmissionModel.PhotoVoltaicOnly)cmbType.Value;
+                parameters.Type = cmbType.Value as DomainModel.ProjectModel.EmissionModel.PhotoVoltaicOnly;
                 if (parameters.Type != null)
                 {
                     parameters.TypeId = parameters.Type.ObjectId;
@@ -158,9 +158,10 @@ namespace Gardavik.NuoGui.Views.Library.OgreCadDialogs
             if (_updateParameters) return;
             // Clearing the combo through CmbTypeKeyUp also raises this event, with a null value,
             // and the presenter is not called for it.
-            if (cmbType.Value != null)
+            var panel = cmbType.Value as DomainModel.ProjectModel.EmissionModel.PhotoVoltaicOnly;
+            if (panel != null)
             {
-                Presenter.UpdatePanelType((DomainModel.ProjectModel.EmissionModel.PhotoVoltaicOnly)cmbType.Value);
+                Presenter.UpdatePanelType(panel);
             }
         }
 
