@@ -47,9 +47,9 @@ namespace Gardavik.NuoGui.Views.Library.Output
                 messageType = MessageType.Error;
             // Numbers pad to four digits: 7 gives "0007", while 12345 stays "12345".
             var meArgs = new MessageEventArgs(messageType, id.ToString("0000"), loggingEvent.MessageObject.ToString(), this);
-            // Invoke blocks the logging thread until the control has added the message.
+            // BeginInvoke queues the message for the control without blocking the logging thread.
             if (UserControl.InvokeRequired)
-                UserControl.Invoke(new ErrorsUserControl.AddMessageDelegate(UserControl.AddMessage), meArgs);
+                UserControl.BeginInvoke(new ErrorsUserControl.AddMessageDelegate(UserControl.AddMessage), meArgs);
             else
                 UserControl.AddMessage(meArgs);
             id++;
