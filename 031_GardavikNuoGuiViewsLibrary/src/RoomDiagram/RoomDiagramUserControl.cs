@@ -391,12 +391,12 @@ namespace Gardavik.NuoGui.Views.Library.RoomDiagram {
                     }
                 }
                 if (ShowLabels) {
-                    ScaleDraw.DrawString(g, currentStatus != null ? currentStatus.Label : "", StringFont, (currentStatus.Highlighted ? bSolidActive : bSolid), 48 + offset, 120);
+                    ScaleDraw.DrawString(g, currentStatus != null ? currentStatus.Label : "", StringFont, (currentStatus != null && currentStatus.Highlighted ? bSolidActive : bSolid), 48 + offset, 120);
                 }
             }
         }
         private void PaintAirInletGrille(Graphics g) {
-            ComponentStatus currentStatus = StatusAirInletGrille;
+            ComponentStatus currentStatus = StatusAirInletGrille ?? new ComponentStatus(true, false, "");
             currentStatus.LstRegions.Clear();
             if (StatusPlenum == null || StatusPlenum.Enabled) {
                 if (currentStatus.Enabled) {
@@ -421,7 +421,7 @@ namespace Gardavik.NuoGui.Views.Library.RoomDiagram {
             }
         }
         private void PaintPlenum(Graphics g) {
-            ComponentStatus currentStatus = StatusPlenum;
+            ComponentStatus currentStatus = StatusPlenum ?? new ComponentStatus(true, false, "");
             if (currentStatus == null || currentStatus.Enabled) {
                 Pen currentPen = (currentStatus.Highlighted ? p1Active : p1);
                 ScaleDraw.DrawLine(g, currentPen, 61, 83, 65, 83);
@@ -454,7 +454,7 @@ namespace Gardavik.NuoGui.Views.Library.RoomDiagram {
         }
         private void PaintLights(Graphics g) {
             int offset = 0;
-            ComponentStatus currentStatus = StatusLighting;
+            ComponentStatus currentStatus = StatusLighting ?? new ComponentStatus(true, false, "");
             currentStatus.LstRegions.Clear();
             if (currentStatus == null || currentStatus.Enabled) {
                 Pen currentPen = (currentStatus.Highlighted ? p1Active : p1);
@@ -464,7 +464,7 @@ namespace Gardavik.NuoGui.Views.Library.RoomDiagram {
                     ScaleDraw.DrawLine(g, currentPen, 131 + offset, 85, 131 + offset + 10, 75);
                     ScaleDraw.DrawLine(g, currentPen, 131 + offset + 10, 75, 131 + offset + 30, 75);
                     ScaleDraw.DrawLine(g, currentPen, 131 + offset + 30, 75, 131 + offset + 40, 85);
-                    if (StatusPlenum != null || !StatusPlenum.Enabled) {
+                    if (StatusPlenum != null || StatusPlenum?.Enabled != true) {
                         // Cord from the ceiling down to the fitting.
                         ScaleDraw.DrawLine(g, currentPen, 131 + offset + 20, 40, 131 + offset + 20, 75);
                     }
@@ -479,7 +479,7 @@ namespace Gardavik.NuoGui.Views.Library.RoomDiagram {
         }
 
         private void PaintRadiator(Graphics g) {
-            ComponentStatus currentStatus = StatusRadiator;
+            ComponentStatus currentStatus = StatusRadiator ?? new ComponentStatus(true, false, "");
             currentStatus.LstRegions.Clear();
             if (currentStatus == null || currentStatus.Enabled) {
                 ScaleDraw.DrawLine(g, p1Red, 66, 177, 68, 177);
@@ -501,7 +501,7 @@ namespace Gardavik.NuoGui.Views.Library.RoomDiagram {
             // they run at 245, 250 and 255.
             int xOffSet = 64 + (StatusRadiator == null || StatusRadiator.Enabled ? 16 : 0);
             int outletOffSet = StatusRadiator == null || StatusRadiator.Enabled ? 85 : 70;
-            ComponentStatus currentStatus = StatusFanCoil;
+            ComponentStatus currentStatus = StatusFanCoil ?? new ComponentStatus(true, false, "");
             currentStatus.LstRegions.Clear();
             if (currentStatus == null || currentStatus.Enabled) {
                 currentStatus.LstRegions.Add(ScaleDraw.ConvertRectangle(xOffSet, 175, 12, 43));
@@ -570,7 +570,7 @@ namespace Gardavik.NuoGui.Views.Library.RoomDiagram {
         private void PaintBlind(Graphics g) {
             int ix = 42;
             int iy = 103;
-            ComponentStatus currentStatus = StatusBlind;
+            ComponentStatus currentStatus = StatusBlind ?? new ComponentStatus(true, false, "");
             if (currentStatus == null || currentStatus.Enabled) {
                 if (StatusWindow == null || StatusWindow.Enabled) {
                     // An outside blind is drawn at the outer face of the window and an inside
@@ -596,10 +596,10 @@ namespace Gardavik.NuoGui.Views.Library.RoomDiagram {
         private void PaintOverhang(Graphics g) {
             int ix = 0;
             int iy = 101;
-            ComponentStatus currentStatus = StatusOverhang;
+            ComponentStatus currentStatus = StatusOverhang ?? new ComponentStatus(true, false, "");
             // The overhang is drawn only while the window is shown, as a thick line level with the
             // top of the window opening.
-            if (StatusWindow == null || (StatusWindow.Enabled && currentStatus.Enabled)) {
+            if ((StatusWindow == null || StatusWindow.Enabled) && currentStatus.Enabled) {
                 ScaleDraw.DrawLine(g, currentStatus.Highlighted ? p3Active : p3, ix, iy, ix + 48, iy);
                 if (ShowLabels) {
                     ScaleDraw.DrawString(g, currentStatus.Label, StringFont, currentStatus.Highlighted ? bSolidActive : bSolid, ix, iy - 15);
@@ -610,7 +610,7 @@ namespace Gardavik.NuoGui.Views.Library.RoomDiagram {
         private void PaintDevice(Graphics g) {
             int ix = 290;
             int iy = 220;
-            ComponentStatus currentStatus = StatusEquipment;
+            ComponentStatus currentStatus = StatusEquipment ?? new ComponentStatus(true, false, "");
             currentStatus.LstRegions.Clear();
             if (currentStatus == null || currentStatus.Enabled) {
                 Pen currentPen = currentStatus.Highlighted ? p1Active : p1;
@@ -643,7 +643,7 @@ namespace Gardavik.NuoGui.Views.Library.RoomDiagram {
         private void PaintPerson(Graphics g) {
             int ix = 200;
             int iy = 220;
-            ComponentStatus currentStatus = StatusPerson;
+            ComponentStatus currentStatus = StatusPerson ?? new ComponentStatus(true, false, "");
             currentStatus.LstRegions.Clear();
             if (currentStatus == null || currentStatus.Enabled) {
                 Brush currentBrush = currentStatus.Highlighted ? bSolidActive : bSolid;
@@ -708,21 +708,21 @@ namespace Gardavik.NuoGui.Views.Library.RoomDiagram {
         {
             // The handler list is null while nobody is subscribed.
             if ( componentMouseDownHandlers != null ) {
-                if (StatusAirInletGrille.RegionContains(e.X, e.Y)) {
+                if (StatusAirInletGrille != null && StatusAirInletGrille.RegionContains(e.X, e.Y)) {
                     componentMouseDownHandlers(this, new ComponentEventArgs("AirInletGrille"));
-                } else if (StatusEquipment.RegionContains(e.X, e.Y)) {
+                } else if (StatusEquipment != null && StatusEquipment.RegionContains(e.X, e.Y)) {
                     componentMouseDownHandlers(this, new ComponentEventArgs ( "Equipment" ));
-                } else if (StatusLighting.RegionContains(e.X, e.Y)) {
+                } else if (StatusLighting != null && StatusLighting.RegionContains(e.X, e.Y)) {
                     componentMouseDownHandlers(this, new ComponentEventArgs ( "Lighting" ));
-                } else if (StatusPerson.RegionContains(e.X, e.Y)) {
+                } else if (StatusPerson != null && StatusPerson.RegionContains(e.X, e.Y)) {
                     componentMouseDownHandlers(this, new ComponentEventArgs ( "Person" ));
-                } else if (StatusRadiator.RegionContains(e.X, e.Y)) {
+                } else if (StatusRadiator != null && StatusRadiator.RegionContains(e.X, e.Y)) {
                     componentMouseDownHandlers(this, new ComponentEventArgs("Radiator"));
-                } else if (StatusFanCoil.RegionContains(e.X, e.Y)) {
+                } else if (StatusFanCoil != null && StatusFanCoil.RegionContains(e.X, e.Y)) {
                     componentMouseDownHandlers(this, new ComponentEventArgs("FanCoil"));
-                } else if ( StatusSourceInConstructionFloor.RegionContains ( e.X , e.Y ) ) {
+                } else if ( StatusSourceInConstructionFloor != null && StatusSourceInConstructionFloor.RegionContains ( e.X , e.Y ) ) {
                     componentMouseDownHandlers ( this , new ComponentEventArgs ( "SourceInContructionFloor" ) );
-                } else if ( StatusSourceInConstructionCeiling.RegionContains ( e.X , e.Y ) ) {
+                } else if ( StatusSourceInConstructionCeiling != null && StatusSourceInConstructionCeiling.RegionContains ( e.X , e.Y ) ) {
                     componentMouseDownHandlers ( this , new ComponentEventArgs ( "SourceInContructionCeiling" ) );
                 }
             }
