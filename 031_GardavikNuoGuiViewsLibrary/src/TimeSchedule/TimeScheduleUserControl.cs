@@ -514,12 +514,12 @@ namespace Gardavik.NuoGui.Views.Library.TimeSchedule
         /// </summary>
         private void ControlsVisibility()
         {
-            // The percentage buttons and legend stay visible even in read-only mode; the other
-            // types switch between button rows and read-only labels.
+            // The legend stays visible even in read-only mode; the button rows are shown only
+            // when editable, and the other types show read-only labels instead.
             uctrlTimeScheduleLegend.Visible = TimeScheduleType == TimeScheduleType.Sensitivity;
 
             tblOperation.Visible = TimeScheduleType == TimeScheduleType.Operation && !ReadOnly;
-            tblPercentage.Visible = TimeScheduleType == TimeScheduleType.Sensitivity;
+            tblPercentage.Visible = TimeScheduleType == TimeScheduleType.Sensitivity && !ReadOnly;
             tblState.Visible = TimeScheduleType == TimeScheduleType.Plant && !ReadOnly;
 
             tblOperationReadOnly.Visible = TimeScheduleType == TimeScheduleType.Operation && ReadOnly;
