@@ -38,7 +38,7 @@ namespace Gardavik.NuoGui.Views.Library.ValueGrid
         private bool bMouseIsDown = false;
         /// <summary>
         /// Anchor cell for Shift+click and Shift+arrow range selection. It stays null until a cell
-        /// has been clicked or reached with an unshifted arrow key.
+        /// has been clicked or reached with an arrow key; without it, Shift starts a new anchor.
         /// </summary>
         private ValueGridCellUserControl hLastClicked;
         private bool readOnly = false;
@@ -563,7 +563,7 @@ namespace Gardavik.NuoGui.Views.Library.ValueGrid
             {
                 // Shift extends from the anchor, with pending state only. Without Shift, the
                 // selection collapses to the active cell and that cell becomes the new anchor.
-                if ( ( e.KeyData & Keys.Shift ) == Keys.Shift )
+                if ( ( e.KeyData & Keys.Shift ) == Keys.Shift && hLastClicked != null )
                     SelectRange( hLastClicked, c, bMakeSelected );
                 else
                 {
@@ -620,13 +620,13 @@ namespace Gardavik.NuoGui.Views.Library.ValueGrid
 
             if ( e.Button == MouseButtons.Left )
             {
-                if ( !shiftIsHeld )
+                if ( !shiftIsHeld || hLastClicked == null )
                     ct.Selected = bMakeSelected;
                 else
                     SelectRange( hLastClicked, ct, bMakeSelected );
             }
 
-            if ( !shiftIsHeld )
+            if ( !shiftIsHeld || hLastClicked == null )
                 hLastClicked = ct;
 
             ptActive = ct.CellLocation;
@@ -753,6 +753,8 @@ namespace Gardavik.NuoGui.Views.Library.ValueGrid
 
         private void cutToolStripMenuItem_Click(object sender, EventArgs e)
         {
+            if (ReadOnly)
+                return;
             Cut();
         }
 
@@ -763,11 +765,15 @@ namespace Gardavik.NuoGui.Views.Library.ValueGrid
 
         private void pasteToolStripMenuItem_Click(object sender, EventArgs e)
         {
+            if (ReadOnly)
+                return;
             Paste();
         }
 
         private void deleteToolStripMenuItem_Click(object sender, EventArgs e)
         {
+            if (ReadOnly)
+                return;
             DeleteCells();
         }
 
