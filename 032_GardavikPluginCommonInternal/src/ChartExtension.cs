@@ -100,9 +100,9 @@ namespace Gardavik.Plugin.Common.Internal
 				// The chart is drawn into the full bitmap area, so the picture takes the requested
 				// size rather than the on-screen size.
 				chart.DrawToBitmap(bitmap, new Rectangle(0, 0, size.Width, size.Height));
-				// The match is case-sensitive and uses the dialog's extension, so only ".jpg",
-				// ".bmp" and ".png" lead to a write; any other extension leaves no file.
-				switch (Path.GetExtension(filePath))
+				// The match ignores case and uses the dialog's extension; any other extension is
+				// written as PNG, so a file is always left.
+				switch (Path.GetExtension(filePath).ToLowerInvariant())
 				{
 					case ".jpg":
 						bitmap.Save(filePath, ImageFormat.Jpeg);
@@ -111,6 +111,7 @@ namespace Gardavik.Plugin.Common.Internal
 						bitmap.Save(filePath, ImageFormat.Bmp);
 						break;
 					case ".png":
+					default:
 						bitmap.Save(filePath, ImageFormat.Png);
 						break;
 				}
