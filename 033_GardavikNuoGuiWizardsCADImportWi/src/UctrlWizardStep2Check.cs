@@ -86,10 +86,9 @@ namespace Gardavik.NuoGui.Wizards.CADImport.WizardPages
 
 		private void cmbDoorBlock_SelectionChanged(object sender, EventArgs e)
 		{
-			// SelectedItem is dereferenced without a check, so this handler assumes an item is
-			// selected whenever the selection changes. A null DataValue, or one that is not an
+			// An empty selection, a null DataValue, or one that is not an
 			// AcBlock, clears the door block and leaves the attribute combos unbound.
-			CADImportData.Model.DoorBlock = cmbDoorBlock.SelectedItem.DataValue as AcBlock;
+			CADImportData.Model.DoorBlock = cmbDoorBlock.SelectedItem != null ? cmbDoorBlock.SelectedItem.DataValue as AcBlock : null;
 			// Old bindings point at the previously chosen block's attributes and are cleared
 			// before any rebinding.
 			cmbDoorHeigth.DataBindings.Clear();
@@ -117,7 +116,7 @@ namespace Gardavik.NuoGui.Wizards.CADImport.WizardPages
 		private void cmbWindowBlock_SelectionChanged(object sender, EventArgs e)
 		{
 			// Mirrors the door handler, so any change there should be made here too.
-			CADImportData.Model.WindowBlock = cmbWindowBlock.SelectedItem.DataValue as AcBlock;
+			CADImportData.Model.WindowBlock = cmbWindowBlock.SelectedItem != null ? cmbWindowBlock.SelectedItem.DataValue as AcBlock : null;
 			cmbWindowHeigth.DataBindings.Clear();
 			cmbWindowOffset.DataBindings.Clear();
 
