@@ -192,6 +192,10 @@ namespace Gardavik.NuoGui.Wizards.CADImport.WizardPages
         {
             // The move helpers change the order inside the bound list itself. ResortGrid
             // afterwards makes the display follow that new order.
+            if (iconGridLayers.grdMain.ActiveRow == null)
+            {
+                return;
+            }
             var layers = (System.Collections.Generic.IList<AcDrawingLayer>)_bs.DataSource;
             var layer = (IDomainSortable)iconGridLayers.grdMain.ActiveRow.ListObject;
             switch (e.Tool.Key)
