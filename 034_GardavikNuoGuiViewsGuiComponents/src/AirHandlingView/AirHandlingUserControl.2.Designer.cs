@@ -65,8 +65,8 @@ namespace Gardavik.NuoGui.Views.GuiComponents.AirHandlingView
             this.tblMethodologyResidential.BackColor = System.Drawing.Color.Transparent;
             this.tblMethodologyResidential.Controls.Add(this.lblEquivalenceVentilationDescription, 1, 1);
             this.tblMethodologyResidential.Controls.Add(this.uneEquivalenceVentilationDescription, 2, 1);
-            this.tblMethodologyResidential.Controls.Add(this.uneControlSystemCorrectionFactor, 1, 3);
-            this.tblMethodologyResidential.Controls.Add(this.uneAirFlowFactor, 1, 2);
+            this.tblMethodologyResidential.Controls.Add(this.uneControlSystemCorrectionFactor, 2, 3);
+            this.tblMethodologyResidential.Controls.Add(this.uneAirFlowFactor, 2, 2);
             this.tblMethodologyResidential.Controls.Add(this.chkHasEquivalenceVentilation, 0, 0);
             this.tblMethodologyResidential.Controls.Add(this.lblAirFlowFactor, 1, 2);
             this.tblMethodologyResidential.Controls.Add(this.lblAirFlowFactorUnit, 3, 2);
