@@ -63,7 +63,7 @@ namespace Gardavik.NuoGui.Views.GuiComponents.AirHandlingView
                         args.Handled = true;
 
                         // Conversion (W -> kW).
-                        var data = Convert.ToDouble(args.Value) * 0.001;
+                        var data = (string.IsNullOrWhiteSpace(Convert.ToString(args.Value)) ? 0D : Convert.ToDouble(args.Value)) * 0.001;
 
                         // Coerce to minimum/maximum domain value.
                         if (data < (double)Fans.MinimumPower)
