@@ -221,6 +221,7 @@ namespace Gardavik.NuoGui.Views.GuiComponents.ArchitecturalView
 				if (buildingPart.BuildingPartType == BuildingPartType.Window && buildingPart.IsEnvelopePart)
 				{
 					e.Row.Cells[WindowDepthKey].Value = buildingPart.WindowDepth.Value;
+					e.Row.Cells[WindowDepthKey].Hidden = false;
 				}
 				else
 				{
@@ -267,12 +268,14 @@ namespace Gardavik.NuoGui.Views.GuiComponents.ArchitecturalView
 			InitializeControls();
 
 			AddListeners();
+			ArchitecturalTabbedUserControlDomainObjectChanged(this, EventArgs.Empty);
 		}
 
 		public override void DeInit()
 		{
 			// Listeners are removed before the data sources are cleared, so clearing them triggers
 			// no DomainObjectChanging handling.
+			ArchitecturalTabbedUserControlDomainObjectChanging(this, EventArgs.Empty);
 			RemoveListeners();
 			_windowDepthTypeList.DataSource = null;
 			grdBuildingPartsList.DataSource = null;
