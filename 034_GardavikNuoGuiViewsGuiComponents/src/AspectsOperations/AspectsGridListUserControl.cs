@@ -60,8 +60,12 @@ namespace Gardavik.NuoGui.Views.GuiComponents.AspectsOperations {
         /// </summary>
         protected override void Dispose(bool disposing) {
             if (disposing) {
-                SaveUserSettings();
-                _undoRedoArea.CommandDone -= UndoRedoManagerCommandDone;
+                if (_userSettings != null) {
+                    SaveUserSettings();
+                }
+                if (_undoRedoArea != null) {
+                    _undoRedoArea.CommandDone -= UndoRedoManagerCommandDone;
+                }
                 _defaultBitmap.Dispose();
                 components?.Dispose();
             }
