@@ -183,8 +183,8 @@ namespace Gardavik.NuoGui.Views.GuiComponents.BuildingPartView
                     une.MaxValue = 99999.9;
                     break;
                 case FlowRateUnit.CubicMetersPerHour:
-                    une.MaskInput = "nn.nnnnnn";
-                    une.MaxValue = 99.999999;
+                    une.MaskInput = "nnnnn.n";
+                    une.MaxValue = 99999.9;
                     break;
                 default:
                     throw new ArgumentOutOfRangeException("unit");
