@@ -370,10 +370,12 @@ namespace Gardavik.NuoGui.Views.GuiComponents.BuildingPartView
                 // may have been read-only before.
                 cellShadingReductionFactorHeating.Activation = Activation.AllowEdit;
                 cellShadingReductionFactorHeating.ToolTipText = string.Empty;
+                cellShadingReductionFactorHeating.Hidden = false;
 
                 cellShadingReductionFactorCooling.Value = buildingPart.ShadingData.ShadingReductionFactorCooling.Value;
                 cellShadingReductionFactorCooling.Activation = Activation.AllowEdit;
                 cellShadingReductionFactorCooling.ToolTipText = string.Empty;
+                cellShadingReductionFactorCooling.Hidden = false;
             }
             else
             {
