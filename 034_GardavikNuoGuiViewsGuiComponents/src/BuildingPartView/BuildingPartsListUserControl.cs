@@ -181,8 +181,11 @@ namespace Gardavik.NuoGui.Views.GuiComponents.BuildingPartView
             {
                 // Listeners are detached before DeInit so the panel's presenter stops calling back
                 // into a control that is being torn down.
-                RemoveSelectionListeners();
-                _ocPanel.DeInit();
+                if (_ocPanel != null)
+                {
+                    RemoveSelectionListeners();
+                    _ocPanel.DeInit();
+                }
                 this.Presenter.Dispose();
                 _grdBuildingParts.Dispose();
 
@@ -249,7 +252,10 @@ namespace Gardavik.NuoGui.Views.GuiComponents.BuildingPartView
                 cellFaces.Add(buildingpart.Face);
             }
 
-            _ocPanel.Presenter.SelectedFaces = cellFaces;
+            if (_ocPanel.Presenter != null)
+            {
+                _ocPanel.Presenter.SelectedFaces = cellFaces;
+            }
         }
 
         private void AddOgreCadPanel()
