@@ -357,9 +357,9 @@ namespace Gardavik.NuoGui.Views.GuiComponents.BuildingView
 
 		public Building Building
 		{
-			// This cast throws while the data source is the Building type itself, which is the
+			// This returns null while the data source is the Building type itself, which is the
 			// case after SetBuilding(null).
-			get { return (Building) ViewBindingSource.DataSource; }
+			get { return ViewBindingSource.DataSource as Building; }
 		}
 
 		private bool ExposedDataIsUsed(ExposedDataType exposedDataType)
