@@ -118,7 +118,7 @@ namespace Gardavik.NuoGui.Views.GuiComponents.CalculationResultsView
         /// <returns></returns>
         protected override CalculationModuleType? GetCalculationModuleType()
         {
-            return CalculationModuleType.VentilationNeed;
+            return CalculationModuleType.CoolingNeed;
         }
 
         #endregion
