@@ -113,10 +113,14 @@ namespace Gardavik.NuoGui.Views.GuiComponents.ControlRoomView
                 }
             }
 
-            // When the room is null, the cell value is not written.
+            // When the room is null, the cell value is cleared.
             if (obj.ControlRoom != null)
             {
                 cells[RoomKey].Value = obj.ControlRoom.ToString();
+            }
+            else
+            {
+                cells[RoomKey].Value = null;
             }
 
             // A unit with no qualifying room gets a row that is not activated, because there is
