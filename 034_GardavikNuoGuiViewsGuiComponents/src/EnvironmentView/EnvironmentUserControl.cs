@@ -105,10 +105,9 @@ namespace Gardavik.NuoGui.Views.GuiComponents.EnvironmentView
 
 		public void SetClimateRangeIsFictional(bool isFictional)
 		{
-			// The &= can only hide the fictional markers, never show them: once false, a later
-			// call with true leaves them hidden.
-			lblStartDayFictional.Visible &= isFictional;
-			lblEndDayFictional.Visible &= isFictional;
+			// The fictional markers are shown only while the reported range is fictional.
+			lblStartDayFictional.Visible = isFictional;
+			lblEndDayFictional.Visible = isFictional;
 		}
 
 		public void SetClimateAmountOfDays(int amountOfDays)
