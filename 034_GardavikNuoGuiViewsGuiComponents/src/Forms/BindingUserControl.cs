@@ -252,7 +252,7 @@ namespace Gardavik.NuoGui.Views.GuiComponents.Forms
 
         /// <summary>
         /// With no current object every control in the set is hidden. Shown ones first make all
-        /// their ancestors visible, because a child cannot appear inside a hidden parent.
+        /// their containers within this control visible, because a child cannot appear inside a hidden parent.
         /// </summary>
         private void ControlsVisibility(IEnumerable<ComponentControlSet> controlSets, DomainObject domainObject)
         {
@@ -278,10 +278,10 @@ namespace Gardavik.NuoGui.Views.GuiComponents.Forms
 
         private void SetParentVisibilityOnTrue(Control parent)
         {
-            if (parent != null)
+            if (parent != null && parent != this)
             {
-                // Recursion reaches the outermost ancestor first, so containers become visible
-                // from the top down.
+                // Recursion reaches the outermost container within this control first, so
+                // containers become visible from the top down.
                 SetParentVisibilityOnTrue(parent.Parent);
                 if (!parent.Visible)
                 {
