@@ -297,8 +297,8 @@ namespace Gardavik.IxleTor.Views.GuiComponents.TemplateContainerView
                         return;
                     }
 
-                    // Once the user hides the warning, later ticks skip both the dialog and the
-                    // default selection below.
+                    // Once the user hides the warning, later ticks skip the dialog; the default
+                    // selection of the first template still applies.
                     if (!presenter.HideUseTemplateWarning)
                     {
                         // The Aspect already contains volatile data, show a warning.
@@ -324,6 +324,11 @@ namespace Gardavik.IxleTor.Views.GuiComponents.TemplateContainerView
                                 cmbTemplate.SelectedIndex = 0;
                             }                                
                         }
+                    }
+                    else if (cmbTemplate.Value == null)
+                    {
+                        // Select the first template as default, if nothing is selected yet.
+                        cmbTemplate.SelectedIndex = 0;
                     }
                 }
             }
