@@ -325,8 +325,14 @@ namespace Gardavik.NuoGui.Views.GuiComponents.IhgView
         /// </summary>
         private void UnsubscribeFromExternalEvents()
         {
-            _bsIhgPersonsData.ListChanged -= BindingSourceListChanged;
-            _bsIhgPowerPersons.ListChanged -= BindingSourceListChanged;
+            if (_bsIhgPersonsData != null)
+            {
+                _bsIhgPersonsData.ListChanged -= BindingSourceListChanged;
+            }
+            if (_bsIhgPowerPersons != null)
+            {
+                _bsIhgPowerPersons.ListChanged -= BindingSourceListChanged;
+            }
         }
 
         #endregion
