@@ -51,6 +51,14 @@ namespace Gardavik.NuoGui.Views.GuiComponents.Link
 			if (disposing)
 			{
 				UnsubscribeFromExternalEvents();
+				var boundItems = cmbObjectItems.DataSource as IEnumerable<NamedDomainObject>;
+				if (boundItems != null)
+				{
+					foreach (var item in boundItems)
+					{
+						item.PropertyChanged -= ListItemDisplayMemberPropertyChanged;
+					}
+				}
 				components?.Dispose();
 			}
 
