@@ -54,8 +54,8 @@ namespace Gardavik.NuoGui.Views.GuiComponents.MainView
                     MruProjects.FilesChanged += MruProjectsFilesChanged;
                 }
 
-                // This runs even when the value is null, and UpdateRecentProjects reads the list
-                // without a null check.
+                // This runs even when the value is null, so a detached list leaves the recent
+                // projects group empty.
                 UpdateRecentProjects();
             }
         }
@@ -267,6 +267,11 @@ namespace Gardavik.NuoGui.Views.GuiComponents.MainView
         {
             var prgInfoFilePathsGroup = ultraExplorerBarStart.Groups[RecentProjectsKey];
             prgInfoFilePathsGroup.Items.Clear();
+
+            if (MruProjects == null)
+            {
+                return;
+            }
 
             foreach (var recentProject in MruProjects.GetFileList())
             {
