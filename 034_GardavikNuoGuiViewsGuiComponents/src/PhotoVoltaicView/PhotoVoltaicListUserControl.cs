@@ -237,7 +237,7 @@ namespace Gardavik.NuoGui.Views.GuiComponents.PhotoVoltaicView
             _ocPanel.AllowShortcutKeys = false;
             if (_ocPanel.Presenter != null)
             {
-               _ocPanel.Presenter.InteractionMode = OgreCADPresenter.InteractionModeType.Measure;
+               _ocPanel.Presenter.InteractionMode = OgreCADPresenter.InteractionModeType.Select;
                // unchecked allows a constant with its high bit set to be cast to the flags type.
                _ocPanel.Presenter.SelectMode = unchecked((OgreCADPresenter.SelectModeFlags)0x80000200);
             }
