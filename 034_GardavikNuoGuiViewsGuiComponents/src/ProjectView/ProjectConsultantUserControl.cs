@@ -107,14 +107,22 @@ namespace Gardavik.NuoGui.Views.GuiComponents.ProjectView
         private void BtnGeneralImportImageClick(object sender, EventArgs e)
         {
             // This handler is shared by both add buttons, and sender decides which picture box
-            // receives the image. If the dialog is cancelled, the file path passed on is null.
+            // receives the image. If the dialog is cancelled, no image is set.
             if (sender == btnAddLogo)
             {
-                SetImage(picGeneralLogo, GetImageFilePath());
+                var file = GetImageFilePath();
+                if (file != null)
+                {
+                    SetImage(picGeneralLogo, file);
+                }
             }
             else if (sender == btnAddSignature)
             {
-                SetImage(picSignature, GetImageFilePath());
+                var file = GetImageFilePath();
+                if (file != null)
+                {
+                    SetImage(picSignature, file);
+                }
             }
         }
 
