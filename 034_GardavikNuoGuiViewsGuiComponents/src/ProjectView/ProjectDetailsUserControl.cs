@@ -251,7 +251,7 @@ namespace Gardavik.NuoGui.Views.GuiComponents.ProjectView
 
         private void BtnSaveImageClick(object sender, EventArgs e)
         {
-            var multimediaObject = (MultimediaObject)grdImages.ActiveRow.ListObject;
+            var multimediaObject = (MultimediaObject)grdImages.ActiveRow?.ListObject;
 
             if (multimediaObject != null)
                 multimediaObject.Image.SaveToImageFile(multimediaObject.Name, null);
