@@ -120,7 +120,7 @@ namespace Gardavik.NuoGui.Views.GuiComponents.ResultsView
                 // translated.
                 if(table.Columns.Contains("Description"))
                 {
-                    row["Description"] = resourceManager.GetString(row["Description"].ToString());
+                    row["Description"] = resourceManager.GetString(row["Description"].ToString()) ?? row["Description"];
                 }
             }
 
