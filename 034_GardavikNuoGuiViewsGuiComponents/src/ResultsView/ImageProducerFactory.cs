@@ -122,7 +122,7 @@ namespace Gardavik.NuoGui.Views.GuiComponents.ResultsView
     {
       if (reset)
       {
-        _geometryImagesProducer.Reset();
+        _geometryImagesProducer?.Reset();
       }
       return _geometryImagesProducer;
     }
@@ -135,7 +135,7 @@ namespace Gardavik.NuoGui.Views.GuiComponents.ResultsView
     {
       if (reset)
       {
-        _geometryImagesProducer.Reset();
+        _geometryImagesProducer?.Reset();
       }
       return _geometryImagesProducer;
     }
