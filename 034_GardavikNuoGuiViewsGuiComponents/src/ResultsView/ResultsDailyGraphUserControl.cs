@@ -642,7 +642,7 @@ using LicenseProvider = Gardavik.NuoGui.DomainModel.Interfaces.LicenseProvider;
     {
       // The field is updated before the event is raised, so handlers reading CalendarDate see the
       // new date.
-      this._calendarDate = (DateTime)this.ccbCalendar.Value;
+      this._calendarDate = this.ccbCalendar.Value as DateTime?;
       this.CalendarChanged?.Invoke(this, e);
     }
 
