@@ -82,10 +82,12 @@ namespace Gardavik.NuoGui.Views.GuiComponents.ResultsView
 
         protected override void Dispose(bool disposing)
         {
-            // DeInit runs on every Dispose call, including finalizer-path calls with disposing
-            // false, so room colours are reset and the panel torn down however the control is
-            // released.
-            DeInit();
+            // DeInit runs only when disposing is true, so room colours are reset and the panel
+            // torn down when the control is disposed explicitly, not on the finalizer path.
+            if (disposing)
+            {
+                DeInit();
+            }
             if (disposing && (components != null))
             {
                 components.Dispose();
