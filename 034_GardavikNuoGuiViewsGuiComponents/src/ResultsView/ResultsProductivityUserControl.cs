@@ -170,7 +170,7 @@ namespace Gardavik.NuoGui.Views.GuiComponents.ResultsView
 
                 // The previous result type is restored only if one was selected and it is still
                 // offered. Otherwise the first entry is selected, or -1 for an empty list.
-                if (cmbResultRoom.SelectedItem != null && roomResultOldSelected != null && list.Contains(roomResultOldSelected.Value))
+                if (roomResultOldSelected != null && list.Contains(roomResultOldSelected.Value))
                     cmbResultRoom.Value = roomResultOldSelected;
                 else
                     cmbResultRoom.SelectedIndex = list.Any() ? 0 : -1;
@@ -295,7 +295,7 @@ namespace Gardavik.NuoGui.Views.GuiComponents.ResultsView
         private void CcbCalendarValueChanged(object sender, EventArgs e)
         {
             // This keeps the cached date in step with edits made in the calendar control.
-            _calendarDate = new DateTime?((DateTime) ccbCalendar.Value);
+            _calendarDate = ccbCalendar.Value as DateTime?;
             CalendarChanged?.Invoke(this, e);
         }
 
