@@ -110,14 +110,17 @@ namespace Gardavik.NuoGui.Views.GuiComponents.ResultsView {
             }
             // The PDF is saved at a smaller font in Preview mode, then Draft mode and the view
             // font are put back, so the on-screen report looks the same afterwards. If Save
-            // throws, the restore lines are skipped but the using block still disposes the
+            // throws, the restore lines still run before the using block disposes the
             // temporary font.
             using (Font saveFont = new Font(_viewFont.FontFamily.Name, SaveFontSize)) {
-                textControl.ViewMode = ViewMode.Preview;
-                textControl.Font = saveFont;
-                textControl.Save(reportFilePath, StreamType.AdobePDFFormat);
-                textControl.ViewMode = ViewMode.Draft;
-                textControl.Font = _viewFont;
+                try {
+                    textControl.ViewMode = ViewMode.Preview;
+                    textControl.Font = saveFont;
+                    textControl.Save(reportFilePath, StreamType.AdobePDFFormat);
+                } finally {
+                    textControl.ViewMode = ViewMode.Draft;
+                    textControl.Font = _viewFont;
+                }
             }
         }
 
