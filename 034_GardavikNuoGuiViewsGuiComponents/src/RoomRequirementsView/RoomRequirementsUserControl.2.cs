@@ -32,6 +32,8 @@ namespace Gardavik.NuoGui.Views.GuiComponents.RoomRequirementsView
             // the controls keep whatever state they had.
             if (roomRequirements == null)
             {
+                ControlsHelper.ResumeLayoutChildren(Controls);
+                ResumeLayout();
                 return;
             }
 
