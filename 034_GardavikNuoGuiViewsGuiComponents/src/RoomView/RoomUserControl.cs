@@ -136,6 +136,7 @@ namespace Gardavik.NuoGui.Views.GuiComponents.RoomView
 
                 disposableControl.Dispose();
             }
+            _disposableControls.Clear();
 
             // The base DeInit runs after the child views are torn down. The flag is set last, and
             // from then on tab visibility changes are ignored.
@@ -272,6 +273,15 @@ namespace Gardavik.NuoGui.Views.GuiComponents.RoomView
 
         private void InitializeControls()
         {
+            if (_isDeInitialized)
+            {
+                AddTemplateContainerRoomRequirements();
+                AddTemplateContainerOrganization();
+                AddTemplateContainerArchitectural();
+                AddTemplateContainerVentilation();
+                AddTemplateContainerEmission();
+                AddTemplateContainerEmissionDhw();
+            }
             // Clears the flag so that tab refreshes resume when Init runs again after DeInit.
             _isDeInitialized = false;
             ultraTabControl1.Tabs[RoomRequirementsKey].TabPage.VisibleChanged += TabPageVisibleChanged;
