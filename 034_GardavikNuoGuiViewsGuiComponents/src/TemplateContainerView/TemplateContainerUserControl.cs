@@ -46,7 +46,7 @@ namespace Gardavik.NuoGui.Views.GuiComponents.TemplateContainerView
         }
 
         /// <summary>
-        /// Only this constructor sets UserControl; SetObject, SetProjectSettings and UpdateControls
+        /// Only this constructor sets UserControl; SetObject and SetProjectSettings
         /// dereference it without a null check, so they assume this overload was used.
         /// </summary>
         public TemplateContainerUserControl(Type templateAspectType,
@@ -135,7 +135,7 @@ namespace Gardavik.NuoGui.Views.GuiComponents.TemplateContainerView
             ControlsHelper.SuspendLayoutChildren(Controls);
             var followTemplate = ((IAspect)_bsAspect.DataSource).UsesTemplate;
  
-            UserControl.UpdateView();
+            UserControl?.UpdateView();
             // The two controls are mutually exclusive: saving a new template only makes sense
             // while editing directly, and choosing a template only while following one.
             btnSaveAsNewTemplate.Enabled = !followTemplate;
@@ -204,6 +204,7 @@ namespace Gardavik.NuoGui.Views.GuiComponents.TemplateContainerView
                 {
                     // Cancelling keeps the box unchecked when there is no template to follow.
                     e.Cancel = true;
+                    return;
                 }
                 // With no selection, the first template is picked so the aspect never follows a
                 // null template.
