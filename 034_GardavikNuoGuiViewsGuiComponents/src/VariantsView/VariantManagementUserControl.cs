@@ -80,7 +80,7 @@ namespace Gardavik.NuoGui.Views.GuiComponents.VariantsView
             {
                 // The grid is created in code rather than by the designer, so it is disposed here
                 // explicitly.
-                _grdVariants.Dispose();
+                _grdVariants?.Dispose();
                 components?.Dispose();
             }
 
