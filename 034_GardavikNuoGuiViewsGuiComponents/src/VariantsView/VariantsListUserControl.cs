@@ -225,7 +225,7 @@ namespace Gardavik.NuoGui.Views.GuiComponents.VariantsView
             // comboBoxVariants
             // 
             resources.ApplyResources(this.comboBoxVariants, "comboBoxVariants");
-            this.comboBoxVariants.DropDownStyle = Infragistics.Win.DropDownStyle.DropDown;
+            this.comboBoxVariants.DropDownStyle = Infragistics.Win.DropDownStyle.DropDownList;
             this.comboBoxVariants.Name = "comboBoxVariants";
             this.comboBoxVariants.ValueChanged += new System.EventHandler(this.ComboBoxVariantsValueChanged);
             // 
