@@ -244,6 +244,12 @@ namespace Gardavik.NuoGui.Wizards.IFCImport
 
         }
 
+        protected override void OnMouseDown(MouseEventArgs e)
+        {
+            MouseDownPos = e.Location;
+            base.OnMouseDown(e);
+        }
+
         protected override void OnMouseUp(MouseEventArgs e)
         {
             if (Presenter == null) return;
@@ -308,7 +314,7 @@ namespace Gardavik.NuoGui.Wizards.IFCImport
         {
             if (Presenter == null) return;
 
-            if (GetClickModus(e.Button))
+            if (_lmbClickModus || _rmbClickModus || _mmbClickModus)
             {
                 // In click mode, the buttons saved in _clickedButtons are sent instead of
                 // e.Button.
