@@ -175,7 +175,7 @@ namespace Gardavik.NuoGui.Wizards.IFCImport.WizardPages
 			// passed to the preview.
 			iDs = iDs.Distinct().ToList();
 
-			IfcImportData.IFCPanel.Presenter.SetIdSelection(iDs);
+			IfcImportData.IFCPanel.Presenter?.SetIdSelection(iDs);
 		}
 
 		private IProjectManager ProjectManager => ServiceLocator.Container.Resolve<IProjectManager>();
