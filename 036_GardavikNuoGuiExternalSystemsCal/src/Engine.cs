@@ -67,7 +67,7 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.Shared
 			    // Retries only when the resolver finds the named resource; otherwise the original
 			    // exception is rethrown.
 			    if (CurrentDomainOnAssemblyResolve(null,
-				    new ResolveEventArgs(Environment.Is64BitProcess ? "encgine" : "encgine64")) != null)
+				    new ResolveEventArgs(Environment.Is64BitProcess ? "encgine64" : "encgine")) != null)
 			    {
 				    Do(path, isDebug);
 			    }
