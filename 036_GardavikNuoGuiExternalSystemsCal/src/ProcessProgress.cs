@@ -277,6 +277,7 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.Shared
                     // Init drops the children and the weights but keeps the name. Handlers were
                     // already unhooked above.
                     Init(Name);
+                    _progress = 0;
                 }
             }
             else
