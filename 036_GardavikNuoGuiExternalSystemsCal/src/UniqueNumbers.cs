@@ -450,10 +450,10 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.Shared
                 // 10: number 43 gives 42 / 40 = 1, which is odd, so it is a frame.
                 isFrame = (((constructionNumber - 1) / (MaxUniqueConstructionIndexEx / 2)) % 2) == 1;
 
-                // The band index gives the building group. It throws if no building-group number
-                // has been handed out yet.
+                // The band index gives the building group. If no building-group number has been
+                // handed out yet, no building group is returned.
                 int buildingGroupNumber = ((constructionNumber - 1) / MaxUniqueConstructionIndexEx) + 1;
-                buildingGroup = GetBuildingGroup(buildingGroupNumber);
+                buildingGroup = (_buildingGroups != null) ? GetBuildingGroup(buildingGroupNumber) : null;
 
                 int regularConstructionNumber = (constructionNumber - 1) % MaxUniqueConstructionIndex;
                 // Indexing throws for an index past the end. Unlike GetConstruction, this does not
@@ -518,8 +518,7 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.Shared
                 if (_maxUniqueVertexIndex == -1)
                 {
                     // Glazing vertices are numbered after all regular vertices. Reading this
-                    // property first fixes the base, and also blocks the dictionary from being
-                    // created (see below).
+                    // property first fixes the base.
                     _maxUniqueVertexIndex = MaxUniqueRegularVertexIndex;
                 }
 
@@ -533,12 +532,11 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.Shared
         /// <returns>Number.</returns>
         public int GetUniqueGlazingVertexNumber(int buildingPartNumber, Vertex frameVertex)
         {
-            // The dictionary is created only here, when the base is still unset. If
-            // MaxUniqueVertexIndex was read earlier, the dictionary stays null and the lookup
-            // below fails.
-            if (_maxUniqueVertexIndex == -1)
+            // The dictionary is created only here, on the first request. The base is kept if
+            // MaxUniqueVertexIndex was read earlier.
+            if (_glazingVertexNumbers == null)
             {
-                _maxUniqueVertexIndex = MaxUniqueRegularVertexIndex;
+                _maxUniqueVertexIndex = MaxUniqueVertexIndex;
                 _glazingVertexNumbers = new Dictionary<GlazingVertexKey, int>();
             }
 
