@@ -47,9 +47,10 @@ namespace Gardavik.Elements.PluginHost
 
         public virtual AspectDefinitionBase FindAspectDefinition(Type dataType)
         {
-            // Matches any definition whose data type is the given type or derives from it, so a
-            // base type may match more than one definition and throw.
-            return Definitions.SingleOrDefault(definition => dataType.IsAssignableFrom(definition.DataType));
+            // Prefers the definition whose data type is exactly the given type; otherwise matches any
+            // definition whose data type derives from it, so a base type may match more than one and throw.
+            return Definitions.FirstOrDefault(definition => definition.DataType == dataType)
+                ?? Definitions.SingleOrDefault(definition => dataType.IsAssignableFrom(definition.DataType));
         }
 
         public virtual TDefinition FindAspectDefinition<TDefinition>() where TDefinition : AspectDefinitionBase
