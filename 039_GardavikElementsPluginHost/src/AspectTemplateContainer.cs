@@ -39,8 +39,8 @@ namespace Gardavik.Elements.PluginHost
 		}
 
 		/// <summary>
-		/// Events are subscribed here rather than in the constructor; slots appear only once a
-		/// project change or definition change arrives after this call.
+		/// Events are subscribed here rather than in the constructor; slots for the definitions
+		/// that already exist are created in this call.
 		/// </summary>
 		public void Init()
 		{
@@ -49,6 +49,7 @@ namespace Gardavik.Elements.PluginHost
 				throw new ObjectDisposedException(ToString());
 			}
 
+			AddSlotsForNewAspectDefinitions(_aspectDefinitions, _aspectTemplates);
 			SubscribeToExternalInstanceEvents();
 		}
 
