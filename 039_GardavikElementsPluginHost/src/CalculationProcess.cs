@@ -108,6 +108,8 @@ namespace Gardavik.Elements.PluginHost
                 // The same timestamp goes to the process, the project record and the Started
                 // event, so all three agree.
                 DateTime calculationTime = DateTime.Now;
+                _cancellationRequested = false;
+                _errorReported = false;
                 CalculationTime = calculationTime;
                 UpdateProjectCalculationTime(calculationTime);
 
@@ -143,8 +145,8 @@ namespace Gardavik.Elements.PluginHost
                 }
                 catch
                 {
-                    // Only the first inner exception is reported. Note that _cancellationRequested
-                    // and _errorReported are never cleared here.
+                    // Only the first inner exception is reported. _cancellationRequested and
+                    // _errorReported are cleared when the next run starts.
                     var calculationChange = new CalculationChange(this, CalculationChangeState.Error,
                         task.Exception.InnerException);
                     Logger.NotifyUserFormat(ErrorKey.Elements_PlugInHost_Calculations_CalculationFailed,
