@@ -51,7 +51,8 @@ namespace Gardavik.Elements.PluginHost
 		public virtual TDefinition FindClusterDefinition<TDefinition>()
 			where TDefinition : ClusterDefinitionBase
 		{
-			return Definitions.Select(FindClusterDefinition<TDefinition>)
+			return Definitions.OfType<TDefinition>().FirstOrDefault()
+				?? Definitions.Select(FindClusterDefinition<TDefinition>)
 				.FirstOrDefault(x => x != null);
 		}
 
