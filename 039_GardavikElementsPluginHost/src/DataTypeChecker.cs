@@ -49,9 +49,14 @@ namespace Gardavik.Elements.PluginHost
         /// </summary>
         private static bool Implements(PropertyInfo complexProperty, IEnumerable<PropertyInfo> simpleProperties)
         {
+            return Implements(complexProperty, simpleProperties, new HashSet<Type>());
+        }
+
+        private static bool Implements(PropertyInfo complexProperty, IEnumerable<PropertyInfo> simpleProperties, HashSet<Type> visitedItemTypes)
+        {
             bool result = TryGetEnumerableItemType(complexProperty, out Type itemType);
 
-            if (result)
+            if (result && visitedItemTypes.Add(itemType))
             {
                 IEnumerable<PropertyInfo> itemSimpleProperties = GetSimpleProperties(itemType);
                 IEnumerable<PropertyInfo> itemComplexProperties = GetComplexProperties(itemType);
@@ -61,7 +66,7 @@ namespace Gardavik.Elements.PluginHost
                 PropertyInfo[] simplePropertiesArray = simpleProperties.ToArray();
 
                 result = AreEquivalent(itemSimpleProperties.ToArray(), simplePropertiesArray) &&
-                         itemComplexProperties.All(x => Implements(x, simplePropertiesArray));
+                         itemComplexProperties.All(x => Implements(x, simplePropertiesArray, visitedItemTypes));
             }
 
             return result;
