@@ -222,11 +222,9 @@ namespace Gardavik.Elements.PluginHost
 
 			// One duplicate gives suffix 2, for example Length becomes Length_2. With more
 			// duplicates, the largest numeric last part plus one is used: Length and Length_2 give
-			// Length_3. If no last part is numeric, Max throws.
+			// Length_3. If no last part is numeric, 1 is used, so the suffix is 2.
 			var max =
-				(duplicateSourceMemberNames.Length == 1
-					? 1
-					: duplicateSourceMemberNames.Select(s => new { numerical = int.TryParse(s, out var i), i }).Where(x => x.numerical).Max(x => x.i));
+				duplicateSourceMemberNames.Select(s => new { numerical = int.TryParse(s, out var i), i }).Where(x => x.numerical).Select(x => x.i).DefaultIfEmpty(1).Max();
 			return string.Format(CultureInfo.InvariantCulture, "{0}{1}{2}", sourceMemberName, '_', (max + 1));
 		}
 
