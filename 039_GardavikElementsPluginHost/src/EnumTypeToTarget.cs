@@ -5,7 +5,7 @@ namespace Gardavik.Elements.PluginHost
 {
     /// <summary>
     /// Mapping for enum source properties: the target value is the display name text, the numeric
-    /// value is the underlying int.
+    /// value is the underlying value.
     /// </summary>
     public class EnumTypeToTarget : SourceToTarget
     {
@@ -44,9 +44,8 @@ namespace Gardavik.Elements.PluginHost
         {
             ValidateNumericSourceValue(sourceValue);
 
-            // Unboxing to int only works for enums whose underlying type is int; other underlying
-            // types throw InvalidCastException.
-            return sourceValue == null ? null : (double?) (int) sourceValue;
+            // The underlying value is converted whatever the enum's underlying integral type is.
+            return sourceValue == null ? null : (double?) Convert.ToDouble(sourceValue);
         }
 
         protected override void ValidateNumericSourceValue(object sourceValue)
