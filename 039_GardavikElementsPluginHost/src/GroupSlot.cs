@@ -64,10 +64,11 @@ namespace Gardavik.Elements.PluginHost
 
             ClearSlot();
 
+            UnsubscribeFromExternalInstanceEvents();
             AllProjectGroups = allProjectGroups;
 
-            // Each call subscribes again without unsubscribing first, so repeated Init calls add
-            // further handlers.
+            // Handlers from an earlier call are removed above, so each Init leaves one set
+            // attached.
             SubscribeToExternalInstanceEvents();
             FillSlotGroups();
 
@@ -185,8 +186,15 @@ namespace Gardavik.Elements.PluginHost
                                 break;
 
                             // Property changes on a group need no membership change in the
-                            // project.
+                            // project; a group replaced through the indexer is swapped there.
                             case ListChangedType.ItemChanged:
+                                Group changedGroup = _groups[listChangedEventArgs.NewIndex];
+                                if (!allProjectGroups.Contains(changedGroup))
+                                {
+                                    Group replacedGroup = allProjectGroups.Where(g => g.DefinitionId == GroupDefinition.TypeId).Single(g => !_groups.Contains(g));
+                                    RemoveGroupFromProject(replacedGroup);
+                                    AddGroupToProject(changedGroup);
+                                }
                                 break;
  
                             default:
