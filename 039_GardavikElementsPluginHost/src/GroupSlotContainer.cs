@@ -51,6 +51,7 @@ namespace Gardavik.Elements.PluginHost
             }
 
             ClearAllSlots();
+            UnsubscribeFromExternalInstanceEvents();
 
             AllProjectGroups = allProjectGroups;
 
