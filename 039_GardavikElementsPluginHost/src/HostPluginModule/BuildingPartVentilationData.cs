@@ -31,7 +31,7 @@ namespace Gardavik.Elements.PluginHost.HostPluginModule
         [NonSerialized]
         private readonly Func<bool> _flowRatesAreValidFunc;
         [NonSerialized]
-        private static Func<VentilationBalanceFlows?> _getVentilationFlowsFunc;
+        private readonly Func<VentilationBalanceFlows?> _getVentilationFlowsFunc;
 
         [NonSerialized]
         private BuildingPart _buildingPart;
@@ -53,8 +53,7 @@ namespace Gardavik.Elements.PluginHost.HostPluginModule
         }
 
         /// <summary>
-        /// The provider is stored in a static field, so it applies to every instance of this class,
-        /// not only this one.
+        /// The provider is stored per instance, so it applies only to this instance.
         /// </summary>
         internal BuildingPartVentilationData(Func<VentilationBalanceFlows?> getVentilationFlowsFunc)
         {
@@ -561,7 +560,7 @@ namespace Gardavik.Elements.PluginHost.HostPluginModule
             return null;
         }
 
-        private static VentilationBalanceFlows? GetRoomVentilationFlows(
+        private VentilationBalanceFlows? GetRoomVentilationFlows(
             HostVentilationModule.VentilationOperationMode ventilationOperationMode, Room room, Variant variant)
         {
             // Without an injected provider the flows come from the room data for the requested
