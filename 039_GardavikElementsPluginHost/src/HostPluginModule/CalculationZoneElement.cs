@@ -20,8 +20,6 @@ namespace Gardavik.Elements.PluginHost.HostPluginModule
         private readonly IEnumerable<RoomBase> _rooms;
         private readonly CalculationProcessBase _calculationProcess;
 
-        private static readonly int TotaalOppervlakte;
-
         // use to produce the 'Rekenzone' XML element
         public CalculationZoneElement(DocumentHelper documentHelper, CalculationProcessBase calculationProcess, ModuleBase module, GroupBase epgSpace, int epgSpaceIndex, IEnumerable<RoomBase> rooms, IDictionary<ConstructionBase, Guid> constructionDictionary)
             : this(documentHelper, module, epgSpace, epgSpaceIndex, rooms, new GeometryElement(documentHelper, calculationProcess, module, rooms, constructionDictionary), calculationProcess)
@@ -77,7 +75,7 @@ namespace Gardavik.Elements.PluginHost.HostPluginModule
                 _documentHelper.CreateGuidElement(),
                 new XElement("Bouwjaar", commonBuildingData.YearOfConstruction),
                 new XElement("Renovatiejaar", commonBuildingData.YearOfRenovation),
-                new XElement("Gebruiksoppervlakte", TotaalOppervlakte),
+                new XElement("Gebruiksoppervlakte", Math.Round(_rooms.Sum(room => room.GetAspectData<NativeRoomData>(_calculationProcess).GetFloorArea(NuoGui.DomainModel.ProjectModel.BuildingPartModel.AreaType.InternalDimensionsBelowPlenum)), 2, MidpointRounding.AwayFromZero)),
                 CreateFloorsElement(),
                 CreatePartFunctionsElement(),
                 CreateSummerNightVentilationElement());
