@@ -216,7 +216,9 @@ namespace Gardavik.Elements.PluginHost.HostPluginModule
             {
                 return new List<ZijbelemmeringParams>(); //no orthogonal and unique x and y
             }
+            direction.Normalize();
             Vector3D y = Vector3D.CrossProduct(plane.Normal, direction);
+            y.Normalize();
             Vector3D x1 = plane.Normal;
             // Rows are the horizontal in-plane axis, the second in-plane axis and the normal, so
             // TransformTo2D yields coordinates within the face plane.
@@ -324,7 +326,7 @@ namespace Gardavik.Elements.PluginHost.HostPluginModule
             vector.Normalize();
             // Acos yields 0..π. For a normal of (0,-1,0) the angle is 0 and the matrix is the
             // identity.
-            var angle = -Math.Acos(Vector2D.DotProduct(vector, -Vector2D.YAxis));
+            var angle = (vector.X < 0 ? 1 : -1) * Math.Acos(Vector2D.DotProduct(vector, -Vector2D.YAxis));
 
             // Rotates about Z so that, after RotateProjectXz, X runs horizontally along the facade
             // and Y holds the height Z.
