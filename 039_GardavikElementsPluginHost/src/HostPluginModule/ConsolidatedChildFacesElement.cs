@@ -40,6 +40,7 @@ namespace Gardavik.Elements.PluginHost.HostPluginModule
 			var element = new XElement( "DeelvlakLijst", _documentHelper.CreateIndexAttribute( -1 ), _documentHelper.CreateGuidElement() );
 			// Each building part gets its own child index sequence starting at 0 and its own area
 			// scaling.
+			var includeConsolidatedPart = includeBuildingPart;
 			foreach( var buildingPart in ConsolidatedBuildingPart.BuildingParts )
 			{
 				var childIndex = 0;
@@ -47,8 +48,9 @@ namespace Gardavik.Elements.PluginHost.HostPluginModule
 				Double sumArea = 0;
 				// When the consolidated part itself is included it takes index 0 and is measured
 				// by net area.
-				if( includeBuildingPart )
+				if( includeConsolidatedPart )
 				{
+					includeConsolidatedPart = false;
 					var childElement = CreateChildFaceElement( ConsolidatedBuildingPart, childIndex++, true );
 					childElements.Add( childElement );
 					sumArea += childElement.GetArea();
