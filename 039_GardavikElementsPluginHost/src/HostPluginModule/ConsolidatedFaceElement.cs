@@ -271,9 +271,8 @@ namespace Gardavik.Elements.PluginHost.HostPluginModule
         {
             var opmerkingenElement = new XElement("Opmerkingen");
             var consolidatedBuildingPart = (ConsolidatedBuildingPart) BuildingPart;
-            // The text is concatenated before formatting, so braces in room or part names can make
-            // string.Format throw.
-            opmerkingenElement.Add(string.Format(CultureInfo.CurrentCulture, "Ruimten uit Elements: " + consolidatedBuildingPart.RoomNames + ". Samengesteld uit: " + consolidatedBuildingPart.Name));
+            // Room and part names are passed as format arguments, so braces in them are kept as text.
+            opmerkingenElement.Add(string.Format(CultureInfo.CurrentCulture, "Ruimten uit Elements: {0}. Samengesteld uit: {1}", consolidatedBuildingPart.RoomNames, consolidatedBuildingPart.Name));
             return opmerkingenElement;
         }
 
