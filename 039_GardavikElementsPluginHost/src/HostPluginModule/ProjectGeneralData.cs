@@ -119,7 +119,7 @@ namespace Gardavik.Elements.PluginHost.HostPluginModule
         [Visible(false, true)]
         [Display(Name = "PrincipalCaption", ResourceType = typeof(PublicResources))]
         [DisplayFormat(NullDisplayText = NullDisplayText)]
-        public string Principal => _projectVersion.Project?.ProjectData.Principal.Name;
+        public string Principal => _projectVersion.Project?.ProjectData.Principal?.Name;
 
         [Visible(false, true)]
         [Display(Name = "ConsultantCaption", ResourceType = typeof(PublicResources))]
