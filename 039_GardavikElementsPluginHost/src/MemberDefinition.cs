@@ -468,10 +468,11 @@ namespace Gardavik.Elements.PluginHost
                     // GetMethod throw an AmbiguousMatchException.
                     methodInfo = DataDefinition.DataType.GetMethod(methodName, methodFlags);
 
-                    // A name that matches no method gives a null methodInfo. That null is passed
-                    // to the validators below, which read its parameters without checking.
-                    if (!DisplayValueConversionMethodIsValidStaticMethod(methodInfo) &&
-                        !DisplayValueConversionMethodIsValidInstanceMethod(methodInfo))
+                    // A name that matches no method gives a null methodInfo, which stays null
+                    // without being passed to the validators below.
+                    if (methodInfo == null ||
+                        (!DisplayValueConversionMethodIsValidStaticMethod(methodInfo) &&
+                        !DisplayValueConversionMethodIsValidInstanceMethod(methodInfo)))
                     {
                         methodInfo = null;
                     }
