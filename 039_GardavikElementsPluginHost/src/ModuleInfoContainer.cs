@@ -267,7 +267,7 @@ namespace Gardavik.Elements.PluginHost
 					break;
 
 				case NotifyCollectionChangedAction.Reset:
-					foreach (var moduleInfo in _moduleInfoItems.Where(mi => mi.IsActivated))
+					foreach (var moduleInfo in _moduleInfoItems.Where(mi => mi.IsActivated && !_pluginModuleInfoContainer.ActiveModules.Any(m => m.Id == mi.Id)).ToList())
 						SetModuleActivation(moduleInfo.Id, false);
 					foreach (var moduleInfo in _pluginModuleInfoContainer.ActiveModules)
 						SetModuleActivation(moduleInfo.Id, true);
@@ -316,7 +316,7 @@ namespace Gardavik.Elements.PluginHost
 					break;
 
 				case NotifyCollectionChangedAction.Reset:
-					foreach (var moduleInfo in _moduleInfoItems.Where(mi => mi.IsHighlighted))
+					foreach (var moduleInfo in _moduleInfoItems.Where(mi => mi.IsHighlighted && !_pluginModuleInfoContainer.HighlightedModules.Any(m => m.Id == mi.Id)).ToList())
 						SetModuleHighlighting(moduleInfo.Id, false);
 					foreach (var moduleInfo in _pluginModuleInfoContainer.HighlightedModules)
 						SetModuleHighlighting(moduleInfo.Id, true);
