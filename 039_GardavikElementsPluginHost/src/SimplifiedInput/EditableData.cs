@@ -29,7 +29,8 @@ namespace Gardavik.Elements.PluginHost.SimplifiedInput
 
 		public override int GetHashCode()
 		{
-			return ((TData)this).GetHashCode();
+			// Equal rows always share a runtime type, so the type's hash stays consistent with Equals.
+			return GetType().GetHashCode();
 		}
 
 		public override bool Merge(EditableDataBase other)
