@@ -70,7 +70,7 @@ namespace Gardavik.Elements.Presenters.Plugin
             if (_appliedAspect != null)
             {
                 View.SetAppliedAspect(_appliedAspect);
-                View.SetModuleAspect(_appliedAspect.Actual);
+                SetModuleAspectInView();
             }
 
             _isInitialized = true;
