@@ -56,7 +56,8 @@ namespace Gardavik.Elements.Presenters.Plugin
                 case CommandType.Redo:
                     // After undo or redo the model may hold a different group than the cached one.
                     // Re-reading it raises PropertyChanged so bound views refresh.
-                    SetGroup(Group);
+                    _group = Group;
+                    OnPropertyChanged(nameof(Group));
                     break;
                 default:
                     throw new InvalidOperationException(string.Format(CultureInfo.InvariantCulture, Resources.Exception_ValueNotHandled, commandDoneEventArgs.CommandType));
@@ -89,6 +90,7 @@ namespace Gardavik.Elements.Presenters.Plugin
 
         internal virtual void SetGroup(Group group)
         {
+            _group = _group ?? Group;
             // When the group equals the cached one, nothing is recorded and no event is raised.
             if (_group == group) return;
 
