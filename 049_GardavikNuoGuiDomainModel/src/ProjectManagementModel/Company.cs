@@ -131,9 +131,13 @@ namespace Gardavik.NuoGui.DomainModel.ProjectManagementModel
                         memoryStream.Write(buffer, 0, bytesRead);
                     }
 
-                    // The stream is not rewound here, and the image comes from a stream that is
-                    // disposed right after this line.
-                    CompanyLogo = Image.FromStream(memoryStream);
+                    // The image is copied into a new Bitmap before the stream is disposed, because
+                    // an Image built from a stream needs that stream for its whole lifetime.
+                    memoryStream.Position = 0;
+                    using (var image = Image.FromStream(memoryStream))
+                    {
+                        CompanyLogo = new Bitmap(image);
+                    }
                 }
             }
             else
