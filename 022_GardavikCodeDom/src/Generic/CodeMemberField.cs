@@ -14,9 +14,9 @@ namespace Gardavik.CodeDom.Generic
 
     public CodeFieldReferenceExpression<T> ToReference()
     {
-      // A static field is referenced by name with no target object, and an instance field through
-      // this.
-      if (Attributes.HasFlag(MemberAttributes.Static))
+      // A static or constant field is referenced by name with no target object, and an instance
+      // field through this.
+      if (Attributes.HasFlag(MemberAttributes.Static) || (Attributes & MemberAttributes.ScopeMask) == MemberAttributes.Const)
       {
         return new CodeFieldReferenceExpression<T>(null, Name);
       }

@@ -6,7 +6,7 @@ using System.Globalization;
 namespace Gardavik.WinForms.Control.Extension {
 	public static class CodeMemberFieldExtension {
 		/// <summary>
-		/// Static fields are referenced without a target object, and instance fields through this.
+		/// Static and constant fields are referenced without a target object, and instance fields through this.
 		/// </summary>
 		[SuppressMessage("Microsoft.Design", "CA1011:ConsiderPassingBaseTypesAsParameters", Justification = "The specific type is required to prevent ambiguous signatures with extension-methods for other types that derive from CodeTypeMember")]
 		public static CodeFieldReferenceExpression ToReference(this CodeMemberField field) {
@@ -14,7 +14,7 @@ namespace Gardavik.WinForms.Control.Extension {
 				throw new ArgumentNullException("field");
 
 			CodeFieldReferenceExpression reference;
-			if ((field.Attributes & MemberAttributes.Static) == MemberAttributes.Static)
+			if ((field.Attributes & MemberAttributes.Static) == MemberAttributes.Static || (field.Attributes & MemberAttributes.ScopeMask) == MemberAttributes.Const)
 				reference = new CodeFieldReferenceExpression(null, field.Name);
 			else
 				reference = new CodeFieldReferenceExpression(new CodeThisReferenceExpression(), field.Name);

@@ -11,9 +11,9 @@ namespace Gardavik.WinForms.Control.Generic {
 
 		public CodeFieldReferenceExpression<T> ToReference() {
 			CodeFieldReferenceExpression<T> reference;
-			// A static field is referenced without a target object, and an instance field through
-			// this.
-			if ((Attributes & MemberAttributes.Static) == MemberAttributes.Static)
+			// A static or constant field is referenced without a target object, and an instance
+			// field through this.
+			if ((Attributes & MemberAttributes.Static) == MemberAttributes.Static || (Attributes & MemberAttributes.ScopeMask) == MemberAttributes.Const)
 				reference = new CodeFieldReferenceExpression<T>(null, Name);
 			else
 				reference = new CodeFieldReferenceExpression<T>(new CodeThisReferenceExpression(), Name);
