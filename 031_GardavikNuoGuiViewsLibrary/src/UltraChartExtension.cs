@@ -62,14 +62,14 @@ namespace Gardavik.NuoGui.Views.Library
     }
 
     /// <summary>
-    /// Always renders at 1024 by 768. The extension is matched case-sensitively, so only .jpg, .bmp
-    /// and .png are written; any other extension saves nothing.
+    /// Always renders at 1024 by 768. The extension is matched without regard to case; any other
+    /// extension is saved as PNG.
     /// </summary>
     private static void SaveToImageFile(this UltraChart ultraChart, string filePath)
     {
       using (var chartImage = ultraChart.GetImage(1024, 768))
       {
-        switch (Path.GetExtension(filePath))
+        switch (Path.GetExtension(filePath).ToLowerInvariant())
         {
           case ".jpg":
             chartImage.Save(filePath, ImageFormat.Jpeg);
@@ -78,6 +78,9 @@ namespace Gardavik.NuoGui.Views.Library
             chartImage.Save(filePath, ImageFormat.Bmp);
             break;
           case ".png":
+            chartImage.Save(filePath, ImageFormat.Png);
+            break;
+          default:
             chartImage.Save(filePath, ImageFormat.Png);
             break;
         }
