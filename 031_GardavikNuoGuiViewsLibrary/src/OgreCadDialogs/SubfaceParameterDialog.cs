@@ -147,8 +147,9 @@ namespace Gardavik.NuoGui.Views.Library.OgreCadDialogs
         /// </summary>
         public void GetParameters(SubfaceParameters parameters)
         {
-            // The type may be null because the combo can be cleared with Delete or Backspace.
-            parameters.SubfaceTypeParameter.Data = cmbType.Value == null ? (SubfaceType?)null : (SubfaceType)cmbType.Value;
+            // The type may be null because the combo can be cleared with Delete or Backspace, and
+            // typed text that names no type is taken as cleared as well.
+            parameters.SubfaceTypeParameter.Data = cmbType.Value is int ? (SubfaceType)cmbType.Value : (SubfaceType?)null;
             // The input and placement combos are cast directly, so they must hold a value (0 or 1)
             // when this runs.
             parameters.InputTypeParameter.Data = ((InputType)cmbInput.Value);
@@ -242,8 +243,9 @@ namespace Gardavik.NuoGui.Views.Library.OgreCadDialogs
 
         private void CmbTypeValueChanged(object sender, EventArgs e)
         {
-            // Clearing the type leaves the last picture showing rather than resetting it.
-            if (cmbType.Value == null)
+            // Clearing the type, or typing text that names no type, leaves the last picture
+            // showing rather than resetting it.
+            if (!(cmbType.Value is int))
             {
                 return;
             }
