@@ -43,11 +43,11 @@ namespace Gardavik.NuoGui.Views.Library.Output
 
             var s = loggingEvent.MessageObject.ToString();
             
-            // Log events can arrive on any thread; Invoke marshals to the UI thread and blocks
-            // until SetLog finishes.
+            // Log events can arrive on any thread; BeginInvoke queues SetLog on the UI thread
+            // without blocking the logging thread.
             if (UserControl.InvokeRequired)
             {
-                UserControl.Invoke(new OutputUserControl.SetLogDelegate(UserControl.SetLog), s);
+                UserControl.BeginInvoke(new OutputUserControl.SetLogDelegate(UserControl.SetLog), s);
             }
            else
             {
