@@ -734,6 +734,8 @@ namespace Gardavik.NuoGui.Views.Library.ValueGrid
 
         private void cutToolStripMenuItem_Click(object sender, EventArgs e)
         {
+            if (ReadOnly)
+                return;
             Cut();
         }
 
@@ -744,11 +746,15 @@ namespace Gardavik.NuoGui.Views.Library.ValueGrid
 
         private void pasteToolStripMenuItem_Click(object sender, EventArgs e)
         {
+            if (ReadOnly)
+                return;
             Paste();
         }
 
         private void deleteToolStripMenuItem_Click(object sender, EventArgs e)
         {
+            if (ReadOnly)
+                return;
             SubmitSelected(0);
             DeselectAll();
         }
