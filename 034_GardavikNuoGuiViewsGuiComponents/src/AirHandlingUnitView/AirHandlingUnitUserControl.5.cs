@@ -44,7 +44,7 @@ namespace Gardavik.NuoGui.Views.GuiComponents.AirHandlingUnitView
 
                         // Scales the shown value down by a thousand; for example a shown 2500
                         // becomes 2.5.
-                        double powerInKiloWatts = System.Convert.ToDouble(args.Value)*1e-3;
+                        double powerInKiloWatts = (string.IsNullOrWhiteSpace(System.Convert.ToString(args.Value)) ? 0D : System.Convert.ToDouble(args.Value))*1e-3;
 
                         //Check for out of limit values
                         if (powerInKiloWatts < Fans.MinimumPower)
