@@ -391,6 +391,12 @@ namespace Gardavik.NuoGui.Views.GuiComponents.DistributionDhwView
         /// </summary>
         private void UnsubscribeFromExternalEvents()
         {
+            // In the designer the child sources are never created.
+            if (_bsDistributionDhwData == null)
+            {
+                return;
+            }
+
             _bsDistributionDhw.ListChanged -= BindingSourceListChanged;
             _bsCirculationPumps.ListChanged -= BindingSourceListChanged;
             _bsDistributionDhwData.ListChanged -= DistributionDhwDataListChanged;

@@ -320,6 +320,12 @@ namespace Gardavik.NuoGui.Views.GuiComponents.IhgView
         /// </summary>
         private void UnsubscribeFromExternalEvents()
         {
+            // In the designer the derived binding sources are never created.
+            if (_bsIhgLightingData == null)
+            {
+                return;
+            }
+
             _bsIhgLightingData.ListChanged -= BindingSourceListChanged;
             _bsIhgPower.ListChanged -= BindingSourceListChanged;
             _bsIhgDayLightControl.ListChanged -= BindingSourceListChanged;

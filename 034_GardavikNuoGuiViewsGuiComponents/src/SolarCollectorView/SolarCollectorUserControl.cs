@@ -355,7 +355,10 @@ namespace Gardavik.NuoGui.Views.GuiComponents.SolarCollectorView
         private void UnsubscribeFromExternalEvents()
         {
             // Must mirror SubscribeToExternalEvents exactly; the binding sources can outlive this
-            // control, and a missing line would keep it alive through its handler.
+            // control, and a missing line would keep it alive through its handler. In the designer
+            // the child sources are never created.
+            if (_bsSolarCollectorData == null)
+                return;
             _bsSolarCollector.ListChanged -= BindingSourceListChanged;
             _bsSolarCollectorData.ListChanged -= BindingSourceListChanged;
             _bsSolarCollectorGeometry.ListChanged -= BindingSourceListChanged;
