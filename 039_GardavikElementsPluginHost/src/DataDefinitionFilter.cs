@@ -85,10 +85,12 @@ namespace Gardavik.Elements.PluginHost
     /// <param name="dataType"> Runtime type of the definition to find. </param>
     public virtual DataDefinitionBase FindDataDefinition(Type dataType)
     {
-      // A match is any definition whose DataType can be assigned to dataType, including
-      // subclasses, so a base type shared by several definitions throws. A null dataType throws
-      // NullReferenceException as soon as a definition is checked.
-      return Definitions.SingleOrDefault(definition => dataType.IsAssignableFrom(definition.DataType));
+      // The definition whose DataType is exactly dataType is preferred; otherwise a match is any
+      // definition whose DataType can be assigned to dataType, including subclasses, so a base type
+      // shared by several definitions throws. A null dataType throws NullReferenceException as
+      // soon as a definition is checked.
+      return Definitions.FirstOrDefault(definition => definition.DataType == dataType)
+        ?? Definitions.SingleOrDefault(definition => dataType.IsAssignableFrom(definition.DataType));
     }
   }
 }
