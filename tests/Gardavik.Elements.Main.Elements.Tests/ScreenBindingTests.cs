@@ -143,6 +143,34 @@ namespace Gardavik.Elements.Main.Elements.Tests
             });
         }
 
+        // Two adjacent layers moved down together swapped with each other and back, so the block stayed in place.
+        [Fact]
+        public void TwoConstructionLayersMovedDownTogetherShowBelowTheThird()
+        {
+            WithNewProject(window =>
+            {
+                New(window.Navigate("Tools", "Materials"));
+                New(window.Navigate("Tools", "Constructions"));
+                MainWindow.Pump();
+                var layers = MainWindow.Find<UltraGrid>(window.Screen).Single(g => g.Parent.Parent.GetType().Name == "ConstructionLayerGridListUserControl");
+                Action<string> click = tool =>
+                {
+                    MainWindow.Find<ToolStrip>(layers.Parent.Parent).SelectMany(s => s.Items.Cast<ToolStripItem>()).First(i => i.Name == tool).PerformClick();
+                    MainWindow.Pump();
+                };
+                click("New");
+                click("New");
+                click("New");
+                var order = layers.Rows.Select(r => r.ListObject).ToList();
+                layers.Selected.Rows.Clear();
+                layers.Rows[0].Selected = true;
+                layers.Rows[1].Selected = true;
+                click("ConstructionLayerDown");
+
+                Assert.Equal(new[] { order[2], order[0], order[1] }, layers.Rows.Select(r => r.ListObject));
+            });
+        }
+
         // Opened again, a schedule's hours showed empty (its list's row was made current while the list was bound, before
         // the screen listened for it), and an hour set there wrote the empty hours over the schedule.
         [Fact]

@@ -103,6 +103,59 @@ namespace Gardavik.Elements.PluginHost.Tests
             }
         }
 
+        [Fact]
+        public void ATemplateListMadeWhileTheModuleIsActiveShowsTheProjectsTemplates()
+        {
+            using (var program = new ProgramHost())
+            {
+                program.Modules.ActivateModule(ProgramHost.ModuleOneId);
+                var aspectFilter = new AspectDefinitionFilter(program.Modules.LicensedAndActiveModules);
+                aspectFilter.Init();
+                var roomAspect = aspectFilter.FindAspectDefinition(typeof(RoomAspectAData));
+                var templates = new AspectTemplateContainer(aspectFilter.Definitions, program.Events.GetEvent<ProjectChangedEvent>());
+                templates.Init();
+                var project = program.ProjectManager.CurrentProject;
+                program.ProjectManager.CurrentProject = null;
+                program.ProjectManager.CurrentProject = project;
+
+                var template = new AspectTemplate { Data = { DefinitionId = roomAspect.TypeId, Data = roomAspect.CreateData() } };
+                using (program.Area.Start("New template"))
+                {
+                    program.Version.ModuleAspectTemplates.Add(template);
+                    program.Area.Commit();
+                }
+                Assert.Same(template, Assert.Single(templates.GetAspectTemplates(roomAspect.TypeId)));
+                templates.Dispose();
+            }
+        }
+
+        [Fact]
+        public void AColumnOfTheSameNameStaysWhenTheOtherLeavesTheTableAndComesBack()
+        {
+            using (var program = new ProgramHost())
+            {
+                program.Modules.ActivateModule(ProgramHost.ModuleOneId);
+                var dataDefinitionFilter = new DataDefinitionFilter(program.Modules.LicensedAndActiveModules);
+                dataDefinitionFilter.Init();
+                var memberDefinitionFilter = new MemberDefinitionFilter(dataDefinitionFilter);
+                memberDefinitionFilter.Init();
+                var roomAspect = dataDefinitionFilter.FindDataDefinition(typeof(RoomAspectAData));
+                var roomResult = dataDefinitionFilter.FindDataDefinition(typeof(RoomResultAData));
+                var table = new TableConfiguration { ContainerLevel = ContainerLevel.Room };
+                table.Properties.Add(new TableProperty { DataDefinitionId = roomAspect.TypeId, PropertyName = nameof(RoomAspectAData.NumberOfWindows), SortNumber = 1 });
+                table.Properties.Add(new TableProperty { DataDefinitionId = roomResult.TypeId, PropertyName = nameof(RoomResultAData.NumberOfWindows), SortNumber = 2 });
+                var typeFactory = new DataTypeFactory(memberDefinitionFilter, new ReadOnlyObservableCollection<GroupDefinitionBase>(new ObservableCollection<GroupDefinitionBase>()), dataDefinitionFilter, new SourceToTargetConverter());
+                typeFactory.SetTableConfiguration(table);
+                var aspectMember = memberDefinitionFilter.Definitions.Where(m => m.Matches(roomAspect.TypeId, nameof(RoomAspectAData.NumberOfWindows))).ToArray();
+
+                // The aspect's column leaves the table and comes back; the result's column of the same name stays.
+                typeFactory.Remove(aspectMember);
+                typeFactory.Add(aspectMember);
+
+                Assert.Equal(2, typeFactory.TargetType.GetProperties().Count(p => p.Name.StartsWith(nameof(RoomAspectAData.NumberOfWindows), StringComparison.Ordinal)));
+            }
+        }
+
         /// <summary>
         /// A room indicator as a plug-in declares one: its value is the room's result, acceptable at 20, excellent at 28.
         /// </summary>

@@ -4,9 +4,12 @@ using System.Windows.Forms;
 using Gardavik.NuoGui.DomainModel.ProjectModel;
 using Gardavik.NuoGui.DomainModel.ProjectModel.ArchitecturalModel;
 using Gardavik.NuoGui.DomainModel.ProjectModel.BuildingPartModel;
+using Gardavik.NuoGui.DomainModel.Library.Attributes;
 using Gardavik.NuoGui.Presenters.GuiComponents.BuildingView;
+using Gardavik.NuoGui.Presenters.GuiComponents.EnvironmentView;
 using Gardavik.NuoGui.Views.GuiComponents.ArchitecturalView;
 using Gardavik.NuoGui.Views.GuiComponents.BuildingView;
+using Gardavik.NuoGui.Views.GuiComponents.EnvironmentView;
 using Gardavik.NuoGui.Views.GuiComponents.MaterialView;
 using Gardavik.NuoGui.Views.GuiComponents.ProjectView;
 using Gardavik.NuoGui.Views.GuiComponents.RoomListView;
@@ -58,6 +61,26 @@ namespace Gardavik.NuoGui.Views.GuiComponents.Tests
                 check.Checked = !check.Checked;
 
                 Assert.Equal(check.Checked, settings.SaveResultsInProject);
+            }
+        }
+
+        // The fictional-year markers beside the climate period could only be hidden: once a real year had hidden them, a
+        // climate of the fictional year left them hidden.
+        [Fact]
+        public void EnvironmentShowsTheFictionalYearMarkersAgainForAFictionalClimate()
+        {
+            using (var host = new ScreenHost(licensed: true))
+            {
+                host.Activate(CalculationModuleType.BuildingSimulation);
+                var view = host.Open<EnvironmentUserControl>("Environment");
+                var marker = ScreenHost.Find<Control>(view, "lblStartDayFictional");
+
+                ((IEnvironmentView)view).SetClimateRangeIsFictional(false);
+                Assert.False(marker.Visible);
+                ((IEnvironmentView)view).SetClimateRangeIsFictional(true);
+
+                Assert.True(marker.Visible);
+                Assert.True(ScreenHost.Find<Control>(view, "lblEndDayFictional").Visible);
             }
         }
 

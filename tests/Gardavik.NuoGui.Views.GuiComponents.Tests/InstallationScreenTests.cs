@@ -137,6 +137,26 @@ namespace Gardavik.NuoGui.Views.GuiComponents.Tests
             }
         }
 
+        // The air flow factor and correction factor editors were put in their labels' cells, so the table moved one of
+        // each pair out of its row.
+        [Fact]
+        public void AirHandlingScreenShowsTheResidentialFactorsBesideTheirLabels()
+        {
+            using (var host = new ScreenHost())
+            {
+                host.Edit("Add", () => host.Version.Libraries.AhuLibrary.Add(new Ahu { Name = "Roof unit" }));
+
+                var view = host.Open<AirHandlingOperationsUserControl>("AirHandling");
+                var table = ScreenHost.Find<TableLayoutPanel>(view, "tblMethodologyResidential");
+                table.PerformLayout();
+
+                Assert.Equal(new TableLayoutPanelCellPosition(2, 2), table.GetPositionFromControl(ScreenHost.Find<Control>(view, "uneAirFlowFactor")));
+                Assert.Equal(new TableLayoutPanelCellPosition(1, 2), table.GetPositionFromControl(ScreenHost.Find<Control>(view, "lblAirFlowFactor")));
+                Assert.Equal(new TableLayoutPanelCellPosition(2, 3), table.GetPositionFromControl(ScreenHost.Find<Control>(view, "uneControlSystemCorrectionFactor")));
+                Assert.Equal(new TableLayoutPanelCellPosition(1, 3), table.GetPositionFromControl(ScreenHost.Find<Control>(view, "lblControlSystemCorrectionFactor")));
+            }
+        }
+
         [Fact]
         public void PersonsHeatGainScreenTakesThePowerAndRefusesANegativeOne()
         {

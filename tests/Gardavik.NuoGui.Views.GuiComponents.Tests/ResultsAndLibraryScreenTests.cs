@@ -88,6 +88,24 @@ namespace Gardavik.NuoGui.Views.GuiComponents.Tests
             }
         }
 
+        // A PDF that could not be saved (here: its folder is missing) left the report in Preview mode with the smaller
+        // save font, which the save had already disposed.
+        [Fact]
+        public void AReportWhosePdfCouldNotBeSavedKeepsItsDraftViewAndFont()
+        {
+            using (var host = new ScreenHost())
+            {
+                var view = host.Open<TextReportOutputUserControl>();
+                var text = ScreenHost.Find<TXTextControl.TextControl>(view, "textControl");
+                var font = text.Font;
+
+                Assert.ThrowsAny<IOException>(() => view.SaveDocumentAsPdf(Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N"), "Report.pdf")));
+
+                Assert.Equal(TXTextControl.ViewMode.Draft, text.ViewMode);
+                Assert.Same(font, text.Font);
+            }
+        }
+
         [Fact]
         public void TheStartPageListsTheSampleAndRecentProjectsAndAsksToOpenTheOneClicked()
         {

@@ -101,6 +101,17 @@ namespace Gardavik.NuoGui.Wizards.Library.Tests
         }
 
         [Fact]
+        public void AGableRoofWithoutRidgeHeightGivesAnAtticUpToTheHouseHeight()
+        {
+            var house = House(RoofType.DoubleSlantingRoof, 1);
+            house.RidgeHeight = 0;
+
+            var cell = Convert(house).Cells.Single();
+
+            Assert.Equal(6 * 8 * 6, Volume(cell.Room));
+        }
+
+        [Fact]
         public void AFrontFacadeExtensionIsARoomOfItsOwnInFrontOfTheHouse()
         {
             var house = House(RoofType.FlatRoof, 1);
@@ -136,6 +147,24 @@ namespace Gardavik.NuoGui.Wizards.Library.Tests
 
             Assert.Equal(new[] { "Hallway1", "Room2", "Room3", "Room4", "Room5" }, rooms.Select(room => room.Name));
             Assert.Equal(new[] { 60.0, 54.0, 54.0, 54.0, 18.0 }, rooms.Select(Volume));
+        }
+
+        [Fact]
+        public void AnUndividedUtilityWithItsHallwayInTheCenterIsOneRoomAroundTheHallway()
+        {
+            var utility = new UtilityData { Geometry = new Project().CurrentProjectVersion.Geometry };
+            utility.SetDefaultValues();
+            utility.Storeys = 1;
+            utility.Width = 10;
+            utility.Depth = 8;
+            utility.Height = 3;
+            utility.HallwayInCenter = true;
+            utility.DivideRooms = false;
+            utility.WidthHallway = 2;
+
+            var rooms = Convert(utility).Cells.Select(cell => cell.Room).ToList();
+
+            Assert.Equal(new[] { 2 * 2 * 3.0, (10 * 8 - 2 * 2) * 3.0 }, rooms.Select(Volume));
         }
     }
 }

@@ -37,5 +37,27 @@ namespace Gardavik.Plugin.BuildingSimulation.Tests
             Assert.Null(calibration.ResultsData.MbeGas);
             Assert.Null(calibration.ResultsData.CvRmseGas);
         }
+
+        [Fact]
+        public void ASimulationBelowTheMeasuredElectricityGivesANegativeMbe()
+        {
+            var variationEquation = new VariationEquation();
+            var purchase = variationEquation.MonthlyReadings[VariationEquation.IndexOfElectricityPurchase];
+            foreach (var month in typeof(ReadingsMonthData).GetProperties().Where(p => p.CanWrite))
+            {
+                month.SetValue(purchase, 100.0);
+            }
+            var project = new Mock<ProjectBase>();
+            project.Setup(p => p.GetAspectData<VariationEquation>(It.IsAny<CalculationProcessBase>())).Returns(variationEquation);
+            project.Setup(p => p.GetAspectData<BuildingSimulationSetup>(It.IsAny<CalculationProcessBase>())).Returns(new BuildingSimulationSetup());
+            // Measured 100 kWh a month; the simulation is 90 kWh each month.
+            var simulated = Enumerable.Range(0, 12).Select(i => new MonthlyBuildingResults { EnergyUsageLightingElectricity = 90 }).ToList();
+
+            var calibration = new CalibrationResults(project.Object, simulated, null);
+            calibration.GenerateResultData();
+
+            Assert.Equal(-10, calibration.ResultsData.MbeElectricity.Value, 6);
+            Assert.Equal(-10, calibration.ResultsData.MbeTotal.Value, 6);
+        }
     }
 }

@@ -63,5 +63,25 @@ namespace Gardavik.Plugin.BuildingSimulation.Tests
                 Assert.False(control.Controls.Find("egbReferenceConsumption", true).Single().Visible);
             }
         }
+
+        // A reading typed above the grid's maximum is clamped to it, not stored as typed.
+        [Fact]
+        public void AReadingAboveTheMaximumIsStoredAsTheMaximum()
+        {
+            var control = (Control)new VariationEquationDefinition().CreateControl();
+            var grid = (DataGridView)control.Controls.Find("grdReadingsCalibration", true).Single();
+            var variationEquation = new VariationEquation { EquationSetup = EquationSetupType.Calibration };
+            using (var form = new Form())
+            {
+                form.Controls.Add(control);
+                ((IDataView)control).DataItem = variationEquation;
+                form.Show();
+                grid.CurrentCell = grid.Rows[0].Cells[0];
+                grid.BeginEdit(true);
+                grid.EditingControl.Text = "20000000";
+                grid.EndEdit();
+                Assert.Equal(10000000.0, variationEquation.MonthlyReadings[VariationEquation.IndexOfGasConsumption].January);
+            }
+        }
     }
 }
