@@ -329,9 +329,11 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.CoolingNeedCalculat
             catch (DiagnosticException exception)
             {
                 Logger.NotifyUser(exception);
+                _calculationProcess.ReportError();
             }
             catch (CoolingNeedCalculationException exception)
             {
+                _calculationProcess.ReportError();
                 Logger.Fatal(string.Format(Resources.CoolingNeedCalculation_CalculationEndedByMappingError, exception.Message));
             }
         }
