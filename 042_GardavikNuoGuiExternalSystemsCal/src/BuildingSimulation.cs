@@ -257,9 +257,11 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.BuildingSimulation
 			catch( DiagnosticException exception )
 			{
 				Logger.NotifyUser( exception );
+				this._calculationProcess.ReportError();
 			}
 			catch( BuildingSimulationException exception )
 			{
+				this._calculationProcess.ReportError();
 				Logger.Fatal( string.Format( Properties.Resources.BuildingSimulation_CalculationEndedByMappingError, exception.Message ) );
 			}
 		}
@@ -299,8 +301,20 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.BuildingSimulation
 								}
 
 								// Matching lines hold "= total current"; e.g. "= 200 50" gives 200
-								// steps with step 50 reached.
-								string[] currentStepLine = currentLine.Split( '=' )[1].Split( new[] { ' ' }, StringSplitOptions.RemoveEmptyEntries );
+								// steps with step 50 reached. A line still being written, without the
+								// '=' or the second value, is skipped.
+								string[] equalsParts = currentLine.Split( '=' );
+								if( equalsParts.Length < 2 )
+								{
+									continue;
+								}
+
+								string[] currentStepLine = equalsParts[1].Split( new[] { ' ' }, StringSplitOptions.RemoveEmptyEntries );
+								if( currentStepLine.Length < 2 )
+								{
+									continue;
+								}
+
 								if( this._numSteps == 0 && int.TryParse( currentStepLine[0], out int numSteps ) )
 								{
 									this._numSteps = numSteps;
