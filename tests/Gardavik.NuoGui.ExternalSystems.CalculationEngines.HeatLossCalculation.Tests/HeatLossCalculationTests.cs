@@ -89,12 +89,16 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.HeatLossCalculation
                 ServiceLocator.Container.Register(new ApplicationSettings(new NameValueCollection { { "HeatLossCalculationEngineFolder", program.Folder }, { "TempLocation", program.Folder } }));
                 var log = new MemoryAppender();
                 log4net.Config.BasicConfigurator.Configure(log);
+                var ended = CalculationChangeState.Started;
+                program.Events.GetEvent<CalculationChangedEvent>().Subscribe(change => ended = change.ChangeState);
 
                 var process = Run(module, program);
 
                 var error = Assert.IsType<DiagnosticException>(log.GetEvents().Select(e => e.ExceptionObject).Single(e => e != null));
                 Assert.Equal(ErrorKey.Error_CalculationEngineNotFound, error.LogEvent.Id);
                 Assert.Null(module.Host.Rooms.Single().GetResultData<HeatLossRoomResults>(process));
+                // The run ends as failed, not as a finished calculation without results.
+                Assert.Equal(CalculationChangeState.Error, ended);
             }
         }
     }

@@ -41,5 +41,22 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.Tests
                 Assert.All(direct.Where(r => r[3] != roof).GroupBy(r => r[0]), walls => Assert.InRange(walls.Count(), 1, 2));
             }
         }
+
+        [Fact]
+        public void GlazingVerticesAreNumberedAfterTheRoomVerticesAlsoWhenTheVertexCountWasReadFirst()
+        {
+            using (var program = new OpenProject(new Construction(), new Construction()))
+            {
+                program.AddBox(0, 0, 5, 4, 3);
+                var process = new CalculationProcess(Mock.Of<CalculationDefinitionBase>(), program.Version.CurrentVariant, program.Events, program.Version);
+                var numbers = new UniqueNumbers(program.Module.Host, process);
+                var vertices = program.Version.Geometry.Vertices;
+
+                Assert.Equal(vertices.Count, numbers.MaxUniqueVertexIndex);
+                Assert.Equal(vertices.Count + 1, numbers.GetUniqueGlazingVertexNumber(1, vertices[0]));
+                Assert.Equal(vertices.Count + 1, numbers.GetUniqueGlazingVertexNumber(1, vertices[0]));
+                Assert.Equal(vertices.Count + 2, numbers.GetUniqueGlazingVertexNumber(1, vertices[1]));
+            }
+        }
     }
 }
