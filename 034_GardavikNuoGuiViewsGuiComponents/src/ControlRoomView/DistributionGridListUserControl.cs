@@ -116,10 +116,14 @@ namespace Gardavik.NuoGui.Views.GuiComponents.ControlRoomView
                 }
             }
 
-            // When the room is null, the cell value is not written.
+            // When the room is null, the cell value is cleared.
             if (obj.ControlRoom != null)
             {
                 cells[RoomKey].Value = obj.ControlRoom.ToString();
+            }
+            else
+            {
+                cells[RoomKey].Value = null;
             }
 
             // Rows with no qualifying room are not activated, because no valid selection exists.
