@@ -451,6 +451,12 @@ namespace Gardavik.NuoGui.Views.GuiComponents.PhotoVoltaicView
 		/// </summary>
 		private void UnsubscribeFromExternalEvents()
 		{
+			// In the designer the child sources and the presenter are never created.
+			if (_bsPhotoVoltaicOnlyData == null)
+			{
+				return;
+			}
+
 			_bsPhotoVoltaic.ListChanged -= BindingSourceListChanged;
 			_bsPhotoVoltaicOnlyData.ListChanged -= BindingSourceListChanged;
 			_bsPhotoVoltaicGeometry.ListChanged -= BindingSourceListChanged;
