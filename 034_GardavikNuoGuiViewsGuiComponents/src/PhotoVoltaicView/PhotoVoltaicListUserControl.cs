@@ -209,7 +209,10 @@ namespace Gardavik.NuoGui.Views.GuiComponents.PhotoVoltaicView
         private void SelectPanelsInGeometry(IEnumerable<PvPanel> panels)
         {
            // ToList gives the presenter its own list instead of the caller's deferred sequence.
-           _ocPanel.Presenter.SelectedPvPanels = panels.ToList();
+           if (_ocPanel.Presenter != null)
+           {
+               _ocPanel.Presenter.SelectedPvPanels = panels.ToList();
+           }
         }
 
         public void ShowGeometrySupportView()
