@@ -70,12 +70,7 @@ namespace Gardavik.NuoGui.Views.GuiComponents.RoomView
         {
             InitializeComponent();
 
-            AddTemplateContainerRoomRequirements();
-            AddTemplateContainerOrganization();
-            AddTemplateContainerArchitectural();
-            AddTemplateContainerVentilation();
-            AddTemplateContainerEmission();
-            AddTemplateContainerEmissionDhw();
+            AddTemplateContainers();
 
             // In the designer no services are resolved and no presenter exists. Code that reads
             // ViewPresenter must therefore run only at runtime.
@@ -271,16 +266,21 @@ namespace Gardavik.NuoGui.Views.GuiComponents.RoomView
             return aspectTabsComponent;
         }
 
+        private void AddTemplateContainers()
+        {
+            AddTemplateContainerRoomRequirements();
+            AddTemplateContainerOrganization();
+            AddTemplateContainerArchitectural();
+            AddTemplateContainerVentilation();
+            AddTemplateContainerEmission();
+            AddTemplateContainerEmissionDhw();
+        }
+
         private void InitializeControls()
         {
             if (_isDeInitialized)
             {
-                AddTemplateContainerRoomRequirements();
-                AddTemplateContainerOrganization();
-                AddTemplateContainerArchitectural();
-                AddTemplateContainerVentilation();
-                AddTemplateContainerEmission();
-                AddTemplateContainerEmissionDhw();
+                AddTemplateContainers();
             }
             // Clears the flag so that tab refreshes resume when Init runs again after DeInit.
             _isDeInitialized = false;
