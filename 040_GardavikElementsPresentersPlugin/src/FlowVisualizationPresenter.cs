@@ -41,8 +41,8 @@ namespace Gardavik.Elements.Presenters.Plugin
 		public FlowVisualizationDefinitionBase Definition
 		{
 			get => _definition;
-			// The setter has no null check, and SetViewFlowInformation reads the definition, so
-			// assigning null throws NullReferenceException.
+			// The setter has no null check; SetViewFlowInformation skips a null definition, so
+			// assigning null only clears the flows.
 			set
 			{
 				if (value != _definition)
@@ -56,6 +56,10 @@ namespace Gardavik.Elements.Presenters.Plugin
 
 		private void SetViewFlowInformation()
 		{
+			if (_definition == null)
+			{
+				return;
+			}
 			View.SetFlowInformation(_definition.TypeId, _definition.Caption);
 		}
 
