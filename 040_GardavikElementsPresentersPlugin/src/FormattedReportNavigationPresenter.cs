@@ -59,6 +59,10 @@ namespace Gardavik.Elements.Presenters.Plugin {
 
             var level = heading.Level;
 
+            foreach (var deeperLevel in _headings.Keys.Where(k => k > level).ToList()) {
+                _headings.Remove(deeperLevel);
+            }
+
             if (!_headings.ContainsKey(level)) {
                 _headings[level] = new List<Heading>();
             }
