@@ -165,9 +165,8 @@ namespace Gardavik.Elements.Presenters.Plugin
                     ? _groupSlotContainer.GetSlot(_definition).Groups
                     : null;
 
-                // Definition is dereferenced here even when it is null, so only the groups value
-                // is guarded against a null definition.
-                View.SetGroups(groups, Definition.Caption, Definition.CalculatedIsRelevant);
+                // Without a definition the grid is cleared and no caption is shown.
+                View.SetGroups(groups, _definition?.Caption, _definition?.CalculatedIsRelevant ?? false);
             }
         }
 
