@@ -199,6 +199,28 @@ namespace Gardavik.Elements.Presenters.Plugin
 
         private void RootThemeResultsOnCollectionChanged(object sender, NotifyCollectionChangedEventArgs e)
         {
+            if (e.OldItems != null)
+            {
+                foreach (KpiThemeResult oldThemeResult in e.OldItems)
+                {
+                    if (oldThemeResult.KpiResults != null)
+                    {
+                        UnsubscribeFromKpiResultsEvents(oldThemeResult.KpiResults);
+                    }
+                }
+            }
+
+            if (e.NewItems != null)
+            {
+                foreach (KpiThemeResult newThemeResult in e.NewItems)
+                {
+                    if (newThemeResult.KpiResults != null)
+                    {
+                        SubscribeOnKpiResultsEvents(newThemeResult.KpiResults);
+                    }
+                }
+            }
+
             if (_currentKpiResultBase is KpiRootResult kpiRootResult)
             {
                 SetView(kpiRootResult);
