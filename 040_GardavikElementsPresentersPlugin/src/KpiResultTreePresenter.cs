@@ -300,10 +300,14 @@ namespace Gardavik.Elements.Presenters.Plugin
                     RemoveKpiResult((KpiResult)e.OldItems[0]);
                     break;
                 case NotifyCollectionChangedAction.Reset:
-                    // After a Reset the collection already holds its new contents, so this removal
-                    // looks up presenters for the new items and throws from Single for any item
-                    // that has no presenter.
-                    RemoveKpiResults(kpiResults);
+                    // After a Reset the collection already holds its new contents, so every
+                    // presenter whose item is not held by another theme is removed before rebuilding.
+                    RemoveKpiResults(
+                        _kpiResultPresenters
+                            .Select(x => x.Item)
+                            .Where(item => !_kpiRootResult.ThemeResults.Any(
+                                t => !ReferenceEquals(t.KpiResults, sender) && t.KpiResults.Contains(item)))
+                            .ToList());
                     AddKpiResults(kpiResults);
                     break;
                 default:
