@@ -202,7 +202,12 @@ namespace Gardavik.Elements.Presenters.Plugin
       string key;
       bool isValidDefinition = TryGetKey(definition, out key);
 
-      if (isValidDefinition)
+      if (isValidDefinition &&
+          (_definitions == null || !_definitions.Any(def =>
+                                                     {
+                                                       string defKey;
+                                                       return TryGetKey(def, out defKey) && defKey == key;
+                                                     })))
       {
         // The matches are copied to an array first because removing while enumerating the live
         // collection would throw.
