@@ -183,9 +183,13 @@ namespace Gardavik.Elements.Presenters.Plugin
             string GetStringKey(KeyValuePair<object, object> pair) => (string)GetKey(pair);
 
             var sortableData = new List<KeyValuePair<object, object>>();
-            // If the named property does not exist, nothing is collected and the result is empty,
-            // not the unsorted input.
+            // If the named property does not exist, the input is returned unsorted.
             var property = type.GetProperty(propertyName);
+            if (property == null)
+            {
+                return data;
+            }
+
             var isAlphaNumericSort = false;
             if (property != null)
             {
