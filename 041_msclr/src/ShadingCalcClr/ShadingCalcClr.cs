@@ -23,6 +23,7 @@ public class Calculator : IDisposable
     {
       Module1.bou(mCalculator);
       Module1.delete((void *) mCalculator, 160UL);
+      this.mCalculator = (ShadingCalc.Calculator *) null;
     }
     // Keeps this object reachable until the native calls above have returned.
     GC.KeepAlive((object) this);
