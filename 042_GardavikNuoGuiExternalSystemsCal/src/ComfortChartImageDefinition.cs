@@ -118,9 +118,13 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.BuildingSimulation
 		private static bool ComfortChartIsVisible(DataContainerContext dataContainerContext)
 		{
 			var room = dataContainerContext.GetLastDataContainer<RoomBase>();
+			if (room == null)
+			{
+				return false;
+			}
 			var aggregatedComfortResults = room.GetResultData<AggregatedComfortResults>(dataContainerContext.CalculationProcess);
 
-			return aggregatedComfortResults.AtgCalculationMethodologyType != null;
+			return aggregatedComfortResults != null && aggregatedComfortResults.AtgCalculationMethodologyType != null;
 		}
 	}
 }
