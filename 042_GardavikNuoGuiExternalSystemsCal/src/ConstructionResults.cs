@@ -83,6 +83,10 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.BuildingSimulation
       {
         LoadLatestVersion(info);
       }
+      else
+      {
+        throw new SerializationException(string.Format(System.Globalization.CultureInfo.InvariantCulture, "Version {0} of {1} cannot be deserialized; the latest known version is {2}.", _version, GetType().Name, LatestVersion));
+      }
 
       // Marking the instance as latest means the next save writes version 2, including
       // _fcValueBlindsDown.
