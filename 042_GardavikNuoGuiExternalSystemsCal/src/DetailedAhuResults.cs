@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.ComponentModel.DataAnnotations;
 using System.Diagnostics.CodeAnalysis;
 using System.Linq;
+using System.Reflection;
 using System.Runtime.Serialization;
 using Gardavik.ComponentModel.DataAnnotations;
 using Gardavik.Elements.Common;
@@ -113,8 +114,7 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.BuildingSimulation
         private void ConvertFromVersionOneToLatestVersion(SerializationInfo info)
         {
             // Fields are read in order. If one key is missing, the fields already read keep their
-            // values and the remaining ones stay as they were before this call; in this path that
-            // is null, since nothing assigned them.
+            // values and every cache field not read gets an empty cache object in the catch below.
             try
             {
                 // Auto property backing fields have compiler-generated names, so this goes through
@@ -168,7 +168,21 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.BuildingSimulation
             }
             catch (SerializationException)
             {
-                // Keep old defaults
+                // Keep old defaults, and give every cache that was not read an empty cache object
+                InitializeMissingCaches();
+            }
+        }
+
+        /// <summary>
+        /// Sets each cache field that is still null to an empty cache object, as the field-creating
+        /// constructor does.
+        /// </summary>
+        private void InitializeMissingCaches()
+        {
+            foreach (var field in typeof(DetailedAhuResults).GetFields(BindingFlags.Instance | BindingFlags.NonPublic))
+            {
+                if (field.FieldType == typeof(CachedData<TimedData<HourlyAhuResults>>) && field.GetValue(this) == null)
+                    field.SetValue(this, new CachedData<TimedData<HourlyAhuResults>>());
             }
         }
 
