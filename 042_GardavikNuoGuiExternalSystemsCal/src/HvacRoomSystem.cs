@@ -172,6 +172,7 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.BuildingSimulation
 
         private void AddEmissionDevices()
         {
+            Devices.Clear();
             var devices = _roomData.Emission.EmissionDevices;
             var vavDevices = devices.Where(x => x.IsVavDevice).ToArray();
             var vavDeviceCount = vavDevices.Length;
