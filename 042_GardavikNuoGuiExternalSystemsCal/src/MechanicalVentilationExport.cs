@@ -209,9 +209,9 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.BuildingSimulation
 
             double netFlowRateToOutside = GetNetFlowRateToOutside(timeOfDayType).Value / 3600;
             double netInternalFlow = netFlowRatesToAdjacentRooms.Sum();
-            // Only counts an internal imbalance above 0.001 m3/s, and never for system A.
+            // Only counts an internal imbalance above 0.001 m3/s in either direction, and never for system A.
             HasMechanicalUnbalance = HasMechanicalUnbalance ||
-                                     _ventilationSystemType != VentilationSystemType.A && netInternalFlow > 1E-3;
+                                     _ventilationSystemType != VentilationSystemType.A && Math.Abs(netInternalFlow) > 1E-3;
             // The Totaal column is the outside flow plus the sum of all room columns, including
             // the non-calculated sum.
             double totalNetFlowRate = netFlowRateToOutside + netInternalFlow;
