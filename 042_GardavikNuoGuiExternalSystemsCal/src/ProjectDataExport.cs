@@ -124,10 +124,10 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.BuildingSimulation
         private static void ExportContactPersonData(FormattedWriter fw, ContactPerson contactPerson)
         {
             fw.WriteLine("Gegevens contactpersoon");
-            fw.WriteCommentAndDataLine("Naam", CleanText(contactPerson.Name));
-            fw.WriteCommentAndDataLine("Afdeling", CleanText(contactPerson.Department));
-            fw.WriteCommentAndDataLine("Telefoon", CleanText(contactPerson.Telephone.Value));
-            fw.WriteCommentAndDataLine("Email", CleanText(contactPerson.Email.Value));
+            fw.WriteCommentAndDataLine("Naam", CleanText(contactPerson?.Name));
+            fw.WriteCommentAndDataLine("Afdeling", CleanText(contactPerson?.Department));
+            fw.WriteCommentAndDataLine("Telefoon", CleanText(contactPerson?.Telephone.Value));
+            fw.WriteCommentAndDataLine("Email", CleanText(contactPerson?.Email.Value));
         }
 
         /// <summary>
