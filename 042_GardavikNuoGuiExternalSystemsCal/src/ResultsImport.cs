@@ -106,7 +106,7 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.BuildingSimulation
             // joined with one blank line between them.
             var combined = contentA != null && contentB != null ? contentA + "\r\n\r\n" + contentB : null;
             
-            report.Report = ParseRawContent(combined);
+            report.Report = combined != null ? ParseRawContent(combined) : null;
 
             var xmlReportFileName = GetNameOfXmlFile(true, false);
             var xmlDoc = CreateBaseXmlReport(xmlReportFileName);
