@@ -82,8 +82,8 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.BuildingSimulation
             // The day numbers are read first because a zero day number marks a peak load as
             // absent, which decides whether the matching power value is kept.
             var energyElement = roomElement.GetChildElement("Energy");
-            var totalHeatingPowerDateDaynr = energyElement.GetInt("Total/HeatingPowerDateDaynr");
-            var totalCoolingPowerDateDaynr = energyElement.GetInt("Total/CoolingPowerDateDaynr");
+            var totalHeatingPowerDateDaynr = energyElement.GetInt("RoomTotal/HeatingPowerDateDaynr");
+            var totalCoolingPowerDateDaynr = energyElement.GetInt("RoomTotal/CoolingPowerDateDaynr");
             var centralHeatingPowerDateDaynr = energyElement.GetInt("Central/HeatingPowerDateDaynr");
             var centralCoolingPowerDateDaynr = energyElement.GetInt("Central/CoolingPowerDateDaynr");
             var localOneHeatingPowerDateDaynr = energyElement.GetInt("Local1/HeatingPowerDateDaynr");
