@@ -112,7 +112,7 @@ namespace Gardavik.Elements.Presenters.Console
                 // A switch is one or two dashes. Its value follows after "=", ":" or whitespace
                 // and runs up to the next whitespace followed by "-" or "/". For example "-layers
                 // A B -doors 1" gives ("-layers","A B") and ("-doors","1").
-                var pattern = "(?<switch>-{1,2}\\S*)(?:[=:]?|\\s+)(?<value>[^-\\s].*?)?(?=\\s+[-\\/]|$)";
+                var pattern = "(?<switch>-{1,2}[^\\s=:]*)(?:[=:]?|\\s+)(?<value>[^-\\s].*?)?(?=\\s+[-\\/]|$)";
 
                 var rex = new Regex(pattern);
 
