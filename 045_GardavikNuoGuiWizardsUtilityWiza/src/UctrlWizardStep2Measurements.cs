@@ -138,6 +138,7 @@ namespace Gardavik.NuoGui.Wizards.Utility.WizardPages
 			obj.SubWidthsVisible = true;
 
 			UpdateControls();
+			UpdateFormOk();
 		}
 
 		#endregion Public methods
