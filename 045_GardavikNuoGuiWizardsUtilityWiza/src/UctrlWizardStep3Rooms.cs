@@ -161,6 +161,8 @@ namespace Gardavik.NuoGui.Wizards.Utility.WizardPages
 
 			PreventPropertiesSet = false;
 
+			UpdateFormOk();
+
 			UpdateControls();
 		}
 
