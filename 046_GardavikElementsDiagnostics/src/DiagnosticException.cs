@@ -183,7 +183,7 @@ namespace Gardavik.Elements.Diagnostics
                 var format = diagnosticsInformationProvider.Find(errorKey).GetMessageOrFormat();
                 // A format with more placeholders than arguments makes string.Format throw
                 // FormatException.
-                message = formatArgs == null ? format : string.Format(CultureInfo.CurrentCulture, format, formatArgs.Cast<object>().ToArray());
+                message = format == null || formatArgs == null ? format : string.Format(CultureInfo.CurrentCulture, format, formatArgs.Cast<object>().ToArray());
             }
             else
             {
