@@ -59,7 +59,7 @@ namespace Gardavik.Elements.Diagnostics
                         return;
                     }
                 }
-                else if (ThreadContext.Properties.TryGetModuleTraceData(out var module))
+                if (ThreadContext.Properties.TryGetModuleTraceData(out var module))
                 {
                     // TryGetModuleTraceData returned true, so the null-forgiving operator relies
                     // on it having set module.
@@ -68,7 +68,7 @@ namespace Gardavik.Elements.Diagnostics
                 }
                 else
                 {
-                    // Entries with neither a user log event nor module trace data in the thread
+                    // Entries not raised as user messages and without module trace data in the thread
                     // context are passed on unchanged as plain entries.
                     this.OnSimpleLoggingAppended(new LoggingEventArgs(loggingEvent));
                 }
