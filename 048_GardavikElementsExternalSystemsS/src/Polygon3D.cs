@@ -324,6 +324,8 @@ namespace Gardavik.Elements.ExternalSystems.Shared3D
 								}
 							}
 						}
+						else
+							intersections = -1;
 
             if (intersections == -1)
             {
