@@ -350,8 +350,8 @@ namespace Gardavik.Elements.ExternalSystems.Shared3D
 			// Both inputs are normalised first, so the dot product is the cosine of the angle. A
 			// zero-length input throws DivideByZeroException from Normalize instead of returning
 			// an angle.
-			return Math.Acos(Normalize(v1)
-				.DotProduct(Normalize(v2)));
+			return Math.Acos(Math.Max(-1.0, Math.Min(1.0, Normalize(v1)
+				.DotProduct(Normalize(v2)))));
 		}
 
 		/**
