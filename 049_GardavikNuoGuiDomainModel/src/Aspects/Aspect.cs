@@ -239,16 +239,12 @@ namespace Gardavik.NuoGui.DomainModel.Aspects
 		{
 			if (Elements.Common.ServiceLocator.Container.TryResolve(out IProjectManager projectManager))
 			{
-				// The project version is dereferenced here without a null check, unlike the check
-				// on the next line.
-				if (projectManager.CurrentProjectVersion.Variants.Contains(variant))
+				// Without an open project version, the fallback below is used.
+				if (projectManager.CurrentProjectVersion?.Variants?.Contains(variant) == true)
 				{
-					// When there is no current variant, the cached _specifiedVariantAspect from an
-					// earlier call is returned, or null if none was cached.
-					if (projectManager.CurrentProjectVersion?.CurrentVariant != null)
-					{
-						_specifiedVariantAspect = VariantAspects.Single(x => x.Variant == variant);
-					}
+					// The aspect of the requested variant is returned, whether or not a current
+					// variant is selected.
+					_specifiedVariantAspect = VariantAspects.Single(x => x.Variant == variant);
 				}
 				else // in case the current NuoGui document does not have any variants.
 				{
