@@ -258,9 +258,21 @@ namespace Gardavik.NuoGui.DomainModel.Components.PluginFramework
     {
       // Fills the serialized property from live data so the data persists even though _data itself
       // is skipped.
-      if (_data != null)
+      IModuleDataSerializer serializer;
+      if (_data != null && TryGetSerializer(out serializer))
       {
-        var ignore = SerializedData;
+        _serializedData.Value = SerializedData;
+      }
+    }
+
+    [OnSerialized]
+    private void OnSerialized(StreamingContext context)
+    {
+      // Live data stays the source of truth in memory, so the bytes written for the save are cleared again.
+      IModuleDataSerializer serializer;
+      if (_data != null && TryGetSerializer(out serializer))
+      {
+        _serializedData.Value = null;
       }
     }
   }
