@@ -282,7 +282,7 @@ namespace Gardavik.NuoGui.DomainModel.Components.PluginFramework
                     {
                         // Assigning through the Custom property means the copy goes through its
                         // own undo/redo, event and notification handling inside this assignment.
-                        Custom = (ModuleAspect)Template?.Data.DomainCopy();
+                        Custom = (ModuleAspect)Template?.Data?.DomainCopy();
                     }
                 }
                 // The flag is set only after the custom copy exists, so Actual never points to a
