@@ -147,7 +147,7 @@ namespace Gardavik.NuoGui.DomainModel.GeometryModel
             Geometry = null;
             // The engine's back-reference is cleared before the property is nulled. The setter
             // would do this too, but only when the engine is not null.
-            CellGeometryEngine.Cell = null;
+            if (CellGeometryEngine != null) CellGeometryEngine.Cell = null;
             CellGeometryEngine = null;
         }
         #endregion Methods
