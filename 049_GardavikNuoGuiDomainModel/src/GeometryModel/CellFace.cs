@@ -585,10 +585,10 @@ namespace Gardavik.NuoGui.DomainModel.GeometryModel
             {
                 if (IsMainFace)
                 {
-                    // When a stitched partner exists, the nodes are returned in their normal
-                    // order; only an unstitched main face is reversed.
+                    // When a stitched partner exists, the partner's own ordered nodes are
+                    // returned; only an unstitched main face is reversed.
                     ret = GetOtherMainFace() != null
-                              ? FaceGeometryEngine.GetOrderedNodes()
+                              ? GetOtherMainFace().FaceGeometryEngine.GetOrderedNodes()
                               : FaceGeometryEngine.GetReversedNodes();
                 }
                 else
