@@ -391,10 +391,14 @@ namespace Gardavik.NuoGui.DomainModel.GeometryModel
             {
                 // The new face is stitched from the old partner's side, so the partner's part is
                 // shared and this face's part is cleared.
-                Stitch.CreateStitch(mainFace);
+                MainFace stitch = Stitch;
+                bool partnerOwnsPart = BuildingPart.Face == stitch;
+                stitch.CreateStitch(mainFace);
+                // The partner's CreateStitch gave this face a fresh part, which is dropped again.
+                ClearBuildingPart();
                 // Makes sure the shared part names the new face when the partner was not its
                 // owning face.
-                if (mainFace.BuildingPart.Face != Stitch)
+                if (!partnerOwnsPart)
                 {
                     mainFace.BuildingPart.SwitchFace(mainFace);
                 }
