@@ -208,7 +208,8 @@ namespace Gardavik.NuoGui.DomainModel.GeometryModel
 					var node = vertex.Nodes[0];
 					vertex.Nodes[0].Clear();
 					node.Vertex = (Vertex)ThisOrProxy;
-					Nodes.Add(node);
+					if (!Nodes.Contains(node))
+						Nodes.Add(node);
 				}
 			}
 		}
