@@ -137,7 +137,12 @@ namespace Gardavik.NuoGui.DomainModel.GeometryModel
 				var c = destination.GetContainerByType(typeof(Vertex));
 				// ForceSetValue is set before the assignment so the property accepts the clone.
 				_vertex.ForceSetValue = true;
-				Vertex = c.FindClone(Vertex) as Vertex;
+				// The clone may compare equal to the original, so the swap bypasses the setter's check.
+				var clone = c.FindClone(Vertex) as Vertex;
+				var self = (VertexNode)ThisOrProxy;
+				Vertex?.RemoveNode(self);
+				_vertex.Value = clone;
+				clone?.AddNode(self);
 				_vertex.ForceSetValue = true;
 			}
 		}
