@@ -244,6 +244,11 @@ namespace Gardavik.NuoGui.DomainModel.ProjectModel.EmissionModel
 				// property does not trigger change reactions.
 				using (ActiveComponentSetting.Instance.BeginNonResponsiveModus())
 				{
+					if (_distributionTemperature.Value == null)
+					{
+						return null;
+					}
+
 					// An empty day curve gets a two point default: 80 at an outside temperature of
 					// -10 and 40 at 20, giving 40 degrees of water change over 30 degrees of
 					// outside change.
@@ -259,9 +264,8 @@ namespace Gardavik.NuoGui.DomainModel.ProjectModel.EmissionModel
 						_distributionTemperature.Value.TemperatureCurveNight.WaterTemperatureCurvePoints.Add(new WaterTemperatureCurvePoint((AirTemperature)(-10d), (WaterTemperature)80d));
 						_distributionTemperature.Value.TemperatureCurveNight.WaterTemperatureCurvePoints.Add(new WaterTemperatureCurvePoint((AirTemperature)20d, (WaterTemperature)40d));
 					}
-					// This getter dereferences the stored value without a null check, so a null
-					// assigned through the setter makes it throw before the null checks in the
-					// callers are reached.
+					// A null assigned through the setter is returned as is, so the null checks in
+					// the callers are reached.
 					return _distributionTemperature.Value;
 				}
 			}
