@@ -635,7 +635,7 @@ namespace Gardavik.NuoGui.DomainModel.ProjectModel.EmissionModel
 		}
 
 		/// <summary>
-		/// Any subtype not listed here reaches the throwing arm. That includes BiomassDevice.
+		/// Any subtype not listed here reaches the throwing arm.
 		/// </summary>
 		private bool HasEqualPropertiesIndividual(DomesticHotWaterGeneratorData other)
 		{
@@ -648,6 +648,7 @@ namespace Gardavik.NuoGui.DomainModel.ProjectModel.EmissionModel
 				DomesticHotWaterGeneratorTypeIndividual.BoosterHeatPump => HeatPumpData.Equals(other.HeatPumpData), 
 				DomesticHotWaterGeneratorTypeIndividual.CombinedHeatPower => ChpData.Equals(other.ChpData), 
 				DomesticHotWaterGeneratorTypeIndividual.SolarBoiler => SolarEnergySystemData.Equals(other.SolarEnergySystemData), 
+				DomesticHotWaterGeneratorTypeIndividual.BiomassDevice => BiomassRating == other.BiomassRating && StorageTankBiomass.Equals(other.StorageTankBiomass), 
 				_ => throw CreateValueNotHandledException(SubtypeIndividual), 
 			};
 		}
