@@ -1276,12 +1276,12 @@ namespace Gardavik.NuoGui.DomainModel.ProjectModel.EmissionModel
             var nets = new List<DistributionNet>();
 
             // A slot that is not relevant always passes its check. Its stored net, if any, is
-            // still added, and the system type filter below decides whether it is returned.
+            // not added, so only nets the device uses reach the system type filter below.
             if (!CheckDistributionNet1())
             {
                 Logger.NotifyUserFormat(ErrorKey.EmissionDeviceWithInvalidDistributionNet, Name);
             }
-            else if (DistributionNet1 != null)
+            else if (Net1IsRelevant && DistributionNet1 != null)
             {
                 nets.Add(DistributionNet1);
             }
@@ -1290,7 +1290,7 @@ namespace Gardavik.NuoGui.DomainModel.ProjectModel.EmissionModel
             {
                 Logger.NotifyUserFormat(ErrorKey.EmissionDeviceWithInvalidDistributionNet, Name);
             }
-            else if (DistributionNet2 != null)
+            else if (Net2IsRelevant && DistributionNet2 != null)
             {
                 nets.Add(DistributionNet2);
             }
