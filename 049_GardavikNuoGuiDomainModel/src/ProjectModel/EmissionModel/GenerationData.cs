@@ -575,7 +575,7 @@ namespace Gardavik.NuoGui.DomainModel.ProjectModel.EmissionModel
                                                   .Count();
                     if (countStorages == 1)
                     {
-                        if (!generators.Any(gen => !gen.IsDhwHeatExchangerWithoutStorage))
+                        if (generators.Any(gen => gen.IsDhwHeatExchangerWithoutStorage))
                         {
                             throw new DiagnosticException(ErrorKey.GenerationDataOnlyHeatExchangerWithStorageAllowed, ThisOrProxy);
                         }
