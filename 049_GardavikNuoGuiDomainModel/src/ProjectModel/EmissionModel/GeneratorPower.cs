@@ -26,10 +26,9 @@ namespace Gardavik.NuoGui.DomainModel.ProjectModel.EmissionModel
         private readonly DomainProperty<WaterTemperature> _nominalSourceTemperature = new DomainProperty<WaterTemperature>("NominalSourceTemperature", false, DefaultNominalSourceTemperature);
 
         /// <summary>
-        /// The stored name is "SupplyTemperature", the same as _supplyTemperature below, even
-        /// though the property is NominalSupplyTemperature.
+        /// The stored name is "NominalSupplyTemperature", separate from _supplyTemperature below.
         /// </summary>
-        private readonly DomainProperty<WaterTemperature> _nominalSupplyTemperature = new DomainProperty<WaterTemperature>("SupplyTemperature", false, DefaultNominalSupplyTemperature);
+        private readonly DomainProperty<WaterTemperature> _nominalSupplyTemperature = new DomainProperty<WaterTemperature>("NominalSupplyTemperature", false, DefaultNominalSupplyTemperature);
 
         private readonly DomainProperty<PowerInKiloWatt> _power = new DomainProperty<PowerInKiloWatt>("Power", false, UnlimitedPower);
         /// <summary>
