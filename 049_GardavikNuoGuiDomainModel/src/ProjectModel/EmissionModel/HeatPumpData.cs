@@ -34,7 +34,7 @@ namespace Gardavik.NuoGui.DomainModel.ProjectModel.EmissionModel
 
 		private readonly DomainProperty<AirFlowRateInDeciMeter3PerSecond> _minimumAirFlow = new DomainProperty<AirFlowRateInDeciMeter3PerSecond>("MinimumAirFlow", false, (AirFlowRateInDeciMeter3PerSecond)0.0);
 
-        private readonly DomainProperty<BoosterHeatPumpSource> _boosterHeatPumpSource = new DomainProperty<BoosterHeatPumpSource>("Source", false, BoosterHeatPumpSource.HeatingSystem24Degrees);
+        private readonly DomainProperty<BoosterHeatPumpSource> _boosterHeatPumpSource = new DomainProperty<BoosterHeatPumpSource>("BoosterHeatPumpSource", false, BoosterHeatPumpSource.HeatingSystem24Degrees);
 
 		private readonly DomainProperty<EnergyInMegaJoule> _boosterHeatPumpAuxiliaryEnergyUse = new DomainProperty<EnergyInMegaJoule>("BoosterHeatPumpAuxiliaryEnergyUse", false, (EnergyInMegaJoule)0.0);
 
