@@ -26,7 +26,7 @@ namespace Gardavik.NuoGui.DomainModel.ProjectModel.EmissionModel
         /// </summary>
         private static readonly Fraction DefaultEfficiencyCorrection = 0.8;
         private readonly DomainProperty<AhuData> _ahu;
-        private readonly DomainProperty<HeatRecoveryBypassBuildingSimulationType> _bypassBuildingSimulationType = new DomainProperty<HeatRecoveryBypassBuildingSimulationType>("BypassType", false, HeatRecoveryBypassBuildingSimulationType.SupplyAirTemperatureControlledBypass);
+        private readonly DomainProperty<HeatRecoveryBypassBuildingSimulationType> _bypassBuildingSimulationType = new DomainProperty<HeatRecoveryBypassBuildingSimulationType>("BypassBuildingSimulationType", false, HeatRecoveryBypassBuildingSimulationType.SupplyAirTemperatureControlledBypass);
         private readonly DomainProperty<Fraction> _bypassFactorCooling = new DomainProperty<Fraction>("BypassFactorCooling", false, 0.5);
         private readonly DomainProperty<HeatRecoveryBypassType> _bypassType = new DomainProperty<HeatRecoveryBypassType>("BypassType", false, HeatRecoveryBypassType.NoBypass);
         private readonly DomainProperty<bool> _hasThermalEfficiency = new DomainProperty<bool>("HasThermalEfficiency", false, false);
