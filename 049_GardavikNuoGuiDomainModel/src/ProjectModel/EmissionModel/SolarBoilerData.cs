@@ -140,11 +140,11 @@ namespace Gardavik.NuoGui.DomainModel.ProjectModel.EmissionModel
 
         /// <summary>
         /// The field for EnergyEmissionBasedOnFlatRate is registered under the name
-        /// EnergyContributionBasedOnFlatRate, so both domain properties carry the same name.
+        /// EnergyEmissionBasedOnFlatRate.
         /// </summary>
         private readonly DomainProperty<bool>
             _energyEmissionBasedOnFlatRate = new DomainProperty<bool>(
-                ExpressionHelper.PropertyName<SolarBoilerData>(p => p.EnergyContributionBasedOnFlatRate), false, true);
+                ExpressionHelper.PropertyName<SolarBoilerData>(p => p.EnergyEmissionBasedOnFlatRate), false, true);
 
         /// <summary>
         /// Determines whether the energy emission of this domain object is based on flat rate,
@@ -575,10 +575,8 @@ namespace Gardavik.NuoGui.DomainModel.ProjectModel.EmissionModel
         private bool HasEqualProperties(SolarBoilerData other)
         {
             // Properties are compared only while they are relevant on this instance; the other
-            // instance's relevance is not checked. Where a relevance check and the value compared
-            // differ, the value is EnergyEmissionBasedOnFlatRate, but its check uses the name
-            // EnergyContributionBasedOnFlatRate, which is always irrelevant, so that term always
-            // passes.
+            // instance's relevance is not checked. Each relevance check uses the name of the
+            // value it compares.
             return GetSolarBoilerUse() == other.GetSolarBoilerUse() &&
                   (!IsRelevant(ExpressionHelper.PropertyName<SolarBoilerData>(p => p.CompliesToSolarLabel)) ||
                    CompliesToSolarLabel == other.CompliesToSolarLabel) &&
@@ -588,7 +586,7 @@ namespace Gardavik.NuoGui.DomainModel.ProjectModel.EmissionModel
                    ReheatingOperationMode == other.ReheatingOperationMode) &&
                   (!IsRelevant(ExpressionHelper.PropertyName<SolarBoilerData>(p => p.CalculationMethod)) ||
                    CalculationMethod == other.CalculationMethod) &&
-                  (!IsRelevant(ExpressionHelper.PropertyName<SolarBoilerData>(p => p.EnergyContributionBasedOnFlatRate))
+                  (!IsRelevant(ExpressionHelper.PropertyName<SolarBoilerData>(p => p.EnergyEmissionBasedOnFlatRate))
                    || EnergyEmissionBasedOnFlatRate == other.EnergyEmissionBasedOnFlatRate) &&
                   (!IsRelevant(ExpressionHelper.PropertyName<SolarBoilerData>(p => p.EnergyEmission)) ||
                    EnergyEmission == other.EnergyEmission) &&
