@@ -105,9 +105,9 @@ namespace Gardavik.NuoGui.DomainModel.ProjectModel.EnviromentModel
             {
                 if (_availableClimateSummaries == null)
                 {
-                    _availableClimateSummaries = new List<ClimateSummary>();
+                    var summaries = new List<ClimateSummary>();
                     // Throws if the directory is missing. One malformed XML file makes the whole
-                    // load fail and leaves a partly filled list cached.
+                    // load fail and nothing is cached.
                     var summaryFiles = Directory.GetFiles(ClimateFilesDirectory, "*.xml");
                     foreach (var summaryFile in summaryFiles)
                     {
@@ -117,10 +117,11 @@ namespace Gardavik.NuoGui.DomainModel.ProjectModel.EnviromentModel
                             var dataFile = GetClimateDataFile(summary);
                             if (File.Exists(dataFile))
                             {
-                                _availableClimateSummaries.Add(summary);
+                                summaries.Add(summary);
                             }
                         }
                     }
+                    _availableClimateSummaries = summaries;
                 }
 
                 return _availableClimateSummaries;
