@@ -162,9 +162,9 @@ namespace Gardavik.NuoGui.DomainModel.ProjectModel.EpgModel
 
 		public virtual Factor UsageAreaCorrectionFactor(ProjectManagementModel.Variant variant)
 		{
-			// Actual area over zone area, 1.0 without an override. With an override of 80 on a
-			// zone of 100 this gives 0.8; a zone area of zero makes the division meaningless.
-			return HasUserDefinedUsageArea ? GetActualUsageArea(variant) / GetZoneUsageArea(variant) : 1.0;
+			// Actual area over zone area, 1.0 without an override or with a zone area of zero.
+			// With an override of 80 on a zone of 100 this gives 0.8.
+			return HasUserDefinedUsageArea && HasZoneUsageArea(variant) ? GetActualUsageArea(variant) / GetZoneUsageArea(variant) : 1.0;
 		}
 
 		public virtual Area ZoneUsageArea
