@@ -401,12 +401,13 @@ namespace Gardavik.NuoGui.DomainModel.ProjectModel.OrganisationModel
 
         /// <summary>
         /// Picks which occupancy scale applies to the room, based on usage function and, for some
-        /// usages, the detailed function. It returns null when the room is not habitable, for
-        /// residential usage, and for other usage unless the room is parking for motor vehicles.
+        /// usages, the detailed function. It returns null when the room is not habitable (other
+        /// usage parking for motor vehicles excepted), for residential usage, and for other usage
+        /// unless the room is parking for motor vehicles.
         /// </summary>
         private Type GetOccupancyLevelType()
         {
-            if (!IsHabitable)
+            if (!IsHabitable && !(UsageFunction == UsageFunction.OtherFunction && RoomType == RoomType.ParkingOfMotorVehicles))
                 return null;
 
             Type type = null;
