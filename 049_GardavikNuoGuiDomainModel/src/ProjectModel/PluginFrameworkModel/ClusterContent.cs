@@ -29,9 +29,8 @@ namespace Gardavik.NuoGui.DomainModel.ProjectModel.PluginFrameworkModel
         {
             _contentId = new DomainProperty<System.Guid>("ContentId", false);
             _activationType = new DomainProperty<ActivationType>("ActivationType", false);
-            // The caption is registered under the property name "ContentId", the same name as the
-            // content id property.
-            _caption = new DomainProperty<string>("ContentId", false);
+            // The caption is registered under its own property name "Caption".
+            _caption = new DomainProperty<string>("Caption", false);
         }
 
         public ClusterContent(double? relativeWeight, System.Guid contentId, ActivationType activationType, string caption)
@@ -39,7 +38,7 @@ namespace Gardavik.NuoGui.DomainModel.ProjectModel.PluginFrameworkModel
         {
             _contentId = new DomainProperty<System.Guid>("ContentId", false, contentId);
             _activationType = new DomainProperty<ActivationType>("ActivationType", false, activationType);
-            _caption = new DomainProperty<string>("ContentId", false, caption);
+            _caption = new DomainProperty<string>("Caption", false, caption);
         }
 
         
