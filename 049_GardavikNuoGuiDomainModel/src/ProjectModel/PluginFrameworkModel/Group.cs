@@ -293,7 +293,7 @@ namespace Gardavik.NuoGui.DomainModel.ProjectModel.PluginFrameworkModel
 
         public virtual IEnumerable<Group> GetParentGroups()
         {
-            return _parentGroups.Values;
+            return _parentGroups.Values.Where(g => g != null);
         }
     }
 }
