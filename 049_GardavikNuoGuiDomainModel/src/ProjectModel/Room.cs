@@ -884,7 +884,7 @@ namespace Gardavik.NuoGui.DomainModel.ProjectModel
                 .Where(buildingPart => buildingPart != null && buildingPart.IsAdjacentToOutsideAir(moduleType, variant)).Aggregate(
                     (Area) 0.0,
                     (current, buildingPart) =>
-                        (Area) ((double) current + (double) buildingPart.GetArea(this, areaType, variant)));
+                        (Area) ((double) current + (double) buildingPart.GetArea((IRoom)ThisOrProxy, areaType, variant)));
         }
 
         public virtual LengthInMeter GetMaxHeight(LengthType lengthType, Variant variant)
