@@ -23,9 +23,8 @@ namespace Gardavik.NuoGui.DomainModel.QuantityTypeModel
         public HeatConduction(double value)
         {
             _value = value;
-            // Rules is backed by a static field, so every construction overwrites the one rule
-            // array shared by all instances.
-            Rules = new IValidationRule[]
+            // Each instance holds its own rule array.
+            _rules = new IValidationRule[]
             {
                 new RangeRule<double>(Min, Max)
             };
@@ -43,15 +42,14 @@ namespace Gardavik.NuoGui.DomainModel.QuantityTypeModel
 
 
         /// <summary>
-        /// These static instances run the constructor, which assigns the shared rule array while
-        /// the type initialises.
+        /// These static instances run the constructor while the type initialises.
         /// </summary>
         private static readonly HeatConduction Min = new HeatConduction(0);
         private static readonly HeatConduction Max = new HeatConduction(400);
         public IValidationRule[] Rules
         {
             get { return _rules; }
-            // A set here changes the rules of every HeatConduction, because the field is static.
+            // A set here changes the rules of this HeatConduction only.
             set { _rules = value; }
         }
 
@@ -61,10 +59,9 @@ namespace Gardavik.NuoGui.DomainModel.QuantityTypeModel
         }
 
         /// <summary>
-        /// Static, unlike the other rule fields in these types, so the rules are shared rather than
-        /// held per value.
+        /// Held per value, like the other rule fields in these types.
         /// </summary>
-        private static IValidationRule[] _rules;
+        private IValidationRule[] _rules;
 
         public int CompareTo(HeatConduction other)
         {
