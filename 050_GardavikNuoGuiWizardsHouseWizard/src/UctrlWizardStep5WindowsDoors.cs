@@ -124,24 +124,24 @@ namespace Gardavik.NuoGui.Wizards.House.WizardPages
 			formOk &= UpdateFormOkWest();
 
 			// Validate door input values
-			if (chkDoorsFront.Checked)
+			if (chkDoorsFront.Checked && (!HouseObject.WindowsFrontPresent || HouseObject.WindowsFrontInputType != WindowInputType.Percentage))
 			{
 				// Door size is checked only when that facade's door box is ticked. Hidden or
 				// unticked door fields never block the page.
 				formOk &= Validation.ValidateInput(uneDoorsFrontWidth, 0);
 				formOk &= Validation.ValidateInput(uneDoorsFrontHeight, 0);
 			}
-			if (chkDoorsLeft.Checked)
+			if (chkDoorsLeft.Checked && (!HouseObject.WindowsLeftPresent || HouseObject.WindowsLeftInputType != WindowInputType.Percentage))
 			{
 				formOk &= Validation.ValidateInput(uneDoorsLeftWidth, 0);
 				formOk &= Validation.ValidateInput(uneDoorsLeftHeight, 0);
 			}
-			if (chkDoorsRear.Checked)
+			if (chkDoorsRear.Checked && (!HouseObject.WindowsRearPresent || HouseObject.WindowsRearInputType != WindowInputType.Percentage))
 			{
 				formOk &= Validation.ValidateInput(uneDoorsRearWidth, 0);
 				formOk &= Validation.ValidateInput(uneDoorsRearHeight, 0);
 			}
-			if (chkDoorsRight.Checked)
+			if (chkDoorsRight.Checked && (!HouseObject.WindowsRightPresent || HouseObject.WindowsRightInputType != WindowInputType.Percentage))
 			{
 				formOk &= Validation.ValidateInput(uneDoorsRightWidth, 0);
 				formOk &= Validation.ValidateInput(uneDoorsRightHeight, 0);
