@@ -452,7 +452,11 @@ namespace Gardavik.NuoGui.DomainModel.Library.Collections
                            };
             }
             else
-                return itemsChange;
+                return () =>
+                           {
+                               itemsChange();
+                               ResetPropertyValueHashCode();
+                           };
         }
 
         private void SubscribeToModelChanged()
