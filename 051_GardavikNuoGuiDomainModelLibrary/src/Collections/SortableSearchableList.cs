@@ -122,6 +122,12 @@ namespace Gardavik.NuoGui.DomainModel.Library.Collections
                     // Find returns the first match, which may be an item already placed earlier
                     // when values repeat.
                     int oldIndex = Find(prop.Name, _sortedList[newIndex]);
+                    if (oldIndex < 0)
+                    {
+                        for (oldIndex = newIndex; oldIndex < Count - 1 && prop.GetValue(this[oldIndex]) != null; oldIndex++)
+                        {
+                        }
+                    }
                     if (oldIndex != newIndex)
                     {
                         T tmp = this[newIndex];
@@ -177,6 +183,8 @@ namespace Gardavik.NuoGui.DomainModel.Library.Collections
 
                 OnListChanged(new ListChangedEventArgs(ListChangedType.Reset, -1));
             }
+            _sortPropertyValue = null;
+            _unsortedItems = null;
         }
 
         #endregion
