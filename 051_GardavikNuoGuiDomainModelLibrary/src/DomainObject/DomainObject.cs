@@ -548,9 +548,9 @@ namespace Gardavik.NuoGui.DomainModel.Library.DomainObject
 				return true;
 			}
 
-			// DomainObject detects equality by reference, or by ID when the ID is set (not 0),
-			// the runtime types differ and the proxy aware types are equal.
-			return GetType() != other.GetType() && ID != 0 && ProxyAwareType == other.ProxyAwareType && ID == other.ID;
+			// DomainObject detects equality by reference, or by ID when the ID is set (not 0)
+			// and the proxy aware types are equal.
+			return ID != 0 && ProxyAwareType == other.ProxyAwareType && ID == other.ID;
 		}
 
 		/// <summary>
