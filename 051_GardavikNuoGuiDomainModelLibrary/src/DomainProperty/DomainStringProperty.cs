@@ -100,9 +100,9 @@ namespace Gardavik.NuoGui.DomainModel.Library.DomainProperty
         /// <param name="deepCopy"> </param>
         public override IDomainProperty DoDomainCopy(IDomainObjectContainer destination, bool deepCopy)
         {
-            // MaxLength is set after Value, so the copy's value is first truncated against the
-            // default length of 255 and then the length is replaced.
-            return new DomainStringProperty(this.PropertyName, (string)DefaultValue){ Value = Value, MaxLength = MaxLength };
+            // MaxLength is passed to the constructor, so the copy's value is truncated against the
+            // same length as the source.
+            return new DomainStringProperty(this.PropertyName, (string)DefaultValue, MaxLength){ Value = Value };
         }
     }
 }
