@@ -47,7 +47,7 @@ namespace Gardavik.NuoGui.DomainModel.Library.UndoRedo
             }
             else
             {
-                eh = handler.Invoke;
+                eh = handler;
                 subscriptions.Add(member, eh);
             }
         }
