@@ -101,10 +101,18 @@ namespace Gardavik.NuoGui.DomainModel.Library.UndoRedo
                            // it changes.
                            AssureUndoRedoMemberRegistration(area);
 
-                           valueAssignment();
+                           try
+                           {
+                               valueAssignment();
+                           }
+                           catch
+                           {
+                               if (areaManuallyStarted)
+                                   area.Rollback();
+                               throw;
+                           }
 
-                           // If valueAssignment throws, a command started here is neither
-                           // committed nor rolled back.
+                           // If valueAssignment throws, a command started here is rolled back.
                            if (areaManuallyStarted)
                                area.Commit();
                        };
