@@ -59,15 +59,15 @@ namespace Gardavik.NuoGui.DomainModel.Library.Validation
 					// The message names only the bounds that are set.
 					if (_minimum != null && _maximum != null)
 					{
-						errorMessage = string.Format(ValidationMessages.RangeRule_MustBeBetween, _minimum, _maximum);
+						errorMessage = string.Format(ValidationMessages.RangeRule_MustBeBetween, property, _minimum, _maximum);
 					}
 					else if (_minimum != null)
 					{
-						errorMessage = string.Format(ValidationMessages.RangeRule_MustBeGreaterThan, _minimum);
+						errorMessage = string.Format(ValidationMessages.RangeRule_MustBeGreaterThan, property, _minimum);
 					}
 					else
 					{
-						errorMessage = string.Format(ValidationMessages.RangeRule_MustBeLesserThan, _maximum);
+						errorMessage = string.Format(ValidationMessages.RangeRule_MustBeLesserThan, property, _maximum);
 					}
 				}
 				else
