@@ -95,8 +95,8 @@ namespace Gardavik.NuoGui.Presenters.Library.BaseClasses
 
         public bool ExposedDataIsUsed(ExposedDataType exposedDataType)
         {
-            // Unlike the module checks, this never bypasses central library mode.
-            return ModuleHostProvider.IsUsed(exposedDataType);
+            // Like the module checks, central library mode counts every exposed data type as used.
+            return IsForCentralLibrary || ModuleHostProvider.IsUsed(exposedDataType);
         }
 
         public bool ModuleIsLicensedAndUsedAndHighlighted(CalculationModuleType calculationModuleType)
