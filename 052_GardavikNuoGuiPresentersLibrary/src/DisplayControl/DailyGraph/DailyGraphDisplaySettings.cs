@@ -1007,8 +1007,8 @@ namespace Gardavik.NuoGui.Presenters.Library.DisplayControl.DailyGraph
         }
 
         /// <summary>
-        /// Getter only: callers change the contents but cannot replace the dictionary. It is null
-        /// on an instance built by the deserialization constructor.
+        /// Getter only: callers change the contents but cannot replace the dictionary. It starts
+        /// empty on an instance built by either constructor.
         /// </summary>
         [Visible(false)]
         public virtual Dictionary<Room, Color> RoomColorDictionary
@@ -1973,7 +1973,7 @@ namespace Gardavik.NuoGui.Presenters.Library.DisplayControl.DailyGraph
         /// <summary>
         /// Runs only during deserialization and does not chain to the public constructor. Every
         /// field the chosen loader does not read keeps the CLR default: false for flags, Room
-        /// level, null date. The three colour dictionaries are not created here, and no
+        /// level, null date. The three colour dictionaries are created empty here, and no
         /// ResultsDisplaySettings is attached.
         /// </summary>
         protected DailyGraphDisplaySettings(SerializationInfo info, StreamingContext context)
@@ -1998,6 +1998,10 @@ namespace Gardavik.NuoGui.Presenters.Library.DisplayControl.DailyGraph
             // After loading, the object counts as current. It is written back with the latest
             // layout, whatever version it was read from.
             _version = LatestVersion;
+
+            _roomColorDictionary = new Dictionary<Room, Color>();
+            _distributionNetColorDictionary = new Dictionary<Group, Color>();
+            _ahuColorDictionary = new Dictionary<Group, Color>();
         }
 
         /// <summary>
