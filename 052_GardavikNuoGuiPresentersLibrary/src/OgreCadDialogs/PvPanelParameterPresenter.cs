@@ -160,8 +160,9 @@ namespace Gardavik.NuoGui.Presenters.Library.OgreCadDialogs
             // side across the width.
             if (!parameters.UseShedConfig) return;
 
-            // Width and Length here reflect the layout read from the view, for example Portrait
-            // with a panel 1.0 wide and 1.6 long gives Landscape.
+            // Width and Length here are read in Portrait layout, for example a panel 1.0 wide
+            // and 1.6 long gives Landscape.
+            parameters.Layout = Layout.Portrait;
             parameters.Layout = parameters.Width < parameters.Length ? Layout.Landscape : Layout.Portrait;
             parameters.Orientation = PvPanelParameters.DefaultValueOrientationShed;
             parameters.Slope = PvPanelParameters.DefaultValueSlopeShed;
