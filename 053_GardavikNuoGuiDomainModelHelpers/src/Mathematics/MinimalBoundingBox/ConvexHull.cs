@@ -47,6 +47,11 @@ namespace Gardavik.NuoGui.DomainModel.Helpers.Mathematics.MinimalBoundingBox
 
             // The last point repeats the first, so it is cut off; two identical points give a
             // one-point hull.
+            if (k == 3 && c[0].X == c[1].X && c[0].Y == c[1].Y)
+            {
+                k = 2;
+            }
+
             Vector2d[] target = new Vector2d[k - 1];
             System.Array.Copy(c, 0, target, 0, k - 1);
             return target;
