@@ -132,9 +132,6 @@ namespace Gardavik.NuoGui.DomainModel.Helpers.TransparentConstructions
                     throw new ArgumentOutOfRangeException("climateWindowType");
             }
 
-            hv[1] = 0.0;
-            hv[2] = 0.0;
-
 
             // given absorption fractions; off-set by one, so we don't need to add 1 to paneNr at lookup
             yabsGiven[1] = combinedAbsorptionFractions[0];
