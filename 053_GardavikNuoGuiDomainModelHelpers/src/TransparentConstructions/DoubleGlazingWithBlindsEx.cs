@@ -143,9 +143,9 @@ namespace Gardavik.NuoGui.DomainModel.Helpers.TransparentConstructions
                     // radiation exchange with the sky and surroundings
                     hr[0] = HeatTransferCoeffRadiationOutsideTransparent;
                     hr[2] = 6.0; // epsanteWindowOutside is used as node 0 later
-                    // Radiation between the panes is set to zero here, and the blind carries the
-                    // exchange through convection only.
-                    hr[4] = 0.0; // no radiation exchange between panes
+                    // The panes do not see each other directly; each pane exchanges radiation
+                    // with the blind.
+                    hr[4] = 6.0; // blind to inner pane, same as the outer side of the blind
                     hr[6] = HeatTransferCoeffRadiationInsideTransparent;
 
                     // ventilation
