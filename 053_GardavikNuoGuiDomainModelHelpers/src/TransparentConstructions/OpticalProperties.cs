@@ -120,7 +120,7 @@ namespace Gardavik.NuoGui.DomainModel.Helpers.TransparentConstructions
 
         /// <summary>
         /// Splits a double pane into two identical single panes whose combination gives back the
-        /// stored transmission. TransmissionFraction must not be 0.
+        /// stored transmission and reflection.
         /// </summary>
         public OpticalProperties[] SplitInPanes()
         {
@@ -130,14 +130,10 @@ namespace Gardavik.NuoGui.DomainModel.Helpers.TransparentConstructions
                 throw new DomainModelException("Cannot split the window since the window does not have double panes", this);
             }
             //split optical data
-            var Rtot = 1.0 - AbsorptionFractions[0] - AbsorptionFractions[1];
-            var A = 1.0 / TransmissionFraction + 1.0;
-            var B = -2.0 * Rtot;
-            var C = -(1.0 - Rtot * Rtot);
-            // Positive root of A*T1^2 + B*T1 + C = 0, taken as the transmission of each single
-            // pane.
-            var T1 = (-B + Math.Sqrt(B * B - 4.0 * A * C)) / (2.0 * A);
-            var R1 = Math.Sqrt(1.0 - T1 * T1 / TransmissionFraction);
+            var Rtot = 1.0 - TransmissionFraction - AbsorptionFractions[0] - AbsorptionFractions[1];
+            // Two equal panes reflect R1 * (1 + T) together and transmit T1^2 / (1 - R1^2).
+            var R1 = Rtot / (1.0 + TransmissionFraction);
+            var T1 = Math.Sqrt(TransmissionFraction * (1.0 - R1 * R1));
             var A1 = 1.0 - T1 - R1;
             var G1 = new OpticalProperties(T1, A1);
             var G2 = new OpticalProperties(T1, A1);
