@@ -473,9 +473,9 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.CoolingNeedCalculat
         public override string ValueUnit => Resources.WPerM2Unit;
 
         /// <summary>
-        /// Zone values are summed when aggregated, not averaged.
+        /// Zone values are averaged when aggregated, not summed.
         /// </summary>
-        public override KpiAggregationType AggregationType => KpiAggregationType.Sum;
+        public override KpiAggregationType AggregationType => KpiAggregationType.Average;
         
         /// <summary>
         /// The acceptable default is higher than the excellent one, so lower W/m² values rank
