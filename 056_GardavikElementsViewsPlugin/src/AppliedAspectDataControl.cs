@@ -142,7 +142,7 @@ namespace Gardavik.Elements.Views.Plugin
 
         private void UseTemplateCheckBoxOnCheckedChanged(object sender, EventArgs e)
         {
-            AppliedAspectTemplateControl.Enabled = UseTemplateCheckBox.Checked;
+            AppliedAspectTemplateControl.Enabled = !AllowCustomData || UseTemplateCheckBox.Checked;
             moduleAspectUserControl1.Enabled = !UseTemplateCheckBox.Checked;
         }
 
