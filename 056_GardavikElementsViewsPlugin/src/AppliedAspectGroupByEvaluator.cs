@@ -43,8 +43,8 @@ namespace Gardavik.Elements.Views.Plugin
             // Rows whose cell is not a derived aspect compare as an empty string and join the
             // group whose key is empty.
             var value = string.Empty;
-            Debug.Assert(row.Cells[groupByRow.Column].Value is AppliedAspectBase, "Expecting values for Template or Actuals objects within a appliedAspects");
-            if (row.Cells[groupByRow.Column].Value.GetType().IsSubclassOf(typeof(AppliedAspectBase)))
+            Debug.Assert(row.Cells[groupByRow.Column].Value == null || row.Cells[groupByRow.Column].Value is AppliedAspectBase, "Expecting values for Template or Actuals objects within a appliedAspects");
+            if (row.Cells[groupByRow.Column].Value != null && row.Cells[groupByRow.Column].Value.GetType().IsSubclassOf(typeof(AppliedAspectBase)))
             {
                 value = GetCellValue(row.Cells[groupByRow.Column]);
             }
@@ -71,8 +71,8 @@ namespace Gardavik.Elements.Views.Plugin
 
         private static string GetCellValue([NotNull] UltraGridCell cell)
         {
-            Debug.Assert(cell.Value is AppliedAspectBase, "Expecting values for Template or Actuals objects within a appliedAspects");
-            if (!cell.Value.GetType().IsSubclassOf(typeof(AppliedAspectBase)))
+            Debug.Assert(cell.Value == null || cell.Value is AppliedAspectBase, "Expecting values for Template or Actuals objects within a appliedAspects");
+            if (cell.Value == null || !cell.Value.GetType().IsSubclassOf(typeof(AppliedAspectBase)))
             {
             	return string.Empty;
             }
