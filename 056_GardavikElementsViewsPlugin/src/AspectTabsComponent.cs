@@ -122,7 +122,10 @@ namespace Gardavik.Elements.Views.Plugin
 
         private void UltraTabControlOnSelectedTabChanged(object sender, SelectedTabChangedEventArgs e)
         {
-            TryShowAspectOnTab(e.Tab);
+            if (e.Tab != null)
+            {
+                TryShowAspectOnTab(e.Tab);
+            }
         }
 
         private void DataContainerDataSourceOnDataSourceChanged(object sender, EventArgs e)
