@@ -48,10 +48,10 @@ namespace Gardavik.Elements.Views.Plugin
 			ultraPanelHead.Dock = splitterDockStyle;
 
 			AddHead(clusterItemHead);
-			// An imposed fraction is used as given and passed on unchanged to the tail.
+			// An imposed fraction is used as given and rescaled into the tail's own space.
 			if (imposedHeadWeightFraction != null) {
 				_headWeightFraction = imposedHeadWeightFraction.Value;
-				AddTail(clusterItemsTail, splitterDockStyle, _headWeightFraction);
+				AddTail(clusterItemsTail, splitterDockStyle, GetImposedHeadWeightFractionOfTail(_headWeightFraction, clusterItemsTail));
 			} else if (TryGetHeadWeightFraction(clusterItemHead, clusterItemsTail, out _headWeightFraction)) {
 				AddTail(clusterItemsTail, splitterDockStyle, null);
 			} else {
