@@ -90,8 +90,8 @@ namespace Gardavik.Elements.Views.Plugin
             if (!e.ReInitialize)
             {
                 var row = e.Row;
-                // Only top-level data rows are filled. Group-by rows and child rows are skipped.
-                if (!row.IsGroupByRow && !row.HasParent())
+                // Only data rows of band 0 are filled. Group-by rows and child-band rows are skipped.
+                if (!row.IsGroupByRow && row.Band.Index == 0)
                 {
                     var dataContainer = (IDataContainer)(row.ListObject);
                     var dataContainerFacade = new DataContainerFacade(dataContainer, null);
@@ -112,7 +112,10 @@ namespace Gardavik.Elements.Views.Plugin
             {
                 if (disposing)
                 {
-                    _grid.InitializeRow -= GridOnInitializeRow;
+                    if (_grid != null)
+                    {
+                        _grid.InitializeRow -= GridOnInitializeRow;
+                    }
                     components?.Dispose();
                     _disposed = true;
                 }
