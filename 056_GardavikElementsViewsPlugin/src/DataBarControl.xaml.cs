@@ -172,7 +172,10 @@ namespace Gardavik.Elements.Views.Plugin
                 pngBitmapEncoder.Frames.Add(BitmapFrame.Create(rtb));
                 pngBitmapEncoder.Save(stream);
                 // The PNG stream is decoded into a GDI+ Bitmap for WinForms callers.
-                image = new Bitmap(stream);
+                using (var decoded = new Bitmap(stream))
+                {
+                    image = new Bitmap(decoded);
+                }
             }
 
             return image;
