@@ -125,9 +125,10 @@ namespace Gardavik.Elements.Views.Plugin
                 foreach (UltraGridChildBand childBand in row.ChildBands)
                 {
                     RowsCollection childRows = childBand.Rows;
-                    return childBand.Key == bandKey
+                    RowsCollection found = childBand.Key == bandKey
                         ? childRows
                         : GetRows(bandKey, childRows);
+                    if (found != null) return found;
                 }
             }
 
@@ -173,8 +174,13 @@ namespace Gardavik.Elements.Views.Plugin
             // without limits compares equal to that layout. For example, an int layout with no
             // maximum gets MaxValue int.MaxValue, which reads back as null.
             return new ValueLayout(numeritEditor.MaskInput,
-                (double?)GetConstraintValue(numeritEditor.NumericType, numeritEditor.MinValue),
-                (double?)GetConstraintValue(numeritEditor.NumericType, numeritEditor.MaxValue)) == layout;
+                ToNullableDouble(GetConstraintValue(numeritEditor.NumericType, numeritEditor.MinValue)),
+                ToNullableDouble(GetConstraintValue(numeritEditor.NumericType, numeritEditor.MaxValue))) == layout;
+        }
+
+        private static double? ToNullableDouble(object value)
+        {
+            return value == null ? (double?)null : Convert.ToDouble(value, CultureInfo.InvariantCulture);
         }
 
         private static object GetConstraintValue(NumericType numericType, [NotNull] object value)
@@ -184,14 +190,14 @@ namespace Gardavik.Elements.Views.Plugin
             switch (numericType)
             {
                 case NumericType.Integer:
-                    var intValue = (int)value;
+                    var intValue = Convert.ToDouble(value, CultureInfo.InvariantCulture);
                     // The comparisons are strict, so exactly the type extreme means "no limit".
                     return intValue > int.MinValue && intValue < int.MaxValue ? value : null;
                 case NumericType.Double:
-                    var doubleValue = (double)value;
+                    var doubleValue = Convert.ToDouble(value, CultureInfo.InvariantCulture);
                     return doubleValue > double.MinValue && doubleValue < double.MaxValue ? value : null;
                 case NumericType.Decimal:
-                    var decimalValue = (decimal)value;
+                    var decimalValue = Convert.ToDecimal(value, CultureInfo.InvariantCulture);
                     return decimalValue > decimal.MinValue && decimalValue < decimal.MaxValue ? value : null;
                 default:
                     throw new ArgumentOutOfRangeException(nameof(numericType), numericType, null);
