@@ -69,9 +69,9 @@ namespace Gardavik.Elements.Views.Plugin
 
 			var row = e.Row;
 
-			// Group-by rows and child-band rows have no IPartOfGroups list object; only top-level
-			// data rows get wrappers.
-			if (row.IsGroupByRow || row.HasParent())
+			// Group-by rows and child-band rows have no IPartOfGroups list object; only data rows
+			// of band 0 get wrappers.
+			if (row.IsGroupByRow || row.Band.Index != 0)
 			{
 				return;
 			}
@@ -214,7 +214,7 @@ namespace Gardavik.Elements.Views.Plugin
 				{
 					FillGroupColumn(row.ChildBands[0].Rows, groupDefinition);
 				}
-				else if (!row.HasParent())
+				else if (row.Band.Index == 0)
 				{
 					var dataContainer = (IPartOfGroups) row.ListObject;
 					row.Cells[groupColumn].Value = Presenter.CreateOrGetWrapper(dataContainer, groupDefinition);
