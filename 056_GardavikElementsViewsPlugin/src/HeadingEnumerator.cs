@@ -37,24 +37,20 @@ namespace Gardavik.Elements.Views.Plugin
 
         public bool MoveNext()
         {
-            if (!_enumerator.MoveNext())
+            // Skips non-heading paragraphs by looping until a heading or the end is reached.
+            while (_enumerator.MoveNext())
             {
-                Current = null;
-                return false;
+                var paragraph = (Paragraph)_enumerator.Current;
+
+                if (TryGetHeadingLevel(paragraph.FormattingStyle, out var level) && HasText(paragraph.Text))
+                {
+                    Current = new Heading(level, paragraph.Text, paragraph.StartLine);
+                    return true;
+                }
             }
 
-            var paragraph = (Paragraph)_enumerator.Current;
-
-            if (TryGetHeadingLevel(paragraph.FormattingStyle, out var level) && HasText(paragraph.Text))
-            {
-                Current = new Heading(level, paragraph.Text, paragraph.StartLine);
-                return true;
-            }
-
-            // Skips non-heading paragraphs by recursion. The call depth grows with each run of
-            // consecutive skipped paragraphs, so a very long run of body text could overflow the
-            // stack.
-            return MoveNext();
+            Current = null;
+            return false;
         }
 
         public void Reset()
