@@ -50,9 +50,9 @@ namespace Gardavik.Elements.Views.Plugin
 
         private void LayoutSelectorUltraComboEditorSelectionChanged(object sender, EventArgs e)
         {
-            // Value is null while no item is selected or the typed text matches no entry, so only
-            // real layouts are reported.
-            if (this.layoutSelectorUltraComboEditor.Value != null)
+            // Value is null while no item is selected and holds the typed text when it matches no
+            // entry, so only real layouts are reported.
+            if (this.layoutSelectorUltraComboEditor.Value is KpiDashboardLayout)
             {
                 var selectedLayout = (KpiDashboardLayout) this.layoutSelectorUltraComboEditor.Value;
                 this.KpiDashboardLayoutChanged?.Invoke(this, new KpiDashboardLayoutEventArgs(selectedLayout));
