@@ -32,8 +32,8 @@ namespace Gardavik.Elements.Views.Plugin
 
         public DrawPhase GetPhasesToFilter(ref UIElementDrawParams drawParams)
         {
-            // Only text editor elements are filtered, and only after their normal drawing.
-            return drawParams.Element is EditorWithTextUIElement ? DrawPhase.AfterDrawElement : DrawPhase.None;
+            // Only text editor elements are filtered, and only before their normal drawing.
+            return drawParams.Element is EditorWithTextUIElement ? DrawPhase.BeforeDrawElement : DrawPhase.None;
         }
 
         #endregion
@@ -75,6 +75,11 @@ namespace Gardavik.Elements.Views.Plugin
                                         originalRectangle,
                                         cornerRadius,
                                         cell.Appearance.BackColor);
+                using (var textBrush = new SolidBrush(cell.Appearance.ForeColor))
+                using (var textFormat = new StringFormat { Alignment = StringAlignment.Center, LineAlignment = StringAlignment.Center })
+                {
+                    drawParams.Graphics.DrawString(cell.Text, drawParams.Font, textBrush, originalRectangle, textFormat);
+                }
 
                 return true;
             }
