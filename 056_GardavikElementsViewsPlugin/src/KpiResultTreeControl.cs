@@ -184,6 +184,7 @@ namespace Gardavik.Elements.Views.Plugin
             if (_orbitingKpiControls.Contains((KpiControlBase)sender))
             {
                 SetRadiusOfOrbitingKpiControls();
+                PositionOrbitingKpiControls();
             }
         }
 
