@@ -233,7 +233,12 @@ namespace Gardavik.Elements.Views.Plugin
 
         private void KpiResultsUltraGridKeyPress(object sender, KeyPressEventArgs e)
         {
-            string columnKey = ((UltraGrid)sender).ActiveCell.Column.Key;
+            UltraGridCell activeCell = ((UltraGrid)sender).ActiveCell;
+            if (activeCell == null)
+            {
+                return;
+            }
+            string columnKey = activeCell.Column.Key;
             if (columnKey == "Weight" || columnKey == "ValueForKpiMarkAcceptable" || columnKey == "ValueForKpiMarkExcellent")
             {
                 // Suppresses every key except digits, backspace and a single-character
