@@ -255,7 +255,7 @@ namespace Gardavik.Elements.Views.Plugin
             var encoder = new PngBitmapEncoder();
             encoder.Frames.Add(frame);
 
-            using (var stream = new MemoryStream())
+            var stream = new MemoryStream();
             {
                 encoder.Save(stream);
                 // System.Drawing images read from a stream expect that stream to stay open for the
