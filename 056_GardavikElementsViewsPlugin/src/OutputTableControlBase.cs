@@ -109,14 +109,14 @@ namespace Gardavik.Elements.Views.Plugin
                 // Only save when the layout actually has columns; before any data type or data has
                 // been bound there is nothing to save, and saving an empty layout would overwrite
                 // the user's stored settings.
-                if (_gridDisplayLayout.Bands.Cast<UltraGridBand>().SelectMany(b => b.Columns.Cast<UltraGridColumn>()).Any())
+                if (_gridDisplayLayout != null && _gridDisplayLayout.Bands.Cast<UltraGridBand>().SelectMany(b => b.Columns.Cast<UltraGridColumn>()).Any())
                 {
                     SaveUserSettings();
                 }
 
                 // The grid control is created in the constructor rather than by the designer, so
                 // it is not in components and must be disposed here explicitly.
-                TableGridControl.Dispose();
+                TableGridControl?.Dispose();
 
                 // The dialog exists only once GetConfiguratorDialog has been called, so it may
                 // still be null here.
@@ -376,7 +376,7 @@ namespace Gardavik.Elements.Views.Plugin
                 band.HeaderVisible = !isNested;
                 // Column headers of a nested band are shown only when it has more than one column;
                 // a lone column needs no header.
-                band.ColHeadersVisible = !isNested && band.Columns.Count > 1;
+                band.ColHeadersVisible = !isNested || band.Columns.Count > 1;
             }
         }
 
