@@ -104,6 +104,7 @@ namespace Gardavik.Plugin.ReverberationTime.ViewControl
                 //Fill the combobox with the material types.
                 this.FillMaterialTypeCombobox();
                 this.SubscribeToEvents();
+                this.MaterialVisibility();
             }
         }
         
@@ -248,10 +249,13 @@ namespace Gardavik.Plugin.ReverberationTime.ViewControl
 
         private void bsMaterials_CurrentItemChanged(object sender, EventArgs e)
         {
-            // When the current item changes and its Type text matches no list entry, the first
-            // material is selected. That raises cmbType_SelectionChanged, which fills all six
-            // predefined coefficients. With an empty material list, index 0 does not exist.
-            if(this.cmbType.SelectedItem == null)
+            // When the current item changes to a predefined material and its Type text matches no
+            // list entry, the first material is selected. That raises cmbType_SelectionChanged,
+            // which fills all six predefined coefficients. With an empty material list nothing is
+            // selected.
+            if(this.cmbType.SelectedItem == null && this.cmbType.ValueList.ValueListItems.Count > 0
+                && this.cmbMaterialInputChoice.SelectedItem != null
+                && MaterialInputChoiceType.PreDefinedMaterial.ToString().Equals(this.cmbMaterialInputChoice.SelectedItem.DataValue as string))
             {
                 // This overwrites the bound Type with the first material's name, because the
                 // binding updates on property change.
