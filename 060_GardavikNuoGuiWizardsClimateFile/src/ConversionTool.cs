@@ -174,9 +174,9 @@ namespace Gardavik.NuoGui.Wizards.ClimateFileImport
                 // 20200105.
                 string startDateString = startDate.ToString("yyyyMMdd");
                 string endDateString = endDate.ToString("yyyyMMdd");
-                // Only the description goes through QuoteArgument. The paths are wrapped in plain
-                // quotes, and yearType is passed bare.
-                psInfo.Arguments = "\"" + climateFileDir + "\" \"" + fileName + "\" \"" + ClimateFilesDirectory + "\" " + startDateString + " " + endDateString + " " + QuoteArgument(description) + " " + yearType;
+                // The paths and the description go through QuoteArgument, and yearType is passed
+                // bare.
+                psInfo.Arguments = QuoteArgument(climateFileDir) + " " + QuoteArgument(fileName) + " " + QuoteArgument(ClimateFilesDirectory) + " " + startDateString + " " + endDateString + " " + QuoteArgument(description) + " " + yearType;
                 using (Process process = Process.Start(psInfo))
                 {
                     if (process != null)
