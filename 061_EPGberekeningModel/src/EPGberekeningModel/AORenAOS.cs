@@ -475,7 +475,12 @@ namespace EPGberekeningModel
                 {
                     ori = bdrekenzone.Orientatie;
                     helling = bdrekenzone.Helling;
-                    if (a <= 2)
+                    if (a == 1)
+                    {
+                        ori = ori_a;
+                        helling = helling_a;
+                    }
+                    else if (a == 2)
                     {
                         double sum_ori = ori_a + ori_b;
                         ori = sum_ori / 2.0;
