@@ -35,8 +35,8 @@ namespace EPGberekeningModel
 					factor = factor * 10;
 
 				double getal1 = waarde * factor;
-				double getal2 = Math.Truncate(waarde * factor);
-				// Fraction left after truncation; anything above 1e-9 rounds up, so 2.3001 with
+				double getal2 = Math.Floor(waarde * factor + 0.000000001);
+				// Fraction left after rounding down; anything above 1e-9 rounds up, so 2.3001 with
 				// komma 2 gives 230.01 -> 231 -> 2.31, while an exact 2.30 stays 2.30.
 				double marge = Math.Abs(getal1 - getal2);
 
@@ -62,9 +62,9 @@ namespace EPGberekeningModel
 				for (int i = 1; i <= komma; i++)
 					factor = factor * 10;
 
-				// Truncate moves toward zero, so negative values go up, not down: -2.37 with komma
-				// 1 gives -2.3.
-				double getal2 = Math.Truncate(waarde * factor);
+				// Floor moves down, also for negative values: -2.37 with komma 1 gives -2.4. The
+				// margin keeps an exact decimal such as 4.35 from dropping a step.
+				double getal2 = Math.Floor(waarde * factor + marge);
 				getal2 = (getal2 / factor);
 
 				getal = Math.Round(getal2, komma, MidpointRounding.ToEven);
@@ -120,9 +120,9 @@ namespace EPGberekeningModel
 			if (veelvoud > 0.0001 && komma >= 0)
 			{
 				double getal1 = waarde / veelvoud;
-				double getal2 = Math.Truncate(getal1 + marge);
+				double getal2 = Math.Floor(getal1 + marge);
 
-				// After truncating with the margin the multiple should never exceed the value; if
+				// After flooring with the margin the multiple should never exceed the value; if
 				// it does, a fatal error is recorded and one step is taken down.
 				double test = getal2 * veelvoud - marge;
 				if (test > waarde)
