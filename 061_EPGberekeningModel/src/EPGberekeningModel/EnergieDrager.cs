@@ -329,6 +329,10 @@ namespace EPGberekeningModel
                     StorePrimair = ehumPci;
                     StoreSysteem = ehumci;
                     break;
+                case Deelpost.ontvochtiging:
+                    StorePrimair = edhumPci;
+                    StoreSysteem = edhumci;
+                    break;
                 case Deelpost.ventilatoren:
                     StorePrimair = eVP;
                     StoreSysteem = eV;
@@ -341,11 +345,11 @@ namespace EPGberekeningModel
                     StorePrimair = ePrelEF;
                     StoreSysteem = eprelEF;
                     break;
-                // The total item uses EPci for both columns, so primary and system show the same
-                // value here.
+                // The total item uses EPci for the primary column and the energy that ePci is
+                // calculated from for the system column.
                 case Deelpost.totaal:
                     StorePrimair = EPci;
-                    StoreSysteem = ePci;
+                    StoreSysteem = GetEnergie();
                     break;
 
 
