@@ -3472,17 +3472,18 @@ namespace EPGberekeningModel
 
                                             double fPi = opw.FHgen;
                                             double QHumndi = opw.NHgen;
-                                            // ESC carries over between producers and zones, so
-                                            // each addition to the carrier and to the primary
-                                            // energy uses the running total, not this producer's
+                                            // ESC carries over between producers and zones as the
+                                            // system total, while each addition to the carrier and
+                                            // to the primary energy uses only this producer's
                                             // share.
-                                            ESC += Formules.NEN7120.Formule18punt2abcd(fPi, QHumrnd, QHumndi);
-                                            opw.Ehum += ESC;
+                                            double ESCi = Formules.NEN7120.Formule18punt2abcd(fPi, QHumrnd, QHumndi);
+                                            ESC += ESCi;
+                                            opw.Ehum += ESCi;
 
-                                            EnergieEnergiedrager(opw.Energiedrager, ESC, EnergieDrager.EnergieFunctie.bevochtiging, false);
+                                            EnergieEnergiedrager(opw.Energiedrager, ESCi, EnergieDrager.EnergieFunctie.bevochtiging, false);
 
                                             double fprimdel = Tabellen.TabellenNEN7120.Tabel5punt4(opw.Energiedrager, EnergieDrager.EnergieType.aangeleverd);
-                                            QHumPrim += Formules.NEN7120.Formule5punt8tm11(ESC, fprimdel);
+                                            QHumPrim += Formules.NEN7120.Formule5punt8tm11(ESCi, fprimdel);
 
                                             double Ehulp = 0;
                                             QHumPrim += Formules.NEN7120.Formule5punt8tm11(Ehulp, fPdelel);
