@@ -550,6 +550,7 @@ namespace EPGberekeningModel {
 		public void EnergiegebruikDistributie(Gebouw gebouw, Klimaat klimaat) {
 			// rekenprocedure 17.5.3
 			QCdissian = 0;
+			QCAHUsian = 0;
 
             for (Rekenzone.RekenzoneMaand rmaand = Rekenzone.RekenzoneMaand.januari; rmaand <= Rekenzone.RekenzoneMaand.december; rmaand++) { // per maand inclusief dus ook maand zonder data
 				// The distribution efficiency does not depend on the month but is recalculated
@@ -582,6 +583,7 @@ namespace EPGberekeningModel {
 				double QCdissimi = Formules.NEN7120.Formule17punt6(QCemsi, weffQCAHUsi, ncdis, weffQCAHUsii, ncdisext, ncdisdt);
 				SetKoudeDistributie(rmaand, QCdissimi);
 				QCdissian += QCdissimi;
+				QCAHUsian += weffQCAHUsi;
 			}
 			distributieBerekend = true;
 		}		
