@@ -530,6 +530,10 @@ namespace EPGberekeningModel
                         XmlParser.Parser.SchrijfElementMetWaardeZonderActivatie(OpwekkerKoeling.EigenschapNamen.ThermischVermogen, thermischVermogenAbsorptie);
                         if (typeAbsorptie == OpwekkerKoelingAbsorptieType.WKK)
                         {
+                            if (bestaandeBouw)
+                            {
+                                XmlParser.Parser.SchrijfElementMetWaardeZonderActivatie(OpwekkerKoeling.EigenschapNamen.BouwjaarGasmotor, bouwjaar);
+                            }
                             XmlParser.Parser.SchrijfElementMetWaardeZonderActivatie(OpwekkerKoeling.EigenschapNamen.AfwijkendOmzettingsGetal, afwijkendOmzettingsgetal);
                             
                             if (afwijkendOmzettingsgetal)
