@@ -384,7 +384,7 @@ namespace EPGberekeningModel
                     }
                     else
                     {
-                        if (XmlParser.Parser.KindElementMetActivatie(EigenschapNamen.ExterneWarmtewisselaar))
+                        if (externeWarmtewisselaar)
                         {
                             if (externeWarmtewisselaar)
                             {
