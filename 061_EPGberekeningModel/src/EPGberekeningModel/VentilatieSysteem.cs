@@ -1320,18 +1320,6 @@ namespace EPGberekeningModel
                     break;
             }
 
-            // alleen bij woningbouw
-            if (gebouw.Type == Gebouw.GebouwType.woning || gebouw.Type == Gebouw.GebouwType.combinatie)
-            {
-                if (_typeSysteem != TypeVentilatieSysteem.systeemA &&
-                    !Enum.IsDefined(typeof(TypeMotorVentilatorWoning), _typeMotorWoning))
-                {
-                    Fouten.FoutAfhandeling.Instantie.Fouten.Add(
-                        new Fouten.FoutMelding(Fouten.FoutMelding.FoutType.fataal,
-                        (int)VentilatieSysteemFoutNummer.regelsysteem,
-                        "Ventilatiesysteem: regelsysteem ventilatie volgens tabel 2 NEN 8088 niet goed opgegeven"));
-                }
-            }
             if (!Enum.IsDefined(typeof(LuchtbehandelingSpuiVoorziening), _spuiVoorziening))
             {
                 Fouten.FoutAfhandeling.Instantie.Fouten.Add(
@@ -1484,8 +1472,11 @@ namespace EPGberekeningModel
                         if (_bypassFactor > 1) { _bypassFactor = 1.0; }
                     }
                     // Recirculatie
-                    _recirculatie = false;
-                    _aandeelRetour = 0;
+                    if (_typeSysteem != TypeVentilatieSysteem.systeemD)
+                    {
+                        _recirculatie = false;
+                        _aandeelRetour = 0;
+                    }
                 }
             }
             // Recirculatie
