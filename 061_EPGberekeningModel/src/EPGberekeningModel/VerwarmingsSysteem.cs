@@ -1340,9 +1340,12 @@ namespace EPGberekeningModel
           else
           {
             preferentOpwekker = hoogsteGenOpw;
+            if (preferentOpwekker == null)
+            {
+              preferentOpwekker = this.opwekking.Opwekkers.First();
+            }
           }
-          // When there is no heat pump or WKK and every NHgen is 0, preferentOpwekker is null at
-          // this point.
+          // When there is no heat pump or WKK and every NHgen is 0, the first generator is taken.
           preferentOpwekker.Preferent = true;
         }
         // eind zoek preferente opwekker
