@@ -1841,6 +1841,7 @@ namespace EPGberekeningModel
             if (xmle.SchrijfElement("ZonneEnergieSysteem"))
             {
                 xmle.VoegAttribuutToe(EigenschapNamen.AttNummer, _nummer.ToString());
+                xmle.SchrijfElementMetWaardeZonderActivatie(EigenschapNamen.Nummer, _nummer);
 
                 xmle.SchrijfElementMetWaardeZonderActivatie(EigenschapNamen.Type, (int)_type);
 
@@ -2207,7 +2208,7 @@ namespace EPGberekeningModel
 
                     if (warmtetransportPomp == true)
                     {
-                        if (methodeHulpenergie == ZonneEnergieSysteemMethodeHulpenergie.forfaitair)
+                        if ((methodeHulpenergie == ZonneEnergieSysteemMethodeHulpenergie.forfaitair) && (rekenwaardenCollectorpomp == ZonneEnergieSysteemRekenwaardenCollectorpomp.forfaitair))
                         {
                             xmle.SchrijfElementMetWaardeZonderActivatie("VermogenCollectorpomp", "Forfaitair");
                         }
