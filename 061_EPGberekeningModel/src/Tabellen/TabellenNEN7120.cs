@@ -998,9 +998,10 @@ namespace Tabellen
             // false.
             bool HReLabel = false; // deze bestaat volgens annex H niet voor koeling
             double retVal = 0.0;
-            // Compression chillers look up by AsVermogen and absorption chillers by
+            // Compression and split chillers look up by AsVermogen and absorption chillers by
             // ElektrischVermogen. Other types return 0.
-            if (opwekker.Type == EPGberekeningModel.OpwekkerKoeling.OpwekkerKoelingType.compressie)
+            if ((opwekker.Type == EPGberekeningModel.OpwekkerKoeling.OpwekkerKoelingType.compressie) ||
+                (opwekker.Type == EPGberekeningModel.OpwekkerKoeling.OpwekkerKoelingType.split))
             {
                 retVal = Tabel14punt17(opwekker.AfwijkendOmzettingsgetal, opwekker.ThermischOmzettingsGetal, opwekker.ElektrischOmzettingsGetal, bestaandeBouw, opwekker.Bouwjaar, opwekker.AsVermogen, HReLabel, indelingHT, soort);
             }
@@ -1478,25 +1479,24 @@ namespace Tabellen
             {
                 switch(gf.Type)
                 {
-                    // Each function adds a factor times the area of the zone (rekenzone.Ag), not
-                    // the area of the function, and the total grows by the same zone area. The
-                    // result is therefore the plain mean of the factors over the functions. For
-                    // example, kantoor plus woon gives (5 + 2) / 2 = 3.5.
-                    case EPGberekeningModel.GebruiksFunctie.GebruiksfunctieType.woon: AroBE += 2.0 * rekenzone.Ag; break;
-                    case EPGberekeningModel.GebruiksFunctie.GebruiksfunctieType.bijeenkomst: AroBE += 2.0 * rekenzone.Ag; break;
-                    case EPGberekeningModel.GebruiksFunctie.GebruiksfunctieType.bijeenkomstkinderopvang: AroBE += 2.0 * rekenzone.Ag; break;
-                    case EPGberekeningModel.GebruiksFunctie.GebruiksfunctieType.winkel: AroBE += 2.0 * rekenzone.Ag; break;
-                    case EPGberekeningModel.GebruiksFunctie.GebruiksfunctieType.logies: AroBE += 2.0 * rekenzone.Ag; break;
-                    case EPGberekeningModel.GebruiksFunctie.GebruiksfunctieType.nlogies: AroBE += 2.0 * rekenzone.Ag; break;
-                    case EPGberekeningModel.GebruiksFunctie.GebruiksfunctieType.sport: AroBE += 2.0 * rekenzone.Ag; break;
-                    case EPGberekeningModel.GebruiksFunctie.GebruiksfunctieType.sportmatig: AroBE += 2.0 * rekenzone.Ag; break;
-                    case EPGberekeningModel.GebruiksFunctie.GebruiksfunctieType.cel: AroBE += 2.0 * rekenzone.Ag; break;
-                    case EPGberekeningModel.GebruiksFunctie.GebruiksfunctieType.kantoor: AroBE += 5.0 * rekenzone.Ag; break;
-                    case EPGberekeningModel.GebruiksFunctie.GebruiksfunctieType.gezondheidzorg: AroBE += 5.0 * rekenzone.Ag; break;
-                    case EPGberekeningModel.GebruiksFunctie.GebruiksfunctieType.gezondheidzorgmetbed: AroBE += 5.0 * rekenzone.Ag; break;
-                    case EPGberekeningModel.GebruiksFunctie.GebruiksfunctieType.onderwijs: AroBE += 5.0 * rekenzone.Ag; break;
+                    // Each function adds a factor times its own area (gf.Ag), and the total grows
+                    // by the same area. The result is therefore the area-weighted mean of the
+                    // factors. For example, 100 m² kantoor plus 100 m² woon gives (5 + 2) / 2 = 3.5.
+                    case EPGberekeningModel.GebruiksFunctie.GebruiksfunctieType.woon: AroBE += 2.0 * gf.Ag; break;
+                    case EPGberekeningModel.GebruiksFunctie.GebruiksfunctieType.bijeenkomst: AroBE += 2.0 * gf.Ag; break;
+                    case EPGberekeningModel.GebruiksFunctie.GebruiksfunctieType.bijeenkomstkinderopvang: AroBE += 2.0 * gf.Ag; break;
+                    case EPGberekeningModel.GebruiksFunctie.GebruiksfunctieType.winkel: AroBE += 2.0 * gf.Ag; break;
+                    case EPGberekeningModel.GebruiksFunctie.GebruiksfunctieType.logies: AroBE += 2.0 * gf.Ag; break;
+                    case EPGberekeningModel.GebruiksFunctie.GebruiksfunctieType.nlogies: AroBE += 2.0 * gf.Ag; break;
+                    case EPGberekeningModel.GebruiksFunctie.GebruiksfunctieType.sport: AroBE += 2.0 * gf.Ag; break;
+                    case EPGberekeningModel.GebruiksFunctie.GebruiksfunctieType.sportmatig: AroBE += 2.0 * gf.Ag; break;
+                    case EPGberekeningModel.GebruiksFunctie.GebruiksfunctieType.cel: AroBE += 2.0 * gf.Ag; break;
+                    case EPGberekeningModel.GebruiksFunctie.GebruiksfunctieType.kantoor: AroBE += 5.0 * gf.Ag; break;
+                    case EPGberekeningModel.GebruiksFunctie.GebruiksfunctieType.gezondheidzorg: AroBE += 5.0 * gf.Ag; break;
+                    case EPGberekeningModel.GebruiksFunctie.GebruiksfunctieType.gezondheidzorgmetbed: AroBE += 5.0 * gf.Ag; break;
+                    case EPGberekeningModel.GebruiksFunctie.GebruiksfunctieType.onderwijs: AroBE += 5.0 * gf.Ag; break;
                 }
-                TotalAg += rekenzone.Ag;
+                TotalAg += gf.Ag;
             }
             double retval = 0.0;
             if (TotalAg > 0.1) retval = AroBE / TotalAg;
