@@ -127,9 +127,8 @@ namespace Gardavik.Elements.ExternalSystems.CalculationEngines.EpgCalculation
             if (Construction.Data.IsTransparent)
             {
                 // For a Full window, areaFraction is 1, so the glass area is the opening minus the
-                // frame share; for a Glazing row, area is already reduced, so this applies the
-                // frame share a second time.
-                var glassArea = area * (1 - frameFraction);
+                // frame share; for a Glazing row, area is already reduced, so it is used as it is.
+                var glassArea = buildingPartExportType == BuildingPartExportType.Glazing ? area : area * (1 - frameFraction);
                 xBuildingPart.Add(new XElement("AreaGlass", glassArea));
 
                 LengthInMeter glazingPerimeter, framePerimeter;
