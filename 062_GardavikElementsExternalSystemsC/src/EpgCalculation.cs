@@ -189,6 +189,7 @@ namespace Gardavik.Elements.ExternalSystems.CalculationEngines.EpgCalculation
                 SetResults(clearPreviousResults);
                 UndoRedoManager.Instance.Commit();
             }
+            _calledKill = false;
             // Every exit path goes through OnCalculationHasExited, which ends this mode again.
             ActiveComponentSetting.Instance.BeginNonResponsiveModus();
             if (IncludeShadingCalculation)
@@ -348,6 +349,11 @@ namespace Gardavik.Elements.ExternalSystems.CalculationEngines.EpgCalculation
             catch (EpgCalculationException exception)
             {
                 Logger.Fatal(string.Format(EpgCalculationResources.MappingError, exception.Message));
+                OnCalculationHasExited(new CalculationHasEndedEventArgs(false, false, Results));
+            }
+            catch (SystemException systemException)
+            {
+                Logger.Fatal(string.Format(EpgCalculationResources.MappingError, systemException.Message));
                 OnCalculationHasExited(new CalculationHasEndedEventArgs(false, false, Results));
             }
         }
@@ -620,7 +626,7 @@ namespace Gardavik.Elements.ExternalSystems.CalculationEngines.EpgCalculation
         #region Methods
         /// <summary>
         /// Stops whichever stages are still running. _calledKill tells the Exited handler to report
-        /// the run as killed; it is only reset there.
+        /// the run as killed; it is reset there and when a new run starts.
         /// </summary>
         public void Kill()
         {
