@@ -110,13 +110,13 @@ namespace Gardavik.Elements.ExternalSystems.CalculationEngines.EpgCalculation.Ep
 		public void AddSupplySystems(EpgZone zone)
 		{
 			var supplySystems = new List<EpgCoolingSupplySystem>();
-			// The zone is registered before any checks, so a zone without heat emission still maps
-			// to an empty list; adding the same zone twice throws from Dictionary.Add.
+			// The zone is registered before any checks, so a zone without heat or cooling emission
+			// still maps to an empty list; adding the same zone twice throws from Dictionary.Add.
 			ZoneToSupplySystemDictionary.Add(zone, supplySystems);
 			var zoneEmission = zone.GetEmission();
 
-			// Zones whose emission has no heat emission get no cooling supply systems.
-			if (!zoneEmission.HasHeatEmission)
+			// Zones whose emission has neither heat nor cold emission get no cooling supply systems.
+			if (!zoneEmission.HasHeatEmission && !zoneEmission.HasColdEmission)
 			{
 				return;
 			}
