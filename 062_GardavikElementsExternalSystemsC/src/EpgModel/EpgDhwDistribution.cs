@@ -276,14 +276,15 @@ namespace Gardavik.Elements.ExternalSystems.CalculationEngines.EpgCalculation.Ep
             {
                 if (!_hasUserDefinedPower.HasValue)
                 {
-                    // Any one system with a user-defined pump power sets the flag to true. The
-                    // warning still says the calculation assumes unknown power.
+                    // The flag ends up true only when every circulating system has a user-defined
+                    // pump power. Otherwise unknown power is assumed and a warning is logged.
                     _hasUserDefinedPower = _distributionItemsWithCirculation.Any(distr => distr.Data.CirculationPumps.HasUserDefinedPower);
                     if (_hasUserDefinedPower.Value)
                     {
                         var someDontHaveUserDefinedPower = _distributionItemsWithCirculation.Any(distr => !distr.Data.CirculationPumps.HasUserDefinedPower);
                         if (someDontHaveUserDefinedPower)
                         {
+                            _hasUserDefinedPower = false;
                             Logger.Warn(
                                 String.Format("{0} is niet eenduidig m.b.t. het bekend zijn van het vermogen van de circulatiepompen; de berekening gaat uit van onbekend vermogen", this));
                         }
