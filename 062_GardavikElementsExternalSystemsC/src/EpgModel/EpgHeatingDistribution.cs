@@ -185,8 +185,8 @@ namespace Gardavik.Elements.ExternalSystems.CalculationEngines.EpgCalculation.Ep
 							_aggregatedAirDistribution.IsInsulated &= distribution.IsInsulated;
 							_aggregatedAirDistribution.IsInsideBuilding &= distribution.IsInsideBuilding;
 							// A higher rank means a tighter duct, so the aggregate ends up with
-							// the tightest class of all, e.g. Leaky (1) and Tight (3) give Tight.
-							if (GetAirTightnessOrder(distribution.AirTightnessClass) > GetAirTightnessOrder(_aggregatedAirDistribution.AirTightnessClass))
+							// the leakiest class of all, e.g. Leaky (1) and Tight (3) give Leaky.
+							if (GetAirTightnessOrder(distribution.AirTightnessClass) < GetAirTightnessOrder(_aggregatedAirDistribution.AirTightnessClass))
 							{
 								_aggregatedAirDistribution.AirTightnessClass = distribution.AirTightnessClass;
 							}
