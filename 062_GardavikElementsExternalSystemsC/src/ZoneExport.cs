@@ -294,25 +294,25 @@ namespace Gardavik.Elements.ExternalSystems.CalculationEngines.EpgCalculation
 
             element.Add(new XElement("OpgaveAandeelWTW", GetLocalHeatRecoverySystemXUnitType(ventilationData.LocalHeatRecoverySystemXUnit)));
 
-            // The element name is chosen from the unit: Fraction gives OppervlakteWTW and any
-            // other unit gives FractieWTW. The value always comes from
+            // The element name is chosen from the unit: Fraction gives FractieWTW and any
+            // other unit gives OppervlakteWTW. The value always comes from
             // LocalHeatRecoverySystemXValueBasedOnUnit.
             element.Add(new XElement((ventilationData.LocalHeatRecoverySystemXUnit ==
-            LocalHeatRecoverySystemXUnit.Fraction ? "OppervlakteWTW" : "FractieWTW"), ventilationData.LocalHeatRecoverySystemXValueBasedOnUnit));
+            LocalHeatRecoverySystemXUnit.Fraction ? "FractieWTW" : "OppervlakteWTW"), ventilationData.LocalHeatRecoverySystemXValueBasedOnUnit));
 
         }
 
         /// <summary>
-        /// Fraction maps to 1 and Meter2 to 2; any other unit throws.
+        /// Fraction maps to 2 and Meter2 to 1; any other unit throws.
         /// </summary>
         private int GetLocalHeatRecoverySystemXUnitType(LocalHeatRecoverySystemXUnit localHeatRecoverySystemXUnit)
         {
             switch (localHeatRecoverySystemXUnit)
             {
                 case LocalHeatRecoverySystemXUnit.Fraction:
-                    return 1;
-                case LocalHeatRecoverySystemXUnit.Meter2:
                     return 2;
+                case LocalHeatRecoverySystemXUnit.Meter2:
+                    return 1;
                 default:
                     throw new ArgumentOutOfRangeException("localHeatRecoverySystemXUnit");
             }
