@@ -204,17 +204,19 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.FinancialCalculatio
 
 				// Each building's share is its habitable gross floor area served by this unit
 				// divided by the total. When every served room is non-habitable, the total is zero
-				// and the share is NaN.
-				double percent = ahuSurfaceInBuilding / totalAhuSurface;
+				// and the cost is split evenly over the buildings using the unit.
+				double percent = totalAhuSurface > 0 ? ahuSurfaceInBuilding / totalAhuSurface : 1.0 / ahuInBuildings.Count;
 
-				resultCosts.Investment = percent * investment;
-				resultCosts.Maintenance = percent * maintenance;
-				resultCosts.LifeSpanCosts = GetLifeSpanCost(
-					resultCosts.Investment,
-					resultCosts.Maintenance,
+				double ahuInvestment = percent * investment;
+				double ahuMaintenance = percent * maintenance;
+				resultCosts.Investment += ahuInvestment;
+				resultCosts.Maintenance += ahuMaintenance;
+				resultCosts.LifeSpanCosts += GetLifeSpanCost(
+					ahuInvestment,
+					ahuMaintenance,
 					ahu.Data.Cost.LifeSpan);
 
-				AddRunningCosts(buildingResults, resultCosts.Investment, resultCosts.Maintenance, (double) ahu.Data.Cost.LifeSpan);
+				AddRunningCosts(buildingResults, ahuInvestment, ahuMaintenance, (double) ahu.Data.Cost.LifeSpan);
 			}
 		}
 
@@ -337,16 +339,18 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.FinancialCalculatio
 				FinancialBuildingResults buildingResults = (FinancialBuildingResults)Results.BuildingResults.ResultsList[building];
 				ResultCosts resultCosts = buildingResults.GenerationCosts;
 
-				double percent = generatorSurfaceInBuilding / totalGeneratorSurface;
+				double percent = totalGeneratorSurface > 0 ? generatorSurfaceInBuilding / totalGeneratorSurface : 1.0 / generatorInBuildings.Count;
 
-				resultCosts.Investment = percent * investment;
-				resultCosts.Maintenance = percent * maintenance;
-				resultCosts.LifeSpanCosts = GetLifeSpanCost(
-					resultCosts.Investment,
-					resultCosts.Maintenance,
+				double generatorInvestment = percent * investment;
+				double generatorMaintenance = percent * maintenance;
+				resultCosts.Investment += generatorInvestment;
+				resultCosts.Maintenance += generatorMaintenance;
+				resultCosts.LifeSpanCosts += GetLifeSpanCost(
+					generatorInvestment,
+					generatorMaintenance,
 					generator.Cost.LifeSpan);
 
-				AddRunningCosts(buildingResults, resultCosts.Investment, resultCosts.Maintenance, (double) generator.Cost.LifeSpan);
+				AddRunningCosts(buildingResults, generatorInvestment, generatorMaintenance, (double) generator.Cost.LifeSpan);
 			}
 		}
 
