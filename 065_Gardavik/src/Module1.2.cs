@@ -929,7 +929,7 @@ internal partial class Module1
         ulong pointer = (ulong)(*(long*)(self));
         if (pointer != 0)
         {
-            pef(pointer);
+            pef((NativeStandard.NativeBlock24_10*)(pointer));
         }
     }
     internal static unsafe ulong GetBlock24_10MaxSize(NativeStandard.NativeBlock24_10* self)
