@@ -73,6 +73,8 @@ namespace Microsoft.Office.Interop.PowerPoint
 
         public int Start { get; }
 
+        public int Length => _length;
+
         public string Text
         {
             get { return _frame.Text.Substring(Start - 1, _length); }

@@ -320,20 +320,25 @@ namespace OFFICE
                     // 注意Slide、Shape、TextRange的区别
                     foreach (PowerPoint.Shape shape in slide.Shapes)
                     {
-                        // Find returns only the first occurrence in each shape. That means at most
-                        // one marker per shape is replaced in one call.
+                        // Find returns one occurrence at a time, so the search is repeated after
+                        // each match until no more are found in the shape.
                         textrange = shape.TextFrame.TextRange.Find(sFind, 0,
                         MsoTriState.msoFalse, MsoTriState.msoFalse);
-                        if (textrange != null)
+                        while (textrange != null)
                         {
+                            int iStartPos = textrange.Start;
+                            int iAfter = iStartPos + textrange.Length - 1;
                             if (textrange.Text == sFind)
                             {
                                 textrange.Text = sReplace;
+                                iAfter = iStartPos + sReplace.Length - 1;
                                 // The result is true only if at least one exact-case replacement
                                 // happened. An exception returns false even after earlier
                                 // replacements were made.
                                 bFind = true;
                             }
+                            textrange = shape.TextFrame.TextRange.Find(sFind, iAfter,
+                            MsoTriState.msoFalse, MsoTriState.msoFalse);
                         }
                     }
                 }
