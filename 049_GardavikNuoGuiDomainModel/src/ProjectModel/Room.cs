@@ -362,7 +362,7 @@ namespace Gardavik.NuoGui.DomainModel.ProjectModel
 
         public virtual IEnumerable<Group> GetParentGroups()
         {
-            return _parentGroups.Values;
+            return _parentGroups.Values.Where(g => g != null);
         }
 
         /// <summary>
