@@ -14,11 +14,7 @@ namespace Gardavik.NuoGui.DomainModel.ProjectModel.EmissionModel
     public class CompressionChillerData : Library.DomainObject.DomainObject
     {
         private readonly DomainProperty<ChillerColdSource> _coldSource = new DomainProperty<ChillerColdSource>("ColdSource", false, ChillerColdSource.NotSpecified);
-        /// <summary>
-        /// The stored name is "Source", the same as the heat pump source property below, not
-        /// "CompressorType".
-        /// </summary>
-        private readonly DomainProperty<CompressorType> _compressorType = new DomainProperty<CompressorType>("Source", false, CompressorType.PistonCompressorOnOffControl);
+        private readonly DomainProperty<CompressorType> _compressorType = new DomainProperty<CompressorType>("CompressorType", false, CompressorType.PistonCompressorOnOffControl);
         private readonly DomainProperty<DrivingSourceCompressionChiller> _drivingSource = new DomainProperty<DrivingSourceCompressionChiller>("DrivingSource", false, DrivingSourceCompressionChiller.GasMotor);
         private readonly DomainProperty<bool> _hasClosedCoolingWaterCircuit = new DomainProperty<bool>("HasClosedCoolingWaterCircuit", false, true);
         private readonly DomainProperty<bool> _hasUserDefinedThermalConversionNumber = new DomainProperty<bool>("HasUserDefinedThermalConversionNumber", false, false);

@@ -23,12 +23,8 @@ namespace Gardavik.NuoGui.DomainModel.ProjectModel.OrganisationModel
         /// </summary>
         private readonly DomainProperty<ActivityType> _activityType = new DomainProperty<ActivityType>("ActivityType", false, DefaultActivityType);
         private readonly DomainProperty<MetValue> _activityValue = new DomainProperty<MetValue>("ActivityValue", false, DefaultActivityValue);
-        /// <summary>
-        /// Both clothing-type properties carry the property name "ActivityType", so they share that
-        /// name with the activity property wherever the DomainProperty name is used.
-        /// </summary>
-        private readonly DomainProperty<ClothingType> _cloTypeSummer = new DomainProperty<ClothingType>("ActivityType", false, DefaultCloTypeSummer);
-        private readonly DomainProperty<ClothingType> _cloTypeWinter = new DomainProperty<ClothingType>("ActivityType", false, DefaultCloTypeWinter);
+        private readonly DomainProperty<ClothingType> _cloTypeSummer = new DomainProperty<ClothingType>("CloTypeSummer", false, DefaultCloTypeSummer);
+        private readonly DomainProperty<ClothingType> _cloTypeWinter = new DomainProperty<ClothingType>("CloTypeWinter", false, DefaultCloTypeWinter);
         private readonly DomainProperty<CloValue> _cloValueSummer = new DomainProperty<CloValue>("CloValueSummer", false, DefaultCloValueSummer);
         private readonly DomainProperty<CloValue> _cloValueWinter = new DomainProperty<CloValue>("CloValueWinter", false, DefaultCloValueWinter);
         /// <summary>
