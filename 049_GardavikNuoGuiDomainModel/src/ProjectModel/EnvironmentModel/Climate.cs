@@ -278,6 +278,7 @@ namespace Gardavik.NuoGui.DomainModel.ProjectModel.EnvironmentModel
                 // files is scanned again each time.
                 if (!_availableClimateSummaries.Any())
                 {
+                    var summaries = new List<ClimateSummary>();
                     var summaryFiles = Directory.GetFiles(ClimateFilesDirectory, "*.xml");
                     foreach (var summaryFile in summaryFiles)
                     {
@@ -286,9 +287,10 @@ namespace Gardavik.NuoGui.DomainModel.ProjectModel.EnvironmentModel
                         // without data are skipped.
                         if (climateSummary != null && File.Exists(GetClimateDataFile(climateSummary)))
                         {
-                            _availableClimateSummaries.Add(climateSummary);
+                            summaries.Add(climateSummary);
                         }
                     }
+                    _availableClimateSummaries.AddRange(summaries);
                 }
                 return _availableClimateSummaries;
             }
