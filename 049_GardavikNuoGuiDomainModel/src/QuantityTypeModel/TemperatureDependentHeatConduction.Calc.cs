@@ -7,7 +7,7 @@ using Gardavik.NuoGui.DomainModel.Library.Validation;
 namespace Gardavik.NuoGui.DomainModel.QuantityTypeModel
 {
 	/// <summary>
-	/// Wraps a double that is checked against a rule list shared through a static field.
+	/// Wraps a double that is checked against a rule list held per value.
 	/// </summary>
 	[Serializable]
 	[TypeConverter(typeof(DomainValueTypeConverter<double, TemperatureDependentHeatConduction>))]
@@ -47,10 +47,9 @@ namespace Gardavik.NuoGui.DomainModel.QuantityTypeModel
 		#region IRuleBasedValidation Interface
 
 		/// <summary>
-		/// Static, so setting Rules on any instance replaces the rules for every instance. It stays
-		/// null until it is assigned.
+		/// It stays null until it is assigned.
 		/// </summary>
-		private static IValidationRule[] _rules;
+		private IValidationRule[] _rules;
 
 		public IValidationRule[] Rules
 		{
@@ -59,8 +58,7 @@ namespace Gardavik.NuoGui.DomainModel.QuantityTypeModel
 		}
 
 		/// <summary>
-		/// validateCompositions is ignored; only the wrapped value is checked against the shared
-		/// rules.
+		/// validateCompositions is ignored; only the wrapped value is checked against its rules.
 		/// </summary>
 		public ValidationError[] Validate(bool validateCompositions)
 		{
