@@ -60,9 +60,8 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.BuildingSimulation
 
         private void ConvertFromVersionOneToLatestVersion(SerializationInfo info)
         {
-            // If any read in this block throws, the fields that come after it stay null. Later
-            // calls to HourlyResults, GetStartDate or the temperature properties would then fail
-            // on null.
+            // If any read in this block throws, the fields already read keep their values and
+            // every cache not read gets an empty cache object in the catch below.
             try
             {
                 // Version 1 stored the dictionary under the auto-property's own name,
@@ -76,7 +75,15 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.BuildingSimulation
                 _minimumReturnWaterTemperature = info.GetBackingFieldValue<CachedData<WaterTemperature>>("_minimumReturnWaterTemperature");
                 _maximumReturnWaterTemperature = info.GetBackingFieldValue<CachedData<WaterTemperature>>("_maximumReturnWaterTemperature");
             }
-            catch (SerializationException) { } // only happens when you have no data anyhow so we won't do anything about it.
+            catch (SerializationException)
+            {
+                _minimumSupplyWaterTemperature = _minimumSupplyWaterTemperature ?? new CachedData<WaterTemperature>();
+                _maximumSupplyWaterTemperature = _maximumSupplyWaterTemperature ?? new CachedData<WaterTemperature>();
+                _minimumSupplyWaterTemperatureCurve = _minimumSupplyWaterTemperatureCurve ?? new CachedData<WaterTemperature>();
+                _maximumSupplyWaterTemperatureCurve = _maximumSupplyWaterTemperatureCurve ?? new CachedData<WaterTemperature>();
+                _minimumReturnWaterTemperature = _minimumReturnWaterTemperature ?? new CachedData<WaterTemperature>();
+                _maximumReturnWaterTemperature = _maximumReturnWaterTemperature ?? new CachedData<WaterTemperature>();
+            }
         }
 
         private void LoadLatestVersion(SerializationInfo info)
