@@ -164,9 +164,9 @@ namespace Gardavik.Elements.Presenters.Console
 
             var formatArgs = e.LogEvent.GetFormatArgs();
 
-            // Format arguments are applied with the current culture; with no arguments the message
-            // is taken as is, so braces in it need no escaping.
-            if (formatArgs != null)
+            // Format arguments are applied with the current culture; with no arguments, or no text
+            // for the event, the message is taken as is, so braces in it need no escaping.
+            if (formatArgs != null && e.Info.GetMessageOrFormat() != null)
             {
                 msg.AppendFormat(CultureInfo.CurrentCulture, e.Info.GetMessageOrFormat(), formatArgs);
             }

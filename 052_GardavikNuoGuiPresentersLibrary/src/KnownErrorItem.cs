@@ -106,7 +106,7 @@ namespace Gardavik.NuoGui.Presenters.Library
             // With no arguments the message is appended literally, so a message containing braces
             // is not treated as a format string.
             var args = _logEvent.GetFormatArgs();
-            if (args != null && args.Any())
+            if (args != null && args.Any() && _info.GetMessageOrFormat() != null)
             {
                // Arguments are formatted with the current culture so numbers in the message match
                // the user's settings.
