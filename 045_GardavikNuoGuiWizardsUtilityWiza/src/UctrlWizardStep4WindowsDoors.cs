@@ -106,24 +106,24 @@ namespace Gardavik.NuoGui.Wizards.Utility.WizardPages
             areCorrect &= UpdateFormOkEast();
             areCorrect &= UpdateFormOkSouth();
             areCorrect &= UpdateFormOkWest();
-            // Door sizes are checked only while the door checkbox is ticked. The checkbox's
-            // Checked state is read, not its visibility or the stored DoorsXPresent flag.
-            if (this.chkDoorsFront.Checked)
+            // Door sizes are checked only while the door checkbox is ticked and shown, that is
+            // unless that facade has windows given as a percentage.
+            if (this.chkDoorsFront.Checked && (!UtilityObject.WindowsFrontPresent || UtilityObject.WindowsFrontInputType != Gardavik.NuoGui.Wizards.Library.WindowInputType.Percentage))
             {
                 areCorrect &= Gardavik.NuoGui.Wizards.Library.Validation.ValidateInput(this.uneDoorsFrontWidth, 0);
                 areCorrect &= Gardavik.NuoGui.Wizards.Library.Validation.ValidateInput(this.uneDoorsFrontHeight, 0);
             }
-            if (this.chkDoorsLeft.Checked)
+            if (this.chkDoorsLeft.Checked && (!UtilityObject.WindowsLeftPresent || UtilityObject.WindowsLeftInputType != Gardavik.NuoGui.Wizards.Library.WindowInputType.Percentage))
             {
                 areCorrect &= Gardavik.NuoGui.Wizards.Library.Validation.ValidateInput(this.uneDoorsLeftWidth, 0);
                 areCorrect &= Gardavik.NuoGui.Wizards.Library.Validation.ValidateInput(this.uneDoorsLeftHeight, 0);
             }
-            if (this.chkDoorsRear.Checked)
+            if (this.chkDoorsRear.Checked && (!UtilityObject.WindowsRearPresent || UtilityObject.WindowsRearInputType != Gardavik.NuoGui.Wizards.Library.WindowInputType.Percentage))
             {
                 areCorrect &= Gardavik.NuoGui.Wizards.Library.Validation.ValidateInput(this.uneDoorsRearWidth, 0);
                 areCorrect &= Gardavik.NuoGui.Wizards.Library.Validation.ValidateInput(this.uneDoorsRearHeight, 0);
             }
-            if (this.chkDoorsRight.Checked)
+            if (this.chkDoorsRight.Checked && (!UtilityObject.WindowsRightPresent || UtilityObject.WindowsRightInputType != Gardavik.NuoGui.Wizards.Library.WindowInputType.Percentage))
             {
                 areCorrect &= Gardavik.NuoGui.Wizards.Library.Validation.ValidateInput(this.uneDoorsRightWidth, 0);
                 areCorrect &= Gardavik.NuoGui.Wizards.Library.Validation.ValidateInput(this.uneDoorsRightHeight, 0);
