@@ -992,7 +992,9 @@ namespace Gardavik.NuoGui.DomainModel.Library.DomainObject
 		/// </summary>
 		public virtual string GetPropertyValuesHashCode()
 		{
-			if (string.IsNullOrEmpty(_propertyValueHashCode))
+			// Without its own subscription to the properties' ModelChanged, a change cannot reset
+			// the cached value, so it is calculated again.
+			if (string.IsNullOrEmpty(_propertyValueHashCode) || !_subscribedToPropertiesModelChanged)
 			{
 				_propertyValueHashCode = CalculatePropertyValuesHashCode();
 			}
