@@ -100,7 +100,18 @@ namespace Gardavik.NuoGui.DomainModel.Library.UndoRedo
                     // mutation.
                     AssureUndoRedoMemberRegistration(area);
 
-                    valueAssignment();
+                    try
+                    {
+                        valueAssignment();
+                    }
+                    catch
+                    {
+                        if (createdNewCommand)
+                        {
+                            area.Rollback();
+                        }
+                        throw;
+                    }
                     
                     if (createdNewCommand)
                     {
