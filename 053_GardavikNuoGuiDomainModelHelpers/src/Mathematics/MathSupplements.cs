@@ -207,7 +207,7 @@ namespace Gardavik.NuoGui.DomainModel.Helpers.Mathematics
             vn2.Normalize();
             // Both vectors are normalised first, so their lengths do not affect the angle. The
             // result lies in 0..π.
-            return Math.Acos(Vector3D.DotProduct(vn1, vn2));
+            return Math.Acos(Math.Max(-1.0, Math.Min(1.0, Vector3D.DotProduct(vn1, vn2))));
         }
 
         /// <summary>
