@@ -349,8 +349,8 @@ namespace Gardavik.Elements.ExternalSystems.AutoCad.ImportModel
                         // The ray aims from the point away from a spot on edge i. mul moves that
                         // spot along the edge (1/mul of the edge sum) when a ray hits a corner.
                         Vector3D direction = vector - (currentVector + nextVector) / mul;
-                        // Direction MUST NOT be zero, because a direction length of zero equals
-                        // the point not being in the polygon plane.
+                        // Direction MUST NOT be zero: a direction length of zero means the point
+                        // is the spot on edge i, so the ray is void like one through a vertex.
                         if (direction.Length() != 0)
                         {
                             direction.Normalize();
@@ -375,6 +375,8 @@ namespace Gardavik.Elements.ExternalSystems.AutoCad.ImportModel
                                 }
                             }
                         }
+                        else
+                            crossings = -1;
                         if (crossings == -1)
                         {
                             i++;
