@@ -67,9 +67,9 @@ namespace Gardavik.Elements.Views.Plugin
             {
                 var row = e.Row;
 
-                // Only top-level data rows hold aspect containers. Group-by rows and child-band
+                // Only data rows of band 0 hold aspect containers. Group-by rows and child-band
                 // rows would fail the IAspectContainer cast.
-                if (!row.IsGroupByRow && !row.HasParent())
+                if (!row.IsGroupByRow && row.Band.Index == 0)
                 {
                     // Set the aspects
                     var facade = new AspectContainerFacade((IAspectContainer)row.ListObject, null);
