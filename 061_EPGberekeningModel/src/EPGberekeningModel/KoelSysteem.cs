@@ -759,8 +759,10 @@ namespace EPGberekeningModel {
 						pref = abs;
 					else
 						pref = rend; // opwekker met gegeven hoogste rendement
-					// This dereferences pref, so it needs either an absorption machine or a
-					// generator with NCgen above 0.
+					// When there is no absorption machine and every NCgen is 0, the first generator
+					// is taken.
+					if (pref == null)
+						pref = opwekking.Opwekkers.First();
 					pref.Preferent = true;
 				}
 				// Sum of capacities of all generators marked preferent; more than one may be
