@@ -243,11 +243,6 @@ namespace EPGberekeningModel
                 }
             }
 
-            if (XmlParser.Parser.KindElementWaardeZonderActivatie(EigenschapNamen.Aantal))
-            {
-                aantal = XmlParser.Parser.LeesIntWaardeActieveElement();
-            }
-
             if (FoutAfhandeling.Instantie.IsFataleFout())
             {
                 return false;
