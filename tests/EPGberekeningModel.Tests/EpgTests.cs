@@ -58,6 +58,27 @@ namespace EPGberekeningModel.Tests
         }
 
         [Fact]
+        public void CollectiefIndirectSysteemMetVoorraadvatWordtBerekend()
+        {
+            // Een collectief systeem met indirect verwarmd voorraadvat en niet-forfaitaire verliezen wordt na het lezen gecontroleerd.
+            var invoer = EigenInvoer();
+            int begin = invoer.IndexOf("<TapwaterSysteem>"), eind = invoer.IndexOf("</TapwaterSysteem>");
+            Draai(invoer.Substring(0, begin) + @"<TapwaterSysteem><Number>1</Number><IndividueelSysteem>0</IndividueelSysteem>
+              <TapwaterAfgifte><MethodeRendement>2</MethodeRendement><ToepassingWoning>1</ToepassingWoning><MiddellijnUittapLeiding>2</MiddellijnUittapLeiding><DWTW><Aanwezig>0</Aanwezig></DWTW></TapwaterAfgifte>
+              <TapwaterDistributie><CirculatieSysteem><Aanwezig>0</Aanwezig></CirculatieSysteem></TapwaterDistributie>
+              <TapwaterOpwekking><TypeCollectief>2</TypeCollectief>
+                <CollectiefSysteemIndirect><VerliezenForfaitair>0</VerliezenForfaitair><ExterneWarmtewisselaar><Aanwezig>0</Aanwezig></ExterneWarmtewisselaar>
+                  <VoorraadVaten><VoorraadVat><GegevensBekend>0</GegevensBekend><StilstandverliesMeting>1</StilstandverliesMeting><Stilstandverlies>1.5</Stilstandverlies><Aantal>1</Aantal></VoorraadVat></VoorraadVaten>
+                </CollectiefSysteemIndirect>
+                <TapwaterOpwekkers><TapwaterOpwekker><Type>3</Type><Energiedrager>2</Energiedrager><TypeKetel>5</TypeKetel><WaakvlamAanwezig>0</WaakvlamAanwezig><PlaatsingOpwekkerBinnen>1</PlaatsingOpwekkerBinnen>
+                  <PreferenteOpwekker>1</PreferenteOpwekker><NominaalVermogen>20</NominaalVermogen><AfwijkendRendement>0</AfwijkendRendement><VatVolume>100</VatVolume><ToestelZonderHulpenergie>1</ToestelZonderHulpenergie></TapwaterOpwekker></TapwaterOpwekkers>
+              </TapwaterOpwekking>" + invoer.Substring(eind));
+
+            Assert.DoesNotContain(FoutAfhandeling.Instantie.Fouten, fout => fout.Type == FoutMelding.FoutType.fataal);
+            Assert.True(File.Exists("EpgInputOutput.xml"));
+        }
+
+        [Fact]
         public void OntbrekendElementGeeftFoutenbestandEnGeenResultaat()
         {
             Draai(EigenInvoer().Replace("<Program>Test</Program>", ""));
