@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Concurrent;
 using System.Collections.Specialized;
 using System.Linq;
 using System.Threading;
@@ -7,6 +8,7 @@ using Gardavik.Elements.Common;
 using Gardavik.Elements.Config;
 using Gardavik.NuoGui.DomainModel.ProjectModel;
 using Gardavik.NuoGui.DomainModel.ProjectModel.EmissionModel;
+using Gardavik.NuoGui.DomainModel.ProjectModel.OrganisationModel;
 using Gardavik.NuoGui.DomainModel.ResultsModel;
 using Gardavik.NuoGui.ExternalSystems.CalculationEngines.Shared;
 using log4net.Appender;
@@ -67,6 +69,51 @@ namespace EpgCalculation.Tests
                 Assert.Contains("elektroboiler, elektriciteit", results.Report);
                 Assert.Contains("individueel compleet toestel", results.Report);
                 Assert.Contains("C natuurlijke toevoer en mechanische afvoer", results.Report);
+            }
+        }
+
+        [Fact]
+        public void ADwellingsShareOfLocalHeatRecoveryReachesTheEngineAsAFraction()
+        {
+            using (var program = new OpenProject())
+            {
+                AddHeatedRoom(program);
+                var room = program.Building.Rooms.Single();
+                room.GetActualOrganization(program.Version.CurrentVariant).UsageFunction = UsageFunction.ResidentialFunction;
+                // System X: mechanical supply and exhaust with local heat recovery beside natural supply.
+                var ahu = room.GetActualEmission(program.Version.CurrentVariant).AirHandlingUnit.Data;
+                ahu.HasMechanicalAirSupply = ahu.HasHeatRecovery = true;
+                ahu.HeatRecovery.IsDecentralized = ahu.HeatRecovery.InCombinationWithNaturalSupply = true;
+                var calculation = new Calculation(program.Version, "nl-NL");
+
+                var ended = Run(calculation);
+
+                Assert.True(ended.HasSucceeded);
+                // The room's share of local heat recovery is the default fraction 0.5.
+                var zone = XDocument.Parse(((EpgResults)calculation.Results).XmlReport).Descendants("VentilationSystem").Descendants("Rekenzone").Single();
+                Assert.Equal("0.5", zone.Element("FractieWTW")?.Value);
+            }
+        }
+
+        [Fact]
+        public void ARunAfterAKilledRunIsNotReportedAsKilled()
+        {
+            using (var program = new OpenProject())
+            {
+                AddHeatedRoom(program);
+                var calculation = new Calculation(program.Version, "nl-NL");
+                var ends = new BlockingCollection<CalculationHasEndedEventArgs>();
+                calculation.CalculationHasExited += (sender, e) => ends.Add(e);
+
+                calculation.Calculate();
+                calculation.Kill();
+                Assert.True(ends.TryTake(out var killed, TimeSpan.FromMinutes(1)));
+                calculation.Calculate();
+                Assert.True(ends.TryTake(out var ended, TimeSpan.FromMinutes(1)));
+
+                Assert.True(killed.IsKilled);
+                Assert.False(ended.IsKilled);
+                Assert.True(ended.HasSucceeded);
             }
         }
 
