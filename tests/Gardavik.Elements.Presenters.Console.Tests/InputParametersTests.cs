@@ -56,6 +56,15 @@ namespace Gardavik.Elements.Presenters.Console.Tests
         }
 
         [Fact]
+        public void ASwitchTakesItsValueAfterAnEqualsSignOrAColon()
+        {
+            var parameters = Parse("-import=drawing.dxf", "-calculate:1");
+
+            Assert.Equal("drawing.dxf", parameters.ImportFilename);
+            Assert.True(parameters.DoCalculate);
+        }
+
+        [Fact]
         public void OneArgumentIsImportedAndCalculatedAndOnlyOneTurnsAFlagOn()
         {
             var single = Parse("drawing.dxf");
