@@ -59,5 +59,17 @@ namespace Gardavik.Foundation2.Tests
             Assert.Equal(Polygon3D.PointInPolygonType.Outside, square.PointInPolygon(new Vector3D(3, 1, 0)));
             Assert.Equal(Polygon3D.PointInPolygonType.Outside, square.PointInPolygon(new Vector3D(1, 1, 1)));
         }
+
+        [Fact]
+        public void APointHalfwayAlongTheFirstEdgeIsOnTheBorder()
+        {
+            Assert.Equal(Polygon3D.PointInPolygonType.Border, Square(2).PointInPolygon(new Vector3D(1, 0, 0)));
+        }
+
+        [Fact]
+        public void ParallelVectorsMakeNoAngle()
+        {
+            Assert.Equal(0.0, new Vector3D(0, 3, 4).AngleInDegrees(new Vector3D(0, 6, 8)), 6);
+        }
     }
 }
