@@ -36,5 +36,30 @@ namespace Gardavik.NuoGui.DomainModel.Library.Tests
             // Absorbed sun reaches the inside in the share of the inside conductance.
             Assert.Equal(0.75 + 0.1 * Rse / (Rse + Rsi), network.GFraction, 6);
         }
+
+        [Fact]
+        public void DoublePaneSplitIntoSinglePanesCombinesBackToTheSameGlazing()
+        {
+            var pane = new OpticalProperties(0.8, 0.1);
+            var glazing = pane + pane;
+
+            var panes = glazing.SplitInPanes();
+
+            Assert.Equal(0.8, panes[0].TransmissionFraction, 9);
+            Assert.Equal(0.1, panes[0].AbsorptionFraction, 9);
+            var combined = panes[0] + panes[1];
+            Assert.Equal(glazing.ReflectionFraction, combined.ReflectionFraction, 9);
+        }
+
+        [Fact]
+        public void AirFlowThroughAClimateWindowCarriesHeatOut()
+        {
+            var pane = new SingleGlazingEx(5.8, 0.8, 0.75, 0.1, 0.8, 0.1, true);
+
+            var closed = new ClimateWindowEx(pane, pane, ClimateWindowEx.ClimateWindowType.NoAirFlow, 0.01);
+            var ventilated = new ClimateWindowEx(pane, pane, ClimateWindowEx.ClimateWindowType.AirFlowFromInsideToOutside, 0.01);
+
+            Assert.True(ventilated.UValue > closed.UValue);
+        }
     }
 }

@@ -2,6 +2,7 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Linq;
 using Gardavik.Elements.Common;
+using Gardavik.NuoGui.DomainModel.Library.Collections;
 using Gardavik.NuoGui.DomainModel.Library.DomainObject;
 using Gardavik.NuoGui.DomainModel.Library.DomainProperty;
 using Gardavik.NuoGui.DomainModel.Library.UndoRedo;
@@ -127,6 +128,21 @@ namespace Gardavik.NuoGui.DomainModel.Library.Tests
             var error = Assert.Single(wall.Validate(true));
             Assert.Equal("Fraction", error.PropertyPath);
             Assert.Contains("1", error.Message);
+        }
+
+        private class Named
+        {
+            public string Name { get; set; }
+        }
+
+        [Fact]
+        public void ListSortsByANameThatSomeItemsLack()
+        {
+            var list = new SortableSearchableList<Named>(new List<Named> { new Named { Name = "b" }, new Named(), new Named { Name = "a" } });
+
+            ((IBindingList)list).ApplySort(TypeDescriptor.GetProperties(typeof(Named))["Name"], ListSortDirection.Ascending);
+
+            Assert.Equal(new[] { null, "a", "b" }, list.Select(n => n.Name));
         }
     }
 }

@@ -32,5 +32,15 @@ namespace Gardavik.NuoGui.DomainModel.Library.Tests
             Assert.Equal(11.0, pieces[1].GetArea(), 6);
             Assert.All(pieces.SelectMany(p => p), p => Assert.Equal(2.0, p.Y, 6));
         }
+
+        [Fact]
+        public void APointOnAStraightDiagonalEdgeIsStripped()
+        {
+            var polygon = new Polygon3D(new[] { new Point3D(0, 0, 0), new Point3D(1, 1, 1), new Point3D(2, 2, 2), new Point3D(0, 0, 5) });
+
+            MathSupplements.StripRedundantPoints(polygon);
+
+            Assert.Equal(new[] { new Point3D(0, 0, 0), new Point3D(2, 2, 2), new Point3D(0, 0, 5) }, polygon);
+        }
     }
 }
