@@ -133,5 +133,12 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.GeometryAndCooling.
                 Assert.Equal(2 * once, without - MaxCoolingNeed(2), 6);
             }
         }
+
+        [Fact]
+        public void TheCoolingNeedPerFloorAreaOfSeveralZonesAggregatesToTheirMean()
+        {
+            // Zones of 100 and 300 W/m2 give 200 W/m2 for the building; a sum would grow with the number of zones.
+            Assert.Equal(200, new CoolingNeedPerAreaResultsDefinition().GetAggregatedValue(new[] { 100.0, 300.0 }).Value, 6);
+        }
     }
 }
