@@ -68,6 +68,42 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.Tests
             }
         }
 
+        [Fact]
+        public void EachGeneratorAddsItsCostsToTheBuildingAlsoWhenItServesOnlyNonHabitableRooms()
+        {
+            using (var program = new OpenProject(new Construction(), new Construction()))
+            {
+                var living = program.AddBox(0, 0, 5, 4, 3);
+                var storage = program.AddBox(10, 0, 5, 4, 3);
+                var variant = program.Version.CurrentVariant;
+                living.GetActualOrganization(variant).RoomType = RoomType.LivingRoom;
+                storage.GetActualOrganization(variant).RoomType = RoomType.WasteStorage;
+                living.GetBuildingParts().First(part => part.IsFloor(living)).SetArea(null, AreaType.ExternalDimensions, (Area)24.0, variant);
+                foreach (var (room, investment) in new[] { (living, 1000.0), (storage, 500.0) })
+                {
+                    var generation = new Generation();
+                    var generator = new Generator(generation.Data);
+                    generator.Cost.InvestmentCost.Cost = investment;
+                    generator.Cost.InvestmentCost.Unit = GeneratorInvestmentCostUnit.Euro;
+                    generator.Cost.LifeSpan = new LifeSpan(15);
+                    generation.Data.Generators.Add(generator);
+                    var net = new DistributionNet();
+                    net.Data.DistributionType = DistributionType.Heating;
+                    net.Data.Generation = generation;
+                    program.Version.Libraries.GenerationLibrary.Add(generation);
+                    program.Version.Libraries.DistributionNetLibrary.Add(net);
+                    room.GetActualEmission(variant).EmissionDevices.Add(new EmissionDevice { DistributionNet1 = net });
+                }
+                var calculation = new FinancialCalculation.FinancialCalculation(program.Version);
+
+                calculation.Calculate();
+
+                var building = (FinancialBuildingResults)calculation.Results.BuildingResults.ResultsList[program.Building];
+                Assert.Equal(1500, building.GenerationCosts.Investment, 6);
+                Assert.Equal(1500, building.RunningCosts[0], 6);
+            }
+        }
+
         private static Construction Priced(ConstructionType type, double investment, double maintenance, double lifeSpan)
         {
             var construction = new Construction();
