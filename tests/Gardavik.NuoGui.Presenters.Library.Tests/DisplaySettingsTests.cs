@@ -51,6 +51,19 @@ namespace Gardavik.NuoGui.Presenters.Library.Tests
         }
 
         [Fact]
+        public void Stored_daily_graph_settings_come_back_with_no_chart_colours_given_out()
+        {
+            var stream = new MemoryStream();
+            new BinaryFormatter().Serialize(stream, new DailyGraphDisplaySettings());
+            stream.Position = 0;
+            var stored = (DailyGraphDisplaySettings)new BinaryFormatter().Deserialize(stream);
+
+            Assert.Empty(stored.RoomColorDictionary);
+            Assert.Empty(stored.DistributionNetColorDictionary);
+            Assert.Empty(stored.AhuColorDictionary);
+        }
+
+        [Fact]
         public void Load_curve_settings_compare_by_their_visible_values_and_keep_hidden_limits_when_stored()
         {
             var settings = new LoadCurveDisplaySettings { Level = ResultsLoadCurveLevelType.Room, MinimumPowerLimit = 400, InstallationType = ResultsLoadCurveInstallationType.Central };
