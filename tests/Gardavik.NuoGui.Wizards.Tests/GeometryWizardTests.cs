@@ -105,6 +105,52 @@ namespace Gardavik.NuoGui.Wizards.Tests
         }
 
         [Fact]
+        public void HouseWizardLetsTheUserOnWhenWindowsAsAPercentageHideTheDoorSizes()
+        {
+            using (var form = new GeometryWizardHouseForm(_projectManager.CurrentProjectVersion.Geometry, null))
+            {
+                form.Show();
+                for (var step = 1; step < 5; step++)
+                    form.ProceedToNextStep();
+                var windows = Program.Step<UctrlWizardStep5WindowsDoors>(form);
+                Program.Named<CheckBox>(windows, "chkDoorsFront").Checked = true;
+                Enter(windows, "uneDoorsFrontWidth", 0);
+                Assert.False(form.CanProceed);
+
+                Program.Named<CheckBox>(windows, "chkWindowsFront").Checked = true;
+                Assert.False(Program.Named<UltraNumericEditor>(windows, "uneDoorsFrontWidth").Visible);
+                Assert.True(form.CanProceed);
+            }
+        }
+
+        [Fact]
+        public void UtilityWizardLetsTheUserOnWhenWindowsAsAPercentageHideTheDoorSizes()
+        {
+            using (var form = new GeometryWizardUtilityForm(_projectManager.CurrentProjectVersion.Geometry, null))
+            {
+                form.Show();
+                Program.Named<ComboBox>(Program.Step<Utility.WizardPages.UctrlWizardStep1BasicShape>(form), "cmbShape").SelectedItem = UtilityShape.Rectangle;
+                form.ProceedToNextStep();
+                var measurements = Program.Step<UctrlWizardStep2Measurements>(form);
+                Enter(measurements, "uneWidth", 20);
+                Enter(measurements, "uneDepth", 12);
+                Enter(measurements, "uneHeight", 3);
+                form.ProceedToNextStep();
+                form.ProceedToNextStep();
+                Assert.Equal(4, form.CurrentStep);
+                var windows = Program.Step<UctrlWizardStep4WindowsDoors>(form);
+                Program.Named<CheckBox>(windows, "chkWindowsFront").Checked = false;
+                Program.Named<CheckBox>(windows, "chkDoorsFront").Checked = true;
+                Enter(windows, "uneDoorsFrontWidth", 0);
+                Assert.False(form.CanProceed);
+
+                Program.Named<CheckBox>(windows, "chkWindowsFront").Checked = true;
+                Assert.False(Program.Named<UltraNumericEditor>(windows, "uneDoorsFrontWidth").Visible);
+                Assert.True(form.CanProceed);
+            }
+        }
+
+        [Fact]
         public void StepRules_AMissingMeasureOrAHallwayWiderThanTheBuildingRefusesTheStep()
         {
             using (var form = new GeometryWizardHouseForm(_projectManager.CurrentProjectVersion.Geometry, null))
