@@ -9,6 +9,7 @@ using Gardavik.Plugin.Framework;
 using Gardavik.Plugin.HostModules.HostBuildingModule;
 using Gardavik.Plugin.ReverberationTime;
 using Gardavik.Plugin.ReverberationTime.Model;
+using Gardavik.Plugin.ReverberationTime.ViewControl;
 using Moq;
 using Xunit;
 
@@ -74,9 +75,46 @@ namespace Gardavik.Plugin.Tests
                     foreach (var material in All(control).Where(c => c.Name == "tblMaterial" && c.Visible))
                     {
                         var coefficients = All(material).Single(c => c.Name == "tblAbsorptionCoefficients");
-                        Assert.All(All(material).Where(c => c.Name == "cmbType" || c.Name == "cmbMaterialInputChoice"), c => Assert.Equal(coefficients.Width, c.Width));
+                        Assert.All(All(material).Where(c => c.Visible && (c.Name == "cmbType" || c.Name == "cmbMaterialInputChoice")), c => Assert.Equal(coefficients.Width, c.Width));
                     }
                 }
+            }
+        }
+
+        [Fact]
+        public void MaterialEditorBoundBeforeItLoadsShowsTheEditorsOfItsChoice()
+        {
+            var tool = new ConstructionsTool();
+            tool.FinishOutsideUpMaterial.MaterialInputChoice = MaterialInputChoiceType.OwnMaterial;
+            using (var form = new Form { ClientSize = new Size(820, 600) })
+            {
+                var control = new ConstructionsToolControl { DataItem = tool, Dock = DockStyle.Fill };
+                form.Controls.Add(control);
+                form.Show();
+                Application.DoEvents();
+
+                var material = All(control).Single(c => c.Name == "ctrFinishOutsideUpMaterial");
+                Assert.False(All(material).Single(c => c.Name == "cmbType").Visible);
+                Assert.True(All(material).Single(c => c.Name == "num125Hz").Visible);
+            }
+        }
+
+        [Fact]
+        public void MaterialEditorKeepsTheTypeOfAnOwnMaterial()
+        {
+            using (var form = new Form { ClientSize = new Size(820, 600) })
+            {
+                var control = new ConstructionsToolControl { Dock = DockStyle.Fill };
+                form.Controls.Add(control);
+                form.Show();
+                Application.DoEvents();
+
+                var tool = new ConstructionsTool();
+                tool.FinishOutsideUpMaterial.MaterialInputChoice = MaterialInputChoiceType.OwnMaterial;
+                control.DataItem = tool;
+
+                Assert.Null(tool.FinishOutsideUpMaterial.Type);
+                Assert.Equal(0, tool.FinishOutsideUpMaterial.PreDefinedAbsorptionCoefficients125Hz);
             }
         }
 
