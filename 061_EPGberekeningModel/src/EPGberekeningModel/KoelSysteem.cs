@@ -550,6 +550,7 @@ namespace EPGberekeningModel {
 		public void EnergiegebruikDistributie(Gebouw gebouw, Klimaat klimaat) {
 			// rekenprocedure 17.5.3
 			QCdissian = 0;
+			QCAHUsian = 0;
 
             for (Rekenzone.RekenzoneMaand rmaand = Rekenzone.RekenzoneMaand.januari; rmaand <= Rekenzone.RekenzoneMaand.december; rmaand++) { // per maand inclusief dus ook maand zonder data
 				// The distribution efficiency does not depend on the month but is recalculated
@@ -582,6 +583,7 @@ namespace EPGberekeningModel {
 				double QCdissimi = Formules.NEN7120.Formule17punt6(QCemsi, weffQCAHUsi, ncdis, weffQCAHUsii, ncdisext, ncdisdt);
 				SetKoudeDistributie(rmaand, QCdissimi);
 				QCdissian += QCdissimi;
+				QCAHUsian += weffQCAHUsi;
 			}
 			distributieBerekend = true;
 		}		
@@ -757,8 +759,10 @@ namespace EPGberekeningModel {
 						pref = abs;
 					else
 						pref = rend; // opwekker met gegeven hoogste rendement
-					// This dereferences pref, so it needs either an absorption machine or a
-					// generator with NCgen above 0.
+					// When there is no absorption machine and every NCgen is 0, the first generator
+					// is taken.
+					if (pref == null)
+						pref = opwekking.Opwekkers.First();
 					pref.Preferent = true;
 				}
 				// Sum of capacities of all generators marked preferent; more than one may be
