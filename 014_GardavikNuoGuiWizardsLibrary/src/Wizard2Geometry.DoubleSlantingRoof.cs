@@ -15,7 +15,7 @@ namespace Gardavik.NuoGui.Wizards.Library
         {
             // Index into the distinct height list where the attic floor sits. Every storey below
             // it becomes a plain rectangular room.
-            var startIuck = 0;
+            var startIndex = 0;
             double[] heightsStoreys = null;
             // Heights are absolute, with the eaves at Height - RidgeHeight. For example, Height
             // 8.5 and RidgeHeight 3.25 put the eaves at 5.25. The eaves level is rounded to 2
@@ -27,27 +27,27 @@ namespace Gardavik.NuoGui.Wizards.Library
                     heightsStoreys = new[]
                     {
                         0,
-                        Math.Round(HouseData.Height - HouseData.RidgeHeight, 2),
+                        Math.Round(HouseData.Height - HouseData.RidgeHeight, digitCount),
                         HouseData.Height
                     };
                     break;
                 case 2:
-                    startIuck = 1;
+                    startIndex = 1;
                     heightsStoreys = new[]
                     {
                         0,
                         HouseData.HeightFirstStorey,
-                        Math.Round(HouseData.Height - HouseData.RidgeHeight, 2),
+                        Math.Round(HouseData.Height - HouseData.RidgeHeight, digitCount),
                         HouseData.Height
                     };
                     break;
                 case 3:
-                    startIuck = 2;
+                    startIndex = 2;
                     heightsStoreys = new[]
                     {
                         0,
                         HouseData.HeightFirstStorey,
-                        Math.Round(HouseData.Height - HouseData.RidgeHeight, 2),
+                        Math.Round(HouseData.Height - HouseData.RidgeHeight, digitCount),
                         HouseData.Height
                     };
                     break;
@@ -55,9 +55,9 @@ namespace Gardavik.NuoGui.Wizards.Library
 
             // Distinct drops a repeated height, such as eaves equal to the first storey or a ridge
             // height of 0. This prevents a zero-height room. It also shifts the later levels down,
-            // so startIuck + 1 points at the eaves that really exist, and the ridge is the last
+            // so startIndex + 1 points at the eaves that really exist, and the ridge is the last
             // level. For example, with 2 storeys, HeightFirstStorey 3 and eaves 3, the list
-            // becomes {0, 3, 8.5}, and the ridge is at startIuck + 1.
+            // becomes {0, 3, 8.5}, and the ridge is at startIndex + 1.
             var paramHeightsStoreys = heightsStoreys.Distinct().ToArray();
             // With 3 storeys this creates 0..HeightFirstStorey and HeightFirstStorey..eaves, so
             // the attic floor lands on the eaves.
@@ -70,26 +70,26 @@ namespace Gardavik.NuoGui.Wizards.Library
             // The attic floor rectangle is built unrotated at the origin and then rotated. Every
             // later vertex must go through RotateVertices with the same angle, or the roof will
             // not meet the floor.
-            var firstVertex = new Vertex(Geometry, 0, 0, paramHeightsStoreys[startIuck]);
-            var secondVertex = new Vertex(Geometry, 0, HouseData.Depth, paramHeightsStoreys[startIuck]);
-            var thirdVertex = new Vertex(Geometry, HouseData.Width, HouseData.Depth, paramHeightsStoreys[startIuck]);
-            var fourthVertex = new Vertex(Geometry, HouseData.Width, 0, paramHeightsStoreys[startIuck]);
+            var firstVertex = new Vertex(Geometry, 0, 0, paramHeightsStoreys[startIndex]);
+            var secondVertex = new Vertex(Geometry, 0, HouseData.Depth, paramHeightsStoreys[startIndex]);
+            var thirdVertex = new Vertex(Geometry, HouseData.Width, HouseData.Depth, paramHeightsStoreys[startIndex]);
+            var fourthVertex = new Vertex(Geometry, HouseData.Width, 0, paramHeightsStoreys[startIndex]);
             RotateVertices(HouseData.OrientationAngle, firstVertex, secondVertex, thirdVertex, fourthVertex);
             CreateMainFace(cell, firstVertex, secondVertex, thirdVertex, fourthVertex);
 
             // A tolerance is used because the stored level was rounded and the compared value was
             // not. When the attic floor is at the eaves there are no knee walls. The attic is then
             // two triangular gables and two roof planes rising straight from the floor edges.
-            if (Math.Abs(paramHeightsStoreys[startIuck] - (HouseData.Height - HouseData.RidgeHeight)) < 0.0001)
+            if (Math.Abs(paramHeightsStoreys[startIndex] - (HouseData.Height - HouseData.RidgeHeight)) < 0.0001)
             {
                 // The ridge runs along the depth at half the width, so the gable triangles are the
                 // faces at y = 0 and y = Depth.
                 if (HouseData.RidgeInLengthDirection)
                 {
                     var halfWidth = HouseData.Width / 2;
-                    var firstRidge = new Vertex(Geometry, halfWidth, 0, paramHeightsStoreys[startIuck + 1]);
+                    var firstRidge = new Vertex(Geometry, halfWidth, 0, paramHeightsStoreys[startIndex + 1]);
                     var secondRidge = new Vertex(Geometry, halfWidth, HouseData.Depth,
-                        paramHeightsStoreys[startIuck + 1]);
+                        paramHeightsStoreys[startIndex + 1]);
                     RotateVertices(HouseData.OrientationAngle, firstRidge, secondRidge);
 
                     CreateMainFace(cell, secondVertex, secondRidge, thirdVertex);
@@ -109,9 +109,9 @@ namespace Gardavik.NuoGui.Wizards.Library
                     // The ridge runs along the width at half the depth, so the gables are the
                     // faces at x = 0 and x = Width.
                     var halfDepth = HouseData.Depth / 2;
-                    var firstRidge = new Vertex(Geometry, 0, halfDepth, paramHeightsStoreys[startIuck + 1]);
+                    var firstRidge = new Vertex(Geometry, 0, halfDepth, paramHeightsStoreys[startIndex + 1]);
                     var secondRidge = new Vertex(Geometry, HouseData.Width, halfDepth,
-                        paramHeightsStoreys[startIuck + 1]);
+                        paramHeightsStoreys[startIndex + 1]);
                     RotateVertices(HouseData.OrientationAngle, firstRidge, secondRidge);
 
                     CreateMainFace(cell, firstVertex, firstRidge, secondVertex);
@@ -129,12 +129,12 @@ namespace Gardavik.NuoGui.Wizards.Library
             {
                 // Knee walls rise from the attic floor to the eaves. The top corners reuse the
                 // floor corners' x/y, so each wall is a vertical quad.
-                var backVertex = new Vertex(Geometry, 0, 0, paramHeightsStoreys[startIuck + 1]);
-                var frontVertex = new Vertex(Geometry, 0, HouseData.Depth, paramHeightsStoreys[startIuck + 1]);
-                var leftVertex = new Vertex(Geometry, HouseData.Width, HouseData.Depth,
-                    paramHeightsStoreys[startIuck + 1]);
-                var rightVertex = new Vertex(Geometry, HouseData.Width, 0, paramHeightsStoreys[startIuck + 1]);
-                RotateVertices(HouseData.OrientationAngle, backVertex, frontVertex, leftVertex, rightVertex);
+                var firstEavesVertex = new Vertex(Geometry, 0, 0, paramHeightsStoreys[startIndex + 1]);
+                var secondEavesVertex = new Vertex(Geometry, 0, HouseData.Depth, paramHeightsStoreys[startIndex + 1]);
+                var thirdEavesVertex = new Vertex(Geometry, HouseData.Width, HouseData.Depth,
+                    paramHeightsStoreys[startIndex + 1]);
+                var fourthEavesVertex = new Vertex(Geometry, HouseData.Width, 0, paramHeightsStoreys[startIndex + 1]);
+                RotateVertices(HouseData.OrientationAngle, firstEavesVertex, secondEavesVertex, thirdEavesVertex, fourthEavesVertex);
 
                 if (HouseData.RidgeInLengthDirection)
                 {
@@ -144,16 +144,16 @@ namespace Gardavik.NuoGui.Wizards.Library
                         paramHeightsStoreys[paramHeightsStoreys.Length - 1]);
                     RotateVertices(HouseData.OrientationAngle, firstRidge, secondRidge);
 
-                    CreateMainFace(cell, firstVertex, backVertex, frontVertex, secondVertex);
+                    CreateMainFace(cell, firstVertex, firstEavesVertex, secondEavesVertex, secondVertex);
                     // On gable ends the wall face is a pentagon: the knee wall plus the gable
                     // triangle up to the ridge vertex.
-                    CreateMainFace(cell, secondVertex, frontVertex, secondRidge, leftVertex, thirdVertex);
-                    CreateMainFace(cell, thirdVertex, leftVertex, rightVertex, fourthVertex);
-                    CreateMainFace(cell, fourthVertex, rightVertex, firstRidge, backVertex, firstVertex);
-                    CreateMainFace(cell, backVertex, firstRidge, secondRidge, frontVertex);
-                    RoofSupplements(cell, Side.Left, backVertex, firstRidge, secondRidge, frontVertex);
-                    CreateMainFace(cell, leftVertex, secondRidge, firstRidge, rightVertex);
-                    RoofSupplements(cell, Side.Right, leftVertex, secondRidge, firstRidge, rightVertex);
+                    CreateMainFace(cell, secondVertex, secondEavesVertex, secondRidge, thirdEavesVertex, thirdVertex);
+                    CreateMainFace(cell, thirdVertex, thirdEavesVertex, fourthEavesVertex, fourthVertex);
+                    CreateMainFace(cell, fourthVertex, fourthEavesVertex, firstRidge, firstEavesVertex, firstVertex);
+                    CreateMainFace(cell, firstEavesVertex, firstRidge, secondRidge, secondEavesVertex);
+                    RoofSupplements(cell, Side.Left, firstEavesVertex, firstRidge, secondRidge, secondEavesVertex);
+                    CreateMainFace(cell, thirdEavesVertex, secondRidge, firstRidge, fourthEavesVertex);
+                    RoofSupplements(cell, Side.Right, thirdEavesVertex, secondRidge, firstRidge, fourthEavesVertex);
                 }
                 else
                 {
@@ -163,14 +163,14 @@ namespace Gardavik.NuoGui.Wizards.Library
                         paramHeightsStoreys[paramHeightsStoreys.Length - 1]);
                     RotateVertices(HouseData.OrientationAngle, firstRidge, secondRidge);
 
-                    CreateMainFace(cell, firstVertex, backVertex, firstRidge, frontVertex, secondVertex);
-                    CreateMainFace(cell, secondVertex, frontVertex, leftVertex, thirdVertex);
-                    CreateMainFace(cell, thirdVertex, leftVertex, secondRidge, rightVertex, fourthVertex);
-                    CreateMainFace(cell, fourthVertex, rightVertex, backVertex, firstVertex);
-                    CreateMainFace(cell, frontVertex, firstRidge, secondRidge, leftVertex);
-                    RoofSupplements(cell, Side.Rear, frontVertex, firstRidge, secondRidge, leftVertex);
-                    CreateMainFace(cell, rightVertex, secondRidge, firstRidge, backVertex);
-                    RoofSupplements(cell, Side.Front, rightVertex, secondRidge, firstRidge, backVertex);
+                    CreateMainFace(cell, firstVertex, firstEavesVertex, firstRidge, secondEavesVertex, secondVertex);
+                    CreateMainFace(cell, secondVertex, secondEavesVertex, thirdEavesVertex, thirdVertex);
+                    CreateMainFace(cell, thirdVertex, thirdEavesVertex, secondRidge, fourthEavesVertex, fourthVertex);
+                    CreateMainFace(cell, fourthVertex, fourthEavesVertex, firstEavesVertex, firstVertex);
+                    CreateMainFace(cell, secondEavesVertex, firstRidge, secondRidge, thirdEavesVertex);
+                    RoofSupplements(cell, Side.Rear, secondEavesVertex, firstRidge, secondRidge, thirdEavesVertex);
+                    CreateMainFace(cell, fourthEavesVertex, secondRidge, firstRidge, firstEavesVertex);
+                    RoofSupplements(cell, Side.Front, fourthEavesVertex, secondRidge, firstRidge, firstEavesVertex);
                 }
             }
 
