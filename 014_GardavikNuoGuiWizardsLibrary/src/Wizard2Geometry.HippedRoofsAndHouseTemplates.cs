@@ -303,7 +303,7 @@ namespace Gardavik.NuoGui.Wizards.Library
         {
             // Extensions are only added to a cell whose first face starts at ground level. Cells
             // stacked higher are skipped by checking the Z of the first node of face 0.
-            if ((double) ((Face) cell.Faces[0]).FaceGeometryEngine.Nodes[0].Vertex.Z > 0.0d)
+            if ((double) cell.Faces[0].FaceGeometryEngine.Nodes[0].Vertex.Z > 0.0d)
                 return;
 
             // Extensions are created in the fixed order left, right, rear, front. Each is
@@ -318,16 +318,16 @@ namespace Gardavik.NuoGui.Wizards.Library
         {
             // This covers every room in the project, not only the rooms this wizard created. Any
             // existing room gets the house templates as well.
-            foreach (Room i in Project.Rooms)
+            foreach (Room room in Project.Rooms)
             {
-                i.Organisation.TemplateData      = HouseData.OrganisationTemplate;
-                i.Ventilation.TemplateData       = HouseData.VentilationTemplate;
-                i.Emission.TemplateData          = HouseData.EmissionTemplate;
-                i.EmissionDhw.TemplateData       = HouseData.EmissionDhwTemplate;
-                i.Architectural.TemplateData     = HouseData.ArchitecturalTemplate;
-                i.RoomRequirements.TemplateData  = HouseData.RoomRequirementsTemplate;
+                room.Organisation.TemplateData      = HouseData.OrganisationTemplate;
+                room.Ventilation.TemplateData       = HouseData.VentilationTemplate;
+                room.Emission.TemplateData          = HouseData.EmissionTemplate;
+                room.EmissionDhw.TemplateData       = HouseData.EmissionDhwTemplate;
+                room.Architectural.TemplateData     = HouseData.ArchitecturalTemplate;
+                room.RoomRequirements.TemplateData  = HouseData.RoomRequirementsTemplate;
 
-                AssignModuleTemplatesInHouse(i);
+                AssignModuleTemplatesInHouse(room);
             }
         }
 

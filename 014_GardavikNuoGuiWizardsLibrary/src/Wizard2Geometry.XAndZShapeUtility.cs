@@ -571,10 +571,10 @@ namespace Gardavik.NuoGui.Wizards.Library
             {
                 // The cast assumes every configured key returns an applied aspect of this base
                 // type.
-                var aata = (AppliedAspectBase)facade.GetAppliedData(pair.Key);
+                var appliedData = (AppliedAspectBase)facade.GetAppliedData(pair.Key);
                 var newTemplate = isHall ? pair.Value.HallwayTemplate : pair.Value.RoomsTemplate;
-                aata.Template = newTemplate;
-                aata.IsOverridden = newTemplate == null;
+                appliedData.Template = newTemplate;
+                appliedData.IsOverridden = newTemplate == null;
             }
         }
 
