@@ -94,7 +94,7 @@ namespace Gardavik.NuoGui.Wizards.NewProject.WizardPages
             FormOk = ok;
         }
 
-        private void SetUtilityProperties()
+        private void SetNewProjectProperties()
         {
             // Set while LoadData fills the controls, so the check events it raises do not rewrite
             // the data being loaded.
@@ -130,12 +130,12 @@ namespace Gardavik.NuoGui.Wizards.NewProject.WizardPages
 
         private void ChkCustomSelectionCheckedChanged(object sender, EventArgs e)
         {
-            SetUtilityProperties();
+            SetNewProjectProperties();
         }
 
         private void UlvProfilesItemCheckStateChanged(object sender, ItemCheckStateChangedEventArgs e)
         {
-            SetUtilityProperties();
+            SetNewProjectProperties();
         }
 
         #endregion
@@ -177,7 +177,7 @@ namespace Gardavik.NuoGui.Wizards.NewProject.WizardPages
                 {
                     foreach (var item in ulvProfiles.Items)
                     {
-                        // Reference comparison as in SetUtilityProperties; a stored profile whose
+                        // Reference comparison as in SetNewProjectProperties; a stored profile whose
                         // name is not the same instance as the list's will stay unchecked.
                         if (item.Value == (object)profile.Name)
                         {

@@ -53,11 +53,10 @@ namespace Gardavik.NuoGui.Wizards.NewProject.WizardPages
         {
             // The page is complete once an option is picked; an empty-string key still counts as a
             // value and maps to None.
-            var ok = (uosGeometryInput.Value != null);
-            FormOk = ok;
+            FormOk = (uosGeometryInput.Value != null);
         }
 
-        private void SetUtilityProperties()
+        private void SetNewProjectProperties()
         {
             if (PreventPropertiesSet)
                 return;
@@ -70,7 +69,7 @@ namespace Gardavik.NuoGui.Wizards.NewProject.WizardPages
 
         private void UosGeometryInputValueChanged(object sender, EventArgs e)
         {
-            SetUtilityProperties();
+            SetNewProjectProperties();
         }
 
         const string BimImportKey = "BIM_import";

@@ -18,7 +18,7 @@ namespace Gardavik.NuoGui.Wizards.Utility.WizardPages
 
         /// <summary>
         /// Builds the designer controls first, then fills each facade's input-type combo with the
-        /// localized WindowInputType values. SetHouseProperties and UpdateControls cast the combo
+        /// localized WindowInputType values. SetUtilityProperties and UpdateControls cast the combo
         /// Value back to that enum.
         /// </summary>
         public UctrlWizardStep4WindowsDoors()
@@ -36,7 +36,7 @@ namespace Gardavik.NuoGui.Wizards.Utility.WizardPages
         /// LoadData holds PreventPropertiesSet, nothing is written, so controls being filled from
         /// the data cannot overwrite it halfway. FormOk is still recomputed in that case.
         /// </summary>
-        private void SetHouseProperties()
+        private void SetUtilityProperties()
         {
             if (!PreventPropertiesSet)
             {
@@ -134,7 +134,7 @@ namespace Gardavik.NuoGui.Wizards.Utility.WizardPages
 
         /// <summary>
         /// Checks the front facade's window inputs. It reads the input type from the wizard data
-        /// rather than from the combo, so SetHouseProperties must have stored the values first.
+        /// rather than from the combo, so SetUtilityProperties must have stored the values first.
         /// </summary>
         bool UpdateFormOkNorth()
         {
@@ -252,7 +252,7 @@ namespace Gardavik.NuoGui.Wizards.Utility.WizardPages
             if (PreventPropertiesSet)
                 return;
 
-            SetHouseProperties();
+            SetUtilityProperties();
             UpdateControls();
         }
         #endregion Form Control Changed Events
@@ -322,7 +322,7 @@ namespace Gardavik.NuoGui.Wizards.Utility.WizardPages
 
             // The door checkbox stays visible unless windows are present with input type Percentage. The
             // size editors also need DoorsFrontPresent. Both flags come from the stored data, so
-            // this must run after SetHouseProperties.
+            // this must run after SetUtilityProperties.
             this.chkDoorsFront.Visible = isVisible;
             isVisible &= UtilityObject.DoorsFrontPresent;
             this.uneDoorsFrontWidth.Visible = isVisible;
@@ -451,7 +451,7 @@ namespace Gardavik.NuoGui.Wizards.Utility.WizardPages
         /// </summary>
         public override void SaveData(bool previous)
         {
-            SetHouseProperties();
+            SetUtilityProperties();
             UtilityObject.WindowValuesVisible = false;
         }
 
@@ -468,7 +468,7 @@ namespace Gardavik.NuoGui.Wizards.Utility.WizardPages
             this.chkWindowsFront.Checked = wizData.WindowsFrontPresent;
             // The input type is assigned before sizes and percentages. Each numeric editor is then
             // filled from its stored double; the percentage and per-meter editors hold ints, see
-            // the cast in SetHouseProperties.
+            // the cast in SetUtilityProperties.
             this.cmbFrontInput.Value = wizData.WindowsFrontInputType;
             this.uneFrontHeight.Value = wizData.WindowsFrontHeight;
             this.uneFrontWidth.Value = wizData.WindowsFrontWidth;
@@ -514,7 +514,7 @@ namespace Gardavik.NuoGui.Wizards.Utility.WizardPages
             UtilityObject.WindowValuesVisible = true;
 
             // UpdateControls reads stored flags such as DoorsFrontPresent, which the data already
-            // holds, so no SetHouseProperties call is needed first.
+            // holds, so no SetUtilityProperties call is needed first.
             this.UpdateControls();
 
             this.UpdateFormOk();
