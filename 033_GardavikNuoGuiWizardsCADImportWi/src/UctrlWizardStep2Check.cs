@@ -99,14 +99,14 @@ namespace Gardavik.NuoGui.Wizards.CADImport.WizardPages
 				// Two separate BindingSources over the same Attributes list give the height and
 				// offset combos independent current positions, so moving one does not move the
 				// other.
-				var door = new BindingSource { DataSource = CADImportData.Model.DoorBlock.Attributes };
-				cmbDoorHeigth.DataSource = door;
+				var heightBindingSource = new BindingSource { DataSource = CADImportData.Model.DoorBlock.Attributes };
+				cmbDoorHeigth.DataSource = heightBindingSource;
 				cmbDoorHeigth.ValueMember = "//";
 				cmbDoorHeigth.DisplayMember = "TagString";
 				cmbDoorHeigth.DataBindings.Add("Value", CADImportData.Model, "DoorBlock.HeigthAttribute");
 
-				var window = new BindingSource { DataSource = CADImportData.Model.DoorBlock.Attributes };
-				cmbDoorVertOffset.DataSource = window;
+				var offsetBindingSource = new BindingSource { DataSource = CADImportData.Model.DoorBlock.Attributes };
+				cmbDoorVertOffset.DataSource = offsetBindingSource;
 				cmbDoorVertOffset.ValueMember = "//";
 				cmbDoorVertOffset.DisplayMember = "TagString";
 				cmbDoorVertOffset.DataBindings.Add("Value", CADImportData.Model, "DoorBlock.VerticalOffsetAttribute");
@@ -122,14 +122,14 @@ namespace Gardavik.NuoGui.Wizards.CADImport.WizardPages
 
 			if(CADImportData.Model.WindowBlock != null)
 			{
-				var door = new BindingSource { DataSource = CADImportData.Model.WindowBlock.Attributes };
-				cmbWindowHeigth.DataSource = door;
+				var heightBindingSource = new BindingSource { DataSource = CADImportData.Model.WindowBlock.Attributes };
+				cmbWindowHeigth.DataSource = heightBindingSource;
 				cmbWindowHeigth.ValueMember = "//";
 				cmbWindowHeigth.DisplayMember = "TagString";
 				cmbWindowHeigth.DataBindings.Add("Value", CADImportData.Model, "WindowBlock.HeigthAttribute");
 
-				var window = new BindingSource { DataSource = CADImportData.Model.WindowBlock.Attributes };
-				cmbWindowOffset.DataSource = window;
+				var offsetBindingSource = new BindingSource { DataSource = CADImportData.Model.WindowBlock.Attributes };
+				cmbWindowOffset.DataSource = offsetBindingSource;
 				cmbWindowOffset.ValueMember = "//";
 				cmbWindowOffset.DisplayMember = "TagString";
 				cmbWindowOffset.DataBindings.Add("Value", CADImportData.Model, "WindowBlock.VerticalOffsetAttribute");
