@@ -306,7 +306,7 @@ namespace Gardavik.NuoGui.Views.GuiCentralLibraries
             }
         }
 
-        private void NavigationBarLibraryUserControl1ShowForm(object sender, ShowFormEventArgs e)
+        private void UctrlNavigationBarShowForm(object sender, ShowFormEventArgs e)
         {
             this.ShowChildForm(e.ItemInfo.ObjectType);
         }
@@ -986,7 +986,7 @@ namespace Gardavik.NuoGui.Views.GuiCentralLibraries
 
         private void SubscribeToExternalEvents()
         {
-            this.UctrlNavigationBar.ShowForm += this.NavigationBarLibraryUserControl1ShowForm;
+            this.UctrlNavigationBar.ShowForm += this.UctrlNavigationBarShowForm;
             this.UctrlTemplateList.ItemsDeleteRequested +=
                 this.TemplateListOnItemsDeleteRequested;
             this.UctrlTemplateList.ExportDataFromCentralLibraryToProjectRequested += this.TemplateListExportDataFromCentralLibraryToProjectRequested;
@@ -1000,7 +1000,7 @@ namespace Gardavik.NuoGui.Views.GuiCentralLibraries
 
         private void UnsubscribeFromExternalEvents()
         {
-            this.UctrlNavigationBar.ShowForm -= this.NavigationBarLibraryUserControl1ShowForm;
+            this.UctrlNavigationBar.ShowForm -= this.UctrlNavigationBarShowForm;
             this.UctrlTemplateList.ItemsDeleteRequested -=
                 this.TemplateListOnItemsDeleteRequested;
             this.UctrlTemplateList.ExportDataFromCentralLibraryToProjectRequested -= this.TemplateListExportDataFromCentralLibraryToProjectRequested;

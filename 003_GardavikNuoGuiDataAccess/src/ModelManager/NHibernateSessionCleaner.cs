@@ -93,11 +93,11 @@ namespace Gardavik.NuoGui.DataAccess.ModelManager
             {
                 // Detaches the custom data from a variant that is not overridden. The data is
                 // deleted only when the release hands something back.
-                TData cus = item.ReleaseCustomData();
+                TData customData = item.ReleaseCustomData();
 
-                if (cus != null)
+                if (customData != null)
                 {
-                    Delete(session, cus);
+                    Delete(session, customData);
                 }
             }
         }

@@ -1734,8 +1734,8 @@ namespace Gardavik.NuoGui.Presenters.Gui.MdiParentView
         /// </summary>
         public void CheckForNewVersion()
         {
-            var v = new CheckVersionBox(false);
-            v.ShowDialog();
+            var checkVersionBox = new CheckVersionBox(false);
+            checkVersionBox.ShowDialog();
         }
 
         #region IDisposable Members

@@ -82,21 +82,21 @@ namespace Gardavik.NuoGui.Presenters.GuiComponents.ResultsView
     /// </summary>
     private void CompleteSettings(DailyGraphDisplaySettings dailyGraphDisplaySettings)
     {
-      Room[] array1 = this.GetRooms().ToArray<Room>();
+      Room[] rooms = this.GetRooms().ToArray<Room>();
       // If the stored room is missing from both variants, the first room in sorted order is used.
       // An empty list leaves it null, because FirstOrDefault returns null for reference types.
-      if (!((IEnumerable<Room>) array1).Contains<Room>(dailyGraphDisplaySettings.Room))
-        dailyGraphDisplaySettings.Room = ((IEnumerable<Room>) array1).FirstOrDefault<Room>();
-      Group[] array2 = this.GetDistributionNets().ToArray<Group>();
-      if (!((IEnumerable<Group>) array2).Contains<Group>(dailyGraphDisplaySettings.DistributionNet))
-        dailyGraphDisplaySettings.DistributionNet = ((IEnumerable<Group>) array2).FirstOrDefault<Group>();
-      Group[] array3 = this.GetAhus().ToArray<Group>();
+      if (!((IEnumerable<Room>) rooms).Contains<Room>(dailyGraphDisplaySettings.Room))
+        dailyGraphDisplaySettings.Room = ((IEnumerable<Room>) rooms).FirstOrDefault<Room>();
+      Group[] distributionNets = this.GetDistributionNets().ToArray<Group>();
+      if (!((IEnumerable<Group>) distributionNets).Contains<Group>(dailyGraphDisplaySettings.DistributionNet))
+        dailyGraphDisplaySettings.DistributionNet = ((IEnumerable<Group>) distributionNets).FirstOrDefault<Group>();
+      Group[] ahus = this.GetAhus().ToArray<Group>();
       // The AHU check returns early instead of using an if block like the two checks above. The
       // rule is the same: keep the stored AHU if it still exists, otherwise take the first one or
       // null.
-      if (((IEnumerable<Group>) array3).Contains<Group>(dailyGraphDisplaySettings.Ahu))
+      if (((IEnumerable<Group>) ahus).Contains<Group>(dailyGraphDisplaySettings.Ahu))
         return;
-      dailyGraphDisplaySettings.Ahu = ((IEnumerable<Group>) array3).FirstOrDefault<Group>();
+      dailyGraphDisplaySettings.Ahu = ((IEnumerable<Group>) ahus).FirstOrDefault<Group>();
     }
 
     private DailyGraphPresenter CreateDailyGraphPresenter(
@@ -142,14 +142,14 @@ namespace Gardavik.NuoGui.Presenters.GuiComponents.ResultsView
       this.SubscribeToExternalEvents();
       // Without basic-variant results the selectors stay empty and unset, and
       // SetViewAppearance(false) switches the view to its no-results state.
-      bool flag = this._dailyGraphPresenter.HasBasicVariantResults();
-      if (flag)
+      bool hasBasicVariantResults = this._dailyGraphPresenter.HasBasicVariantResults();
+      if (hasBasicVariantResults)
       {
         this.InitViewControls();
         this.InitDisplayControlSettings();
       }
       this.View.EndInitView();
-      this.View.SetViewAppearance(flag);
+      this.View.SetViewAppearance(hasBasicVariantResults);
       this._isViewInitialized = true;
     }
 
@@ -261,14 +261,14 @@ namespace Gardavik.NuoGui.Presenters.GuiComponents.ResultsView
     {
       this._variant = variantChange.NewVariant;
       this.CompleteSettings(this._dailyGraphPresenter.DisplaySettings);
-      bool flag = this._dailyGraphPresenter.ChangeBasicVariantGraphData(this._variant);
+      bool hasBasicVariantResults = this._dailyGraphPresenter.ChangeBasicVariantGraphData(this._variant);
       this.SetCheckBoxTreeViewNodes();
-      if (flag)
+      if (hasBasicVariantResults)
       {
         this.InitViewControls();
         this.InitDisplayControlSettings();
       }
-      this.View.SetViewAppearance(flag);
+      this.View.SetViewAppearance(hasBasicVariantResults);
     }
 
     private void SubscribeToExternalEvents()
