@@ -33,8 +33,7 @@ namespace Gardavik.NuoGui.DataAccess
                 stringWriter.Flush();
             }
 
-            var script = stringBuilder.ToString();
-            return script;
+            return stringBuilder.ToString();
         }
 
         /// <summary>

@@ -90,8 +90,7 @@ namespace Gardavik.NuoGui.Views.GuiOgreCAD
         /// </summary>
         public static bool IsEnumDefined<T>(String str)
         {
-            bool isDefined = Enum.IsDefined(typeof(T), str);
-            return isDefined;
+            return Enum.IsDefined(typeof(T), str);
         }
 
         public OgreViewContentPanel OgreContentPanel

@@ -302,8 +302,7 @@ namespace Gardavik.NuoGui.Views.GuiOgreCAD
         /// <returns></returns>
         private static bool IsEnumDefined<T>(string str)
         {
-            var defined = Enum.IsDefined(typeof(T), str);
-            return defined;
+            return Enum.IsDefined(typeof(T), str);
         }
 
 
@@ -1395,8 +1394,7 @@ namespace Gardavik.NuoGui.Views.GuiOgreCAD
                                              var adjustWidth = x.Width - x.OgreContentPanel.ClientSize.Width;
                                              var adjustHeight = x.Height - x.OgreContentPanel.ClientSize.Height;
                                              x.ClientSize = new Size(width + adjustWidth, height + adjustHeight);
-                                             FloorPlanImages result = x.Presenter.GetFloorPlans(x);
-                                             return result;
+                                             return x.Presenter.GetFloorPlans(x);
                                          });
         }
 

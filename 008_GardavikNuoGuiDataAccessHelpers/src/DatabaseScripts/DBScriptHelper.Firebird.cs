@@ -16,8 +16,8 @@ namespace Gardavik.NuoGui.DataAccess.Helpers.DatabaseScripts
         /// </summary>
         public static string GetResourceText(string resourceFileName)
         {
-            var ass = Assembly.GetExecutingAssembly();
-            using (var stream = ass.GetManifestResourceStream(typeof(DBScriptHelper), resourceFileName))
+            var assembly = Assembly.GetExecutingAssembly();
+            using (var stream = assembly.GetManifestResourceStream(typeof(DBScriptHelper), resourceFileName))
             {
                 // A missing resource is reported as a NullReferenceException naming the file and
                 // namespace.
@@ -65,10 +65,9 @@ namespace Gardavik.NuoGui.DataAccess.Helpers.DatabaseScripts
 
         public static string UpgradeScriptName(Version from, Version to)
         {
-            string upgradeScriptName = String.Format("{0}.Upgrade_{1}_{2}.sql",
+            return String.Format("{0}.Upgrade_{1}_{2}.sql",
                                                      FormatVersionFolder(to),
                                                      FormatVersion(from), FormatVersion(to));
-            return upgradeScriptName;
         }
 
         private static String FormatVersion(Version version)

@@ -282,8 +282,7 @@ namespace Gardavik.NuoGui.Presenters.GuiComponents.ConstructionView
         {
             if (inputMode != ComponentInputModeType.LibraryMasterData)
             {
-                var usedModules = this.ProjectManager.CurrentProjectVersion.Settings.UsedModules;
-                return usedModules;
+                return this.ProjectManager.CurrentProjectVersion.Settings.UsedModules;
             }
             // Every bit is set, so in library master-data mode every module counts as used.
             return (CalculationModuleType)int.MaxValue;

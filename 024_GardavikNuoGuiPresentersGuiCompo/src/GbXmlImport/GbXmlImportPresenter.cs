@@ -63,8 +63,7 @@ namespace Gardavik.NuoGui.Presenters.GuiComponents.GbXmlImport
         public int Process()
         {
             // Returns the error count from processing the model last opened.
-            int errors = ImportAgent.ProcessModel();
-            return errors;
+            return ImportAgent.ProcessModel();
         }
 
         /// <summary>
