@@ -72,13 +72,13 @@ namespace Gardavik.Plugin.BuildingSimulation
                 throw new InvalidOperationException("The results object does not contain property 'Csv'");
             }
 
-            var result2 = (string)csvPropertyInfo.GetValue(result, null);
-            if (result2 == null)
+            var csv = (string)csvPropertyInfo.GetValue(result, null);
+            if (csv == null)
             {
                 ReportError(Resources.ErrorBuildingSimulationCsvResultsMissing);
             }
 
-            return result2;
+            return csv;
         }
 
         /// <summary>

@@ -131,12 +131,12 @@ namespace Gardavik.Elements.Views.Plugin
 
             AddParagraphText(document, paragraph, text);
 
-            foreach (var (field, text2) in fieldTextPairs)
+            foreach (var (field, fieldText) in fieldTextPairs)
             {
                 if (field != null)
                     paragraph.Inlines.Add(field);
 
-                AddParagraphText(document, paragraph, text2);
+                AddParagraphText(document, paragraph, fieldText);
             }
 
             // A null format keeps the paragraph's default format.

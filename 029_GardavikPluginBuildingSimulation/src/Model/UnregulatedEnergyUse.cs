@@ -614,18 +614,18 @@ namespace Gardavik.Plugin.BuildingSimulation.Model
 
 		/// <summary>
 		/// The six values must be passed in this order: economical gas, electricity and hot water,
-		/// then standard gas, electricity and hot water. Swapping v2 and v3, for example, would
+		/// then standard gas, electricity and hot water. Swapping economicalElectricity and economicalHotWater, for example, would
 		/// store a hot-water figure as electricity without any error.
 		/// </summary>
 		private static IEnumerable<ConsumptionPerMeal> Convert(CateringBuildingType buildingType,
-			double v1, double v2, double v3, double v4, double v5, double v6)
+			double economicalGas, double economicalElectricity, double economicalHotWater, double standardGas, double standardElectricity, double standardHotWater)
 		{
-			yield return new ConsumptionPerMeal(buildingType, EnergySourceType.Gas, CateringUse.Economical, v1);
-			yield return new ConsumptionPerMeal(buildingType, EnergySourceType.Electricity, CateringUse.Economical, v2);
-			yield return new ConsumptionPerMeal(buildingType, EnergySourceType.DomesticHotWater, CateringUse.Economical, v3);
-			yield return new ConsumptionPerMeal(buildingType, EnergySourceType.Gas, CateringUse.Standard, v4);
-			yield return new ConsumptionPerMeal(buildingType, EnergySourceType.Electricity, CateringUse.Standard, v5);
-			yield return new ConsumptionPerMeal(buildingType, EnergySourceType.DomesticHotWater, CateringUse.Standard, v6);
+			yield return new ConsumptionPerMeal(buildingType, EnergySourceType.Gas, CateringUse.Economical, economicalGas);
+			yield return new ConsumptionPerMeal(buildingType, EnergySourceType.Electricity, CateringUse.Economical, economicalElectricity);
+			yield return new ConsumptionPerMeal(buildingType, EnergySourceType.DomesticHotWater, CateringUse.Economical, economicalHotWater);
+			yield return new ConsumptionPerMeal(buildingType, EnergySourceType.Gas, CateringUse.Standard, standardGas);
+			yield return new ConsumptionPerMeal(buildingType, EnergySourceType.Electricity, CateringUse.Standard, standardElectricity);
+			yield return new ConsumptionPerMeal(buildingType, EnergySourceType.DomesticHotWater, CateringUse.Standard, standardHotWater);
 		}
 	}
 }

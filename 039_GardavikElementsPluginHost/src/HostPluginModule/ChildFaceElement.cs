@@ -219,12 +219,12 @@ namespace Gardavik.Elements.PluginHost.HostPluginModule
             direction.Normalize();
             Vector3D y = Vector3D.CrossProduct(plane.Normal, direction);
             y.Normalize();
-            Vector3D x1 = plane.Normal;
+            Vector3D normal = plane.Normal;
             // Rows are the horizontal in-plane axis, the second in-plane axis and the normal, so
             // TransformTo2D yields coordinates within the face plane.
             var matrix = new Matrix3D(direction.X, direction.Y, direction.Z,
                                       y.X, y.Y, y.Z,
-                                      x1.X, x1.Y, x1.Z);
+                                      normal.X, normal.Y, normal.Z);
             Point2D point2d = matrix.TransformTo2D(point);
 
             var horizontalSegments = new List<ZijbelemmeringParams>();
