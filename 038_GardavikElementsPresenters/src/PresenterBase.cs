@@ -68,7 +68,7 @@ namespace Gardavik.Elements.Presenters
         public void AddCreateMethod<TPresenter>(Func<object[], TPresenter> createMethod)
             where TPresenter : PresenterBase
         {
-            var tuple = Tuple.Create((Type) typeof(TPresenter), (Func<object[], PresenterBase>) createMethod);
+            var tuple = Tuple.Create(typeof(TPresenter), (Func<object[], PresenterBase>) createMethod);
             _typesWithCreateMethod.Add(tuple);
         }
 

@@ -41,8 +41,7 @@ namespace Gardavik.Elements.PluginHost
 
             var aspect = FindAspect(aspectDefinition);
 
-            var aspectData = aspect.Actual.Data;
-            return aspectData;
+            return aspect.Actual.Data;
         }
 
         /// <summary>
@@ -60,8 +59,7 @@ namespace Gardavik.Elements.PluginHost
 
             var aspect = FindAspect(aspectDefinition);
 
-            var aspectData = aspect.Actual.Data;
-            return aspectData;
+            return aspect.Actual.Data;
         }
 
         /// <summary>

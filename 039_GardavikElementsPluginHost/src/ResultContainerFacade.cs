@@ -86,8 +86,7 @@ namespace Gardavik.Elements.PluginHost
         /// </summary>
         internal virtual ResultBase GetResult(IResultDefinition resultDefinition)
         {
-            var result = FindResult(resultDefinition) ?? _resultContainer.AddNewResult(resultDefinition.TypeId);
-            return result;
+            return FindResult(resultDefinition) ?? _resultContainer.AddNewResult(resultDefinition.TypeId);
         }
     }
 }

@@ -173,8 +173,7 @@ namespace Gardavik.Elements.Presenters.Plugin
 			// The level is lowered by one before the cluster is built, so the cluster's parts sit
 			// one level away from this report's heading.
 			level--;
-			var clusterView = _reportPartsCreator.CreateDefinitionPart(clusterDefinition, definitionIndex, dataContainerContext, level);
-			return clusterView;
+			return _reportPartsCreator.CreateDefinitionPart(clusterDefinition, definitionIndex, dataContainerContext, level);
 		}
 
 		/// <summary>

@@ -491,8 +491,7 @@ namespace Gardavik.Elements.Presenters.Plugin
                                     keyValue != Convert.ToInt32(Keys.Multiply) &&
                                     keyValue != Convert.ToInt32(Keys.Decimal))
                                 {
-                                    var result = false;
-                                    return result;
+                                    return false;
                                 }
                             }
                         }
@@ -500,10 +499,7 @@ namespace Gardavik.Elements.Presenters.Plugin
                 }
             }
 
-            {
-                var result = true;
-                return result;
-            }
+            return true;
         }
 
         public virtual void FindText(string text)

@@ -145,8 +145,7 @@ namespace Gardavik.Elements.Presenters.Plugin
 			string text = string.Format(CultureInfo.CurrentCulture, Resources.RepeatClusterPresenter_DefaultHeadingFormat,
 				RepeatClusterDefinition.CouplingSpecification.GetDisplayName(),
 				dataContainerContext.GetLastDataContainer<DataContainerBase>());
-			DocumentPartBase headingPart = _documentPartFactory.CreateHeading(text, level, insertContainerPageBreak);
-			return headingPart;
+			return _documentPartFactory.CreateHeading(text, level, insertContainerPageBreak);
 		}
 	}
 }

@@ -24,8 +24,7 @@ namespace Gardavik.Plugin.ReverberationTime
         {
             // A new control is made on each call, so each view gets its own instance bound to the
             // module.
-            var buildingParameterReportControl = new ReverberationTimeChartsReportControl(_module);
-            return buildingParameterReportControl;
+            return new ReverberationTimeChartsReportControl(_module);
         }
     }
 }

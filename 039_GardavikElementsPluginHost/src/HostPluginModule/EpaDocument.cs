@@ -110,8 +110,7 @@ namespace Gardavik.Elements.PluginHost.HostPluginModule
 
     public virtual XDocument Create()
     {
-      var document = CreateDocument();
-      return document;
+      return CreateDocument();
     }
 
     private XDocument CreateDocument()
