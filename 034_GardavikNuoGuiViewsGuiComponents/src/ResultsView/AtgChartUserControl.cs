@@ -238,13 +238,13 @@ namespace Gardavik.NuoGui.Views.GuiComponents.ResultsView
             // closing border context are inserted in order right after the first primitives; each
             // insert uses the next index, so regions stack in enum order, later ones drawn above
             // earlier ones.
-            var p = 2;
+            var sceneGraphIndex = 2;
             var chartLayer = e.ChartCore.GetChartLayer();
             var graphicsBackdrop = new GraphicsContext();
             graphicsBackdrop.SetClipBounds(chartLayer.OuterBound);
             // The clip context is inserted before the region polygons so they are clipped to the
             // chart layer bounds and do not spill over the axis labels.
-            e.SceneGraph.Insert(++p, graphicsBackdrop);
+            e.SceneGraph.Insert(++sceneGraphIndex, graphicsBackdrop);
 
             var xAxis = (IAdvanceAxis)e.Grid[XKey];
             var yAxis = (IAdvanceAxis)e.Grid[YKey];
@@ -256,7 +256,7 @@ namespace Gardavik.NuoGui.Views.GuiComponents.ResultsView
                 // or the dictionary lookup throws KeyNotFoundException.
                 foreach (AtgTemperatureClassType temperatureClassType in _temperatureClassColors.Keys)
                 {
-                    DrawTemperatureClassRegion(e.SceneGraph, temperatureClassType, xAxis, yAxis, ++p);
+                    DrawTemperatureClassRegion(e.SceneGraph, temperatureClassType, xAxis, yAxis, ++sceneGraphIndex);
                 }
                 // The border lines are added to the end of the scene graph, so they are drawn over
                 // the region polygons.
@@ -269,7 +269,7 @@ namespace Gardavik.NuoGui.Views.GuiComponents.ResultsView
             // bounds.
             var graphicsBorder = new GraphicsContext();
             graphicsBorder.SetClipBounds(e.ChartCore.GetBorderLayer().GetOuterBounds());
-            e.SceneGraph.Insert(++p, graphicsBorder);
+            e.SceneGraph.Insert(++sceneGraphIndex, graphicsBorder);
         }
 
         /// <summary>

@@ -187,9 +187,9 @@ namespace Gardavik.NuoGui.Views.GuiComponents.ResultsView
       e.Text = Resources.NoDataAvailable;
       e.LabelStyle.HorizontalAlign = StringAlignment.Center;
       e.LabelStyle.FontColor = Color.DarkGray;
-      var zz = e.LabelStyle.Font;
-      e.LabelStyle.Font = new Font(zz.FontFamily, 14, zz.Style);
-      zz.Dispose();
+      var previousFont = e.LabelStyle.Font;
+      e.LabelStyle.Font = new Font(previousFont.FontFamily, 14, previousFont.Style);
+      previousFont.Dispose();
     }
   }
 }
