@@ -377,8 +377,7 @@ namespace Gardavik.NuoGui.Views.GuiComponents.MainView
             // Tag holds the priority as a boxed int, so nodes sort by ascending priority, then by
             // displayed name. Example: priorities 1, 5 and int.MaxValue put the priority-1 node
             // first, and unprioritised nodes last in name order.
-            var orderedList = nodes.Cast<UltraTreeNode>().OrderBy(o => o.Tag).ThenBy(o => o.Cells[ColumnSetKey].Value).Select(s => s.Key).ToList();
-            return orderedList;
+            return nodes.Cast<UltraTreeNode>().OrderBy(o => o.Tag).ThenBy(o => o.Cells[ColumnSetKey].Value).Select(s => s.Key).ToList();
         }
 
         private void InitializeComponent()

@@ -506,8 +506,7 @@ namespace Gardavik.NuoGui.Views.GuiComponents.ResultsView
 
 		private List<string> PrologueData()
 		{
-			var list = new List<string> {Presenter.ChartTitle};
-			return list;
+			return new List<string> {Presenter.ChartTitle};
 		}
 
 		#endregion //Export to Excel

@@ -79,7 +79,7 @@ namespace Gardavik.NuoGui.Views.GuiComponents.ResultsView
         /// </summary>
         public void InitWithoutShow()
         {
-            ((LoadCurvePresenter)Presenter).InitView();
+            Presenter.InitView();
         }
         #endregion
 

@@ -464,8 +464,7 @@ namespace Gardavik.NuoGui.Views.GuiComponents.ResultsView
         private List<string> PrologueData()
         {
             // The exported sheet gets a single prologue line, the chart title.
-            var list = new List<string> {Presenter.ChartTitle};
-            return list;
+            return new List<string> {Presenter.ChartTitle};
         }
     }
 }
