@@ -282,7 +282,7 @@ namespace Gardavik.NuoGui.DomainModel.ProjectModel.ArchitecturalModel
 
         private Percentage CalculateFramePercentage(LengthInMeter constructionPerimeter, Area grossConstructionArea)
         {
-            LengthInMeter frameWidth = (LengthInMilliMeter)FrameWidth * 0.001d;
+            LengthInMeter frameWidth = FrameWidth * 0.001d;
             // The frame strip is width times perimeter, minus the four corner squares that would
             // otherwise count twice. Example: 1 m by 1 m with a 67 mm width gives 0.067 × (4 −
             // 0.268) / 1 × 100 ≈ 25%. A zero area gives no finite result, and the result is not

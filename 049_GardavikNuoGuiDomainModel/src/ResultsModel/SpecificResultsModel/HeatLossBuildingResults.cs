@@ -51,11 +51,10 @@ namespace Gardavik.NuoGui.DomainModel.ResultsModel.SpecificResultsModel {
 
 
         /// <summary>
-        /// Views the base Object as a Building. The cast throws InvalidCastException if Object
-        /// holds another type.
+        /// Views the base Object as a Building.
         /// </summary>
         public Building Building {
-            get { return (Building)Object; }
+            get { return Object; }
             set { Object = value; }
         }
 

@@ -79,11 +79,10 @@ namespace Gardavik.NuoGui.DomainModel.ResultsModel.SpecificResultsModel {
             set { _HeatLossPerMeter3.Value = value; }
         }
         /// <summary>
-        /// Views the base Object as a ProjectModel Room. The cast throws InvalidCastException when
-        /// Object is of another type.
+        /// Views the base Object as a ProjectModel Room.
         /// </summary>
         public Room Room {
-            get { return (Room)Object; }
+            get { return Object; }
             set { Object = value; }
         }
         #endregion
