@@ -252,8 +252,7 @@ namespace Gardavik.NuoGui.DomainModel.GeneralModel
 			// list equals the hour of day.
 			for (var h = 0; h < ScheduleDay<TScheduleState>.NumHours; h++)
 			{
-				// The literal 7 here must stay equal to NumWeekDays.
-				for (var day = 0; day < 7; day++)
+				for (var day = 0; day < NumWeekDays; day++)
 				{
 					var scheduleHour = new ScheduleHour<TScheduleState>();
 					scheduleHour.HourlyState = GetState(hasState, state);
@@ -355,7 +354,7 @@ namespace Gardavik.NuoGui.DomainModel.GeneralModel
 				}
 				var j = (int)eDayType;
 
-				for (var h = 0; h < 24; h++)
+				for (var h = 0; h < ScheduleDay<TScheduleState>.NumHours; h++)
 				{
 					var schedule = scheduleAsArray[j, h];
 					var state = intToStateFunc(schedule);
@@ -400,7 +399,7 @@ namespace Gardavik.NuoGui.DomainModel.GeneralModel
 				}
 
 				var dayIndex = (int)day;
-				for (var h = 0; h < 24; h++)
+				for (var h = 0; h < ScheduleDay<TScheduleState>.NumHours; h++)
 				{
 					var state = scheduleAsArray[dayIndex, h];
 					var val = conversionFunc(state);

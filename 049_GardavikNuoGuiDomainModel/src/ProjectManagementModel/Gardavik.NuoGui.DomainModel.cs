@@ -67,10 +67,10 @@ namespace Gardavik.NuoGui.DomainModel.ProjectManagementModel
 	[System.Serializable]
 	public class Principal : Company
 	{
-		private DomainStringProperty _remarks = new DomainStringProperty("Remarks", 500);
+		private DomainStringProperty _remarks = new DomainStringProperty("Remarks", RemarksMaximumLength);
 		/// <summary>
-		/// Keep this the same as the 500 given to the remarks property, so the validation attribute
-		/// and the stored limit agree.
+		/// Given to both the remarks property and its validation attribute, so the validation
+		/// attribute and the stored limit agree.
 		/// </summary>
 		private const int RemarksMaximumLength = 500;
 
