@@ -101,9 +101,7 @@ namespace Gardavik.NuoGui.DomainModel.GeometryModel
 		public override LengthInMeter GetHeightAboveGroundLevel(LengthInMeter groundLevelHeight, PositionIndication positionIndication)
 		{
 			double groundLevel = (double)groundLevelHeight;
-			var heightAboveGroundLevel = (LengthInMeter) ((double)VerticalPosition - groundLevel);
-
-			return heightAboveGroundLevel;
+			return (LengthInMeter) ((double)VerticalPosition - groundLevel);
 		}
 
 		#endregion

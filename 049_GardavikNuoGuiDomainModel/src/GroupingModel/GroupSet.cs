@@ -88,8 +88,7 @@ namespace Gardavik.NuoGui.DomainModel.GroupingModel
 		}
 		public IEnumerable<Group> GetAssociatedGroups(IGroupable item)
 		{
-			IEnumerable<Group> groups = Groups.Where(g => g.IsAssociatedItem(item));
-			return groups;
+			return Groups.Where(g => g.IsAssociatedItem(item));
 		}
 
 		/// <summary>
@@ -140,8 +139,7 @@ namespace Gardavik.NuoGui.DomainModel.GroupingModel
 
 		public IEnumerable<IGroupable> GetUnAssociatedItems(IEnumerable<IGroupable> allItems)
 		{
-			var result = allItems.Where(item => !IsAssociatedItem(item));
-			return result;
+			return allItems.Where(item => !IsAssociatedItem(item));
 		}
 
 		public bool IsAssociatedItem(IGroupable item)

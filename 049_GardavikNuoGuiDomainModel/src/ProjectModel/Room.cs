@@ -498,9 +498,7 @@ namespace Gardavik.NuoGui.DomainModel.ProjectModel
             // Counts distinct other buildings reached through this room's parts. With
             // countOnlyDwellings set, only wall-like parts facing residential rooms count. Parts
             // with no room on the other side are ignored.
-            int result = this.GetBuildingParts().Where(x => !countOnlyDwellings || x.IsWallLike).Select(x => x.GetOtherRoom(proxiedThisRoom)).Where(x => x != null && (!countOnlyDwellings || x.IsResidential(variant))).Select(x => x.GetBuilding()).Distinct().Where(x => x != building).Count();
-
-            return result;
+            return this.GetBuildingParts().Where(x => !countOnlyDwellings || x.IsWallLike).Select(x => x.GetOtherRoom(proxiedThisRoom)).Where(x => x != null && (!countOnlyDwellings || x.IsResidential(variant))).Select(x => x.GetBuilding()).Distinct().Where(x => x != building).Count();
         }
 
         public virtual Building GetBuilding()

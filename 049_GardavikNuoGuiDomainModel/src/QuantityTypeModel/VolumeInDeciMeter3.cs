@@ -29,9 +29,7 @@ namespace Gardavik.NuoGui.DomainModel.QuantityTypeModel
             // = 500 dm³ gives epsilon 0.0005, so 500.0004 equals 500. A zero argument gives
             // epsilon 0, requiring an exact match.
             double epsilon = Math.Abs(other*EqualsRelativeTolerance);
-            bool result = Math.Abs(other - instance) <= epsilon;
-
-            return result;
+            return Math.Abs(other - instance) <= epsilon;
         }
 
         /// <summary>

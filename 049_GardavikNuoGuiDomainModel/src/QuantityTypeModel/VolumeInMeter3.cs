@@ -29,9 +29,7 @@ namespace Gardavik.NuoGui.DomainModel.QuantityTypeModel
             // differ. Example: other = 1000 m³ gives epsilon 0.001, so 1000.0005 equals 1000. When
             // other is 0, epsilon is 0 and only an exact 0 matches.
             double epsilon = Math.Abs(other*EqualsRelativeTolerance);
-            bool result = Math.Abs(other - instance) <= epsilon;
-
-            return result;
+            return Math.Abs(other - instance) <= epsilon;
         }
 
         /// <summary>

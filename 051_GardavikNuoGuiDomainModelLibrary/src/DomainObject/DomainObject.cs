@@ -964,8 +964,7 @@ namespace Gardavik.NuoGui.DomainModel.Library.DomainObject
 			}
 			var type = itm.GetType();
 			string md5HashCode = itm.GetPropertyValuesHashCode();
-			var existingImp = list.FindObjectWithHashCode(type, md5HashCode);
-			return existingImp;
+			return list.FindObjectWithHashCode(type, md5HashCode);
 		}
 
 		internal static DomainObject FindObjectByHashCode(DomainObject itm, IDomainObjectContainer container)

@@ -147,8 +147,7 @@ namespace Gardavik.NuoGui.DomainModel.Helpers.TransparentConstructions
 
         public DoubleGlazingWithBlindsEx CombineWithBlinds(BlindsEx blinds)
         {
-            DoubleGlazingWithBlindsEx newBlindsWithGlazing = new DoubleGlazingWithBlindsEx(this, blinds);
-            return newBlindsWithGlazing;
+            return new DoubleGlazingWithBlindsEx(this, blinds);
         }
 
         public void DetermineHeatTransferCoeffsBetween(out double heatTransferCoeffConvectionOutside,

@@ -28,8 +28,7 @@ namespace Gardavik.NuoGui.DomainModel.Helpers.TransparentConstructions
         {
             get
             {
-                double convectionFactor = (GFraction - TransmissionFraction)/GFraction*HeatTransferCoeffConvectionInside/(HeatTransferCoeffConvectionInside + HeatTransferCoeffRadiationInsideTransparent);
-                return convectionFactor;
+                return (GFraction - TransmissionFraction)/GFraction*HeatTransferCoeffConvectionInside/(HeatTransferCoeffConvectionInside + HeatTransferCoeffRadiationInsideTransparent);
             }
             // Plain glazings always derive this value, so any attempt to set it throws. Composite
             // glazings override the property with a settable one.

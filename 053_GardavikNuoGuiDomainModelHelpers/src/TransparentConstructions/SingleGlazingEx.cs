@@ -64,8 +64,7 @@ namespace Gardavik.NuoGui.DomainModel.Helpers.TransparentConstructions
 
         public SingleGlazingWithBlindsEx CombineWithBlinds(BlindsEx blinds)
         {
-            SingleGlazingWithBlindsEx newBlindsWithGlazing = new SingleGlazingWithBlindsEx(this, blinds);
-            return newBlindsWithGlazing;
+            return new SingleGlazingWithBlindsEx(this, blinds);
         }
 
         // Angular modifiers

@@ -562,8 +562,7 @@ namespace Gardavik.NuoGui.DomainModel.Components.PluginFramework
         /// <inheritdoc/>
         public virtual VariantAppliedAspectState RetrieveState()
         {
-            var state = new VariantAppliedAspectState(_custom, _template, IsOverridden);
-            return state;
+            return new VariantAppliedAspectState(_custom, _template, IsOverridden);
         }
 
         /// <inheritdoc/>

@@ -121,8 +121,7 @@ namespace Gardavik.NuoGui.DomainModel.ProjectModel.ArchitecturalModel
             IList<AppliedAspectBase> moduleAspects = GetModuleAspects();
             IEnumerable<IAppliedData> moduleResults = GetModuleResults();
 
-            var appliedObjects = moduleAspects.Concat(moduleResults).ToArray();
-            return appliedObjects;
+            return moduleAspects.Concat(moduleResults).ToArray();
         }
 
         private IList<AppliedAspectBase> GetModuleAspects()

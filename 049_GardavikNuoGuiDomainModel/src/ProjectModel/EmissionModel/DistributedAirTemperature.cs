@@ -182,9 +182,7 @@ namespace Gardavik.NuoGui.DomainModel.ProjectModel.EmissionModel
             // Points pair by index, so the two arrays must be in matching order; the length check
             // above guarantees every index exists.
             var temperatureCurvePoints = new AssociationCollection<AirTemperatureCurvePoint>(outsideTemperatures.Select((t, pointIndex) => new AirTemperatureCurvePoint(t, outletAirTemperatures[pointIndex])).ToList());
-            var airTemperatureCurve = new AirTemperatureCurve(temperatureCurvePoints);
-
-            return airTemperatureCurve;
+            return new AirTemperatureCurve(temperatureCurvePoints);
         }
 
         /// <summary>

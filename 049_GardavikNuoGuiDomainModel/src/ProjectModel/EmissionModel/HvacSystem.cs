@@ -66,9 +66,7 @@ namespace Gardavik.NuoGui.DomainModel.ProjectModel.EmissionModel
         {
             var emissionDataThatMayHaveANull = GetEmissionList(useOnlyBuildingIsCalculated, onlyForCalculatedRooms, isDistinct);
             
-            var emissionDevices = emissionDataThatMayHaveANull.SelectMany(em => em.EmissionDevices);
-
-            return emissionDevices;
+            return emissionDataThatMayHaveANull.SelectMany(em => em.EmissionDevices);
         }
 
         /// <summary>
@@ -78,9 +76,7 @@ namespace Gardavik.NuoGui.DomainModel.ProjectModel.EmissionModel
         {
             var rooms = GetRoomList(useOnlyBuildingIsCalculated, onlyForCalculatedRooms);
 
-            var distributionNets = rooms.SelectMany(room => room.ActualEmission.GetAllNets(systemType)).Distinct();
-
-            return distributionNets;
+            return rooms.SelectMany(room => room.ActualEmission.GetAllNets(systemType)).Distinct();
         }
 
         /// <summary>
@@ -91,9 +87,7 @@ namespace Gardavik.NuoGui.DomainModel.ProjectModel.EmissionModel
         {
             var distributionNets = GetDistributionNets(useOnlyBuildingIsCalculated, onlyForCalculatedRooms, strict, systemType);
 
-            var generationSystems = distributionNets.Select(net => net.Data.Generation).Distinct();
-
-            return generationSystems;
+            return distributionNets.Select(net => net.Data.Generation).Distinct();
         }
 
         /// <summary>
@@ -124,9 +118,7 @@ namespace Gardavik.NuoGui.DomainModel.ProjectModel.EmissionModel
                 throw new DomainModelException(string.Format("HVAC system '{0}' is not associated to a project.", Name), this);
             }
 
-            IEnumerable<Room> rooms = onlyForCalculatedRooms ? Project.Rooms.Where(room => room.IsCalculated(useOnlyBuildingIsCalculated)) : Project.Rooms;
-
-            return rooms;
+            return onlyForCalculatedRooms ? Project.Rooms.Where(room => room.IsCalculated(useOnlyBuildingIsCalculated)) : Project.Rooms;
         }
 
         public new class PropertyNames : DomainObject.PropertyNames
