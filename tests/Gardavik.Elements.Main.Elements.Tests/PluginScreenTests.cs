@@ -385,7 +385,7 @@ namespace Gardavik.Elements.Main.Elements.Tests
                 }
                 catch (InvalidOperationException)
                 {
-                    // The report settings dialog it opens may fault under Mono (issue 22); the item stays selected.
+                    // The report settings dialog it opens may fault under Mono; the item stays selected.
                 }
                 window.Answer = dialog => { MainWindow.Press(dialog, "Yes"); return true; };
                 window.Click("Close");

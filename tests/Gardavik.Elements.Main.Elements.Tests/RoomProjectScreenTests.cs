@@ -434,7 +434,7 @@ namespace Gardavik.Elements.Main.Elements.Tests
         // editor stand-in took no double beyond the decimal range for a limit (OverflowException). The grid's plain list of
         // rows took no edit, its check box of an edit switch unlocked nothing, and the unit showed its enum name.
         // Setpoints and Heat loss calculation > Room ventilation table showed their rows under no column: their members,
-        // hidden from input, were hidden from the output too (the attribute written for the gap dropped Setpoints'
+        // hidden from input, were hidden from the output too (the attribute dropped Setpoints'
         // isViennaReadOnly; 021's data hid them with Visible(false)). A cell with no value read empty, not its column's
         // NullText "---" (Mono's grid shows nothing), and a flow rate was shown without its mask's decimals.
         [Fact]

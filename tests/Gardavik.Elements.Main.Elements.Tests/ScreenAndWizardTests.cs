@@ -449,8 +449,8 @@ namespace Gardavik.Elements.Main.Elements.Tests
                 var lines = Enumerable.Range(0, impression.Width * impression.Height).Count(i => impression.GetPixel(i % impression.Width, i / impression.Width).ToArgb() != Color.White.ToArgb());
                 Assert.InRange(lines, impression.Width, impression.Width * impression.Height / 10);
 
-                // An image as underlay: its Add image dialog shows each field, unit and button inside it (its resources,
-                // written for the gap, stacked them in a column and put the editors outside), and OK places the image.
+                // An image as underlay: its Add image dialog shows each field, unit and button inside it (its resources
+                // once stacked them in a column and put the editors outside), and OK places the image.
                 var image = System.IO.Path.Combine(System.IO.Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".png");
                 new Bitmap(300, 200).Save(image, System.Drawing.Imaging.ImageFormat.Png);
                 var outside = new List<string>();
