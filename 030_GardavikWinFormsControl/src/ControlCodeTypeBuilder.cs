@@ -47,8 +47,7 @@ namespace Gardavik.WinForms.Control
         public virtual CodeTypeDeclaration Build()
         {
             ValidateBuildState();
-            CodeTypeDeclaration codeTypeDeclaration = CreateTypeDeclaration();
-            return codeTypeDeclaration;
+            return CreateTypeDeclaration();
         }
 
         private void ValidateBuildState()

@@ -16,8 +16,7 @@ namespace Gardavik.WinForms.Control {
 				throw new ArgumentNullException("infoReader");
 
 			// can be only a non-flagged enum-type
-			bool isEnumType = (infoReader.PropertyType.BaseType == typeof(Enum)) && (!infoReader.PropertyType.GetCustomAttributes(typeof(FlagsAttribute), true).Any());
-			return isEnumType;
+			return (infoReader.PropertyType.BaseType == typeof(Enum)) && (!infoReader.PropertyType.GetCustomAttributes(typeof(FlagsAttribute), true).Any());
 		}
 
 		protected override void AddInitializationForComboBox() {

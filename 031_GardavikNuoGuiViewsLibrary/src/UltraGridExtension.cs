@@ -374,12 +374,11 @@ namespace Gardavik.NuoGui.Views.Library
 
         private static int GetLargestColumnHeight(UltraGridBand band)
         {
-            int totalHeight = band.Columns
+            return band.Columns
                                 .Cast<UltraGridColumn>()
                                 .Select(column => column.Header.SizeResolved.Height)
                                 .Concat(new[] { 0 })
                                 .Max();
-            return totalHeight;
         }
 
         private static int GetRowHeight(UltraGridRow row, int interBandSpacing)

@@ -336,22 +336,19 @@ namespace Gardavik.WinForms.Control.Extension {
             // Explicit generic type arguments are kept so a generic method call is written with
             // its type list; a non-generic method yields an empty array.
             CodeTypeReference[] types = GetMethodTypeParameters(methodInfo);
-            var methodReference = new CodeMethodReferenceExpression(target, methodInfo.Name, types);
-            return methodReference;
+            return new CodeMethodReferenceExpression(target, methodInfo.Name, types);
         }
 
         private CodeMethodReferenceExpression<TResult> ConvertToMethodReferenceExpression<TResult>(MethodInfo methodInfo) {
             CodeExpression target = this.TargetExpression ?? methodInfo.DeclaringType.ToCode();
             CodeTypeReference[] types = GetMethodTypeParameters(methodInfo);
-            var methodReference = new CodeMethodReferenceExpression<TResult>(target, methodInfo.Name, types);
-            return methodReference;
+            return new CodeMethodReferenceExpression<TResult>(target, methodInfo.Name, types);
         }
 
         private static CodeTypeReference[] GetMethodTypeParameters(MethodInfo methodInfo) {
             // Closed generic methods give their concrete type arguments; an open generic method
             // would give its generic parameters instead.
-            CodeTypeReference[] types = methodInfo.GetGenericArguments().Select(x => x.ToCodeRef()).ToArray();
-            return types;
+            return methodInfo.GetGenericArguments().Select(x => x.ToCodeRef()).ToArray();
         }
     }
 }

@@ -46,8 +46,7 @@ namespace Gardavik.NuoGui.Views.Library.List
         {
             if (obj is double)
             {
-                double doubleObj = (double) obj;
-                return doubleObj;
+                return (double) obj;
             }
 
             var valueObj = obj as IDomainValueType<double>;

@@ -596,12 +596,11 @@ namespace Gardavik.NuoGui.Views.Library.List
                 grdList.Selected.Rows.Add(grdList.ActiveRow);
             }
 
-            var items = grdList.Selected.Rows
+            return grdList.Selected.Rows
                                         .Cast<UltraGridRow>()
                                         .Where(row => row.ListObject != null)
                                         .Select(row => row.ListObject)
                                         .ToList();
-            return items;
         }
 
         public void SetSelectedObjects(List<object> objects)

@@ -52,8 +52,7 @@ namespace Gardavik.NuoGui.Views.Library.List
             {
                 return null;
             }
-            var previousRow = (IDomainSortable)Rows.Where(p => p.SortNumber < row.SortNumber).OrderBy(p => p.SortNumber).Last();
-            return previousRow;
+            return (IDomainSortable)Rows.Where(p => p.SortNumber < row.SortNumber).OrderBy(p => p.SortNumber).Last();
         }
         /// <summary>
         /// Returns the row with the lowest sort number above row's, or null when none is higher.
@@ -64,8 +63,7 @@ namespace Gardavik.NuoGui.Views.Library.List
             {
                 return null;
             }
-            var nextRow = (IDomainSortable)Rows.Where(p => p.SortNumber > row.SortNumber).OrderBy(p => p.SortNumber).First();
-            return nextRow;
+            return (IDomainSortable)Rows.Where(p => p.SortNumber > row.SortNumber).OrderBy(p => p.SortNumber).First();
         }
         /// <summary>
         /// Throws on an empty list, because Last has no element to return.

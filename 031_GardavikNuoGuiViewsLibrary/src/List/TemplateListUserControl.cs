@@ -149,13 +149,11 @@ namespace Gardavik.NuoGui.Views.Library.List
             }
             // Rows without a bound object are skipped; the list is empty when no row is selected
             // or active.
-            List<object> objects =
-                List.Selected.Rows
+            return List.Selected.Rows
                     .Cast<UltraGridRow>()
                     .Where(row => row.ListObject != null)
                     .Select(row => row.ListObject)
                     .ToList();
-            return objects;
         }
     }
 
