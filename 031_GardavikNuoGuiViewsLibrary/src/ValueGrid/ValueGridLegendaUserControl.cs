@@ -113,7 +113,7 @@ namespace Gardavik.NuoGui.Views.Library.ValueGrid
             //verticale as maar
             for (int value = 0; value <= 100; value++)
             {
-                double y = 5 + value * dy;
+                double y = offset + value * dy;
 
                 int iy = (int)Math.Round(y);
 
