@@ -289,18 +289,18 @@ namespace Gardavik.WinForms.Control
         {
             // Only the name is set on these throwaway methods; it must equal the names produced in
             // the Add...EventHandlerMethod methods, or the generated code will not compile.
-            var create = new CodeDelegateCreateExpression<EventHandler>(new CodeMemberMethod { Name = string.Format(CultureInfo.InvariantCulture, OnNewRowRequestedEventHandlerNameFormat, Info.Name), Attributes = MemberAttributes.Private }.ToReference());
-            Control.InitializeComponent.Add(GridListUserControlField.ToReference().AttachWithEvent("NewRowRequested", create));
+            var newRowRequestedHandler = new CodeDelegateCreateExpression<EventHandler>(new CodeMemberMethod { Name = string.Format(CultureInfo.InvariantCulture, OnNewRowRequestedEventHandlerNameFormat, Info.Name), Attributes = MemberAttributes.Private }.ToReference());
+            Control.InitializeComponent.Add(GridListUserControlField.ToReference().AttachWithEvent("NewRowRequested", newRowRequestedHandler));
 
-            var create2 = new CodeDelegateCreateExpression<EventHandler<ObjectsEventArgs>>(new CodeMemberMethod { Name = string.Format(CultureInfo.InvariantCulture, OnDeleteRowRequestedEventHandlerNameFormat, Info.Name), Attributes = MemberAttributes.Private }.ToReference());
-            Control.InitializeComponent.Add(GridListUserControlField.ToReference().AttachWithEvent("DeleteRowRequested", create2));
+            var deleteRowRequestedHandler = new CodeDelegateCreateExpression<EventHandler<ObjectsEventArgs>>(new CodeMemberMethod { Name = string.Format(CultureInfo.InvariantCulture, OnDeleteRowRequestedEventHandlerNameFormat, Info.Name), Attributes = MemberAttributes.Private }.ToReference());
+            Control.InitializeComponent.Add(GridListUserControlField.ToReference().AttachWithEvent("DeleteRowRequested", deleteRowRequestedHandler));
 
-            var create3 = new CodeDelegateCreateExpression<EventHandler<ObjectsEventArgs>>(new CodeMemberMethod
+            var copyRowRequestedHandler = new CodeDelegateCreateExpression<EventHandler<ObjectsEventArgs>>(new CodeMemberMethod
             {
                 Name = string.Format(CultureInfo.InvariantCulture, OnCopyRowRequestedEventHandlerNameFormat, Info.Name),
                 Attributes = MemberAttributes.Private
             }.ToReference());
-            Control.InitializeComponent.Add(GridListUserControlField.ToReference().AttachWithEvent("CopyRowRequested", create3));
+            Control.InitializeComponent.Add(GridListUserControlField.ToReference().AttachWithEvent("CopyRowRequested", copyRowRequestedHandler));
         }
 
         /// <summary>

@@ -21,7 +21,7 @@ namespace Gardavik.NuoGui.Views.Library.ValueGrid
         /// <summary>
         /// Handlers of SubmitValues; raised after SubmitSelected and on the Return key.
         /// </summary>
-        private EventHandler dg;
+        private EventHandler submitValuesHandlers;
         /// <summary>
         /// Indexed [row, column], so arrCell[y, x] is the cell at column x, row y.
         /// </summary>
@@ -53,8 +53,8 @@ namespace Gardavik.NuoGui.Views.Library.ValueGrid
 
         public event EventHandler SubmitValues
         {
-            add { dg += value; }
-            remove { dg -= value; }
+            add { submitValuesHandlers += value; }
+            remove { submitValuesHandlers -= value; }
         }
 
         /// <summary>
@@ -312,8 +312,8 @@ namespace Gardavik.NuoGui.Views.Library.ValueGrid
             }
 
             // Notify parent control
-            if (dg != null)
-                dg(this, EventArgs.Empty);
+            if (submitValuesHandlers != null)
+                submitValuesHandlers(this, EventArgs.Empty);
         }
 
         /* Copy/Paste/Cut/Delete functionality
@@ -544,8 +544,8 @@ namespace Gardavik.NuoGui.Views.Library.ValueGrid
                     case Keys.Return:
 
                         // Notify parent control
-                        if ( dg != null )
-                            dg( this, EventArgs.Empty );
+                        if ( submitValuesHandlers != null )
+                            submitValuesHandlers( this, EventArgs.Empty );
 
                         break;
 
