@@ -316,7 +316,7 @@ namespace Gardavik.Elements.ExternalSystems.IFC.Import
                                       // "101". A code with no matching IdString member makes
                                       // Enum.Parse throw, which OpenFile reports as an unknown
                                       // error.
-                                      Id = (BIMMessage.IdString)ToEnum<BIMMessage.IdString>("BIM" + code.Value),
+                                      Id = ToEnum<BIMMessage.IdString>("BIM" + code.Value),
                                       Level = BIMMessage.LevelTypes.Information,
                                       Message = description.Value,
                                       RelevantObjectIds = (from solid in item.Descendants("solid")
@@ -341,7 +341,7 @@ namespace Gardavik.Elements.ExternalSystems.IFC.Import
                                   where description != null
                                   select new BIMMessage
                                   {
-                                      Id = (BIMMessage.IdString)ToEnum<BIMMessage.IdString>("BIM" + code.Value),
+                                      Id = ToEnum<BIMMessage.IdString>("BIM" + code.Value),
                                       Level = BIMMessage.LevelTypes.Error,
                                       Message = description.Value,
                                       RelevantObjectIds = (from solid in item.Descendants("solid")

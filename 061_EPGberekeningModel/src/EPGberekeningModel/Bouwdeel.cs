@@ -1792,7 +1792,7 @@ namespace EPGberekeningModel
 				{
 					if (helling < lowgrensh)
 					{
-						bdh = (BouwdeelHelling)ihelling;
+						bdh = ihelling;
 						teller = false;
 					}
 					else

@@ -166,8 +166,8 @@ namespace EPGberekeningModel
                 // count times single length. For example, 3 pipes of 12.5 m give 37.5 m. aantal is
                 // widened to double first so the product is a double.
                 IxvoNex.XmlParser.Parser.SchrijfElementMetWaardeZonderActivatie("Lengte", dblAantal * lengte);
-                IxvoNex.XmlParser.Parser.SchrijfElementMetWaardeZonderActivatie("Diameter", (double)buitenLeiding);
-                IxvoNex.XmlParser.Parser.SchrijfElementMetWaardeZonderActivatie("DiameterIsolatie", (double)buitenIsolatie);
+                IxvoNex.XmlParser.Parser.SchrijfElementMetWaardeZonderActivatie("Diameter", buitenLeiding);
+                IxvoNex.XmlParser.Parser.SchrijfElementMetWaardeZonderActivatie("DiameterIsolatie", buitenIsolatie);
                 IxvoNex.XmlParser.Parser.MaakOuderActief();
             }
             if (FoutAfhandeling.Instantie.IsFataleFout())

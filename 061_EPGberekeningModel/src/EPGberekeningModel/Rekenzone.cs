@@ -2804,7 +2804,7 @@ namespace EPGberekeningModel
                         // Guarding on ag prevents a division by zero or by a tiny area. The clamps
                         // keep the share between 0 and 1 even when the recovery area is larger
                         // than the zone.
-                        if (ag > 0.1) aandeelWTW = oppervlakteWTW / (double)ag;
+                        if (ag > 0.1) aandeelWTW = oppervlakteWTW / ag;
                         if (aandeelWTW < 0) aandeelWTW = 0;
                         if (aandeelWTW > 1) aandeelWTW = 1;
                     }

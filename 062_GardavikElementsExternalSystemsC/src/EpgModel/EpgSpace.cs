@@ -198,7 +198,7 @@ namespace Gardavik.Elements.ExternalSystems.CalculationEngines.EpgCalculation.Ep
             // The largest power among templates that have an open combustion unit. Without one,
             // the default power is used.
             return (zoneHasOpenCombustionUnits.Any())
-                ? (PowerInKiloWatt)zoneHasOpenCombustionUnits.Max(x => x.Ventilation.OpenCombustionUnit.Power)
+                ? zoneHasOpenCombustionUnits.Max(x => x.Ventilation.OpenCombustionUnit.Power)
                 : OpenCombustionUnit.DefaultPower;
         }
 
