@@ -457,9 +457,7 @@ namespace Gardavik.Elements.Views.Console
             var importer = new Importer();
             importer.open(parameters.ImportFilename);
 
-            var result = worldBuilder.Importer(importer);
-
-            return result;
+            return worldBuilder.Importer(importer);
         }
 
         /// <summary>

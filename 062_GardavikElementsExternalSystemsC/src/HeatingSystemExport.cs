@@ -272,7 +272,7 @@ namespace Gardavik.Elements.ExternalSystems.CalculationEngines.EpgCalculation
                 temperatureHeatPump = heatpump.Power.PowerIsUnlimited
                                           ? heatpump.Power.NominalSupplyTemperature.Value
                                           : heatpump.Power.SupplyTemperature.Value;
-            generatorElement.Add(new XElement("AanvoerTemperatuurWarmtepomp", (double)temperatureHeatPump));
+            generatorElement.Add(new XElement("AanvoerTemperatuurWarmtepomp", temperatureHeatPump));
 
             // A building may be residential, non-residential or both by these flags. Each flag
             // independently adds its own source node, so both BronWarmtepompWoning and
@@ -695,8 +695,7 @@ namespace Gardavik.Elements.ExternalSystems.CalculationEngines.EpgCalculation
 	        // Location takes precedence over insulation: ducts inside the building give 1 whether
 	        // or not they are insulated. Outside the building, insulated gives 2 and uninsulated
 	        // gives 3.
-	        var result = isInsideBuilding ? 1 : (isInsulated ? 2 : 3);
-		    return result;
+	        return isInsideBuilding ? 1 : (isInsulated ? 2 : 3);
 	    }
 
 	    private static int GetStructure(InternalDistributionStructure distributionStructure)

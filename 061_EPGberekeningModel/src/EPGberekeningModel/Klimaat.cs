@@ -350,8 +350,7 @@ namespace EPGberekeningModel
         /// </summary>
         public double JaarGemiddeldeZonnestraling()
         {
-            double w = 135.9;
-            return w;
+            return 135.9;
         }
       
         #region helper methodes 

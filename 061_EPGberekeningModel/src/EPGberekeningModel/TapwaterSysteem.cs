@@ -2400,8 +2400,7 @@ namespace EPGberekeningModel
     /// <returns>energieverbruik</returns>
     public double GetHulpEnergie(Rekenzone.RekenzoneMaand rmaand)
     {
-      double value = _wWaux[(int)rmaand];
-      return value;
+      return _wWaux[(int)rmaand];
     } // GetHulpEnergie
 
     /// <summary>

@@ -989,8 +989,7 @@ namespace Tabellen
         /// </summary>
         public static double Tabel14punt17Verwarming(bool bestaandeBouw, EPGberekeningModel.OpwekkerVerwarming opwekker, bool indelingHT, OmzettingsGetal soort)
         {
-            double retVal = Tabel14punt17(opwekker.AfwijkendOmzettingsgetal, opwekker.ThermischOmzettingsGetal, opwekker.ElektrischOmzettingsGetal, bestaandeBouw, opwekker.Bouwjaar, opwekker.ElektrischVermogen, opwekker.HReLabel, indelingHT, soort);
-            return retVal;
+            return Tabel14punt17(opwekker.AfwijkendOmzettingsgetal, opwekker.ThermischOmzettingsGetal, opwekker.ElektrischOmzettingsGetal, bestaandeBouw, opwekker.Bouwjaar, opwekker.ElektrischVermogen, opwekker.HReLabel, indelingHT, soort);
         }	
         public static double Tabel14punt17Koeling(bool bestaandeBouw, EPGberekeningModel.OpwekkerKoeling opwekker, bool indelingHT, OmzettingsGetal soort)
         {
@@ -1013,8 +1012,7 @@ namespace Tabellen
         }	
         public static double Tabel14punt17Tapwater(bool bestaandeBouw, EPGberekeningModel.OpwekkerTapwater opwekker, bool indelingHT, OmzettingsGetal soort)
         {
-            double retVal = Tabel14punt17(opwekker.AfwijkendOmzettingsgetal, opwekker.ThermischOmzettingsGetal, opwekker.ElektrischOmzettingsGetal, bestaandeBouw, opwekker.Bouwjaar, opwekker.ElektrischVermogen, opwekker.HReLabel, indelingHT, soort);
-            return retVal;
+            return Tabel14punt17(opwekker.AfwijkendOmzettingsgetal, opwekker.ThermischOmzettingsGetal, opwekker.ElektrischOmzettingsGetal, bestaandeBouw, opwekker.Bouwjaar, opwekker.ElektrischVermogen, opwekker.HReLabel, indelingHT, soort);
         }
         public enum OmzettingsGetal { thermisch = 1, elektrisch = 2 }
         public static double Tabel14punt17(bool afwijkendOmzettingsGetal, double thermischGetal, double elektrischGetal, bool bestaandeBouw, int bouwjaar, double Pel, bool HReLabel, bool indelingHT, OmzettingsGetal soort)
@@ -1252,8 +1250,7 @@ namespace Tabellen
         /// <summary>tabel 17.1</summary>
         public static double Tabel17punt1()
         {
-            double retVal = 3.0;
-            return retVal;
+            return 3.0;
         }
         /// <summary>Maximaal rendement compressiekoelmachines met elektrische aandrijving (NCgenZ). De waarden van Tabel 17.2 worden bij een werking met deellast beschouwd als meest ongunstige waarde en vormen de bovengrens voor het gemiddeld jaarrendement.</summary>
         /// <param name="klimatiseringsSysteem">Het klimatiseringssysteem waarvan het koelsysteem deel uitmaakt.</param>
@@ -2407,14 +2404,12 @@ namespace Tabellen
         /// <summary>tabel 21.4, deel2</summary>
         public static double Tabel21punt5(EPGberekeningModel.Bouwdeel.BouwdeelOrientatie dbo, EPGberekeningModel.Bouwdeel.BouwdeelHelling bdh)
         {
-            double retVal = 1.0;
-            return retVal;
+            return 1.0;
         }
         /// <summary>tabel 21.4, deel3</summary>
         public static double Tabel21punt6(EPGberekeningModel.Bouwdeel.BouwdeelOrientatie dbo, EPGberekeningModel.Bouwdeel.BouwdeelHelling bdh)
         {
-            double retVal = 1.0;
-            return retVal;
+            return 1.0;
         }
         /// <summary>tabel 21.9</summary>
         public static double Tabel21punt7(EPGberekeningModel.Bouwdeel.BouwdeelOrientatie dbo, int kolom)

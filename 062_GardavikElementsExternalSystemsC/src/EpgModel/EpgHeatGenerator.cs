@@ -40,8 +40,7 @@ namespace Gardavik.Elements.ExternalSystems.CalculationEngines.EpgCalculation.Ep
 			{
 				// Throws if neither wrapped object is set, since the central branch then
 				// dereferences null.
-				EnergyCarrier ec = IsLocalGenerator ? LocalGenerator.GetEnergyCarrierLocalDevice() : CentralGenerator.GetEnergyCarrier();
-				return ec;
+				return IsLocalGenerator ? LocalGenerator.GetEnergyCarrierLocalDevice() : CentralGenerator.GetEnergyCarrier();
 			}
 		}
 
@@ -88,8 +87,7 @@ namespace Gardavik.Elements.ExternalSystems.CalculationEngines.EpgCalculation.Ep
 		{
 			get
 			{
-				var power = (PowerInKiloWatt)0;
-				return power;
+				return (PowerInKiloWatt)0;
 			}
 		}
 

@@ -228,8 +228,7 @@ namespace Gardavik.Elements.ExternalSystems.CalculationEngines.EpgCalculation.Ep
 
         public override string ToString() {
             // Zone names are appended with no separator between the quoted names.
-            string result = ParentSystem.Zones.Aggregate(new StringBuilder("Verwarmingsafgiftesysteem voor zones "), (current, zone) => current.Append('\'').Append(zone).Append('\''), current => current.ToString());
-            return result;
+            return ParentSystem.Zones.Aggregate(new StringBuilder("Verwarmingsafgiftesysteem voor zones "), (current, zone) => current.Append('\'').Append(zone).Append('\''), current => current.ToString());
         }
     }
 }

@@ -30,15 +30,13 @@ namespace Gardavik.Elements.ExternalSystems.CalculationEngines.EpgCalculation.Ep
 			get {
 				// Area is the panel geometry area times the panel count, for example 1.6 per panel
 				// and 10 panels give 16.0.
-				var result = (double) PvSystem.PvPanel.Data.Geometry.Area*PvSystem.NumPvPanels;
-				return result;
+				return (double) PvSystem.PvPanel.Data.Geometry.Area*PvSystem.NumPvPanels;
 			}
 		}
 
 		public override string ToString() {
 			string pvPanelString = PvSystem != null && PvSystem.PvPanel != null ? @PvSystem.PvPanel.ToString() : string.Empty;
-			string result = string.Format("PV-systeem, gekoppeld aan {0}", pvPanelString);
-			return result;
+			return string.Format("PV-systeem, gekoppeld aan {0}", pvPanelString);
 		}
 	}
 }

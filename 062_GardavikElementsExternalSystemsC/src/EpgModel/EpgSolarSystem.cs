@@ -1237,8 +1237,7 @@ namespace Gardavik.Elements.ExternalSystems.CalculationEngines.EpgCalculation.Ep
             // The separator is added only when both a heating and a DHW system are connected. With
             // neither connected, the text ends after "gekoppeld aan ".
             string and = (HeatingGeneration != null && DhwGeneration != null) ? " en " : string.Empty;
-            string result = string.Format("Zonne-energiesysteem, gekoppeld aan {0}{1}{2}", heating, and, dhw);
-            return result;
+            return string.Format("Zonne-energiesysteem, gekoppeld aan {0}{1}{2}", heating, and, dhw);
         }
     }
 }
