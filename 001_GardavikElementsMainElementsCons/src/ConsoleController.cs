@@ -115,7 +115,7 @@ namespace Gardavik.Elements.Main.ElementsConsole
             {
                 // Exit code 1 matches ExitCode.Failed. Exiting in finally means the process ends
                 // whether or not reporting succeeded.
-                Environment.Exit(1);
+                Environment.Exit((int)ExitCode.Failed);
             }
         }
 
@@ -149,7 +149,7 @@ namespace Gardavik.Elements.Main.ElementsConsole
             finally
             {
                 // Ends the process with code 1 even when the runtime would otherwise keep running.
-                Environment.Exit(1);
+                Environment.Exit((int)ExitCode.Failed);
             }
         }
 

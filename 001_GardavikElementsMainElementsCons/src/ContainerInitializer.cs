@@ -34,7 +34,7 @@ namespace Gardavik.Elements.Main.ElementsConsole
             // everything else.
             ConsoleController.ShowException(exception);
             // Initialization failure is fatal, with exit code 1 (Failed).
-            System.Environment.Exit(1);
+            System.Environment.Exit((int)ExitCode.Failed);
         }
 
         /// <inheritdoc />
