@@ -481,9 +481,9 @@ namespace Gardavik.Elements.ExternalSystems.AutoCad
         /// Handles update progress
         /// </summary>
         public event EventHandler<ProgressEventArgs> UpdateProgress;
-        private void DoUpdateProgress(string s, int p)
+        private void DoUpdateProgress(string caption, int percentage)
         {
-            OnUpdateProgress(new ProgressEventArgs(s, p));
+            OnUpdateProgress(new ProgressEventArgs(caption, percentage));
         }
 
         /// <summary>

@@ -237,9 +237,9 @@ namespace Gardavik.Elements.ExternalSystems.AutoCad
 
 		public event EventHandler<ProgressEventArgs> UpdateProgress;
 
-		private void DoUpdateProgress(string s, int p)
+		private void DoUpdateProgress(string caption, int percentage)
 		{
-			OnUpdateProgress(new ProgressEventArgs(s,p));
+			OnUpdateProgress(new ProgressEventArgs(caption,percentage));
 		}
 
 		protected virtual void OnUpdateProgress(ProgressEventArgs e)
