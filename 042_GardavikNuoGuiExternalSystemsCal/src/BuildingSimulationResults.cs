@@ -45,7 +45,7 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.BuildingSimulation
 
             // After loading, the object reports version 2, so it is written back in the current
             // layout.
-            _version = 2;
+            _version = LatestVersion;
         }
 
         private void ConvertFromVersionOneToLatestVersion(SerializationInfo info)

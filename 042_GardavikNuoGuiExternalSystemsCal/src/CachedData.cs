@@ -39,7 +39,7 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.BuildingSimulation
             {
                 LoadLatestVersion(info);
             }
-            _version = 2;
+            _version = LatestVersion;
         }
 
         /// <summary>

@@ -186,7 +186,7 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.BuildingSimulation
             // The version number written here must match the newest LoadFieldsOfVersion method;
             // raising it without adding a matching load step and convert method leaves readers of
             // the new number without a path to restore the fields.
-            info.AddValue("_version", 5);
+            info.AddValue("_version", LatestVersion);
 
             // The hourly dictionary is written first; the cached minimum and maximum times hold
             // entries taken from these hourly results.

@@ -50,7 +50,7 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.BuildingSimulation
 
             // Reset so a loaded object always reports the current layout, whatever version it came
             // from.
-            _version = 2;
+            _version = LatestVersion;
         }
 
         private void ConvertFromVersionOneToLatestVersion(SerializationInfo info)
@@ -75,7 +75,7 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.BuildingSimulation
         {
             // The version is always written as 2, so reading this data back takes the
             // LoadLatestVersion path.
-            info.AddValue("_version", 2);
+            info.AddValue("_version", LatestVersion);
 
             info.AddBackingFieldValue(nameof(_value), _value);
         }

@@ -60,7 +60,7 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.BuildingSimulation
       }
 
       // After loading, the instance counts as the latest version whatever the stream held.
-      _version = 2;
+      _version = LatestVersion;
     }
 
     private void ConvertFromVersionOneToLatestVersion(SerializationInfo info)
@@ -158,7 +158,7 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.BuildingSimulation
         LoadLatestVersion(info);
       }
 
-      _version = 2;
+      _version = LatestVersion;
     }
 
     private void ConvertFromVersionOneToLatestVersion(SerializationInfo info)
@@ -251,7 +251,7 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.BuildingSimulation
         LoadLatestVersion(info);
       }
 
-      _version = 2;
+      _version = LatestVersion;
     }
 
     private void ConvertFromVersionOneToLatestVersion(SerializationInfo info)
@@ -344,7 +344,7 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.BuildingSimulation
         LoadLatestVersion(info);
       }
 
-      _version = 2;
+      _version = LatestVersion;
     }
 
     private void ConvertFromVersionOneToLatestVersion(SerializationInfo info)
@@ -437,7 +437,7 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.BuildingSimulation
         LoadLatestVersion(info);
       }
 
-      _version = 2;
+      _version = LatestVersion;
     }
 
     private void ConvertFromVersionOneToLatestVersion(SerializationInfo info)
@@ -530,7 +530,7 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.BuildingSimulation
         LoadLatestVersion(info);
       }
 
-      _version = 2;
+      _version = LatestVersion;
     }
 
     private void ConvertFromVersionOneToLatestVersion(SerializationInfo info)

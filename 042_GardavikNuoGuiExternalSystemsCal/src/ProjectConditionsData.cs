@@ -480,7 +480,7 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.BuildingSimulation
 			{
 				LoadLatestVersion(info);
 			}
-			_version = 1;
+			_version = LatestVersion;
 		}
 
 		/// <summary>
@@ -516,7 +516,7 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.BuildingSimulation
 		/// </summary>
 		public virtual void GetObjectData(SerializationInfo info, StreamingContext context)
 		{
-			info.AddValue("_version", 1);
+			info.AddValue("_version", LatestVersion);
 			info.AddBackingFieldValue("_climateFileDescription", _climateFileDescription);
 			info.AddBackingFieldValue("_climateStartDate", _climateStartDate);
 			info.AddBackingFieldValue("_climateEndDate", _climateEndDate);

@@ -40,7 +40,7 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.BuildingSimulation
 			{
 				LoadLatestVersion(info);
 			}
-			_version = 2;
+			_version = LatestVersion;
 		}
 
 		/// <summary>
@@ -69,7 +69,7 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.BuildingSimulation
 		{
 			// Always writes version 2 names, so a loaded version 1 object is saved in the new
 			// format.
-			info.AddValue("_version", 2);
+			info.AddValue("_version", LatestVersion);
 			info.AddBackingFieldValue("_time", _time);
 			info.AddBackingFieldValue("_data", _data);
 		}

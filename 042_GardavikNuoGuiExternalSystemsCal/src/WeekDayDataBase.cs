@@ -484,7 +484,7 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.BuildingSimulation
                 LoadLatestVersion(info);
             }
             //In case of deserialization of a previous version
-            _version = 1;
+            _version = LatestVersion;
         }
 
         /// <summary>
