@@ -217,8 +217,7 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.GeometryExportCalcu
                 }
             }
 
-            var nbelm = cnt + cntSurSur + cntNoCalcRooms + cntSurNoCalc;
-            return nbelm;
+            return cnt + cntSurSur + cntNoCalcRooms + cntSurNoCalc;
         }
 
 

@@ -32,8 +32,7 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.HeatLossCalculation
             var building = GetBuilding(ctx);
             // Only rooms that have been calculated for this module are listed. With no building,
             // the list is empty rather than null.
-            var rooms = building == null ? Array.Empty<RoomBase>() : from RoomBase x in building.GetDataContainers() where x.CalculatedResolved((Gardavik.Plugin.Framework.ModuleBase)module) select x;
-            return rooms;
+            return building == null ? Array.Empty<RoomBase>() : from RoomBase x in building.GetDataContainers() where x.CalculatedResolved((Gardavik.Plugin.Framework.ModuleBase)module) select x;
           });
       var envelopeBuildingPartsClusterDefinition = new EnvelopeBuildingPartRepeatClusterDefinition(module, ctx =>
       {
@@ -51,8 +50,7 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.HeatLossCalculation
       var roomResults = new RoomRepeatClusterDefinition2023(module, ctx =>
         {
           var building = GetBuilding(ctx);
-          var rooms = building == null ? Array.Empty<RoomBase>() : from RoomBase x in building.GetDataContainers() where x.CalculatedResolved((Gardavik.Plugin.Framework.ModuleBase)module) select x;
-          return rooms;
+          return building == null ? Array.Empty<RoomBase>() : from RoomBase x in building.GetDataContainers() where x.CalculatedResolved((Gardavik.Plugin.Framework.ModuleBase)module) select x;
         }
       );
 

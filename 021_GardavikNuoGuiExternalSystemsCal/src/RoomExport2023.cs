@@ -835,8 +835,7 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.HeatLossCalculation
         private GroupBase GetBuildingGroup(RoomBase room)
         {
             var roomData = room.GetAspectData<NativeRoomData>(_calculationProcess);
-            var buildingGroup = roomData.GetParentGroup(_buildingGroupDefinitionId);
-            return buildingGroup;
+            return roomData.GetParentGroup(_buildingGroupDefinitionId);
         }
 
         private static int GetPersonDensityUnit(PersonDensityUnit personDensityUnit)
@@ -863,8 +862,7 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.HeatLossCalculation
 #pragma warning disable 618
             designTemperature = _roomData.GetDesignTemperature(CalculationModuleType.HeatLoss, SeasonType.Winter, TimeOfDayType.Day);
 #pragma warning restore 618
-            var hasUserDefinedTemperature = !_roomDesignConditions.DesignTemperaturesWinter.HasDefaultTemperature;
-            return hasUserDefinedTemperature;
+            return !_roomDesignConditions.DesignTemperaturesWinter.HasDefaultTemperature;
         }
 
         /// <summary>
@@ -875,8 +873,7 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.HeatLossCalculation
         {
             var otherDesignParameters = _roomDesignConditions.OtherDesignParameters;
             personalInfluenceTemperatureRise = (double)otherDesignParameters.PersonalInfluenceTemperatureRise;
-            var hasPersonalInfluenceTemperature = otherDesignParameters.HasPersonalInfluence;
-            return hasPersonalInfluenceTemperature;
+            return otherDesignParameters.HasPersonalInfluence;
         }
 
         /// <summary>

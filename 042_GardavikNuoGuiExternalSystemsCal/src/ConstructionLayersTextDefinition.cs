@@ -98,8 +98,7 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.BuildingSimulation
         /// </summary>
         public override object GetData(DataContainerContext dataContainerContext)
         {
-            ConstructionResults results = dataContainerContext.GetLastDataContainer<ConstructionBase>().GetResultData<ConstructionResults>(dataContainerContext.CalculationProcess);
-            return results;
+            return dataContainerContext.GetLastDataContainer<ConstructionBase>().GetResultData<ConstructionResults>(dataContainerContext.CalculationProcess);
         }
     }
 }

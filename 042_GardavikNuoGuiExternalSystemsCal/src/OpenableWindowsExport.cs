@@ -176,8 +176,7 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.BuildingSimulation
             var closedByGeneralRestrictionsDay = openableWindowsControl.ClosedByGeneralRestrictionsDay;
             var closedByGeneralRestrictionsNight = openableWindowsControl.ClosedByGeneralRestrictionsNight;
             // The windows count as always closed only when they are blocked both day and night.
-            var alwaysClosedByGeneralRestrictionsImplicit = closedByGeneralRestrictionsDay && closedByGeneralRestrictionsNight;
-            return alwaysClosedByGeneralRestrictionsImplicit;
+            return closedByGeneralRestrictionsDay && closedByGeneralRestrictionsNight;
         }
 
         /// <summary>

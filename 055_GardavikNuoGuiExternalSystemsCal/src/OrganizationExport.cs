@@ -326,8 +326,7 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.CoolingNeedCalculat
         {
             // For example, 0.2 persons per m² over 50 m² gives 10 persons. No lower bound is
             // checked here.
-            var personsCount = _roomData.GetInternalHeatGainArea() * personPerArea;
-            return personsCount;
+            return _roomData.GetInternalHeatGainArea() * personPerArea;
         }
 
         private static int GetActivityType(MetValue activityValue)

@@ -528,8 +528,7 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.FinancialCalculatio
 			// A cost is multiplied by the surface when its unit flag is true, otherwise it is
 			// taken as a flat amount. Each overload below passes the comparison with its own unit
 			// enum as that flag.
-			double totalCost = cost * (perSurface ? surface : 1);
-			return totalCost;
+			return cost * (perSurface ? surface : 1);
 		}
 
 		private static double GetTotalCost(IhgInvestmentCost costObject, double surface)
