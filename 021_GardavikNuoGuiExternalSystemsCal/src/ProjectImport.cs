@@ -1371,7 +1371,7 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.HeatLossCalculation
         private void ImportBuildingPart(XNode buildingPartElement, RoomBase room)
         {
             // A missing number becomes 0, and it is then looked up like any other number.
-            int number = (int)(buildingPartElement.GetNullableInt("./Number") ?? 0);
+            int number = buildingPartElement.GetNullableInt("./Number") ?? 0;
             var buildingPart = _uniqueNumbers.GetBuildingPart(number, out bool isFrameBuildingPart);
 
             // Results are gathered per building part across all rooms, because one part can border

@@ -41,7 +41,7 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.HeatLossCalculation
         /// </summary>
         private static bool RoomsInBuildingClusterDefinitionIsVisible(DataContainerContext dataContainerContext)
         {
-            return ((ProjectBase)dataContainerContext.Path.OfType<ProjectBase>().Single()).GetAspectData<NativeProjectData>(dataContainerContext.CalculationProcess).Settings.HeatLossCalculationSettings
+            return dataContainerContext.Path.OfType<ProjectBase>().Single().GetAspectData<NativeProjectData>(dataContainerContext.CalculationProcess).Settings.HeatLossCalculationSettings
                        .CalculationDetail == HeatLossCalculationDetail.EnvelopeLevel;
         }
     }

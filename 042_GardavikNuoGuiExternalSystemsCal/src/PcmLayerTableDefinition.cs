@@ -39,7 +39,7 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.BuildingSimulation
     /// </summary>
     private static IEnumerable<ConstructionLayerBase> PcmLayersFunc(DataContainerContext dataContainerContext)
     {
-      var construction = dataContainerContext.GetLastDataContainer<ConstructionBase>() as ConstructionBase;
+      var construction = dataContainerContext.GetLastDataContainer<ConstructionBase>();
       if (construction == null || !construction.TryGetLayers(out IEnumerable<ConstructionLayerBase> layers))
       {
         return Array.Empty<ConstructionLayerBase>();

@@ -74,9 +74,9 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.BuildingSimulation
 
         public override object GetData(DataContainerContext dataContainerContext)
         {
-            // The cast assumes the context always ends in a room; a non-room container fails the
-            // cast here.
-            var room = (RoomBase)dataContainerContext.GetLastDataContainer<RoomBase>();
+            // This assumes the context always ends in a room; for a non-room container room is
+            // null and the next line throws.
+            var room = dataContainerContext.GetLastDataContainer<RoomBase>();
             var roomResults = room.GetResultData<RoomResults>(dataContainerContext.CalculationProcess);
             // Formats are set only when results exist; without them null is returned and no
             // formats are filled.
