@@ -518,55 +518,55 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.HeatLossCalculation
 
 		private static int GetHeatRecoveryType(HeatRecoveryType heatRecoveryType)
 		{
-			int foo;
+			int nativeValue;
 			switch (heatRecoveryType)
 			{
 				case HeatRecoveryType.RotatingHeatExchanger:
 				case HeatRecoveryType.EnthalpyHeatExchanger:
-					foo = 1;
+					nativeValue = 1;
 					break;
 				case HeatRecoveryType.CrossFlowHeatExchanger:
 				case HeatRecoveryType.PlateHeatExchanger:
 				case HeatRecoveryType.TubeHeatExchanger:
-					foo = 2;
+					nativeValue = 2;
 					break;
 				case HeatRecoveryType.CounterFlowHeatExchangerAluminium:
 				case HeatRecoveryType.CounterFlowHeatExchangerPlastic:
-					foo = 3;
+					nativeValue = 3;
 					break;
 				case HeatRecoveryType.TwinCoilHeatExchanger:
 				case HeatRecoveryType.HeatPipe:
 				case HeatRecoveryType.HeatPump:
-					foo = 4;
+					nativeValue = 4;
 					break;
 				default:
 					throw new ArgumentOutOfRangeException(nameof(heatRecoveryType));
 			}
 
-			return foo;
+			return nativeValue;
 		}
 
 		private static int GetFrostProtectionType(FrostProtectionType frostProtectionType)
 		{
-			int foo;
+			int nativeValue;
 			switch (frostProtectionType)
 			{
 				case FrostProtectionType.None:
-					foo = 0;
+					nativeValue = 0;
 					break;
 				case FrostProtectionType.FanSpeedReduction:
-					foo = 1;
+					nativeValue = 1;
 					break;
 				case FrostProtectionType.OutsideAirPreheating:
 				case FrostProtectionType.OutsideAirPreheatingByRecirculation:
 				case FrostProtectionType.MixingWithIndoorAir:
-					foo = 2;
+					nativeValue = 2;
 					break;
 				default:
 					throw new ArgumentOutOfRangeException(nameof(frostProtectionType), frostProtectionType, null);
 			}
 
-			return foo;
+			return nativeValue;
 		}
 		private void AddEquivalenceVentilation(XElement element)
 		{
@@ -780,194 +780,194 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.HeatLossCalculation
 
 		private static int GetMethodReheatFactor(ReheatTypeMethod2017 reheatType)
 		{
-			int foo;
+			int nativeValue;
 			switch (reheatType)
 			{
 				case ReheatTypeMethod2017.UserDefined:
-					foo = 0;
+					nativeValue = 0;
 					break;
 				case ReheatTypeMethod2017.WizardNonResidentialBuilding:
-					foo = 1;
+					nativeValue = 1;
 					break;
 				case ReheatTypeMethod2017.WizardResidentialBuilding:
-					foo = 2;
+					nativeValue = 2;
 					break;
 				default:
 					throw new ArgumentOutOfRangeException(nameof(reheatType), reheatType, null);
 			}
 
-			return foo;
+			return nativeValue;
 		}
 
 		private static int GetNightSetbackTypeResidential(NightSetbackTypeResidential nightSetbackType)
 		{
-			int foo;
+			int nativeValue;
 			switch (nightSetbackType)
 			{
 				case NightSetbackTypeResidential.OneKelvin:
-					foo = 1;
+					nativeValue = 1;
 					break;
 				case NightSetbackTypeResidential.OneAndAHalfKelvin:
-					foo = 2;
+					nativeValue = 2;
 					break;
 				case NightSetbackTypeResidential.TwoKelvin:
-					foo = 3;
+					nativeValue = 3;
 					break;
 				case NightSetbackTypeResidential.TwoAndAHalfKelvin:
-					foo = 4;
+					nativeValue = 4;
 					break;
 				case NightSetbackTypeResidential.ThreeKelvin:
-					foo = 5;
+					nativeValue = 5;
 					break;
 				default:
 					throw new ArgumentOutOfRangeException(nameof(nightSetbackType), nightSetbackType, null);
 			}
 
-			return foo;
+			return nativeValue;
 		}
 
 		private static int GetReheatTimeTypeResidential(ReheatTimeTypeResidential reheatTimeType)
 		{
-			int foo;
+			int nativeValue;
 			switch (reheatTimeType)
 			{
 				case ReheatTimeTypeResidential.HalfHour:
-					foo = 1;
+					nativeValue = 1;
 					break;
 				case ReheatTimeTypeResidential.OneHour:
-					foo = 2;
+					nativeValue = 2;
 					break;
 				case ReheatTimeTypeResidential.TwoHours:
-					foo = 3;
+					nativeValue = 3;
 					break;
 				case ReheatTimeTypeResidential.ThreeHours:
-					foo = 4;
+					nativeValue = 4;
 					break;
 				case ReheatTimeTypeResidential.FourHours:
-					foo = 5;
+					nativeValue = 5;
 					break;
 				default:
 					throw new ArgumentOutOfRangeException(nameof(reheatTimeType), reheatTimeType, null);
 			}
 
-			return foo;
+			return nativeValue;
 		}
 
 		private static int GetCoolingType(ReheatCoolingType coolingType)
 		{
-			int foo;
+			int nativeValue;
 			switch (coolingType)
 			{
 				case ReheatCoolingType.FreeCooling:
-					foo = 2;
+					nativeValue = 2;
 					break;
 				case ReheatCoolingType.LimitedCooling:
-					foo = 1;
+					nativeValue = 1;
 					break;
 				default:
 					throw new ArgumentOutOfRangeException(nameof(coolingType), coolingType, null);
 			}
 
-			return foo;
+			return nativeValue;
 		}
 
 		private static int GetReheatTimeTypeNonResidentialFree(ReheatTimeTypeNonResidentialFree reheatTimeType)
 		{
-			int foo;
+			int nativeValue;
 			switch (reheatTimeType)
 			{
 				case ReheatTimeTypeNonResidentialFree.HalfHour:
-					foo = 1;
+					nativeValue = 1;
 					break;
 				case ReheatTimeTypeNonResidentialFree.OneHour:
-					foo = 2;
+					nativeValue = 2;
 					break;
 				case ReheatTimeTypeNonResidentialFree.TwoHours:
-					foo = 3;
+					nativeValue = 3;
 					break;
 				case ReheatTimeTypeNonResidentialFree.ThreeHours:
-					foo = 4;
+					nativeValue = 4;
 					break;
 				case ReheatTimeTypeNonResidentialFree.FourHours:
-					foo = 5;
+					nativeValue = 5;
 					break;
 				case ReheatTimeTypeNonResidentialFree.SixHours:
-					foo = 6;
+					nativeValue = 6;
 					break;
 				case ReheatTimeTypeNonResidentialFree.TwelveHours:
-					foo = 7;
+					nativeValue = 7;
 					break;
 				default:
 					throw new ArgumentOutOfRangeException(nameof(reheatTimeType), reheatTimeType, null);
 			}
 
-			return foo;
+			return nativeValue;
 		}
 
 		private static int GetNightSetbackTypeNonResidentialFree(NightSetbackTypeNonResidentialFree nightSetbackType)
 		{
-			int foo;
+			int nativeValue;
 			switch (nightSetbackType)
 			{
 				case NightSetbackTypeNonResidentialFree.EightHours:
-					foo = 1;
+					nativeValue = 1;
 					break;
 				case NightSetbackTypeNonResidentialFree.FourteenHours:
-					foo = 2;
+					nativeValue = 2;
 					break;
 				case NightSetbackTypeNonResidentialFree.SixtyTwoHours:
-					foo = 3;
+					nativeValue = 3;
 					break;
 				default:
 					throw new ArgumentOutOfRangeException(nameof(nightSetbackType), nightSetbackType, null);
 			}
 
-			return foo;
+			return nativeValue;
 		}
 
 		private static int GetAirChangeType(AirChangeType airChangeType)
 		{
-			int foo;
+			int nativeValue;
 			switch (airChangeType)
 			{
 				case AirChangeType.Low:
-					foo = 1;
+					nativeValue = 1;
 					break;
 				case AirChangeType.High:
-					foo = 2;
+					nativeValue = 2;
 					break;
 				default:
 					throw new ArgumentOutOfRangeException(nameof(airChangeType), airChangeType, null);
 			}
 
-			return foo;
+			return nativeValue;
 		}
 
 		private static int GetNightSetbackTypeNonResidentialLimited(NightSetbackTypeNonResidentialLimited nightSetbackType)
 		{
-			int foo;
+			int nativeValue;
 			switch (nightSetbackType)
 			{
 				case NightSetbackTypeNonResidentialLimited.OneKelvin:
-					foo = 1;
+					nativeValue = 1;
 					break;
 				case NightSetbackTypeNonResidentialLimited.TwoKelvin:
-					foo = 2;
+					nativeValue = 2;
 					break;
 				case NightSetbackTypeNonResidentialLimited.ThreeKelvin:
-					foo = 3;
+					nativeValue = 3;
 					break;
 				case NightSetbackTypeNonResidentialLimited.FourKelvin:
-					foo = 4;
+					nativeValue = 4;
 					break;
 				case NightSetbackTypeNonResidentialLimited.FiveKelvin:
-					foo = 5;
+					nativeValue = 5;
 					break;
 				default:
 					throw new ArgumentOutOfRangeException(nameof(nightSetbackType), nightSetbackType, null);
 			}
 
-			return foo;
+			return nativeValue;
 		}
 
 		/// <summary>
@@ -985,22 +985,22 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.HeatLossCalculation
 		/// </summary>
 		private static int GetResidentialPosition(ResidentialPosition residentialPosition)
 		{
-			int foo;
+			int nativeValue;
 			switch (residentialPosition)
 			{
 				case ResidentialPosition.InBetweenPosition:
 				case ResidentialPosition.CornerPosition:
-					foo = 2;
+					nativeValue = 2;
 					break;
 				case ResidentialPosition.InBetweenPositionOnTopFloor:
 				case ResidentialPosition.CornerPositionOnTopFloor:
-					foo = 4;
+					nativeValue = 4;
 					break;
 				default:
 					throw new ArgumentOutOfRangeException(nameof(residentialPosition), residentialPosition, null);
 			}
 
-			return foo;
+			return nativeValue;
 		}
 
 		/// <summary>
@@ -1269,12 +1269,12 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.HeatLossCalculation
 		/// </summary>
 		private int GetHeatingSystem()
 		{
-			int foo = 1;
+			int nativeValue = 1;
 
 			var heatingDevices = _emission.EmissionDevices.Where(dev => dev.IsHeatingDevice).ToArray();
 			if (heatingDevices.Any())
 			{
-				foo = GetLocalHeatingSystem(heatingDevices);
+				nativeValue = GetLocalHeatingSystem(heatingDevices);
 			}
 			else if (_emission.HasMechanicalAirSupply)
 			{
@@ -1287,11 +1287,11 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.HeatLossCalculation
 				// Retrieve the heating appliance from the AHU: the "Heating coil" value
 				if (ahu.Data.HasHeatingCoil)
 				{
-					foo = 19;
+					nativeValue = 19;
 				}
 			}
 
-			return foo;
+			return nativeValue;
 		}
 
 		/// <summary>
@@ -1595,17 +1595,17 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.HeatLossCalculation
 		/// </summary>
 		private static int GetLocalHeatingSystemHeatingAndCoolingSeparated(EmissionDevice device)
 		{
-			int foo;
+			int nativeValue;
 			switch (device.SubtypeHeatingAndCoolingSeparated)
 			{
-				case EmissionDeviceTypeHeatingAndCoolingSeparated.FourPipeClimateCeiling: foo = 18; break;
+				case EmissionDeviceTypeHeatingAndCoolingSeparated.FourPipeClimateCeiling: nativeValue = 18; break;
 				case EmissionDeviceTypeHeatingAndCoolingSeparated.FourPipeFancoilUnit:
-				case EmissionDeviceTypeHeatingAndCoolingSeparated.FourPipeInductionUnit: foo = device.IsLowTemperature ? 5 : 4; break;
+				case EmissionDeviceTypeHeatingAndCoolingSeparated.FourPipeInductionUnit: nativeValue = device.IsLowTemperature ? 5 : 4; break;
 				default:
 					throw new InvalidOperationException(string.Format(System.Globalization.CultureInfo.CurrentCulture, Resources.Exception_UnhandledValueFormat, device.SubtypeHeatingAndCoolingSeparated));
 			}
 
-			return foo;
+			return nativeValue;
 		}
 
 		/// <summary>
@@ -1614,149 +1614,149 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.HeatLossCalculation
 		/// </summary>
 		private static int GetLocalHeatingSystemHeatingAndCoolingCombined(EmissionDevice device)
 		{
-			int foo;
+			int nativeValue;
 			switch (device.SubtypeHeatingAndCoolingCombined)
 			{
-				case EmissionDeviceTypeHeatingAndCoolingCombined.HeatedAndChilledCeiling: foo = 22; break;
+				case EmissionDeviceTypeHeatingAndCoolingCombined.HeatedAndChilledCeiling: nativeValue = 22; break;
 				case EmissionDeviceTypeHeatingAndCoolingCombined.ThermalActiveCeiling:
-				case EmissionDeviceTypeHeatingAndCoolingCombined.ThermalActiveFloor: foo = 10; break;
-				case EmissionDeviceTypeHeatingAndCoolingCombined.TwoPipeInductionUnit: foo = device.IsLowTemperature ? 5 : 4; break;
+				case EmissionDeviceTypeHeatingAndCoolingCombined.ThermalActiveFloor: nativeValue = 10; break;
+				case EmissionDeviceTypeHeatingAndCoolingCombined.TwoPipeInductionUnit: nativeValue = device.IsLowTemperature ? 5 : 4; break;
 				case EmissionDeviceTypeHeatingAndCoolingCombined.SingleSplitUnit:
-				case EmissionDeviceTypeHeatingAndCoolingCombined.MultiSplitUnit: foo = 5; break;
+				case EmissionDeviceTypeHeatingAndCoolingCombined.MultiSplitUnit: nativeValue = 5; break;
 				default:
 					throw new InvalidOperationException(string.Format(System.Globalization.CultureInfo.CurrentCulture, Resources.Exception_UnhandledValueFormat, device.SubtypeHeatingAndCoolingCombined));
 			}
 
-			return foo;
+			return nativeValue;
 		}
 
 		private static int GetDetailedIndustryFunction(DetailedIndustryFunction detailedIndustryFunction)
 		{
-			int foo;
+			int nativeValue;
 			switch (detailedIndustryFunction)
 			{
 				case DetailedIndustryFunction.OtherSpace:
-				case DetailedIndustryFunction.PollutingActivities: foo = 1; break; // Besturing gebouwinstallatie (=HVA) is algemeen (Industrie)
+				case DetailedIndustryFunction.PollutingActivities: nativeValue = 1; break; // Besturing gebouwinstallatie (=HVA) is algemeen (Industrie)
 				default:
 					throw new ArgumentOutOfRangeException(nameof(detailedIndustryFunction), detailedIndustryFunction, CalculationEngines.HeatLossCalculation.Properties.Resources.ArgumentOutOfRangeException_UnhandledValue);
 			}
 
-			return foo;
+			return nativeValue;
 		}
 
 		private static int GetDetailedSportsFunction(DetailedSportsFunction detailedSportsFunction)
 		{
-			int foo;
+			int nativeValue;
 			switch (detailedSportsFunction)
 			{
-				case DetailedSportsFunction.SportsPractice: foo = 8; break;
-				case DetailedSportsFunction.SportsPracticeModeratelyHeated: foo = 8; break;
+				case DetailedSportsFunction.SportsPractice: nativeValue = 8; break;
+				case DetailedSportsFunction.SportsPracticeModeratelyHeated: nativeValue = 8; break;
 				case DetailedSportsFunction.OtherSpace:
-				case DetailedSportsFunction.PollutingActivities: foo = 1; break; // Besturing gebouwinstallatie (=HVA) is algemeen (overig)
+				case DetailedSportsFunction.PollutingActivities: nativeValue = 1; break; // Besturing gebouwinstallatie (=HVA) is algemeen (overig)
 				default:
 					throw new ArgumentOutOfRangeException(nameof(detailedSportsFunction), detailedSportsFunction, CalculationEngines.HeatLossCalculation.Properties.Resources.ArgumentOutOfRangeException_UnhandledValue);
 			}
 
-			return foo;
+			return nativeValue;
 		}
 
 		private static int GetDetailedEducationFunction(DetailedEducationFunction detailedEducationFunction)
 		{
-			int foo;
+			int nativeValue;
 			switch (detailedEducationFunction)
 			{
 				case DetailedEducationFunction.OtherSpace:
-				case DetailedEducationFunction.PollutingActivities: foo = 1; break; // Besturing gebouwinstallatie (=HVA) is algemeen (Onderwijsfunctie)
+				case DetailedEducationFunction.PollutingActivities: nativeValue = 1; break; // Besturing gebouwinstallatie (=HVA) is algemeen (Onderwijsfunctie)
 				default:
 					throw new ArgumentOutOfRangeException(nameof(detailedEducationFunction), detailedEducationFunction, CalculationEngines.HeatLossCalculation.Properties.Resources.ArgumentOutOfRangeException_UnhandledValue);
 			}
 
-			return foo;
+			return nativeValue;
 		}
 
 		private static int GetDetailedTemporaryAccommodationFunction(DetailedTemporaryAccommodationFunction detailedTemporaryAccommodationFunction)
 		{
-			int foo;
+			int nativeValue;
 			switch (detailedTemporaryAccommodationFunction)
 			{
-				case DetailedTemporaryAccommodationFunction.InTemporaryAccommodationBuilding: foo = 10; break; // Besturing gebouwinstallatie (=HVA) is afgestemd op hotelfunctie
-				case DetailedTemporaryAccommodationFunction.NotInTemporaryAccommodationBuilding: foo = 11; break; // Besturing gebouwinstallatie (=HVA) is afgestemd op logiesfunctie
+				case DetailedTemporaryAccommodationFunction.InTemporaryAccommodationBuilding: nativeValue = 10; break; // Besturing gebouwinstallatie (=HVA) is afgestemd op hotelfunctie
+				case DetailedTemporaryAccommodationFunction.NotInTemporaryAccommodationBuilding: nativeValue = 11; break; // Besturing gebouwinstallatie (=HVA) is afgestemd op logiesfunctie
 				default:
 					throw new ArgumentOutOfRangeException(nameof(detailedTemporaryAccommodationFunction), detailedTemporaryAccommodationFunction, CalculationEngines.HeatLossCalculation.Properties.Resources.ArgumentOutOfRangeException_UnhandledValue);
 			}
 
-			return foo;
+			return nativeValue;
 		}
 
 		private static int GetDetailedHealthCareFunction(DetailedHealthCareFunction detailedHealthCareFunction)
 		{
-			int foo;
+			int nativeValue;
 			switch (detailedHealthCareFunction)
 			{
 				case DetailedHealthCareFunction.OtherSpace:
-				case DetailedHealthCareFunction.Visit: foo = 6; break; // Besturing gebouwinstallatie (=HVA) is afgestemd op Gezondheidszorgfunctie
-				case DetailedHealthCareFunction.BedriddenPatients: foo = 7; break; // Besturing gebouwinstallatie (=HVA) is afgestemd op Gezondheidszorgfunctie, Continuïteitszorgafdeling
-				case DetailedHealthCareFunction.PollutingActivities: foo = 1; break; // Besturing gebouwinstallatie (=HVA) is algemeen (overig)
+				case DetailedHealthCareFunction.Visit: nativeValue = 6; break; // Besturing gebouwinstallatie (=HVA) is afgestemd op Gezondheidszorgfunctie
+				case DetailedHealthCareFunction.BedriddenPatients: nativeValue = 7; break; // Besturing gebouwinstallatie (=HVA) is afgestemd op Gezondheidszorgfunctie, Continuïteitszorgafdeling
+				case DetailedHealthCareFunction.PollutingActivities: nativeValue = 1; break; // Besturing gebouwinstallatie (=HVA) is algemeen (overig)
 				default:
 					throw new ArgumentOutOfRangeException(nameof(detailedHealthCareFunction), detailedHealthCareFunction, CalculationEngines.HeatLossCalculation.Properties.Resources.ArgumentOutOfRangeException_UnhandledValue);
 			}
 
-			return foo;
+			return nativeValue;
 		}
 
 		private static int GetDetailedDetentionFunction(DetailedDetentionFunction detailedDetentionFunction)
 		{
-			int foo;
+			int nativeValue;
 			switch (detailedDetentionFunction)
 			{
 				case DetailedDetentionFunction.DayNightAccommodationWithToilet:
-				case DetailedDetentionFunction.DayNightAccommodationWithoutToilet: foo = 13; break;
+				case DetailedDetentionFunction.DayNightAccommodationWithoutToilet: nativeValue = 13; break;
 				case DetailedDetentionFunction.NonDayNightAccommodationWithToilet:
-				case DetailedDetentionFunction.NonDayNightAccommodationWithoutToilet: foo = 15; break;
-				case DetailedDetentionFunction.Visit: foo = 4; break;
+				case DetailedDetentionFunction.NonDayNightAccommodationWithoutToilet: nativeValue = 15; break;
+				case DetailedDetentionFunction.Visit: nativeValue = 4; break;
 				case DetailedDetentionFunction.OtherSpace:
-				case DetailedDetentionFunction.PollutingActivities: foo = 1; break; // Besturing gebouwinstallatie (=HVA) is algemeen (overig)
+				case DetailedDetentionFunction.PollutingActivities: nativeValue = 1; break; // Besturing gebouwinstallatie (=HVA) is algemeen (overig)
 				default:
 					throw new ArgumentOutOfRangeException(nameof(detailedDetentionFunction), detailedDetentionFunction, CalculationEngines.HeatLossCalculation.Properties.Resources.ArgumentOutOfRangeException_UnhandledValue);
 			}
 
-			return foo;
+			return nativeValue;
 		}
 
 		private static int GetDetailedAssemblyFunction(DetailedAssemblyFunction detailedAssemblyFunction)
 		{
-			int foo;
+			int nativeValue;
 			switch (detailedAssemblyFunction)
 			{
-				case DetailedAssemblyFunction.WatchingSports: foo = 3; break;
-				case DetailedAssemblyFunction.AlcoholUse: foo = 4; break;
+				case DetailedAssemblyFunction.WatchingSports: nativeValue = 3; break;
+				case DetailedAssemblyFunction.AlcoholUse: nativeValue = 4; break;
 				case DetailedAssemblyFunction.OtherSpace:
-				case DetailedAssemblyFunction.PollutingActivities: foo = 1; break; // Besturing gebouwinstallatie (=HVA) is algemeen (overig)
-				case DetailedAssemblyFunction.ChildCare: foo = 2; break;
+				case DetailedAssemblyFunction.PollutingActivities: nativeValue = 1; break; // Besturing gebouwinstallatie (=HVA) is algemeen (overig)
+				case DetailedAssemblyFunction.ChildCare: nativeValue = 2; break;
 				default:
 					throw new ArgumentOutOfRangeException(nameof(detailedAssemblyFunction), detailedAssemblyFunction, Resources.ArgumentOutOfRangeException_UnhandledValue);
 			}
 
-			return foo;
+			return nativeValue;
 		}
 
 		private static int GetDetailedRetailFunction(DetailedRetailFunction detailedRetailFunction)
 		{
-			int foo;
+			int nativeValue;
 			switch (detailedRetailFunction)
 			{
 				case DetailedRetailFunction.SpaceForShoppingPublic:
-					foo = 9;
+					nativeValue = 9;
 					break; // Besturing gebouwinstallatie (=HVA) is afgestemd op detailhandelfunctie
 				case DetailedRetailFunction.OtherSpace:
 				case DetailedRetailFunction.PollutingActivities:
-					foo = 1;
+					nativeValue = 1;
 					break; // Besturing gebouwinstallatie (=HVA) is algemeen (overig)
 				default:
 					throw new ArgumentOutOfRangeException(nameof(detailedRetailFunction), detailedRetailFunction, CalculationEngines.HeatLossCalculation.Properties.Resources.ArgumentOutOfRangeException_UnhandledValue);
 			}
 
-			return foo;
+			return nativeValue;
 		}
 
 		/// <summary>

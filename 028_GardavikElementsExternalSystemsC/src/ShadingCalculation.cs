@@ -123,10 +123,10 @@ namespace Gardavik.Elements.ExternalSystems.CalculationEngines.ShadingCalculatio
         /// </summary>
         private bool CalculateDirectAndDiffuseShading(Calculator calculator)
         {
-            bool result0;
-            string message0;
-            bool result1;
-            string message1;
+            bool directResult;
+            string directMessage;
+            bool diffuseResult;
+            string diffuseMessage;
             bool result;
 
             try
@@ -138,27 +138,27 @@ namespace Gardavik.Elements.ExternalSystems.CalculationEngines.ShadingCalculatio
                 _calculationProgress.ReportProgress(0.0, string.Join(" ",
                     Resources.ShadingCalculation_ProgressUpdate_Begin,
                     Resources.ShadingCalculation));
-                (result0, message0) = calculator.direct();
+                (directResult, directMessage) = calculator.direct();
 
                 _calculationProgress.ReportProgress(0.5, string.Join(" ",
                     Resources.ShadingCalculation_ProgressUpdate_End,
                     Resources.ShadingCalculation_ProgressUpdate_DirectShading,
-                    " result=", result0, " msg=", message0));
+                    " result=", directResult, " msg=", directMessage));
 
                 // Diffuse shading is skipped when direct shading failed, so a failed direct pass
                 // always yields false.
-                if (!result0 ||
+                if (!directResult ||
                     _cancelationToken.IsCancelationPending())
                 {
                     return false;
                 }
 
-                (result1, message1) = calculator.diffuse();
+                (diffuseResult, diffuseMessage) = calculator.diffuse();
                 _calculationProgress.ReportProgress(0.5, string.Join(" ",
                     Resources.ShadingCalculation_ProgressUpdate_End,
                     Resources.ShadingCalculation_ProgressUpdate_DiffuseShading,
-                    " result=", result1, " msg=", message1));
-                result = result1;
+                    " result=", diffuseResult, " msg=", diffuseMessage));
+                result = diffuseResult;
             }
             catch
             {

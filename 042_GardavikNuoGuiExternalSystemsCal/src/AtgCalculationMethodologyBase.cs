@@ -103,19 +103,19 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.BuildingSimulation
         {
             // The upper-bound pass also supplies the count of hours that have a running mean, and
             // that count becomes the denominator for both bounds.
-            var x1 = NumberOfHoursOutsideClass(roomResults, centralSystemResults, AtgTemperatureClassTypePairs[temperatureClassTypePairIndex, 0], classType, countedHours, 
+            var upperBound = NumberOfHoursOutsideClass(roomResults, centralSystemResults, AtgTemperatureClassTypePairs[temperatureClassTypePairIndex, 0], classType, countedHours, 
                 forComfortTemperature);
-            var noHoursOutsideUpperBound = x1.outsideHours;
+            var noHoursOutsideUpperBound = upperBound.outsideHours;
 
             // With no usable hours the lower-bound pass is skipped, which avoids dividing by zero.
-            if (0 < x1.countedHours)
+            if (0 < upperBound.countedHours)
             {
                 var noHoursOutsideLowerBound = NumberOfHoursOutsideClass(roomResults, centralSystemResults, AtgTemperatureClassTypePairs[temperatureClassTypePairIndex, 1], classType, countedHours,
                     forComfortTemperature).outsideHours;
                 var totalOutsideHours = noHoursOutsideUpperBound + noHoursOutsideLowerBound;
                 // For example, 30 hours over plus 14 under out of 880 counted hours gives 44 / 880
                 // × 100 = 5.0 %.
-                var percentage = (double)totalOutsideHours / x1.countedHours * 100;
+                var percentage = (double)totalOutsideHours / upperBound.countedHours * 100;
 
                 return (noHoursOutsideUpperBound, noHoursOutsideLowerBound, totalOutsideHours, percentage, Complies(percentage));
             }
@@ -138,7 +138,7 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.BuildingSimulation
             )
         {
             var noOfHoursOutside = 0;
-            var countedHourss = 0;
+            var noOfCountedHours = 0;
 
             // If either result set is null, both counts stay 0, so the caller returns the all-null
             // tuple.
@@ -157,7 +157,7 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.BuildingSimulation
                     if (centralSystemresult.Value.RunningMeanOutsideAirTemperature.HasValue)
                     {
 
-                        countedHourss++;
+                        noOfCountedHours++;
                         // The explicit cast throws if the chosen temperature is null for an hour
                         // that is being counted.
                         double temperature = (double)(forComfortTemperature ? roomResult.Value.ComfortTemperature : roomResult.Value.IndoorAirTemperature);
@@ -186,7 +186,7 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.BuildingSimulation
 
             }
 
-            return (noOfHoursOutside, countedHourss);
+            return (noOfHoursOutside, noOfCountedHours);
         }
     }
 }

@@ -167,16 +167,16 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.BuildingSimulation
             var wtc = distributionSystem.Data.GetActualTemperatureCurve(timeOfDayType);
             // Each curve point takes two slots, outside temperature then water temperature, so an
             // empty point list gives a zero-length array rather than null.
-            var temp = new double[2 * wtc.SortedWaterTemperatureCurvePoints.Count];
+            var temperatures = new double[2 * wtc.SortedWaterTemperatureCurvePoints.Count];
             var index = -1;
             foreach (var wtcp in wtc.SortedWaterTemperatureCurvePoints)
             {
                 // The ++index pre-increment starts at -1 so the first point lands in slot 0; pairs
                 // stay interleaved as TALO, TINLO in sorted point order.
-                temp[++index] = (double)wtcp.OutsideTemperature;
-                temp[++index] = (double)wtcp.WaterTemperature;
+                temperatures[++index] = (double)wtcp.OutsideTemperature;
+                temperatures[++index] = (double)wtcp.WaterTemperature;
             }
-            return temp;
+            return temperatures;
         }
     }
 }
