@@ -258,9 +258,9 @@ namespace Gardavik.NuoGui.Views.GuiCentralLibraries
                 {
                     ModelManager.OpenCentralLibrary();
                 }
-                catch (DiagnosticException sex)
+                catch (DiagnosticException diagnosticException)
                 {
-                    Logger.NotifyUser(sex);
+                    Logger.NotifyUser(diagnosticException);
                     // Close is requested from within OnLoad. OnClosing then finds no central
                     // library and lets the close go through without a prompt.
                     this.Close();

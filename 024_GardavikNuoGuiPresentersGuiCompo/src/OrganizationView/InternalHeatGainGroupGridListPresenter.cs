@@ -148,9 +148,9 @@ namespace Gardavik.NuoGui.Presenters.GuiComponents.OrganizationView
                 // being iterated.
                 var ihg = View.GetSelectedItems().ToList();
                 var organizationIhg = View.OrganizationIhg;
-                foreach (var beamingSource in ihg)
+                foreach (var internalHeatGainGroup in ihg)
                 {
-                    organizationIhg.Groups.Remove(beamingSource);
+                    organizationIhg.Groups.Remove(internalHeatGainGroup);
                 }
 
                 _undoRedoArea.Commit();
