@@ -49,9 +49,9 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.HeatLossCalculation
             // definition.
             CouplingSpecification = CouplingSpecificationFactory.CreateCouplingSpecification(envelopeBuildingPartGroupDefinition);
 
-            // Despite the variable name, the layer orders its items horizontally; the items appear
-            // in the order they are added below.
-            var verticalCluster = new ClusterLayer(ClusterLayerOrdering.Column);
+            // The layer stacks its items vertically; the items appear in the order they are added
+            // below.
+            var verticalCluster = new ClusterLayer(ClusterLayerOrdering.Row);
             ClusterItem = verticalCluster;
 
             // Only the conditions list is shared through the module; the other lists are new

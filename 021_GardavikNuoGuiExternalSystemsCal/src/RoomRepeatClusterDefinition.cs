@@ -57,7 +57,7 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.HeatLossCalculation
 
             // The order of the items sets the vertical order in each room's section: room values,
             // then building parts, then ventilation loss, then reheat.
-            var clusterLayer = new ClusterLayer(ClusterLayerOrdering.Column);
+            var clusterLayer = new ClusterLayer(ClusterLayerOrdering.Row);
             clusterLayer.Items.Add(new ClusterContent(roomValueListDefinition));
             clusterLayer.Items.Add(new ClusterContent(buildingPartRepeatCluster));
             clusterLayer.Items.Add(new ClusterContent(spaceVentilationLoss));

@@ -56,7 +56,7 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.HeatLossCalculation
                 });
 
             //Grouping all the different tables toghether
-            var clusterLayer = new ClusterLayer(ClusterLayerOrdering.Column);
+            var clusterLayer = new ClusterLayer(ClusterLayerOrdering.Row);
 
             // Items are stacked in the order they are added, so the required power list appears
             // above the rooms.
