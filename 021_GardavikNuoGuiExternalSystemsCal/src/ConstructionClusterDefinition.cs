@@ -58,8 +58,8 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.HeatLossCalculation
         public override string Caption => Resources.HeatLossCalculation_ConstructionCluster;
 
         /// <summary>
-        /// Only ArchitecturalOpening counts as transparent; every other construction type goes to
-        /// the opaque table.
+        /// Only the window construction type counts as transparent; every other construction type
+        /// goes to the opaque table.
         /// </summary>
         internal static bool ConstructionIsTransparent(
             ConstructionBase constructionBase)

@@ -94,7 +94,7 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.HeatLossCalculation
 
         /// <summary>
         /// Single() throws unless the context path holds exactly one ProjectBase. The section
-        /// appears only when the calculation detail is Simplified.
+        /// appears only when the calculation detail is room level.
         /// </summary>
         private static bool RoomRepeatClusterDefinitionIsVisible(DataContainerContext dataContainerContext)
         {
