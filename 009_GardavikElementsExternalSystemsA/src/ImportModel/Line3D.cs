@@ -15,7 +15,6 @@ namespace Gardavik.Elements.ExternalSystems.AutoCad.ImportModel
         /// </summary>
         private const double DeltaTolerance = 1e-6;
 
-        private HashCode _hashCode;
         private Vector3D _v1;
         private Vector3D _v2;
         private Vector3D _direction; // Support vector direction.
@@ -159,6 +158,7 @@ namespace Gardavik.Elements.ExternalSystems.AutoCad.ImportModel
         /// <returns></returns>
         public static bool operator ==(Line3D l1, Line3D l2)
         {
+            if (ReferenceEquals(l1, null) || ReferenceEquals(l2, null)) return ReferenceEquals(l1, l2);
             // Lines are equal regardless of end point order, so A-B equals B-A; point equality is
             // whatever Vector3D's operator decides, which may be tolerance based.
             return (l1.V1 == l2.V1 && l1.V2 == l2.V2 ||
@@ -462,10 +462,9 @@ namespace Gardavik.Elements.ExternalSystems.AutoCad.ImportModel
         /// <returns></returns>
         public override int GetHashCode()
         {
-            // Each instance gets its own lazily created HashCode, so the hash does not follow ==
-            // and equal lines can hash differently in dictionaries.
-            if (_hashCode == null) _hashCode = new HashCode();
-            return _hashCode.GetHashCode();
+            // == is tolerance based, so no hash of the end points keeps equal lines on equal
+            // codes; all lines share one code and hashed collections decide by Equals.
+            return 0;
         }
 
         /// <summary>

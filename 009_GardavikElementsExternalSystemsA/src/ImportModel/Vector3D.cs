@@ -12,7 +12,6 @@ namespace Gardavik.Elements.ExternalSystems.AutoCad.ImportModel
 
         // Constants
         private const string NORMALIZE_0 = "Can not normalize a vector when it's length is zero";
-        private HashCode hashCode;
         private double x;
         private double y;
         private double z;
@@ -110,10 +109,11 @@ namespace Gardavik.Elements.ExternalSystems.AutoCad.ImportModel
         /// <summary>
         /// Approximate equality: the squared distance plus the squared precision must stay below
         /// the squared larger tolerance. With tolerance 0.001 and precision 0.0001, points match
-        /// when they are less than about 0.000995 apart. A null operand throws.
+        /// when they are less than about 0.000995 apart. A null operand equals only null.
         /// </summary>
         public static bool operator ==(Vector3D v1, Vector3D v2)
         {
+            if (ReferenceEquals(v1, null) || ReferenceEquals(v2, null)) return ReferenceEquals(v1, v2);
             double tolerance = BiggestTolerance(v1, v2);
             Vector3D diff = v2 - v1;
             // Adding precision² slightly shrinks the match radius, so vectors exactly one
@@ -386,17 +386,12 @@ namespace Gardavik.Elements.ExternalSystems.AutoCad.ImportModel
         }
 
         /// <summary>
-        /// Each instance hashes to its own random value, while Equals uses tolerance. Two equal
-        /// vectors usually get different hash codes, so hashed collections will not treat them as
-        /// the same key.
+        /// Equals uses tolerance, so no hash of the coordinates keeps equal vectors on equal codes;
+        /// all vectors share one code and hashed collections decide by Equals.
         /// </summary>
         public override int GetHashCode()
         {
-            if (hashCode == null)
-            {
-                hashCode = new HashCode();
-            }
-            return hashCode.GetHashCode();
+            return 0;
         }
 
         /// <summary>
