@@ -38,7 +38,6 @@ namespace Gardavik.Elements.ExternalSystems.Shared3D
 
     #region Fields
 
-    private HashCode _hashCode;
     private Vector3D _v1;
 		private Vector3D _v2;
     private Vector3D _direction;
@@ -354,10 +353,9 @@ namespace Gardavik.Elements.ExternalSystems.Shared3D
 
     public override int GetHashCode()
     {
-      if (_hashCode is null)
-        _hashCode = new HashCode();
-
-      return _hashCode.GetHashCode();
+      // == is tolerance based, so no hash of the end points keeps equal lines on equal codes;
+      // all lines share one code and hashed collections decide by Equals.
+      return 0;
     }
 
     public override bool Equals(object other)

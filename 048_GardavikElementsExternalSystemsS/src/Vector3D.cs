@@ -19,7 +19,6 @@ namespace Gardavik.Elements.ExternalSystems.Shared3D
 		/// </summary>
 		private const double IsUnitVectorTolerance = 0.000001;
 
-		private HashCode hashCode;
 		private double x;
 		private double y;
 		private double z;
@@ -434,14 +433,9 @@ namespace Gardavik.Elements.ExternalSystems.Shared3D
 		 */
 		public override int GetHashCode()
 		{
-			// The hash value comes from a HashCode object created on first use and kept for the
-			// life of the instance, not from X, Y or Z. It does not change when the coordinates
-			// change.
-			if (hashCode == null)
-			{
-				hashCode = new HashCode();
-			}
-			return hashCode.GetHashCode();
+			// == is tolerance based, so no hash of X, Y or Z keeps equal vectors on equal codes;
+			// all vectors share one code and hashed collections decide by Equals.
+			return 0;
 		}
 
 

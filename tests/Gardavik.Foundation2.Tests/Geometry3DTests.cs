@@ -67,6 +67,15 @@ namespace Gardavik.Foundation2.Tests
         }
 
         [Fact]
+        public void EqualVectorsAndLinesMatchInHashedCollections()
+        {
+            var v = new Vector3D(1, 2, 3);
+            Assert.True(new System.Collections.Generic.HashSet<Vector3D> { v }.Contains(v.Clone()));
+            var line = new Line3D(new Vector3D(0, 0, 0), new Vector3D(4, 0, 0));
+            Assert.True(new System.Collections.Generic.HashSet<Line3D> { line }.Contains(line.Clone()));
+        }
+
+        [Fact]
         public void ParallelVectorsMakeNoAngle()
         {
             Assert.Equal(0.0, new Vector3D(0, 3, 4).AngleInDegrees(new Vector3D(0, 6, 8)), 6);
