@@ -26,6 +26,12 @@ namespace Gardavik.Elements.ExternalSystems.IFC.Import
 			this.BIMMessage = new BIMMessage { Id = id, Message = messagetxt };
         }
 
+        protected BIMException(SerializationInfo info, StreamingContext context)
+            : base(info, context)
+        {
+            this.BIMMessage = (BIMMessage)info.GetValue("BIMMessage", typeof(BIMMessage));
+        }
+
         #endregion Construction and destruction.
 
         #region Public methods and properties.
@@ -44,8 +50,8 @@ namespace Gardavik.Elements.ExternalSystems.IFC.Import
 	    ///<exception cref="T:System.ArgumentNullException">The <paramref name="info" /> parameter is a null reference (Nothing in Visual Basic).</exception>
         public override void GetObjectData(SerializationInfo info, StreamingContext context)
         {
-            // The base data must be written first; the BIMMessage entry is added on top, and a
-            // deserialization constructor would have to read it back under the same key.
+            // The base data must be written first; the BIMMessage entry is added on top, and the
+            // deserialization constructor reads it back under the same key.
             base.GetObjectData(info, context);
             // BIMMessage must itself be serializable for this to succeed, since it is stored as an
             // object value.

@@ -1,4 +1,5 @@
 using System;
+using System.Runtime.Serialization;
 
 namespace Gardavik.Elements.ExternalSystems.IFC.Import
 {
@@ -20,6 +21,10 @@ namespace Gardavik.Elements.ExternalSystems.IFC.Import
         /// <param name="message">The message to be shown.</param>
         public BIMFormatException(string message) :
             base(BIMMessage.IdString.BIM305, message)
+        { }
+
+        protected BIMFormatException(SerializationInfo info, StreamingContext context) :
+            base(info, context)
         { }
     }
 }

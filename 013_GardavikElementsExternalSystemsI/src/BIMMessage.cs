@@ -15,6 +15,7 @@ namespace Gardavik.Elements.ExternalSystems.IFC.Import
     /// - Message for logging in for instance CAPER or other or to log file
     /// - a string for external logging that can be read by for instance COMBI
     /// </summary>
+	[Serializable]
 	public class BIMMessage
 	{
 	    /// <summary>
