@@ -214,7 +214,7 @@ namespace Gardavik.NuoGui.DataAccess.Helpers.Properties {
 		}
 		
 		/// <summary>
-		///   Sucht eine lokalisierte Zeichenfolge, die This project requires to be updated from version {0} to version {1}, this tool is limited to updating Firebird databases. Please us NuoGui to update the schema version {2}. ähnelt.
+		///   Sucht eine lokalisierte Zeichenfolge, die This project requires to be updated from version {0} to version {1}. ähnelt.
 		/// </summary>
 		internal static string ProjectUpgradeException_VersionsMessageFormat {
 			get {
