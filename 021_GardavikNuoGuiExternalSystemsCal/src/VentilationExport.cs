@@ -135,14 +135,14 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.HeatLossCalculation
             {
                 var buildingPartData = _buildingPart.GetAspectData<NativeBuildingPartData>(_calculationProcess);
 
-                var flowRateValue = buildingPartData.DetermineNetSupplyFlowRate(_room, CalculationModuleType.ThermalLoad, TimeOfDayType.Day);
+                var flowRateValue = buildingPartData.DetermineNetSupplyFlowRate(_room, CalculationModuleType.HeatLoss, TimeOfDayType.Day);
 
                 // Note: the flow rate for a building part is set as an absolute value in the export (without direction of the flow). The direction of the flow is defined by origin (e.g. outside or another room).
 
                 if (flowRateValue != null)
                 {
                     // The vent system supply flow is always > 0. The boundary condition imposes the direction of the flow.
-                    var inlet = (AirFlowRateInMeter3PerHour)_roomData.ConvertAirFlowRateToMeter3PerHour(CalculationModuleType.ThermalLoad, flowRateValue);
+                    var inlet = (AirFlowRateInMeter3PerHour)_roomData.ConvertAirFlowRateToMeter3PerHour(CalculationModuleType.HeatLoss, flowRateValue);
 
                     // Zero or negative supply counts as no ventilation for this part, so nothing
                     // is exported instead of writing a zero flow.
@@ -251,7 +251,7 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.HeatLossCalculation
         {
             VentilationBalanceFlows actualFlows;
 
-            if (!_roomData.TryDetermineActualFlowRatesVentilation(CalculationModuleType.ThermalLoad, TimeOfDayType.Day, out actualFlows))
+            if (!_roomData.TryDetermineActualFlowRatesVentilation(CalculationModuleType.HeatLoss, TimeOfDayType.Day, out actualFlows))
             {
                 // These zero values are placeholders required for the out parameters. The caller
                 // throws when this method returns false.
@@ -266,16 +266,16 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.HeatLossCalculation
             switch (ventilationSystemType)
             {
                 case VentilationSystemType.A:
-                    // Natural systems export the natural supply flow with origin 1.
+                case VentilationSystemType.C:
+                    // Natural and exhaust-only systems export the natural supply flow with origin 1.
                     flowRate = actualFlows.SupplyFlowRateNatural;
                     unit = GetFlowRateUnit(FlowRateUnit.Meter3PerHour);
                     origin = 1;
                     break;
 
-                case VentilationSystemType.C:
                 case VentilationSystemType.D:
                 case VentilationSystemType.B:
-                    // Mechanical and exhaust-only systems export the mechanical supply flow with
+                    // Systems with mechanical supply export the mechanical supply flow with
                     // origin 2.
                     flowRate = actualFlows.SupplyFlowRateMechanical;
                     unit = GetFlowRateUnit(FlowRateUnit.Meter3PerHour);

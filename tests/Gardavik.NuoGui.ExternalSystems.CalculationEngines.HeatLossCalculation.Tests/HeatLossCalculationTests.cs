@@ -2,12 +2,15 @@ using System;
 using System.Collections.Specialized;
 using System.IO;
 using System.Linq;
+using System.Xml.Linq;
 using Gardavik.Elements.Common;
 using Gardavik.Elements.Config;
 using Gardavik.Elements.Diagnostics;
 using Gardavik.Elements.PluginHost;
 using Gardavik.NuoGui.DomainModel.ProjectModel;
 using Gardavik.NuoGui.DomainModel.ProjectModel.ArchitecturalModel;
+using Gardavik.NuoGui.DomainModel.ProjectModel.EmissionModel;
+using Gardavik.NuoGui.DomainModel.ProjectModel.VentilationModel;
 using Gardavik.NuoGui.DomainModel.QuantityTypeModel;
 using log4net.Appender;
 using Xunit;
@@ -77,6 +80,31 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.HeatLossCalculation
                 Assert.Equal(transmission, (double)results.HeatLossTransmission, 6);
                 Assert.Equal(ventilation, (double)results.HeatLossVentilation, 6);
                 Assert.Equal(transmission + ventilation, (double)results.HeatLossTotal, 6);
+            }
+        }
+
+        [Fact]
+        public void AnExhaustOnlyRoomExportsItsUserDefinedSupplyAsNaturalAirFromOutside()
+        {
+            var module = new HeatLossCalculationModule();
+            using (var program = new OpenProject(Opaque(ConstructionType.Floor), Opaque(ConstructionType.FlatRoof), Opaque(ConstructionType.Wall), module))
+            {
+                Run(module, program, room =>
+                {
+                    // The project's AHU, as a new one, extracts only: system C.
+                    Assert.Equal(VentilationSystemType.C, room.GetActualEmission(program.Version.CurrentVariant).VentilationSystemType);
+                    var ventilation = room.GetActualVentilation(program.Version.CurrentVariant).Ventilation;
+                    ventilation.SupplySource = VentilationSupplySource.UserDefined;
+                    ventilation.SpecifiesSupplyFlow = true;
+                    ventilation.FlowRatesHeatLoss.TypeForHeatLoss = VentilationAmountTypeHeatLoss.UserDefined;
+                    ventilation.FlowRatesHeatLoss.FlowRate = new AirFlowRate(100, FlowRateUnit.Meter3PerHour);
+                });
+
+                var input = XDocument.Load(Path.Combine(((HeatLossCalculationDefinition)module.CalculationDefinition).MappingDirPath, "HeatLossInput.xml"));
+                var supply = input.Descendants("Ventilation").Single();
+                // The 100 m3/h enters naturally from outside (origin 1), not as mechanical supply (origin 2).
+                Assert.Equal(100, (double)supply.Element("FlowRate"), 6);
+                Assert.Equal(1, (int)supply.Element("Origin"));
             }
         }
 
