@@ -361,8 +361,8 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.HeatLossCalculation
 
             GetAggregatedRoomGeometryData(out var hasSingleOutsideWall);
 
-            // An explicit single or multiple facade setting overrides the geometry. Only
-            // MultipleFacades leaves the value derived from the room geometry in place.
+            // An explicit single or opposite facades setting overrides the geometry. Only
+            // AccordingToGeometry leaves the value derived from the room geometry in place.
             if (_buildingDesignConditions.FacadeDistributionType != FacadeDistributionType.AccordingToGeometry)
             {
                 hasSingleOutsideWall = _buildingDesignConditions.FacadeDistributionType == FacadeDistributionType.SingleFacade;

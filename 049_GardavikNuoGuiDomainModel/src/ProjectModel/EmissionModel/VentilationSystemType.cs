@@ -15,12 +15,12 @@ namespace Gardavik.NuoGui.DomainModel.ProjectModel.EmissionModel
         A,
 
         /// <summary>
-        /// B - Natural ventilation with natural supply and mechanical exhaust.
+        /// B - Natural ventilation with mechanical supply and natural exhaust.
         /// </summary>
         B,
 
         /// <summary>
-        /// C - Natural ventilation with mechanical supply and natural exhaust.
+        /// C - Natural ventilation with natural supply and mechanical exhaust.
         /// </summary>
         C,
 
