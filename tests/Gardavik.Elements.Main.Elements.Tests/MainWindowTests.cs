@@ -199,6 +199,31 @@ namespace Gardavik.Elements.Main.Elements.Tests
             }
         }
 
+        /// <summary>
+        /// Start all in Demo, where every calculation stops at the licence check and none runs: the cell shows none under
+        /// way, and a second click starts them again (it cancelled instead, and the cell stayed started).
+        /// </summary>
+        [Fact]
+        public void StartAllWhoseCalculationsAllStopAtTheLicenceCheckIsNotLeftStartedAndStartsAgain()
+        {
+            using (var window = WithNewProject(dialog => false))
+            {
+                var cell = MainWindow.Find<Control>(window.Navigate("Results", "CalculationControlPanel")).First(c => c.GetType().Name == "StartAllCalculationsControlUserControl");
+                var content = (Infragistics.Win.Misc.UltraPanel)MainWindow.Find<Control>(cell).First(c => c.Name == "ultraPanelContent");
+                var starts = 0;
+                window.Resolve<Gardavik.Elements.Common.EventAggregator>().GetEvent<CalculationChangedEvent>().Subscribe(x => starts += x.ChangeState == CalculationChangeState.StartByMaster ? 1 : 0);
+                for (var i = 1; i <= 2; i++)
+                {
+                    typeof(Control).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(cell, new object[] { EventArgs.Empty });
+                    MainWindow.Pump();
+
+                    Assert.Contains(window.Messages, m => m.StartsWith("Calculation is not allowed"));
+                    Assert.NotEqual(Gardavik.NuoGui.Views.GuiComponents.CalculationControlPanel.CalculationControlBase.StartedColor, content.Appearance.BackColor);
+                    Assert.Equal(i, starts);
+                }
+            }
+        }
+
         [Fact]
         public void LoggingInFromTheNoticeIsRefusedAndTheNoticeReturns()
         {

@@ -172,8 +172,8 @@ namespace Gardavik.NuoGui.Presenters.GuiComponents.CalculationControlPanel
         }
 
         /// <summary>
-        /// Called by a child when its calculation ends; the view is reset only once no child is
-        /// still busy and a batch was started by this group.
+        /// Called by a child when its calculation ends, and by this group right after its start; the
+        /// view is reset only once no child is still busy and a batch was started by this group.
         /// </summary>
         internal void TrySetCalculationStateAndTime()
         {
@@ -203,6 +203,9 @@ namespace Gardavik.NuoGui.Presenters.GuiComponents.CalculationControlPanel
                 CreatePersistentFloorPlanImages();
                 StartAllCalculations();
                 View.SetCalculationState(CalculationChangeState.Started);
+                // Children that ended during the start loop, or never started (licence check),
+                // send no later end, so the group resets itself here when none is busy.
+                TrySetCalculationStateAndTime();
             }
             else
             {
