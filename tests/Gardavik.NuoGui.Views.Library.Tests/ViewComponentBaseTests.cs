@@ -30,10 +30,19 @@ namespace Gardavik.NuoGui.Views.Library.Tests
         private sealed class ZoneView : ViewComponentBase
         {
             public readonly UltraTextEditor NameEditor = new UltraTextEditor { Name = "txtName" };
+            /// <summary>Written when the view updates, as the screens set what follows from the values.</summary>
+            public readonly Label Heading = new Label();
 
             public ZoneView()
             {
                 Controls.Add(NameEditor);
+                Controls.Add(Heading);
+            }
+
+            protected override void UpdateControls()
+            {
+                base.UpdateControls();
+                Heading.Text = ((Zone)ViewBindingSource.Current).Name;
             }
 
             protected override void SetBindings()
@@ -57,7 +66,7 @@ namespace Gardavik.NuoGui.Views.Library.Tests
         }
 
         [Fact]
-        public void ViewShowsTheCurrentObjectWritesEditsBackAndRefusesToUpdateWithoutOne()
+        public void ViewShowsTheCurrentObjectWritesEditsBackShowsTheirUndoAndRefusesToUpdateWithoutOne()
         {
             // The services that the program's container initializer registers before any view opens.
             var area = UndoRedoManager.Instance.CurrentArea;
@@ -82,6 +91,10 @@ namespace Gardavik.NuoGui.Views.Library.Tests
 
                     view.NameEditor.Text = "Meeting room";
                     Assert.Equal("Meeting room", zone.Name);
+                    Assert.Equal("Meeting room", view.Heading.Text);
+                    area.Undo();
+                    Assert.Equal("Office", view.NameEditor.Text);
+                    Assert.Equal("Office", view.Heading.Text);
 
                     view.SetSource(null);
                     Assert.False(view.UpdateView());

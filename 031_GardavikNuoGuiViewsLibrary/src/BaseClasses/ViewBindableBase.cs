@@ -223,11 +223,9 @@ namespace Gardavik.NuoGui.Views.Library.BaseClasses
 
         protected virtual void UndoRedoManagerOnCommandDone(object sender, CommandDoneEventArgs e)
         {
-            // Undo commands do not refresh the view here; every other command type does.
-            if (e.CommandType != CommandType.Undo)
-            {
-                UpdateView();
-            }
+            // Every command type refreshes the view, undo and redo included, as the model-change
+            // handler skips their changes.
+            UpdateView();
         }
 
         private void MainViewOnModelChanged(object sender, ModelChangedEventArgs e)
