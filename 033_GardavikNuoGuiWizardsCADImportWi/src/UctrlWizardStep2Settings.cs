@@ -156,10 +156,9 @@ namespace Gardavik.NuoGui.Wizards.CADImport.WizardPages
 
         private void cmbChildBlock_SelectionChanged(object sender, EventArgs e)
         {
-            // SelectedItem is dereferenced without a check, so a selection change that clears the
-            // selection throws here. A DataValue that is not an AcBlock yields null and is stored
-            // as the block.
-            var selectedBlock = ((UltraComboEditor)sender).SelectedItem.DataValue as AcBlock;
+            // A selection change that clears the selection, or a DataValue that is not an AcBlock,
+            // yields null, which is stored as no block.
+            var selectedBlock = ((UltraComboEditor)sender).SelectedItem?.DataValue as AcBlock;
 
             //Set the combo box of the height and offsets to the Attributes of the block
             if (sender == cmbDoorBlock)
@@ -184,13 +183,19 @@ namespace Gardavik.NuoGui.Wizards.CADImport.WizardPages
 
         /// <summary>
         /// Points the height and offset combos at the chosen block's attributes and binds them to
-        /// that block's attribute properties. A null block throws here.
+        /// that block's attribute properties. A null block leaves the combos without items.
         /// </summary>
         private void SetChildComboBindings(UltraComboEditor cmbHeight, UltraComboEditor cmbVerticalOffset, AcBlock block, string blockName)
         {
             //Set the combo box of the height and offsets to the Attributes of the block
             cmbHeight.DataBindings.Clear();
             cmbVerticalOffset.DataBindings.Clear();
+            // Without a block there are no attributes to offer or to bind to.
+            if (block == null)
+            {
+                cmbHeight.DataSource = cmbVerticalOffset.DataSource = null;
+                return;
+            }
             // Each combo gets its own BindingSource over the same list so that the height and
             // offset lists keep separate current positions; a shared source would move both
             // selections together.

@@ -122,6 +122,34 @@ namespace Gardavik.NuoGui.Wizards.Import.Tests
         }
 
         /// <summary>
+        /// door.dxf: house.dxf with a door block ("deur", its height attribute "HOOGTE"), which the settings step chooses.
+        /// Then the door combo's selection is cleared, as the combo clears it when the chosen block leaves its list.
+        /// </summary>
+        [Fact]
+        public void ClearingTheChosenDoorBlockLeavesNoDoorBlockAndNoAttributesToChoose()
+        {
+            const string doorBlock = "  0\nSECTION\n  2\nBLOCKS\n  0\nBLOCK\n  2\ndeur\n  0\nATTDEF\n  2\nHOOGTE\n  0\nENDBLK\n  0\nENDSEC\n";
+            using (var wizard = new WizardCADImportForm(null))
+            {
+                var data = (CADImportData)wizard.WizardDataObject;
+                Run(wizard, () =>
+                {
+                    Find<UctrlWizardStep1SelectFile>(wizard).FileName = Input("door.dxf", doorBlock + File.ReadAllText(Input("house.dxf")));
+                    wizard.ProceedToNextStep();
+                    var settings = Find<UctrlWizardStep2Settings>(wizard);
+                    var combos = settings.Controls.Cast<Control>().SelectMany(c => c.Controls.Cast<Control>()).OfType<Infragistics.Win.UltraWinEditors.UltraComboEditor>().ToDictionary(c => c.Name);
+                    Assert.Equal("deur", ((AcBlock)combos["cmbDoorBlock"].Value).Name);
+                    Assert.Equal("HOOGTE", Assert.Single(combos["cmbDoorHeight"].Items).DisplayText);
+
+                    combos["cmbDoorBlock"].SelectedIndex = -1;
+                    Assert.Null(data.Model.DoorBlock);
+                    Assert.Empty(combos["cmbDoorHeight"].Items);
+                    Assert.Empty(combos["cmbDoorOffset"].Items);
+                });
+            }
+        }
+
+        /// <summary>
         /// Clicks the file step's browse button and answers the file dialog that it opens (Mono's own dialog form) with the file.
         /// </summary>
         private static void Browse(WizardBaseForm wizard, string file)
