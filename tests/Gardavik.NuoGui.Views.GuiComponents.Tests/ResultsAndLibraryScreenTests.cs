@@ -185,6 +185,22 @@ namespace Gardavik.NuoGui.Views.GuiComponents.Tests
             }
         }
 
+        /// <summary>The forms designer (whose process is devenv) makes the screen without the program's services and disposes it.</summary>
+        [Fact]
+        public void TheTemplatesScreenMadeInTheFormsDesignerIsDisposedWithoutItsServices()
+        {
+            var designMode = typeof(OperationInfoBase).GetField("_isInDesignMode", BindingFlags.NonPublic | BindingFlags.Static);
+            designMode.SetValue(null, true);
+            try
+            {
+                new AspectsOperationsUserControl(new UserControlInformation("Organisation", typeof(OrganisationData))).Dispose();
+            }
+            finally
+            {
+                designMode.SetValue(null, null);
+            }
+        }
+
         [Fact]
         public void TheVariantsScreenCopiesTheSelectedVariantRenamesTheCopyInItsNameBoxAndRefusesToDeleteTheCurrentVariant()
         {

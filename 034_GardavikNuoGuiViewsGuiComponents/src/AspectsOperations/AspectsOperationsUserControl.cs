@@ -111,14 +111,18 @@ namespace Gardavik.NuoGui.Views.GuiComponents.AspectsOperations
 		{
 			// Settings are saved first, while tblToolList.Width and ViewState still hold their
 			// values. Listeners are removed before DeInit, because removing the 3D listener goes
-			// through _ocPanel.Presenter.
+			// through _ocPanel.Presenter. In the designer the constructor made no grid and
+			// resolved no settings, so only the components are disposed there.
 			if (disposing)
 			{
-				SaveUserSettings();
-				UnsubscribeToExternalEvents();
-				_ocPanel?.DeInit();
-				(_userControl as ViewBase)?.DeInit();
-				_grdAspects.Dispose();
+				if (!OperationInfoBase.IsInDesignMode)
+				{
+					SaveUserSettings();
+					UnsubscribeToExternalEvents();
+					_ocPanel?.DeInit();
+					(_userControl as ViewBase)?.DeInit();
+					_grdAspects.Dispose();
+				}
 				components?.Dispose();
 			}
 			base.Dispose(disposing);
