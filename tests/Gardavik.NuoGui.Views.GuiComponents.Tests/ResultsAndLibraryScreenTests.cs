@@ -225,6 +225,28 @@ namespace Gardavik.NuoGui.Views.GuiComponents.Tests
         }
 
         /// <summary>
+        /// The surface chart drawn again after a copy of the variant, whose floor is 30 m², was made current sums that
+        /// variant's floor.
+        /// </summary>
+        [Fact]
+        public void TheSurfaceChartDrawnAfterAVariantChangeShowsTheFloorAreaOfTheNewCurrentVariant()
+        {
+            using (var host = new ScreenHost())
+            {
+                var room = House(host);
+                var view = host.Open<ResultsChartsUserControl>();
+                var variants = ServiceLocator.Container.Resolve<Gardavik.Elements.Operations.VariantManager>();
+                var copy = variants.DuplicateVariant(host.Version.CurrentVariant);
+                variants.ChangeCurrentVariant(copy);
+                room.GetBuildingParts().ToList().ForEach(x => x.SetArea(null, AreaType.InternalDimensionsBelowPlenum, (Area)30, copy));
+
+                view.ResultsInfo = new Library.Results.ResultsInfo(Library.Results.ChartType.InputUsageSurface);
+                var chart = (System.Data.DataTable)ScreenHost.Find<Library.Charts.ChartUserControl>(view).Chart.DataSource;
+                Assert.Equal(30.0, chart.Rows[0].ItemArray.OfType<double>().Max());
+            }
+        }
+
+        /// <summary>
         /// A one-room building whose template gives the floor, roof and walls their constructions and whose room is served
         /// by an AHU, with the face areas and volume of its 5 x 4 x 3 m box set on the building parts and the room.
         /// </summary>

@@ -34,10 +34,6 @@ namespace Gardavik.NuoGui.Views.GuiComponents.ResultsView
         {
             InitializeComponent();
 
-            // The variant is read once here, and every sum below uses it rather than the variant
-            // current at redraw time.
-            _variant = ServiceLocator.Container.Resolve<IProjectManager>().CurrentProjectVersion.CurrentVariant;
-
             // REMARK: if you are using a plugin add PluginModuleInfoContainer as parameter of      
             // presenter(its required for OperationMenu)   
 
@@ -93,6 +89,9 @@ namespace Gardavik.NuoGui.Views.GuiComponents.ResultsView
         private void UpdateChart()
         {
             UctrlChart.ChartDisplayType = ChartDisplayType.Bar3D;
+            // The variant is read at each redraw, as the rooms are, so every sum below uses the
+            // variant current at redraw time.
+            _variant = ProjectManager.CurrentProjectVersion.CurrentVariant;
 
             var hasValues = false;
             switch (ChartsInput)
