@@ -112,8 +112,9 @@ namespace Gardavik.Elements.Presenters.Plugin
 					break;
 				case NotifyCollectionChangedAction.Reset:
 					// The active state can no longer be read from the event, so every entry marked
-					// active is cleared before the current set is applied.
-					foreach (var moduleSettings in _moduleSettings.Where(ms => ms.IsActivated))
+					// active whose module is no longer in the set is cleared before the current set is
+					// applied; clearing one that is still in the set would deactivate it in the model.
+					foreach (var moduleSettings in _moduleSettings.Where(ms => ms.IsActivated && _moduleInfoContainer.LicensedAndActiveModules.All(m => m.TypeId != ms.Id)))
 					{
 						SetModuleActivationInView(moduleSettings.Id, false);
 					}
