@@ -30,7 +30,7 @@ namespace Gardavik.Elements.PluginHost.HostPluginModule
     public override Guid TypeId { get; } = new Guid("338A24E3-8379-44F0-A55B-78220B99FB3A");
 
     /// <summary>
-    /// Coupled at building-owner level, so each building's constructions get their own data.
+    /// Coupled to the construction itself, as Init accepts only a Construction container.
     /// </summary>
     public override CouplingSpecification CouplingSpecification { get; } = CouplingSpecificationFactory.CreateCouplingSpecification(CouplingLevel.Construction);
 

@@ -120,7 +120,7 @@ namespace Gardavik.Elements.PluginHost.HostPluginModule
     public override Guid TypeId { get; } = new Guid("DA1DF0C2-FF38-4CD0-9C02-5F4D336AFDA2");
 
     /// <summary>
-    /// Coupled at project-owner level, unlike building data, which is coupled to a building group.
+    /// Coupled to the construction layer itself, as Init accepts only a ConstructionLayer container.
     /// </summary>
     public override CouplingSpecification CouplingSpecification { get; } = CouplingSpecificationFactory.CreateCouplingSpecification(CouplingLevel.ConstructionLayer);
 
