@@ -1520,9 +1520,8 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.BuildingSimulation 
             // The daily averages are computed once, before the loop, so every hour reads the same
             // snapshot.
             var dailyAverageTemperatures = GetDailyAverageOutsideAirTemperatures();
-            // This is carried across loop iterations. Each hour that passes the seven-day check is
-            // assigned the value computed on the previous passing iteration, and then a new value
-            // is computed for the next one.
+            // Each hour that passes the seven-day check is assigned the value computed for its own
+            // day.
             double? runningMeanOverride = null;
             foreach (var result in HourlyResults)
             {
@@ -1542,11 +1541,6 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.BuildingSimulation 
                     dailyAverageTemperatures.ContainsKey(day.AddDays(-5)) && dailyAverageTemperatures.ContainsKey(day.AddDays(-6)) &&
                     dailyAverageTemperatures.ContainsKey(day.AddDays(-7)))
                 {
-                    if (runningMeanOverride != null)
-                    {
-                        result.Value.RunningMeanOutsideAirTemperature = (AirTemperature?)runningMeanOverride;
-                    }
-
                     // The running mean is fed only the seven previous days' averages, newest
                     // first. The current day's average is never passed, so it cannot affect the
                     // value for that day.
@@ -1558,6 +1552,11 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.BuildingSimulation 
                         (double)dailyAverageTemperatures[day.AddDays(-5)],
                         (double)dailyAverageTemperatures[day.AddDays(-6)],
                         (double)dailyAverageTemperatures[day.AddDays(-7)]);
+
+                    if (runningMeanOverride != null)
+                    {
+                        result.Value.RunningMeanOutsideAirTemperature = (AirTemperature?)runningMeanOverride;
+                    }
                 }
             }
         }

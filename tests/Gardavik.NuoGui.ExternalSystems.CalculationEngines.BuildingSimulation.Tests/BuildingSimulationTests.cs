@@ -78,6 +78,21 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.BuildingSimulation.
         }
 
         [Fact]
+        public void EveryHourOfADayWithSevenDaysBeforeItGetsThatDaysRunningMeanOutsideTemperature()
+        {
+            var results = new DetailedCentralSystemResults();
+            // Ten days of hours 1 to 24, at 1 C on the first day, 2 C on the second and so on.
+            for (var hour = 1; hour <= 10 * 24; hour++)
+            {
+                results.HourlyResults.Add(new DateTime(1964, 1, 1).AddHours(hour), new HourlyCentralSystemResults { OutsideAirTemperature = (AirTemperature)((hour - 1) / 24 + 1) });
+            }
+            results.PostProcessResults();
+
+            var days = results.HourlyResults.Where(hour => hour.Key.Day >= 8 && hour.Key.Day <= 10).GroupBy(hour => hour.Key.Date);
+            Assert.All(days, day => Assert.NotNull(Assert.Single(day.Select(hour => hour.Value.RunningMeanOutsideAirTemperature).Distinct())));
+        }
+
+        [Fact]
         public void ADoorCountsByItsOwnAreaInItsWallAndOfAPoorerMakeRunsCoolerThanTheWallOppositeMakingTheRoomRadiationAsymmetric()
         {
             var module = new BuildingSimulationModule();
