@@ -640,8 +640,8 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.BuildingSimulation
 
 		/// <summary>
 		/// Ceiling heating uses the free-standing value even though the cooling and combined
-		/// ceiling types use the in-construction value. Local gas heating is grouped with the built-in
-		/// emitters, while local oil heating is treated as free-standing.
+		/// ceiling types use the in-construction value. Local gas and oil heating are treated as
+		/// free-standing, like the other local heaters.
 		/// </summary>
 		private static double GetInternalHeatExchangeHeating(EmissionDevice device)
 		{
@@ -660,7 +660,6 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.BuildingSimulation
 				case EmissionDeviceTypeHeating.FloorHeatingBelow27:
 				case EmissionDeviceTypeHeating.Radiator:
 				case EmissionDeviceTypeHeating.WallHeating:
-				case EmissionDeviceTypeHeating.LocalGasHeating:
 				case EmissionDeviceTypeHeating.TwoPipeFancoilUnit:
 				case EmissionDeviceTypeHeating.SingleSplitUnit:
 				case EmissionDeviceTypeHeating.MultiSplitUnit:
@@ -668,6 +667,7 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.BuildingSimulation
 					break;
 
 				case EmissionDeviceTypeHeating.LocalInfraredHeatingWall:
+				case EmissionDeviceTypeHeating.LocalGasHeating:
 				case EmissionDeviceTypeHeating.LocalOilHeating:
 				case EmissionDeviceTypeHeating.RadiantHeaterForHighSpaces:
 				case EmissionDeviceTypeHeating.LocalAirHeating:

@@ -316,11 +316,11 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.BuildingSimulation
 		{
 			switch (heatPumpSource)
 			{
-				case HeatPumpSource.OutsideAir:
+				case HeatPumpSource.Ground:
 				case HeatPumpSource.GroundWater:
 				case HeatPumpSource.SurfaceWater: return 3;
-				case HeatPumpSource.ReturnAir: return 1;
-				case HeatPumpSource.Ground: return 2;
+				case HeatPumpSource.OutsideAir: return 1;
+				case HeatPumpSource.ReturnAir: return 2;
 				default:
 					throw new ArgumentOutOfRangeException("heatPumpSource", heatPumpSource, null);
 			}

@@ -88,6 +88,16 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.BuildingSimulation.
         }
 
         [Fact]
+        public void AHeatPumpSourceGetsTheCodeItsLineNames()
+        {
+            var method = typeof(BuildingSimulationModule).Assembly.GetType("Gardavik.NuoGui.ExternalSystems.CalculationEngines.BuildingSimulation.GeneratorsExport")
+                .GetMethod("GetHeatPumpSource", BindingFlags.NonPublic | BindingFlags.Static);
+            // "1=buitenlucht, 2=retourlucht, 3=brine/bodem"
+            var sources = new[] { HeatPumpSource.OutsideAir, HeatPumpSource.ReturnAir, HeatPumpSource.Ground, HeatPumpSource.GroundWater, HeatPumpSource.SurfaceWater };
+            Assert.Equal(new[] { 1, 2, 3, 3, 3 }, sources.Select(source => (int)method.Invoke(null, new object[] { source })));
+        }
+
+        [Fact]
         public void EachDeviceKindGetsTheCodesOfTheEngineDeviceItIs()
         {
             var radiator = Device(EmissionDeviceType.Heating, EmissionDeviceTypeHeating.Radiator);
@@ -96,6 +106,7 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.BuildingSimulation.
             Assert.Equal(6, Call("GetDeviceType", Device(EmissionDeviceType.Heating, EmissionDeviceTypeHeating.FloorHeating)));
             Assert.Equal(6, Call("GetDeviceType", Device(EmissionDeviceType.Heating, EmissionDeviceTypeHeating.WallHeating)));
             Assert.Equal(0.7, Call("GetConvectionFraction", Device(EmissionDeviceType.Heating, EmissionDeviceTypeHeating.LocalInfraredHeatingCeiling)));
+            Assert.Equal(10000.0, Call("GetInternalHeatExchange", Device(EmissionDeviceType.Heating, EmissionDeviceTypeHeating.LocalGasHeating)));
             Assert.Equal(7, Call("GetDeviceType", Device(EmissionDeviceType.Cooling, EmissionDeviceTypeCooling.ChilledCeiling)));
             Assert.Equal(1, Call("GetDeviceType", Device(EmissionDeviceType.Cooling, EmissionDeviceTypeCooling.SingleSplitUnit)));
             Assert.Equal(2, Call("GetDeviceType", Device(EmissionDeviceType.HeatingAndCoolingCombined, EmissionDeviceTypeHeatingAndCoolingCombined.TwoPipeInductionUnit)));
