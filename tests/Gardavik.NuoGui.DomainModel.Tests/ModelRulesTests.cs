@@ -1,4 +1,5 @@
 using System.Linq;
+using Gardavik.NuoGui.DomainModel.Aspects;
 using Gardavik.NuoGui.DomainModel.Library.Attributes;
 using Gardavik.NuoGui.DomainModel.ProjectModel;
 using Gardavik.NuoGui.DomainModel.ProjectModel.ArchitecturalModel;
@@ -101,6 +102,22 @@ namespace Gardavik.NuoGui.DomainModel.Tests
 
                 program.Area.Undo();
                 Assert.Same(template.Data, room.GetActualArchitectural(program.Variant));
+            }
+        }
+
+        [Fact]
+        public void UndoingTheSwitchBackToTheTemplateRestoresTheOwnData()
+        {
+            using (var program = new OpenProject())
+            {
+                var aspect = new VariantAspect<VentilationData>(null, new VentilationTemplate { Data = new VentilationData() });
+                aspect.IsOverridden = true;
+                var own = aspect.Custom;
+                aspect.IsOverridden = false;
+
+                program.Area.Undo();
+
+                Assert.Same(own, aspect.Actual);
             }
         }
     }

@@ -385,11 +385,11 @@ namespace Gardavik.NuoGui.DomainModel.Aspects
 
         public virtual void ApplyState(VariantAspectState<TData> dataState)
         {
-            // Restores in order Custom, Template, IsOverridden; the override setter then
-            // overwrites Custom with a template copy or null.
+            // Restores in order IsOverridden, Custom, Template, so the template copy or null that
+            // the override setter puts in Custom is replaced by the restored data.
+            IsOverridden = dataState.IsOverridden;
             Custom = dataState.CustomData;
             Template = dataState.TemplateData;
-            IsOverridden = dataState.IsOverridden;
         }
 
         public override bool GetRelevancy(string propertyPath)
