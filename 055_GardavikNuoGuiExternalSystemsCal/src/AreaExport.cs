@@ -127,7 +127,8 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.CoolingNeedCalculat
 
 			area.Add(new XElement("Adjacent", adjacentType));
 			// Only some adjacency codes carry extra data: 2 carries a room number, 3 and 6 a
-			// temperature, and 7 the ground data. Codes 1, 4 and 5 carry none.
+			// temperature, 5 the temperature of a room in another building group, and 7 the ground
+			// data. Codes 1 and 4, and 5 for another building, carry none.
 			switch (adjacentType)
 			{
 				case 2:
@@ -135,6 +136,7 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.CoolingNeedCalculat
 					break;
 				case 3:
 				case 6:
+				case 5 when !double.IsNaN(temperatureOnOtherSide):
 					area.Add(new XElement("Temperature", temperatureOnOtherSide));
 					break;
 				case 7:

@@ -113,6 +113,26 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.GeometryAndCooling.
         }
 
         [Fact]
+        public void AWallToARoomOfAnotherBuildingCarriesThatRoomsSummerDesignTemperature()
+        {
+            var module = new CoolingNeedCalculationModule();
+            var wall = Opaque(ConstructionType.Wall);
+            using (var program = new OpenProject(Opaque(ConstructionType.Floor), Opaque(ConstructionType.FlatRoof), wall, module))
+            {
+                var neighbour = program.AddNeighbourInOtherBuilding(program.AddMeasuredBox(5, 4, 3), 5, 4, 3, wall);
+                var summer = neighbour.GetActualRoomRequirements(program.Version.CurrentVariant).Conditions.DesignTemperaturesSummer;
+                summer.HasDefaultTemperature = false;
+                summer.TemperatureDay = (AirTemperature)26;
+                var process = new CalculationProcess(module.CalculationDefinition, program.Version.CurrentVariant, program.Events, program.Version);
+                process.Init();
+                process.StartCalculationAsync().GetAwaiter().GetResult();
+
+                var shared = XDocument.Load(Path.Combine(((CoolingNeedCalculationDefinition)module.CalculationDefinition).MappingDirPath, "CoolingNeedInput.xml")).Descendants("Area").Single(a => (int)a.Element("Adjacent") == 5);
+                Assert.Equal(26, (double?)shared.Element("Temperature"));
+            }
+        }
+
+        [Fact]
         public void TheRoomsPermittedTemperatureRiseLowersItsPeakLoadByTheHeatThatNoLongerFlowsIn()
         {
             var module = new CoolingNeedCalculationModule();
