@@ -109,11 +109,11 @@ namespace Gardavik.Elements.ExternalSystems.CalculationEngines.EpgCalculation {
         ));
 
       // Add xml element VentilationSystem.BenuttingVentilatie.
-      var usesMaximumPurgeCapacityForCoolingNeed = ventilationData.UsesMaximumPurgeCapacityForCoolingNeed;
+      var usesMaximumSystemCapacityForCoolingNeed = ventilationData.UsesMaximumSystemCapacityForCoolingNeed;
 
       ventilationSystemSection.Add(new XElement(
         "BenuttingVentilatie",
-        usesMaximumPurgeCapacityForCoolingNeed ? 1 : 0
+        usesMaximumSystemCapacityForCoolingNeed ? 1 : 0
         ));
 
       // Add xml element VentilationSystem.SpuiVoorziening.
@@ -132,8 +132,7 @@ namespace Gardavik.Elements.ExternalSystems.CalculationEngines.EpgCalculation {
 
       // Add xml element VentilationSystem.BenuttingSpuiVentilatie.
       if(IsResidential || (IsNonResidential && purgeVentilationProvision != PurgeVentilationProvision.None)) {
-        // This reads the same cooling-need flag as BenuttingVentilatie, so both elements always
-        // hold the same value.
+        // This reads the purge capacity flag; BenuttingVentilatie reads the system capacity flag.
         var usesMaximumPurgeCapacityForNeedingToBePurged = ventilationData.UsesMaximumPurgeCapacityForCoolingNeed;
         ventilationSystemSection.Add(new XElement(
           "BenuttingSpuiVentilatie",

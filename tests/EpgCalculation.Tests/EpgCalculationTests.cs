@@ -96,6 +96,22 @@ namespace EpgCalculation.Tests
         }
 
         [Fact]
+        public void TheSystemCapacitySettingForCoolingReachesTheEngineApartFromThePurgeCapacitySetting()
+        {
+            using (var program = new OpenProject())
+            {
+                AddHeatedRoom(program);
+                program.Building.Rooms.Single().GetActualVentilation(program.Version.CurrentVariant).Ventilation.UsesMaximumSystemCapacityForCoolingNeed = false;
+                var calculation = new Calculation(program.Version, "nl-NL");
+
+                Assert.True(Run(calculation).HasSucceeded);
+                // The purge capacity setting stays on: the engine reads the system capacity setting, off.
+                var system = XDocument.Parse(((EpgResults)calculation.Results).XmlReport).Descendants("VentilationSystem").First();
+                Assert.Equal("0", system.Element("BenuttingVentilatie")?.Value);
+            }
+        }
+
+        [Fact]
         public void ARunAfterAKilledRunIsNotReportedAsKilled()
         {
             using (var program = new OpenProject())
