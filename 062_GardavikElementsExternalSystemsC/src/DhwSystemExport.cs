@@ -126,8 +126,8 @@ namespace Gardavik.Elements.ExternalSystems.CalculationEngines.EpgCalculation
                     result.Add(GetCollectiveIndirectSection(dhwGeneration.HeatExchanger));
                 }
 
-                // This check runs after the type-specific branch above, so a collective direct
-                // system can get both a CollectiefSysteemIndirect section and a
+                // This check runs after the type-specific branch above, so a collective indirect
+                // system with storage can get both a CollectiefSysteemIndirect section and a
                 // ZonneEnergieSystemen section.
                 if (dhwSystemType == DhwSystemType.CollectiveDirect || dhwSystemType == DhwSystemType.CollectiveIndirectWithStorage)
                 {
