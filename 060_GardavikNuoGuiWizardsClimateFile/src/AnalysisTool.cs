@@ -28,7 +28,7 @@ namespace Gardavik.NuoGui.Wizards.ClimateFileImport
             get { return _tempDirectory ?? (_tempDirectory = OperationInfoBase.GetAbsolutePath(ServiceLocator.Container.Resolve<ApplicationSettings>().TempLocation)); }
         }
         private static T ToEnum<T>(string str) { return (T)Enum.Parse(typeof(T), str); }
-        private static bool IsEnumDefined<T>(string str) { return Enum.IsDefined(typeof(T), str); }
+        private static bool IsEnumDefined<T>(string str) { return str != null && Enum.IsDefined(typeof(T), str); }
 
         public StationType TypeOfStation { get; private set; }
         public string StationName { get; private set; }
@@ -98,6 +98,7 @@ namespace Gardavik.NuoGui.Wizards.ClimateFileImport
             catch (Exception ex)
             {
                 _lastErrorMessage = string.Format(Resources.AnalysisUnexpectedError, ex.Message);
+                success = false;
             }
 
             return success;

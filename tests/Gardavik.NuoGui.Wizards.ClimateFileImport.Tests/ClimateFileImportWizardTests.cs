@@ -2,7 +2,9 @@ using System;
 using System.Configuration;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
+using System.Xml.Linq;
 using Gardavik.Elements.Common;
 using Gardavik.Elements.Config;
 using Gardavik.Elements.Wizards.Interface;
@@ -129,6 +131,17 @@ namespace Gardavik.NuoGui.Wizards.ClimateFileImport.Tests
             SelectStep.ClimateFileName = Input("knmi.txt");
             _wizard.ProceedToNextStep();
             Assert.Equal(2, _wizard.CurrentStep);
+        }
+
+        [Fact]
+        public void AnAnalysisWithoutAStationTypeGivesAnUnknownStation()
+        {
+            var tool = Data.AnalysisTool;
+            tool.GetType().GetMethod("ProcessAnalysisResult", BindingFlags.NonPublic | BindingFlags.Instance)
+                .Invoke(tool, new object[] { XDocument.Parse("<ClimateFileData><Station>De Bilt</Station></ClimateFileData>") });
+
+            Assert.Equal(StationType.Unknown, tool.TypeOfStation);
+            Assert.Equal("De Bilt", tool.StationName);
         }
 
         [Fact]
