@@ -100,6 +100,19 @@ namespace EPGberekeningModel.Tests
         }
 
         [Fact]
+        public void AfvalverbrandingHeeftEenTypeInDeGeneriekeXml()
+        {
+            var drager = new EnergieDrager { Type = EnergieDrager.EnergiedragerBrandstof.afvalverbranding };
+            drager.SetEnergieFunctie(EnergieDrager.EnergieFunctie.verwarming, 100);
+            XmlParser.Parser.MaakXmlInDocument();
+            XmlParser.Parser.SchrijfRootElement("Energieprestatie");
+            drager.SchrijfResultatenGeneriekeXML(EnergieDrager.Deelpost.totaal);
+            XmlParser.Parser.SchrijfXmlNaarBestand("g.xml");
+
+            Assert.Equal("afvalverbranding", (string)XDocument.Load("g.xml").Root.Element("Energiedrager").Attribute("type"));
+        }
+
+        [Fact]
         public void GeforceerdeStatusTeltAlleenSysteemfouten()
         {
             FoutAfhandeling.Instantie.LogFout(FoutMelding.FoutType.fataal, xmlFoutNummer.elementnietgevonden, "inhoud");

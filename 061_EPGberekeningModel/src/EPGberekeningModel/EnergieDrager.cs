@@ -363,8 +363,6 @@ namespace EPGberekeningModel
                 if (XmlParser.Parser.SchrijfElement(EigenschapNamen.Energiedrager))
                 {
                     String StoreString = "";
-                    // Waste incineration has no case here, so its type attribute is written as an
-                    // empty string.
                     switch (type)
                     {
                         case EnergiedragerBrandstof.elektriciteit:
@@ -387,6 +385,9 @@ namespace EPGberekeningModel
                             break;
                         case EnergiedragerBrandstof.externekoudelevering:
                             StoreString = "koude";
+                            break;
+                        case EnergiedragerBrandstof.afvalverbranding:
+                            StoreString = "afvalverbranding";
                             break;
 
                     }
@@ -888,8 +889,8 @@ namespace EPGberekeningModel
         }
 
         /// <summary>
-        /// The wording here differs from the XML type attributes for external heat, and waste
-        /// incineration gets a name here. Change these names in step with their users.
+        /// The wording here differs from the XML type attributes for external heat. Change these
+        /// names in step with their users.
         /// </summary>
         public String BrandstofToString()
         {
