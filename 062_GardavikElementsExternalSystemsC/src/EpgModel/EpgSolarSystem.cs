@@ -783,7 +783,7 @@ namespace Gardavik.Elements.ExternalSystems.CalculationEngines.EpgCalculation.Ep
                     // The uninsulated area is weighted by each tank's lambda/thickness, so the
                     // merged lambda/thickness times this area gives the same total. A tank with
                     // zero thickness makes its term infinite.
-                    double numerator = storageTanksForWhichAssumptionMustBeMade.Sum(gen => (gen.SolarBoilerData.StorageTank.InsulationLambda / gen.SolarBoilerData.StorageTank.InsulationThickness) * gen.SolarBoilerData.StorageTank.AreaWithoutInsulation);
+                    double numerator = storageTanksForWhichAssumptionMustBeMade.Sum(gen => (gen.SolarBoilerData.StorageTank.InsulationLambda / ((double)gen.SolarBoilerData.StorageTank.InsulationThickness * 0.001)) * gen.SolarBoilerData.StorageTank.AreaWithoutInsulation);
                     // This depends on the merged lambda and thickness above, so it shares their
                     // volume base. A zero merged thickness makes the result undefined.
                     _storageTankAreaWithoutInsulation = numerator / (StorageTankInsulationLambda / StorageTankInsulationThickness);
