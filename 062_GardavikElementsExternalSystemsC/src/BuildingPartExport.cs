@@ -330,7 +330,7 @@ namespace Gardavik.Elements.ExternalSystems.CalculationEngines.EpgCalculation
                                : AreaType.InternalDimensionsIncludingPlenum;
             if (BuildingPartExtensionsForEpg.DetermineGlazingAndFrameArea(BuildingPart, Space, areaType, false, out glazingArea, out frameArea))
             {
-                // The first area returned here is the whole opening including the frame, so the
+                // The frame area returned here is the whole opening including the frame, so the
                 // frame share is the outer area minus glass over the outer area; e.g. outer 2.0
                 // and glass 1.5 give 0.25.
                 frameFraction = ((double)frameArea - (double)glazingArea) / (double)frameArea;
