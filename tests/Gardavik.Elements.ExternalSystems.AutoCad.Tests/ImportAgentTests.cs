@@ -77,5 +77,17 @@ namespace Gardavik.Elements.ExternalSystems.AutoCad.Tests
                 Assert.Equal(EntityColors.Red, error.Entity.Color);
             });
         }
+
+        [Fact]
+        public void ADrawingWithoutRoomsKeepsTheCentreOfItsExtents()
+        {
+            var drawing = new ImportAgent().OpenFile(Plan);
+            var centre = drawing.Center;
+            drawing.Layers.Find(item => item.Name == "Open").UseAsBuildingLayer = true;
+
+            drawing.Process();
+
+            Assert.Equal(centre, drawing.Center);
+        }
     }
 }

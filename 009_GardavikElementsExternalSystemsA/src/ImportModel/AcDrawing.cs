@@ -53,7 +53,8 @@ namespace Gardavik.Elements.ExternalSystems.AutoCad.ImportModel {
 			this.UnitConversionFactor = 1.0 / 1000.0;
 			WW.Math.Vector3D d = dxfModel.Header.ExtMax - dxfModel.Header.ExtMin;
 			// Midpoint of the header extents with Z set to 0. For example, ExtMin (0,0) and ExtMax
-			// (10000,6000) give (5000,3000,0). Process replaces this value.
+			// (10000,6000) give (5000,3000,0). Process replaces this value when a building layer
+			// yields rooms.
 			this.Center = new Vector3D( dxfModel.Header.ExtMin.X + d.X / 2.0, dxfModel.Header.ExtMin.Y + d.Y / 2.0, 0 );
 			this.Layers = new List<AcDrawingLayer>( dxfModel.Layers.Count );
 			int layerCount = 0;
@@ -117,8 +118,11 @@ namespace Gardavik.Elements.ExternalSystems.AutoCad.ImportModel {
 					maxCorner.Y = layer.Bounds.Corner2.Y > maxCorner.Y ? layer.Bounds.Corner2.Y : maxCorner.Y;
 				}
 			}
-			Vector2D delta = maxCorner - minCorner;
-			this.Center = new Vector3D( minCorner.X + delta.X / 2, minCorner.Y + delta.Y / 2, 0 );
+			// With no rooms at all the corners stay inverted and the header centre stays.
+			if( minCorner.X <= maxCorner.X ) {
+				Vector2D delta = maxCorner - minCorner;
+				this.Center = new Vector3D( minCorner.X + delta.X / 2, minCorner.Y + delta.Y / 2, 0 );
+			}
 			return accumulatedCount;
 		}
 	}
