@@ -407,9 +407,9 @@ namespace Gardavik.Elements.ExternalSystems.Shared3D
 		/**
 		 * IsPerpendicular
 		 * This method determines if a Vector is perpendicular to this one. When this is true, the dot product
-		 * between the two vectors is 0.
+		 * between the two vectors is 0 within the biggest Tolerance of both Vectors.
 		 */
-		public static bool IsPerpendicular(Vector3D v1, Vector3D v2) => v1.DotProduct(v2) == 0;
+		public static bool IsPerpendicular(Vector3D v1, Vector3D v2) => Math.Abs(v1.DotProduct(v2)) < BiggestTolerance(v1, v2);
 
 		/**
 		 * IsPerpendicular

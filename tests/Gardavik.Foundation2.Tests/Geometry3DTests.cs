@@ -80,5 +80,12 @@ namespace Gardavik.Foundation2.Tests
         {
             Assert.Equal(0.0, new Vector3D(0, 3, 4).AngleInDegrees(new Vector3D(0, 6, 8)), 6);
         }
+
+        [Fact]
+        public void PerpendicularVectorsWithARoundingResidueArePerpendicular()
+        {
+            Assert.True(new Vector3D(1, 1, 1).IsPerpendicular(new Vector3D(0.1, 0.2, -0.3)));
+            Assert.False(new Vector3D(1, 0, 0).IsPerpendicular(new Vector3D(0.1, 1, 0)));
+        }
     }
 }

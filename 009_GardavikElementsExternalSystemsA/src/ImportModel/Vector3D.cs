@@ -367,8 +367,8 @@ namespace Gardavik.Elements.ExternalSystems.AutoCad.ImportModel
         /// <returns></returns>
         public static bool IsPerpendicular(Vector3D v1, Vector3D v2)
         {
-            // Exact comparison with no tolerance.
-            return v1.DotProduct(v2) == 0;
+            // The dot product is 0 within the biggest tolerance of both vectors.
+            return Math.Abs(v1.DotProduct(v2)) < BiggestTolerance(v1, v2);
         }
 
         public bool IsPerpendicular(Vector3D other)
