@@ -767,9 +767,8 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.HeatLossCalculation
         private void AddCalculationZones(XElement element)
         {
             var calculationZonesElement = new XElement("CalculationZones");
-            // Any zone that contains data containers is exported, not only zones that hold rooms
-            // of this building. The CalculationZones element is added only when it ends up with at
-            // least one child.
+            // Only zones that hold rooms of this building are exported, as in the zone count. The
+            // CalculationZones element is added only when it ends up with at least one child.
             var calculationZones = EpgSpaces.Where(ZoneHasRooms)
                 .Select(x => new CalculationZoneExport(_uniqueNumbers, x));
 
@@ -791,9 +790,9 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.HeatLossCalculation
             element.Add(constructionsExport.GetConstructionsSection());
         }
 
-        private static bool ZoneHasRooms(GroupBase epgSpaceGroup)
+        private bool ZoneHasRooms(GroupBase epgSpaceGroup)
         {
-            return epgSpaceGroup.GetDataContainers().Any();
+            return Rooms.Intersect(epgSpaceGroup.GetDataContainers().Cast<RoomBase>()).Any();
         }
 
         /// <summary>

@@ -10,6 +10,7 @@ using Gardavik.Elements.PluginHost;
 using Gardavik.NuoGui.DomainModel.ProjectModel;
 using Gardavik.NuoGui.DomainModel.ProjectModel.ArchitecturalModel;
 using Gardavik.NuoGui.DomainModel.ProjectModel.EmissionModel;
+using Gardavik.NuoGui.DomainModel.ProjectModel.EpgModel;
 using Gardavik.NuoGui.DomainModel.ProjectModel.VentilationModel;
 using Gardavik.NuoGui.DomainModel.QuantityTypeModel;
 using log4net.Appender;
@@ -105,6 +106,34 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.HeatLossCalculation
                 // The 100 m3/h enters naturally from outside (origin 1), not as mechanical supply (origin 2).
                 Assert.Equal(100, (double)supply.Element("FlowRate"), 6);
                 Assert.Equal(1, (int)supply.Element("Origin"));
+            }
+        }
+
+        [Fact]
+        public void AZoneHoldingOnlyARoomOfAnotherBuildingIsNotExportedWithThisBuilding()
+        {
+            var module = new HeatLossCalculationModule();
+            using (var program = new OpenProject(Opaque(ConstructionType.Floor), Opaque(ConstructionType.FlatRoof), Opaque(ConstructionType.Wall), module))
+            {
+                var neighbour = program.AddBox(10, 0, 5, 4, 3);
+                using (program.Area.Start("Other building"))
+                {
+                    var other = new Building();
+                    other.SetNumberedName(program.Version.Buildings);
+                    program.Version.Buildings.Add(other);
+                    program.Building.DeassociateRoom(neighbour);
+                    other.AssociateRoom(neighbour);
+                    var zone = new EpgSpace();
+                    zone.SetNumberedName(program.Version.EpgSpaces);
+                    program.Version.EpgSpaces.Add(zone);
+                    program.Version.EpgSpaces.First().DeassociateRoom(neighbour);
+                    zone.AssociateRoom(neighbour);
+                    program.Area.Commit();
+                }
+                Run(module, program);
+
+                var input = XDocument.Load(Path.Combine(((HeatLossCalculationDefinition)module.CalculationDefinition).MappingDirPath, "HeatLossInput.xml"));
+                Assert.Single(input.Descendants("CalculationZone"));
             }
         }
 
