@@ -568,15 +568,15 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.Shared
         /// <returns>Number.</returns>
         public int GetUniqueShadingPartNumber(ShadingPart shadingPart)
         {
-            // Shading parts follow building parts.
+            // Shading parts follow building parts and their window frames.
             int roomIndex = _projectData.ShadingParts.IndexOf(shadingPart) + 1;
             if (roomIndex < 1)
             {
                 throw new ElementsException("Cannot determine unique shading-part number, since the shading part is not part of the project.");
             }
 
-            // Shading numbers follow building-part numbers. With 10 parts, shading part 1 is 11.
-            return roomIndex + MaxUniqueBuildingPartIndex;
+            // Shading numbers follow building-part and frame numbers. With 10 parts, shading part 1 is 21.
+            return roomIndex + 2 * MaxUniqueBuildingPartIndex;
         }
 
         /// <summary>Gets the unique schedule number.</summary>
@@ -827,10 +827,10 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.Shared
 
             // pv systems follow building parts and shadings
             int shadingPartCount = _projectData.ShadingParts.Count;
-            // PV numbers follow building parts and then shading parts. With 10 parts and 4
-            // shadings, panel 1 is 15. An unknown panel gives 14, which collides with the last
-            // shading.
-            return pvPanelIndex + MaxUniqueBuildingPartIndex + shadingPartCount;
+            // PV numbers follow building parts, their frames and then shading parts. With 10 parts
+            // and 4 shadings, panel 1 is 25. An unknown panel gives 24, which collides with the
+            // last shading.
+            return pvPanelIndex + 2 * MaxUniqueBuildingPartIndex + shadingPartCount;
         }
 
         /// <summary>Gets specific PV panel.</summary>
@@ -840,7 +840,7 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.Shared
         {
             // pv systems follow building parts and shadings
             int shadingPartCount = _projectData.ShadingParts.Count;
-            pvPanelNumber -= (MaxUniqueBuildingPartIndex + shadingPartCount);
+            pvPanelNumber -= (2 * MaxUniqueBuildingPartIndex + shadingPartCount);
             // Reverses the offset above. An out-of-range number throws.
             return _projectData.PvPanels[pvPanelNumber - 1];
         }

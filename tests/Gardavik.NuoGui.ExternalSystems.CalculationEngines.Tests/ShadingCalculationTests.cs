@@ -3,6 +3,7 @@ using System.IO;
 using System.Linq;
 using Gardavik.Elements.PluginHost;
 using Gardavik.Elements.PluginHost.HostPluginModule;
+using Gardavik.NuoGui.DomainModel.GeometryModel;
 using Gardavik.NuoGui.DomainModel.Library.Attributes;
 using Gardavik.NuoGui.DomainModel.ProjectModel.ArchitecturalModel;
 using Gardavik.NuoGui.ExternalSystems.CalculationEngines.Shared;
@@ -39,6 +40,40 @@ namespace Gardavik.NuoGui.ExternalSystems.CalculationEngines.Tests
                 var sunsUp = direct.Select(r => r[0]).Distinct().Count();
                 Assert.Equal(sunsUp, direct.Count(r => r[3] == roof && r[4] == 1));
                 Assert.All(direct.Where(r => r[3] != roof).GroupBy(r => r[0]), walls => Assert.InRange(walls.Count(), 1, 2));
+            }
+        }
+
+        [Fact]
+        public void ShadingPartsAndPvPanelsAreNumberedAfterTheWindowFrames()
+        {
+            using (var program = new OpenProject(new Construction(), new Construction()))
+            {
+                var wall = program.AddBox(0, 0, 5, 4, 3).Cell.Faces[1].BuildingPart;
+                var glass = new Construction();
+                glass.Data.Type = NuoGui.DomainModel.ProjectModel.ArchitecturalModel.ConstructionType.Window;
+                program.Add(glass);
+                var geometry = program.Version.Geometry;
+                using (program.Area.Start("Glass wall and canopies"))
+                {
+                    wall.HasConstruction = true;
+                    wall.Construction = glass;
+                    for (var i = 0; i < 6; i++)
+                    {
+                        geometry.CreateShadingFace(new[] { new Vertex(geometry, -2, i, 3), new Vertex(geometry, -1, i, 3), new Vertex(geometry, -1, i + 1, 3) });
+                    }
+                    program.Area.Commit();
+                }
+                var panel = program.AddPvPanel(1, 1, 3.5);
+                var process = new CalculationProcess(Mock.Of<CalculationDefinitionBase>(), program.Version.CurrentVariant, program.Events, program.Version);
+                var numbers = new UniqueNumbers(program.Module.Host, process);
+                var parts = program.Module.Host.BuildingParts;
+
+                var used = parts.Select(numbers.GetUniqueBuildingPartNumber)
+                    .Concat(parts.Where(p => p.GetConstruction(process).ConstructionType == Plugin.Framework.ConstructionType.Window).Select(numbers.GetUniqueFrameNumber))
+                    .Concat(program.Version.ShadingParts.Select(numbers.GetUniqueShadingPartNumber))
+                    .Concat(new[] { numbers.GetUniquePvPanelVlkNumber(panel) }).ToList();
+                Assert.Equal(used.Count, used.Distinct().Count());
+                Assert.Same(panel, numbers.GetPvPanel(used.Last()));
             }
         }
 
