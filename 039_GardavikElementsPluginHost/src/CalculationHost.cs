@@ -299,6 +299,7 @@ namespace Gardavik.Elements.PluginHost
         internal class RunningCalculationState : IDisposable
         {
             private bool _disposed;
+            private volatile bool _unblocked;
             private readonly AutoResetEvent _autoResetEvent;
 
             public RunningCalculationState()
@@ -338,15 +339,18 @@ namespace Gardavik.Elements.PluginHost
             public virtual void Block()
             {
                 // Reset clears a signal left over from before the block so WaitOne waits for a new
-                // one; a Set that lands after Publish but before this Reset is lost.
+                // one; an Unblock that landed after Publish but before this Reset is not waited for.
                 _autoResetEvent.Reset();
-                _autoResetEvent.WaitOne();
+                if (!_unblocked)
+                {
+                    _autoResetEvent.WaitOne();
+                }
             }
 
             public virtual void Unblock()
             {
-                // Releases one waiting thread; with no waiter the signal stays set until the next
-                // Reset.
+                // Releases one waiting thread; with no waiter the flag lets a later Block return.
+                _unblocked = true;
                 _autoResetEvent.Set();
             }
         }

@@ -44,8 +44,8 @@ namespace Gardavik.Elements.PluginHost.HostPluginModule
 		/// <param name="variant"></param>
 		public virtual void Init(IDataContainer dataContainer, DataContainerContext dataContainerContext, Variant variant)
 		{
-			// The fallback to the current variant is taken on every call, while the building and
-			// requirements are resolved only once.
+			// The fallback to the current variant is taken on every call, while the building is
+			// resolved only once.
 			_variant =
 				variant
 				?? ServiceLocator.Container.Resolve<IProjectManager>().CurrentProjectVersion.CurrentVariant;
@@ -61,11 +61,10 @@ namespace Gardavik.Elements.PluginHost.HostPluginModule
 					// leaves the object unbound and the next Init tries again.
 					throw new ArgumentException( Resources.DataContainerIsNotBuildingGroup, nameof( dataContainer ) );
 				}
-
-				// Captured once, under the variant of the first Init; later Init calls with
-				// another variant do not refresh these requirements.
-				_requirements = GetRequirements();
 			}
+
+			// Fetched on every Init, so the requirements follow the variant of this call.
+			_requirements = GetRequirements();
 		}
 
 		internal virtual bool TryGetBuilding( Group group, out Building building )
