@@ -1,39 +1,42 @@
 using System;
 using System.Collections.Generic;
+using System.Runtime.CompilerServices;
 
 namespace Gardavik.NuoGui.DomainModel.Library.UndoRedo
 {
     /// <summary>
     /// Static side tables attach owner, name and change handlers to members, shared by all
-    /// instances.
+    /// instances. Owners and names are held only as long as their member is.
     /// </summary>
     internal static class UndoRedoMemberExtender
     {
-        private static Dictionary<IUndoRedoMember, object> owners = new Dictionary<IUndoRedoMember, object>();
-        private static Dictionary<IUndoRedoMember, string> names = new Dictionary<IUndoRedoMember, string>();
+        private static ConditionalWeakTable<IUndoRedoMember, object> owners = new ConditionalWeakTable<IUndoRedoMember, object>();
+        private static ConditionalWeakTable<IUndoRedoMember, string> names = new ConditionalWeakTable<IUndoRedoMember, string>();
         
         private static Dictionary<IUndoRedoMember, EventHandler<MemberChangedEventArgs>> subscriptions = new Dictionary<IUndoRedoMember, EventHandler<MemberChangedEventArgs>>();
         
         public static void SetOwner(IUndoRedoMember member, object owner)
         {
-            owners[member] = owner;
+            owners.Remove(member);
+            owners.Add(member, owner);
         }
 
         public static object GetOwner(IUndoRedoMember member)
         {
             // Throws KeyNotFoundException unless SetOwner was called for this member first.
-            return owners[member];
+            return owners.TryGetValue(member, out var owner) ? owner : throw new KeyNotFoundException();
         }
 
         public static void SetName(IUndoRedoMember member, string name)
         {
-            names[member] = name;
+            names.Remove(member);
+            names.Add(member, name);
         }
 
         public static string GetName(IUndoRedoMember member)
         {
             // Throws KeyNotFoundException unless SetName was called for this member first.
-            return names[member];
+            return names.TryGetValue(member, out var name) ? name : throw new KeyNotFoundException();
         }
 
         public static void SubscribeChanges(IUndoRedoMember member, EventHandler<MemberChangedEventArgs> handler)
