@@ -842,7 +842,7 @@ namespace Gardavik.NuoGui.Presenters.GuiComponents.ResultsView {
 
         /// <summary>
         /// Replaces the comparison entries only when a comparison variant is given. Setting it to
-        /// null leaves the earlier comparison data in the dictionaries.
+        /// null clears the comparison's aggregated results, so its lines and axis ranges are dropped.
         /// </summary>
         private void InitComparisonVariantGraphData() {
             if (_comparisonVariant != null) {
@@ -851,6 +851,9 @@ namespace Gardavik.NuoGui.Presenters.GuiComponents.ResultsView {
                 _allAhuResults[ComparisonVariantKey] = _dataFacade.GetPluginGroupData<DetailedAhuResults>(_comparisonVariant).Where(result => result.Item2 != null).ToArray();
                 _allRoomResults[ComparisonVariantKey] = _dataFacade.GetPluginRoomData<DetailedRoomResults>(_comparisonVariant).Where(result => result.Item2 != null).ToArray();
                 _aggregatedResults[ComparisonVariantKey] = new AggregatedResults(_centralSystemResults[ComparisonVariantKey], _allRoomResults[ComparisonVariantKey].Select(x => x.Item2), _allAhuResults[ComparisonVariantKey].Select(x => x.Item2), _allDistributionNetResults[ComparisonVariantKey].Select(x => x.Item2));
+            }
+            else {
+                _aggregatedResults[ComparisonVariantKey] = null;
             }
         }
 
