@@ -177,24 +177,24 @@ namespace Gardavik.NuoGui.Presenters.GuiComponents.EmissionView
         public void GenerateName()
         {
             var view = (IEmissionView)View;
-            var emissionDevice = view.GetEmissionDevice();
+            var emissionDevice = view.EmissionDevice;
             if (emissionDevice == null)
             {
                 return;
             }
 
-            string name = view.GetEmissionTypeText();
+            string name = view.EmissionTypeName;
             string subtypeName = string.Empty;
             switch (emissionDevice.Type)
             {
                 case EmissionDeviceType.Heating:
-                    subtypeName = view.GetHeatingDeviceName();
+                    subtypeName = view.HeatingDeviceName;
                     break;
                 case EmissionDeviceType.Cooling:
-                    subtypeName = view.GetCoolingDeviceName();
+                    subtypeName = view.CoolingDeviceName;
                     break;
                 case EmissionDeviceType.HeatingAndCoolingSeparated:
-                    subtypeName = view.GetHeatingCoolingDeviceName();
+                    subtypeName = view.HeatingCoolingDeviceName;
                     break;
             }
             if (subtypeName != string.Empty)
